@@ -1,0 +1,1318 @@
+namespace Caldelio
+{
+    partial class Form210
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form210));
+            this.GbStartAction = new System.Windows.Forms.GroupBox();
+            this.TbStartActionRelay8 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay4 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay7 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay3 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay5 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay1 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay6 = new System.Windows.Forms.ComboBox();
+            this.TbStartActionRelay2 = new System.Windows.Forms.ComboBox();
+            this.LbStartActionRelay8 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay4 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay5 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay7 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay1 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay6 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay3 = new System.Windows.Forms.Label();
+            this.LbStartActionRelay2 = new System.Windows.Forms.Label();
+            this.GbSettings = new System.Windows.Forms.GroupBox();
+            this.TbAddress = new System.Windows.Forms.Label();
+            this.TbFirmwareHex = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.Label();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.LbAddress = new System.Windows.Forms.Label();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.LbNewAddress = new System.Windows.Forms.Label();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.GbOfflineAction = new System.Windows.Forms.GroupBox();
+            this.LbOfflineActionRelayTime = new System.Windows.Forms.Label();
+            this.TbOfflineActionRelayTime = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay8 = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay4 = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay7 = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay3 = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay5 = new System.Windows.Forms.ComboBox();
+            this.TbOfflineActionRelay1 = new System.Windows.Forms.ComboBox();
+            this.LbOfflineActionRelay8 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay4 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay7 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay3 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay6 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay2 = new System.Windows.Forms.Label();
+            this.LbOfflineActionRelay5 = new System.Windows.Forms.Label();
+            this.TbOfflineActionRelay6 = new System.Windows.Forms.ComboBox();
+            this.LbOfflineActionRealay1 = new System.Windows.Forms.Label();
+            this.TbOfflineActionRelay2 = new System.Windows.Forms.ComboBox();
+            this.GbDigitalOutputs = new System.Windows.Forms.GroupBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.LbRelay8 = new System.Windows.Forms.Label();
+            this.LbRelay4 = new System.Windows.Forms.Label();
+            this.LbRelay7 = new System.Windows.Forms.Label();
+            this.LbRelay3 = new System.Windows.Forms.Label();
+            this.LbRelay6 = new System.Windows.Forms.Label();
+            this.LbRelay2 = new System.Windows.Forms.Label();
+            this.LbRelay5 = new System.Windows.Forms.Label();
+            this.LbRelay1 = new System.Windows.Forms.Label();
+            this.BtRelay6 = new System.Windows.Forms.Button();
+            this.BtRelay2 = new System.Windows.Forms.Button();
+            this.BtRelay5 = new System.Windows.Forms.Button();
+            this.BtRelay1 = new System.Windows.Forms.Button();
+            this.BtRelay7 = new System.Windows.Forms.Button();
+            this.BtRelay8 = new System.Windows.Forms.Button();
+            this.BtRelay3 = new System.Windows.Forms.Button();
+            this.BtRelay4 = new System.Windows.Forms.Button();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.toolStripStatusEEPROMWRITE = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.GbStartAction.SuspendLayout();
+            this.GbSettings.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.GbOfflineAction.SuspendLayout();
+            this.GbDigitalOutputs.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // GbStartAction
+            // 
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay8);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay4);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay7);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay3);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay5);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay1);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay6);
+            this.GbStartAction.Controls.Add(this.TbStartActionRelay2);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay8);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay4);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay5);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay7);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay1);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay6);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay3);
+            this.GbStartAction.Controls.Add(this.LbStartActionRelay2);
+            this.GbStartAction.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.GbStartAction.Location = new System.Drawing.Point(471, 27);
+            this.GbStartAction.Name = "GbStartAction";
+            this.GbStartAction.Size = new System.Drawing.Size(150, 210);
+            this.GbStartAction.TabIndex = 4;
+            this.GbStartAction.TabStop = false;
+            this.GbStartAction.Text = "Start action";
+            this.GbStartAction.Visible = false;
+            // 
+            // TbStartActionRelay8
+            // 
+            this.TbStartActionRelay8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay8.FormattingEnabled = true;
+            this.TbStartActionRelay8.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay8.Location = new System.Drawing.Point(74, 163);
+            this.TbStartActionRelay8.Name = "TbStartActionRelay8";
+            this.TbStartActionRelay8.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay8.TabIndex = 46;
+            this.TbStartActionRelay8.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay8_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay4
+            // 
+            this.TbStartActionRelay4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay4.FormattingEnabled = true;
+            this.TbStartActionRelay4.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay4.Location = new System.Drawing.Point(74, 79);
+            this.TbStartActionRelay4.Name = "TbStartActionRelay4";
+            this.TbStartActionRelay4.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay4.TabIndex = 42;
+            this.TbStartActionRelay4.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay4_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay7
+            // 
+            this.TbStartActionRelay7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay7.FormattingEnabled = true;
+            this.TbStartActionRelay7.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay7.Location = new System.Drawing.Point(74, 142);
+            this.TbStartActionRelay7.Name = "TbStartActionRelay7";
+            this.TbStartActionRelay7.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay7.TabIndex = 45;
+            this.TbStartActionRelay7.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay7_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay3
+            // 
+            this.TbStartActionRelay3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay3.FormattingEnabled = true;
+            this.TbStartActionRelay3.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay3.Location = new System.Drawing.Point(74, 58);
+            this.TbStartActionRelay3.Name = "TbStartActionRelay3";
+            this.TbStartActionRelay3.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay3.TabIndex = 41;
+            this.TbStartActionRelay3.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay3_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay5
+            // 
+            this.TbStartActionRelay5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay5.FormattingEnabled = true;
+            this.TbStartActionRelay5.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay5.Location = new System.Drawing.Point(74, 100);
+            this.TbStartActionRelay5.Name = "TbStartActionRelay5";
+            this.TbStartActionRelay5.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay5.TabIndex = 43;
+            this.TbStartActionRelay5.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay5_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay1
+            // 
+            this.TbStartActionRelay1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay1.FormattingEnabled = true;
+            this.TbStartActionRelay1.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay1.Location = new System.Drawing.Point(74, 16);
+            this.TbStartActionRelay1.Name = "TbStartActionRelay1";
+            this.TbStartActionRelay1.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay1.TabIndex = 39;
+            this.TbStartActionRelay1.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay1_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay6
+            // 
+            this.TbStartActionRelay6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay6.FormattingEnabled = true;
+            this.TbStartActionRelay6.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay6.Location = new System.Drawing.Point(74, 121);
+            this.TbStartActionRelay6.Name = "TbStartActionRelay6";
+            this.TbStartActionRelay6.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay6.TabIndex = 44;
+            this.TbStartActionRelay6.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay6_SelectedIndexChanged);
+            // 
+            // TbStartActionRelay2
+            // 
+            this.TbStartActionRelay2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbStartActionRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbStartActionRelay2.FormattingEnabled = true;
+            this.TbStartActionRelay2.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbStartActionRelay2.Location = new System.Drawing.Point(74, 37);
+            this.TbStartActionRelay2.Name = "TbStartActionRelay2";
+            this.TbStartActionRelay2.Size = new System.Drawing.Size(70, 21);
+            this.TbStartActionRelay2.TabIndex = 40;
+            this.TbStartActionRelay2.SelectedIndexChanged += new System.EventHandler(this.TbStartActionRelay2_SelectedIndexChanged);
+            // 
+            // LbStartActionRelay8
+            // 
+            this.LbStartActionRelay8.AutoSize = true;
+            this.LbStartActionRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay8.Location = new System.Drawing.Point(6, 166);
+            this.LbStartActionRelay8.Name = "LbStartActionRelay8";
+            this.LbStartActionRelay8.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay8.TabIndex = 0;
+            this.LbStartActionRelay8.Text = "Relay 8";
+            // 
+            // LbStartActionRelay4
+            // 
+            this.LbStartActionRelay4.AutoSize = true;
+            this.LbStartActionRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay4.Location = new System.Drawing.Point(6, 82);
+            this.LbStartActionRelay4.Name = "LbStartActionRelay4";
+            this.LbStartActionRelay4.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay4.TabIndex = 0;
+            this.LbStartActionRelay4.Text = "Relay 4";
+            // 
+            // LbStartActionRelay5
+            // 
+            this.LbStartActionRelay5.AutoSize = true;
+            this.LbStartActionRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay5.Location = new System.Drawing.Point(6, 103);
+            this.LbStartActionRelay5.Name = "LbStartActionRelay5";
+            this.LbStartActionRelay5.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay5.TabIndex = 0;
+            this.LbStartActionRelay5.Text = "Relay 5";
+            // 
+            // LbStartActionRelay7
+            // 
+            this.LbStartActionRelay7.AutoSize = true;
+            this.LbStartActionRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay7.Location = new System.Drawing.Point(6, 145);
+            this.LbStartActionRelay7.Name = "LbStartActionRelay7";
+            this.LbStartActionRelay7.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay7.TabIndex = 0;
+            this.LbStartActionRelay7.Text = "Relay 7";
+            // 
+            // LbStartActionRelay1
+            // 
+            this.LbStartActionRelay1.AutoSize = true;
+            this.LbStartActionRelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay1.Location = new System.Drawing.Point(6, 19);
+            this.LbStartActionRelay1.Name = "LbStartActionRelay1";
+            this.LbStartActionRelay1.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay1.TabIndex = 0;
+            this.LbStartActionRelay1.Text = "Relay 1";
+            // 
+            // LbStartActionRelay6
+            // 
+            this.LbStartActionRelay6.AutoSize = true;
+            this.LbStartActionRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay6.Location = new System.Drawing.Point(6, 124);
+            this.LbStartActionRelay6.Name = "LbStartActionRelay6";
+            this.LbStartActionRelay6.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay6.TabIndex = 0;
+            this.LbStartActionRelay6.Text = "Relay 6";
+            // 
+            // LbStartActionRelay3
+            // 
+            this.LbStartActionRelay3.AutoSize = true;
+            this.LbStartActionRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay3.Location = new System.Drawing.Point(6, 61);
+            this.LbStartActionRelay3.Name = "LbStartActionRelay3";
+            this.LbStartActionRelay3.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay3.TabIndex = 0;
+            this.LbStartActionRelay3.Text = "Relay 3";
+            // 
+            // LbStartActionRelay2
+            // 
+            this.LbStartActionRelay2.AutoSize = true;
+            this.LbStartActionRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbStartActionRelay2.Location = new System.Drawing.Point(6, 40);
+            this.LbStartActionRelay2.Name = "LbStartActionRelay2";
+            this.LbStartActionRelay2.Size = new System.Drawing.Size(43, 13);
+            this.LbStartActionRelay2.TabIndex = 0;
+            this.LbStartActionRelay2.Text = "Relay 2";
+            // 
+            // GbSettings
+            // 
+            this.GbSettings.Controls.Add(this.TbAddress);
+            this.GbSettings.Controls.Add(this.TbFirmwareHex);
+            this.GbSettings.Controls.Add(this.TbModulHexa);
+            this.GbSettings.Controls.Add(this.BtWriteAllToEeprom);
+            this.GbSettings.Controls.Add(this.LbModul);
+            this.GbSettings.Controls.Add(this.CbBaudrate);
+            this.GbSettings.Controls.Add(this.LbAddress);
+            this.GbSettings.Controls.Add(this.LbBaudrate);
+            this.GbSettings.Controls.Add(this.LbFirmware);
+            this.GbSettings.Controls.Add(this.CbNewAddress);
+            this.GbSettings.Controls.Add(this.LbNewAddress);
+            this.GbSettings.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.GbSettings.Location = new System.Drawing.Point(3, 27);
+            this.GbSettings.Name = "GbSettings";
+            this.GbSettings.Size = new System.Drawing.Size(150, 210);
+            this.GbSettings.TabIndex = 2;
+            this.GbSettings.TabStop = false;
+            this.GbSettings.Text = "Settings";
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbAddress.Location = new System.Drawing.Point(75, 59);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(69, 21);
+            this.TbAddress.TabIndex = 151;
+            this.TbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbFirmwareHex.Location = new System.Drawing.Point(75, 37);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(69, 21);
+            this.TbFirmwareHex.TabIndex = 150;
+            this.TbFirmwareHex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.TbModulHexa.Location = new System.Drawing.Point(75, 15);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(69, 21);
+            this.TbModulHexa.TabIndex = 149;
+            this.TbModulHexa.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
+            this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 25);
+            this.BtWriteAllToEeprom.TabIndex = 28;
+            this.BtWriteAllToEeprom.Text = "Write all to eeprom";
+            this.BtWriteAllToEeprom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // LbModul
+            // 
+            this.LbModul.AutoSize = true;
+            this.LbModul.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbModul.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.LbModul.Location = new System.Drawing.Point(6, 19);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(45, 13);
+            this.LbModul.TabIndex = 0;
+            this.LbModul.Text = "Module:";
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CbBaudrate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(75, 105);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(69, 21);
+            this.CbBaudrate.TabIndex = 27;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // LbAddress
+            // 
+            this.LbAddress.AutoSize = true;
+            this.LbAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbAddress.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.LbAddress.Location = new System.Drawing.Point(6, 63);
+            this.LbAddress.Name = "LbAddress";
+            this.LbAddress.Size = new System.Drawing.Size(48, 13);
+            this.LbAddress.TabIndex = 0;
+            this.LbAddress.Text = "Address:";
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.AutoSize = true;
+            this.LbBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 108);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(53, 13);
+            this.LbBaudrate.TabIndex = 0;
+            this.LbBaudrate.Text = "Baudrate:";
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.AutoSize = true;
+            this.LbFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbFirmware.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.LbFirmware.Location = new System.Drawing.Point(6, 41);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(49, 13);
+            this.LbFirmware.TabIndex = 0;
+            this.LbFirmware.Text = "Firmware";
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.CbNewAddress.FormattingEnabled = true;
+            this.CbNewAddress.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7",
+            "8",
+            "9"});
+            this.CbNewAddress.Location = new System.Drawing.Point(75, 82);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(69, 21);
+            this.CbNewAddress.TabIndex = 26;
+            this.CbNewAddress.Text = "1";
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAddress_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAddress_Enter);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAddress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAddress_Leave);
+            // 
+            // LbNewAddress
+            // 
+            this.LbNewAddress.AutoSize = true;
+            this.LbNewAddress.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 85);
+            this.LbNewAddress.Name = "LbNewAddress";
+            this.LbNewAddress.Size = new System.Drawing.Size(72, 13);
+            this.LbNewAddress.TabIndex = 0;
+            this.LbNewAddress.Text = "New address:";
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.GbInitialization.Location = new System.Drawing.Point(3, 243);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(618, 115);
+            this.GbInitialization.TabIndex = 5;
+            this.GbInitialization.TabStop = false;
+            this.GbInitialization.Text = "Initialization";
+            this.GbInitialization.Visible = false;
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtInitialization.Location = new System.Drawing.Point(468, 86);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(144, 23);
+            this.BtInitialization.TabIndex = 53;
+            this.BtInitialization.Text = "Initialization";
+            this.BtInitialization.UseVisualStyleBackColor = true;
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbInitialization.Location = new System.Drawing.Point(6, 19);
+            this.TbInitialization.Multiline = true;
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(456, 90);
+            this.TbInitialization.TabIndex = 0;
+            // 
+            // GbOfflineAction
+            // 
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelayTime);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelayTime);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay8);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay4);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay7);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay3);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay5);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay1);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay8);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay4);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay7);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay3);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay6);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay2);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRelay5);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay6);
+            this.GbOfflineAction.Controls.Add(this.LbOfflineActionRealay1);
+            this.GbOfflineAction.Controls.Add(this.TbOfflineActionRelay2);
+            this.GbOfflineAction.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.GbOfflineAction.Location = new System.Drawing.Point(315, 27);
+            this.GbOfflineAction.Name = "GbOfflineAction";
+            this.GbOfflineAction.Size = new System.Drawing.Size(150, 210);
+            this.GbOfflineAction.TabIndex = 3;
+            this.GbOfflineAction.TabStop = false;
+            this.GbOfflineAction.Text = "Offline action";
+            this.GbOfflineAction.Visible = false;
+            // 
+            // LbOfflineActionRelayTime
+            // 
+            this.LbOfflineActionRelayTime.AutoSize = true;
+            this.LbOfflineActionRelayTime.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelayTime.Location = new System.Drawing.Point(6, 187);
+            this.LbOfflineActionRelayTime.Name = "LbOfflineActionRelayTime";
+            this.LbOfflineActionRelayTime.Size = new System.Drawing.Size(30, 13);
+            this.LbOfflineActionRelayTime.TabIndex = 0;
+            this.LbOfflineActionRelayTime.Text = "Time";
+            // 
+            // TbOfflineActionRelayTime
+            // 
+            this.TbOfflineActionRelayTime.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelayTime.FormattingEnabled = true;
+            this.TbOfflineActionRelayTime.Items.AddRange(new object[] {
+            "1",
+            "2",
+            "3",
+            "4",
+            "5",
+            "6",
+            "7",
+            "8",
+            "9",
+            "10"});
+            this.TbOfflineActionRelayTime.Location = new System.Drawing.Point(74, 184);
+            this.TbOfflineActionRelayTime.Name = "TbOfflineActionRelayTime";
+            this.TbOfflineActionRelayTime.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelayTime.TabIndex = 38;
+            this.TbOfflineActionRelayTime.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelayTime_SelectedIndexChanged);
+            this.TbOfflineActionRelayTime.Enter += new System.EventHandler(this.TbOfflineActionRelayTime_Enter);
+            this.TbOfflineActionRelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOfflineActionRelayTime_KeyDown);
+            this.TbOfflineActionRelayTime.Leave += new System.EventHandler(this.TbOfflineActionRelayTime_Leave);
+            // 
+            // TbOfflineActionRelay8
+            // 
+            this.TbOfflineActionRelay8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay8.FormattingEnabled = true;
+            this.TbOfflineActionRelay8.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay8.Location = new System.Drawing.Point(74, 163);
+            this.TbOfflineActionRelay8.Name = "TbOfflineActionRelay8";
+            this.TbOfflineActionRelay8.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay8.TabIndex = 37;
+            this.TbOfflineActionRelay8.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay8_SelectedIndexChanged);
+            // 
+            // TbOfflineActionRelay4
+            // 
+            this.TbOfflineActionRelay4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay4.FormattingEnabled = true;
+            this.TbOfflineActionRelay4.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay4.Location = new System.Drawing.Point(74, 79);
+            this.TbOfflineActionRelay4.Name = "TbOfflineActionRelay4";
+            this.TbOfflineActionRelay4.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay4.TabIndex = 33;
+            this.TbOfflineActionRelay4.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay4_SelectedIndexChanged);
+            // 
+            // TbOfflineActionRelay7
+            // 
+            this.TbOfflineActionRelay7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay7.FormattingEnabled = true;
+            this.TbOfflineActionRelay7.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay7.Location = new System.Drawing.Point(74, 142);
+            this.TbOfflineActionRelay7.Name = "TbOfflineActionRelay7";
+            this.TbOfflineActionRelay7.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay7.TabIndex = 36;
+            this.TbOfflineActionRelay7.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay7_SelectedIndexChanged);
+            // 
+            // TbOfflineActionRelay3
+            // 
+            this.TbOfflineActionRelay3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay3.FormattingEnabled = true;
+            this.TbOfflineActionRelay3.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay3.Location = new System.Drawing.Point(74, 58);
+            this.TbOfflineActionRelay3.Name = "TbOfflineActionRelay3";
+            this.TbOfflineActionRelay3.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay3.TabIndex = 32;
+            this.TbOfflineActionRelay3.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay3_SelectedIndexChanged);
+            // 
+            // TbOfflineActionRelay5
+            // 
+            this.TbOfflineActionRelay5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay5.FormattingEnabled = true;
+            this.TbOfflineActionRelay5.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay5.Location = new System.Drawing.Point(74, 100);
+            this.TbOfflineActionRelay5.Name = "TbOfflineActionRelay5";
+            this.TbOfflineActionRelay5.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay5.TabIndex = 34;
+            this.TbOfflineActionRelay5.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay5_SelectedIndexChanged);
+            // 
+            // TbOfflineActionRelay1
+            // 
+            this.TbOfflineActionRelay1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay1.FormattingEnabled = true;
+            this.TbOfflineActionRelay1.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay1.Location = new System.Drawing.Point(74, 16);
+            this.TbOfflineActionRelay1.Name = "TbOfflineActionRelay1";
+            this.TbOfflineActionRelay1.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay1.TabIndex = 30;
+            this.TbOfflineActionRelay1.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay1_SelectedIndexChanged);
+            // 
+            // LbOfflineActionRelay8
+            // 
+            this.LbOfflineActionRelay8.AutoSize = true;
+            this.LbOfflineActionRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay8.Location = new System.Drawing.Point(6, 166);
+            this.LbOfflineActionRelay8.Name = "LbOfflineActionRelay8";
+            this.LbOfflineActionRelay8.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay8.TabIndex = 0;
+            this.LbOfflineActionRelay8.Text = "Relay 8";
+            // 
+            // LbOfflineActionRelay4
+            // 
+            this.LbOfflineActionRelay4.AutoSize = true;
+            this.LbOfflineActionRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay4.Location = new System.Drawing.Point(6, 82);
+            this.LbOfflineActionRelay4.Name = "LbOfflineActionRelay4";
+            this.LbOfflineActionRelay4.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay4.TabIndex = 0;
+            this.LbOfflineActionRelay4.Text = "Relay 4";
+            // 
+            // LbOfflineActionRelay7
+            // 
+            this.LbOfflineActionRelay7.AutoSize = true;
+            this.LbOfflineActionRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay7.Location = new System.Drawing.Point(6, 145);
+            this.LbOfflineActionRelay7.Name = "LbOfflineActionRelay7";
+            this.LbOfflineActionRelay7.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay7.TabIndex = 0;
+            this.LbOfflineActionRelay7.Text = "Relay 7";
+            // 
+            // LbOfflineActionRelay3
+            // 
+            this.LbOfflineActionRelay3.AutoSize = true;
+            this.LbOfflineActionRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay3.Location = new System.Drawing.Point(6, 61);
+            this.LbOfflineActionRelay3.Name = "LbOfflineActionRelay3";
+            this.LbOfflineActionRelay3.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay3.TabIndex = 0;
+            this.LbOfflineActionRelay3.Text = "Relay 3";
+            // 
+            // LbOfflineActionRelay6
+            // 
+            this.LbOfflineActionRelay6.AutoSize = true;
+            this.LbOfflineActionRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay6.Location = new System.Drawing.Point(6, 124);
+            this.LbOfflineActionRelay6.Name = "LbOfflineActionRelay6";
+            this.LbOfflineActionRelay6.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay6.TabIndex = 0;
+            this.LbOfflineActionRelay6.Text = "Relay 6";
+            // 
+            // LbOfflineActionRelay2
+            // 
+            this.LbOfflineActionRelay2.AutoSize = true;
+            this.LbOfflineActionRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay2.Location = new System.Drawing.Point(6, 40);
+            this.LbOfflineActionRelay2.Name = "LbOfflineActionRelay2";
+            this.LbOfflineActionRelay2.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay2.TabIndex = 0;
+            this.LbOfflineActionRelay2.Text = "Relay 2";
+            // 
+            // LbOfflineActionRelay5
+            // 
+            this.LbOfflineActionRelay5.AutoSize = true;
+            this.LbOfflineActionRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRelay5.Location = new System.Drawing.Point(6, 103);
+            this.LbOfflineActionRelay5.Name = "LbOfflineActionRelay5";
+            this.LbOfflineActionRelay5.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRelay5.TabIndex = 0;
+            this.LbOfflineActionRelay5.Text = "Relay 5";
+            // 
+            // TbOfflineActionRelay6
+            // 
+            this.TbOfflineActionRelay6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay6.FormattingEnabled = true;
+            this.TbOfflineActionRelay6.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay6.Location = new System.Drawing.Point(74, 121);
+            this.TbOfflineActionRelay6.Name = "TbOfflineActionRelay6";
+            this.TbOfflineActionRelay6.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay6.TabIndex = 35;
+            this.TbOfflineActionRelay6.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay6_SelectedIndexChanged);
+            // 
+            // LbOfflineActionRealay1
+            // 
+            this.LbOfflineActionRealay1.AutoSize = true;
+            this.LbOfflineActionRealay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbOfflineActionRealay1.Location = new System.Drawing.Point(6, 19);
+            this.LbOfflineActionRealay1.Name = "LbOfflineActionRealay1";
+            this.LbOfflineActionRealay1.Size = new System.Drawing.Size(43, 13);
+            this.LbOfflineActionRealay1.TabIndex = 0;
+            this.LbOfflineActionRealay1.Text = "Relay 1";
+            // 
+            // TbOfflineActionRelay2
+            // 
+            this.TbOfflineActionRelay2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TbOfflineActionRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.TbOfflineActionRelay2.FormattingEnabled = true;
+            this.TbOfflineActionRelay2.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
+            this.TbOfflineActionRelay2.Location = new System.Drawing.Point(74, 37);
+            this.TbOfflineActionRelay2.Name = "TbOfflineActionRelay2";
+            this.TbOfflineActionRelay2.Size = new System.Drawing.Size(70, 21);
+            this.TbOfflineActionRelay2.TabIndex = 31;
+            this.TbOfflineActionRelay2.SelectedIndexChanged += new System.EventHandler(this.TbOfflineActionRelay2_SelectedIndexChanged);
+            // 
+            // GbDigitalOutputs
+            // 
+            this.GbDigitalOutputs.BackColor = System.Drawing.Color.Transparent;
+            this.GbDigitalOutputs.Controls.Add(this.PbMinSize);
+            this.GbDigitalOutputs.Controls.Add(this.PbMaxSize);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay8);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay4);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay7);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay3);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay6);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay2);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay5);
+            this.GbDigitalOutputs.Controls.Add(this.LbRelay1);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay6);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay2);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay5);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay1);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay7);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay8);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay3);
+            this.GbDigitalOutputs.Controls.Add(this.BtRelay4);
+            this.GbDigitalOutputs.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.GbDigitalOutputs.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.GbDigitalOutputs.Location = new System.Drawing.Point(159, 27);
+            this.GbDigitalOutputs.Name = "GbDigitalOutputs";
+            this.GbDigitalOutputs.Size = new System.Drawing.Size(150, 210);
+            this.GbDigitalOutputs.TabIndex = 1;
+            this.GbDigitalOutputs.TabStop = false;
+            this.GbDigitalOutputs.Text = "Digital outputs";
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
+            this.PbMinSize.Location = new System.Drawing.Point(127, 187);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(21, 21);
+            this.PbMinSize.TabIndex = 39;
+            this.PbMinSize.TabStop = false;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
+            this.PbMaxSize.Location = new System.Drawing.Point(127, 187);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
+            this.PbMaxSize.TabIndex = 38;
+            this.PbMaxSize.TabStop = false;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // LbRelay8
+            // 
+            this.LbRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay8.Location = new System.Drawing.Point(6, 166);
+            this.LbRelay8.Name = "LbRelay8";
+            this.LbRelay8.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay8.TabIndex = 20;
+            this.LbRelay8.Text = "Relay8";
+            // 
+            // LbRelay4
+            // 
+            this.LbRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay4.Location = new System.Drawing.Point(6, 82);
+            this.LbRelay4.Name = "LbRelay4";
+            this.LbRelay4.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay4.TabIndex = 20;
+            this.LbRelay4.Text = "Relay4";
+            // 
+            // LbRelay7
+            // 
+            this.LbRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay7.Location = new System.Drawing.Point(6, 145);
+            this.LbRelay7.Name = "LbRelay7";
+            this.LbRelay7.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay7.TabIndex = 21;
+            this.LbRelay7.Text = "Relay7";
+            // 
+            // LbRelay3
+            // 
+            this.LbRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay3.Location = new System.Drawing.Point(6, 61);
+            this.LbRelay3.Name = "LbRelay3";
+            this.LbRelay3.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay3.TabIndex = 21;
+            this.LbRelay3.Text = "Relay3";
+            // 
+            // LbRelay6
+            // 
+            this.LbRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay6.Location = new System.Drawing.Point(6, 124);
+            this.LbRelay6.Name = "LbRelay6";
+            this.LbRelay6.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay6.TabIndex = 18;
+            this.LbRelay6.Text = "Relay6";
+            // 
+            // LbRelay2
+            // 
+            this.LbRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay2.Location = new System.Drawing.Point(6, 40);
+            this.LbRelay2.Name = "LbRelay2";
+            this.LbRelay2.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay2.TabIndex = 18;
+            this.LbRelay2.Text = "Relay2";
+            // 
+            // LbRelay5
+            // 
+            this.LbRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay5.Location = new System.Drawing.Point(6, 103);
+            this.LbRelay5.Name = "LbRelay5";
+            this.LbRelay5.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay5.TabIndex = 19;
+            this.LbRelay5.Text = "Relay5";
+            // 
+            // LbRelay1
+            // 
+            this.LbRelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbRelay1.Location = new System.Drawing.Point(6, 19);
+            this.LbRelay1.Name = "LbRelay1";
+            this.LbRelay1.Size = new System.Drawing.Size(41, 13);
+            this.LbRelay1.TabIndex = 19;
+            this.LbRelay1.Text = "Relay1";
+            // 
+            // BtRelay6
+            // 
+            this.BtRelay6.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay6.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay6.Location = new System.Drawing.Point(74, 120);
+            this.BtRelay6.Name = "BtRelay6";
+            this.BtRelay6.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay6.TabIndex = 15;
+            this.BtRelay6.Text = "Relay 6";
+            this.BtRelay6.UseVisualStyleBackColor = true;
+            this.BtRelay6.Click += new System.EventHandler(this.BtRelay6_Click);
+            // 
+            // BtRelay2
+            // 
+            this.BtRelay2.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay2.Location = new System.Drawing.Point(74, 36);
+            this.BtRelay2.Name = "BtRelay2";
+            this.BtRelay2.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay2.TabIndex = 11;
+            this.BtRelay2.Text = "Relay 2";
+            this.BtRelay2.UseVisualStyleBackColor = true;
+            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
+            // 
+            // BtRelay5
+            // 
+            this.BtRelay5.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay5.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay5.Location = new System.Drawing.Point(74, 99);
+            this.BtRelay5.Name = "BtRelay5";
+            this.BtRelay5.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay5.TabIndex = 14;
+            this.BtRelay5.Text = "Relay 5";
+            this.BtRelay5.UseVisualStyleBackColor = true;
+            this.BtRelay5.Click += new System.EventHandler(this.BtRelay5_Click);
+            // 
+            // BtRelay1
+            // 
+            this.BtRelay1.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay1.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay1.Location = new System.Drawing.Point(74, 15);
+            this.BtRelay1.Name = "BtRelay1";
+            this.BtRelay1.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay1.TabIndex = 10;
+            this.BtRelay1.Text = "Relay 1";
+            this.BtRelay1.UseVisualStyleBackColor = true;
+            this.BtRelay1.Click += new System.EventHandler(this.BtRelay1_Click);
+            // 
+            // BtRelay7
+            // 
+            this.BtRelay7.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay7.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay7.Location = new System.Drawing.Point(74, 141);
+            this.BtRelay7.Name = "BtRelay7";
+            this.BtRelay7.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay7.TabIndex = 16;
+            this.BtRelay7.Text = "Relay 7";
+            this.BtRelay7.UseVisualStyleBackColor = true;
+            this.BtRelay7.Click += new System.EventHandler(this.BtRelay7_Click);
+            // 
+            // BtRelay8
+            // 
+            this.BtRelay8.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay8.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay8.Location = new System.Drawing.Point(74, 162);
+            this.BtRelay8.Name = "BtRelay8";
+            this.BtRelay8.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay8.TabIndex = 17;
+            this.BtRelay8.Text = "Relay 8";
+            this.BtRelay8.UseVisualStyleBackColor = true;
+            this.BtRelay8.Click += new System.EventHandler(this.BtRelay8_Click);
+            // 
+            // BtRelay3
+            // 
+            this.BtRelay3.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay3.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay3.Location = new System.Drawing.Point(74, 57);
+            this.BtRelay3.Name = "BtRelay3";
+            this.BtRelay3.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay3.TabIndex = 12;
+            this.BtRelay3.Text = "Relay 3";
+            this.BtRelay3.UseVisualStyleBackColor = true;
+            this.BtRelay3.Click += new System.EventHandler(this.BtRelay3_Click);
+            // 
+            // BtRelay4
+            // 
+            this.BtRelay4.BackColor = System.Drawing.SystemColors.Control;
+            this.BtRelay4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtRelay4.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtRelay4.Location = new System.Drawing.Point(74, 78);
+            this.BtRelay4.Name = "BtRelay4";
+            this.BtRelay4.Size = new System.Drawing.Size(70, 21);
+            this.BtRelay4.TabIndex = 13;
+            this.BtRelay4.Text = "Relay 4";
+            this.BtRelay4.UseVisualStyleBackColor = true;
+            this.BtRelay4.Click += new System.EventHandler(this.BtRelay4_Click);
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(624, 24);
+            this.menuStrip1.TabIndex = 124;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
+            this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(179, 26);
+            this.refreshToolStripMenuItem.Text = "Refresh   (F5)";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
+            this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(179, 26);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
+            this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(179, 26);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
+            this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
+            this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
+            this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusINIT,
+            this.toolStripProgressBar1,
+            this.toolStripStatusEEPROMWRITE,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 356);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(624, 25);
+            this.statusStrip1.SizingGrip = false;
+            this.statusStrip1.TabIndex = 125;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
+            this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
+            this.toolStripStatusSTATUS.Text = "Status";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusINIT.Image")));
+            this.toolStripStatusINIT.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(44, 20);
+            this.toolStripStatusINIT.Text = "Init";
+            this.toolStripStatusINIT.Visible = false;
+            // 
+            // toolStripProgressBar1
+            // 
+            this.toolStripProgressBar1.Maximum = 8;
+            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
+            this.toolStripProgressBar1.Size = new System.Drawing.Size(100, 19);
+            this.toolStripProgressBar1.Visible = false;
+            // 
+            // toolStripStatusEEPROMWRITE
+            // 
+            this.toolStripStatusEEPROMWRITE.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusEEPROMWRITE.Image")));
+            this.toolStripStatusEEPROMWRITE.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripStatusEEPROMWRITE.Name = "toolStripStatusEEPROMWRITE";
+            this.toolStripStatusEEPROMWRITE.Size = new System.Drawing.Size(102, 20);
+            this.toolStripStatusEEPROMWRITE.Text = "Eeprom writes";
+            this.toolStripStatusEEPROMWRITE.ToolTipText = "Eeprom writes";
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
+            this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(66, 20);
+            this.toolStripStatusUPTIME.Text = "Uptime";
+            this.toolStripStatusUPTIME.ToolTipText = "Uptime";
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.FileName = "openFileDialog1";
+            // 
+            // toolTip1
+            // 
+            this.toolTip1.AutoPopDelay = 5000;
+            this.toolTip1.InitialDelay = 500;
+            this.toolTip1.ReshowDelay = 100;
+            // 
+            // Form210
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(624, 381);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.GbStartAction);
+            this.Controls.Add(this.GbSettings);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.GbOfflineAction);
+            this.Controls.Add(this.GbDigitalOutputs);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximumSize = new System.Drawing.Size(640, 420);
+            this.MinimumSize = new System.Drawing.Size(320, 290);
+            this.Name = "Form210";
+            this.Text = "M210 (?)";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form210_FormClosed);
+            this.Load += new System.EventHandler(this.Form210_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form210_KeyDown);
+            this.GbStartAction.ResumeLayout(false);
+            this.GbStartAction.PerformLayout();
+            this.GbSettings.ResumeLayout(false);
+            this.GbSettings.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.GbOfflineAction.ResumeLayout(false);
+            this.GbOfflineAction.PerformLayout();
+            this.GbDigitalOutputs.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        private System.Windows.Forms.GroupBox GbStartAction;
+        private System.Windows.Forms.ComboBox TbStartActionRelay4;
+        private System.Windows.Forms.ComboBox TbStartActionRelay3;
+        private System.Windows.Forms.ComboBox TbStartActionRelay1;
+        private System.Windows.Forms.ComboBox TbStartActionRelay2;
+        private System.Windows.Forms.Label LbStartActionRelay4;
+        private System.Windows.Forms.Label LbStartActionRelay1;
+        private System.Windows.Forms.Label LbStartActionRelay3;
+        private System.Windows.Forms.Label LbStartActionRelay2;
+        private System.Windows.Forms.GroupBox GbSettings;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.Label LbAddress;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbNewAddress;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.GroupBox GbOfflineAction;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay4;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay3;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay1;
+        private System.Windows.Forms.Label LbOfflineActionRelay4;
+        private System.Windows.Forms.Label LbOfflineActionRelay3;
+        private System.Windows.Forms.Label LbOfflineActionRelay2;
+        private System.Windows.Forms.Label LbOfflineActionRealay1;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay2;
+        private System.Windows.Forms.GroupBox GbDigitalOutputs;
+        private System.Windows.Forms.Button BtRelay2;
+        private System.Windows.Forms.Button BtRelay1;
+        private System.Windows.Forms.Button BtRelay3;
+        private System.Windows.Forms.Button BtRelay4;
+        private System.Windows.Forms.Button BtRelay6;
+        private System.Windows.Forms.Button BtRelay5;
+        private System.Windows.Forms.Button BtRelay7;
+        private System.Windows.Forms.Button BtRelay8;
+        private System.Windows.Forms.ComboBox TbStartActionRelay8;
+        private System.Windows.Forms.ComboBox TbStartActionRelay7;
+        private System.Windows.Forms.ComboBox TbStartActionRelay5;
+        private System.Windows.Forms.ComboBox TbStartActionRelay6;
+        private System.Windows.Forms.Label LbStartActionRelay8;
+        private System.Windows.Forms.Label LbStartActionRelay5;
+        private System.Windows.Forms.Label LbStartActionRelay7;
+        private System.Windows.Forms.Label LbStartActionRelay6;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay8;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay7;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay5;
+        private System.Windows.Forms.Label LbOfflineActionRelay8;
+        private System.Windows.Forms.Label LbOfflineActionRelay7;
+        private System.Windows.Forms.Label LbOfflineActionRelay6;
+        private System.Windows.Forms.Label LbOfflineActionRelay5;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelay6;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.Label LbOfflineActionRelayTime;
+        private System.Windows.Forms.ComboBox TbOfflineActionRelayTime;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.Label LbRelay4;
+        private System.Windows.Forms.Label LbRelay3;
+        private System.Windows.Forms.Label LbRelay2;
+        private System.Windows.Forms.Label LbRelay1;
+        private System.Windows.Forms.Label LbRelay8;
+        private System.Windows.Forms.Label LbRelay7;
+        private System.Windows.Forms.Label LbRelay6;
+        private System.Windows.Forms.Label LbRelay5;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusEEPROMWRITE;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label TbAddress;
+        private System.Windows.Forms.Label TbFirmwareHex;
+        private System.Windows.Forms.Label TbModulHexa;
+    }
+}

@@ -1,0 +1,446 @@
+using System;
+using System.Windows.Forms;
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+
+
+
+namespace Caldelio {
+    public partial class FormUI09x_fw_0205 : Form {
+        /// <summary>
+        /// Row 0 holds the channel, the module address, the form title and the data point count.
+        /// Row 1 holds the twelve point labels. Row 2 is never filled, so its entries stay null.
+        /// </summary>
+        private void createresumedata() {
+            string[,] stringr = new string[3, 12];
+            stringr[0, 0] = channel.ToString();
+            stringr[0, 1] = realadresamoduluUI.ToString();
+            stringr[0, 2] = Text;
+            // Must equal the number of labels written to row 1, which is 12.
+            stringr[0, 3] = "12";
+            stringr[1, 0] = "RELAY1";
+            stringr[1, 1] = "RELAY2";
+            stringr[1, 2] = "RELAY3";
+            stringr[1, 3] = "DI1";
+            stringr[1, 4] = "DI2";
+            stringr[1, 5] = "PUSH";
+            stringr[1, 6] = "SET TEMP";
+            stringr[1, 7] = "ACTUAL TEMP";
+            stringr[1, 8] = "SET RH";
+            stringr[1, 9] = "ACTUAL RH";
+            stringr[1, 10] = "ACTUAL CO2 ppm";
+            stringr[1, 11] = "ACTUAL CO2 %";
+            FormMain.FormResume.Add(stringr);
+        }
+
+        private void readTPTemperature() {
+            // Each block registers new items and then reads the shared mStatus or m100Variables,
+            // so the whole sequence runs under the lock on this form. Enter and Exit must stay
+            // paired.
+            System.Threading.Monitor.Enter(this);
+            // The count of 6 must cover every index read from m100Variables below, which is 0 to
+            // 5.
+            CreateAndRegisterVariables100(settemp, 6);
+            // Values are read only after UpdateItem has run for the items just registered. Reading
+            // before it would return whatever the previous block left.
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            // The (short) cast sign-extends the 16-bit register, so 0xFF38 becomes -200 rather
+            // than 65336. Values without the cast are shown unsigned.
+            Int64 intr = (short)(((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+
+            // Same as intr / 100. ~intr + 1 negates the value and the division by -100 negates it
+            // back, so raw 2150 shows as 21.50 and raw -200 shows as -2.00. Every setpoint and
+            // correction below repeats this pattern.
+            double doubler = ((Convert.ToDouble(~intr + 1)) / (-100));
+            Tb_Temperature_SetTemp.Text = String.Format("{0:F2}", doubler);
+            Int64 int42 = (short)(((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler42 = ((Convert.ToDouble(~int42 + 1)) / (-100));
+            Tb_Temperature_SetDayTemp.Text = String.Format("{0:F2}", doubler42);
+            Int64 int43 = (short)(((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler43 = ((Convert.ToDouble(~int43 + 1)) / (-100));
+            Tb_Temperature_SetNightTemp.Text = String.Format("{0:F2}", doubler43);
+            Int64 int44 = (short)(((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler44 = ((Convert.ToDouble(~int44 + 1)) / (-100));
+            Tb_Temperature_SetOutsideTemp.Text = String.Format("{0:F2}", doubler44);
+            Int64 int45 = (short)(((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler45 = ((Convert.ToDouble(~int45 + 1)) / (-100));
+            Tb_Temperature_SetDHWTemp.Text = String.Format("{0:F2}", doubler45);
+            // The heating curve has no (short) cast and no scaling, so it is shown as a whole,
+            // unsigned number.
+            Int64 int46 = ((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            Tb_Temperature_SetHeatingCurve.Text = String.Format("{0:F0}", int46);
+
+
+
+            CreateAndRegisterVariables100(mintemp, 6);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 int5 = (short)(((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler5 = ((Convert.ToDouble(~int5 + 1)) / (-100));
+            Tb_Temperature_SetTemp_Min.Text = String.Format("{0:F2}", doubler5);
+            Int64 int6 = (short)(((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler6 = ((Convert.ToDouble(~int6 + 1)) / (-100));
+            Tb_Temperature_SetTemp_Max.Text = String.Format("{0:F2}", doubler6);
+            Int64 int7 = (short)(((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            // Same scaling as the other lines, only with the parentheses placed differently.
+            double doubler7 = Convert.ToDouble((~int7 + 1)) / (-100);
+            Tb_Temperature_SetOutsideTemp_Min.Text = String.Format("{0:F2}", doubler7);
+            Int64 int8 = (short)(((CommunicationVariable)m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler8 = ((Convert.ToDouble(~int8 + 1)) / (-100));
+            Tb_Temperature_SetOutsideTemp_Max.Text = String.Format("{0:F2}", doubler8);
+            Int64 int9 = (short)(((CommunicationVariable)m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler9 = ((Convert.ToDouble(~int9 + 1)) / (-100));
+            Tb_Temperature_SetDHWTemp_Min.Text = String.Format("{0:F2}", doubler9);
+            Int64 int10 = (short)(((CommunicationVariable)m100Variables[5]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler10 = ((Convert.ToDouble(~int10 + 1)) / (-100));
+            Tb_Temperature_SetDHWTemp_Max.Text = String.Format("{0:F2}", doubler10);
+
+            CreateAndRegisterVariables(settings);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 int11 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // Bit 0 of settings selects the unit: clear means °C, set means °F.
+            if ((int11 & 0x0001) == 0)
+                Cb_Temperature_OperationMode.Text = "°C";
+            else
+                Cb_Temperature_OperationMode.Text = "°F";
+
+            CreateAndRegisterVariables(decplaces1);
+            mDriver.UpdateItem(mStatusItem);
+            int11 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The low nibble holds the displayed decimal places. Values other than 0, 1 or 2 leave
+            // the text box unchanged.
+            if ((int11 & 0x000F) == 0)
+                Tb_Temperature_DecShowPlace.Text = "0";
+            if ((int11 & 0x000F) == 1)
+                Tb_Temperature_DecShowPlace.Text = "1";
+            if ((int11 & 0x000F) == 2)
+                Tb_Temperature_DecShowPlace.Text = "2";
+            // Bits 8 to 11 hold the setpoint decimal places, so they are compared against 0x0100
+            // and 0x0200 rather than 1 and 2.
+            if ((int11 & 0x0F00) == 0)
+                Tb_Temperature_DecSetPlace.Text = "0";
+            if ((int11 & 0x0F00) == 0x0100)
+                Tb_Temperature_DecSetPlace.Text = "1";
+            if ((int11 & 0x0F00) == 0x0200)
+                Tb_Temperature_DecSetPlace.Text = "2";
+
+            CreateAndRegisterVariables(corrtemp);
+            mDriver.UpdateItem(mStatusItem);
+            // The temperature correction is signed and scaled by 100. For example, raw -50 shows
+            // as -0.50.
+            Int64 int12 = (short)(((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler12 = ((Convert.ToDouble(~int12 + 1)) / (-100));
+            Tb_Temperature_Corr.Text = String.Format("{0:F2}", doubler12);
+
+            CreateAndRegisterVariables(step1);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 int13 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The low byte of step1 is the temperature step in hundredths. For example, 0x0032 is
+            // 50, which shows as 0.50.
+            int13 = (int13 & 0x00FF);
+            double doubler13 = (Convert.ToDouble(int13))/100;
+            Tb_Temperature_Step.Text = String.Format("{0:F2}", doubler13);
+
+
+
+            System.Threading.Monitor.Exit(this);
+        }
+
+        private void readTPHumidity() {
+            System.Threading.Monitor.Enter(this);
+            CreateAndRegisterVariables(setrh);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            // setrh has no (short) cast, so raw values above 0x7FFF stay positive.
+            Int64 int14 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            double doubler14 = (Convert.ToDouble(int14)) / 100;
+            Tb_Humidity_SetRH.Text = String.Format("{0:F2}", doubler14);
+            CreateAndRegisterVariables100(minrh, 3);
+            mDriver.UpdateItem(mStatusItem);
+            // Min and max humidity are signed. They are divided by 100 directly, which gives the
+            // same result as the negation pattern used for the correction.
+            Int64 int15 = (short)(((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler15 = (Convert.ToDouble(int15)) / 100;
+            Tb_Humidity_MinRH.Text = String.Format("{0:F2}", doubler15);
+            Int64 int16 = (short)(((CommunicationVariable)m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            double doubler16 = (Convert.ToDouble(int16)) / 100;
+            Tb_Humidity_MaxRH.Text = String.Format("{0:F2}", doubler16);
+            Int64 int17 = (short)(((CommunicationVariable)m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes));
+            // The humidity correction is signed and uses the same divide-by-100 scaling as the
+            // temperature setpoints.
+            double doubler17 = ((Convert.ToDouble(~int17 + 1)) / (-100));
+            Tb_Humidity_CorrRH.Text = String.Format("{0:F2}", doubler17);
+
+
+
+            CreateAndRegisterVariables(decplaces2);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 int18 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            if ((int18 & 0x000F) == 0)
+                Tb_Humidity_DecShowPlace.Text = "0";
+            if ((int18 & 0x000F) == 1)
+                Tb_Humidity_DecShowPlace.Text = "1";
+            if ((int18 & 0x000F) == 2)
+                Tb_Humidity_DecShowPlace.Text = "2";
+            if ((int18 & 0x0F00) == 0)
+                Tb_Humidity_DecSetPlaces.Text = "0";
+            if ((int18 & 0x0F00) == 0x0100)
+                Tb_Humidity_DecSetPlaces.Text = "1";
+            if ((int18 & 0x0F00) == 0x0200)
+                Tb_Humidity_DecSetPlaces.Text = "2";
+
+            CreateAndRegisterVariables(step1);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 int19 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The high byte of the same step1 register is the humidity step. For example, 0x1900
+            // is 25, which shows as 0.25.
+            int19 = ((int19 & 0xFF00) >> 8);
+            double doubler19 = (Convert.ToDouble(int19)) / 100;
+            Tb_Humidity_Step1.Text = String.Format("{0:F2}", doubler19);
+
+
+
+            System.Threading.Monitor.Exit(this);
+        }
+
+        private void readTPDigital() {
+            // allowwrite stays false while the controls are filled and is set back to true only
+            // after the lock is released.
+            allowwrite = false;
+            System.Threading.Monitor.Enter(this);
+            CreateAndRegisterVariables(latchstate);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            Int64 int20 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            if ((int20 & 0x0001) == 0)
+                Cb_Digital_LatchStateDI1Enabled.Text = "Log(0)";
+            if ((int20 & 0x0001) > 0)
+                Cb_Digital_LatchStateDI1Enabled.Text = "Log(1)";
+            if ((int20 & 0x0002) == 0)
+                Cb_Digital_LatchStateDI2Enabled.Text = "Log(0)";
+            if ((int20 & 0x0002) > 0)
+                Cb_Digital_LatchStateDI2Enabled.Text = "Log(1)";
+            if ((int20 & 0x0004) == 0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(0)";
+            if ((int20 & 0x0004) > 0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Log(1)";
+
+            // Order matters here. A cleared enable bit (8, 9 or 10) overwrites the Log(0) or
+            // Log(1) text set from latchstate with "Disabled".
+            CreateAndRegisterVariables(latchenable);
+            mDriver.UpdateItem(mStatusItem);
+            int20 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            if ((int20 & 0x0100) == 0)
+                Cb_Digital_LatchStateDI1Enabled.Text = "Disabled";
+            if ((int20 & 0x0200) == 0)
+                Cb_Digital_LatchStateDI2Enabled.Text = "Disabled";
+            if ((int20 & 0x0400) == 0)
+                Cb_Digital_LatchStatePUSHEnabled.Text = "Disabled";
+
+            CreateAndRegisterVariables(relaystart);
+            mDriver.UpdateItem(mStatusItem);
+            int20 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // Bits 8 and 9 choose On or Off, and then a cleared bit 0 or 1 overwrites that choice
+            // with "None". The None check must stay last.
+            if ((int20 & 0x0100) > 0)
+                Cb_Digital_DO1_StartAction.Text = "Relay On";
+            if ((int20 & 0x0100) == 0)
+                Cb_Digital_DO1_StartAction.Text = "Relay Off";
+            if ((int20 & 0x0001) == 0)
+                Cb_Digital_DO1_StartAction.Text = "None";
+            if ((int20 & 0x0200) > 0)
+                Cb_Digital_DO2_StartAction.Text = "Relay On";
+            if ((int20 & 0x0200) == 0)
+                Cb_Digital_DO2_StartAction.Text = "Relay Off";
+            if ((int20 & 0x0002) == 0)
+                Cb_Digital_DO2_StartAction.Text = "None";
+
+            CreateAndRegisterVariables(relaystate);
+            mDriver.UpdateItem(mStatusItem);
+            int20 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            if ((int20 & 0x0001) > 0)
+                Cb_Digital_DO1_OfflineAction.Text = "Relay On";
+            if ((int20 & 0x0001) == 0)
+                Cb_Digital_DO1_OfflineAction.Text = "Relay Off";
+            if ((int20 & 0x0002) > 0)
+                Cb_Digital_DO2_OfflineAction.Text = "Relay On";
+            if ((int20 & 0x0002) == 0)
+                Cb_Digital_DO2_OfflineAction.Text = "Relay Off";
+            // Everything above bit 7 of relaystate is shown as the wait time. For example, 0x0503
+            // gives 5, with both relays On.
+            Cb_Digital_WaitTime.Text = Convert.ToString(int20 >> 8);
+
+            // A cleared bit 8 or 9 replaces the offline action read from relaystate with "None".
+            // This block must follow the relaystate block.
+            CreateAndRegisterVariables(relaystartenable);
+            mDriver.UpdateItem(mStatusItem);
+            int20 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            if ((int20 & 0x0100) == 0)
+                Cb_Digital_DO1_OfflineAction.Text = "None";
+            if ((int20 & 0x0200) == 0)
+                Cb_Digital_DO2_OfflineAction.Text = "None";
+            System.Threading.Monitor.Exit(this);
+            allowwrite = true;
+        }
+
+        private void readTPSettings() {
+            allowwrite = false;
+            System.Threading.Monitor.Enter(this);
+            CreateAndRegisterVariables(showmode);
+            mDriver.UpdateItem(mStatusItem);
+
+            RuntimeValueAttributes runtimeValueAttributes;
+            Int64 int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // A checkbox is only ever set to checked here. A cleared bit leaves the checkbox as it
+            // already was.
+            if ((int57 & 0x0001) > 0)
+                Chb_Settings_ShowMode_Temperature.Checked = true;
+            if ((int57 & 0x0002) > 0)
+                Chb_Settings_ShowMode_Humidity.Checked = true;
+            if ((int57 & 0x0004) > 0)
+                Chb_Settings_ShowMode_Time.Checked = true;
+            if ((int57 & 0x0008) > 0)
+                Chb_Settings_ShowMode_DayTemp.Checked = true;
+            if ((int57 & 0x0010) > 0)
+                Chb_Settings_ShowMode_NightTemp.Checked = true;
+            if ((int57 & 0x0020) > 0)
+                Chb_Settings_ShowMode_OutsideTemp.Checked = true;
+            if ((int57 & 0x0040) > 0)
+                Chb_Settings_ShowMode_DHWTemp.Checked = true;
+            if ((int57 & 0x0080) > 0)
+                Chb_Settings_ShowMode_HeatingCurve.Checked = true;
+            if ((int57 & 0x0100) > 0)
+                Chb_Settings_ShowMode_Remote0.Checked = true;
+            if ((int57 & 0x0200) > 0)
+                Chb_Settings_ShowMode_Remote1.Checked = true;
+            if ((int57 & 0x0400) > 0)
+                Chb_Settings_ShowMode_Remote2.Checked = true;
+            if ((int57 & 0x0800) > 0)
+                Chb_Settings_ShowMode_Remote3.Checked = true;
+            if ((int57 & 0x1000) > 0)
+                Chb_Settings_ShowMode_Remote4.Checked = true;
+            if ((int57 & 0x2000) > 0)
+                Chb_Settings_ShowMode_TPO.Checked = true;
+            if ((int57 & 0x4000) > 0)
+                Chb_Settings_ShowMode_CO2.Checked = true;
+            if ((int57 & 0x8000) > 0)
+                Chb_Settings_ShowMode_SetTemp.Checked = true;
+
+
+
+
+            CreateAndRegisterVariables(showtime);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The low byte is the show time and the high byte is the edit return time, both in
+            // tenths. For example, 0x320F shows 1.50 and 5.00.
+            Double int58 = Convert.ToDouble((int57) & 0x00FF) / 10;
+            Tb_Settings_ShowTime.Text = String.Format("{0:F2}", int58);
+            Double int59 = Convert.ToDouble((int57 & 0xFF00) >> 8) / 10;
+            Tb_Settings_EditReturnTime.Text = String.Format("{0:F2}", int59);
+
+
+            CreateAndRegisterVariables(mbtimeout);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // Both bytes are multiplied by 5. For example, 0x0A14 gives an answer delay of 50 and
+            // a timeout of 100.
+            Double int510 = Convert.ToDouble((int57 & 0xFF00) >> 8);
+            Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString(int510 * 5);
+            Double int511 = (Convert.ToDouble(int57 & 0x00FF));
+            Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(int511 * 5);
+
+            CreateAndRegisterVariables(quckeditmodenumber);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The quick edit mode is the high byte, 0 to 6. Any other value leaves all the radio
+            // buttons as they were.
+            if ((int57 & 0xFF00) == 0)
+                Rb_Settings_QuickEditMode_None.Checked = true;
+            if ((int57 & 0xFF00) == 0x0100)
+                Rb_Settings_QuickEditMode_PresenceMode.Checked = true;
+            if ((int57 & 0xFF00) == 0x0200)
+                Rb_Settings_QuickEditMode_DayNIghtMode.Checked = true;
+            if ((int57 & 0xFF00) == 0x0300)
+                Rb_Settings_QuickEditMode_Fan.Checked = true;
+            if ((int57 & 0xFF00) == 0x0400)
+                Rb_Settings_QuickEditMode_HeatCoolMode.Checked = true;
+            if ((int57 & 0xFF00) == 0x0500)
+                Rb_Settings_QuickEditMode_ChangeShowMode.Checked = true;
+            if ((int57 & 0xFF00) == 0x0600)
+                Rb_Settings_QuickEditMode_UserPatternMode.Checked = true;
+
+            CreateAndRegisterVariables(instantedit);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // The instant edit index is the low byte. The literals are hexadecimal, so Remote3
+            // matches 16 and Remote4 matches 17, while 10 to 15 select no button.
+            if ((int57 & 0x00FF) == 0)
+                Rb_Settings_InstantEdit_Temp.Checked = true;
+            if ((int57 & 0x00FF) == 0x0001)
+                Rb_Settings_InstantEdit_Humidity.Checked = true;
+            if ((int57 & 0x00FF) == 0x0002)
+                Rb_Settings_InstantEdit_DayTemp.Checked = true;
+            if ((int57 & 0x00FF) == 0x0003)
+                Rb_Settings_InstantEdit_NightTemp.Checked = true;
+            if ((int57 & 0x00FF) == 0x0004)
+                Rb_Settings_InstantEdit_OutsideTemp.Checked = true;
+            if ((int57 & 0x00FF) == 0x0005)
+                Rb_Settings_InstantEdit_DHWTemp.Checked = true;
+            if ((int57 & 0x00FF) == 0x0006)
+                Rb_Settings_InstantEdit_HeatingCurve.Checked = true;
+            if ((int57 & 0x00FF) == 0x0007)
+                Rb_Settings_InstantEdit_Remote0.Checked = true;
+            if ((int57 & 0x00FF) == 0x0008)
+                Rb_Settings_InstantEdit_Remote1.Checked = true;
+            if ((int57 & 0x00FF) == 0x0009)
+                Rb_Settings_InstantEdit_Remote2.Checked = true;
+            if ((int57 & 0x00FF) == 0x0010)
+                Rb_Settings_InstantEdit_Remote3.Checked = true;
+            if ((int57 & 0x00FF) == 0x0011)
+                Rb_Settings_InstantEdit_Remote4.Checked = true;
+
+
+            CreateAndRegisterVariables(longpushtime);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // Only the low byte is used, in tenths. For example, 12 shows as 1.20.
+            Double int512 = Convert.ToDouble(int57 & 0x00FF) / 10;
+            Tb_Settings_LongPushTime.Text = String.Format("{0:F2}", int512);
+
+
+            CreateAndRegisterVariables(settings);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            // Bits 8 to 11 of settings hold the knob instant edit value.
+            Chb_Settings_KnobSettings_InstantEdit.Text = Convert.ToString(((int57) & 0x0F00) >> 8);
+
+            // settings is registered and read a second time. Bits 12 to 15 hold the long edit
+            // value, and bit 1 of the same reading drives the per partes checkbox.
+            CreateAndRegisterVariables(settings);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            Chb_Settings_KnobSettings_LongEdit.Text = Convert.ToString(((int57) & 0xF000) >> 12);
+
+            if ((int57 & 0x0002) > 0)
+                Chb_Settings_MBReceive_PerPartes.Checked = true;
+            else
+                Chb_Settings_MBReceive_PerPartes.Checked = false;
+
+
+            // This register is addressed by the literal 21 rather than by a named field. Its high
+            // byte is shown as the delay time.
+            CreateAndRegisterVariables(21);
+            mDriver.UpdateItem(mStatusItem);
+            int57 = ((CommunicationVariable)mStatus).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.SwapBytes);
+            Tb_Settings_DelayTime.Text = Convert.ToString((int57 & 0xFF00) >> 8);
+
+
+            // allowwrite is held false around serialport() and set back to true only before the
+            // lock is released.
+            allowwrite = false;
+            serialport();
+            allowwrite = true;
+            System.Threading.Monitor.Exit(this);
+        }
+    }
+}
