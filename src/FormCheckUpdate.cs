@@ -101,7 +101,7 @@ namespace Caldelio
 
                 Array.Sort(files);                
 
-                if (files[99].Contains("Caldelio"))
+                if (files[99] != null && files[99].Contains("Caldelio"))
                 {   
                     try
                     {

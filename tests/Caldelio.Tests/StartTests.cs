@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    [Collection("ui")]
+    public class StartTests
+    {
+        [Fact]
+        public void WrongCodeInPasswordLeavesUserLevel()
+        {
+            FormMain.programuser = "user";
+            FormPassword fp = new FormPassword();
+            fp.Show();
+            Ui.Get<TextBox>(fp, "TbInputCode").Text = "not-a-code";
+            Ui.Call(fp, "TbInputCode_KeyDown", fp, new KeyEventArgs(Keys.Return));
+            Assert.Equal("user", FormMain.programuser);
+            Assert.Equal("not-a-code", FormMain.SAVEDATA[7]);
+            Assert.True(fp.IsDisposed);
+        }
+
+        static string UpdateFolder
+        {
+            get { return Path.Combine(Environment.GetEnvironmentVariable("CALDELIO_FTP_ROOT") ?? "/tmp/caldelio-ftp", "MIDAM-CD/Software/Caldelio"); }
+        }
+
+        static string CheckUpdate(params string[] listed)
+        {
+            foreach (string f in Directory.GetFiles(UpdateFolder))
+                File.Delete(f);
+            foreach (string f in listed)
+                File.WriteAllText(Path.Combine(UpdateFolder, f), "");
+            FormMain.checkfromform = true;
+            FormCheckUpdate fc = new FormCheckUpdate(false);
+            fc.CheckNewModComTool();
+            string text = Ui.Get<Label>(fc, "LbInfo").Text;
+            fc.Dispose();
+            return text;
+        }
+
+        [Fact]
+        public void UpdateCheckOffersNewerVersionAndOnlyThat()
+        {
+            Assert.Equal("Download new version: Caldelio_4_3_4.zip ?", CheckUpdate("Caldelio_4_3_4.zip", "Caldelio_4_3_2.zip", "changelogen.txt"));
+            Assert.Equal("No new version!", CheckUpdate("Caldelio_4_3_3.zip"));
+        }
+
+        [Fact]
+        public void SettingsAreKeptBesideTheProgram()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "caldelio-settings-test.txt");
+            FormMain.SAVEDATA[43] = "/tmp/descriptions";
+            FormMain.SaveSettings(path);
+            FormMain.SAVEDATA[43] = null;
+            FormMain.LoadSettings(path);
+            Assert.Equal("/tmp/descriptions", FormMain.SAVEDATA[43]);
+        }
+    }
+}
