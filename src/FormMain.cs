@@ -116,8 +116,16 @@ namespace Caldelio
             }
             else
             {
+                // The check at start shows its window only when there is a new version: it
+                // closes itself while loading otherwise.
                 checkfromform = false;
-                new FormCheckUpdate(false).Show();
+                try
+                {
+                    new FormCheckUpdate(false).Show();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 

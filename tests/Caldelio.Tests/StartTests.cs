@@ -57,5 +57,27 @@ namespace Caldelio.Tests
             FormMain.LoadSettings(path);
             Assert.Equal("/tmp/descriptions", FormMain.SAVEDATA[43]);
         }
+    
+        [Fact]
+        public void CommandLineOpensChannelAndModule()
+        {
+            using (StandIn dev = new StandIn("7:4242:0101", "7:3=0x0D07"))
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                FormMain.args = new string[] { "9", "TCP", "127.0.0.1", dev.TcpPort.ToString(), "7", "500" };
+                FormMain main = new FormMain();
+                main.Show();
+                FormDefaultModule fdm = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is FormDefaultModule)
+                        fdm = (FormDefaultModule)f;
+                Assert.NotNull(fdm);
+                Assert.Equal("7", Ui.Get<Label>(fdm, "TbAddress").Text);
+                Assert.Equal("TCP", FormMain.COMCHANNEL[9, 0]);
+                fdm.Close();
+                FormMain.args = new string[0];
+                main.Dispose();
+            }
+        }
     }
 }

@@ -33,3 +33,41 @@ namespace Caldelio.Tests
         }
     }
 }
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Closes each message box the program shows while a test runs, as a user pressing OK, and
+    /// keeps its text.
+    /// </summary>
+    sealed class MessageBoxes : IDisposable
+    {
+        readonly Timer timer = new Timer();
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+
+        public MessageBoxes()
+        {
+            timer.Interval = 50;
+            timer.Tick += (o, e) =>
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        // Mono's message box draws its text itself.
+                        System.Reflection.FieldInfo field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        string text = field == null ? "" : Convert.ToString(field.GetValue(f));
+                        Texts.Add(f.Text + ": " + text);
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}

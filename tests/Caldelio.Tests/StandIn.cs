@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Starts the device stand-in (stubs/DeviceStandIn) for a test: Modbus TCP on a port of
+    /// 127.0.0.1 and Modbus RTU on a socat pseudo-terminal pair, whose other end is RtuPort.
+    /// Lines the stand-in logs (one a request) are kept in Log.
+    /// </summary>
+    sealed class StandIn : IDisposable
+    {
+        static int next;
+        readonly List<Process> processes = new List<Process>();
+        readonly List<string> log = new List<string>();
+
+        public readonly int TcpPort;
+        public readonly string RtuPort;
+
+        public StandIn(params string[] stations)
+        {
+            int n = Interlocked.Increment(ref next);
+            TcpPort = 15020 + n;
+            string device = "/tmp/caldelio-test-dev" + n;
+            RtuPort = "/tmp/caldelio-test-app" + n;
+            Start("socat", "pty,raw,echo=0,link=" + device + " pty,raw,echo=0,link=" + RtuPort, null);
+            Wait(() => File.Exists(device) && File.Exists(RtuPort));
+
+            string exe = Environment.GetEnvironmentVariable("CALDELIO_STANDIN") ?? "build/standin/DeviceStandIn.exe";
+            string args = "\"" + exe + "\" --tcp " + TcpPort + " --rtu " + device;
+            foreach (string s in stations)
+                args += (s.Contains("=") ? " --reg " : " --station ") + s;
+            Start("mono", args, log);
+            Wait(() => Logged("RTU on"));
+        }
+
+        void Start(string file, string args, List<string> lines)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(file, args);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            psi.RedirectStandardError = true;
+            psi.EnvironmentVariables.Remove("LD_PRELOAD");
+            Process p = new Process();
+            p.StartInfo = psi;
+            if (lines != null)
+                p.OutputDataReceived += (o, e) => { if (e.Data != null) lock (log) lines.Add(e.Data); };
+            p.Start();
+            p.BeginOutputReadLine();
+            processes.Add(p);
+        }
+
+        static void Wait(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(100);
+            if (!done())
+                throw new TimeoutException("device stand-in did not start");
+        }
+
+        /// <summary>True when the stand-in has logged a line containing text.</summary>
+        public bool Logged(string text)
+        {
+            lock (log)
+                return log.Exists(l => l.Contains(text));
+        }
+
+        public void Dispose()
+        {
+            foreach (Process p in processes)
+            {
+                try { p.Kill(); p.WaitForExit(2000); } catch { }
+            }
+        }
+    }
+}
