@@ -19,7 +19,7 @@ namespace Caldelio.Tests
     {
         static ChannelTests()
         {
-            FormMain.LoadModuleNames(Path.Combine(Path.GetDirectoryName(typeof(ChannelTests).Assembly.Location), "ModuleName.txt"));
+            Ui.LoadModuleNames();
         }
 
         internal static FormTransferChannel OpenChannel(int channel, string type, string host, string port)

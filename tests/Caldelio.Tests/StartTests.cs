@@ -8,6 +8,11 @@ namespace Caldelio.Tests
     [Collection("ui")]
     public class StartTests
     {
+        static StartTests()
+        {
+            Ui.LoadModuleNames();
+        }
+
         [Fact]
         public void WrongCodeInPasswordLeavesUserLevel()
         {

@@ -22,14 +22,13 @@ namespace Caldelio.Tests
             return form.GetType().GetMethod(name, Any).Invoke(form, args);
         }
 
-        public static void Pump(int milliseconds)
+        /// <summary>
+        /// The table of known modules that ships beside the program (the test runner is the
+        /// program here, so FormMain finds it beside the tests).
+        /// </summary>
+        public static void LoadModuleNames()
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
+            FormMain.LoadModuleNames(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Ui).Assembly.Location), "ModuleName.txt"));
         }
     }
 }
