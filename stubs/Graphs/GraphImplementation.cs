@@ -37,11 +37,6 @@ namespace ESG.Graphs.Implementation.Base
             values.Add(value);
         }
 
-        public void Clear()
-        {
-            values.Clear();
-        }
-
         public List<GraphValue> Values
         {
             get { return values; }
