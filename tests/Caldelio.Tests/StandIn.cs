@@ -22,10 +22,12 @@ namespace Caldelio.Tests
 
         public StandIn(params string[] stations)
         {
+            // Ports and device names also carry the test process's id: test runs may go side by side.
+            int id = Process.GetCurrentProcess().Id;
             int n = Interlocked.Increment(ref next);
-            TcpPort = 15020 + n;
-            string device = "/tmp/caldelio-test-dev" + n;
-            RtuPort = "/tmp/caldelio-test-app" + n;
+            TcpPort = 20000 + id % 400 * 100 + n % 100;
+            string device = "/tmp/caldelio-test-dev" + id + "-" + n;
+            RtuPort = "/tmp/caldelio-test-app" + id + "-" + n;
             Start("socat", "pty,raw,echo=0,link=" + device + " pty,raw,echo=0,link=" + RtuPort, null);
             Wait(() => File.Exists(device) && File.Exists(RtuPort));
 

@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Opens a module window as a user does: the device stand-in serves the station (the first
+    /// argument, "station:type:firmware", then "station:register=value" settings), a TCP channel
+    /// window connects to it, searches that address and double-clicks the station it lists.
+    /// Message boxes shown meanwhile are closed and kept in Boxes.
+    /// </summary>
+    sealed class ModuleWindow : IDisposable
+    {
+        const int Channel = 9;
+
+        public readonly StandIn Device;
+        public readonly MessageBoxes Boxes = new MessageBoxes();
+        public readonly FormTransferChannel Transfer;
+        public readonly Form Form;
+
+        public ModuleWindow(params string[] station)
+        {
+            Ui.LoadModuleNames();
+            Device = new StandIn(station);
+            Transfer = ChannelTests.OpenChannel(Channel, "TCP", "127.0.0.1", Device.TcpPort.ToString());
+            string address = station[0].Split(':')[0];
+            Ui.Get<TextBox>(Transfer, "TbStartAddress").Text = address;
+            Ui.Get<TextBox>(Transfer, "TbEndAddress").Text = address;
+            Ui.Call(Transfer, "BtSearchModul_Click", Transfer, EventArgs.Empty);
+            ListView list = Ui.Get<ListView>(Transfer, "LvModulControl");
+            list.Items[0].Selected = true;
+            Ui.Call(Transfer, "LvModulControl_DoubleClick", list, EventArgs.Empty);
+            foreach (Form f in Application.OpenForms)
+                if (f.Owner == null && f != Transfer && f.GetType().Namespace == "Caldelio" && f.Text.EndsWith("(" + address + ")"))
+                    Form = f;
+        }
+
+        /// <summary>
+        /// One reading round: the channel window polls the module's blocks into FormMain.Blocks,
+        /// then the module window's own timer shows them.
+        /// </summary>
+        public void Read(string timerTick = "ReadingTimer_Tick")
+        {
+            Ui.Call(Transfer, "ReadingTimer_Tick", Transfer, EventArgs.Empty);
+            Ui.Call(Form, timerTick, Form, EventArgs.Empty);
+        }
+
+        public T Get<T>(string name)
+        {
+            return Ui.Get<T>(Form, name);
+        }
+
+        public object Call(string name, params object[] args)
+        {
+            return Ui.Call(Form, name, args);
+        }
+
+        public void Dispose()
+        {
+            if (Form != null && !Form.IsDisposed)
+                Form.Close();
+            Transfer.Close();
+            Device.Dispose();
+            Boxes.Dispose();
+        }
+    }
+}
