@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
-using ESG.RcWare.SCADA.Runtime.Shared.Factories;
-using ESG.RcWare.SCADA.Runtime.Shared.Exceptions;
-using ESG.RcWare.SCADA.Runtime.Shared.TransferChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.AdditionalServices;
-using ESG.RcWare.SCADA.Runtime.Shared.AdditionalServices.Logger;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Transport;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System.Data;
 using Display_V2;

@@ -7,14 +7,8 @@ using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Common.Common.ApplicationDiagnostics;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Tags.ItemSpecific.StringTag;
-using ESG.RcWare.SCADA.Runtime.Shared.Tags.ItemSpecific.NumericTag;
-using ESG.RcWare.SCADA.Runtime.Shared.Tags.ItemSpecific.DiscreteTag;
-using ESG.RcWare.SCADA.Runtime.Shared.Tags.Setup;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Services;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Addressing;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.IO.Ports;
 

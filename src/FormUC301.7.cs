@@ -3,7 +3,6 @@ namespace Caldelio
     using System;
     using System.Drawing.Drawing2D;
     using System.Threading;
-    using ESG.Graphs.Implementation.Shape;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;

@@ -18,7 +18,20 @@ namespace Caldelio.Tests
         public readonly FormTransferChannel Transfer;
         public readonly Form Form;
 
-        public ModuleWindow(params string[] station)
+        public ModuleWindow(params string[] station) : this(null, station)
+        {
+        }
+
+        /// <summary>
+        /// A window whose class gives no type id: the listed station is opened through the
+        /// channel window's "Open as" menu entry of that class.
+        /// </summary>
+        public static ModuleWindow OpenAs(string formClass, params string[] station)
+        {
+            return new ModuleWindow(formClass, station);
+        }
+
+        ModuleWindow(string openAs, string[] station)
         {
             Ui.LoadModuleNames();
             Device = new StandIn(station);
@@ -29,7 +42,16 @@ namespace Caldelio.Tests
             Ui.Call(Transfer, "BtSearchModul_Click", Transfer, EventArgs.Empty);
             ListView list = Ui.Get<ListView>(Transfer, "LvModulControl");
             list.Items[0].Selected = true;
-            Ui.Call(Transfer, "LvModulControl_DoubleClick", list, EventArgs.Empty);
+            if (openAs == null)
+                Ui.Call(Transfer, "LvModulControl_DoubleClick", list, EventArgs.Empty);
+            else
+            {
+                Ui.Call(Transfer, "FindForOpenAs");
+                ToolStripMenuItem openAsMenu = Ui.Get<ToolStripMenuItem>(Transfer, "openAsToolStripMenuItem");
+                foreach (ToolStripItem item in openAsMenu.DropDownItems)
+                    if (item.Text.EndsWith(" - " + openAs))
+                        Ui.Call(Transfer, "OpenAsItem_Click", item, EventArgs.Empty);
+            }
             foreach (Form f in Application.OpenForms)
                 if (f.Owner == null && f != Transfer && f.GetType().Namespace == "Caldelio" && f.Text.EndsWith("(" + address + ")"))
                     Form = f;
