@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ESG.WinControls.TimeGraph;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using ESG.RcWare.SCADA.Runtime.Drivers.Bases;
 
 
 namespace Grafy
