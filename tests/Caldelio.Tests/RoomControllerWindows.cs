@@ -31,5 +31,24 @@ namespace Caldelio.Tests
                 Assert.Equal("22.5", day.Text);
             }
         }
+
+        [Fact]
+        public void FormUS011_ShowsTemperatureAndInitializesEeprom()
+        {
+            // The window takes its station from the command line's address.
+            FormMain.adresa = 1;
+            FormMain.programuser = "service";
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
+            {
+                w.Read("timer1_Tick");
+                Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
+
+                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 2..2 = 0x0010"));
+                Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
+            }
+            FormMain.programuser = "user";
+            FormMain.adresa = 0;
+        }
     }
 }
