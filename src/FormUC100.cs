@@ -1,18 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using ESG.RcWare.Graphics;
-using ESG.RcWare.Localization;
-using ESG.RcWare.SCADA.Controls;
-using ESG.RcWare.SCADA.Graphics;
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Runtime.Alarms;
-using ESG.RcWare.SCADA.Runtime.Controls;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.History;
-using ESG.RcWare.SCADA.Runtime.PC;
-using ESG.RcWare.SCADA.Runtime.PC.DataPump;
-using ESG.RcWare.Tools;
 
 namespace Caldelio
 {

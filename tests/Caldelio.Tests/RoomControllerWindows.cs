@@ -50,5 +50,24 @@ namespace Caldelio.Tests
             FormMain.programuser = "user";
             FormMain.adresa = 0;
         }
+
+        [Fact]
+        public void FormUC100_WritesDayHeatingAndRefusesOutOfRange()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC100", "5:4100:0100"))
+            {
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                day.Text = "21";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Enter", day, EventArgs.Empty);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
+
+                day.Text = "-5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("22.5", day.Text);
+            }
+        }
     }
 }
