@@ -69,5 +69,37 @@ namespace Caldelio.Tests
                 Assert.Equal("22.5", day.Text);
             }
         }
+
+        [Fact]
+        public void FormUC300_WritesTimeScheduleStepIntoHighByte()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300", "5:4300:0100", "5:38=5"))
+            {
+                TextBox step = w.Get<TextBox>("Tb_ControllerSettings_TimeSchedStep");
+                step.Text = "12";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.True(w.Device.Logged("write 38..38 = 0x0C05"));
+
+                step.Text = "300";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+            }
+        }
+
+        [Fact]
+        public void FormUC300_fw_0106_WritesSignedSensorCorrection()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300_fw_0106", "5:4300:0106"))
+            {
+                TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
+                corr.Text = "-1.5";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.True(w.Device.Logged("write 36..36 = 0xFF6A"));
+
+                corr.Text = "250";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+            }
+        }
     }
 }
