@@ -63,11 +63,20 @@ namespace Caldelio.Tests
                 throw new TimeoutException("device stand-in did not start");
         }
 
-        /// <summary>True when the stand-in has logged a line containing text.</summary>
+        /// <summary>
+        /// True when the stand-in has logged a line containing text. Its output arrives on another
+        /// thread, so a line is waited for a second before it counts as missing.
+        /// </summary>
         public bool Logged(string text)
         {
-            lock (log)
-                return log.Exists(l => l.Contains(text));
+            for (int i = 0; i < 50; i++)
+            {
+                lock (log)
+                    if (log.Exists(l => l.Contains(text)))
+                        return true;
+                Thread.Sleep(20);
+            }
+            return false;
         }
 
         public void Dispose()
