@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
@@ -204,7 +203,6 @@ namespace Caldelio
             LbMP3ErrorBit8.Dock = DockStyle.Top;
             LbMP3ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit8.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit8.Image")));
             LbMP3ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit8.Location = new Point(3, 124);
             LbMP3ErrorBit8.Name = "LbMP3ErrorBit8";
@@ -238,7 +236,6 @@ namespace Caldelio
             LbMP3ErrorBit6.Dock = DockStyle.Top;
             LbMP3ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit6.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit6.Image")));
             LbMP3ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit6.Location = new Point(3, 106);
             LbMP3ErrorBit6.Name = "LbMP3ErrorBit6";
@@ -252,7 +249,6 @@ namespace Caldelio
             LbMP3ErrorBit7.Dock = DockStyle.Top;
             LbMP3ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit7.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit7.Image")));
             LbMP3ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit7.Location = new Point(3, 88);
             LbMP3ErrorBit7.Name = "LbMP3ErrorBit7";
@@ -266,7 +262,6 @@ namespace Caldelio
             LbMP3ErrorBit9.Dock = DockStyle.Top;
             LbMP3ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit9.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit9.Image")));
             LbMP3ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit9.Location = new Point(3, 70);
             LbMP3ErrorBit9.Name = "LbMP3ErrorBit9";
@@ -280,7 +275,6 @@ namespace Caldelio
             LbMP3ErrorBit11.Dock = DockStyle.Top;
             LbMP3ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit11.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit11.Image")));
             LbMP3ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit11.Location = new Point(3, 52);
             LbMP3ErrorBit11.Name = "LbMP3ErrorBit11";
@@ -294,7 +288,6 @@ namespace Caldelio
             LbMP3ErrorBit12.Dock = DockStyle.Top;
             LbMP3ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit12.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit12.Image")));
             LbMP3ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit12.Location = new Point(3, 34);
             LbMP3ErrorBit12.Name = "LbMP3ErrorBit12";
@@ -308,7 +301,6 @@ namespace Caldelio
             LbMP3ErrorBit13.Dock = DockStyle.Top;
             LbMP3ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP3ErrorBit13.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit13.Image")));
             LbMP3ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit13.Location = new Point(3, 16);
             LbMP3ErrorBit13.Name = "LbMP3ErrorBit13";
@@ -704,7 +696,6 @@ namespace Caldelio
             LbMP2ErrorBit8.Dock = DockStyle.Top;
             LbMP2ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit8.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit8.Image")));
             LbMP2ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit8.Location = new Point(3, 124);
             LbMP2ErrorBit8.Name = "LbMP2ErrorBit8";
@@ -738,7 +729,6 @@ namespace Caldelio
             LbMP2ErrorBit6.Dock = DockStyle.Top;
             LbMP2ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit6.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit6.Image")));
             LbMP2ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit6.Location = new Point(3, 106);
             LbMP2ErrorBit6.Name = "LbMP2ErrorBit6";
@@ -752,7 +742,6 @@ namespace Caldelio
             LbMP2ErrorBit7.Dock = DockStyle.Top;
             LbMP2ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit7.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit7.Image")));
             LbMP2ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit7.Location = new Point(3, 88);
             LbMP2ErrorBit7.Name = "LbMP2ErrorBit7";
@@ -766,7 +755,6 @@ namespace Caldelio
             LbMP2ErrorBit9.Dock = DockStyle.Top;
             LbMP2ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit9.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit9.Image")));
             LbMP2ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit9.Location = new Point(3, 70);
             LbMP2ErrorBit9.Name = "LbMP2ErrorBit9";
@@ -780,7 +768,6 @@ namespace Caldelio
             LbMP2ErrorBit11.Dock = DockStyle.Top;
             LbMP2ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit11.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit11.Image")));
             LbMP2ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit11.Location = new Point(3, 52);
             LbMP2ErrorBit11.Name = "LbMP2ErrorBit11";
@@ -794,7 +781,6 @@ namespace Caldelio
             LbMP2ErrorBit12.Dock = DockStyle.Top;
             LbMP2ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit12.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit12.Image")));
             LbMP2ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit12.Location = new Point(3, 34);
             LbMP2ErrorBit12.Name = "LbMP2ErrorBit12";
@@ -808,7 +794,6 @@ namespace Caldelio
             LbMP2ErrorBit13.Dock = DockStyle.Top;
             LbMP2ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
-            LbMP2ErrorBit13.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit13.Image")));
             LbMP2ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit13.Location = new Point(3, 16);
             LbMP2ErrorBit13.Name = "LbMP2ErrorBit13";

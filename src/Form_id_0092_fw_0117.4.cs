@@ -1,4 +1,3 @@
-using ESG.WinControls.Graphs.Util;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;

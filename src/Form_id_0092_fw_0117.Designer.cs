@@ -4,7 +4,6 @@ namespace Caldelio
     using ESG.RcWare.SCADA.Runtime.Shared;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ProtM.Comm;
     using System;
     using System.Data;
     using System.Windows.Forms;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Caldelio.Modcom;
-using Caldelio.Common;
 using System.IO.Ports;
 
 namespace Caldelio
@@ -148,7 +146,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit8.Image")));
 			this.LbMP5ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit8.Location = new System.Drawing.Point(3, 124);
 			this.LbMP5ErrorBit8.Name = "LbMP5ErrorBit8";
@@ -180,7 +177,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit6.Image")));
 			this.LbMP5ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit6.Location = new System.Drawing.Point(3, 106);
 			this.LbMP5ErrorBit6.Name = "LbMP5ErrorBit6";
@@ -193,7 +189,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit7.Image")));
 			this.LbMP5ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit7.Location = new System.Drawing.Point(3, 88);
 			this.LbMP5ErrorBit7.Name = "LbMP5ErrorBit7";
@@ -206,7 +201,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit9.Image")));
 			this.LbMP5ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit9.Location = new System.Drawing.Point(3, 70);
 			this.LbMP5ErrorBit9.Name = "LbMP5ErrorBit9";
@@ -219,7 +213,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit11.Image")));
 			this.LbMP5ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit11.Location = new System.Drawing.Point(3, 52);
 			this.LbMP5ErrorBit11.Name = "LbMP5ErrorBit11";
@@ -232,7 +225,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit12.Image")));
 			this.LbMP5ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit12.Location = new System.Drawing.Point(3, 34);
 			this.LbMP5ErrorBit12.Name = "LbMP5ErrorBit12";
@@ -245,7 +237,6 @@ namespace Caldelio
 			// 
 			this.LbMP5ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP5ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP5ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit13.Image")));
 			this.LbMP5ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP5ErrorBit13.Location = new System.Drawing.Point(3, 16);
 			this.LbMP5ErrorBit13.Name = "LbMP5ErrorBit13";
@@ -659,7 +650,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit8.Image")));
 			this.LbMP4ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit8.Location = new System.Drawing.Point(3, 124);
 			this.LbMP4ErrorBit8.Name = "LbMP4ErrorBit8";
@@ -691,7 +681,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit6.Image")));
 			this.LbMP4ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit6.Location = new System.Drawing.Point(3, 106);
 			this.LbMP4ErrorBit6.Name = "LbMP4ErrorBit6";
@@ -704,7 +693,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit7.Image")));
 			this.LbMP4ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit7.Location = new System.Drawing.Point(3, 88);
 			this.LbMP4ErrorBit7.Name = "LbMP4ErrorBit7";
@@ -717,7 +705,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit9.Image")));
 			this.LbMP4ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit9.Location = new System.Drawing.Point(3, 70);
 			this.LbMP4ErrorBit9.Name = "LbMP4ErrorBit9";
@@ -730,7 +717,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit11.Image")));
 			this.LbMP4ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit11.Location = new System.Drawing.Point(3, 52);
 			this.LbMP4ErrorBit11.Name = "LbMP4ErrorBit11";
@@ -743,7 +729,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit12.Image")));
 			this.LbMP4ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit12.Location = new System.Drawing.Point(3, 34);
 			this.LbMP4ErrorBit12.Name = "LbMP4ErrorBit12";
@@ -756,7 +741,6 @@ namespace Caldelio
 			// 
 			this.LbMP4ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
 			this.LbMP4ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-			this.LbMP4ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit13.Image")));
 			this.LbMP4ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.LbMP4ErrorBit13.Location = new System.Drawing.Point(3, 16);
 			this.LbMP4ErrorBit13.Name = "LbMP4ErrorBit13";

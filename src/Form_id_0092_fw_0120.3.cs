@@ -1,7 +1,4 @@
-using Display.V2;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.ESGDRV;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Interfaces;
 using System;
 using System.Windows.Forms;
 namespace Caldelio
@@ -97,12 +94,12 @@ namespace Caldelio
                 // The setpoint for MP1 goes to register 1001 as a WORD, with limits 0 and 100 and
                 // a scale of 0.01. The range and the scale travel together, so change them as a
                 // pair.
-                this.SetValueFromControl(this.TbMP1Setpoint, 1001, DataType.DataTypeNames.WORD,0, 100,0.01);
+                this.SetValueFromControl(this.TbMP1Setpoint, 1001, "WORD",0, 100,0.01);
             }
         }
         private void TbMP1Setpoint_Leave(object sender, System.EventArgs e)
         {
-            this.SetValueFromControl(this.TbMP1Setpoint, 1001, DataType.DataTypeNames.WORD,0, 100,0.01);
+            this.SetValueFromControl(this.TbMP1Setpoint, 1001, "WORD",0, 100,0.01);
         }
         private void CbMP1OverrideControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -407,12 +404,12 @@ namespace Caldelio
             {
                 // MP2 uses the same layout as MP1, offset by 20 registers. Its setpoint is at
                 // 1021, and it has the same range and scale as MP1.
-                this.SetValueFromControl(this.TbMP2Setpoint, 1021, DataType.DataTypeNames.WORD,0, 100,0.01);
+                this.SetValueFromControl(this.TbMP2Setpoint, 1021, "WORD",0, 100,0.01);
             }
         }
         private void TbMP2Setpoint_Leave(object sender, System.EventArgs e)
         {
-            this.SetValueFromControl(this.TbMP2Setpoint, 1021, DataType.DataTypeNames.WORD,0, 100,0.01);
+            this.SetValueFromControl(this.TbMP2Setpoint, 1021, "WORD",0, 100,0.01);
         }
         private void CbMP2OverrideControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -698,12 +695,12 @@ namespace Caldelio
             {
                 // The MP3 registers sit 40 above MP1: the setpoint is at 1041 and has the same 0
                 // to 100 range and 0.01 scale.
-                this.SetValueFromControl(this.TbMP3Setpoint, 1041, DataType.DataTypeNames.WORD,0, 100,0.01);
+                this.SetValueFromControl(this.TbMP3Setpoint, 1041, "WORD",0, 100,0.01);
             }
         }
         private void TbMP3Setpoint_Leave(object sender, System.EventArgs e)
         {
-            this.SetValueFromControl(this.TbMP3Setpoint, 1041, DataType.DataTypeNames.WORD,0, 100,0.01);
+            this.SetValueFromControl(this.TbMP3Setpoint, 1041, "WORD",0, 100,0.01);
         }
         private void CbMP3OverrideControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {

@@ -1,6 +1,5 @@
 namespace Caldelio
 {
-    using Caldelio.AH186;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using System;
     using System.Drawing;

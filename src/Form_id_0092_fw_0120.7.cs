@@ -11,80 +11,8 @@ namespace Caldelio
     {
         #region ManualnaKorekcia
 
-        private Int64CommunicationVariable[] m100Variables;
-        private UpdaterItem mStatusItem;
-        private ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusUpdateDriver mDriver;
-        private RuntimeValueAttributes attributes;
-        private bool allowwrite;
-        private Int64 longvalue;
 
-        private Label LbMP4ErrorBit8; //0x0100
-        private Label LbMP4ErrorValue;
-        private Label LbMP4ErrorBit6; //0x0040
-        private Label LbMP4ErrorBit7; //0x0080
-        private Label LbMP4ErrorBit9; //0x0200
-        private Label LbMP4ErrorBit11; //0x0800
-        private Label LbMP4ErrorBit12; //0x1000
-        private Label LbMP4ErrorBit13; //0x2000
-        private ComboBox CbMP4ActuatorType;
-        private TextBox TbMP4OActualValue;
-        private ComboBox CbMP4SensorType;
-        private ComboBox CbMP4ServiceCommand;
-        private ComboBox CbMP4OverrideControl;
-        private TextBox TbMP4RelativeFlow;
-        private TextBox TbMP4ActualPosition;
-        private CheckBox ChBMP4ActivedeviceMP4; //0x0008
-        private Label LbMP5ErrorBit8; //0x0100
-        private Label LbMP5ErrorValue;
-        private Label LbMP5ErrorBit6; //0x0040
-        private Label LbMP5ErrorBit7; //0x0080
-        private Label LbMP5ErrorBit9; //0x0200
-        private Label LbMP5ErrorBit11; //0x0800
-        private Label LbMP5ErrorBit12; //0x1000
-        private Label LbMP5ErrorBit13; //0x2000
-        private ComboBox CbMP5ActuatorType;
-        private TextBox TbMP5OActualValue;
-        private ComboBox CbMP5SensorType;
-        private ComboBox CbMP5ServiceCommand;
-        private ComboBox CbMP5OverrideControl;
-        private TextBox TbMP5RelativeFlow;
-        private TextBox TbMP5ActualPosition;
-        private CheckBox ChBMP5ActivedeviceMP5; //0x0010    
-        private Label LbMP6ErrorBit8; //0x0100
-        private Label LbMP6ErrorValue;
-        private Label LbMP6ErrorBit6; //0x0040
-        private Label LbMP6ErrorBit7; //0x0080
-        private Label LbMP6ErrorBit9; //0x0200
-        private Label LbMP6ErrorBit11; //0x0800
-        private Label LbMP6ErrorBit12; //0x1000
-        private Label LbMP6ErrorBit13; //0x2000
-        private ComboBox CbMP6ActuatorType;
-        private TextBox TbMP6OActualValue;
-        private ComboBox CbMP6SensorType;
-        private ComboBox CbMP6ServiceCommand;
-        private ComboBox CbMP6OverrideControl;
-        private TextBox TbMP6RelativeFlow;
-        private TextBox TbMP6ActualPosition;
-        private CheckBox ChBMP6ActivedeviceMP6; //0x0020        
 
-        private ComboBox TbMP4Setpoint;
-        private ComboBox TbMP5Setpoint;
-        private ComboBox TbMP6Setpoint;
-        private ComboBox CbMP4SetpointMaxVmax;
-        private ComboBox CbMP4SetpointMinVmin;
-        private ComboBox CbMP5SetpointMaxVmax;
-        private ComboBox CbMP5SetpointMinVmin;
-        private ComboBox CbMP6SetpointMaxVmax;
-        private ComboBox CbMP6SetpointMinVmin;
-        private TextBox TbNominalflowMP6;
-        private TextBox TbAbsoluteflowMP6;
-        private TextBox TbNominalflowMP5;
-        private TextBox TbAbsoluteflowMP5;
-        private TextBox TbNominalflowMP4;
-        private TextBox TbAbsoluteflowMP4;
-        private TextBox TbTimeMonitoringMP6;
-        private TextBox TbTimeMonitoringMP5;
-        private TextBox TbTimeMonitoringMP4;
 
         #endregion
 

@@ -1,13 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.Helpers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Methods;
-using Display;
 using ESG.Graphs.Implementation.Base;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
 using System.Diagnostics.Eventing.Reader;
 using System.Collections.Concurrent;
 

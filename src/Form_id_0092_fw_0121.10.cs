@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.SoftLogic;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.DataManagement.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.IO;
 
 namespace Caldelio
 {
@@ -264,7 +261,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit8.Image")));
             this.LbMP7ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP7ErrorBit8.Name = "LbMP7ErrorBit8";
@@ -296,7 +292,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit6.Image")));
             this.LbMP7ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP7ErrorBit6.Name = "LbMP7ErrorBit6";
@@ -309,7 +304,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit7.Image")));
             this.LbMP7ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP7ErrorBit7.Name = "LbMP7ErrorBit7";
@@ -322,7 +316,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit9.Image")));
             this.LbMP7ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP7ErrorBit9.Name = "LbMP7ErrorBit9";
@@ -335,7 +328,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit11.Image")));
             this.LbMP7ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP7ErrorBit11.Name = "LbMP7ErrorBit11";
@@ -348,7 +340,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit12.Image")));
             this.LbMP7ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP7ErrorBit12.Name = "LbMP7ErrorBit12";
@@ -361,7 +352,6 @@ namespace Caldelio
             //
             this.LbMP7ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP7ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit13.Image")));
             this.LbMP7ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP7ErrorBit13.Name = "LbMP7ErrorBit13";
@@ -773,7 +763,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit8.Image")));
             this.LbMP6ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP6ErrorBit8.Name = "LbMP6ErrorBit8";
@@ -805,7 +794,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit6.Image")));
             this.LbMP6ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP6ErrorBit6.Name = "LbMP6ErrorBit6";
@@ -818,7 +806,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit7.Image")));
             this.LbMP6ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP6ErrorBit7.Name = "LbMP6ErrorBit7";
@@ -831,7 +818,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit9.Image")));
             this.LbMP6ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP6ErrorBit9.Name = "LbMP6ErrorBit9";
@@ -844,7 +830,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit11.Image")));
             this.LbMP6ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP6ErrorBit11.Name = "LbMP6ErrorBit11";
@@ -857,7 +842,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit12.Image")));
             this.LbMP6ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP6ErrorBit12.Name = "LbMP6ErrorBit12";
@@ -870,7 +854,6 @@ namespace Caldelio
             //
             this.LbMP6ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP6ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit13.Image")));
             this.LbMP6ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP6ErrorBit13.Name = "LbMP6ErrorBit13";

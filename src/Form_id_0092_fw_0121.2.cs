@@ -7,34 +7,12 @@ using System.Threading;
 using System.Reflection;
 using System.Diagnostics;
 
-using ESG.RcWare.SCADA.Runtime.Client.Attachments.DataConnections;
-using ESG.RcWare.SCADA.Runtime.Client.Attachments.DataConnections.Channels;
-using ESG.RcWare.SCADA.Runtime.Client.Attachments.Display;
-using ESG.RcWare.SCADA.Runtime.Client.Attachments.Runtime;
-using ESG.RcWare.SCADA.Runtime.Client.Attachments.Security;
-using ESG.RcWare.SCADA.Runtime.Client.ControlGroups;
-using ESG.RcWare.SCADA.Runtime.Client.DataRecorderViewer;
-using ESG.RcWare.SCADA.Runtime.Client.Shared.Display;
-using ESG.RcWare.SCADA.Runtime.Client.Shared.Scheduling;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Projects;
-using ESG.RcWare.SCADA.Runtime.Shared.Updating;
 
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Base.Data;
-using ESG.Graphs.Implementation.Base.Drawings;
-using ESG.Graphs.Implementation.Base.General;
-using ESG.Graphs.Implementation.Base.Values;
-using ESG.Graphs.Implementation.Base.Elements;
-using ESG.Graphs.Implementation.Base.Printing;
-using ESG.Graphs.Implementation.Base.Textures;
-using ESG.Graphs.Implementation.Base.Updating;
-using ESG.Graphs.Implementation.Base.EventHandling;
-using ESG.Graphs.Implementation.Base.UndoRedo.UndoRedoItems;
-using ESG.Graphs.Implementation.Base.UndoRedo.UndoRedoData;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.Collections.Generic;

@@ -5,86 +5,13 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.Graphs;
-using ESG.RcWare.SCADA.Runtime.Drivers.Communication;
 
 namespace Caldelio
 {
     public partial class Form_id_0092_fw_0121 : System.Windows.Forms.Form
     {
-        ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable[] m100Variables;
-        UpdaterItem mStatusItem;
-        ModbusUpdateDriver mDriver;
-        RuntimeValueAttributes attributes;
-        System.Boolean allowwrite;
-        System.Int64 longvalue;
 
         #region Simulator MP4
-        private Label LbMP4ErrorBit8;
-        private Label LbMP4ErrorValue;
-        private Label LbMP4ErrorBit6;
-        private Label LbMP4ErrorBit7;
-        private Label LbMP4ErrorBit9;
-        private Label LbMP4ErrorBit11;
-        private Label LbMP4ErrorBit12;
-        private Label LbMP4ErrorBit13;
-        private ComboBox CbMP4ActuatorType;
-        private TextBox TbMP4OActualValue;
-        private ComboBox CbMP4SensorType;
-        private ComboBox CbMP4ServiceCommand;
-        private ComboBox CbMP4OverrideControl;
-        private TextBox TbMP4RelativeFlow;
-        private TextBox TbMP4ActualPosition;
-        private CheckBox ChBMP4ActivedeviceMP4;
-        private Label LbMP5ErrorBit8;
-        private Label LbMP5ErrorValue;
-        private Label LbMP5ErrorBit6;
-        private Label LbMP5ErrorBit7;
-        private Label LbMP5ErrorBit9;
-        private Label LbMP5ErrorBit11;
-        private Label LbMP5ErrorBit12;
-        private Label LbMP5ErrorBit13;
-        private ComboBox CbMP5ActuatorType;
-        private TextBox TbMP5OActualValue;
-        private ComboBox CbMP5SensorType;
-        private ComboBox CbMP5ServiceCommand;
-        private ComboBox CbMP5OverrideControl;
-        private TextBox TbMP5RelativeFlow;
-        private TextBox TbMP5ActualPosition;
-        private CheckBox ChBMP5ActivedeviceMP5;
-        private Label LbMP6ErrorBit8;
-        private Label LbMP6ErrorValue;
-        private Label LbMP6ErrorBit6;
-        private Label LbMP6ErrorBit7;
-        private Label LbMP6ErrorBit9;
-        private Label LbMP6ErrorBit11;
-        private Label LbMP6ErrorBit12;
-        private Label LbMP6ErrorBit13;
-        private ComboBox CbMP6ActuatorType;
-        private TextBox TbMP6OActualValue;
-        private ComboBox CbMP6SensorType;
-        private ComboBox CbMP6ServiceCommand;
-        private ComboBox CbMP6OverrideControl;
-        private TextBox TbMP6RelativeFlow;
-        private TextBox TbMP6ActualPosition;
-        private CheckBox ChBMP6ActivedeviceMP6;
-        private ComboBox TbMP4Setpoint;
-        private ComboBox TbMP5Setpoint;
-        private ComboBox TbMP6Setpoint;
-        private ComboBox CbMP4SetpointMaxVmax;
-        private ComboBox CbMP4SetpointMinVmin;
-        private ComboBox CbMP5SetpointMaxVmax;
-        private ComboBox CbMP5SetpointMinVmin;
-        private ComboBox CbMP6SetpointMaxVmax;
-        private ComboBox CbMP6SetpointMinVmin;
-        private TextBox TbNominalflowMP6;
-        private TextBox TbAbsoluteflowMP6;
-        private TextBox TbNominalflowMP5;
-        private TextBox TbAbsoluteflowMP5;
-        private TextBox TbNominalflowMP4;
-        private TextBox TbAbsoluteflowMP4;
-        private TextBox TbTimeMonitoringMP6;
-        private TextBox TbTimeMonitoringMP5;
-        private TextBox TbTimeMonitoringMP4;
 
         /// <summary>
         /// Reads measuring point 4 into the form in two blocks: one word that holds the active

@@ -5,73 +5,10 @@ namespace Caldelio
 {
     public partial class Form_id_0092_fw_0124 : Form
     {
-        Boolean allowwrite = false;
         /// <summary>
         /// Holds the setpoint text from when the box was entered. All three setpoint boxes share
         /// this field, so it only holds the box entered most recently.
         /// </summary>
-        public String lastvalue;
-        private ComboBox CbSettingsRetries;
-        private ComboBox CbSettingsComplexMode;
-        private ComboBox CbMP1ActuatorType;
-        private Label LbActualValueMP1;
-        private TextBox TbMP1OActualValue;
-        private Label LbSensorTypeMP1;
-        private ComboBox CbMP1SensorType;
-        private Label LbServiceCommandMP1;
-        private ComboBox CbMP1ServiceCommand;
-        private Label LbOverrideControlMP1;
-        private ComboBox CbMP1OverrideControl;
-        private Label LbRelativeFlowMP1;
-        private TextBox TbMP1RelativeFlow;
-        private Label LbActualPositionMP1;
-        private TextBox TbMP1ActualPosition;
-        private Label LbSetPointPercentMP1;
-        private Label LbSetPointMP1;
-        private CheckBox ChBMP1ActivedeviceMP1;
-        private ComboBox CbMP2ActuatorType;
-        private Label LbActualValueMP2;
-        private TextBox TbMP2OActualValue;
-        private Label LbSensorTypeMP2;
-        private ComboBox CbMP2SensorType;
-        private Label LbServiceCommandMP2;
-        private ComboBox CbMP2ServiceCommand;
-        private Label LbOverrideControlMP2;
-        private ComboBox CbMP2OverrideControl;
-        private Label LbRelativeFlowMP2;
-        private TextBox TbMP2RelativeFlow;
-        private Label LbActualPositionMP2;
-        private TextBox TbMP2ActualPosition;
-        private Label LbSetPointPercentMP2;
-        private Label LbSetPointMP2;
-        private CheckBox ChBMP2ActivedeviceMP2;
-        private ComboBox CbMP3SensorType;
-        private ComboBox CbMP3ServiceCommand;
-        private ComboBox CbMP3OverrideControl;
-        private CheckBox ChBMP3ActivedeviceMP3;
-        private ComboBox TbMP1Setpoint;
-        private ComboBox TbMP2Setpoint;
-        private ComboBox TbMP3Setpoint;
-        private Label LbMaxVmaxMP1;
-        private ComboBox CbMP1SetpointMaxVmax;
-        private Label LbMinVminMP1;
-        private ComboBox CbMP1SetpointMinVmin;
-        private Label LbMaxVmaxMP2;
-        private ComboBox CbMP2SetpointMaxVmax;
-        private Label LbMinVminMP2;
-        private ComboBox CbMP2SetpointMinVmin;
-        private Label LbNominalFlowMP2;
-        private TextBox TbNominalflowMP2;
-        private Label LbAbsoluteFlowMP2;
-        private TextBox TbAbsoluteflowMP2;
-        private Label LbNominalFlowMP1;
-        private TextBox TbNominalflowMP1;
-        private Label LbAbsoluteFlowMP1;
-        private TextBox TbAbsoluteflowMP1;
-        private Label LbTimeMonitorMP2;
-        private TextBox TbTimeMonitoringMP2;
-        private Label LbTimeMonitorMP1;
-        private TextBox TbTimeMonitoringMP1;
         /// <summary>
         /// Only index 0 or 1 is written, as the value under mask 1 for register 21. Any other
         /// index, or no selection (-1), writes nothing.

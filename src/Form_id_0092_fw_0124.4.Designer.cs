@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
@@ -314,7 +313,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit8.Image")));
             this.LbMP3ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP3ErrorBit8.Name = "LbMP3ErrorBit8";
@@ -346,7 +344,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit6.Image")));
             this.LbMP3ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP3ErrorBit6.Name = "LbMP3ErrorBit6";
@@ -359,7 +356,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit7.Image")));
             this.LbMP3ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP3ErrorBit7.Name = "LbMP3ErrorBit7";
@@ -372,7 +368,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit9.Image")));
             this.LbMP3ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP3ErrorBit9.Name = "LbMP3ErrorBit9";
@@ -385,7 +380,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit11.Image")));
             this.LbMP3ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP3ErrorBit11.Name = "LbMP3ErrorBit11";
@@ -398,7 +392,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit12.Image")));
             this.LbMP3ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP3ErrorBit12.Name = "LbMP3ErrorBit12";
@@ -411,7 +404,6 @@ namespace Caldelio
             // 
             this.LbMP3ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP3ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit13.Image")));
             this.LbMP3ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP3ErrorBit13.Name = "LbMP3ErrorBit13";
@@ -825,7 +817,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit8.Image")));
             this.LbMP2ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP2ErrorBit8.Name = "LbMP2ErrorBit8";
@@ -857,7 +848,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit6.Image")));
             this.LbMP2ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP2ErrorBit6.Name = "LbMP2ErrorBit6";
@@ -870,7 +860,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit7.Image")));
             this.LbMP2ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP2ErrorBit7.Name = "LbMP2ErrorBit7";
@@ -883,7 +872,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit9.Image")));
             this.LbMP2ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP2ErrorBit9.Name = "LbMP2ErrorBit9";
@@ -896,7 +884,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit11.Image")));
             this.LbMP2ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP2ErrorBit11.Name = "LbMP2ErrorBit11";
@@ -909,7 +896,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit12.Image")));
             this.LbMP2ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP2ErrorBit12.Name = "LbMP2ErrorBit12";
@@ -922,7 +908,6 @@ namespace Caldelio
             // 
             this.LbMP2ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.LbMP2ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit13.Image")));
             this.LbMP2ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP2ErrorBit13.Name = "LbMP2ErrorBit13";

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

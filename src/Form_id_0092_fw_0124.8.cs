@@ -4,15 +4,9 @@ using System.Windows.Forms;
 using System.Timers;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.SelfAdaptive;
-using ESG.RcWare.SCADA.Runtime.Shared.Logging;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Drivers.Base;
 using ESG.RcWare.SCADA.Runtime.Drivers;
-using ESG.RcWare.SCADA.Runtime.Drivers.GenericCommands;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Fast;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Logging;
 using Display_V2;
 
 

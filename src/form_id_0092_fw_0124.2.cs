@@ -7,7 +7,6 @@ namespace Caldelio
   using ESG.RcWare.SCADA.Runtime.Shared.Channels;
   using ESG.RcWare.SCADA.Runtime.Shared.Data;
   using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-  using ESG.WinControls.Graphs;
 
   /// <summary>
   /// FORM 0092 FIRMWARE 0124
