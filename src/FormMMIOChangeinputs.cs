@@ -22,8 +22,9 @@ namespace Caldelio
 		}
 		private void FormMMIOChangeinputs_Load(object sender, EventArgs e)
 		{
-			// picture indexes imageList1, which holds images 0 to 19. Any other value throws here.
-			pictureBox1.BackgroundImage = imageList1.Images[FormMMIOChangeinputs.picture];
+			// picture indexes imageList1; its images (0 to 19) are not in the project, so the picture is left empty.
+			if (FormMMIOChangeinputs.picture < imageList1.Images.Count)
+				pictureBox1.BackgroundImage = imageList1.Images[FormMMIOChangeinputs.picture];
 			this.Text = FormMMIOChangeinputs.message;
 			LbInfo.Text = FormMMIOChangeinputs.message;
 			this.Refresh();
@@ -43,7 +44,6 @@ namespace Caldelio
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMMIOChangeinputs));
 			this.BtOK = new Button();
 			this.LbInfo = new Label();
 			this.imageList1 = new ImageList(this.components);
@@ -64,28 +64,7 @@ namespace Caldelio
 			this.LbInfo.Size = new Size(16, 13);
 			this.LbInfo.TabIndex = 2;
 			this.LbInfo.Text = "...";
-			this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
 			this.imageList1.TransparentColor = Color.Transparent;
-			this.imageList1.Images.SetKeyName(0, "Range_Mini_multi_IO_1_AI1_current.gif");
-			this.imageList1.Images.SetKeyName(1, "Range_Mini_multi_IO_1_AI1_resistance.gif");
-			this.imageList1.Images.SetKeyName(2, "Range_Mini_multi_IO_1_AI1_voltage.gif");
-			this.imageList1.Images.SetKeyName(3, "Range_Mini_multi_IO_1_AI2_current.GIF");
-			this.imageList1.Images.SetKeyName(4, "Range_Mini_multi_IO_1_AI2_resistance.GIF");
-			this.imageList1.Images.SetKeyName(5, "Range_Mini_multi_IO_1_AI2_voltage.GIF");
-			this.imageList1.Images.SetKeyName(6, "Range_Mini_multi_IO_2_AI1_current.GIF");
-			this.imageList1.Images.SetKeyName(7, "Range_Mini_multi_IO_2_AI1_resistance.GIF");
-			this.imageList1.Images.SetKeyName(8, "Range_Mini_multi_IO_2_AI1_voltage.GIF");
-			this.imageList1.Images.SetKeyName(9, "Range_Mini_multi_IO_2_AI2_current.GIF");
-			this.imageList1.Images.SetKeyName(10, "Range_Mini_multi_IO_2_AI2_resistance.GIF");
-			this.imageList1.Images.SetKeyName(11, "Range_Mini_multi_IO_2_AI2_voltage.GIF");
-			this.imageList1.Images.SetKeyName(12, "Range_MLIO_Pt1000.GIF");
-			this.imageList1.Images.SetKeyName(13, "Range_MLIO_0-5000Ohm.GIF");
-			this.imageList1.Images.SetKeyName(14, "Range_MLIO_Voltage.GIF");
-			this.imageList1.Images.SetKeyName(15, "Range_FC020_endsettings.gif");
-			this.imageList1.Images.SetKeyName(16, "Range_FC026_AI1_Current.GIF");
-			this.imageList1.Images.SetKeyName(17, "Range_FC026_AI1_Resistance.GIF");
-			this.imageList1.Images.SetKeyName(18, "Range_FC026_AI1_Voltage.GIF");
-			this.imageList1.Images.SetKeyName(19, "Range_FC026_AI_EndRange.GIF");
 			this.pictureBox1.BackgroundImageLayout = ImageLayout.None;
 			this.pictureBox1.Location = new Point(17, 26);
 			this.pictureBox1.Name = "pictureBox1";
@@ -100,7 +79,6 @@ namespace Caldelio
 			base.Controls.Add(this.LbInfo);
 			base.Controls.Add(this.BtOK);
 			base.FormBorderStyle = FormBorderStyle.FixedSingle;
-			base.Icon = (Icon)resources.GetObject("$this.Icon");
 			base.MaximumSize = new Size(250, 250);
 			base.MinimumSize = new Size(250, 250);
 			base.Name = "FormMMIOChangeinputs";

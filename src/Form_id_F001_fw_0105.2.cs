@@ -11,64 +11,12 @@ namespace Caldelio
 {
     public partial class Form_id_F001_fw_0105 : Form
     {
-        private Int64CommunicationVariable[] m100Variables;
 
-        private UpdaterItem mStatusItem;
 
         // Driver to be used to access information through Modbus RTU
-        private FormTransferChannel frmTransfer;
-        private ModbusUpdateDriver mDriver;
 
-        private RuntimeValueAttributes attributes;
-        int channel;
-        int realadresamodulu;
 
-        long longvalue; 
-        string lastvalue;
 
-        private ComboBox CbAOChangeRange2;
-        private ComboBox CbAOChangeRange1;
-        private Label LbAIRange4;
-        private Label LbAIRange3;
-        private Label LbAIRange2;
-        private Label LbAIRange1;
-        private Label LbModul;
-        private ComboBox CbNewAddress;
-        private ComboBox CbLDIState1;
-        private ComboBox CbLDIState2;
-        private ComboBox CbLDIState3;
-        private ComboBox CbStartActDO3;
-        private Button BtZeroLDI4;
-        private ComboBox CbLDIState4;
-        private Button BtZeroLDI3;
-        private ComboBox CbOffllineActDO4;
-        private Button BtZeroLDI2;
-        private Button BtZeroLDI1;
-        private ComboBox CbOffllineActDO6;
-        private ComboBox CbStartActDO7;
-        private ComboBox CbOffllineActDO2;
-        private ComboBox CbWaitTime;
-        private ComboBox CbStartActDO2;
-        private ComboBox CbOffllineActDO5;
-        private ComboBox CbOffllineActDO1;
-        private ComboBox CbStartActDO6;
-        private ComboBox CbOffllineActDO7;
-        private ComboBox CbOffllineActDO3;
-        private ComboBox CbStartActDO4;
-        private ComboBox CbStartActDO1;
-        private ComboBox CbStartActDO5;
-        private ComboBox CbAO1;
-        private ComboBox CbAO2;
-        private Timer ReadingTimer;
-        private ComboBox CbAOChangeRange4;
-        private ComboBox CbAOChangeRange3;
-        private GroupBox GbInitialization;
-        private PictureBox PbMinSize;
-        private PictureBox PbMaxSize;
-        private ComboBox CbLDIState5;
-        private Button BtZeroLDI6;
-        private ComboBox CbLDIState6;
-        private Button BtZeroLDI5;
 
         private void readnastaveni()
         {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ESG.RcWare.SCADA.Runtime.Shared.CommunicationDrivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 
