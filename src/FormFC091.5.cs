@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.FormControl;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

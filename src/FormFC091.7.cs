@@ -6,31 +6,6 @@ namespace Caldelio
 {
     public partial class FormFC091 :Form
     {
-        /// <summary>
-        /// This flag gates the check-box and radio-button handlers that are guarded by it. While it
-        /// is false, their state changes are not sent to the device.
-        /// </summary>
-        private bool allowwrite;
-
-        /// <summary>
-        /// This is the text to restore after rejected input. It is captured on Enter and refreshed
-        /// after each successful write. It is shared by all text boxes.
-        /// </summary>
-        private string lastvalue;
-        private TextBox Cb_Outputs_ManualOverCool_Value;
-        private CheckBox ChbOutputsManualSWCO;
-        private TextBox Tb_CO2_speed3;
-        private TextBox Tb_CO2_speed2;
-        private TextBox Tb_CO2_speed1;
-        private TextBox Tb_CO2_0percentCO2;
-        private TextBox Tb_CO2_100percentCO2;
-        private RadioButton Rb_ControllerType_FancoilType_2pipe;
-        private TextBox TbSecRHsensnumber;
-        private TextBox TbSecCO2sensnumber;
-        private TextBox Tb_RH_speed3;
-        private TextBox Tb_RH_speed2;
-        private TextBox Tb_RH_speed1;
-
         private void Cb_Outputs_ManualOverCool_Value_Leave(object sender, EventArgs e)
         {
             try

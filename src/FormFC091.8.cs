@@ -2,22 +2,11 @@ namespace Caldelio
 {
     using System;
     using System.Windows.Forms;
-    using ESG.Graphs.WinControls;
     using ESG.Graphs.Implementation;
     using Display_V2;
 
     public partial class FormFC091 : Form
     {
-        private String lastvalue;
-        private TextBox Tb_RH_speed3;
-
-
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components;
-
-
         private void Tb_RH_speed3_KeyDown(object sender, KeyEventArgs e)
         {
             try

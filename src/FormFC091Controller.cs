@@ -6,16 +6,7 @@ namespace Caldelio
 	using System.Windows.Forms;
 	using System.Resources;
 	using ESG.Graphs;
-	using ESG.Graphs.Digital;
-	using ESG.Graphs.Numeric;
-	using ESG.Graphs.Tabular;
-	using ESG.Graphs.Layout;
-	using ESG.Graphs.Text;
 	using ESG.RcWare.SCADA.Runtime.Shared.Data;
-	using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-	using ESG.RcWare.SCADA.Runtime.Shared.Data.QueryParameters;
-	using ESG.RcWare.SCADA.Runtime.Shared.Data.Accessor;
-	using ESG.RcWare.SCADA.Runtime.Shared.Logical;
 	using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 	using System.IO.Ports;
 
