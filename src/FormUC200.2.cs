@@ -9,10 +9,9 @@ namespace Caldelio
 	public partial class FormUC200 : Form
 	{
 		/// <summary>
-		/// This flag is static, so it is shared by every FormUC200 instance and gates both override
-		/// checkboxes.
+		/// This flag gates both override checkboxes.
 		/// </summary>
-		private static bool allowwrite;
+		private bool allowwrite;
 
 		/// <summary>
 		/// This holds the text of whichever field last gained focus or was last written

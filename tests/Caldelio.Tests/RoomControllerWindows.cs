@@ -101,5 +101,24 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
             }
         }
+
+        [Fact]
+        public void FormUC200_WritesSetbackCoolingAndRefusesOutOfRange()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200", "5:4200:0100"))
+            {
+                TextBox cooling = w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp");
+                cooling.Text = "26";
+                w.Call("TbSetDepressionCoolingTemp_Enter", cooling, EventArgs.Empty);
+                cooling.Text = "-12.25";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                Assert.True(w.Device.Logged("write 19..19 = 0xFB37"));
+
+                cooling.Text = "abc";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("-12.25", cooling.Text);
+            }
+        }
     }
 }
