@@ -120,5 +120,22 @@ namespace Caldelio.Tests
                 Assert.Equal("-12.25", cooling.Text);
             }
         }
+
+        [Fact]
+        public void FormUS100_WritesProportionalBandInTenths()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS100", "5:4100:0100"))
+            {
+                TextBox pband = w.Get<TextBox>("TbPband");
+                pband.Text = "12.5";
+                w.Call("TbPband_KeyDown", pband, Return);
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+
+                pband.Text = "7000";
+                w.Call("TbPband_KeyDown", pband, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 6553,5)"));
+                Assert.Equal("12.5", pband.Text);
+            }
+        }
     }
 }
