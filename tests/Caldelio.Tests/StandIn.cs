@@ -36,7 +36,7 @@ namespace Caldelio.Tests
             foreach (string s in stations)
                 args += (s.Contains("=") ? " --reg " : " --station ") + s;
             Start("mono", args, log);
-            Wait(() => Logged("RTU on"));
+            Wait(() => Seen("RTU on"));
         }
 
         void Start(string file, string args, List<string> lines)
@@ -71,12 +71,17 @@ namespace Caldelio.Tests
         {
             for (int i = 0; i < 50; i++)
             {
-                lock (log)
-                    if (log.Exists(l => l.Contains(text)))
-                        return true;
+                if (Seen(text))
+                    return true;
                 Thread.Sleep(20);
             }
             return false;
+        }
+
+        bool Seen(string text)
+        {
+            lock (log)
+                return log.Exists(l => l.Contains(text));
         }
 
         public void Dispose()
