@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Messages;
-using ESG.RcWare.SCADA.Runtime.Shared.Constants;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ChannelMessages;
-using ESG.Graphs.Implementation.Conditions;
-using ESG.WinControls.Graphs.Controls;
 using System.Xml.Serialization;
 
 

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using Resource;
 
 // ReSharper disable Real_FormUI0X
 // ReSharper disable LocalizableElement

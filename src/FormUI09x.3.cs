@@ -2,16 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Base;
-using ESG.RcWare.SCADA.Runtime.Core;
-using ESG.RcWare.SCADA.Runtime.Channels.Channel;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Generic;
-using ESG.RcWare.SCADA.Runtime.Channels.Channel.Master;
-using ESG.RcWare.SCADA.Runtime.Channels.Channel.Shared;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannel;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannel.Master;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Generic.Core;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Generic.Core.ADUProcessor;
 
 
 namespace Caldelio

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.MasterstationApi;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.Diagnostics;
 using Display_V2;

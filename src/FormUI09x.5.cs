@@ -1,20 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using DrawNETObjects;
-using ESG.RcWare.SCADA.Parameter.Collection;
-using ESG.RcWare.SCADA.Parameter.Elements;
-using ESG.RcWare.SCADA.Runtime.Block;
-using ESG.RcWare.SCADA.Runtime.Channels.GenericChannelParams;
-using ESG.RcWare.SCADA.Runtime.ChannelTransactions;
-using ESG.RcWare.SCADA.Runtime.Drivers.Channel;
-using ESG.RcWare.SCADA.Scripting.ClientDataTypes;
-using ESG.RcWare.SCADA.Scripting.Collection;
-using ESG.RcWare.SCADA.Scripting.Drm;
-using ESG.RcWare.SCADA.Scripting.Elements;
-using ESG.RcWare.SCADA.Scripting.Engine;
-using ESG.WinControls.Graphs;
-using DrawingTools;
 namespace Caldelio
 {
 	public partial class FormUI09x : Form

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Interface;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Interface;
 
 
 namespace Caldelio

@@ -8,7 +8,7 @@ namespace Caldelio
 {
     public partial class FormUI09x_fw_0204 : System.Windows.Forms.Form
     {
-        public static long[] SCHEDULE = new long[138];
+        public long[] SCHEDULE = new long[138];
 
         /// <summary>
         /// Snapshot of one register from a channel's cached polled blocks; the values stay 0, null

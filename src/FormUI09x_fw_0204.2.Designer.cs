@@ -32,15 +32,6 @@ namespace Caldelio
         private System.Windows.Forms.Label label47;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.TextBox Tb_Humidity_SetRH;
-        private int setdhwtemp;
-        private int setheatingcurve;
-        private int setrh;
-        private int minoutsidetemp;
-        private int maxoutsidetemp;
-        private int mindhwtemp;
-        private int maxdhwtemp;
-        private int minrh;
-        private int maxrh;
 
         private void Tb_Temperature_SetOutsideTemp_Min_KeyDown(object sender, KeyEventArgs e)
         {

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.Graphs;
 using Caldelio;
 
 using System.Security.Cryptography;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
-using Display;
 
 namespace Caldelio
 {

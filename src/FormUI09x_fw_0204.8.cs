@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.Graphs.Implementation.Performer.Visual;
 
 namespace Caldelio
 {

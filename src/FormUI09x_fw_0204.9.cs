@@ -7,7 +7,6 @@ namespace Caldelio
     public partial class FormUI09x_fw_0204 : Form
     {
         private ushort shortvalue;
-        public string lastvalue;
         private TextBox Tb_Rem3_Value;
         private TextBox Tb_Rem2_SetPlace;
         private TextBox Tb_Rem2_ShowPlace;
@@ -19,14 +18,6 @@ namespace Caldelio
         private TextBox Tb_Rem3_Step;
         private TextBox Tb_Rem3_Max;
         private TextBox Tb_Rem3_Min;
-        private int minremote2;
-        private int maxremote2;
-        private int minremote3;
-        private int maxremote3;
-        private int decplaces5;
-        private int decplaces6;
-        private int step3;
-        private int remote3;
 
         /// <summary>
         /// Validates and writes the Rem2 step only when Return is pressed. Every other key is left

@@ -4,15 +4,10 @@ using System.Windows.Forms;
 using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Config;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Exceptions;
-using ESG.RcWare.SCADA.Runtime.Shared.Log;
-using ESG.RcWare.SCADA.Runtime.Shared.ProtocolAnalyzer;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

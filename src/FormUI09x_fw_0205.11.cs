@@ -4,7 +4,7 @@ namespace Caldelio
 {
 	public partial class FormUI09x_fw_0205 : Form
 	{
-		public static long[] SCHEDULE = new long[138];
+		public long[] SCHEDULE = new long[138];
 		private class Register
 		{
 			private int channel;

@@ -1,6 +1,5 @@
 namespace Caldelio
 {
-    using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ProjectIO;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using System;
     using System.Threading;

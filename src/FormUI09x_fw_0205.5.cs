@@ -33,15 +33,6 @@ namespace Caldelio
         /// Register selectors passed to SetValue or SetMaskValue. One field per edit box, except
         /// decplaces1, which both decimal-place boxes write together.
         /// </summary>
-        private int settemp;
-        private int setdaytemp;
-        private int setnighttemp;
-        private int setoutsidetemp;
-        private int mintemp;
-        private int maxtemp;
-        private int corrtemp;
-        private int decplaces1;
-        private int step1;
 
         #region Method Tb_Temperature_SetTemp_Leave
 

@@ -5,7 +5,6 @@ using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
@@ -16,7 +15,6 @@ namespace Caldelio
         /// share this one field, so a rejected entry is restored to whatever the most recently
         /// entered box held.
         /// </summary>
-        public string lastvalue;
         #region Own
         private TextBox Tb_Temperature_SetHeatingCurve;
         private TextBox Tb_Temperature_SetDHWTemp;
@@ -39,7 +37,6 @@ namespace Caldelio
         private Label label41;
         private Label label40;
         private TextBox Tb_Temperature_SetOutsideTemp_Max;
-        private TextBox Tb_Temperature_SetOutsideTemp_Min;
         private Label label47;
         private Label label51;
         #endregion
@@ -937,15 +934,6 @@ namespace Caldelio
         /// Targets passed to SetValue, one per setting. Each field must match the box whose
         /// handlers use it.
         /// </summary>
-        int setdhwtemp;
-        int setheatingcurve;
-        int setrh;
-        int minoutsidetemp;
-        int maxoutsidetemp;
-        int mindhwtemp;
-        int maxdhwtemp;
-        int minrh;
-        int maxrh;
 
         #endregion
     }

@@ -4,15 +4,7 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.Threading;
-using ESG.Graphs.Controls.Configuration;
-using ESG.Graphs.Implementation.Base.Common;
-using ESG.WinControls.Graphs.Controls;
 using Display_V2;
-using Display_V2.UI;
-using Display_V2.UI.Widgets;
-using Caldelio.Dwg;
-using Caldelio.Modbus;
-using Display_V2.UI.Widgets.Labels;
 
 namespace Caldelio
 {

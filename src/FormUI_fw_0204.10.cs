@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.Editor.Core.MacroLibraries;
-using ESG.RcWare.SCADA.Runtime.Shared.Context;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.Graphs.GraphRender;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.Graphs.Editor.Core.Graph;
-using ESG.Graphs.Implementation.Base.ClientImplementation.Controls;
 using System.Threading;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.B3D.Craphics;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
@@ -8,12 +7,6 @@ using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 using System.Threading;
 
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Components.Content;
-using ESG.WinControls.Graphs.Components.SimpleControls;
-using ESG.WinControls.Graphs.Base;
-using ESG.WinControls.Graphs.Automation;
-using ESG.Graphs.Implementation.Base.DisplayScopes;
 
 
 namespace Caldelio

@@ -25,11 +25,6 @@ namespace Caldelio
         private Display_V2.Display_V2 display_V2_UserPattern4;
         private Display_V2.Display_V2 display_V2_UserPattern5;
         private Display_V2.Display_V2 display_V2_UserPattern1;
-        private int minremote4;
-        private int maxremote4;
-        private int decplaces7;
-        private int step4;
-        private int remote4;
 
         /// <summary>
         /// Return commits the Value box; leaving it commits again through Tb_Rem4_Value_Leave, so

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ModComTool;
-using Graphs;
 
 namespace Caldelio
 {

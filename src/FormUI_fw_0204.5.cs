@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Driver.Channel;
-using ESG.RcWare.SCADA.Runtime.Shared.Client;
-using ESG.RcWare.SCADA.Runtime.Shared.Client.Components;
-using ESG.RcWare.SCADA.Runtime.Shared.Client.Components.Image;
-using ESG.RcWare.SCADA.Runtime.Shared.Client.Components.Table;
 namespace Caldelio
 {
 	public partial class FormUI_fw_0204 : System.Windows.Forms.Form

@@ -6,13 +6,11 @@ using System.Windows;
 using System.Diagnostics;
 using System.Threading;
 
-using ModComTool.globals;
 
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.Net.Sockets;
 using ESG.Graphs.Implementation;
-using Frames;
 
 
 namespace Caldelio

@@ -1,11 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.Scada;
-using ESG.Scada.Drivers;
-using ESG.Channel.Implementation;
-using ESG.Device.Implementation;
-using ESG.Point.Implementation;
 
 
 namespace Caldelio

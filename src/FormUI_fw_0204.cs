@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using System.IO.Ports;
-using modcom;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;

@@ -3,17 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Creation;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.Shared.Serialization;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Updating;
 using System.Xml.Serialization;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Modbus;
 using Timer = System.Windows.Forms.Timer;
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.Shared.Runtime;
 
 namespace Caldelio
 {

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Display;
 using System.Drawing;
-using ESG.Graphs.Controls;
-using ESG.Graphs.ObjModel;
 
 namespace Caldelio
 {

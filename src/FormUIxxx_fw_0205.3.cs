@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.DataLogging;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System.Threading;
 using Grafy;
 
 
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.TCPClient;
 
 
 namespace Caldelio

@@ -7,7 +7,6 @@ using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Configuration.DataBindings.Protocol_00_Standard_ModbusRTU;
 
 
 

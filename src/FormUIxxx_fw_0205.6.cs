@@ -1,17 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.UserInterface;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Client.Shared.Data;
-using ESG.RcWare.SCADA.Shared.UserInterface;
-using ESG.RcWare.SCADA.Client.Shared.UserInterface;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.DataAccess;
-using ESG.RcWare.SCADA.Runtime.Shared.DataArchiving;
 using System.ComponentModel.Design;
 using System.Threading;
-using ESG.WinControls.Graphics;
 using ESG.Graphs.Implementation;
 using Display_V2;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;

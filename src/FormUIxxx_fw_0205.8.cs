@@ -2,13 +2,11 @@ using System;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.RcWare.Scada;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.Scada.Graphics2D;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Security.Cryptography;
 using System.Threading;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;

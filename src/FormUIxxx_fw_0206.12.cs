@@ -1,7 +1,5 @@
-using ESG.Graphs.Graphics;
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -601,11 +601,11 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern1_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=display_V2_UserPattern1.SymbolRegister0;
+       ushort value0=(ushort)display_V2_UserPattern1.SymbolRegister0;
        SetValue(value0,0xb8);
-       ushort value1=display_V2_UserPattern1.SymbolRegister1;
+       ushort value1=(ushort)display_V2_UserPattern1.SymbolRegister1;
        SetValue(value1,0xb9);
-       ushort value2=display_V2_UserPattern1.SymbolRegister2;
+       ushort value2=(ushort)display_V2_UserPattern1.SymbolRegister2;
        SetValue(value2,0xba);
       }
 
@@ -614,11 +614,11 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern2_SymbolRegisterChange(object sender, EventArgs e)
 	  {
-       ushort value0=display_V2_UserPattern2.SymbolRegister0;
+       ushort value0=(ushort)display_V2_UserPattern2.SymbolRegister0;
        SetValue(value0,0xbb);
-       ushort value1=display_V2_UserPattern2.SymbolRegister1;
+       ushort value1=(ushort)display_V2_UserPattern2.SymbolRegister1;
        SetValue(value1,0xbc);
-       ushort value2=display_V2_UserPattern2.SymbolRegister2;
+       ushort value2=(ushort)display_V2_UserPattern2.SymbolRegister2;
        SetValue(value2,0xbd);
       }
 
@@ -627,11 +627,11 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern3_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=display_V2_UserPattern3.SymbolRegister0;
+       ushort value0=(ushort)display_V2_UserPattern3.SymbolRegister0;
        SetValue(value0,0xbe);
-       ushort value1=display_V2_UserPattern3.SymbolRegister1;
+       ushort value1=(ushort)display_V2_UserPattern3.SymbolRegister1;
        SetValue(value1,0xbf);
-       ushort value2=display_V2_UserPattern3.SymbolRegister2;
+       ushort value2=(ushort)display_V2_UserPattern3.SymbolRegister2;
        SetValue(value2,0xc0);
       }
 
@@ -640,11 +640,11 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern4_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=display_V2_UserPattern4.SymbolRegister0;
+       ushort value0=(ushort)display_V2_UserPattern4.SymbolRegister0;
        SetValue(value0,0xc1);
-       ushort value1=display_V2_UserPattern4.SymbolRegister1;
+       ushort value1=(ushort)display_V2_UserPattern4.SymbolRegister1;
        SetValue(value1,0xc2);
-       ushort value2=display_V2_UserPattern4.SymbolRegister2;
+       ushort value2=(ushort)display_V2_UserPattern4.SymbolRegister2;
        SetValue(value2,0xc3);
       }
 
@@ -653,11 +653,11 @@ namespace Caldelio
      /// </summary>
      private void display_V2_UserPattern5_SymbolRegisterChange(object sender, EventArgs e)
       {
-       ushort value0=display_V2_UserPattern5.SymbolRegister0;
+       ushort value0=(ushort)display_V2_UserPattern5.SymbolRegister0;
        SetValue(value0,0xc4);
-       ushort value1=display_V2_UserPattern5.SymbolRegister1;
+       ushort value1=(ushort)display_V2_UserPattern5.SymbolRegister1;
        SetValue(value1,0xc5);
-       ushort value2=display_V2_UserPattern5.SymbolRegister2;
+       ushort value2=(ushort)display_V2_UserPattern5.SymbolRegister2;
        SetValue(value2,0xc6);
       }
 

@@ -4,14 +4,10 @@ using System.Threading ;
 using System.IO.Ports ;
 
 
-using ESG.RcWare.SCADA.Runtime.Channels.HardwareChannels.Serial.Win32 ;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data ;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.ClientRuntime;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Channels.HardwareChannelConfiguration.Serial;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ClientUpdating;
 using ESG.Graphs.Implementation.Base;
 
 namespace  Caldelio

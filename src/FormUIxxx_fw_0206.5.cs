@@ -7,9 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.DomCommon;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

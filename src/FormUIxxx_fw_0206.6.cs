@@ -7,7 +7,6 @@ using System.Runtime;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using System.Timers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Resources;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using Caldelio;
 

@@ -41,14 +41,6 @@ namespace Caldelio
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.TextBox Tb_Humidity_Step1;
         private System.Windows.Forms.TextBox Tb_Humidity_SetRH;
-        private int setheatingcurve;
-        private int setrh;
-        private int maxdhwtemp;
-        private int minrh;
-        private int maxrh;
-        private int corrh;
-        private int decplaces2;
-        private int step1;
         private void Tb_Temperature_SetDHWTemp_Max_Leave(object sender, EventArgs e)
         {
             try

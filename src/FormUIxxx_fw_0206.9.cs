@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
-using CDiagnosticsInfo = ESG.Graphs.Implementation.Base.FunctionCallCountInfo;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

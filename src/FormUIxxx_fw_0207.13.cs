@@ -6,11 +6,9 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
-using ESG.WinControls.Graphs;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.Graphs.Interfaces;
 
 
 namespace Caldelio

@@ -1,6 +1,3 @@
-using ESG.RcWare.SCADA.Runtime.Shared.DataChangeProcessing;
-using ESG.RcWare.SCADA.Runtime.Shared.Messages;
-using ESG.RcWare.SCADA.Runtime.Shared.UI;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

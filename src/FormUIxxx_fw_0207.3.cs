@@ -3,7 +3,6 @@ using System.Threading;
 using System.Data;
 using System.Windows.Forms;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using ESG.Graphs.Implementation;
 using Grafy;

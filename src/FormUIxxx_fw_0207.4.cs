@@ -3,7 +3,6 @@ using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
 using System.Drawing;
 using System.Windows.Forms;
 namespace Caldelio
