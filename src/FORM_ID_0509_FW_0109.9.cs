@@ -1,9 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ComLib;
-using Caldelio.Controllers;
-using Caldelio.Libs;
 namespace Caldelio
 {
 	public partial class Form_id_0509_fw_0109 : Form

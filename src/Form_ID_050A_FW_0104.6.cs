@@ -1,26 +1,11 @@
 namespace Caldelio
 {
     using ESG.RcWare.SCADA.Runtime.Drivers;
-    using ESG.RcWare.SCADA.Runtime.Drivers.Base;
-    using ESG.RcWare.SCADA.Runtime.Drivers.HostLink;
-    using ESG.RcWare.SCADA.Runtime.Drivers.HostLink.Base;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Base;
     using ESG.RcWare.SCADA.Runtime.Shared;
-    using ESG.RcWare.SCADA.Runtime.Shared.Addressing;
-    using ESG.RcWare.SCADA.Runtime.Shared.Communication;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.ArrayVariables;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.Implementation.Serializing;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.Implementation.Serializing.Xml;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.Implementation.Serializing.XML;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.Implementation.Sizing;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.ScalarVariables;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.ComplexWatchers;
-    using ESG.RcWare.SCADA.TemplateInterpretation;
     using ESG.Graphs.Implementation.Base;
-    using ESG.WinControls.Graphs;
     using System;
     using System.Data;
     using System.Media;

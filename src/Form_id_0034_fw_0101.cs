@@ -1,14 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.ApplicationManagement.ExceptionHandling;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Nikki;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Services;
-using ESG.RcWare.SCADA.Runtime.Drivers.BaseClasses.StateManager;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.ConfigurationXml;
-using ESG.RcWare.SCADA.Runtime.Shared.MessagingLogging;
-using ESG.RcWare.SCADA.Runtime.UI.Base.Display;
 
 namespace Caldelio
 {

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.IO.Ports;
 using System.Threading;
-using Acs.Lib;
-using Acs.Lib.Connectors;
-using Acs.Lib.Connectors.Core;
-using System.ServiceProcess;
 
 namespace Caldelio
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Caldelio
 {
-	public class Form_id_0509_fw_0105 : System.Windows.Forms.Form
+	public partial class Form_id_0509_fw_0105 : System.Windows.Forms.Form
 	{
 		public static long[] SCHEDULE = new long[138];
 		private class Register

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.ViewMap2;
-using ESG.WinControls.ViewMap2.Conformity;
-using ESG.WinControls.ViewMap2.Library;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.ViewMap2.Symbols;
 using System.Threading;
 
 namespace Caldelio

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Caldelio
 {
-    public class Form_id_0509_fw_0106 : Form
+    public partial class Form_id_0509_fw_0106 : Form
     {
         #region Data
         /// <summary>

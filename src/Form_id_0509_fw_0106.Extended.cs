@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Display;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -3,10 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Timing;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Events;
-using ESG.RcWare.SCADA.Runtime.Shared.Logging;
 
 
 namespace Caldelio

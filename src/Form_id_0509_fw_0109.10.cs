@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Interfaces;
-using ESG.RcWare.SCADA.Runtime.Scripts;
-using ESG.RcWare.SCADA.Runtime.Scripts.Common;
-using ESG.RcWare.SCADA.Runtime.Scripts.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using Caldelio;
-using ESG.WinControls.Graphs.RuntimeModules;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Control.Bitmaps;
 
 namespace Caldelio
 {

@@ -3,8 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Display;
-using ModComTool;
  
 namespace Caldelio
 {

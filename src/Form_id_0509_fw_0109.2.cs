@@ -3,22 +3,9 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 
-using ESG.Graphs.Elements;
-using ESG.Graphs.Windows;
-using ESG.Graphs.Controls;
-using ESG.Graphs.Drawing;
-using ESG.Graphs.Logic.Clients;
-using ESG.Graphs.Logic.Util;
-using ESG.Graphs.Logic.Modules;
-using ESG.Graphs.Logic;
-using ESG.Graphs.Logic.Trends;
-using ESG.RcWare.SCADA.Runtime.DataBase;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.DataTransfer;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Types;
-using ESG.RcWare.SCADA.Windows;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 namespace Caldelio

@@ -17,7 +17,7 @@ namespace Caldelio
             this.ChangeFormSize(715, 515);
             this.PbMaxSize.Visible = false;
             this.PbMinSize.Visible = true;
-            bool flag = this.FormMain.programuser == "service";
+            bool flag = FormMain.programuser == "service";
             if (flag)
             {
                 this.ChangeFormSize(715, 640);
@@ -493,7 +493,7 @@ namespace Caldelio
         /// </summary>
         private void ChangeFormSize(int width, int height)
         {
-            this.MinimumSize = new Size(width + this.FormMain.BorderWidth, height);
+            this.MinimumSize = new Size(width + FormMain.BorderWidth, height);
             this.MaximumSize = this.MinimumSize;
             this.Size = this.MinimumSize;
         }

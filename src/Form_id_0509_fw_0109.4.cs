@@ -1,12 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ESG.Graphs.Client.Localization;
-using ESG.Graphs.Implementation.Base.Components;
-using ESG.Graphs.Output;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Values;
 
 namespace Caldelio
 {

@@ -3,7 +3,6 @@ using System;
 using System.Threading;
 using System.Timers;
 using Display_V2;
-using ESG.WinControls.Tools;
 using System.Windows.Forms;
 
 namespace Caldelio

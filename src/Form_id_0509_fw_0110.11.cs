@@ -7,11 +7,7 @@ using System.Timers;
 using System.Net.NetworkInformation;
 
 using System.Runtime.InteropServices;           // DLL support
-using Caldelio.Modbus.Inakit.DIGI5;
-using Caldelio.Modbus.Inakit;
-using Caldelio.Modbus.Terminal;
 
-using Graphs.Framework.STG2004;
 
 namespace Caldelio
 {

@@ -1,25 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Term2;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Generic;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Config;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Status;
-using ESG.RcWare.SCADA.Runtime.Shared.Subscription;
-using ESG.RcWare.SCADA.Runtime.Tools.SharedServices.UIServices;
-using ESG.RcWare.SCADA.Runtime.Shared.Math;
-using ESG.RcWare.SCADA.Runtime.Shared.Config.DriverTemplates;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using Display_V2;
-using Graphs;
 
 namespace Caldelio
 {
-    using ModComTool;
     public partial class Form_id_0509_fw_0110 : Form
     {
  

@@ -1,5 +1,4 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.DataTypes;
 using System;
 using System.Resources;
 using System.Runtime.CompilerServices;

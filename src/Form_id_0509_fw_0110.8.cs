@@ -4,14 +4,6 @@ namespace Caldelio
     using ESG.RcWare.SCADA.Runtime.Shared;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ESG.RcWare.SCADA.Runtime.Shared.Properties;
-    using ESG.WinControls.Controls;
-    using ESG.WinControls.Controls.Displays;
-    using ESG.WinControls.Controls.Displays.Editors;
-    using ESG.WinControls.Controls.Graphs;
-    using ESG.WinControls.Controls.Graphs.Editors;
-    using ESG.WinControls.Dialogs;
-    using ESG.WinControls.Editors;
     using System;
     using System.Data;
     using System.Resources;

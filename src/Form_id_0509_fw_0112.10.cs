@@ -2,13 +2,6 @@ using System;
  
 using System.Windows.Forms;
 using ESG.Graphs;
-using ESG.Graphs.ImplementationBase;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Core;
-using ESG.WinControls.Graphs.Models;
-using ESG.WinControls.Graphs.Core.ACL;
-using ESG.WinControls.Graphs.Core.Definition;
-using ESG.WinControls.Graphs.Core.Library;
 using ESG.RcWare.SCADA.Runtime.Shared;
 
 namespace Caldelio

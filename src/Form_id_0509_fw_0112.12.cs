@@ -1,5 +1,4 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.Graphs;
 using System;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared;

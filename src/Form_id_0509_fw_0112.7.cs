@@ -4,12 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.System;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Alarms;
-using ESG.RcWare.SCADA.Runtime.Shared.Serialization;
-using ESG.RcWare.Display.ScadaAccess.Providers;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using graph_demo;
-using Caldelio.WinControls;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Display.Common;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;

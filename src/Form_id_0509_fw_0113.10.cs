@@ -14,7 +14,6 @@ namespace Caldelio
         /// Set only in code not shown; while false, checkbox and radio handlers change the screen
         /// but write nothing to the controller.
         /// </summary>
-        private bool allowwrite;
         private ushort ushortvalue;
         /// <summary>
         /// Text restored after rejected input. One field is shared by every text box, so it holds
@@ -22,19 +21,13 @@ namespace Caldelio
         /// </summary>
         private string lastvalue;
 
-        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverFan_Value;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
         private System.Windows.Forms.TextBox TbRHCorr;
-        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Max_Value;
-        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Min_Value;
-        private System.Windows.Forms.TextBox Cb_Outputs_AO2_Max_Value;
         private System.Windows.Forms.TextBox Tb_Temperature_SetExternalTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_ExternalTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO2;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO1;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NO;
 
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// Writes the AO2 maximum into the high byte of register 155, leaving the low byte to the

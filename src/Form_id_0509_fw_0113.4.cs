@@ -1,5 +1,4 @@
 using System;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 namespace Caldelio
 {

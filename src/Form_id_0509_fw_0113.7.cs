@@ -3,13 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 
 using ESG.Graphs.Implementation;
-using ESG.RcWare.SCADA.Runtime.Applications.Limit.ConfTool.Properties;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.QualityAndStatus;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Security;
 
 using tcp = ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System.Drawing.Imaging;

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Display;
-using ESG.WinControls.Display.Support.ServerConnections.ClientUpdateChannels;
-using ESG.WinControls.Display.Support;
 using System.Resources;
 
 namespace Caldelio

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.Graphs.Common;
 using ESG.Graphs.Implementation;
 namespace Caldelio
 {

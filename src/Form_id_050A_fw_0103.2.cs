@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
-using Display;
 using System.Globalization;	//CULTURE
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;

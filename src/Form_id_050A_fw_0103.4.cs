@@ -1,4 +1,3 @@
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 using System;
 using System.Globalization;

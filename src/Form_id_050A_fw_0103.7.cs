@@ -2,40 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs.Factories;
-using ESG.WinControls.Graphs.Forms;
-using ESG.WinControls.Graphs.Viewer;
-using ESG.WinControls.Graphs.Viewer.Devices;
-using ESG.WinControls.Graphs.Viewer.Architecture;
 using System.Threading;
-using ESG.Graphs.Implementation.Extensions;
-using ESG.Graphs.Implementation.Resources;
-using ESG.Graphs.Implementation.IO.Conversions;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Base.Utilities;
-using ESG.Graphs.Implementation.Base.Architecture;
-using ESG.Reporting.ReportFactory.Implementation.ScadaRuntime;
-using ESG.Reporting.ReportFactory.Interfaces.ScadaRuntime;
-using ESG.Reporting.Implementation;
-using ESG.Reporting.Implementation.Primitives;
 
-using ESG.Graphs.Implementation.Post8;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Plugins.UI;
-using ESG.RcWare.SCADA.Runtime.Shared.Connections;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Providers;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Transformations;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Validations;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Instantiation;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Timing;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Workers;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Channels.ClientUpdateChannel;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Devices.Driver;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Devices.Instance;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.InfrastructureRuntime.Settings.SettingsContract;
-using ESG.RcWare.SCADA.Runtime.Shared.UI.ObjectTargeting;
-using ESG.RcWare.SCADA.Designer.UI.ObjectTargeting;
 
 
 

@@ -2,9 +2,7 @@
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Structs;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System;
 using System.IO.Ports;

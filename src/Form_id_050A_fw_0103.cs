@@ -6,18 +6,9 @@ namespace Caldelio
     using System.Threading;
     using System.Windows.Forms;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Forms.DeviceSetup;
     using ESG.RcWare.SCADA.Runtime.Shared;
-    using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics;
-    using ESG.RcWare.SCADA.Runtime.Shared.ModbusUpdateDriverHelpers;
-    using ESG.RcWare.SCADA.Runtime.Shared.Reports;
-    using ESG.RcWare.SCADA.Runtime.Shared.Resources;
-    using ESG.RcWare.SCADA.Runtime.Shared.Utilities;
-    using ESG.RcWare.SCADA.Runtime.Shared.Visualization;
-    using ESG.WinControls.Utilities;
 
     #endregion
 

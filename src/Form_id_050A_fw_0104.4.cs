@@ -1,12 +1,7 @@
 using System;
 using System.Threading;
-using ESG.RcWare.SCADA.Shared;
-using ESG.RcWare.SCADA.Implementation.Base.Controls;
 using System.Windows.Forms;
-using Display.CtrlTree;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using Display;
-using TCPCommunicator.Implementation;
 using System.Data.Odbc;
 using System.Globalization;
 

@@ -1,13 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.Shared.Channels;
-using ESG.Winforms.Base.Controls;
-using ESG.Winforms.Controls;
-using ESG.Winforms.Display;
-using ESG.Winforms.Display.EGraphDraw;
-using ESG.Winforms.Display.EGraphDraw.Controls;
-using ESG.Winforms.Display.EGraphDraw.Elements;
 
 namespace Caldelio
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.Core;
 using System.Collections.Generic;
 
 namespace Caldelio

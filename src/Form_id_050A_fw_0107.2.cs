@@ -7,8 +7,6 @@ using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.VisualModel;
-using ESG.RcWare.SCADA.Runtime.Shared.Management;
 
 using Caldelio;
 

@@ -1,17 +1,13 @@
 using System;
-using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Timers;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 //-------- Modify start -------- 11/09/2015 12:31:00
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Implementation;
 //-------- Modify end -------- 11/09/2015 12:31:03
 using Caldelio;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Caldelio
 {

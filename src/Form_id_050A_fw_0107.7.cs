@@ -2,27 +2,8 @@
 
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.Graphs;
-using ESG.Graphs.Attributes;
-using ESG.Graphs.Interfaces;
-using ESG.RcWare.SCADA.Runtime.Display.Standard;
-using ESG.RcWare.SCADA.Runtime.Shared.SystemObjects;
-using ESG.RcWare.SCADA.Runtime.Shared.Utilities;
-using ESG.RcWare.SCADA.Runtime.Shared.Utilities.Tracing;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.BaseClasses;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.FieldDevices;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.FieldDevices.BaseClasses;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.DatabaseAccessorClients;
-using ESG.RcWare.SCADA.Runtime.Shared.Variables.Statistical;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.FieldDevices.ModbusDevice;
-using ESG.Graphs.VisualGraphs;
-using ESG.Graphs.VisualGraphs.Primitives;
 using ESG.Graphs.Implementation;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.Contracts;
-using ESG.RcWare.SCADA.Runtime.Shared.Datasents.Contracts.TechnologyModels;
 
 
 namespace Caldelio

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.CustomForms;
-using ESG.RcWare.Display;
-using ESG.RcWare.SCADA.Runtime.Shared.Client;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;

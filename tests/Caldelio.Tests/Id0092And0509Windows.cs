@@ -11,6 +11,14 @@ namespace Caldelio.Tests
     [Collection("ui")]
     public class Id0092And0509Windows
     {
+        // The stand-in logs a request a moment after it answers it.
+        static bool Written(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 40 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(50);
+            return w.Device.Logged(text);
+        }
+
         // A 0092 window reads its settings straight from the module when it loads; the setpoint
         // of a device (0..100 %) goes to its register as hundredths.
         static void SetpointOf0092(string firmware)
@@ -23,7 +31,7 @@ namespace Caldelio.Tests
                 Control setpoint = w.Get<Control>("TbMP1Setpoint");
                 setpoint.Text = "55";
                 w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
-                Assert.True(w.Device.Logged("write 1000..1000 = 0x157C"));
+                Assert.True(Written(w, "write 1000..1000 = 0x157C"));
                 setpoint.Text = "150";
                 w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
                 Application.DoEvents();
@@ -53,6 +61,57 @@ namespace Caldelio.Tests
         public void Form_id_0092_fw_0124_ShowsFirmwareAndWritesSetpoint()
         {
             SetpointOf0092("0124");
+        }
+            // The room controllers 0509 and 050A show their set temperatures on a tab of their own
+        // (hundredths of a degree in register 14) and write the day heating temperature back.
+        static void DayHeatingOf(string station, int tab, string shown)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:14=2150"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = tab;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                Assert.Equal(shown, day.Text);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Assert.True(Written(w, "write 14..14 = 0x08CA"));
+                day.Text = "250";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0109", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0110_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0110", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0112_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0112", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0113_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0113", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0107_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0107", 4, "21.50");
         }
     }
 }
