@@ -5,14 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Repository;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Serialization;
-using ESG.RcWare.SCADA.Runtime.Shared.Tools.Serialization;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Display;
 
 
 namespace Caldelio

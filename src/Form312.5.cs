@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs.CustomTagValueControls;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

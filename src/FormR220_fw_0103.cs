@@ -12,8 +12,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Logging;
-using ESG.RcWare.SCADA.Runtime.Channels.SerialChannels;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
 namespace Caldelio
@@ -487,8 +485,8 @@ namespace Caldelio
                 if (i == 0)
                 {
                     mStatus.CommunicationParameters = address;
-                    mStatusItem = new UpdaterItem(mStatus);
-                    updaterItems.Add(mStatusItem);
+                    this.mStatusItem = new UpdaterItem(mStatus);
+                    updaterItems.Add(this.mStatusItem);
                 }
 
                 // create communication parameters for variable

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.CommunicationUtil;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ModComTool;
 

@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Helpers;
-using Graphs;
 
-using PCCommon.CD2010Helpers;
 using ESG.WinControls;
 
-using ESG.WinControls.Customization;
 
 namespace Caldelio
 {

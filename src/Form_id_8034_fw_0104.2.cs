@@ -1,10 +1,6 @@
-using Caldelio.Common;
-using Caldelio.Database;
-using Caldelio.ModbusDrivers;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Caldelio.MasterControl;
 
 namespace Caldelio
 {

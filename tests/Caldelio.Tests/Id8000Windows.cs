@@ -1,0 +1,106 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// The module windows of type ids 8033 to 8105, F204 and F20E, each opened from the channel
+    /// window against the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class Id8000Windows
+    {
+        [Fact]
+        public void Form_id_8105_fw_0104_ShowsRelaysAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8105:0068", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8105_fw_0105_ShowsRelaysAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8105:0069", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8105_fw_0107_ShowsRelaysAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8105:006B", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F204_fw_0110_ShowsTemperatureAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F204:006E", "5:3=0x0D05", "5:9=2150", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F20E_fw_0111_ShowsTemperatureAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F20E:006F", "5:3=0x0D05", "5:9=2150", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+    }
+}

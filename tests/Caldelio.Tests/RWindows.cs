@@ -1,0 +1,225 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// The relay, analog and counter module windows (R210 to R710, Redec, the 210 to 560 modules),
+    /// each opened from the channel window against the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class RWindows
+    {
+        [Fact]
+        public void Form210_ShowsRelaysAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0021:0003", "5:3=0x0D05", "5:5=0x0003", "5:9=100", "5:11=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form315_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0031:0001", "5:3=0x0D05", "5:10=100", "5:12=7"))
+            {
+                w.Read();
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form550_ShowsInputAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0055:0005", "5:3=0x0D05", "5:7=0x0123"))
+            {
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("123", w.Get<Label>("LbHexValueAI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form560_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0056:0001", "5:3=0x0D05", "5:16=100", "5:19=7"))
+            {
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR220_fw_0103_ShowsRelaysAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR560_fw_0105_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8056:0069", "5:3=0x0D05", "5:16=100", "5:19=7"))
+            {
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR710_fw_0101_ShowsCounterAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8071:0065", "5:3=0x0D05", "5:5=1234", "5:6=1"))
+            {
+                w.Read();
+                Assert.Equal("66770", w.Get<TextBox>("TbCNT1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR710_fw_0103_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8071:0067", "5:3=0x0D05", "5:5=1234", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal("1234", w.Get<TextBox>("TbCNT1").Text);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR710_fw_0104_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8071:0068", "5:3=0x0D05", "5:5=1234", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal("1234", w.Get<TextBox>("TbCNT1").Text);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormRedec_ShowsUptimeAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F200:0001", "5:3=0x0D05", "5:10=100", "5:12=7"))
+            {
+                w.Read();
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormR210_fw_0103_OpensAsAndShowsRelays()
+        {
+            // Type 8105 firmware 103 opens R220 on a search; R210 is chosen through "Open as".
+            using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0004", "5:9=100"))
+            {
+                Ui.Call(w.Transfer, "FindForOpenAs");
+                ToolStripMenuItem openAs = Ui.Get<ToolStripMenuItem>(w.Transfer, "openAsToolStripMenuItem");
+                foreach (ToolStripItem item in openAs.DropDownItems)
+                    if (item.Text == "R210 - FormR210_fw_0103")
+                        item.PerformClick();
+                Form r210 = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is FormR210_fw_0103)
+                        r210 = f;
+                Ui.Call(w.Transfer, "ReadingTimer_Tick", w.Transfer, EventArgs.Empty);
+                Ui.Call(r210, "ReadingTimer_Tick", r210, EventArgs.Empty);
+                Assert.Equal("R210 (5)", r210.Text);
+                Assert.Equal(Color.LightGreen, Ui.Get<Button>(r210, "BtRelay3").BackColor);
+                Assert.Equal("100", Ui.Get<ToolStripStatusLabel>(r210, "toolStripStatusUPTIME").Text);
+                Ui.Call(r210, "BtRelay1_Click", r210, EventArgs.Empty);
+                r210.Close();
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+            }
+        }
+
+        /// <summary>The stand-in's log comes in on its own thread: waits up to 2 s for the line.</summary>
+        internal static bool Logged(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 40 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(50);
+            return w.Device.Logged(text);
+        }
+    }
+}
