@@ -6,7 +6,6 @@ using System.IO.Ports;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.Graphs;
 using ModComTool;
 
 namespace Caldelio

@@ -5,22 +5,10 @@ using System.Data;
 using System.IO.Ports;
 using System.Threading;
 using Caldelio;
-using ESG.Graphs.Renderers.Base.Shared;
-using ESG.Graphs.Renderers.Shared;
-using ESG.Logging.V2.Connector;
-using ESG.Logging.V2.Shared;
-using ESG.Logging.V2.Services;
-using ESG.Logging.V2.Shared.Configuration;
-using ESG.Logging.V2.Utils;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Packets;
-using ESG.RcWare.SCADA.Runtime.Shared.Server;
 
 namespace Caldelio
 {

@@ -6,7 +6,6 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
@@ -500,7 +499,7 @@ namespace Caldelio
 
         private void graphToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Caldelio.graph_demo.FormGraph newFormGraph = new Caldelio.graph_demo.FormGraph();
+            graph_demo.FormGraph newFormGraph = new graph_demo.FormGraph();
             newFormGraph.Show();
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 namespace Caldelio
 {
     public partial class Form_id_F009_fw_0105 : Form

@@ -21,8 +21,116 @@ namespace Caldelio.Tests
                 Assert.Equal("1234", w.Get<Label>("LbAOvalueHexa1").Text);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
-                Assert.True(w.Device.Logged("write 7..7 = 0x0002"));
+                Assert.True(Logged(w, "write 7..7 = 0x0002"));
             }
+        }
+
+        [Fact]
+        public void Form_id_F001_fw_0106_ShowsInputsAndSwitchesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F001:0106", "5:4=0x1234", "5:8=1", "5:1102=2", "5:999=0x0106"))
+            {
+                w.Read();
+                Assert.Equal("1234", w.Get<Label>("LbAOvalueHexa1").Text);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 7..7 = 0x0002"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F006_fw_0107_ShowsCounterAndClearsIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F006:0107", "5:3=5", "5:4=1"))
+            {
+                w.Read();
+                Assert.Equal("65541", w.Get<TextBox>("TbCNT2").Text);
+                w.Call("BtClearCNT2_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 3..3 = 0x0000"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F009_fw_0105_ShowsOutputAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F009:0105"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BToc1").BackColor);
+                w.Call("BToc2_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 0..0 = 0xF00B"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F00D_fw_0106_ShowsRelayAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F00D:0106"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 0..0 = 0xF00C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F00D_fw_0107_ShowsRelayAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F00D:0107"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 0..0 = 0xF00C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F00E_fw_0103_ShowsInputAndChangesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F00E:0103", "5:2=0xFFFF", "5:1002=5", "5:999=103", "5:1101=0xAAAA", "5:1102=0xAAAA"))
+            {
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("FFFF", w.Get<Label>("LbHexValueAI2").Text);
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 1101..1101 = 0xAAAB"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F010_fw_0018_ShowsRelayAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F010:0018", "5:10=1"))
+            {
+                w.Read("tmTick_Tick");
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 9..9 = 0x0002"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F013_fw_0205_ShowsTemperatureAndHumidity()
+        {
+            using (ModuleWindow w = new ModuleWindow("1:F013:0205", "1:21=2150", "1:11=4550"))
+            {
+                FormMain.programuser = "service";
+                w.Read("timer1_Tick");
+                Assert.Equal("21.50°C", w.Get<Label>("LbTemp").Text);
+                Assert.Equal("45.50%", w.Get<Label>("LbHumid").Text);
+                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 2..2 = 0x0010"));
+            }
+        }
+
+        /// <summary>The stand-in's log arrives through its output: wait up to two seconds for the line.</summary>
+        internal static bool Logged(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 20 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(100);
+            return w.Device.Logged(text);
         }
     }
 }
