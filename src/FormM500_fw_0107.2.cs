@@ -3,13 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.Util;
-using ESG.RcWare.SCADA.Runtime.Shared.Type;
-using ESG.RcWare.SCADA.Runtime.ConfigDataService;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.Graphs.Libraries.Functions.Implementation.Base;
 using System.Collections.Generic;
 using System.Resources;
 

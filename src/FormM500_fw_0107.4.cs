@@ -1,4 +1,3 @@
-using ESG.RcWare.Client.Components;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System;

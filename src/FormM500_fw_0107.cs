@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Channels.SerialPort;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;

@@ -6,9 +6,6 @@ using System.IO.Ports;
 using System.Timers;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Shared.Configuration;
-using ESG.Graphs.Implementation.Base.Model;
-using ESG.WinControls.Graphs.RealTime;
 
 namespace Caldelio
 {

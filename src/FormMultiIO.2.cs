@@ -3,13 +3,8 @@ using System.IO.Ports;
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Runtime.Shared.Errors;
-using ESG.RcWare.SCADA.Runtime.Shared.Values;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Transformations;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

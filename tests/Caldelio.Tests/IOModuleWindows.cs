@@ -1,0 +1,111 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// The windows of the I/O modules (M500, MC102, MLIO, MMIO, MW241, MCIO), each opened from the
+    /// channel window against the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class IOModuleWindows
+    {
+        public IOModuleWindows()
+        {
+            // A window's summary row is found by channel and address: rows left by the windows of
+            // earlier tests on the same channel and address would take the place of the new one.
+            FormMain.FormResume.Clear();
+        }
+
+        [Fact]
+        public void FormM500_fw_0107_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0050:0107", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
+                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
+            }
+        }
+
+        [Fact]
+        public void FormMC102_ShowsHeatingOutputAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOHeat").BackColor);
+                w.Call("btoutheat_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 6..6 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void FormMLIO_ShowsRelayAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0104:0004", "5:10=1"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void FormMMIO_fw_0004_ShowsInputAndSwitchesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0102:0004", "5:12=1"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void FormMW241_fw_0017_ShowsRelayAndSwitchesIt()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0A25:0017", "5:10=1"))
+            {
+                w.Read("tmTick_Tick");
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void FormMultiIO_OpensThroughOpenAsAndSwitchesRelay()
+        {
+            // The class names no type id: the station opens the default window, then "Open as".
+            using (ModuleWindow w = new ModuleWindow("5:4D43:0001", "5:16=1"))
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    if (f is FormDefaultModule)
+                        f.Close();
+                Ui.Call(w.Transfer, "FindForOpenAs");
+                ToolStripMenuItem openAs = Ui.Get<ToolStripMenuItem>(w.Transfer, "openAsToolStripMenuItem");
+                foreach (ToolStripItem item in openAs.DropDownItems)
+                    if (item.Text.EndsWith("- FormMultiIO"))
+                        item.PerformClick();
+                Form io = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is FormMultiIO)
+                        io = f;
+                Assert.NotNull(io);
+                Ui.Call(w.Transfer, "ReadingTimer_Tick", w.Transfer, EventArgs.Empty);
+                Ui.Call(io, "tmTick_Tick", io, EventArgs.Empty);
+                Assert.Equal(Color.LightGreen, Ui.Get<Button>(io, "BtDI1").BackColor);
+                Ui.Call(io, "button11_Click", io, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
+                io.Close();
+            }
+        }
+    }
+}
