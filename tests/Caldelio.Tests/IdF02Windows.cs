@@ -1,0 +1,31 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// The module windows of type ids F020 to F060, each opened from the channel window against
+    /// the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class IdF02Windows
+    {
+        [Fact]
+        public void Form_id_F05D_fw_0100_ShowsInputsAndWritesPushTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F05D:0100", "5:2=7", "5:12=2150", "5:999=100", "5:1000=0xF05D"))
+            {
+                w.Read();
+                Assert.Equal("7", w.Get<TextBox>("TbDIcounter").Text);
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbOWtemp").Text);
+                w.Get<TextBox>("TbDOshortpushtime").Text = "20";
+                w.Call("TbDIshortpushtime_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 1100..1100 = 0x0014"));
+                w.Get<TextBox>("TbDOshortpushtime").Text = "300";
+                w.Call("TbDIshortpushtime_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Only number (0-255): Only number (0-255)", w.Boxes.Texts);
+            }
+        }
+    }
+}
