@@ -1,0 +1,105 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Room controller windows (UC, US) opened from the channel window against the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class RoomControllerWindows
+    {
+        static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
+
+        [Fact]
+        public void FormUC301_ShowsSetpointAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbSetptHeat").Text.Replace(',', '.'));
+
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                day.Text = "22.5";
+                w.Call("TbSetDayHeatingTemp_KeyDown", day, Return);
+                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
+
+                day.Text = "250";
+                w.Call("TbSetDayHeatingTemp_KeyDown", day, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("22.5", day.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUS011_ShowsTemperatureAndInitializesEeprom()
+        {
+            // The window takes its station from the command line's address.
+            FormMain.adresa = 1;
+            FormMain.programuser = "service";
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
+            {
+                w.Read("timer1_Tick");
+                Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
+
+                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 2..2 = 0x0010"));
+                Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
+            }
+            FormMain.programuser = "user";
+            FormMain.adresa = 0;
+        }
+
+        [Fact]
+        public void FormUC100_WritesDayHeatingAndRefusesOutOfRange()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC100", "5:4100:0100"))
+            {
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                day.Text = "21";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Enter", day, EventArgs.Empty);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
+
+                day.Text = "-5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("22.5", day.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUC300_WritesTimeScheduleStepIntoHighByte()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300", "5:4300:0100", "5:38=5"))
+            {
+                TextBox step = w.Get<TextBox>("Tb_ControllerSettings_TimeSchedStep");
+                step.Text = "12";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.True(w.Device.Logged("write 38..38 = 0x0C05"));
+
+                step.Text = "300";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+            }
+        }
+
+        [Fact]
+        public void FormUC300_fw_0106_WritesSignedSensorCorrection()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300_fw_0106", "5:4300:0106"))
+            {
+                TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
+                corr.Text = "-1.5";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.True(w.Device.Logged("write 36..36 = 0xFF6A"));
+
+                corr.Text = "250";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+            }
+        }
+    }
+}
