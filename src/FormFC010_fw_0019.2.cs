@@ -11,7 +11,6 @@ using System.Linq;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Security;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.Graphs.Implementation;
 

@@ -3,32 +3,21 @@
 namespace Caldelio
 {
   using System.Windows.Forms;
-  using ESG.WinControls.Graphs;
   using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-  using ESG.RcWare.SCADA.Runtime.Shared.Properties;
   using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
   using ESG.RcWare.SCADA.Runtime.Drivers;
   using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
   using System;
   using ESG.RcWare.SCADA.Runtime.Shared;
   using ESG.RcWare.SCADA.Runtime.Shared.Data;
-  using ESG.RcWare.SCADA.Runtime.Shared.Activities;
   using System.Threading;
 
-  using ESG.Graphs.Elements.Curves;
-  using ESG.Graphs.Elements.Curves.VariableTypes;
-  using ESG.Graphs.Implementation.Common;
-  using ESG.Graphs.Implementation.PlugIns;
-  using ESG.RcWare.SCADA.Runtime.Shared.DataArchiving;
-  using ESG.RcWare.SCADA.Runtime.Shared.DataAlarming;
 
 
 
 
-  using ESG.RcWare.SCADA.Display.Helpers;
   using d = ESG.RcWare.SCADA.Runtime.Shared.Data;
   using Caldelio;
-  using ESG.Graphs.Implementation.Tools.Graphics;
 
 
 

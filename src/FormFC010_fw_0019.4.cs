@@ -1,5 +1,4 @@
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System;
 using System.Threading;
@@ -7,7 +6,6 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using ESG.Graphs.Implementation.Base.Presentation.Shapes;
 
 namespace Caldelio
 {

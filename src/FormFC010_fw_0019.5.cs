@@ -3,10 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.RcwCL;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.Config.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Common;
 
 namespace Caldelio
 {

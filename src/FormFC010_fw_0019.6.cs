@@ -3,13 +3,10 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 
-using Serial_port_number_handler;
 
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Runtime.Configuration.Tags;
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using Com3.Modbus.Drivers;
 
 
 namespace Caldelio

@@ -3,8 +3,6 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Tags;
-using ESG.WinControls.Graphs;
 
 
 namespace Caldelio

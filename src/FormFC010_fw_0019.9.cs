@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using ModComTool.Report;
 
 namespace Caldelio
 {

@@ -4,17 +4,10 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers.ModbusBase;
-using ESG.RcWare.SCADA.Runtime.Shared.DataContainers;
 
 using System.Reflection.Emit;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Winforms;
-using ESG.Graphs.Engine.ResourceFile;
 
-using ESGPlus.SCADASupport.SCADATools.ParameterViewSupport;
-using ESG.RcWare.SCADA.Runtime.Shared.Logging.Winform;
 
 namespace Caldelio
 {

@@ -2,14 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using Caldelio.Common.EN;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Channels.Modbus;
-using ESG.RcWare.SCADA.Runtime.Benchmarking;
 using System.Resources;
-using ESG.RcWare.IO.SystemStatus;
-using System.Web.UI;
 
 namespace Caldelio
 {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.MapRanges;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using DisplayV2;
 using Microsoft.Win32;
 
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Master;
-using Caldelio.My;
 using System.Threading;
 using System.Resources;
 namespace Caldelio

@@ -8,14 +8,8 @@ using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs.MultilineColumnGraphs;
-using ESG.WinControls.Graphs.Legends;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.MultilineColumnGraphs.Configurators;
 using graph_demo;
-using graph_demo.Properties;
 using ESG;
 
 namespace Caldelio

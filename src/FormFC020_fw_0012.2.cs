@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ModComTool;
 
 #endregion
 

@@ -3,9 +3,6 @@ namespace Caldelio
 {
 	using System;
 	using System.Windows.Forms;
-	using ESG.RcWare.SCADA.Runtime.Shared.Call.Implementation;
-	using Mod10;
-	using Calculator;
 	using System.Threading;
 
 	public partial class FormFC020_fw_0012 : Form

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Globals;
 using System.Runtime;
-using ESG.Graphs.Commands;
 using System.Threading;
 
 namespace Caldelio

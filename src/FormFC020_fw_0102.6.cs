@@ -5,8 +5,6 @@ using System.Threading;
 using System.Timers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.Display.Schema.V2;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;

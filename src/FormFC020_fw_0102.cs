@@ -11,7 +11,6 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
 namespace Caldelio

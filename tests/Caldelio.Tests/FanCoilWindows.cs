@@ -12,6 +12,14 @@ namespace Caldelio.Tests
     [Collection("ui")]
     public class FanCoilWindows
     {
+        /// <summary>The stand-in's log arrives a moment after the telegram.</summary>
+        static bool Logged(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 30 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(100);
+            return w.Device.Logged(text);
+        }
+
         static void Enter(ModuleWindow w, string box, string text)
         {
             w.Get<TextBox>(box).Text = text;
@@ -29,7 +37,62 @@ namespace Caldelio.Tests
                 Enter(w, "Tb_RH_speed3", "300");
                 Assert.Contains("Only number (0 -> 255): Only number (0 -> 255)", w.Boxes.Texts);
                 Enter(w, "Tb_RH_speed3", "120");
-                Assert.True(w.Device.Logged("write 143..143 = 0x1278"));
+                Assert.True(Logged(w, "write 143..143 = 0x1278"));
+            }
+        }
+
+        /// <summary>
+        /// FC020: register 7 bit 0 lights fan output 1; the day cooling temperature is refused
+        /// outside -199.99..199.99 and written to register 17 in hundredths.
+        /// </summary>
+        static void FC020(string station)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0001"))
+            {
+                w.Read("timer1_Tick");
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOFan1").BackColor);
+                Enter(w, "SetDayCoolingTemp", "250");
+                Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (-199,99 -> +199,99)"));
+                Enter(w, "SetDayCoolingTemp", "21.5");
+                Assert.True(Logged(w, "write 17..17 = 0x0866"));
+            }
+        }
+
+        [Fact]
+        public void FormFC020_ShowsOutputsAndWritesCoolingTemp()
+        {
+            FC020("5:0501:000B");
+        }
+
+        [Fact]
+        public void FormFC020_fw_0012_ShowsOutputsAndWritesCoolingTemp()
+        {
+            FC020("5:0501:000C");
+        }
+
+        [Fact]
+        public void FormFC020_fw_0100_ShowsOutputsAndWritesCoolingTemp()
+        {
+            FC020("5:0501:0064");
+        }
+
+        [Fact]
+        public void FormFC020_fw_0102_ShowsOutputsAndWritesCoolingTemp()
+        {
+            FC020("5:0501:0066");
+        }
+
+        [Fact]
+        public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0500:0013", "5:7=0x0100", "5:41=0x0300"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                Enter(w, "Tb_ControllerSettings_ShowTime", "30");
+                Assert.Contains("Show time: Only number (0 -> 25.5)", w.Boxes.Texts);
+                Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
+                Assert.True(Logged(w, "write 41..41 = 0x030F"));
             }
         }
     }

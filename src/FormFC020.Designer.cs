@@ -1,0 +1,1803 @@
+namespace Caldelio
+{
+    partial class FormFC020
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.BtDOHeat = new System.Windows.Forms.Button();
+            this.BtDOCool = new System.Windows.Forms.Button();
+            this.BtDI1 = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.BtDI2 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.BtChangeOver = new System.Windows.Forms.Button();
+            this.BtInputsDI3 = new System.Windows.Forms.Button();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.BtParty = new System.Windows.Forms.Button();
+            this.BtInputsDI4 = new System.Windows.Forms.Button();
+            this.BtHeatReq = new System.Windows.Forms.Button();
+            this.BtCoolReq = new System.Windows.Forms.Button();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbActTempUC010 = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbActTempFC020 = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TbAnalogOutput1 = new System.Windows.Forms.TextBox();
+            this.TbAnalogOutput2 = new System.Windows.Forms.TextBox();
+            this.TbInputsAI1Value = new System.Windows.Forms.TextBox();
+            this.TbInputsAI2Value = new System.Windows.Forms.TextBox();
+            this.TbInputsAI3Value = new System.Windows.Forms.TextBox();
+            this.TbInputsAI4Value = new System.Windows.Forms.TextBox();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TbSetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.ChbManualoverfan = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualDO4 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualDO5 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.CbManualoverfan = new System.Windows.Forms.ComboBox();
+            this.TbManualoverheat = new System.Windows.Forms.TextBox();
+            this.TbManualovercool = new System.Windows.Forms.TextBox();
+            this.BtDOFan1 = new System.Windows.Forms.Button();
+            this.CbSerialPortSettingsParity = new System.Windows.Forms.ComboBox();
+            this.CbSerialPortSettingsStopBits = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI2regulationDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI3regulationDI3 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI4regulationDI4 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI3 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI4 = new System.Windows.Forms.ComboBox();
+            this.CbAI1Range = new System.Windows.Forms.ComboBox();
+            this.CbAI2Range = new System.Windows.Forms.ComboBox();
+            this.CbAI3Range = new System.Windows.Forms.ComboBox();
+            this.CbAI4Range = new System.Windows.Forms.ComboBox();
+            this.BtDOFan2 = new System.Windows.Forms.Button();
+            this.BtDOFan3 = new System.Windows.Forms.Button();
+            this.BtDO4 = new System.Windows.Forms.Button();
+            this.BtDO5 = new System.Windows.Forms.Button();
+            this.Tb_ControllerSettings_OutTempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_MinPotCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_MaxPotCorr = new System.Windows.Forms.TextBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.RbPresenceModeComfortDay = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeDepressNight = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeEconomyDepression = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeAuto = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeParty = new System.Windows.Forms.RadioButton();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberOfFanStage_3 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberOfFanStage_2 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberOfFanStage_1 = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.Chb1600Ohm = new System.Windows.Forms.CheckBox();
+            this.Chb5000Ohm = new System.Windows.Forms.CheckBox();
+            this.Chb10V = new System.Windows.Forms.CheckBox();
+            this.Chb20mA = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ValveExcercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_Limitation_Limitation = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Limitation_AI1 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Limitation_Average = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RoomUnit_UC010 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AnalogUnit = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_PotCorrrection = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.CbSerialPortSettingsBaudrate = new System.Windows.Forms.ComboBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutfan1 = new System.Windows.Forms.Button();
+            this.btoutfan2 = new System.Windows.Forms.Button();
+            this.btoutfan3 = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // BtDOHeat
+            // 
+            this.BtDOHeat.Location = new System.Drawing.Point(12, 12);
+            this.BtDOHeat.Name = "BtDOHeat";
+            this.BtDOHeat.Size = new System.Drawing.Size(150, 20);
+            this.BtDOHeat.TabIndex = 0;
+            this.BtDOHeat.Text = "BtDOHeat";
+            // 
+            // BtDOCool
+            // 
+            this.BtDOCool.Location = new System.Drawing.Point(172, 12);
+            this.BtDOCool.Name = "BtDOCool";
+            this.BtDOCool.Size = new System.Drawing.Size(150, 20);
+            this.BtDOCool.TabIndex = 1;
+            this.BtDOCool.Text = "BtDOCool";
+            // 
+            // BtDI1
+            // 
+            this.BtDI1.Location = new System.Drawing.Point(332, 12);
+            this.BtDI1.Name = "BtDI1";
+            this.BtDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtDI1.TabIndex = 2;
+            this.BtDI1.Text = "BtDI1";
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(492, 12);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI1.TabIndex = 3;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // BtDI2
+            // 
+            this.BtDI2.Location = new System.Drawing.Point(652, 12);
+            this.BtDI2.Name = "BtDI2";
+            this.BtDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtDI2.TabIndex = 4;
+            this.BtDI2.Text = "BtDI2";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(12, 38);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI2.TabIndex = 5;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // BtChangeOver
+            // 
+            this.BtChangeOver.Location = new System.Drawing.Point(172, 38);
+            this.BtChangeOver.Name = "BtChangeOver";
+            this.BtChangeOver.Size = new System.Drawing.Size(150, 20);
+            this.BtChangeOver.TabIndex = 6;
+            this.BtChangeOver.Text = "BtChangeOver";
+            // 
+            // BtInputsDI3
+            // 
+            this.BtInputsDI3.Location = new System.Drawing.Point(332, 38);
+            this.BtInputsDI3.Name = "BtInputsDI3";
+            this.BtInputsDI3.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI3.TabIndex = 7;
+            this.BtInputsDI3.Text = "BtInputsDI3";
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(492, 38);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
+            this.LbModul.TabIndex = 8;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = true;
+            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // BtParty
+            // 
+            this.BtParty.Location = new System.Drawing.Point(652, 38);
+            this.BtParty.Name = "BtParty";
+            this.BtParty.Size = new System.Drawing.Size(150, 20);
+            this.BtParty.TabIndex = 9;
+            this.BtParty.Text = "BtParty";
+            // 
+            // BtInputsDI4
+            // 
+            this.BtInputsDI4.Location = new System.Drawing.Point(12, 64);
+            this.BtInputsDI4.Name = "BtInputsDI4";
+            this.BtInputsDI4.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI4.TabIndex = 10;
+            this.BtInputsDI4.Text = "BtInputsDI4";
+            // 
+            // BtHeatReq
+            // 
+            this.BtHeatReq.Location = new System.Drawing.Point(172, 64);
+            this.BtHeatReq.Name = "BtHeatReq";
+            this.BtHeatReq.Size = new System.Drawing.Size(150, 20);
+            this.BtHeatReq.TabIndex = 11;
+            this.BtHeatReq.Text = "BtHeatReq";
+            // 
+            // BtCoolReq
+            // 
+            this.BtCoolReq.Location = new System.Drawing.Point(332, 64);
+            this.BtCoolReq.Name = "BtCoolReq";
+            this.BtCoolReq.Size = new System.Drawing.Size(150, 20);
+            this.BtCoolReq.TabIndex = 12;
+            this.BtCoolReq.Text = "BtCoolReq";
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(492, 64);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Time.TabIndex = 13;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(652, 64);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Day.TabIndex = 14;
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(12, 90);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Date.TabIndex = 15;
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(172, 90);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbSynchronizePCTime.TabIndex = 16;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(332, 90);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeSeconds.TabIndex = 17;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(492, 90);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMinute.TabIndex = 18;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(652, 90);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeHour.TabIndex = 19;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(12, 116);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeDaynumber.TabIndex = 20;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 116);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMonth.TabIndex = 21;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(332, 116);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeYear.TabIndex = 22;
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(492, 116);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
+            this.CbSynchronizeDay.TabIndex = 23;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(652, 116);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDHeat.TabIndex = 24;
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(12, 142);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDCool.TabIndex = 25;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(172, 142);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
+            this.TbFanspeed.TabIndex = 26;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(332, 142);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
+            this.TbUCcommstate.TabIndex = 27;
+            // 
+            // TbActTempUC010
+            // 
+            this.TbActTempUC010.Location = new System.Drawing.Point(492, 142);
+            this.TbActTempUC010.Name = "TbActTempUC010";
+            this.TbActTempUC010.Size = new System.Drawing.Size(150, 20);
+            this.TbActTempUC010.TabIndex = 28;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(652, 142);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbOutsideTemp.TabIndex = 29;
+            // 
+            // TbActTempFC020
+            // 
+            this.TbActTempFC020.Location = new System.Drawing.Point(12, 168);
+            this.TbActTempFC020.Name = "TbActTempFC020";
+            this.TbActTempFC020.Size = new System.Drawing.Size(150, 20);
+            this.TbActTempFC020.TabIndex = 30;
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(172, 168);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(150, 20);
+            this.TbActMode.TabIndex = 31;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(332, 168);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptHeat.TabIndex = 32;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(492, 168);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptCool.TabIndex = 33;
+            // 
+            // TbAnalogOutput1
+            // 
+            this.TbAnalogOutput1.Location = new System.Drawing.Point(652, 168);
+            this.TbAnalogOutput1.Name = "TbAnalogOutput1";
+            this.TbAnalogOutput1.Size = new System.Drawing.Size(150, 20);
+            this.TbAnalogOutput1.TabIndex = 34;
+            // 
+            // TbAnalogOutput2
+            // 
+            this.TbAnalogOutput2.Location = new System.Drawing.Point(12, 194);
+            this.TbAnalogOutput2.Name = "TbAnalogOutput2";
+            this.TbAnalogOutput2.Size = new System.Drawing.Size(150, 20);
+            this.TbAnalogOutput2.TabIndex = 35;
+            // 
+            // TbInputsAI1Value
+            // 
+            this.TbInputsAI1Value.Location = new System.Drawing.Point(172, 194);
+            this.TbInputsAI1Value.Name = "TbInputsAI1Value";
+            this.TbInputsAI1Value.Size = new System.Drawing.Size(150, 20);
+            this.TbInputsAI1Value.TabIndex = 36;
+            // 
+            // TbInputsAI2Value
+            // 
+            this.TbInputsAI2Value.Location = new System.Drawing.Point(332, 194);
+            this.TbInputsAI2Value.Name = "TbInputsAI2Value";
+            this.TbInputsAI2Value.Size = new System.Drawing.Size(150, 20);
+            this.TbInputsAI2Value.TabIndex = 37;
+            // 
+            // TbInputsAI3Value
+            // 
+            this.TbInputsAI3Value.Location = new System.Drawing.Point(492, 194);
+            this.TbInputsAI3Value.Name = "TbInputsAI3Value";
+            this.TbInputsAI3Value.Size = new System.Drawing.Size(150, 20);
+            this.TbInputsAI3Value.TabIndex = 38;
+            // 
+            // TbInputsAI4Value
+            // 
+            this.TbInputsAI4Value.Location = new System.Drawing.Point(652, 194);
+            this.TbInputsAI4Value.Name = "TbInputsAI4Value";
+            this.TbInputsAI4Value.Size = new System.Drawing.Size(150, 20);
+            this.TbInputsAI4Value.TabIndex = 39;
+            // 
+            // TbSetTempCorrection
+            // 
+            this.TbSetTempCorrection.Location = new System.Drawing.Point(12, 220);
+            this.TbSetTempCorrection.Name = "TbSetTempCorrection";
+            this.TbSetTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbSetTempCorrection.TabIndex = 40;
+            // 
+            // TbSetDayHeatingTemp
+            // 
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(172, 220);
+            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
+            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDayHeatingTemp.TabIndex = 41;
+            // 
+            // TbSetNightHeatingTemp
+            // 
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(332, 220);
+            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
+            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightHeatingTemp.TabIndex = 42;
+            // 
+            // TbSetDepressionHeatingTemp
+            // 
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(492, 220);
+            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
+            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionHeatingTemp.TabIndex = 43;
+            // 
+            // SetDayCoolingTemp
+            // 
+            this.SetDayCoolingTemp.Location = new System.Drawing.Point(652, 220);
+            this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
+            this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.SetDayCoolingTemp.TabIndex = 44;
+            this.SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
+            this.SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            // 
+            // TbSetNightCoolingTemp
+            // 
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(12, 246);
+            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
+            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightCoolingTemp.TabIndex = 45;
+            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
+            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            // 
+            // TbSetDepressionCoolingTemp
+            // 
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(172, 246);
+            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
+            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionCoolingTemp.TabIndex = 46;
+            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
+            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            // 
+            // TbMinRelativeTempCorrection
+            // 
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(332, 246);
+            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
+            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMinRelativeTempCorrection.TabIndex = 47;
+            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
+            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
+            // 
+            // TbMaxRelativeTempCorrection
+            // 
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(492, 246);
+            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
+            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMaxRelativeTempCorrection.TabIndex = 48;
+            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
+            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            // 
+            // ChbManualoverfan
+            // 
+            this.ChbManualoverfan.Location = new System.Drawing.Point(652, 246);
+            this.ChbManualoverfan.Name = "ChbManualoverfan";
+            this.ChbManualoverfan.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualoverfan.TabIndex = 49;
+            this.ChbManualoverfan.Text = "ChbManualoverfan";
+            this.ChbManualoverfan.CheckedChanged += new System.EventHandler(this.ChbManualoverfan_CheckedChanged);
+            // 
+            // ChbManualOverheat
+            // 
+            this.ChbManualOverheat.Location = new System.Drawing.Point(12, 272);
+            this.ChbManualOverheat.Name = "ChbManualOverheat";
+            this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverheat.TabIndex = 50;
+            this.ChbManualOverheat.Text = "ChbManualOverheat";
+            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
+            // 
+            // ChbManualOverCool
+            // 
+            this.ChbManualOverCool.Location = new System.Drawing.Point(172, 272);
+            this.ChbManualOverCool.Name = "ChbManualOverCool";
+            this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverCool.TabIndex = 51;
+            this.ChbManualOverCool.Text = "ChbManualOverCool";
+            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
+            // 
+            // ChbOutputsManualDO4
+            // 
+            this.ChbOutputsManualDO4.Location = new System.Drawing.Point(332, 272);
+            this.ChbOutputsManualDO4.Name = "ChbOutputsManualDO4";
+            this.ChbOutputsManualDO4.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualDO4.TabIndex = 52;
+            this.ChbOutputsManualDO4.Text = "ChbOutputsManualDO4";
+            this.ChbOutputsManualDO4.CheckedChanged += new System.EventHandler(this.ChbOutputsManualDO4_CheckedChanged);
+            // 
+            // ChbOutputsManualDO5
+            // 
+            this.ChbOutputsManualDO5.Location = new System.Drawing.Point(492, 272);
+            this.ChbOutputsManualDO5.Name = "ChbOutputsManualDO5";
+            this.ChbOutputsManualDO5.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualDO5.TabIndex = 53;
+            this.ChbOutputsManualDO5.Text = "ChbOutputsManualDO5";
+            this.ChbOutputsManualDO5.CheckedChanged += new System.EventHandler(this.ChbOutputsManualDO5_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(652, 272);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualSWCO.TabIndex = 54;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // CbManualoverfan
+            // 
+            this.CbManualoverfan.Location = new System.Drawing.Point(12, 298);
+            this.CbManualoverfan.Name = "CbManualoverfan";
+            this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
+            this.CbManualoverfan.TabIndex = 55;
+            this.CbManualoverfan.SelectedIndexChanged += new System.EventHandler(this.CbManualoverfan_SelectedIndexChanged);
+            // 
+            // TbManualoverheat
+            // 
+            this.TbManualoverheat.Location = new System.Drawing.Point(172, 298);
+            this.TbManualoverheat.Name = "TbManualoverheat";
+            this.TbManualoverheat.Size = new System.Drawing.Size(150, 20);
+            this.TbManualoverheat.TabIndex = 56;
+            this.TbManualoverheat.Enter += new System.EventHandler(this.TbManualoverheat_Enter);
+            this.TbManualoverheat.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualoverheat_KeyDown);
+            this.TbManualoverheat.Leave += new System.EventHandler(this.TbManualoverheat_Leave);
+            // 
+            // TbManualovercool
+            // 
+            this.TbManualovercool.Location = new System.Drawing.Point(332, 298);
+            this.TbManualovercool.Name = "TbManualovercool";
+            this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
+            this.TbManualovercool.TabIndex = 57;
+            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
+            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
+            // 
+            // BtDOFan1
+            // 
+            this.BtDOFan1.Location = new System.Drawing.Point(492, 298);
+            this.BtDOFan1.Name = "BtDOFan1";
+            this.BtDOFan1.Size = new System.Drawing.Size(150, 20);
+            this.BtDOFan1.TabIndex = 58;
+            this.BtDOFan1.Text = "BtDOFan1";
+            // 
+            // CbSerialPortSettingsParity
+            // 
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(652, 298);
+            this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
+            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
+            this.CbSerialPortSettingsParity.TabIndex = 59;
+            this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsParity_SelectedIndexChanged);
+            // 
+            // CbSerialPortSettingsStopBits
+            // 
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(12, 324);
+            this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
+            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
+            this.CbSerialPortSettingsStopBits.TabIndex = 60;
+            this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsStopBits_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI1
+            // 
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(172, 324);
+            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI1regulationDI1.TabIndex = 61;
+            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
+            // 
+            // CbInputsDI2regulationDI2
+            // 
+            this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(332, 324);
+            this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
+            this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI2regulationDI2.TabIndex = 62;
+            this.CbInputsDI2regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI2regulationDI2_SelectedIndexChanged);
+            // 
+            // CbInputsDI3regulationDI3
+            // 
+            this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(492, 324);
+            this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
+            this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI3regulationDI3.TabIndex = 63;
+            this.CbInputsDI3regulationDI3.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI3regulationDI3_SelectedIndexChanged);
+            // 
+            // CbInputsDI4regulationDI4
+            // 
+            this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(652, 324);
+            this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
+            this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI4regulationDI4.TabIndex = 64;
+            this.CbInputsDI4regulationDI4.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI4regulationDI4_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI1
+            // 
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(12, 350);
+            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI1.TabIndex = 65;
+            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI2
+            // 
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(172, 350);
+            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
+            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI2.TabIndex = 66;
+            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI3
+            // 
+            this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(332, 350);
+            this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
+            this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI3.TabIndex = 67;
+            this.CbInputsNormalStateDI3.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI3_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI4
+            // 
+            this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(492, 350);
+            this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
+            this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI4.TabIndex = 68;
+            this.CbInputsNormalStateDI4.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI4_SelectedIndexChanged);
+            // 
+            // CbAI1Range
+            // 
+            this.CbAI1Range.Location = new System.Drawing.Point(652, 350);
+            this.CbAI1Range.Name = "CbAI1Range";
+            this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
+            this.CbAI1Range.TabIndex = 69;
+            this.CbAI1Range.SelectedIndexChanged += new System.EventHandler(this.CbAI1Range_SelectedIndexChanged);
+            // 
+            // CbAI2Range
+            // 
+            this.CbAI2Range.Location = new System.Drawing.Point(12, 376);
+            this.CbAI2Range.Name = "CbAI2Range";
+            this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
+            this.CbAI2Range.TabIndex = 70;
+            this.CbAI2Range.SelectedIndexChanged += new System.EventHandler(this.CbAI2Range_SelectedIndexChanged);
+            // 
+            // CbAI3Range
+            // 
+            this.CbAI3Range.Location = new System.Drawing.Point(172, 376);
+            this.CbAI3Range.Name = "CbAI3Range";
+            this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
+            this.CbAI3Range.TabIndex = 71;
+            this.CbAI3Range.SelectedIndexChanged += new System.EventHandler(this.CbAI3Range_SelectedIndexChanged);
+            // 
+            // CbAI4Range
+            // 
+            this.CbAI4Range.Location = new System.Drawing.Point(332, 376);
+            this.CbAI4Range.Name = "CbAI4Range";
+            this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
+            this.CbAI4Range.TabIndex = 72;
+            this.CbAI4Range.SelectedIndexChanged += new System.EventHandler(this.CbAI4Range_SelectedIndexChanged);
+            // 
+            // BtDOFan2
+            // 
+            this.BtDOFan2.Location = new System.Drawing.Point(492, 376);
+            this.BtDOFan2.Name = "BtDOFan2";
+            this.BtDOFan2.Size = new System.Drawing.Size(150, 20);
+            this.BtDOFan2.TabIndex = 73;
+            this.BtDOFan2.Text = "BtDOFan2";
+            // 
+            // BtDOFan3
+            // 
+            this.BtDOFan3.Location = new System.Drawing.Point(652, 376);
+            this.BtDOFan3.Name = "BtDOFan3";
+            this.BtDOFan3.Size = new System.Drawing.Size(150, 20);
+            this.BtDOFan3.TabIndex = 74;
+            this.BtDOFan3.Text = "BtDOFan3";
+            // 
+            // BtDO4
+            // 
+            this.BtDO4.Location = new System.Drawing.Point(12, 402);
+            this.BtDO4.Name = "BtDO4";
+            this.BtDO4.Size = new System.Drawing.Size(150, 20);
+            this.BtDO4.TabIndex = 75;
+            this.BtDO4.Text = "BtDO4";
+            // 
+            // BtDO5
+            // 
+            this.BtDO5.Location = new System.Drawing.Point(172, 402);
+            this.BtDO5.Name = "BtDO5";
+            this.BtDO5.Size = new System.Drawing.Size(150, 20);
+            this.BtDO5.TabIndex = 76;
+            this.BtDO5.Text = "BtDO5";
+            // 
+            // Tb_ControllerSettings_OutTempSensorCorr
+            // 
+            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(332, 402);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
+            this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 77;
+            this.Tb_ControllerSettings_OutTempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_Enter);
+            this.Tb_ControllerSettings_OutTempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_KeyDown);
+            // 
+            // Tb_ControllerSettings_MinPotCorr
+            // 
+            this.Tb_ControllerSettings_MinPotCorr.Location = new System.Drawing.Point(492, 402);
+            this.Tb_ControllerSettings_MinPotCorr.Name = "Tb_ControllerSettings_MinPotCorr";
+            this.Tb_ControllerSettings_MinPotCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_MinPotCorr.TabIndex = 78;
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(652, 402);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 79;
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(12, 428);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 80;
+            // 
+            // Tb_ControllerSettings_MaxPotCorr
+            // 
+            this.Tb_ControllerSettings_MaxPotCorr.Location = new System.Drawing.Point(172, 428);
+            this.Tb_ControllerSettings_MaxPotCorr.Name = "Tb_ControllerSettings_MaxPotCorr";
+            this.Tb_ControllerSettings_MaxPotCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_MaxPotCorr.TabIndex = 81;
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(332, 428);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 82;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(492, 428);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 83;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(652, 428);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 84;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(12, 454);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 85;
+            // 
+            // RbPresenceModeComfortDay
+            // 
+            this.RbPresenceModeComfortDay.Location = new System.Drawing.Point(172, 454);
+            this.RbPresenceModeComfortDay.Name = "RbPresenceModeComfortDay";
+            this.RbPresenceModeComfortDay.Size = new System.Drawing.Size(150, 20);
+            this.RbPresenceModeComfortDay.TabIndex = 86;
+            this.RbPresenceModeComfortDay.Text = "RbPresenceModeComfortDay";
+            this.RbPresenceModeComfortDay.CheckedChanged += new System.EventHandler(this.RbPresenceModeComfortDay_CheckedChanged);
+            // 
+            // RbPresenceModeDepressNight
+            // 
+            this.RbPresenceModeDepressNight.Location = new System.Drawing.Point(332, 454);
+            this.RbPresenceModeDepressNight.Name = "RbPresenceModeDepressNight";
+            this.RbPresenceModeDepressNight.Size = new System.Drawing.Size(150, 20);
+            this.RbPresenceModeDepressNight.TabIndex = 87;
+            this.RbPresenceModeDepressNight.Text = "RbPresenceModeDepressNight";
+            this.RbPresenceModeDepressNight.CheckedChanged += new System.EventHandler(this.RbPresenceModeDepressNight_CheckedChanged);
+            // 
+            // RbPresenceModeEconomyDepression
+            // 
+            this.RbPresenceModeEconomyDepression.Location = new System.Drawing.Point(492, 454);
+            this.RbPresenceModeEconomyDepression.Name = "RbPresenceModeEconomyDepression";
+            this.RbPresenceModeEconomyDepression.Size = new System.Drawing.Size(150, 20);
+            this.RbPresenceModeEconomyDepression.TabIndex = 88;
+            this.RbPresenceModeEconomyDepression.Text = "RbPresenceModeEconomyDepression";
+            this.RbPresenceModeEconomyDepression.CheckedChanged += new System.EventHandler(this.RbPresenceModeEconomyDepression_CheckedChanged);
+            // 
+            // RbPresenceModeAuto
+            // 
+            this.RbPresenceModeAuto.Location = new System.Drawing.Point(652, 454);
+            this.RbPresenceModeAuto.Name = "RbPresenceModeAuto";
+            this.RbPresenceModeAuto.Size = new System.Drawing.Size(150, 20);
+            this.RbPresenceModeAuto.TabIndex = 89;
+            this.RbPresenceModeAuto.Text = "RbPresenceModeAuto";
+            this.RbPresenceModeAuto.CheckedChanged += new System.EventHandler(this.RbPresenceModeAuto_CheckedChanged);
+            // 
+            // RbPresenceModeParty
+            // 
+            this.RbPresenceModeParty.Location = new System.Drawing.Point(12, 480);
+            this.RbPresenceModeParty.Name = "RbPresenceModeParty";
+            this.RbPresenceModeParty.Size = new System.Drawing.Size(150, 20);
+            this.RbPresenceModeParty.TabIndex = 90;
+            this.RbPresenceModeParty.Text = "RbPresenceModeParty";
+            this.RbPresenceModeParty.CheckedChanged += new System.EventHandler(this.RbPresenceModeParty_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(172, 480);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 91;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(332, 480);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Auto.TabIndex = 92;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(492, 480);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 93;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(652, 480);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Off.TabIndex = 94;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(12, 506);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 95;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(172, 506);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man1.TabIndex = 96;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(332, 506);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 97;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(492, 506);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man2.TabIndex = 98;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(652, 506);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 99;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(12, 532);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man3.TabIndex = 100;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Location = new System.Drawing.Point(172, 532);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Size = new System.Drawing.Size(150, 20);
+            this.tabControl1.TabIndex = 101;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(332, 532);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 102;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(492, 532);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 103;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TemperatureCorrection_Absolute
+            // 
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Location = new System.Drawing.Point(652, 532);
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Name = "Rb_ControllerSettings_TemperatureCorrection_Absolute";
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.TabIndex = 104;
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Text = "Rb_ControllerSettings_TemperatureCorrection_Absolute";
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TemperatureCorrection_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TemperatureCorrection_Relative
+            // 
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Location = new System.Drawing.Point(12, 558);
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Name = "Rb_ControllerSettings_TemperatureCorrection_Relative";
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.TabIndex = 105;
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Text = "Rb_ControllerSettings_TemperatureCorrection_Relative";
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(172, 558);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 106;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(332, 558);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 107;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(492, 558);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 108;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(652, 558);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 109;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // Rb_ControllerSettings_NumberOfFanStage_3
+            // 
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Location = new System.Drawing.Point(12, 584);
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Name = "Rb_ControllerSettings_NumberOfFanStage_3";
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberOfFanStage_3.TabIndex = 110;
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Text = "Rb_ControllerSettings_NumberOfFanStage_3";
+            this.Rb_ControllerSettings_NumberOfFanStage_3.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberOfFanStage_3_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_NumberOfFanStage_2
+            // 
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Location = new System.Drawing.Point(172, 584);
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Name = "Rb_ControllerSettings_NumberOfFanStage_2";
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberOfFanStage_2.TabIndex = 111;
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Text = "Rb_ControllerSettings_NumberOfFanStage_2";
+            this.Rb_ControllerSettings_NumberOfFanStage_2.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberOfFanStage_2_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_NumberOfFanStage_1
+            // 
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Location = new System.Drawing.Point(332, 584);
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Name = "Rb_ControllerSettings_NumberOfFanStage_1";
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberOfFanStage_1.TabIndex = 112;
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Text = "Rb_ControllerSettings_NumberOfFanStage_1";
+            this.Rb_ControllerSettings_NumberOfFanStage_1.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberOfFanStage_1_CheckedChanged);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(492, 584);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
+            this.TbInitialization.TabIndex = 113;
+            this.TbInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // Chb1600Ohm
+            // 
+            this.Chb1600Ohm.Location = new System.Drawing.Point(652, 584);
+            this.Chb1600Ohm.Name = "Chb1600Ohm";
+            this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
+            this.Chb1600Ohm.TabIndex = 114;
+            this.Chb1600Ohm.Text = "Chb1600Ohm";
+            // 
+            // Chb5000Ohm
+            // 
+            this.Chb5000Ohm.Location = new System.Drawing.Point(12, 610);
+            this.Chb5000Ohm.Name = "Chb5000Ohm";
+            this.Chb5000Ohm.Size = new System.Drawing.Size(150, 20);
+            this.Chb5000Ohm.TabIndex = 115;
+            this.Chb5000Ohm.Text = "Chb5000Ohm";
+            // 
+            // Chb10V
+            // 
+            this.Chb10V.Location = new System.Drawing.Point(172, 610);
+            this.Chb10V.Name = "Chb10V";
+            this.Chb10V.Size = new System.Drawing.Size(150, 20);
+            this.Chb10V.TabIndex = 116;
+            this.Chb10V.Text = "Chb10V";
+            // 
+            // Chb20mA
+            // 
+            this.Chb20mA.Location = new System.Drawing.Point(332, 610);
+            this.Chb20mA.Name = "Chb20mA";
+            this.Chb20mA.Size = new System.Drawing.Size(150, 20);
+            this.Chb20mA.TabIndex = 117;
+            this.Chb20mA.Text = "Chb20mA";
+            // 
+            // Rb_ControllerSettings_ValveExcercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_On.Location = new System.Drawing.Point(492, 610);
+            this.Rb_ControllerSettings_ValveExcercise_On.Name = "Rb_ControllerSettings_ValveExcercise_On";
+            this.Rb_ControllerSettings_ValveExcercise_On.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_On.TabIndex = 118;
+            this.Rb_ControllerSettings_ValveExcercise_On.Text = "Rb_ControllerSettings_ValveExcercise_On";
+            this.Rb_ControllerSettings_ValveExcercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(652, 610);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 119;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(12, 636);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 120;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Tb_ControllerSettings_Pband
+            // 
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(172, 636);
+            this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
+            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Pband.TabIndex = 121;
+            this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
+            this.Tb_ControllerSettings_Pband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Pband_KeyDown);
+            this.Tb_ControllerSettings_Pband.Leave += new System.EventHandler(this.Tb_ControllerSettings_Pband_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(332, 636);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 122;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Rb_ControllerSettings_Limitation_Limitation
+            // 
+            this.Rb_ControllerSettings_Limitation_Limitation.Location = new System.Drawing.Point(492, 636);
+            this.Rb_ControllerSettings_Limitation_Limitation.Name = "Rb_ControllerSettings_Limitation_Limitation";
+            this.Rb_ControllerSettings_Limitation_Limitation.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Limitation_Limitation.TabIndex = 123;
+            this.Rb_ControllerSettings_Limitation_Limitation.Text = "Rb_ControllerSettings_Limitation_Limitation";
+            this.Rb_ControllerSettings_Limitation_Limitation.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Limitation_Limitation_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Limitation_AI1
+            // 
+            this.Rb_ControllerSettings_Limitation_AI1.Location = new System.Drawing.Point(652, 636);
+            this.Rb_ControllerSettings_Limitation_AI1.Name = "Rb_ControllerSettings_Limitation_AI1";
+            this.Rb_ControllerSettings_Limitation_AI1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Limitation_AI1.TabIndex = 124;
+            this.Rb_ControllerSettings_Limitation_AI1.Text = "Rb_ControllerSettings_Limitation_AI1";
+            this.Rb_ControllerSettings_Limitation_AI1.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Limitation_AI1_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Limitation_Average
+            // 
+            this.Rb_ControllerSettings_Limitation_Average.Location = new System.Drawing.Point(12, 662);
+            this.Rb_ControllerSettings_Limitation_Average.Name = "Rb_ControllerSettings_Limitation_Average";
+            this.Rb_ControllerSettings_Limitation_Average.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Limitation_Average.TabIndex = 125;
+            this.Rb_ControllerSettings_Limitation_Average.Text = "Rb_ControllerSettings_Limitation_Average";
+            this.Rb_ControllerSettings_Limitation_Average.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Limitation_Average_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_RoomUnit_UC010
+            // 
+            this.Rb_ControllerSettings_RoomUnit_UC010.Location = new System.Drawing.Point(172, 662);
+            this.Rb_ControllerSettings_RoomUnit_UC010.Name = "Rb_ControllerSettings_RoomUnit_UC010";
+            this.Rb_ControllerSettings_RoomUnit_UC010.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_RoomUnit_UC010.TabIndex = 126;
+            this.Rb_ControllerSettings_RoomUnit_UC010.Text = "Rb_ControllerSettings_RoomUnit_UC010";
+            this.Rb_ControllerSettings_RoomUnit_UC010.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RoomUnit_UC010_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_AnalogUnit
+            // 
+            this.Rb_ControllerSettings_AnalogUnit.Location = new System.Drawing.Point(332, 662);
+            this.Rb_ControllerSettings_AnalogUnit.Name = "Rb_ControllerSettings_AnalogUnit";
+            this.Rb_ControllerSettings_AnalogUnit.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AnalogUnit.TabIndex = 127;
+            this.Rb_ControllerSettings_AnalogUnit.Text = "Rb_ControllerSettings_AnalogUnit";
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(492, 662);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 128;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(652, 662);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 129;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            // 
+            // Tb_ControllerSettings_PotCorrrection
+            // 
+            this.Tb_ControllerSettings_PotCorrrection.Location = new System.Drawing.Point(12, 688);
+            this.Tb_ControllerSettings_PotCorrrection.Name = "Tb_ControllerSettings_PotCorrrection";
+            this.Tb_ControllerSettings_PotCorrrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PotCorrrection.TabIndex = 130;
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(172, 688);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 131;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(332, 688);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMaxSize.TabIndex = 132;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(492, 688);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMinSize.TabIndex = 133;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(652, 688);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
+            this.GbInitialization.TabIndex = 134;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(12, 774);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
+            this.BtSynchronize.TabIndex = 135;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(172, 774);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
+            this.CbNewAddress.TabIndex = 136;
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAddress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAddress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAddress_Leave);
+            this.CbNewAddress.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Location = new System.Drawing.Point(332, 774);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.CbBaudrate.TabIndex = 137;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 774);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
+            this.TbFirmwareHex.TabIndex = 138;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(652, 774);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(150, 20);
+            this.LbFirmware.TabIndex = 139;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = true;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(12, 800);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
+            this.TbModulHexa.TabIndex = 140;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(172, 800);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(150, 20);
+            this.TbAddress.TabIndex = 141;
+            // 
+            // CbSerialPortSettingsBaudrate
+            // 
+            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(332, 800);
+            this.CbSerialPortSettingsBaudrate.Name = "CbSerialPortSettingsBaudrate";
+            this.CbSerialPortSettingsBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.CbSerialPortSettingsBaudrate.TabIndex = 142;
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(492, 800);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.LbBaudrate.TabIndex = 143;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = true;
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(652, 800);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(150, 20);
+            this.btoutheat.TabIndex = 144;
+            this.btoutheat.Text = "btoutheat";
+            this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(12, 826);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(150, 20);
+            this.btoutcool.TabIndex = 145;
+            this.btoutcool.Text = "btoutcool";
+            this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
+            // 
+            // btoutfan1
+            // 
+            this.btoutfan1.Location = new System.Drawing.Point(172, 826);
+            this.btoutfan1.Name = "btoutfan1";
+            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan1.TabIndex = 146;
+            this.btoutfan1.Text = "btoutfan1";
+            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
+            // 
+            // btoutfan2
+            // 
+            this.btoutfan2.Location = new System.Drawing.Point(332, 826);
+            this.btoutfan2.Name = "btoutfan2";
+            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan2.TabIndex = 147;
+            this.btoutfan2.Text = "btoutfan2";
+            this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
+            // 
+            // btoutfan3
+            // 
+            this.btoutfan3.Location = new System.Drawing.Point(492, 826);
+            this.btoutfan3.Name = "btoutfan3";
+            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan3.TabIndex = 148;
+            this.btoutfan3.Text = "btoutfan3";
+            this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(652, 826);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtWriteAllToEeprom.TabIndex = 149;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.TabIndex = 150;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME,
+            this.toolStripStatusINIT});
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.TabIndex = 151;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
+            this.ReadingTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Text = "toolStripStatusUPTIME";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Text = "toolStripStatusINIT";
+            // 
+            // ReadingTimer
+            // 
+            // 
+            // toolTip1
+            // 
+            // 
+            // FormFC020
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.BtDOHeat);
+            this.Controls.Add(this.BtDOCool);
+            this.Controls.Add(this.BtDI1);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.BtDI2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.BtChangeOver);
+            this.Controls.Add(this.BtInputsDI3);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.BtParty);
+            this.Controls.Add(this.BtInputsDI4);
+            this.Controls.Add(this.BtHeatReq);
+            this.Controls.Add(this.BtCoolReq);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTempUC010);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActTempFC020);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbAnalogOutput1);
+            this.Controls.Add(this.TbAnalogOutput2);
+            this.Controls.Add(this.TbInputsAI1Value);
+            this.Controls.Add(this.TbInputsAI2Value);
+            this.Controls.Add(this.TbInputsAI3Value);
+            this.Controls.Add(this.TbInputsAI4Value);
+            this.Controls.Add(this.TbSetTempCorrection);
+            this.Controls.Add(this.TbSetDayHeatingTemp);
+            this.Controls.Add(this.TbSetNightHeatingTemp);
+            this.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.Controls.Add(this.SetDayCoolingTemp);
+            this.Controls.Add(this.TbSetNightCoolingTemp);
+            this.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.Controls.Add(this.ChbManualoverfan);
+            this.Controls.Add(this.ChbManualOverheat);
+            this.Controls.Add(this.ChbManualOverCool);
+            this.Controls.Add(this.ChbOutputsManualDO4);
+            this.Controls.Add(this.ChbOutputsManualDO5);
+            this.Controls.Add(this.ChbOutputsManualSWCO);
+            this.Controls.Add(this.CbManualoverfan);
+            this.Controls.Add(this.TbManualoverheat);
+            this.Controls.Add(this.TbManualovercool);
+            this.Controls.Add(this.BtDOFan1);
+            this.Controls.Add(this.CbSerialPortSettingsParity);
+            this.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.Controls.Add(this.CbInputsDI2regulationDI2);
+            this.Controls.Add(this.CbInputsDI3regulationDI3);
+            this.Controls.Add(this.CbInputsDI4regulationDI4);
+            this.Controls.Add(this.CbInputsNormalStateDI1);
+            this.Controls.Add(this.CbInputsNormalStateDI2);
+            this.Controls.Add(this.CbInputsNormalStateDI3);
+            this.Controls.Add(this.CbInputsNormalStateDI4);
+            this.Controls.Add(this.CbAI1Range);
+            this.Controls.Add(this.CbAI2Range);
+            this.Controls.Add(this.CbAI3Range);
+            this.Controls.Add(this.CbAI4Range);
+            this.Controls.Add(this.BtDOFan2);
+            this.Controls.Add(this.BtDOFan3);
+            this.Controls.Add(this.BtDO4);
+            this.Controls.Add(this.BtDO5);
+            this.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_MinPotCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.Controls.Add(this.Tb_ControllerSettings_MaxPotCorr);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.Controls.Add(this.RbPresenceModeComfortDay);
+            this.Controls.Add(this.RbPresenceModeDepressNight);
+            this.Controls.Add(this.RbPresenceModeEconomyDepression);
+            this.Controls.Add(this.RbPresenceModeAuto);
+            this.Controls.Add(this.RbPresenceModeParty);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Absolute);
+            this.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Relative);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_3);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_2);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_1);
+            this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.Chb1600Ohm);
+            this.Controls.Add(this.Chb5000Ohm);
+            this.Controls.Add(this.Chb10V);
+            this.Controls.Add(this.Chb20mA);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Limitation);
+            this.Controls.Add(this.Rb_ControllerSettings_Limitation_AI1);
+            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Average);
+            this.Controls.Add(this.Rb_ControllerSettings_RoomUnit_UC010);
+            this.Controls.Add(this.Rb_ControllerSettings_AnalogUnit);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.Controls.Add(this.Tb_ControllerSettings_PotCorrrection);
+            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbSerialPortSettingsBaudrate);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Name = "FormFC020";
+            this.Text = "FormFC020";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC020_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button BtDOHeat;
+        private System.Windows.Forms.Button BtDOCool;
+        private System.Windows.Forms.Button BtDI1;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.Button BtDI2;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button BtChangeOver;
+        private System.Windows.Forms.Button BtInputsDI3;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.Button BtParty;
+        private System.Windows.Forms.Button BtInputsDI4;
+        private System.Windows.Forms.Button BtHeatReq;
+        private System.Windows.Forms.Button BtCoolReq;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.TextBox TbActTempUC010;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbActTempFC020;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.TextBox TbAnalogOutput1;
+        private System.Windows.Forms.TextBox TbAnalogOutput2;
+        private System.Windows.Forms.TextBox TbInputsAI1Value;
+        private System.Windows.Forms.TextBox TbInputsAI2Value;
+        private System.Windows.Forms.TextBox TbInputsAI3Value;
+        private System.Windows.Forms.TextBox TbInputsAI4Value;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.TextBox TbSetTempCorrection;
+        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.CheckBox ChbManualoverfan;
+        private System.Windows.Forms.CheckBox ChbManualOverheat;
+        private System.Windows.Forms.CheckBox ChbManualOverCool;
+        private System.Windows.Forms.CheckBox ChbOutputsManualDO4;
+        private System.Windows.Forms.CheckBox ChbOutputsManualDO5;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.ComboBox CbManualoverfan;
+        private System.Windows.Forms.TextBox TbManualoverheat;
+        private System.Windows.Forms.TextBox TbManualovercool;
+        private System.Windows.Forms.Button BtDOFan1;
+        private System.Windows.Forms.ComboBox CbSerialPortSettingsParity;
+        private System.Windows.Forms.ComboBox CbSerialPortSettingsStopBits;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
+        private System.Windows.Forms.ComboBox CbInputsDI2regulationDI2;
+        private System.Windows.Forms.ComboBox CbInputsDI3regulationDI3;
+        private System.Windows.Forms.ComboBox CbInputsDI4regulationDI4;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI3;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI4;
+        private System.Windows.Forms.ComboBox CbAI1Range;
+        private System.Windows.Forms.ComboBox CbAI2Range;
+        private System.Windows.Forms.ComboBox CbAI3Range;
+        private System.Windows.Forms.ComboBox CbAI4Range;
+        private System.Windows.Forms.Button BtDOFan2;
+        private System.Windows.Forms.Button BtDOFan3;
+        private System.Windows.Forms.Button BtDO4;
+        private System.Windows.Forms.Button BtDO5;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_OutTempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_MinPotCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_MaxPotCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.RadioButton RbPresenceModeComfortDay;
+        private System.Windows.Forms.RadioButton RbPresenceModeDepressNight;
+        private System.Windows.Forms.RadioButton RbPresenceModeEconomyDepression;
+        private System.Windows.Forms.RadioButton RbPresenceModeAuto;
+        private System.Windows.Forms.RadioButton RbPresenceModeParty;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TemperatureCorrection_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TemperatureCorrection_Relative;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberOfFanStage_3;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberOfFanStage_2;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberOfFanStage_1;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.CheckBox Chb1600Ohm;
+        private System.Windows.Forms.CheckBox Chb5000Ohm;
+        private System.Windows.Forms.CheckBox Chb10V;
+        private System.Windows.Forms.CheckBox Chb20mA;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Limitation_Limitation;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Limitation_AI1;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Limitation_Average;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RoomUnit_UC010;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AnalogUnit;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PotCorrrection;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.ComboBox CbSerialPortSettingsBaudrate;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutfan1;
+        private System.Windows.Forms.Button btoutfan2;
+        private System.Windows.Forms.Button btoutfan3;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+    }
+}
