@@ -1,5 +1,4 @@
 using System;
-using ESG.RcWare.SCADA.Driver.Protocol.Base;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.Windows.Forms;
 

@@ -3,13 +3,6 @@ namespace Caldelio
 	using System;
 	using System.Threading;
 	using System.Windows.Forms;
-	using ESG.RcWare.SCADA.Runtime.Drivers.Sharable;
-	using ESG.Windows.Forms.DisplayLanguageSupport.Utilities;
-	using Caldelio.Common;
-	using Caldelio.ModCom;
-	using Caldelio.ModBase;
-	using Caldelio.Controls.Modcom;
-	using ModbusLib;
 
 	public partial class FormFC010_fw_0101 : System.Windows.Forms.Form
 	{		

@@ -1,12 +1,9 @@
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 
-using MyInterfaces;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Caldelio.FC1;
 
 namespace Caldelio
 {

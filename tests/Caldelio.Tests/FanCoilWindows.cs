@@ -82,18 +82,33 @@ namespace Caldelio.Tests
             FC020("5:0501:0066");
         }
 
-        [Fact]
-        public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
+        /// <summary>
+        /// FC010, FC013 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
+        /// and written to the low byte of register 41 in tenths.
+        /// </summary>
+        static void ShowTime(string station, string di1 = "btdi1")
         {
-            using (ModuleWindow w = new ModuleWindow("5:0500:0013", "5:7=0x0100", "5:41=0x0300"))
+            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0100", "5:41=0x0300"))
             {
                 w.Read();
-                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>(di1).BackColor);
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
-                Assert.Contains("Show time: Only number (0 -> 25.5)", w.Boxes.Texts);
+                Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
                 Assert.True(Logged(w, "write 41..41 = 0x030F"));
             }
+        }
+
+        [Fact]
+        public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:0013");
+        }
+
+        [Fact]
+        public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:0065");
         }
     }
 }
