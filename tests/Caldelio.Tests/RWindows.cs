@@ -83,6 +83,23 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form312_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0033:0003", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
         public void FormR220_fw_0103_ShowsRelaysAndWritesAddress()
         {
             using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
