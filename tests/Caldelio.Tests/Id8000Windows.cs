@@ -30,6 +30,63 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_8033_fw_0101_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8033:0065", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8034_fw_0101_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8034:0065", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8034_fw_0104_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8034:0068", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+            }
+        }
+
+        [Fact]
         public void Form_id_8105_fw_0104_ShowsRelaysAndWritesAddress()
         {
             using (ModuleWindow w = new ModuleWindow("5:8105:0068", "5:3=0x0D05", "5:5=0x0002", "5:9=100", "5:11=7"))
