@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using esg.Controls.WinControl.GraphControl;
 
 namespace Caldelio
 {

@@ -1,3 +1,4 @@
+using ESG.WinControls.Graphs;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
