@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESG.RcWare.Display;
-using ESG.Graphs.Interfaces.Helpers;
-using ESG.Graphs.Implementation.GDIDrawer;
 
 namespace Caldelio
 {
