@@ -96,6 +96,13 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 1101..1101 = 0xAAAB"));
+
+                // A new address above 255 is put back and not written.
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_SelectedIndexChanged", address, EventArgs.Empty);
+                Assert.Equal("5", address.Text);
+                Assert.False(Logged(w, "= 0x012C"));
             }
         }
 
