@@ -223,15 +223,6 @@ namespace Caldelio
             this.CbAI1_8ApplyToAll = new System.Windows.Forms.ComboBox();
             this.BtSetVarAO = new System.Windows.Forms.Button();
             this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tmTick = new System.Windows.Forms.Timer(this.components);
-            this.button9 = new System.Windows.Forms.Button();
-            this.button10 = new System.Windows.Forms.Button();
-            this.button11 = new System.Windows.Forms.Button();
-            this.button12 = new System.Windows.Forms.Button();
-            this.button13 = new System.Windows.Forms.Button();
-            this.button14 = new System.Windows.Forms.Button();
-            this.button15 = new System.Windows.Forms.Button();
-            this.button16 = new System.Windows.Forms.Button();
             this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -367,6 +358,7 @@ namespace Caldelio
             // ReadingTimer
             // 
             this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.tmTick_Tick);
             // 
             // toolTip1
             // 
@@ -381,11 +373,6 @@ namespace Caldelio
             // saveFileDialog1
             // 
             this.saveFileDialog1.FileName = "saveFileDialog1";
-            // 
-            // tmTick
-            // 
-            this.tmTick.Interval = 1000;
-            this.tmTick.Tick += new System.EventHandler(this.tmTick_Tick);
             // 
             // checkBox1
             // 
@@ -473,6 +460,7 @@ namespace Caldelio
             this.BtRelay7.TabIndex = 11;
             this.BtRelay7.Text = "BtRelay7";
             this.BtRelay7.UseVisualStyleBackColor = true;
+            this.BtRelay7.Click += new System.EventHandler(this.button15_Click);
             // 
             // BtRelay6
             // 
@@ -482,6 +470,7 @@ namespace Caldelio
             this.BtRelay6.TabIndex = 12;
             this.BtRelay6.Text = "BtRelay6";
             this.BtRelay6.UseVisualStyleBackColor = true;
+            this.BtRelay6.Click += new System.EventHandler(this.button14_Click);
             // 
             // BtRelay5
             // 
@@ -491,6 +480,7 @@ namespace Caldelio
             this.BtRelay5.TabIndex = 13;
             this.BtRelay5.Text = "BtRelay5";
             this.BtRelay5.UseVisualStyleBackColor = true;
+            this.BtRelay5.Click += new System.EventHandler(this.button13_Click);
             // 
             // BtRelay4
             // 
@@ -500,6 +490,7 @@ namespace Caldelio
             this.BtRelay4.TabIndex = 14;
             this.BtRelay4.Text = "BtRelay4";
             this.BtRelay4.UseVisualStyleBackColor = true;
+            this.BtRelay4.Click += new System.EventHandler(this.button12_Click);
             // 
             // BtRelay3
             // 
@@ -509,6 +500,7 @@ namespace Caldelio
             this.BtRelay3.TabIndex = 15;
             this.BtRelay3.Text = "BtRelay3";
             this.BtRelay3.UseVisualStyleBackColor = true;
+            this.BtRelay3.Click += new System.EventHandler(this.button11_Click);
             // 
             // BtRelay2
             // 
@@ -518,6 +510,7 @@ namespace Caldelio
             this.BtRelay2.TabIndex = 16;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.UseVisualStyleBackColor = true;
+            this.BtRelay2.Click += new System.EventHandler(this.button10_Click);
             // 
             // BtRelay1
             // 
@@ -527,6 +520,7 @@ namespace Caldelio
             this.BtRelay1.TabIndex = 17;
             this.BtRelay1.Text = "BtRelay1";
             this.BtRelay1.UseVisualStyleBackColor = true;
+            this.BtRelay1.Click += new System.EventHandler(this.button9_Click);
             // 
             // BtRelay8
             // 
@@ -536,6 +530,7 @@ namespace Caldelio
             this.BtRelay8.TabIndex = 18;
             this.BtRelay8.Text = "BtRelay8";
             this.BtRelay8.UseVisualStyleBackColor = true;
+            this.BtRelay8.Click += new System.EventHandler(this.button16_Click);
             // 
             // groupBox6
             // 
@@ -2196,86 +2191,6 @@ namespace Caldelio
             this.BtSetVarAO.UseVisualStyleBackColor = true;
             this.BtSetVarAO.Click += new System.EventHandler(this.BtSetVarAO_Click);
             // 
-            // button9
-            // 
-            this.button9.Location = new System.Drawing.Point(138, 860);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(124, 23);
-            this.button9.TabIndex = 195;
-            this.button9.Text = "button9";
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
-            // 
-            // button10
-            // 
-            this.button10.Location = new System.Drawing.Point(268, 860);
-            this.button10.Name = "button10";
-            this.button10.Size = new System.Drawing.Size(124, 23);
-            this.button10.TabIndex = 196;
-            this.button10.Text = "button10";
-            this.button10.UseVisualStyleBackColor = true;
-            this.button10.Click += new System.EventHandler(this.button10_Click);
-            // 
-            // button11
-            // 
-            this.button11.Location = new System.Drawing.Point(398, 860);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(124, 23);
-            this.button11.TabIndex = 197;
-            this.button11.Text = "button11";
-            this.button11.UseVisualStyleBackColor = true;
-            this.button11.Click += new System.EventHandler(this.button11_Click);
-            // 
-            // button12
-            // 
-            this.button12.Location = new System.Drawing.Point(528, 860);
-            this.button12.Name = "button12";
-            this.button12.Size = new System.Drawing.Size(124, 23);
-            this.button12.TabIndex = 198;
-            this.button12.Text = "button12";
-            this.button12.UseVisualStyleBackColor = true;
-            this.button12.Click += new System.EventHandler(this.button12_Click);
-            // 
-            // button13
-            // 
-            this.button13.Location = new System.Drawing.Point(658, 860);
-            this.button13.Name = "button13";
-            this.button13.Size = new System.Drawing.Size(124, 23);
-            this.button13.TabIndex = 199;
-            this.button13.Text = "button13";
-            this.button13.UseVisualStyleBackColor = true;
-            this.button13.Click += new System.EventHandler(this.button13_Click);
-            // 
-            // button14
-            // 
-            this.button14.Location = new System.Drawing.Point(8, 886);
-            this.button14.Name = "button14";
-            this.button14.Size = new System.Drawing.Size(124, 23);
-            this.button14.TabIndex = 200;
-            this.button14.Text = "button14";
-            this.button14.UseVisualStyleBackColor = true;
-            this.button14.Click += new System.EventHandler(this.button14_Click);
-            // 
-            // button15
-            // 
-            this.button15.Location = new System.Drawing.Point(138, 886);
-            this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(124, 23);
-            this.button15.TabIndex = 201;
-            this.button15.Text = "button15";
-            this.button15.UseVisualStyleBackColor = true;
-            this.button15.Click += new System.EventHandler(this.button15_Click);
-            // 
-            // button16
-            // 
-            this.button16.Location = new System.Drawing.Point(268, 886);
-            this.button16.Name = "button16";
-            this.button16.Size = new System.Drawing.Size(124, 23);
-            this.button16.TabIndex = 202;
-            this.button16.Text = "button16";
-            this.button16.UseVisualStyleBackColor = true;
-            this.button16.Click += new System.EventHandler(this.button16_Click);
-            // 
             // FormMultiIO
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -2475,14 +2390,6 @@ namespace Caldelio
             this.Controls.Add(this.LbAI1_8ApplyToAll);
             this.Controls.Add(this.CbAI1_8ApplyToAll);
             this.Controls.Add(this.BtSetVarAO);
-            this.Controls.Add(this.button9);
-            this.Controls.Add(this.button10);
-            this.Controls.Add(this.button11);
-            this.Controls.Add(this.button12);
-            this.Controls.Add(this.button13);
-            this.Controls.Add(this.button14);
-            this.Controls.Add(this.button15);
-            this.Controls.Add(this.button16);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2521,15 +2428,6 @@ namespace Caldelio
 
         #endregion
 
-        private System.Windows.Forms.Timer tmTick;
-        private System.Windows.Forms.Button button9;
-        private System.Windows.Forms.Button button10;
-        private System.Windows.Forms.Button button11;
-        private System.Windows.Forms.Button button12;
-        private System.Windows.Forms.Button button13;
-        private System.Windows.Forms.Button button14;
-        private System.Windows.Forms.Button button15;
-        private System.Windows.Forms.Button button16;
         private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
     }

@@ -201,8 +201,6 @@ namespace Caldelio
             this.BToc28 = new System.Windows.Forms.Button();
             this.label25 = new System.Windows.Forms.Label();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.BTwritetoeeprom = new System.Windows.Forms.Button();
-            this.CBnewadress = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             this.GBsettings.SuspendLayout();
@@ -374,6 +372,7 @@ namespace Caldelio
             this.BtWriteAllToEeprom.TabIndex = 3;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.UseVisualStyleBackColor = true;
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BTwritetoeeprom_Click);
             // 
             // napisAdress
             // 
@@ -413,6 +412,10 @@ namespace Caldelio
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(124, 21);
             this.CbNewAddress.TabIndex = 8;
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CBnewadress_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CBnewadress_Enter);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CBnewadress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CBnewadress_Leave);
             // 
             // CbBaudrate
             // 
@@ -2125,27 +2128,6 @@ namespace Caldelio
             this.label25.TabIndex = 167;
             this.label25.Text = "label25";
             // 
-            // BTwritetoeeprom
-            // 
-            this.BTwritetoeeprom.Location = new System.Drawing.Point(528, 730);
-            this.BTwritetoeeprom.Name = "BTwritetoeeprom";
-            this.BTwritetoeeprom.Size = new System.Drawing.Size(124, 23);
-            this.BTwritetoeeprom.TabIndex = 168;
-            this.BTwritetoeeprom.Text = "BTwritetoeeprom";
-            this.BTwritetoeeprom.UseVisualStyleBackColor = true;
-            this.BTwritetoeeprom.Click += new System.EventHandler(this.BTwritetoeeprom_Click);
-            // 
-            // CBnewadress
-            // 
-            this.CBnewadress.Location = new System.Drawing.Point(658, 730);
-            this.CBnewadress.Name = "CBnewadress";
-            this.CBnewadress.Size = new System.Drawing.Size(124, 21);
-            this.CBnewadress.TabIndex = 169;
-            this.CBnewadress.SelectedIndexChanged += new System.EventHandler(this.CBnewadress_SelectedIndexChanged);
-            this.CBnewadress.Enter += new System.EventHandler(this.CBnewadress_Enter);
-            this.CBnewadress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CBnewadress_KeyDown);
-            this.CBnewadress.Leave += new System.EventHandler(this.CBnewadress_Leave);
-            // 
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPage1);
@@ -2154,7 +2136,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(8, 764);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Size = new System.Drawing.Size(770, 150);
-            this.tabControl1.TabIndex = 170;
+            this.tabControl1.TabIndex = 168;
             // 
             // tabPage1
             // 
@@ -2356,8 +2338,6 @@ namespace Caldelio
             this.Controls.Add(this.label13);
             this.Controls.Add(this.BToc28);
             this.Controls.Add(this.label25);
-            this.Controls.Add(this.BTwritetoeeprom);
-            this.Controls.Add(this.CBnewadress);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2403,7 +2383,5 @@ namespace Caldelio
 
         #endregion
 
-        private System.Windows.Forms.Button BTwritetoeeprom;
-        private System.Windows.Forms.ComboBox CBnewadress;
     }
 }
