@@ -29,6 +29,7 @@ namespace Caldelio.Tests
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
                 w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
+                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
             }
         }
 
@@ -53,6 +54,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
+                IdF0Windows.RefusesNewAddress(w, "CbNewAdress");
             }
         }
 
@@ -65,6 +67,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
                 w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x0001"));
+                IdF0Windows.RefusesNewAddress(w, "CbNewAdress");
             }
         }
 

@@ -22,6 +22,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 7..7 = 0x0002"));
+                RefusesNewAddress(w, "CbNewAdress");
             }
         }
 
@@ -47,6 +48,7 @@ namespace Caldelio.Tests
                 Assert.Equal("65541", w.Get<TextBox>("TbCNT2").Text);
                 w.Call("BtClearCNT2_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 3..3 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAddress");
             }
         }
 
@@ -59,6 +61,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BToc1").BackColor);
                 w.Call("BToc2_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00B"));
+                RefusesNewAddress(w, "CBnewadress");
             }
         }
 
@@ -71,6 +74,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
                 w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00C"));
+                RefusesNewAddress(w, "CbNewAddress");
             }
         }
 
@@ -83,6 +87,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
                 w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00C"));
+                RefusesNewAddress(w, "CbNewAddress");
             }
         }
 
@@ -130,6 +135,21 @@ namespace Caldelio.Tests
                 w.Call("button2_Click", w.Form, EventArgs.Empty);
                 Assert.True(Logged(w, "write 2..2 = 0x0010"));
             }
+        }
+
+        /// <summary>
+        /// A user types a new address above 255 into the address box and leaves it: the window
+        /// puts the address back and writes nothing.
+        /// </summary>
+        internal static void RefusesNewAddress(ModuleWindow w, string handlers)
+        {
+            ComboBox address = w.Get<ComboBox>("CbNewAddress");
+            string before = address.Text;
+            w.Call(handlers + "_Enter", address, EventArgs.Empty);
+            address.Text = "300";
+            w.Call(handlers + "_Leave", address, EventArgs.Empty);
+            Assert.Equal(before, address.Text);
+            Assert.False(Logged(w, "= 0x012C"));
         }
 
         /// <summary>The stand-in's log arrives through its output: wait up to two seconds for the line.</summary>
