@@ -12,12 +12,6 @@ namespace Caldelio
     public partial class Form_id_F001_fw_0105 : Form
     {
 
-
-        // Driver to be used to access information through Modbus RTU
-
-
-
-
         private void readnastaveni()
         {
             System.Threading.Monitor.Enter(this);
