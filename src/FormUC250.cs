@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

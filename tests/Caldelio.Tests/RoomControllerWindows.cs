@@ -12,6 +12,23 @@ namespace Caldelio.Tests
     {
         static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
 
+        /// <summary>
+        /// Types a value into a setting box and presses Return: it reaches the stand-in. Then a
+        /// value out of range: the window says so and puts the last value back.
+        /// </summary>
+        static void WritesAndRefuses(ModuleWindow w, string box, string keyDown, string good, string logged, string bad, string message)
+        {
+            TextBox field = w.Get<TextBox>(box);
+            field.Text = good;
+            w.Call(keyDown, field, Return);
+            Assert.True(w.Device.Logged(logged));
+
+            field.Text = bad;
+            w.Call(keyDown, field, Return);
+            Assert.Contains(w.Boxes.Texts, t => t.Contains(message));
+            Assert.Equal(good, field.Text);
+        }
+
         [Fact]
         public void FormUC301_ShowsSetpointAndWritesDayHeating()
         {
@@ -125,17 +142,14 @@ namespace Caldelio.Tests
         public void FormUS100_WritesProportionalBandInTenths()
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUS100", "5:4100:0100"))
-            {
-                TextBox pband = w.Get<TextBox>("TbPband");
-                pband.Text = "12.5";
-                w.Call("TbPband_KeyDown", pband, Return);
-                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                WritesAndRefuses(w, "TbPband", "TbPband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+        }
 
-                pband.Text = "7000";
-                w.Call("TbPband_KeyDown", pband, Return);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 6553,5)"));
-                Assert.Equal("12.5", pband.Text);
-            }
+        [Fact]
+        public void FormUC250_WritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
+                WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "Tb_ControllerSettings_PBand_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
         }
     }
 }
