@@ -6,7 +6,6 @@ namespace Caldelio
     using System.Windows.Forms;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataDescription;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 
     public partial class FormUC230 : Form

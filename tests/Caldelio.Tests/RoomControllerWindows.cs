@@ -151,5 +151,24 @@ namespace Caldelio.Tests
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
                 WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "Tb_ControllerSettings_PBand_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
         }
+
+        [Fact]
+        public void FormUC230_InputsTabShowsAndWritesNormalState()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC230", "5:4230:0100", "5:25=0x0500", "5:28=8"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 4;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                Assert.Equal("Regulation enable", w.Get<ComboBox>("CbInputsDI1regulationDI1").Text);
+                Assert.Equal("Window", w.Get<ComboBox>("CbInputsDI1meaningDI1").Text);
+
+                ComboBox normal = w.Get<ComboBox>("CbInputsNormalStateDI1");
+                Assert.Equal("Normally open", normal.Text);
+                normal.Text = "Normally close";
+                w.Call("CbInputsNormalStateDI1_SelectedIndexChanged", normal, EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
+            }
+        }
     }
 }
