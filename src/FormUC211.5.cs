@@ -1,9 +1,5 @@
-using ESG.Graphs.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.System;
-using ESG.RcWare.SCADA.Runtime.Shared.User;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

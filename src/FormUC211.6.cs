@@ -1,26 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
-using ESG.Net;
-using ESG.RcWare.Scada.Runtime.Channels.Modbus;
-using ESG.RcWare.Scada.Runtime.ConfigurationManagers;
-using ESG.RcWare.Scada.Runtime.CWDataset;
-using ESG.RcWare.Scada.Runtime.DataContainerServices;
-using ESG.RcWare.Scada.Runtime.DataIds;
-using ESG.RcWare.Scada.Runtime.DataManagers;
-using ESG.RcWare.Scada.Runtime.ModelControls;
-using ESG.RcWare.Scada.Runtime.PointItems;
-using ESG.RcWare.Scada.Runtime.RuntimeModels;
-using ESG.RcWare.Scada.Runtime.ServerManagers;
-using ESG.RcWare.Scada.Runtime.Shared;
-using ESG.RcWare.Scada.Runtime.Shared.Comparers;
-using ESG.RcWare.Scada.Runtime.Shared.Configuration;
-using ESG.RcWare.Scada.Runtime.Shared.CoordinatingServer;
-using ESG.RcWare.Scada.Runtime.Shared.Database;
-using ESG.RcWare.Scada.Runtime.Shared.DFBlocks;
-using ESG.RcWare.Scada.Runtime.Shared.PointItem;
-using ESG.RcWare.Scada.Runtime.Shared.RuntimeModel;
 
 namespace Caldelio
 {

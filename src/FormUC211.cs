@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Display_V2;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 namespace Caldelio

@@ -11,6 +11,7 @@ namespace Caldelio.Tests
     public class RoomControllerWindows
     {
         static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
+        static KeyEventArgs Enter = new KeyEventArgs(Keys.Enter);
 
         /// <summary>
         /// Types a value into a setting box and presses Return: it reaches the stand-in. Then a
@@ -168,6 +169,17 @@ namespace Caldelio.Tests
                 normal.Text = "Normally close";
                 w.Call("CbInputsNormalStateDI1_SelectedIndexChanged", normal, EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
+            }
+        }
+
+        [Fact]
+        public void FormUC211_ShowsFanStageAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC211", "5:4211:0100", "5:9=3"))
+            {
+                w.Read();
+                Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
     }
