@@ -7,6 +7,7 @@ using System.Threading;
 using Microsoft.Win32;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using static ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation;
 
 namespace Caldelio
 {

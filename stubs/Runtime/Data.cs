@@ -88,7 +88,7 @@ namespace ESG.RcWare.SCADA.Runtime.Shared.Data
         Unsigned, UnsignedToSigned, UnsignedWordToInt64, UseDecode, UseDisplayFormatIfAvailable,
         UseReceivedMainValue, UseScalingIfAvailable, UseValueTransformation, User, User1, UserEnumeration,
         UserFormat, UserUnits, UserValue, VS_TYPE_NATIVE, Value, ValueReadScaling, ValueScaled, ValueUnscaled,
-        Variable, Verbatim, Vt01, WithDecimals, WithScaling, WithScalingFornMax, raw,
+        Variable, Verbatim, Vt01, WithDecimals, WithScaling, WithScalingFornMax, raw, FullScale,
         Int16Signed = 1000, Int16Unsigned = 1001,
     }
 

@@ -113,5 +113,34 @@ namespace Caldelio.Tests
         {
             DayHeatingOf("5:050A:0107", 4, "21.50");
         }
+            [Fact]
+        public void Form_id_0509_fw_0105_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0105", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0106_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0106", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0102_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0102", 4, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0103", 4, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0104_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0104", 4, "21.50");
+        }
     }
 }

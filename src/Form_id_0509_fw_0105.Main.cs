@@ -1,0 +1,1483 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
+using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using System.Threading;
+
+namespace Caldelio
+{
+    public partial class Form_id_0509_fw_0105 : System.Windows.Forms.Form
+    {
+                /// <summary>
+        /// Does a read-modify-write of one holding register on the current station. If the read
+        /// comes back with Bad quality, nothing is written, because writing a value built from a
+        /// failed read would overwrite the other bits with garbage.
+        /// </summary>
+        private void SetMaskValue(long mask,long setvalue,int adresa)
+        {
+            // This builds a fresh variable for the register on every call. That replaces mStatus
+            // and mStatusItem, which the read helpers also use.
+            CreateAndRegisterVariables(adresa);
+            mDriver.UpdateItem (mStatusItem);
+            RuntimeValueAttributes attributes;
+            value = mStatus.GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply); 
+            // Quality is a flag set, so Bad is tested with a mask and not by equality.
+            bool bad = (attributes.Quality & Quality.Bad) == Quality.Bad; 
+            if (bad) { 
+                string message = "Set error!";
+                string caption = "Set error!";
+                // Nastavení tlaèítek dialogu.
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                // Zobrazení okna a uložení výsledku.
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
+            }  
+            else
+            {
+            // Clears only the bits selected by mask and ORs in setvalue, so every other bit of the
+            // register keeps the value just read. For example, with mask 0x00FF, a read of 0x1203
+            // and setvalue 0x0005, the result is 0x1205, and the high byte is preserved.
+            value = value & ~mask;   
+            value = value | setvalue;   
+            // The attributes from the read are passed back with the new value, and the register
+            // write goes out with the next line.
+            mStatus.SetInt64Value(ValueSelection.ToSource, value, attributes, ValueTransformation.Apply); 
+            mDriver.WriteItem (mStatusItem);   
+            }
+        }
+
+        /// <summary>
+        /// Exactly one branch is expected to match the channel type. If none matches, mDriver keeps
+        /// whatever it held before, and the timeout line below needs it to be non-null.
+        /// </summary>
+        private void CreateAndOpenChannelAndDriver()
+        {   
+            if (FormMain.COMCHANNEL[channel, 0] == "Serial")
+            {
+            mDriver = new ModbusUpdateDriver();
+            mDriver.AssociatedChannel = FormTransferChannel.mSerialChannel[channel];
+            mDriver.InitDriver(null);
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCPGate")
+            {
+            mDriver = new ModbusUpdateDriver();
+            mDriver.AssociatedChannel = FormTransferChannel.mTCPChannel[channel];
+            mDriver.InitDriver(null);
+            // The uptime label is shown only for the two TCP channel types. It stays hidden on
+            // serial.
+            this.toolStripStatusUPTIME.Visible=true;
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCP")
+            {
+            mDriver = new ModbusUpdateDriver();
+            mDriver.AssociatedChannel = FormTransferChannel.mTCPChannel[channel];
+            mDriver.InitDriver(null);
+            this.toolStripStatusUPTIME.Visible=true; 
+            }
+            (mDriver.DriverParameters as ModbusDriverParameters).MaxTelegramDuration = TimeSpan.FromMilliseconds(FormTransferChannel.timeout);
+        }
+
+        private void CreateAndRegisterVariables(int register)
+        { 
+            // The empty name marks this as a one-off variable for a single read or write.
+            mStatus = new Int64CommunicationVariable(""); 
+            UpdaterItemsList itemsToRead = new UpdaterItemsList(); 
+            ModbusHWAddress address = new ModbusHWAddress(); 
+            // Station numbers are one byte. Convert.ToByte throws if the module address is outside
+            // 0..255.
+            address.StationNumber =Convert.ToByte(realadresamoduluFC010);
+            address.AnalogType = AnalogType.Holding; 
+            address.ReadFunctionCode = FunctionCode.ReadHoldingReg; 
+            address.ReadStartingAddress = register; 
+            address.ReadQuantityInputs = 1; 
+            address.WriteStartingAddress = register;
+            // Writes use function 16 (write multiple registers) even for a single register. The
+            // read side uses function 3.
+            address.WriteFunctionCode = FunctionCode.WriteMultipleHoldingReg; 
+            mStatus.CommunicationParameters = address;  
+            mStatusItem = new UpdaterItem(mStatus);
+            itemsToRead.Add (mStatusItem); 
+            mDriver.RegisterData(itemsToRead);
+        }
+
+        /// <summary>
+        /// Registers length consecutive holding registers starting at startadress. Element j reads
+        /// from startadress+j, and the driver reads length-j registers from that point. Element 0
+        /// is also mirrored into mStatus and mStatusItem, so a single UpdateItem(mStatusItem) call
+        /// fills the block that the callers then read.
+        /// </summary>
+        private void CreateAndRegisterVariables100(int startadress, int length)
+        {  
+            m100Variables = new Int64CommunicationVariable[length];  
+            UpdaterItemsList itemsToRead = new UpdaterItemsList();
+            for (int j = 0; j < length;j++ )
+            {                
+                if (j == 0)
+                {
+                mStatus = new Int64CommunicationVariable("M200 Stavy"); 
+                }                             
+                m100Variables[j] = new Int64CommunicationVariable(j.ToString());     
+                ModbusHWAddress address = new ModbusHWAddress();  
+                address.StationNumber = Convert.ToByte(realadresamoduluFC010);
+                address.AnalogType = AnalogType.Holding; 
+                address.ReadFunctionCode = FunctionCode.ReadHoldingReg;
+                address.ReadStartingAddress = startadress+j; 
+                // The quantity shrinks with j, so each element's request still ends at the same
+                // last register. For example, with start 2 and length 2, element 0 reads 2..3 and
+                // element 1 reads only 3.
+                address.ReadQuantityInputs = length-j; 
+                if (j == 0)
+                {
+                mStatus.CommunicationParameters = address;     
+                mStatusItem = new UpdaterItem(mStatus);
+                itemsToRead.Add(mStatusItem); 
+                }              
+                m100Variables[j].CommunicationParameters = address;                   
+                UpdaterItem item = new UpdaterItem(m100Variables[j]);
+                itemsToRead.Add(item);  
+            }   
+            mDriver.RegisterData(itemsToRead);
+        }
+
+        /// <summary>
+        /// allowwrite is false for the whole read. This keeps control change handlers that test it
+        /// from writing values back to the device while the controls are being filled in.
+        /// </summary>
+        private void readsettings()
+        {
+            allowwrite = false;
+            // The order matters. readaddress sets readadresamoduluFC010, and the check below uses
+            // the station address currently in use.
+            readfirmware();
+            readmodule();
+            readaddress();
+            readbaudrate();
+            readusermode();
+            readnastaveni();
+            readUCfw();
+            // The initialization group is disabled for any station address above 1.
+            if(realadresamoduluFC010>1)
+            { GbInitialization.Enabled = false; };
+            allowwrite = true;                                                                                           
+        }
+
+        private void readfirmware()
+        {
+            CreateAndRegisterVariables100(1, 1);
+            mDriver.UpdateItem(mStatusItem);
+            // The firmware word is register 1. The value is checked against fwlist and then shown
+            // in both decimal and hex.
+            int firmware = (int)m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);
+            if (fwlist.Contains(firmware))
+            {
+            TbFirmwareHex.BackColor = Color.LightGreen;
+            toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");    
+            }
+            else 
+            {
+            string message = "Unsupported version of firmware! Some functions may not be available.";
+            string caption = "Unsupported version of firmware!";
+            // Nastavení tlaèítek dialogu.
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            // Zobrazení okna a uložení výsledku.
+            DialogResult result;
+            result = MessageBox.Show(message, caption, buttons);
+            TbFirmwareHex.BackColor = Color.Red;
+            toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");   
+            }
+            LbFirmware.Text = "Firmware: ";
+            TbFirmwareHex.Text = Convert.ToString(firmware) + " (" + string.Format("{0:X}", firmware) + ")"; 
+        }
+
+        private void readmodule()
+        {
+            CreateAndRegisterVariables100(0, 1);  
+            mDriver.UpdateItem(mStatusItem);
+            long modul = m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);
+            // 1289 is the module id this form is written for, which is 0x0509 in hex. Any other id
+            // is still shown, but it is marked red.
+            if (modul == 1289)
+            {
+            string[] mytext = this.Text.Split('(');    
+            LbModul.Text = "Module id:"; 
+            TbModulHexa.Text = Convert.ToString(modul) + "(" + string.Format("{0:X}", modul) + ")";
+            toolTip1.SetToolTip(TbModulHexa, Convert.ToString(modul) + "(" + string.Format("{0:X}", modul) + ")");   
+            TbModulHexa.BackColor = System.Drawing.SystemColors.Control;          
+            }       
+            else
+            {
+            TbModulHexa.Text = Convert.ToString(modul) + "(" + string.Format("{0:X}", modul) + ")";
+            toolTip1.SetToolTip(TbModulHexa, Convert.ToString(modul) + "(" + string.Format("{0:X}", modul) + ")");  
+            TbModulHexa.BackColor = System.Drawing.Color.Red;     
+            }                        
+        }
+
+        private void readUCfw()
+        {
+            // Register 146 holds the firmware of the room controller unit, as opposed to the
+            // module firmware in register 1.
+            CreateAndRegisterVariables100(146, 1);
+            mDriver.UpdateItem(mStatusItem);
+            long modul = m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);     
+            toolStripStatusLabelUCFw.Text = "UC fw " + Convert.ToString(modul);                              
+        }
+
+        /// <summary>
+        /// Register 2 is the mode word and register 3 holds the address. Bit 8 of the mode word
+        /// (value 256) flags INIT mode, and the station address is the low byte of register 3.
+        /// </summary>
+        private void readaddress()
+        {
+            CreateAndRegisterVariables100(2, 2);  
+            mDriver.UpdateItem(mStatusItem);
+            long ucmode = m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply); 
+                   
+            long adresa = m100Variables[1].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);         
+            // Only the low 8 bits are the address. For example, a register value of 0x0D05 gives
+            // address 5.
+            readadresamoduluFC010 = Convert.ToInt32(adresa  & 255);
+            if ((ucmode & 256) > 0)
+            {
+            TbAddress.Text = Convert.ToString(readadresamoduluFC010) + " (INIT)";
+            TbAddress.BackColor = System.Drawing.Color.Yellow;
+            }                     
+            else
+            {
+            TbAddress.Text = Convert.ToString(readadresamoduluFC010);
+            TbAddress.BackColor = SystemColors.Control;
+            // If the stored address differs from the one used for communication, the address box
+            // turns red. This happens after a new address has been saved but the controller has
+            // not yet been rebooted.
+            if (readadresamoduluFC010 != realadresamoduluFC010)//aktualizace popisu v pripade zmeny
+            { TbAddress.BackColor = Color.Red; }
+            }
+            CbNewAddress.Text = Convert.ToString(readadresamoduluFC010);                               
+        }
+
+        private void readbaudrate()
+        {
+            CreateAndRegisterVariables100(3, 1);  
+            mDriver.UpdateItem(mStatusItem);
+            value = m100Variables[0].GetInt64(ValueSelection.FromChannel, out attributes, ValueTransformation.Apply);
+            // The baud rate code sits in the high byte of register 3. For example, 0x0D05 gives
+            // (0x0D00 >> 8) = 13, which means 9600. Codes outside 10..17 leave the combo box
+            // unchanged.
+            br = Convert.ToInt16((value & 65280) >> 8); 
+            if (br == 10)  // 1200
+            {
+            CbBaudrate.Text = "1200";         
+            }
+            else if (br == 11)  // 2400
+            {
+            CbBaudrate.Text = "2400"; 
+            }
+            else  if (br == 12)  // 4800
+            {
+            CbBaudrate.Text = "4800"; 
+            }
+            else  if (br == 13)  // 9600
+            {
+            CbBaudrate.Text = "9600";  
+            }
+            else if (br == 14) // 19200
+            {
+            CbBaudrate.Text = "19200";
+            }
+            else if (br == 15) // 38400
+            {
+            CbBaudrate.Text = "38400";              
+            }
+            else if (br == 16) // 57600
+            {
+            CbBaudrate.Text = "57600";               
+            }
+            else if (br == 17) // 115200
+            {
+            CbBaudrate.Text = "115200";              
+            }
+        }
+
+        private void readusermode()
+        {
+          // The three role strings are checked independently. An unknown role leaves the form
+          // layout as it was.
+          if (FormMain.programuser == "lite")
+            {   
+            ChangeFormSize(310, 515);
+            LbBaudrate.Visible = false;
+            CbBaudrate.Visible = false;
+            this.GbInitialization.Visible = false;
+            this.PbMinSize.Visible = false;
+            this.PbMaxSize.Visible = false; 
+            }
+          if (FormMain.programuser == "service")
+            {
+            ChangeFormSize(715, 640);
+            LbBaudrate.Visible = true;
+            CbBaudrate.Visible = true;
+            this.GbInitialization.Visible = true;
+            this.PbMinSize.Visible = true;
+            this.PbMaxSize.Visible = true; 
+            }
+          if (FormMain.programuser == "user")
+          {
+            ChangeFormSize(715, 515);
+            LbBaudrate.Visible = true;
+            CbBaudrate.Visible = true;
+            this.PbMinSize.Visible = true;
+            this.PbMaxSize.Visible = true;    
+            GbInitialization.Visible = false;
+          }  
+        }
+
+        private void readnastaveni()
+        {
+            allowwrite = false;
+            presencemode();
+            allowedmodes();          
+            allowwrite = true;
+        }
+
+        /// <summary>
+        /// The reading timer is stopped so that polling cannot run between the two writes.
+        /// </summary>
+        private void writealltoeeprom()
+        {
+            ReadingTimer.Enabled = false;
+            // Sets bit 0 of register 2. This is the bit used here to ask the device to store its
+            // settings to EEPROM.
+            SetMaskValue(0b00000001, 0b0000000000000001, 2);
+            // With mask 0 and value 0 this is a read followed by a write-back of register 3
+            // unchanged.
+            SetMaskValue(0b0000000000000000, 0b0000000000000000, 3);
+            {
+                string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
+                string caption = "Writing to EEPROM finished";
+                // Nastavení tlaèítek dialogu.
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                // Zobrazení okna a uložení výsledku.
+                DialogResult result;
+                result = MessageBox.Show(message, caption, buttons);
+            }
+            ReadingTimer.Enabled = true;
+        }
+
+        
+                private void FormFC010_Load(object sender, System.EventArgs e)
+        {
+            // The address must be set before any read, because every Modbus address built in this
+            // form uses it as the station number.
+            realadresamoduluFC010 = FormTransferChannel.adress;
+            readusermode();
+            readsettings();  
+            createresumedata();   
+            serialPort1 = FormMain.calibratorport;
+            ReadingTimer.Enabled = true; 
+        }
+
+        private void FormFC010_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // When the form closes, its station is released in the transfer form and its
+            // description entry is removed, both keyed by channel and address.
+            frmTransfer.BlockRemove(realadresamoduluFC010);
+            Popis desc = new Popis ();
+            desc.Remove (channel,realadresamoduluFC010);
+        }
+
+        private void FormFC010_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F5)
+            {
+                readsettings();
+                tabControl1_SelectedIndexChanged(sender, e);
+                tabControl2_SelectedIndexChanged(sender, e);
+            }
+            if (e.KeyCode == Keys.F8)
+            {
+                writealltoeeprom();
+            }
+            if (e.KeyCode == Keys.F9)
+            {
+                reset();
+            }
+            if (e.KeyCode == Keys.F1)
+            {
+                // Opens help topic 400 from the help file located in the application folder.
+                Help.ShowHelp(this, Application.StartupPath.ToString() + "\\modcomtool.chm", HelpNavigator.TopicId, "400");
+            }   
+        }
+
+        private void FormFC010_Activated(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+            {
+                // Pumps pending messages while minimized.
+                Application.DoEvents();
+            }
+        }
+
+        
+                private void CbNewAdress_Enter(object sender, EventArgs e)
+        {
+            // Saves the text on entry so that an invalid entry can be rolled back.
+            lastvalue = CbNewAddress.Text;
+        }
+
+        private void CbNewAdress_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // The address must be between 1 and 255 to fit the low byte. Text that is not a
+                // number throws, and the catch then restores the last accepted value.
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+                else
+                {
+                    UInt16 previous = (UInt16)Convert.ToInt16(CbNewAddress.Text);
+                    // Only the low byte of register 3 is replaced, so the baud rate code in the
+                    // high byte is kept. The new address is applied only after the values are
+                    // stored to EEPROM and the controller is rebooted.
+                    SetMaskValue(0b0000000011111111, previous, 3);
+                    lastvalue = CbNewAddress.Text;
+                }
+            }
+            catch (Exception)
+            {
+                CbNewAddress.Text = lastvalue;
+            }
+        }
+
+        private void CbNewAdress_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                try
+                {
+                    if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
+                    {
+                        CbNewAddress.Text = lastvalue;
+                    }
+                    else
+                    {
+                        UInt16 previous = (UInt16)Convert.ToInt16(CbNewAddress.Text);
+                        SetMaskValue(0b0000000011111111, previous, 3);
+                        lastvalue = CbNewAddress.Text;
+                    }
+                }
+                catch (Exception)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+            }
+        }
+
+        private void CbNewAdress_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToInt16(CbNewAddress.Text) > 255 || Convert.ToInt16(CbNewAddress.Text) <= 0)
+                {
+                    CbNewAddress.Text = lastvalue;
+                }
+                else
+                {
+                    UInt16 previous = (UInt16)Convert.ToInt16(CbNewAddress.Text);
+                    SetMaskValue(0b0000000011111111, previous, 3);
+                    lastvalue = CbNewAddress.Text;
+                }
+            }
+            catch (Exception)
+            {
+                CbNewAddress.Text = lastvalue;
+            }
+        }
+
+        
+        private void createresumedata()
+        {
+            // Row 0 holds the channel, the address, the form title and a count of 13. Row 1 lists
+            // the value names.
+            string[,] inicialize = new string[3, 15];
+            inicialize[0, 0] = channel.ToString();
+            inicialize[0, 1] = realadresamoduluFC010.ToString();
+            inicialize[0, 2] = this.Text;
+            inicialize[0, 3] = "13";
+            inicialize[1, 0] = "DI1";
+            inicialize[1, 1] = "DI2";
+            inicialize[1, 2] = "OUTHEAT";
+            inicialize[1, 3] = "OUTCOOL";
+            inicialize[1, 4] = "OUTFAN1";
+            inicialize[1, 5] = "OUTFAN2";
+            inicialize[1, 6] = "OUTFAN3";
+            inicialize[1, 7] = "PIDOUTHEAT";
+            inicialize[1, 8] = "PIDOUTCOOL";
+            inicialize[1, 9] = "FANSPEED";
+            inicialize[1, 10] = "UCCOMSTATE";
+            inicialize[1, 11] = "ACTUALTEMP";
+            inicialize[1, 12] = "ACTUALOUTTEMP";
+            inicialize[1, 13] = "AO1";
+            inicialize[1, 14] = "A02"; 
+            FormMain.FormResume.Add(inicialize);
+        }
+
+                private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            writealltoeeprom();
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void graphToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            graph_demo.FormGraph FormGraph = new graph_demo.FormGraph();
+            FormGraph.Show();
+        }
+
+        private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList FormRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluFC010, channel, false);
+            FormRegisterList.Show();
+        }
+
+        private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList FormRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluFC010, channel, true);
+            FormRegisterList.Show();
+        }
+
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            readsettings();
+            tabControl1_SelectedIndexChanged(sender, e);
+            tabControl2_SelectedIndexChanged(sender, e);
+        }
+
+        /// <summary>
+        /// Service users get an extra 125 pixels of height to show the EEPROM initialization group.
+        /// Other users get only the wider layout.
+        /// </summary>
+        private void PbMaxSize_Click(object sender, EventArgs e)
+        {
+            this.ChangeFormSize(715, 515);
+            this.PbMaxSize.Visible = false;
+            this.PbMinSize.Visible = true;
+            bool flag = FormMain.programuser == "service";
+            if (flag)
+            {
+                this.ChangeFormSize(715, 640);
+                this.GbInitialization.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// The initialization group is hidden whenever the form is shrunk, whatever the user type.
+        /// </summary>
+        private void PbMinSize_Click(object sender, EventArgs e)
+        {
+            this.ChangeFormSize(310, 515);
+            this.PbMinSize.Visible = false;
+            this.PbMaxSize.Visible = true;
+            this.GbInitialization.Visible = false;
+        }
+
+        private void ReadingTimer_Tick(object sender, EventArgs e)
+        {
+            // Runs on every timer tick and polls the controller one register at a time. Each
+            // Update overwrites register.LongValue, so every bit test below applies to the
+            // register read most recently before it.
+            Form_id_0509_fw_0105.Register register = new Form_id_0509_fw_0105.Register(channel, realadresamoduluFC010, 3);
+            Form_id_0509_fw_0105.Popis popis = new Form_id_0509_fw_0105.Popis();
+            // An ErrorValue of 1 on the status read turns the status bar red. The remaining reads
+            // still run on the same tick.
+            bool flag = register.ErrorValue == 1;
+            if (flag)
+            {
+                this.toolStripStatusSTATUS.BackColor = Color.Red;
+                this.toolStripStatusSTATUS.Text = "Disconnected!";
+            }
+            else
+            {
+                this.toolStripStatusSTATUS.BackColor = Color.Transparent;
+                this.toolStripStatusSTATUS.Text = "Connected...";
+            }
+            // In register 3, bit 0x100 shows the initialization indicator and bit 0x8000 shows the
+            // commissioning indicator.
+            bool flag2 = (register.LongValue & 256L) == 0L;
+            if (flag2)
+            {
+                this.toolStripStatusINIT.Visible = false;
+            }
+            else
+            {
+                this.toolStripStatusINIT.Visible = true;
+            }
+            bool flag3 = (register.LongValue & 32768L) > 0L;
+            if (flag3)
+            {
+                this.toolStripStatusCOMMISSIONING.Visible = true;
+            }
+            else
+            {
+                this.toolStripStatusCOMMISSIONING.Visible = false;
+            }
+            // In register 7, bits 0x100 and 0x200 are digital inputs 1 and 2, and bits 0x1 and 0x2
+            // are the heat and cool outputs. The last argument of popis.Update is the slot index:
+            // 0 to 3 here, 7 to 14 further down.
+            register.Update(channel, realadresamoduluFC010, 7);
+            bool flag4 = (register.LongValue & 256L) > 0L;
+            if (flag4)
+            {
+                this.btdi1.BackColor = Color.LightGreen;
+                this.BtInputsDI1.BackColor = Color.LightGreen;
+                popis.Update(channel, realadresamoduluFC010, "1", 0);
+            }
+            else
+            {
+                this.btdi1.BackColor = Color.Empty;
+                this.BtInputsDI1.BackColor = Color.Empty;
+                popis.Update(channel, realadresamoduluFC010, "0", 0);
+            }
+            bool flag5 = (register.LongValue & 512L) > 0L;
+            if (flag5)
+            {
+                this.btdi2.BackColor = Color.LightGreen;
+                this.BtInputsDI2.BackColor = Color.LightGreen;
+                popis.Update(channel, realadresamoduluFC010, "1", 1);
+            }
+            else
+            {
+                this.btdi2.BackColor = Color.Empty;
+                this.BtInputsDI2.BackColor = Color.Empty;
+                popis.Update(channel, realadresamoduluFC010, "0", 1);
+            }
+            bool flag6 = (register.LongValue & 1L) > 0L;
+            if (flag6)
+            {
+                this.btoutheat.BackColor = Color.LightGreen;
+                popis.Update(channel, realadresamoduluFC010, "1", 2);
+            }
+            else
+            {
+                this.btoutheat.BackColor = Color.Empty;
+                popis.Update(channel, realadresamoduluFC010, "0", 2);
+            }
+            bool flag7 = (register.LongValue & 2L) > 0L;
+            if (flag7)
+            {
+                this.btoutcool.BackColor = Color.LightGreen;
+                popis.Update(channel, realadresamoduluFC010, "1", 3);
+            }
+            else
+            {
+                this.btoutcool.BackColor = Color.Empty;
+                popis.Update(channel, realadresamoduluFC010, "0", 3);
+            }
+            // The latch register 32 is read only while tab index 3 is selected, which saves one
+            // bus read per tick on the other tabs.
+            bool flag8 = this.tabControl1.SelectedIndex == 3;
+            if (flag8)
+            {
+                register.Update(channel, realadresamoduluFC010, 32);
+                bool flag9 = (register.LongValue & 1L) > 0L;
+                if (flag9)
+                {
+                    this.BtLatchDI1.BackColor = Color.LightGreen;
+                }
+                else
+                {
+                    this.BtLatchDI1.BackColor = Color.Empty;
+                }
+                bool flag10 = (register.LongValue & 2L) > 0L;
+                if (flag10)
+                {
+                    this.BtLatchDI2.BackColor = Color.LightGreen;
+                }
+                else
+                {
+                    this.BtLatchDI2.BackColor = Color.Empty;
+                }
+            }
+            // Clock registers 49 to 52 pack two BCD bytes each. The low nibble is the units digit
+            // and the next nibble is the tens digit, so byte 0x59 decodes as 9 + 5*10 = 59.
+            register.Update(channel, realadresamoduluFC010, 49);
+            double num = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            bool flag11 = num < 10.0;
+            if (flag11)
+            {
+                // The leading zero keeps minutes and seconds two digits wide, so 7 shows as "07".
+                // Hours are not padded.
+                this.cassec = "0" + Convert.ToString(num);
+            }
+            else
+            {
+                this.cassec = Convert.ToString(num);
+            }
+            // The high byte of register 49 holds the minutes. Nibble 0x0F00 gives the units and
+            // nibble 0xF000 gives the tens.
+            double num2 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            bool flag12 = num2 < 10.0;
+            if (flag12)
+            {
+                this.casmin = "0" + Convert.ToString(num2);
+            }
+            else
+            {
+                this.casmin = Convert.ToString(num2);
+            }
+            register.Update(channel, realadresamoduluFC010, 50);
+            double num3 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            this.Tb_RTC_Time.Text = Convert.ToString(num3) + ":" + this.casmin + ":" + this.cassec;
+            // The high byte of register 50 is the weekday, 1 to 7 for Monday to Sunday. It is
+            // matched below after registers 51 and 52 have been read.
+            double num4 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            register.Update(channel, realadresamoduluFC010, 51);
+            double num5 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            double num6 = ((register.LongValue & 3840L) >> 8) + ((register.LongValue & 61440L) >> 12) * 10L;
+            register.Update(channel, realadresamoduluFC010, 52);
+            double num7 = (register.LongValue & 15L) + ((register.LongValue & 240L) >> 4) * 10L;
+            // A weekday outside 1 to 7 leaves Tb_RTC_Day showing its previous text.
+            bool flag13 = num4 == 1.0;
+            if (flag13)
+            {
+                this.Tb_RTC_Day.Text = "Monday";
+            }
+            else
+            {
+                bool flag14 = num4 == 2.0;
+                if (flag14)
+                {
+                    this.Tb_RTC_Day.Text = "Tuesday";
+                }
+                else
+                {
+                    bool flag15 = num4 == 3.0;
+                    if (flag15)
+                    {
+                        this.Tb_RTC_Day.Text = "Wednesday";
+                    }
+                    else
+                    {
+                        bool flag16 = num4 == 4.0;
+                        if (flag16)
+                        {
+                            this.Tb_RTC_Day.Text = "Thursday";
+                        }
+                        else
+                        {
+                            bool flag17 = num4 == 5.0;
+                            if (flag17)
+                            {
+                                this.Tb_RTC_Day.Text = "Friday";
+                            }
+                            else
+                            {
+                                bool flag18 = num4 == 6.0;
+                                if (flag18)
+                                {
+                                    this.Tb_RTC_Day.Text = "Saturday";
+                                }
+                                else
+                                {
+                                    bool flag19 = num4 == 7.0;
+                                    if (flag19)
+                                    {
+                                        this.Tb_RTC_Day.Text = "Sunday";
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            // The date is shown as day.month.year, and the year register holds only two digits.
+            // For example, day 5, month 3 and year 24 show as "5.3.2024".
+            this.Tb_RTC_Date.Text = Convert.ToString(num5.ToString() + "." + num6.ToString() + ".") + Convert.ToString(2000.0 + num7);
+            bool flag20 = this.ChbSynchronizePCTime.Checked;
+            if (flag20)
+            {
+                // While synchronization is ticked, the fields are refilled from the PC clock on
+                // every tick. Manual edits are therefore overwritten within one timer interval.
+                this.TbSynchronizeSeconds.Text = DateTime.Now.Second.ToString().PadLeft(2, '0');
+                this.TbSynchronizeMinute.Text = DateTime.Now.Minute.ToString().PadLeft(2, '0');
+                this.TbSynchronizeHour.Text = DateTime.Now.Hour.ToString().PadLeft(2, '0');
+                this.TbSynchronizeDaynumber.Text = DateTime.Now.Day.ToString();
+                this.TbSynchronizeMonth.Text = DateTime.Now.Month.ToString();
+                this.TbSynchronizeYear.Text = DateTime.Now.Year.ToString();
+                // DayOfWeek.ToString gives the English enum name, such as "Monday", so the combo
+                // text must use those names.
+                this.CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
+            }
+            register.Update(channel, realadresamoduluFC010, 8);
+            // The low byte of register 8 is the heat output and is cast to sbyte. Raw values above
+            // 127 therefore display as negative, so 200 shows as -56.
+            long num8 = (short)register.LongValue & 255;
+            sbyte b = (sbyte)num8;
+            this.TbPIDHeat.Text = Convert.ToString(b) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b), 7);
+            // Register 8 is read a second time so that its high byte, the cool output, comes from
+            // a fresh read.
+            register.Update(channel, realadresamoduluFC010, 8);
+            long num9 = (short)register.LongValue & 65280;
+            num9 >>= 8;
+            sbyte b2 = (sbyte)num9;
+            this.TbPIDCool.Text = Convert.ToString(b2) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b2), 8);
+            register.Update(channel, realadresamoduluFC010, 9);
+            long num10 = (short)register.LongValue & 255;
+            sbyte b3 = (sbyte)num10;
+            this.TbFanspeed.Text = Convert.ToString(b3) + "%";
+            popis.Update(channel, realadresamoduluFC010, this.TbFanspeed.Text, 9);
+            bool flag21 = (register.LongValue & 0L) >> 8 == 0L;
+            if (flag21)
+            {
+                this.TbUCcommstate.Text = "OK";
+                popis.Update(channel, realadresamoduluFC010, "0", 10);
+            }
+            // The high byte of register 9 gives the communication state: 1 is a timeout, 2 is an
+            // exception and 3 is an error. Any other value leaves the text set by the earlier
+            // check.
+            bool flag22 = (register.LongValue & 65280L) >> 8 == 1L;
+            if (flag22)
+            {
+                this.TbUCcommstate.Text = "Timeout";
+                popis.Update(channel, realadresamoduluFC010, "1", 10);
+            }
+            bool flag23 = (register.LongValue & 65280L) >> 8 == 2L;
+            if (flag23)
+            {
+                this.TbUCcommstate.Text = "MB exception";
+                popis.Update(channel, realadresamoduluFC010, "2", 10);
+            }
+            bool flag24 = (register.LongValue & 65280L) >> 8 == 3L;
+            if (flag24)
+            {
+                this.TbUCcommstate.Text = "MB error";
+                popis.Update(channel, realadresamoduluFC010, "3", 10);
+            }
+            register.Update(channel, realadresamoduluFC010, 21);
+            long num11 = (short)register.LongValue;
+            // For any signed 16-bit raw value, ~n + 1 is -n, and dividing by -100 restores the
+            // sign. The result is the raw value in hundredths. For example, raw 0xFF38 becomes
+            // (short) -200, then 200, then -2.00 °C.
+            double num12 = Convert.ToDouble(~num11 + 1L) / -100.0;
+            this.TbActTemp.Text = num12.ToString("F2") + "°C";
+            popis.Update(channel, realadresamoduluFC010, num12.ToString("F2"), 11);
+            register.Update(channel, realadresamoduluFC010, 22);
+            long num13 = (short)register.LongValue;
+            double num14 = Convert.ToDouble(~num13 + 1L) / -100.0;
+            this.TbOutsideTemp.Text = num14.ToString("F2") + "°C";
+            popis.Update(channel, realadresamoduluFC010, num14.ToString("F2"), 12);
+            register.Update(channel, realadresamoduluFC010, 140);
+            long num15 = (short)register.LongValue;
+            double num16 = Convert.ToDouble(~num15 + 1L) / -100.0;
+            this.TbActRH.Text = num16.ToString("F2") + "%";
+            // Bit 0 of register 26 selects which set of mode names applies to register 25. When it
+            // is clear, bits 1, 2 and 4 mean Comfort, Precomfort and Economy. When it is set, the
+            // same bits mean Day, Night and Depress.
+            register.Update(channel, realadresamoduluFC010, 26);
+            bool flag25 = (register.LongValue & 1L) == 0L;
+            if (flag25)
+            {
+                register.Update(channel, realadresamoduluFC010, 25);
+                bool flag26 = (register.LongValue & 1L) != 0L;
+                if (flag26)
+                {
+                    this.TbActMode.Text = "Comfort";
+                }
+                else
+                {
+                    bool flag27 = (register.LongValue & 2L) != 0L;
+                    if (flag27)
+                    {
+                        this.TbActMode.Text = "Precomfort";
+                    }
+                    else
+                    {
+                        bool flag28 = (register.LongValue & 4L) != 0L;
+                        if (flag28)
+                        {
+                            this.TbActMode.Text = "Economy";
+                        }
+                    }
+                }
+            }
+            else
+            {
+                register.Update(channel, realadresamoduluFC010, 25);
+                bool flag29 = (register.LongValue & 1L) != 0L;
+                if (flag29)
+                {
+                    this.TbActMode.Text = "Day";
+                }
+                else
+                {
+                    bool flag30 = (register.LongValue & 2L) != 0L;
+                    if (flag30)
+                    {
+                        this.TbActMode.Text = "Night";
+                    }
+                    else
+                    {
+                        bool flag31 = (register.LongValue & 4L) != 0L;
+                        if (flag31)
+                        {
+                            this.TbActMode.Text = "Depress";
+                        }
+                    }
+                }
+            }
+            // Register 25 was the last register read, so this is the high byte of register 25. It
+            // is appended to the communication text as ",OK" or ",ERRn".
+            bool flag32 = (register.LongValue & 65280L) >> 8 == 0L;
+            if (flag32)
+            {
+                this.TbUCcommstate.Text = this.TbUCcommstate.Text + ",OK";
+            }
+            else
+            {
+                this.TbUCcommstate.Text = this.TbUCcommstate.Text + ",ERR" + Convert.ToString((register.LongValue & 65280L) >> 8);
+            }
+            register.Update(channel, realadresamoduluFC010, 13);
+            long num17 = (short)register.LongValue;
+            double num18 = Convert.ToDouble(~num17 + 1L) / -100.0;
+            this.TbSetptHeat.Text = num18.ToString("F2") + "°C";
+            register.Update(channel, realadresamoduluFC010, 14);
+            long num19 = (short)register.LongValue;
+            double num20 = Convert.ToDouble(~num19 + 1L) / -100.0;
+            this.TbSetptCool.Text = num20.ToString("F2") + "°C";
+            register.Update(channel, realadresamoduluFC010, 12);
+            long num21 = (short)register.LongValue;
+            double num22 = Convert.ToDouble(~num21 + 1L) / -100.0;
+            this.TbSetTempCorr.Text = num22.ToString("F2") + "°C";
+            register.Update(channel, realadresamoduluFC010, 6);
+            this.PictureEepromWrite.Text = register.LongValue.ToString();
+            // Uptime is 32 bits split over two registers, with 1000 as the low word and 1001 as
+            // the high word. For example, low 5 and high 2 give 5 + (2 << 16) = 131077.
+            register.Update(channel, realadresamoduluFC010, 1000);
+            long num23 = register.LongValue;
+            register.Update(channel, realadresamoduluFC010, 1001);
+            long longValue = register.LongValue << 16;
+            this.toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(num23 + longValue);
+            // Register 153 packs analog output 1 in its low byte and analog output 2 in its high
+            // byte. Each byte is shown signed, as with the PID outputs.
+            register.Update(channel, realadresamoduluFC010, 153);
+            long num24 = (short)register.LongValue & 255;
+            sbyte b4 = (sbyte)num24;
+            this.TbAO1.Text = Convert.ToString(b4) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b4), 13);
+            long num25 = (short)register.LongValue & 65280;
+            num25 >>= 8;
+            sbyte b5 = (sbyte)num25;
+            this.TbAO2.Text = Convert.ToString(b5) + "%";
+            popis.Update(channel, realadresamoduluFC010, Convert.ToString(b5), 14);
+        }
+
+        /// <summary>
+        /// This writes only while allowwrite is set, so the programmatic filling of the combo does
+        /// not send a value to the controller.
+        /// </summary>
+        private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool allowwrite = this.allowwrite;
+            if (allowwrite)
+            {
+                // Baud rates map to codes 10 to 17 in ascending order, so 9600 becomes 13. Text
+                // that matches no entry keeps the previous br.
+                bool flag = this.CbBaudrate.Text == "1200";
+                if (flag)
+                {
+                    this.br = 10;
+                }
+                bool flag2 = this.CbBaudrate.Text == "2400";
+                if (flag2)
+                {
+                    this.br = 11;
+                }
+                bool flag3 = this.CbBaudrate.Text == "4800";
+                if (flag3)
+                {
+                    this.br = 12;
+                }
+                bool flag4 = this.CbBaudrate.Text == "9600";
+                if (flag4)
+                {
+                    this.br = 13;
+                }
+                bool flag5 = this.CbBaudrate.Text == "19200";
+                if (flag5)
+                {
+                    this.br = 14;
+                }
+                bool flag6 = this.CbBaudrate.Text == "38400";
+                if (flag6)
+                {
+                    this.br = 15;
+                }
+                bool flag7 = this.CbBaudrate.Text == "57600";
+                if (flag7)
+                {
+                    this.br = 16;
+                }
+                bool flag8 = this.CbBaudrate.Text == "115200";
+                if (flag8)
+                {
+                    this.br = 17;
+                }
+                // The code goes into the high byte of register 3 through mask 0xFF00, so 9600 is
+                // written as 0x0D00 and the low byte is left unchanged.
+                ushort maskvalue = (ushort)(this.br << 8);
+                this.SetMaskValue(65280L, maskvalue, 3);
+                this.CbBaudrate.BackColor = SystemColors.Window;
+            }
+        }
+
+        /// <summary>
+        /// Setting MinimumSize and MaximumSize to the same value locks the window size. The width
+        /// includes the main form's border width so that the client area keeps the requested width.
+        /// </summary>
+        private void ChangeFormSize(int width, int height)
+        {
+            this.MinimumSize = new Size(width + FormMain.BorderWidth, height);
+            this.MaximumSize = this.MinimumSize;
+            this.Size = this.MinimumSize;
+        }
+
+        private void BtWriteAllToEeprom_Click(object sender, EventArgs e)
+        {
+            this.writealltoeeprom();
+        }
+
+        /// <summary>
+        /// Polling is stopped while the EEPROM is initialized so that timer reads do not interleave
+        /// with this sequence on the bus.
+        /// </summary>
+        private void BtInitialization_Click(object sender, EventArgs e)
+        {
+            this.ReadingTimer.Enabled = false;
+            this.TbInitialization.AppendText("");
+            this.TbInitialization.AppendText("Initializating eeprom...\r\n");
+            // This sets bit 0x10 in register 2 to request initialization. After a 500 ms wait, bit
+            // 0x400 of the same register is read back as the success flag.
+            this.SetMaskValue(16L, 16L, 2);
+            Thread.Sleep(500);
+            this.CreateAndRegisterVariables100(2, 1);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            long status = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            bool flag = (status & 1024L) > 0L;
+            if (flag)
+            {
+                // After a successful initialization, the settings are reloaded so that the form
+                // shows the controller's new values.
+                this.readsettings();
+                this.TbInitialization.AppendText("Initialization eeprom: OK!\r\n");
+            }
+            else
+            {
+                this.TbInitialization.AppendText("Initialization eeprom: ERROR!\r\n");
+            }
+            this.ReadingTimer.Enabled = true;
+        }
+
+        private void BtSynchronize_Click(object sender, EventArgs e)
+        {
+            this.TimeSynchronize();
+        }
+
+        /// <summary>
+        /// Entering this box stops polling.
+        /// </summary>
+        private void TbOutsideTemp_Enter(object sender, EventArgs e)
+        {
+            this.ReadingTimer.Enabled = false;
+        }
+
+        private void TbOutsideTemp_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void TbOutsideTemp_Leave(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// This sets bit 0x1 of register 2 through its mask.
+        /// </summary>
+        private void iniceprom()
+        {
+            this.SetMaskValue(1L, 1L, 2);
+        }
+
+        /// <summary>
+        /// This reads the temperature settings in two blocks: nine registers from 11 and seven
+        /// registers from 32. Raw values are signed hundredths of a degree, so 0xFFCE casts to -50
+        /// and shows as -0.50.
+        /// </summary>
+        private void temperature()
+        {
+            this.CreateAndRegisterVariables100(11, 9);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            // The cast to short must come before the division. Without it, a negative raw value
+            // such as 0xFFCE would read as 65486.
+            double num = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetTempCorrection.Text = num.ToString("F2");
+            double num2 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDayHeatingTemp.Text = num2.ToString("F2");
+            double num3 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetNightHeatingTemp.Text = num3.ToString("F2");
+            double num4 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[5]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Text = num4.ToString("F2");
+            double num5 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[6]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDayCoolingTemp.Text = num5.ToString("F2");
+            double num6 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[7]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetNightCoolingTemp.Text = num6.ToString("F2");
+            double num7 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[8]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Text = num7.ToString("F2");
+            this.CreateAndRegisterVariables100(32, 7);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            // The minimum relative correction is divided by -100, so its sign is inverted from the
+            // stored value. For example, raw 150 shows as -1.50.
+            double num8 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / -100.0;
+            this.Tb_Temperature_MinRelativeTempCorrection.Text = num8.ToString("F2");
+            // The displayed text is kept in a field alongside the text box.
+            this.valueminreltempcorr = this.Tb_Temperature_MinRelativeTempCorrection.Text;
+            double num9 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Text = num9.ToString("F2");
+            this.valuemaxreltempcorr = this.Tb_Temperature_MaxRelativeTempCorrection.Text;
+            double num10 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MinUserSettingsTemp.Text = num10.ToString("F2");
+            double num11 = Convert.ToDouble((short)((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw)) / 100.0;
+            this.Tb_Temperature_MaxUserSettingsTemp.Text = num11.ToString("F2");
+        }
+
+        /// <summary>
+        /// Register 46 is a bitmask of permitted fan modes, with bits 0x1 to 0x10 for Auto, Off,
+        /// Man1, Man2 and Man3. A cleared bit disables the matching radio button and its pictures.
+        /// Register 23 then marks the active mode using the same bit layout.
+        /// </summary>
+        private void fanmode()
+        {
+            this.CreateAndRegisterVariables100(46, 1);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            long num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            bool flag = (num & 1L) != 0L;
+            if (flag)
+            {
+                this.Chb_FanMode_Allowed_Auto.Checked = true;
+                this.Rb_FanMode_Set_Auto.Enabled = true;
+                this.pictureBox40.Enabled = true;
+                this.pictureBox41.Enabled = true;
+            }
+            else
+            {
+                this.Chb_FanMode_Allowed_Auto.Checked = false;
+                this.Rb_FanMode_Set_Auto.Enabled = false;
+                this.pictureBox40.Enabled = false;
+                this.pictureBox41.Enabled = false;
+            }
+            bool flag2 = (num & 2L) != 0L;
+            if (flag2)
+            {
+                this.Chb_FanMode_Allowed_Off.Checked = true;
+                this.Rb_FanMode_Set_Off.Enabled = true;
+                this.pictureBox38.Enabled = true;
+                this.pictureBox36.Enabled = true;
+            }
+            else
+            {
+                this.Chb_FanMode_Allowed_Off.Checked = false;
+                this.Rb_FanMode_Set_Off.Enabled = false;
+                this.pictureBox38.Enabled = false;
+                this.pictureBox36.Enabled = false;
+            }
+            bool flag3 = (num & 4L) != 0L;
+            if (flag3)
+            {
+                this.Chb_FanMode_Allowed_Man1.Checked = true;
+                this.Rb_FanMode_Set_Man1.Enabled = true;
+                this.pictureBox34.Enabled = true;
+                this.pictureBox35.Enabled = true;
+                this.pictureBox37.Enabled = true;
+            }
+            else
+            {
+                this.Chb_FanMode_Allowed_Man1.Checked = false;
+                this.Rb_FanMode_Set_Man1.Enabled = false;
+                this.pictureBox34.Enabled = false;
+                this.pictureBox35.Enabled = false;
+                this.pictureBox37.Enabled = false;
+            }
+            bool flag4 = (num & 8L) != 0L;
+            if (flag4)
+            {
+                this.Chb_FanMode_Allowed_Man2.Checked = true;
+                this.Rb_FanMode_Set_Man2.Enabled = true;
+                this.pictureBox31.Enabled = true;
+                this.pictureBox32.Enabled = true;
+                this.pictureBox33.Enabled = true;
+                this.pictureBox39.Enabled = true;
+            }
+            else
+            {
+                this.Chb_FanMode_Allowed_Man2.Checked = false;
+                this.Rb_FanMode_Set_Man2.Enabled = false;
+                this.pictureBox31.Enabled = false;
+                this.pictureBox32.Enabled = false;
+                this.pictureBox33.Enabled = false;
+                this.pictureBox39.Enabled = false;
+            }
+            bool flag5 = (num & 16L) != 0L;
+            if (flag5)
+            {
+                this.Chb_FanMode_Allowed_Man3.Checked = true;
+                this.Rb_FanMode_Set_Man3.Enabled = true;
+                this.pictureBox43.Enabled = true;
+                this.pictureBox44.Enabled = true;
+                this.pictureBox45.Enabled = true;
+                this.pictureBox46.Enabled = true;
+                this.pictureBox47.Enabled = true;
+            }
+            else
+            {
+                this.Chb_FanMode_Allowed_Man3.Checked = false;
+                this.Rb_FanMode_Set_Man3.Enabled = false;
+                this.pictureBox43.Enabled = false;
+                this.pictureBox44.Enabled = false;
+                this.pictureBox45.Enabled = false;
+                this.pictureBox46.Enabled = false;
+                this.pictureBox47.Enabled = false;
+            }
+            // Each radio button is set or cleared independently from its own bit, so the result is
+            // exact only when one bit is set.
+            this.CreateAndRegisterVariables100(23, 1);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            bool flag6 = (num & 1L) != 0L;
+            if (flag6)
+            {
+                this.Rb_FanMode_Set_Auto.Checked = true;
+            }
+            else
+            {
+                this.Rb_FanMode_Set_Auto.Checked = false;
+            }
+            bool flag7 = (num & 2L) != 0L;
+            if (flag7)
+            {
+                this.Rb_FanMode_Set_Off.Checked = true;
+            }
+            else
+            {
+                this.Rb_FanMode_Set_Off.Checked = false;
+            }
+            bool flag8 = (num & 4L) != 0L;
+            if (flag8)
+            {
+                this.Rb_FanMode_Set_Man1.Checked = true;
+            }
+            else
+            {
+                this.Rb_FanMode_Set_Man1.Checked = false;
+            }
+            bool flag9 = (num & 8L) != 0L;
+            if (flag9)
+            {
+                this.Rb_FanMode_Set_Man2.Checked = true;
+            }
+            else
+            {
+                this.Rb_FanMode_Set_Man2.Checked = false;
+            }
+            bool flag10 = (num & 16L) != 0L;
+            if (flag10)
+            {
+                this.Rb_FanMode_Set_Man3.Checked = true;
+            }
+            else
+            {
+                this.Rb_FanMode_Set_Man3.Checked = false;
+            }
+        }
+
+        /// <summary>
+        /// In register 9, the low byte holds the manual-override flags (0x1 fan, 0x2 DO1, 0x4 DO2,
+        /// 0x8 heat, 0x10 cool, 0x20 SWCO) and the high byte is the manual fan value. Register 10
+        /// holds the manual heat value in its low byte and the manual cool value in its high byte.
+        /// </summary>
+        private void outputs()
+        {
+            this.CreateAndRegisterVariables100(9, 2);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            long num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            bool flag = (num & 1L) != 0L;
+            if (flag)
+            {
+                this.Chb_Outputs_ManualOverFan.Checked = true;
+            }
+            else
+            {
+                this.Chb_Outputs_ManualOverFan.Checked = false;
+            }
+            bool flag2 = (num & 2L) != 0L;
+            if (flag2)
+            {
+                this.Chb_Outputs_Manual_DO1.Checked = true;
+            }
+            else
+            {
+                this.Chb_Outputs_Manual_DO1.Checked = false;
+            }
+            bool flag3 = (num & 4L) != 0L;
+            if (flag3)
+            {
+                this.Chb_Outputs_Manual_DO2.Checked = true;
+            }
+            else
+            {
+                this.Chb_Outputs_Manual_DO2.Checked = false;
+            }
+            bool flag4 = (num & 8L) != 0L;
+            if (flag4)
+            {
+                this.Chb_Outputs_ManualHeatDigitalOutput.Checked = true;
+            }
+            else
+            {
+                this.Chb_Outputs_ManualHeatDigitalOutput.Checked = false;
+            }
+            bool flag5 = (num & 16L) != 0L;
+            if (flag5)
+            {
+                this.Chb_Outputs_ManualCoolDigitalOutput.Checked = true;
+            }
+            else
+            {
+                this.Chb_Outputs_ManualCoolDigitalOutput.Checked = false;
+            }
+            bool flag6 = (num & 32L) != 0L;
+            if (flag6)
+            {
+                this.ChbOutputsManualSWCO.Checked = true;
+            }
+            else
+            {
+                this.ChbOutputsManualSWCO.Checked = false;
+            }
+            this.Cb_Outputs_ManualOverFan_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            num = ((CommunicationVariable)this.m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            // Register 29 holds the digital heat value in its low byte and the digital cool value
+            // in its high byte.
+            this.CreateAndRegisterVariables100(29, 1);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_ManualDigitalCool_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            // Register 147 holds the split flags for AO1 and AO2. Registers 148 to 151 each pack a
+            // 100% point in the low byte and a 0% point in the high byte, in the order AO1 heat,
+            // AO1 cool, AO2 heat, AO2 cool.
+            this.CreateAndRegisterVariables100(147, 5);
+            this.mDriver.UpdateItem(this.mStatusItem);
+            num = ((CommunicationVariable)this.m100Variables[0]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            bool flag7 = (num & 1L) != 0L;
+            if (flag7)
+            {
+                this.ChbOutputsSplitAO1.Checked = true;
+            }
+            else
+            {
+                this.ChbOutputsSplitAO1.Checked = false;
+            }
+            bool flag8 = (num & 2L) != 0L;
+            if (flag8)
+            {
+                this.ChbOutputsSplitAO2.Checked = true;
+            }
+            else
+            {
+                this.ChbOutputsSplitAO2.Checked = false;
+            }
+            num = ((CommunicationVariable)this.m100Variables[1]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            num = ((CommunicationVariable)this.m100Variables[2]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            num = ((CommunicationVariable)this.m100Variables[3]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Text = Convert.ToString((num & 65280L) >> 8);
+            num = ((CommunicationVariable)this.m100Variables[4]).GetInt64(ValueSelection.Current, out runtimeValueAttributes, ValueTransformation.Raw);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Text = Convert.ToString(num & 255L);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Text = Convert.ToString((num & 65280L) >> 8);
+        }
+    
+
+        /// <summary>
+        /// Polling is stopped for the whole reset sequence and restarted at the end on every path,
+        /// so timed reads do not run between the reset request and the status checks below.
+        /// </summary>
+        private void reset()
+        {
+            ReadingTimer.Enabled = false;
+            // Sets only bit 0x02 of register 2; the other bits of that register keep their values
+            // because of the mask.
+            SetMaskValue(0x02, 0x02, 2);
+            // Checks the status up to three times, 100 ms apart, so the UI thread can block for
+            // about 300 ms before the error message appears.
+            for (int i = 0; i < 3; i++)  {
+                CreateAndRegisterVariables100(2, 1);
+                mDriver.UpdateItem(mStatusItem);
+                long lValue = m100Variables[0].GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+                // Bit 0x2000 of the value read back is the condition for success; only then is the
+                // follow-up write of 1 to address 1001 made.
+                if ((lValue & 0x2000) > 0)  {
+                    SetValue(1, 1001);
+                    DialogResult res = MessageBox.Show("Reset OK!", "Reset", MessageBoxButtons.OK);
+                    break;
+                }
+                else  {
+                    System.Threading.Thread.Sleep(100);
+                    // The error message is shown only after the third check has failed, so one
+                    // late acknowledgement still counts as success.
+                    if (i == 2)  {
+                        DialogResult res = MessageBox.Show("Reset error!", "Reset error!", MessageBoxButtons.OK);
+                    }
+                }
+            }
+            ReadingTimer.Enabled = true;
+        }
+
+        private void SetValue(short setvalue, int adresa)
+        {
+            // Reads the item before writing it, so the quality of the read decides whether the
+            // write happens at all.
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
+            CreateAndRegisterVariables(adresa);
+            mDriver.UpdateItem(mStatusItem);
+            long lValue = mStatus.GetInt64(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.Value, out attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+            bool isBad = (attributes.Quality & ESG.RcWare.SCADA.Runtime.Shared.Data.Quality.Bad) == ESG.RcWare.SCADA.Runtime.Shared.Data.Quality.Bad;
+            // With Bad quality nothing is written, and the user only sees the message.
+            if (isBad) {
+                DialogResult res = MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
+            }
+            else {
+                mStatus.SetInt64Value(ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection.WriteValue, setvalue, attributes, ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation.None);
+                mDriver.WriteItem(mStatusItem);
+            }
+        }
+}
+}

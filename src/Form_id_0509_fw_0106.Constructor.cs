@@ -1,0 +1,13 @@
+namespace Caldelio
+{
+    public partial class Form_id_0509_fw_0106 : System.Windows.Forms.Form
+    {
+        public Form_id_0509_fw_0106(FormTransferChannel frmTransfer)
+        {
+            channel = FormTransferChannel.kanal;
+            this.frmTransfer = frmTransfer;
+            InitializeComponent();
+            CreateAndOpenChannelAndDriver();
+        }
+    }
+}
