@@ -142,5 +142,22 @@ namespace Caldelio.Tests
         {
             DayHeatingOf("5:050A:0104", 4, "21.50");
         }
+            [Fact]
+        public void Form_id_0034_fw_0101_ShowsOfflineActionAndWritesOnTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0034:0101", "5:5=0x0101"))
+            {
+                w.Read();
+                Assert.Equal("OC On", w.Get<ComboBox>("CbOfflineSSR1").Text);
+                ComboBox onTime = w.Get<ComboBox>("CbSSROnTime3");
+                onTime.Text = "12.5";
+                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                Assert.True(Written(w, "write 11..11 = 0x007D"));
+                onTime.Text = "150";
+                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number <0 - 100>"));
+            }
+        }
     }
 }
