@@ -159,6 +159,7 @@ namespace Caldelio
             this.CbOfflineSSR1.Name = "CbOfflineSSR1";
             this.CbOfflineSSR1.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR1.TabIndex = 2;
+            this.CbOfflineSSR1.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR1_SelectedIndexChanged);
             // 
             // CbOfflineSSR2
             // 
@@ -166,6 +167,7 @@ namespace Caldelio
             this.CbOfflineSSR2.Name = "CbOfflineSSR2";
             this.CbOfflineSSR2.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR2.TabIndex = 3;
+            this.CbOfflineSSR2.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR2_SelectedIndexChanged);
             // 
             // CbOfflineSSR3
             // 
@@ -173,6 +175,7 @@ namespace Caldelio
             this.CbOfflineSSR3.Name = "CbOfflineSSR3";
             this.CbOfflineSSR3.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR3.TabIndex = 4;
+            this.CbOfflineSSR3.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR3_SelectedIndexChanged);
             // 
             // CbOfflineSSR4
             // 
@@ -180,6 +183,7 @@ namespace Caldelio
             this.CbOfflineSSR4.Name = "CbOfflineSSR4";
             this.CbOfflineSSR4.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR4.TabIndex = 5;
+            this.CbOfflineSSR4.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR4_SelectedIndexChanged);
             // 
             // CbStartSSR6
             // 
@@ -187,6 +191,7 @@ namespace Caldelio
             this.CbStartSSR6.Name = "CbStartSSR6";
             this.CbStartSSR6.Size = new System.Drawing.Size(150, 20);
             this.CbStartSSR6.TabIndex = 6;
+            this.CbStartSSR6.SelectedIndexChanged += new System.EventHandler(this.CbStartSSR6_SelectedIndexChanged);
             // 
             // CbOfflineSSR5
             // 
@@ -194,6 +199,7 @@ namespace Caldelio
             this.CbOfflineSSR5.Name = "CbOfflineSSR5";
             this.CbOfflineSSR5.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR5.TabIndex = 7;
+            this.CbOfflineSSR5.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR5_SelectedIndexChanged);
             // 
             // CbOfflineSSR6
             // 
@@ -201,6 +207,7 @@ namespace Caldelio
             this.CbOfflineSSR6.Name = "CbOfflineSSR6";
             this.CbOfflineSSR6.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR6.TabIndex = 8;
+            this.CbOfflineSSR6.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR6_SelectedIndexChanged);
             // 
             // CbOfflineSSR7
             // 
@@ -208,6 +215,7 @@ namespace Caldelio
             this.CbOfflineSSR7.Name = "CbOfflineSSR7";
             this.CbOfflineSSR7.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR7.TabIndex = 9;
+            this.CbOfflineSSR7.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR7_SelectedIndexChanged);
             // 
             // CbOfflineSSR8
             // 
@@ -215,6 +223,7 @@ namespace Caldelio
             this.CbOfflineSSR8.Name = "CbOfflineSSR8";
             this.CbOfflineSSR8.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineSSR8.TabIndex = 10;
+            this.CbOfflineSSR8.SelectedIndexChanged += new System.EventHandler(this.CbOfflineSSR8_SelectedIndexChanged);
             // 
             // CbPWMTime
             // 
@@ -222,6 +231,7 @@ namespace Caldelio
             this.CbPWMTime.Name = "CbPWMTime";
             this.CbPWMTime.Size = new System.Drawing.Size(150, 20);
             this.CbPWMTime.TabIndex = 11;
+            this.CbPWMTime.SelectedIndexChanged += new System.EventHandler(this.CbPWMTime_SelectedIndexChanged);
             // 
             // CbStartSSR7
             // 
@@ -229,6 +239,7 @@ namespace Caldelio
             this.CbStartSSR7.Name = "CbStartSSR7";
             this.CbStartSSR7.Size = new System.Drawing.Size(150, 20);
             this.CbStartSSR7.TabIndex = 12;
+            this.CbStartSSR7.SelectedIndexChanged += new System.EventHandler(this.CbStartSSR7_SelectedIndexChanged);
             // 
             // CbStartSSR8
             // 
@@ -236,6 +247,7 @@ namespace Caldelio
             this.CbStartSSR8.Name = "CbStartSSR8";
             this.CbStartSSR8.Size = new System.Drawing.Size(150, 20);
             this.CbStartSSR8.TabIndex = 13;
+            this.CbStartSSR8.SelectedIndexChanged += new System.EventHandler(this.CbStartSSR8_SelectedIndexChanged);
             // 
             // CbNewAddress
             // 
@@ -670,6 +682,7 @@ namespace Caldelio
             this.BtSSR1.Size = new System.Drawing.Size(150, 20);
             this.BtSSR1.TabIndex = 59;
             this.BtSSR1.Text = "BtSSR1";
+            this.BtSSR1.Click += new System.EventHandler(this.BtSSR1_Click);
             // 
             // BtSSR2
             // 
@@ -678,6 +691,7 @@ namespace Caldelio
             this.BtSSR2.Size = new System.Drawing.Size(150, 20);
             this.BtSSR2.TabIndex = 60;
             this.BtSSR2.Text = "BtSSR2";
+            this.BtSSR2.Click += new System.EventHandler(this.BtSSR2_Click);
             // 
             // BtSSR3
             // 
@@ -686,6 +700,7 @@ namespace Caldelio
             this.BtSSR3.Size = new System.Drawing.Size(150, 20);
             this.BtSSR3.TabIndex = 61;
             this.BtSSR3.Text = "BtSSR3";
+            this.BtSSR3.Click += new System.EventHandler(this.BtSSR3_Click);
             // 
             // BtSSR4
             // 
@@ -694,6 +709,7 @@ namespace Caldelio
             this.BtSSR4.Size = new System.Drawing.Size(150, 20);
             this.BtSSR4.TabIndex = 62;
             this.BtSSR4.Text = "BtSSR4";
+            this.BtSSR4.Click += new System.EventHandler(this.BtSSR4_Click);
             // 
             // BtSSR5
             // 
@@ -702,6 +718,7 @@ namespace Caldelio
             this.BtSSR5.Size = new System.Drawing.Size(150, 20);
             this.BtSSR5.TabIndex = 63;
             this.BtSSR5.Text = "BtSSR5";
+            this.BtSSR5.Click += new System.EventHandler(this.BtSSR5_Click);
             // 
             // BtSSR6
             // 
@@ -710,6 +727,7 @@ namespace Caldelio
             this.BtSSR6.Size = new System.Drawing.Size(150, 20);
             this.BtSSR6.TabIndex = 64;
             this.BtSSR6.Text = "BtSSR6";
+            this.BtSSR6.Click += new System.EventHandler(this.BtSSR6_Click);
             // 
             // BtSSR7
             // 
@@ -718,6 +736,7 @@ namespace Caldelio
             this.BtSSR7.Size = new System.Drawing.Size(150, 20);
             this.BtSSR7.TabIndex = 65;
             this.BtSSR7.Text = "BtSSR7";
+            this.BtSSR7.Click += new System.EventHandler(this.BtSSR7_Click);
             // 
             // BtSSR8
             // 
@@ -726,6 +745,7 @@ namespace Caldelio
             this.BtSSR8.Size = new System.Drawing.Size(150, 20);
             this.BtSSR8.TabIndex = 66;
             this.BtSSR8.Text = "BtSSR8";
+            this.BtSSR8.Click += new System.EventHandler(this.BtSSR8_Click);
             // 
             // TbInitialization
             // 

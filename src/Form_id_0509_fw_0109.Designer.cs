@@ -1233,6 +1233,8 @@ namespace Caldelio
             this.TbRHCorr.Name = "TbRHCorr";
             this.TbRHCorr.Size = new System.Drawing.Size(150, 20);
             this.TbRHCorr.TabIndex = 51;
+            this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
+            this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
             this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
             // 
             // Chb_Outputs_ManualOverFan
@@ -1633,6 +1635,7 @@ namespace Caldelio
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 99;
             this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
             this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
             // 
             // Tb_Temperature_MaxUserSettingsTemp

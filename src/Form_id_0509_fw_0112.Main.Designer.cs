@@ -262,11 +262,50 @@ namespace Caldelio
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
+            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
+            this.TbTempStep = new System.Windows.Forms.TextBox();
             this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
+            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbIconst = new System.Windows.Forms.TextBox();
+            this.TbLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbPband = new System.Windows.Forms.TextBox();
+            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
+            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
             this.TbShowTime = new System.Windows.Forms.TextBox();
+            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
             this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
             this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
+            this.TbManualovercool = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
             this.comboBox5 = new System.Windows.Forms.ComboBox();
             this.comboBox4 = new System.Windows.Forms.ComboBox();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -442,7 +481,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 600);
+            this.tabControl1.Size = new System.Drawing.Size(820, 756);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -501,15 +540,42 @@ namespace Caldelio
             this.TpPresenceMode.Controls.Add(this.BtWriteAllToEeprom);
             this.TpPresenceMode.Controls.Add(this.BtInitialization);
             this.TpPresenceMode.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.TpPresenceMode.Controls.Add(this.ChbEditModesPresenceMode);
             this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.TpPresenceMode.Controls.Add(this.TbTempSensCorr);
+            this.TpPresenceMode.Controls.Add(this.TbTempStep);
             this.TpPresenceMode.Controls.Add(this.CbQuickEditMode);
+            this.TpPresenceMode.Controls.Add(this.TbSuperLongPushTime);
+            this.TpPresenceMode.Controls.Add(this.TbIconst);
+            this.TpPresenceMode.Controls.Add(this.TbLongPushTime);
+            this.TpPresenceMode.Controls.Add(this.TbPband);
+            this.TpPresenceMode.Controls.Add(this.TbTimeSchedStep);
+            this.TpPresenceMode.Controls.Add(this.TbEditReturnTime);
             this.TpPresenceMode.Controls.Add(this.TbShowTime);
+            this.TpPresenceMode.Controls.Add(this.TbMinUserSettingsTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMaxUserSettingsTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetDayHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.SetDayCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.TpPresenceMode.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetNightHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetNightCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.TpPresenceMode.Controls.Add(this.TbManualovercool);
+            this.TpPresenceMode.Controls.Add(this.ChbManualOverheat);
+            this.TpPresenceMode.Controls.Add(this.ChbManualOverCool);
             this.TpPresenceMode.Controls.Add(this.comboBox5);
             this.TpPresenceMode.Controls.Add(this.comboBox4);
             this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TpPresenceMode.Name = "TpPresenceMode";
             this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TpPresenceMode.Size = new System.Drawing.Size(812, 574);
+            this.TpPresenceMode.Size = new System.Drawing.Size(812, 730);
             this.TpPresenceMode.TabIndex = 3;
             this.TpPresenceMode.Text = "Presence mode";
             this.TpPresenceMode.UseVisualStyleBackColor = true;
@@ -527,10 +593,19 @@ namespace Caldelio
             this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Controls.Add(this.ChbEditModesDayTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTime);
+            this.TbEditModes.Controls.Add(this.ChbEditModesNightTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesDepressTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTimeProgram);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTempCorrection);
             this.TbEditModes.Location = new System.Drawing.Point(4, 22);
             this.TbEditModes.Name = "TbEditModes";
             this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TbEditModes.Size = new System.Drawing.Size(812, 574);
+            this.TbEditModes.Size = new System.Drawing.Size(812, 730);
             this.TbEditModes.TabIndex = 4;
             this.TbEditModes.Text = "Edit modes";
             this.TbEditModes.UseVisualStyleBackColor = true;
@@ -552,7 +627,7 @@ namespace Caldelio
             this.TpTemperature.Location = new System.Drawing.Point(4, 22);
             this.TpTemperature.Name = "TpTemperature";
             this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TpTemperature.Size = new System.Drawing.Size(812, 574);
+            this.TpTemperature.Size = new System.Drawing.Size(812, 730);
             this.TpTemperature.TabIndex = 5;
             this.TpTemperature.Text = "Temperature";
             this.TpTemperature.UseVisualStyleBackColor = true;
@@ -573,10 +648,12 @@ namespace Caldelio
             this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.TpInputs.Controls.Add(this.CbInputsNormalStateDI2);
             this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI1);
+            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI1);
             this.TpInputs.Location = new System.Drawing.Point(4, 22);
             this.TpInputs.Name = "TpInputs";
             this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpInputs.Size = new System.Drawing.Size(812, 574);
+            this.TpInputs.Size = new System.Drawing.Size(812, 730);
             this.TpInputs.TabIndex = 6;
             this.TpInputs.Text = "Inputs";
             this.TpInputs.UseVisualStyleBackColor = true;
@@ -612,10 +689,11 @@ namespace Caldelio
             this.TpOutputs.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
             this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
             this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.TpOutputs.Location = new System.Drawing.Point(4, 22);
             this.TpOutputs.Name = "TpOutputs";
             this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpOutputs.Size = new System.Drawing.Size(812, 574);
+            this.TpOutputs.Size = new System.Drawing.Size(812, 730);
             this.TpOutputs.TabIndex = 7;
             this.TpOutputs.Text = "Outputs";
             this.TpOutputs.UseVisualStyleBackColor = true;
@@ -628,7 +706,7 @@ namespace Caldelio
             this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
             this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
             this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSerialPortsSettings.Size = new System.Drawing.Size(812, 574);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(812, 730);
             this.TpSerialPortsSettings.TabIndex = 8;
             this.TpSerialPortsSettings.Text = "SP";
             this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
@@ -639,7 +717,7 @@ namespace Caldelio
             this.TpFanMode.Location = new System.Drawing.Point(4, 22);
             this.TpFanMode.Name = "TpFanMode";
             this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TpFanMode.Size = new System.Drawing.Size(812, 574);
+            this.TpFanMode.Size = new System.Drawing.Size(812, 730);
             this.TpFanMode.TabIndex = 9;
             this.TpFanMode.Text = "Fan mode";
             this.TpFanMode.UseVisualStyleBackColor = true;
@@ -681,7 +759,7 @@ namespace Caldelio
             this.TpSetStates.Location = new System.Drawing.Point(4, 22);
             this.TpSetStates.Name = "TpSetStates";
             this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSetStates.Size = new System.Drawing.Size(812, 574);
+            this.TpSetStates.Size = new System.Drawing.Size(812, 730);
             this.TpSetStates.TabIndex = 10;
             this.TpSetStates.Text = "Sett States";
             this.TpSetStates.UseVisualStyleBackColor = true;
@@ -705,7 +783,7 @@ namespace Caldelio
             this.TpSetValues.Location = new System.Drawing.Point(4, 22);
             this.TpSetValues.Name = "TpSetValues";
             this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSetValues.Size = new System.Drawing.Size(812, 574);
+            this.TpSetValues.Size = new System.Drawing.Size(812, 730);
             this.TpSetValues.TabIndex = 11;
             this.TpSetValues.Text = "Sett Values";
             this.TpSetValues.UseVisualStyleBackColor = true;
@@ -716,7 +794,7 @@ namespace Caldelio
             this.TpRH.Location = new System.Drawing.Point(4, 22);
             this.TpRH.Name = "TpRH";
             this.TpRH.Padding = new System.Windows.Forms.Padding(3);
-            this.TpRH.Size = new System.Drawing.Size(812, 574);
+            this.TpRH.Size = new System.Drawing.Size(812, 730);
             this.TpRH.TabIndex = 12;
             this.TpRH.Text = "RH";
             this.TpRH.UseVisualStyleBackColor = true;
@@ -736,7 +814,7 @@ namespace Caldelio
             this.tabPageBacklight.Location = new System.Drawing.Point(4, 22);
             this.tabPageBacklight.Name = "tabPageBacklight";
             this.tabPageBacklight.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageBacklight.Size = new System.Drawing.Size(812, 574);
+            this.tabPageBacklight.Size = new System.Drawing.Size(812, 730);
             this.tabPageBacklight.TabIndex = 13;
             this.tabPageBacklight.Text = "BL";
             this.tabPageBacklight.UseVisualStyleBackColor = true;
@@ -2189,6 +2267,7 @@ namespace Caldelio
             this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 173;
             this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
             this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
             // 
             // ChbOutputsSplitAO1
             // 
@@ -2351,6 +2430,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 191;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
@@ -2360,6 +2440,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 192;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Time
@@ -2369,6 +2450,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 193;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
@@ -2388,6 +2470,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 195;
             this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
@@ -2405,6 +2488,7 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 197;
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
@@ -2452,6 +2536,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 202;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
@@ -2965,37 +3052,352 @@ namespace Caldelio
             this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
             // 
+            // ChbEditModesDayTemp
+            // 
+            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(166, 58);
+            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesDayTemp.TabIndex = 257;
+            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesTime
+            // 
+            this.ChbEditModesTime.Location = new System.Drawing.Point(326, 58);
+            this.ChbEditModesTime.Name = "ChbEditModesTime";
+            this.ChbEditModesTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTime.TabIndex = 258;
+            this.ChbEditModesTime.Text = "ChbEditModesTime";
+            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
+            // 
+            // ChbEditModesNightTemp
+            // 
+            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(486, 58);
+            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesNightTemp.TabIndex = 259;
+            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDepressTemp
+            // 
+            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(646, 58);
+            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingDepressTemp.TabIndex = 260;
+            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesDepressTemp
+            // 
+            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(6, 84);
+            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesDepressTemp.TabIndex = 261;
+            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingNightTemp
+            // 
+            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(166, 84);
+            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingNightTemp.TabIndex = 262;
+            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDayTemp
+            // 
+            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(326, 84);
+            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingDayTemp.TabIndex = 263;
+            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesTimeProgram
+            // 
+            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(486, 84);
+            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTimeProgram.TabIndex = 264;
+            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
+            // 
+            // ChbEditModesPresenceMode
+            // 
+            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(6, 544);
+            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesPresenceMode.TabIndex = 265;
+            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
+            // 
+            // ChbEditModesTempCorrection
+            // 
+            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(646, 84);
+            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTempCorrection.TabIndex = 266;
+            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
+            // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(6, 544);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(166, 544);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 257;
+            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 267;
             this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
             // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 544);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 268;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_RegulationType_PI
+            // 
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 544);
+            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 269;
+            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_CoolOnly_Enable
+            // 
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(646, 544);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 270;
+            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_HeatOnly_Enable
+            // 
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 570);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 271;
+            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Valvepolarity_NO
+            // 
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(166, 570);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 272;
+            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
+            // 
+            // TbTempSensCorr
+            // 
+            this.TbTempSensCorr.Location = new System.Drawing.Point(326, 570);
+            this.TbTempSensCorr.Name = "TbTempSensCorr";
+            this.TbTempSensCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbTempSensCorr.TabIndex = 273;
+            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
+            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
+            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
+            // 
+            // TbTempStep
+            // 
+            this.TbTempStep.Location = new System.Drawing.Point(486, 570);
+            this.TbTempStep.Name = "TbTempStep";
+            this.TbTempStep.Size = new System.Drawing.Size(150, 20);
+            this.TbTempStep.TabIndex = 274;
+            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
+            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
+            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
+            // 
             // CbQuickEditMode
             // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(166, 544);
+            this.CbQuickEditMode.Location = new System.Drawing.Point(646, 570);
             this.CbQuickEditMode.Name = "CbQuickEditMode";
             this.CbQuickEditMode.Size = new System.Drawing.Size(150, 20);
-            this.CbQuickEditMode.TabIndex = 258;
+            this.CbQuickEditMode.TabIndex = 275;
             this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
+            // 
+            // TbSuperLongPushTime
+            // 
+            this.TbSuperLongPushTime.Location = new System.Drawing.Point(6, 596);
+            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
+            this.TbSuperLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.TbSuperLongPushTime.TabIndex = 276;
+            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
+            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
+            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
+            // 
+            // TbIconst
+            // 
+            this.TbIconst.Location = new System.Drawing.Point(166, 596);
+            this.TbIconst.Name = "TbIconst";
+            this.TbIconst.Size = new System.Drawing.Size(150, 20);
+            this.TbIconst.TabIndex = 277;
+            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
+            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
+            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
+            // 
+            // TbLongPushTime
+            // 
+            this.TbLongPushTime.Location = new System.Drawing.Point(326, 596);
+            this.TbLongPushTime.Name = "TbLongPushTime";
+            this.TbLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.TbLongPushTime.TabIndex = 278;
+            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
+            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
+            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
+            // 
+            // TbPband
+            // 
+            this.TbPband.Location = new System.Drawing.Point(486, 596);
+            this.TbPband.Name = "TbPband";
+            this.TbPband.Size = new System.Drawing.Size(150, 20);
+            this.TbPband.TabIndex = 279;
+            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
+            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
+            // 
+            // TbTimeSchedStep
+            // 
+            this.TbTimeSchedStep.Location = new System.Drawing.Point(646, 596);
+            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
+            this.TbTimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.TbTimeSchedStep.TabIndex = 280;
+            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
+            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
+            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
+            // 
+            // TbEditReturnTime
+            // 
+            this.TbEditReturnTime.Location = new System.Drawing.Point(6, 622);
+            this.TbEditReturnTime.Name = "TbEditReturnTime";
+            this.TbEditReturnTime.Size = new System.Drawing.Size(150, 20);
+            this.TbEditReturnTime.TabIndex = 281;
+            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
+            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
+            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
             // 
             // TbShowTime
             // 
-            this.TbShowTime.Location = new System.Drawing.Point(326, 544);
+            this.TbShowTime.Location = new System.Drawing.Point(166, 622);
             this.TbShowTime.Name = "TbShowTime";
             this.TbShowTime.Size = new System.Drawing.Size(150, 20);
-            this.TbShowTime.TabIndex = 259;
+            this.TbShowTime.TabIndex = 282;
             this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
+            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
+            // 
+            // TbMinUserSettingsTemp
+            // 
+            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(326, 622);
+            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
+            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbMinUserSettingsTemp.TabIndex = 283;
+            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
+            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
+            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
+            // 
+            // TbMaxUserSettingsTemp
+            // 
+            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(486, 622);
+            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
+            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbMaxUserSettingsTemp.TabIndex = 284;
+            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
+            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
+            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
+            // 
+            // TbSetDayHeatingTemp
+            // 
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(646, 622);
+            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
+            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDayHeatingTemp.TabIndex = 285;
+            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
+            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            // 
+            // SetDayCoolingTemp
+            // 
+            this.SetDayCoolingTemp.Location = new System.Drawing.Point(6, 648);
+            this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
+            this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.SetDayCoolingTemp.TabIndex = 286;
+            this.SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
+            this.SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            // 
+            // TbSetDepressionCoolingTemp
+            // 
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 648);
+            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
+            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionCoolingTemp.TabIndex = 287;
+            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
+            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            // 
+            // TbMaxRelativeTempCorrection
+            // 
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 648);
+            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
+            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMaxRelativeTempCorrection.TabIndex = 288;
+            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
+            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            // 
+            // TbSetDepressionHeatingTemp
+            // 
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 648);
+            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
+            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionHeatingTemp.TabIndex = 289;
+            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
+            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            // 
+            // TbSetNightHeatingTemp
+            // 
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(646, 648);
+            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
+            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightHeatingTemp.TabIndex = 290;
+            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
+            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            // 
+            // TbSetNightCoolingTemp
+            // 
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(6, 674);
+            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
+            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightCoolingTemp.TabIndex = 291;
+            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
+            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            // 
+            // TbMinRelativeTempCorrection
+            // 
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(166, 674);
+            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
+            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMinRelativeTempCorrection.TabIndex = 292;
+            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
+            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
             // 
             // CbInputsNormalStateDI2
             // 
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(326, 58);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsNormalStateDI2.TabIndex = 260;
+            this.CbInputsNormalStateDI2.TabIndex = 293;
             this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
             // 
             // CbInputsDI1regulationDI2
@@ -3003,23 +3405,77 @@ namespace Caldelio
             this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(486, 58);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsDI1regulationDI2.TabIndex = 261;
+            this.CbInputsDI1regulationDI2.TabIndex = 294;
             this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI1
+            // 
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(646, 58);
+            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI1.TabIndex = 295;
+            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI1
+            // 
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 84);
+            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI1regulationDI1.TabIndex = 296;
+            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
+            // 
+            // TbManualovercool
+            // 
+            this.TbManualovercool.Location = new System.Drawing.Point(326, 674);
+            this.TbManualovercool.Name = "TbManualovercool";
+            this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
+            this.TbManualovercool.TabIndex = 297;
+            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
+            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
+            // 
+            // Tb_Outputs_ManualOverHeat_Value
+            // 
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(646, 136);
+            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 298;
+            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
+            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // ChbManualOverheat
+            // 
+            this.ChbManualOverheat.Location = new System.Drawing.Point(486, 674);
+            this.ChbManualOverheat.Name = "ChbManualOverheat";
+            this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverheat.TabIndex = 299;
+            this.ChbManualOverheat.Text = "ChbManualOverheat";
+            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
+            // 
+            // ChbManualOverCool
+            // 
+            this.ChbManualOverCool.Location = new System.Drawing.Point(646, 674);
+            this.ChbManualOverCool.Name = "ChbManualOverCool";
+            this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverCool.TabIndex = 300;
+            this.ChbManualOverCool.Text = "ChbManualOverCool";
+            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
             // 
             // comboBox5
             // 
-            this.comboBox5.Location = new System.Drawing.Point(486, 544);
+            this.comboBox5.Location = new System.Drawing.Point(6, 700);
             this.comboBox5.Name = "comboBox5";
             this.comboBox5.Size = new System.Drawing.Size(150, 20);
-            this.comboBox5.TabIndex = 262;
+            this.comboBox5.TabIndex = 301;
             this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // comboBox4
             // 
-            this.comboBox4.Location = new System.Drawing.Point(646, 544);
+            this.comboBox4.Location = new System.Drawing.Point(166, 700);
             this.comboBox4.Name = "comboBox4";
             this.comboBox4.Size = new System.Drawing.Size(150, 20);
-            this.comboBox4.TabIndex = 263;
+            this.comboBox4.TabIndex = 302;
             this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // ReadingTimer
@@ -3034,7 +3490,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 666);
+            this.ClientSize = new System.Drawing.Size(844, 822);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -3359,11 +3815,50 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
+        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesTime;
+        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
+        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
+        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
+        private System.Windows.Forms.TextBox TbTempSensCorr;
+        private System.Windows.Forms.TextBox TbTempStep;
         private System.Windows.Forms.ComboBox CbQuickEditMode;
+        private System.Windows.Forms.TextBox TbSuperLongPushTime;
+        private System.Windows.Forms.TextBox TbIconst;
+        private System.Windows.Forms.TextBox TbLongPushTime;
+        private System.Windows.Forms.TextBox TbPband;
+        private System.Windows.Forms.TextBox TbTimeSchedStep;
+        private System.Windows.Forms.TextBox TbEditReturnTime;
         private System.Windows.Forms.TextBox TbShowTime;
+        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
+        private System.Windows.Forms.TextBox SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
+        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
         private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
         private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
+        private System.Windows.Forms.TextBox TbManualovercool;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.CheckBox ChbManualOverheat;
+        private System.Windows.Forms.CheckBox ChbManualOverCool;
         private System.Windows.Forms.ComboBox comboBox5;
         private System.Windows.Forms.ComboBox comboBox4;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;

@@ -261,6 +261,52 @@ namespace Caldelio
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
+            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
+            this.TbTempStep = new System.Windows.Forms.TextBox();
+            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
+            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbIconst = new System.Windows.Forms.TextBox();
+            this.TbLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbPband = new System.Windows.Forms.TextBox();
+            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
+            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
+            this.TbShowTime = new System.Windows.Forms.TextBox();
+            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
+            this.TbManualovercool = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
+            this.comboBox5 = new System.Windows.Forms.ComboBox();
+            this.comboBox4 = new System.Windows.Forms.ComboBox();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -439,7 +485,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 614);
+            this.tabControl1.Size = new System.Drawing.Size(820, 770);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -496,10 +542,42 @@ namespace Caldelio
             this.TpPresenceMode.Controls.Add(this.BtWriteAllToEeprom);
             this.TpPresenceMode.Controls.Add(this.BtInitialization);
             this.TpPresenceMode.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.TpPresenceMode.Controls.Add(this.ChbEditModesPresenceMode);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.TpPresenceMode.Controls.Add(this.TbTempSensCorr);
+            this.TpPresenceMode.Controls.Add(this.TbTempStep);
+            this.TpPresenceMode.Controls.Add(this.CbQuickEditMode);
+            this.TpPresenceMode.Controls.Add(this.TbSuperLongPushTime);
+            this.TpPresenceMode.Controls.Add(this.TbIconst);
+            this.TpPresenceMode.Controls.Add(this.TbLongPushTime);
+            this.TpPresenceMode.Controls.Add(this.TbPband);
+            this.TpPresenceMode.Controls.Add(this.TbTimeSchedStep);
+            this.TpPresenceMode.Controls.Add(this.TbEditReturnTime);
+            this.TpPresenceMode.Controls.Add(this.TbShowTime);
+            this.TpPresenceMode.Controls.Add(this.TbMinUserSettingsTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMaxUserSettingsTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetDayHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.SetDayCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.TpPresenceMode.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetNightHeatingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbSetNightCoolingTemp);
+            this.TpPresenceMode.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.TpPresenceMode.Controls.Add(this.TbManualovercool);
+            this.TpPresenceMode.Controls.Add(this.ChbManualOverheat);
+            this.TpPresenceMode.Controls.Add(this.ChbManualOverCool);
+            this.TpPresenceMode.Controls.Add(this.comboBox5);
+            this.TpPresenceMode.Controls.Add(this.comboBox4);
             this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TpPresenceMode.Name = "TpPresenceMode";
             this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TpPresenceMode.Size = new System.Drawing.Size(812, 588);
+            this.TpPresenceMode.Size = new System.Drawing.Size(812, 744);
             this.TpPresenceMode.TabIndex = 3;
             this.TpPresenceMode.Text = "Presence mode";
             this.TpPresenceMode.UseVisualStyleBackColor = true;
@@ -517,10 +595,19 @@ namespace Caldelio
             this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesDayTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTime);
+            this.TbEditModes.Controls.Add(this.ChbEditModesNightTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesDepressTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTimeProgram);
+            this.TbEditModes.Controls.Add(this.ChbEditModesTempCorrection);
             this.TbEditModes.Location = new System.Drawing.Point(4, 22);
             this.TbEditModes.Name = "TbEditModes";
             this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TbEditModes.Size = new System.Drawing.Size(812, 588);
+            this.TbEditModes.Size = new System.Drawing.Size(812, 744);
             this.TbEditModes.TabIndex = 4;
             this.TbEditModes.Text = "Edit modes";
             this.TbEditModes.UseVisualStyleBackColor = true;
@@ -542,7 +629,7 @@ namespace Caldelio
             this.TpTemperature.Location = new System.Drawing.Point(4, 22);
             this.TpTemperature.Name = "TpTemperature";
             this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TpTemperature.Size = new System.Drawing.Size(812, 588);
+            this.TpTemperature.Size = new System.Drawing.Size(812, 744);
             this.TpTemperature.TabIndex = 5;
             this.TpTemperature.Text = "Temperature";
             this.TpTemperature.UseVisualStyleBackColor = true;
@@ -561,10 +648,14 @@ namespace Caldelio
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI2);
+            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI1);
+            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI1);
             this.TpInputs.Location = new System.Drawing.Point(4, 22);
             this.TpInputs.Name = "TpInputs";
             this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpInputs.Size = new System.Drawing.Size(812, 588);
+            this.TpInputs.Size = new System.Drawing.Size(812, 744);
             this.TpInputs.TabIndex = 6;
             this.TpInputs.Text = "Inputs";
             this.TpInputs.UseVisualStyleBackColor = true;
@@ -600,10 +691,11 @@ namespace Caldelio
             this.TpOutputs.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
             this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
             this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.TpOutputs.Location = new System.Drawing.Point(4, 22);
             this.TpOutputs.Name = "TpOutputs";
             this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpOutputs.Size = new System.Drawing.Size(812, 588);
+            this.TpOutputs.Size = new System.Drawing.Size(812, 744);
             this.TpOutputs.TabIndex = 7;
             this.TpOutputs.Text = "Outputs";
             this.TpOutputs.UseVisualStyleBackColor = true;
@@ -616,7 +708,7 @@ namespace Caldelio
             this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
             this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
             this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSerialPortsSettings.Size = new System.Drawing.Size(812, 588);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(812, 744);
             this.TpSerialPortsSettings.TabIndex = 8;
             this.TpSerialPortsSettings.Text = "SP";
             this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
@@ -627,7 +719,7 @@ namespace Caldelio
             this.TpFanMode.Location = new System.Drawing.Point(4, 22);
             this.TpFanMode.Name = "TpFanMode";
             this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TpFanMode.Size = new System.Drawing.Size(812, 588);
+            this.TpFanMode.Size = new System.Drawing.Size(812, 744);
             this.TpFanMode.TabIndex = 9;
             this.TpFanMode.Text = "Fan mode";
             this.TpFanMode.UseVisualStyleBackColor = true;
@@ -669,7 +761,7 @@ namespace Caldelio
             this.TpSetStates.Location = new System.Drawing.Point(4, 22);
             this.TpSetStates.Name = "TpSetStates";
             this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSetStates.Size = new System.Drawing.Size(812, 588);
+            this.TpSetStates.Size = new System.Drawing.Size(812, 744);
             this.TpSetStates.TabIndex = 10;
             this.TpSetStates.Text = "Sett States";
             this.TpSetStates.UseVisualStyleBackColor = true;
@@ -693,7 +785,7 @@ namespace Caldelio
             this.TpSetValues.Location = new System.Drawing.Point(4, 22);
             this.TpSetValues.Name = "TpSetValues";
             this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSetValues.Size = new System.Drawing.Size(812, 588);
+            this.TpSetValues.Size = new System.Drawing.Size(812, 744);
             this.TpSetValues.TabIndex = 11;
             this.TpSetValues.Text = "Sett Values";
             this.TpSetValues.UseVisualStyleBackColor = true;
@@ -704,7 +796,7 @@ namespace Caldelio
             this.TpRH.Location = new System.Drawing.Point(4, 22);
             this.TpRH.Name = "TpRH";
             this.TpRH.Padding = new System.Windows.Forms.Padding(3);
-            this.TpRH.Size = new System.Drawing.Size(812, 588);
+            this.TpRH.Size = new System.Drawing.Size(812, 744);
             this.TpRH.TabIndex = 12;
             this.TpRH.Text = "RH";
             this.TpRH.UseVisualStyleBackColor = true;
@@ -724,7 +816,7 @@ namespace Caldelio
             this.tabPageBacklight.Location = new System.Drawing.Point(4, 22);
             this.tabPageBacklight.Name = "tabPageBacklight";
             this.tabPageBacklight.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPageBacklight.Size = new System.Drawing.Size(812, 588);
+            this.tabPageBacklight.Size = new System.Drawing.Size(812, 744);
             this.tabPageBacklight.TabIndex = 13;
             this.tabPageBacklight.Text = "BL";
             this.tabPageBacklight.UseVisualStyleBackColor = true;
@@ -1614,6 +1706,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 112;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
@@ -1623,6 +1716,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 113;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Time
@@ -1632,6 +1726,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 114;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
@@ -1641,6 +1736,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 115;
             this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
@@ -1649,6 +1745,8 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 116;
             this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
@@ -1666,6 +1764,7 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 118;
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
@@ -1722,6 +1821,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 124;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
@@ -1761,6 +1863,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 128;
+            this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
             // 
@@ -1771,6 +1874,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 129;
+            this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
             // 
@@ -1781,6 +1885,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 130;
+            this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Cb_Backlight_Afterglow
             // 
@@ -1791,6 +1896,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 131;
+            this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
@@ -1806,6 +1912,9 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 133;
+            this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
+            this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
+            this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
@@ -1813,6 +1922,9 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 134;
+            this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
+            this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
+            this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
@@ -1820,6 +1932,9 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 135;
+            this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
+            this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
+            this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
@@ -1827,6 +1942,9 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 136;
+            this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
+            this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
+            this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
             // 
             // Tb_Backlight_LCDAfterglow
             // 
@@ -1834,6 +1952,9 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 137;
+            this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
+            this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
+            this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
@@ -1841,6 +1962,9 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 138;
+            this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
+            this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
+            this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
@@ -1925,6 +2049,7 @@ namespace Caldelio
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 148;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
             this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
             this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
@@ -2659,6 +2784,9 @@ namespace Caldelio
             this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
             this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 228;
+            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
+            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
             // 
             // Cb_Outputs_ManualDigitalHeat_Value
             // 
@@ -2714,6 +2842,7 @@ namespace Caldelio
             this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsSplitAO2.TabIndex = 234;
             this.ChbOutputsSplitAO2.Text = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO2_CheckedChanged);
             // 
             // ChbOutputsSplitAO1
             // 
@@ -2722,6 +2851,7 @@ namespace Caldelio
             this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsSplitAO1.TabIndex = 235;
             this.ChbOutputsSplitAO1.Text = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO1_CheckedChanged);
             // 
             // Cb_Outputs_SplitAO2_Cool_0_Value
             // 
@@ -2729,6 +2859,7 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
             this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 236;
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Enter);
             this.Cb_Outputs_SplitAO2_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_KeyDown);
             this.Cb_Outputs_SplitAO2_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Leave);
             // 
@@ -2738,6 +2869,7 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
             this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 237;
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Enter);
             this.Cb_Outputs_SplitAO2_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_KeyDown);
             this.Cb_Outputs_SplitAO2_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Leave);
             // 
@@ -2747,6 +2879,7 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
             this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 238;
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Enter);
             this.Cb_Outputs_SplitAO2_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_KeyDown);
             this.Cb_Outputs_SplitAO2_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Leave);
             // 
@@ -2756,6 +2889,7 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
             this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 239;
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Enter);
             this.Cb_Outputs_SplitAO2_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_KeyDown);
             this.Cb_Outputs_SplitAO2_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Leave);
             // 
@@ -2765,6 +2899,8 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
             this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 240;
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_KeyDown);
             this.Cb_Outputs_SplitAO1_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Leave);
             // 
             // Cb_Outputs_SplitAO1_Cool_100_Value
@@ -2773,6 +2909,8 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
             this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 241;
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_KeyDown);
             this.Cb_Outputs_SplitAO1_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Leave);
             // 
             // Cb_Outputs_SplitAO1_Heat_0_Value
@@ -2781,6 +2919,8 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
             this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 242;
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_KeyDown);
             this.Cb_Outputs_SplitAO1_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Leave);
             // 
             // Cb_Outputs_SplitAO1_Heat_100_Value
@@ -2789,6 +2929,8 @@ namespace Caldelio
             this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
             this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 243;
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_KeyDown);
             this.Cb_Outputs_SplitAO1_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Leave);
             // 
             // Cb_Outputs_AO3_Max_Value
@@ -2896,6 +3038,432 @@ namespace Caldelio
             this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
             // 
+            // ChbEditModesDayTemp
+            // 
+            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(166, 58);
+            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesDayTemp.TabIndex = 255;
+            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesTime
+            // 
+            this.ChbEditModesTime.Location = new System.Drawing.Point(326, 58);
+            this.ChbEditModesTime.Name = "ChbEditModesTime";
+            this.ChbEditModesTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTime.TabIndex = 256;
+            this.ChbEditModesTime.Text = "ChbEditModesTime";
+            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
+            // 
+            // ChbEditModesNightTemp
+            // 
+            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(486, 58);
+            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesNightTemp.TabIndex = 257;
+            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDepressTemp
+            // 
+            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(646, 58);
+            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingDepressTemp.TabIndex = 258;
+            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesDepressTemp
+            // 
+            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(6, 84);
+            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesDepressTemp.TabIndex = 259;
+            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingNightTemp
+            // 
+            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(166, 84);
+            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingNightTemp.TabIndex = 260;
+            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDayTemp
+            // 
+            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(326, 84);
+            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesCoolingDayTemp.TabIndex = 261;
+            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesTimeProgram
+            // 
+            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(486, 84);
+            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTimeProgram.TabIndex = 262;
+            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
+            // 
+            // ChbEditModesPresenceMode
+            // 
+            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(166, 558);
+            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesPresenceMode.TabIndex = 263;
+            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
+            // 
+            // ChbEditModesTempCorrection
+            // 
+            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(646, 84);
+            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.ChbEditModesTempCorrection.TabIndex = 264;
+            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_regulationtemp_Internal
+            // 
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(326, 558);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
+            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 265;
+            this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
+            this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 558);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 266;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_RegulationType_PI
+            // 
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 558);
+            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 267;
+            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_CoolOnly_Enable
+            // 
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 584);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 268;
+            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_HeatOnly_Enable
+            // 
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(166, 584);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 269;
+            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Valvepolarity_NO
+            // 
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(326, 584);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 270;
+            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
+            // 
+            // TbTempSensCorr
+            // 
+            this.TbTempSensCorr.Location = new System.Drawing.Point(486, 584);
+            this.TbTempSensCorr.Name = "TbTempSensCorr";
+            this.TbTempSensCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbTempSensCorr.TabIndex = 271;
+            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
+            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
+            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
+            // 
+            // TbTempStep
+            // 
+            this.TbTempStep.Location = new System.Drawing.Point(646, 584);
+            this.TbTempStep.Name = "TbTempStep";
+            this.TbTempStep.Size = new System.Drawing.Size(150, 20);
+            this.TbTempStep.TabIndex = 272;
+            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
+            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
+            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
+            // 
+            // CbQuickEditMode
+            // 
+            this.CbQuickEditMode.Location = new System.Drawing.Point(6, 610);
+            this.CbQuickEditMode.Name = "CbQuickEditMode";
+            this.CbQuickEditMode.Size = new System.Drawing.Size(150, 20);
+            this.CbQuickEditMode.TabIndex = 273;
+            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
+            // 
+            // TbSuperLongPushTime
+            // 
+            this.TbSuperLongPushTime.Location = new System.Drawing.Point(166, 610);
+            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
+            this.TbSuperLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.TbSuperLongPushTime.TabIndex = 274;
+            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
+            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
+            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
+            // 
+            // TbIconst
+            // 
+            this.TbIconst.Location = new System.Drawing.Point(326, 610);
+            this.TbIconst.Name = "TbIconst";
+            this.TbIconst.Size = new System.Drawing.Size(150, 20);
+            this.TbIconst.TabIndex = 275;
+            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
+            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
+            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
+            // 
+            // TbLongPushTime
+            // 
+            this.TbLongPushTime.Location = new System.Drawing.Point(486, 610);
+            this.TbLongPushTime.Name = "TbLongPushTime";
+            this.TbLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.TbLongPushTime.TabIndex = 276;
+            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
+            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
+            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
+            // 
+            // TbPband
+            // 
+            this.TbPband.Location = new System.Drawing.Point(646, 610);
+            this.TbPband.Name = "TbPband";
+            this.TbPband.Size = new System.Drawing.Size(150, 20);
+            this.TbPband.TabIndex = 277;
+            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
+            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
+            // 
+            // TbTimeSchedStep
+            // 
+            this.TbTimeSchedStep.Location = new System.Drawing.Point(6, 636);
+            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
+            this.TbTimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.TbTimeSchedStep.TabIndex = 278;
+            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
+            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
+            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
+            // 
+            // TbEditReturnTime
+            // 
+            this.TbEditReturnTime.Location = new System.Drawing.Point(166, 636);
+            this.TbEditReturnTime.Name = "TbEditReturnTime";
+            this.TbEditReturnTime.Size = new System.Drawing.Size(150, 20);
+            this.TbEditReturnTime.TabIndex = 279;
+            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
+            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
+            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
+            // 
+            // TbShowTime
+            // 
+            this.TbShowTime.Location = new System.Drawing.Point(326, 636);
+            this.TbShowTime.Name = "TbShowTime";
+            this.TbShowTime.Size = new System.Drawing.Size(150, 20);
+            this.TbShowTime.TabIndex = 280;
+            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
+            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
+            // 
+            // TbMinUserSettingsTemp
+            // 
+            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(486, 636);
+            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
+            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbMinUserSettingsTemp.TabIndex = 281;
+            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
+            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
+            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
+            // 
+            // TbMaxUserSettingsTemp
+            // 
+            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(646, 636);
+            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
+            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbMaxUserSettingsTemp.TabIndex = 282;
+            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
+            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
+            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
+            // 
+            // TbSetDayHeatingTemp
+            // 
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(6, 662);
+            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
+            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDayHeatingTemp.TabIndex = 283;
+            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
+            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            // 
+            // SetDayCoolingTemp
+            // 
+            this.SetDayCoolingTemp.Location = new System.Drawing.Point(166, 662);
+            this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
+            this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.SetDayCoolingTemp.TabIndex = 284;
+            this.SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
+            this.SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            // 
+            // TbSetDepressionCoolingTemp
+            // 
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(326, 662);
+            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
+            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionCoolingTemp.TabIndex = 285;
+            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
+            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            // 
+            // TbMaxRelativeTempCorrection
+            // 
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(486, 662);
+            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
+            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMaxRelativeTempCorrection.TabIndex = 286;
+            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
+            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            // 
+            // TbSetDepressionHeatingTemp
+            // 
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(646, 662);
+            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
+            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetDepressionHeatingTemp.TabIndex = 287;
+            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
+            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            // 
+            // TbSetNightHeatingTemp
+            // 
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(6, 688);
+            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
+            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightHeatingTemp.TabIndex = 288;
+            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
+            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            // 
+            // TbSetNightCoolingTemp
+            // 
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(166, 688);
+            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
+            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbSetNightCoolingTemp.TabIndex = 289;
+            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
+            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            // 
+            // TbMinRelativeTempCorrection
+            // 
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(326, 688);
+            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
+            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.TbMinRelativeTempCorrection.TabIndex = 290;
+            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
+            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
+            // 
+            // CbInputsNormalStateDI2
+            // 
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(326, 58);
+            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
+            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI2.TabIndex = 291;
+            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI2
+            // 
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(486, 58);
+            this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
+            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI1regulationDI2.TabIndex = 292;
+            this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI1
+            // 
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(646, 58);
+            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsNormalStateDI1.TabIndex = 293;
+            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI1
+            // 
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 84);
+            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
+            this.CbInputsDI1regulationDI1.TabIndex = 294;
+            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
+            // 
+            // TbManualovercool
+            // 
+            this.TbManualovercool.Location = new System.Drawing.Point(486, 688);
+            this.TbManualovercool.Name = "TbManualovercool";
+            this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
+            this.TbManualovercool.TabIndex = 295;
+            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
+            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
+            // 
+            // Tb_Outputs_ManualOverHeat_Value
+            // 
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(646, 136);
+            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 296;
+            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
+            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // ChbManualOverheat
+            // 
+            this.ChbManualOverheat.Location = new System.Drawing.Point(646, 688);
+            this.ChbManualOverheat.Name = "ChbManualOverheat";
+            this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverheat.TabIndex = 297;
+            this.ChbManualOverheat.Text = "ChbManualOverheat";
+            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
+            // 
+            // ChbManualOverCool
+            // 
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 714);
+            this.ChbManualOverCool.Name = "ChbManualOverCool";
+            this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
+            this.ChbManualOverCool.TabIndex = 298;
+            this.ChbManualOverCool.Text = "ChbManualOverCool";
+            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
+            // 
+            // comboBox5
+            // 
+            this.comboBox5.Location = new System.Drawing.Point(166, 714);
+            this.comboBox5.Name = "comboBox5";
+            this.comboBox5.Size = new System.Drawing.Size(150, 20);
+            this.comboBox5.TabIndex = 299;
+            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
+            // 
+            // comboBox4
+            // 
+            this.comboBox4.Location = new System.Drawing.Point(326, 714);
+            this.comboBox4.Name = "comboBox4";
+            this.comboBox4.Size = new System.Drawing.Size(150, 20);
+            this.comboBox4.TabIndex = 300;
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
+            // 
             // ReadingTimer
             // 
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
@@ -2908,7 +3476,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 680);
+            this.ClientSize = new System.Drawing.Size(844, 836);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -3152,6 +3720,52 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
+        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesTime;
+        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
+        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
+        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
+        private System.Windows.Forms.TextBox TbTempSensCorr;
+        private System.Windows.Forms.TextBox TbTempStep;
+        private System.Windows.Forms.ComboBox CbQuickEditMode;
+        private System.Windows.Forms.TextBox TbSuperLongPushTime;
+        private System.Windows.Forms.TextBox TbIconst;
+        private System.Windows.Forms.TextBox TbLongPushTime;
+        private System.Windows.Forms.TextBox TbPband;
+        private System.Windows.Forms.TextBox TbTimeSchedStep;
+        private System.Windows.Forms.TextBox TbEditReturnTime;
+        private System.Windows.Forms.TextBox TbShowTime;
+        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
+        private System.Windows.Forms.TextBox SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
+        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
+        private System.Windows.Forms.TextBox TbManualovercool;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.CheckBox ChbManualOverheat;
+        private System.Windows.Forms.CheckBox ChbManualOverCool;
+        private System.Windows.Forms.ComboBox comboBox5;
+        private System.Windows.Forms.ComboBox comboBox4;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
