@@ -12,6 +12,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0290:0064", "5:11=2150", "5:17=2230"))
             {
+                Assert.Equal("FormUI09x", w.Form.GetType().Name);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbTimeActualTemp").Text);
@@ -28,8 +29,9 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0204_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:0204", "5:11=1900", "5:17=1875"))
+            using (ModuleWindow w = new ModuleWindow("5:0290:00CC", "5:11=1900", "5:17=1875"))
             {
+                Assert.Equal("FormUI09x_fw_0204", w.Form.GetType().Name);
                 w.Read();
                 Assert.Equal("19.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("18.75°C", w.Get<TextBox>("TbTimeActualTemp").Text);
@@ -46,8 +48,9 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:0205", "5:11=2400", "5:17=2512"))
+            using (ModuleWindow w = new ModuleWindow("5:0290:00CD", "5:11=2400", "5:17=2512"))
             {
+                Assert.Equal("FormUI09x_fw_0205", w.Form.GetType().Name);
                 w.Read();
                 Assert.Equal("24.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("25.12°C", w.Get<TextBox>("TbTimeActualTemp").Text);
@@ -58,6 +61,82 @@ namespace Caldelio.Tests
                 w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
+            }
+        }
+
+        [Fact]
+        public void FormUI_fw_0204_ShowsTemperaturesAndWritesSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CC", "5:11=2000", "5:17=2105"))
+            {
+                Assert.Equal("FormUI_fw_0204", w.Form.GetType().Name);
+                w.Read();
+                Assert.Equal("20.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
+                Assert.Equal("21.05°C", w.Get<TextBox>("TbTimeActualTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "21";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 10..10 = 0x0834"));
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "200";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
+            }
+        }
+
+        [Fact]
+        public void FormUIxxx_fw_0205_ShowsTemperaturesAndWritesSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CD", "5:11=1850", "5:17=1999"))
+            {
+                Assert.Equal("FormUIxxx_fw_0205", w.Form.GetType().Name);
+                w.Read();
+                Assert.Equal("18.50°C", w.Get<TextBox>("TbTimeSetTemp").Text);
+                Assert.Equal("19.99°C", w.Get<TextBox>("TbTimeActualTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "19.5";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 10..10 = 0x079E"));
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "-250";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
+            }
+        }
+
+        [Fact]
+        public void FormUIxxx_fw_0206_ShowsTemperaturesAndWritesSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CE", "5:11=2200", "5:17=2250"))
+            {
+                Assert.Equal("FormUIxxx_fw_0206", w.Form.GetType().Name);
+                w.Read();
+                Assert.Equal("22.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
+                Assert.Equal("22.50°C", w.Get<TextBox>("TbTimeActualTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "22.25";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 10..10 = 0x08B1"));
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "abc";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.False(w.Device.Logged("write 10..10 = 0x0000"));
+            }
+        }
+
+        [Fact]
+        public void FormUIxxx_fw_0207_ShowsTemperaturesAndWritesSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0245:00CF", "5:11=2300", "5:17=2150"))
+            {
+                Assert.Equal("FormUIxxx_fw_0207", w.Form.GetType().Name);
+                w.Read();
+                Assert.Equal("23.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbTimeActualTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "24";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 10..10 = 0x0960"));
+                w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "500";
+                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
             }
         }
     }
