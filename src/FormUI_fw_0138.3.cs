@@ -1,10 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
+using ESG.Graphs.Implementation.DXMobile;
+using ESG.Graphs.Implementation.Shared;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using ESG.Implementation.Mobile;
 
 
 namespace Caldelio

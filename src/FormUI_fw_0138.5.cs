@@ -14,6 +14,7 @@ namespace Caldelio
         /// Shared by every box on the form: each Enter handler stores the box's text here, and a
         /// rejected entry is put back from it. It holds only the box that last had focus.
         /// </summary>
+        public string lastvalue;
 
         private System.Windows.Forms.TextBox Tb_Rem1_Value;
 
