@@ -501,6 +501,10 @@ namespace Caldelio
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 8;
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -659,6 +663,10 @@ namespace Caldelio
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 24;
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -767,6 +775,10 @@ namespace Caldelio
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 35;
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // RbModesFanSetAuto
@@ -885,6 +897,10 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 47;
+            this.CbModesUserPaternEnable.FormattingEnabled = true;
+            this.CbModesUserPaternEnable.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -1333,6 +1349,10 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_OperationMode.TabIndex = 93;
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "%",
+            "ppm"});
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1351,6 +1371,13 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_DO1settings.TabIndex = 95;
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2stat",
+            "Thermostat",
+            "Hygrostat",
+            "CO2Stat"});
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Chb_Settings_WriteProtect_Enable
@@ -1479,6 +1506,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 108;
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -1487,6 +1519,10 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 109;
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -1495,6 +1531,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_StartAction.TabIndex = 110;
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -1503,6 +1544,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_OfflineAction.TabIndex = 111;
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_WaitTime
@@ -2077,6 +2123,10 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_Temperature_OperationMode.TabIndex = 169;
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // Tb_Rem1_Step
@@ -2129,6 +2179,12 @@ namespace Caldelio
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 175;
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Mark",
+            "None",
+            "Odd"});
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -2137,6 +2193,10 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 176;
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
             // 
             // Tb_Rem1_SetPlace
@@ -2305,6 +2365,16 @@ namespace Caldelio
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 195;
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // PictureInit
@@ -2510,6 +2580,10 @@ namespace Caldelio
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 219;
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -2518,6 +2592,10 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 220;
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -2526,6 +2604,10 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 221;
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -2534,6 +2616,10 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 222;
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -2542,6 +2628,10 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 223;
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -2550,6 +2640,10 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 224;
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -2558,6 +2652,10 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 225;
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote0
@@ -2566,6 +2664,10 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 226;
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote1
@@ -2574,6 +2676,10 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 227;
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote2
@@ -2582,6 +2688,10 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote2.TabIndex = 228;
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote3
@@ -2590,6 +2700,10 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote3.TabIndex = 229;
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote4
@@ -2598,6 +2712,10 @@ namespace Caldelio
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote4.TabIndex = 230;
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // Cb_Modes_TPG
@@ -2606,6 +2724,10 @@ namespace Caldelio
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 231;
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -2614,6 +2736,10 @@ namespace Caldelio
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 232;
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -2622,6 +2748,10 @@ namespace Caldelio
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 233;
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // Tb_Rem0_ShowPlace
@@ -2650,6 +2780,9 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 236;
+            this.CbModesHeatcoolmode.FormattingEnabled = true;
+            this.CbModesHeatcoolmode.Items.AddRange(new object[] {
+            "Enabled"});
             // 
             // TbFirmwareHex
             // 

@@ -570,6 +570,10 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_Temperature_OperationMode.TabIndex = 12;
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°F",
+            "°C"});
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // label37
@@ -999,6 +1003,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 57;
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
@@ -1007,6 +1016,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 58;
+            this.Cb_Digital_LatchStateDI2Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
@@ -1014,6 +1028,10 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 59;
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -1022,6 +1040,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_StartAction.TabIndex = 60;
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -1030,6 +1053,11 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO2_StartAction.TabIndex = 61;
+            this.Cb_Digital_DO2_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             // 
             // Tb_Temperature_SetTemp
             // 
@@ -1047,6 +1075,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_OfflineAction.TabIndex = 63;
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -1055,6 +1088,11 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO2_OfflineAction.TabIndex = 64;
+            this.Cb_Digital_DO2_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             // 
             // Cb_Digital_WaitTime
             // 
@@ -1920,6 +1958,10 @@ namespace Caldelio
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 152;
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -1928,6 +1970,10 @@ namespace Caldelio
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 153;
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesUserPaternEnable
@@ -1936,6 +1982,10 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 154;
+            this.CbModesUserPaternEnable.FormattingEnabled = true;
+            this.CbModesUserPaternEnable.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // Cb_Modes_Temp
@@ -1944,6 +1994,10 @@ namespace Caldelio
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 155;
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -1952,6 +2006,10 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 156;
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -1960,6 +2018,10 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 157;
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -1968,6 +2030,10 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 158;
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -1976,6 +2042,10 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 159;
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -1984,6 +2054,10 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 160;
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // CbModesFan
@@ -1992,6 +2066,10 @@ namespace Caldelio
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 161;
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -2000,6 +2078,10 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 162;
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -2008,6 +2090,10 @@ namespace Caldelio
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 163;
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // CbModesDaynightmode
@@ -2016,6 +2102,10 @@ namespace Caldelio
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 164;
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // CbModesHeatcoolmode
@@ -2024,6 +2114,9 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 165;
+            this.CbModesHeatcoolmode.FormattingEnabled = true;
+            this.CbModesHeatcoolmode.Items.AddRange(new object[] {
+            "Enabled"});
             // 
             // Cb_Modes_Remote0
             // 
@@ -2031,6 +2124,10 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 166;
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote1
@@ -2039,6 +2136,10 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 167;
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote2
@@ -2047,6 +2148,10 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote2.TabIndex = 168;
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote3
@@ -2055,6 +2160,10 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote3.TabIndex = 169;
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote4
@@ -2063,6 +2172,10 @@ namespace Caldelio
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote4.TabIndex = 170;
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // ChbModesPresenceComfort
@@ -2510,6 +2623,16 @@ namespace Caldelio
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 218;
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
@@ -2594,6 +2717,10 @@ namespace Caldelio
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 228;
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -2686,6 +2813,10 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_OperationMode.TabIndex = 238;
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "ppm",
+            "%"});
             // 
             // Tb_CO2_CO2Hysteresis
             // 
@@ -2700,6 +2831,12 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_DO1settings.TabIndex = 240;
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2Stat",
+            "Thermostat",
+            "Hygrostat"});
             // 
             // Cb_Backlight_Mode
             // 
@@ -2707,6 +2844,10 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Mode.TabIndex = 241;
+            this.Cb_Backlight_Mode.FormattingEnabled = true;
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "0",
+            "1"});
             // 
             // Cb_Backlight_LCD
             // 
@@ -2714,6 +2855,10 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_LCD.TabIndex = 242;
+            this.Cb_Backlight_LCD.FormattingEnabled = true;
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "0",
+            "1"});
             // 
             // Cb_Backlight_Knob
             // 
@@ -2721,6 +2866,10 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Knob.TabIndex = 243;
+            this.Cb_Backlight_Knob.FormattingEnabled = true;
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "0",
+            "1"});
             // 
             // Cb_Backlight_Afterglow
             // 
@@ -2728,6 +2877,10 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Afterglow.TabIndex = 244;
+            this.Cb_Backlight_Afterglow.FormattingEnabled = true;
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "0",
+            "1"});
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
@@ -2777,6 +2930,12 @@ namespace Caldelio
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 251;
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Mark",
+            "None",
+            "Odd"});
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -2785,6 +2944,10 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 252;
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
             // 
             // PictureSerialNumber

@@ -670,6 +670,10 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_Temperature_OperationMode.TabIndex = 23;
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // label37
@@ -1074,6 +1078,10 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_OperationMode.TabIndex = 65;
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "ppm",
+            "%"});
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1092,6 +1100,13 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(121, 21);
             this.Cb_CO2_DO1settings.TabIndex = 67;
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2Stat",
+            "Thermostat",
+            "Hygrostat",
+            "CO2stat"});
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Cb_Backlight_Mode
@@ -1100,6 +1115,10 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Mode.TabIndex = 68;
+            this.Cb_Backlight_Mode.FormattingEnabled = true;
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "0",
+            "1"});
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -1108,6 +1127,10 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_LCD.TabIndex = 69;
+            this.Cb_Backlight_LCD.FormattingEnabled = true;
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "0",
+            "1"});
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -1116,6 +1139,10 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Knob.TabIndex = 70;
+            this.Cb_Backlight_Knob.FormattingEnabled = true;
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "0",
+            "1"});
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Tb_Rem1_SetPlace
@@ -1134,6 +1161,10 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(121, 21);
             this.Cb_Backlight_Afterglow.TabIndex = 72;
+            this.Cb_Backlight_Afterglow.FormattingEnabled = true;
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "0",
+            "1"});
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -1212,6 +1243,12 @@ namespace Caldelio
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 80;
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Mark",
+            "None",
+            "Odd"});
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -1220,6 +1257,10 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 81;
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
             // 
             // display_Remote1
@@ -1306,6 +1347,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 91;
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
@@ -1314,6 +1360,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 92;
+            this.Cb_Digital_LatchStateDI2Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
@@ -1321,6 +1372,11 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 93;
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -1329,6 +1385,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_StartAction.TabIndex = 94;
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -1337,6 +1398,11 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO2_StartAction.TabIndex = 95;
+            this.Cb_Digital_DO2_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -1345,6 +1411,11 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO1_OfflineAction.TabIndex = 96;
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -1353,6 +1424,11 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(121, 21);
             this.Cb_Digital_DO2_OfflineAction.TabIndex = 97;
+            this.Cb_Digital_DO2_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_WaitTime
@@ -1807,6 +1883,9 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote2.TabIndex = 143;
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote3
@@ -1815,6 +1894,9 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote3.TabIndex = 144;
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote4
@@ -1823,6 +1905,9 @@ namespace Caldelio
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote4.TabIndex = 145;
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // ChbModesPresenceComfort
@@ -2249,6 +2334,9 @@ namespace Caldelio
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 190;
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetFanonly
@@ -2362,6 +2450,9 @@ namespace Caldelio
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 202;
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet5
@@ -2380,6 +2471,10 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 204;
+            this.CbModesUserPaternEnable.FormattingEnabled = true;
+            this.CbModesUserPaternEnable.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             // 
             // Display_Display
             // 
@@ -2431,6 +2526,9 @@ namespace Caldelio
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 210;
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // display_Remote0
@@ -2477,6 +2575,9 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 215;
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -2485,6 +2586,9 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 216;
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -2493,6 +2597,9 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 217;
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -2501,6 +2608,9 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 218;
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -2509,6 +2619,9 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 219;
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // CbModesFan
@@ -2517,6 +2630,10 @@ namespace Caldelio
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 220;
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             // 
             // Cb_Modes_HeatingCurve
             // 
@@ -2524,6 +2641,9 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 221;
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -2532,6 +2652,10 @@ namespace Caldelio
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 222;
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // CbModesDaynightmode
@@ -2540,6 +2664,10 @@ namespace Caldelio
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 223;
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Enabled",
+            "Disabled"});
             // 
             // CbModesHeatcoolmode
             // 
@@ -2547,6 +2675,9 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 224;
+            this.CbModesHeatcoolmode.FormattingEnabled = true;
+            this.CbModesHeatcoolmode.Items.AddRange(new object[] {
+            "Enabled"});
             // 
             // Cb_Modes_Remote0
             // 
@@ -2554,6 +2685,9 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 225;
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Cb_Modes_Remote1
@@ -2562,6 +2696,9 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 226;
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Enabled"});
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // PictureInit
@@ -2731,6 +2868,16 @@ namespace Caldelio
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 246;
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
@@ -2791,6 +2938,10 @@ namespace Caldelio
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 253;
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             // 
             // PictureSerialNumber
             // 
