@@ -29,7 +29,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0204_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:00CC", "5:11=1900", "5:17=1875"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CC", "5:11=1900", "5:17=1875"))
             {
                 Assert.Equal("FormUI09x_fw_0204", w.Form.GetType().Name);
                 w.Read();
@@ -48,7 +48,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0290:00CD", "5:11=2400", "5:17=2512"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512"))
             {
                 Assert.Equal("FormUI09x_fw_0205", w.Form.GetType().Name);
                 w.Read();
