@@ -29,10 +29,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Temperature_Corr;
         private System.Windows.Forms.TextBox Tb_Temperature_DecSetPlace;
 
-        /// <summary>
-        /// Register selectors passed to SetValue or SetMaskValue. One field per edit box, except
-        /// decplaces1, which both decimal-place boxes write together.
-        /// </summary>
 
         #region Method Tb_Temperature_SetTemp_Leave
 

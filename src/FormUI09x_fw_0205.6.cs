@@ -10,11 +10,6 @@ namespace Caldelio
 {
     public partial class FormUI09x_fw_0205: Form
     {
-        /// <summary>
-        /// Text of the box that last received focus, captured by the Enter handlers. All boxes
-        /// share this one field, so a rejected entry is restored to whatever the most recently
-        /// entered box held.
-        /// </summary>
         #region Own
         private TextBox Tb_Temperature_SetHeatingCurve;
         private TextBox Tb_Temperature_SetDHWTemp;
@@ -930,10 +925,6 @@ namespace Caldelio
         #region Values
         private TextBox Tb_Humidity_SetRH;
        
-        /// <summary>
-        /// Targets passed to SetValue, one per setting. Each field must match the box whose
-        /// handlers use it.
-        /// </summary>
 
         #endregion
     }
