@@ -203,6 +203,7 @@ namespace Caldelio
             LbMP3ErrorBit8.Dock = DockStyle.Top;
             LbMP3ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit8.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit8.Image")));
             LbMP3ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit8.Location = new Point(3, 124);
             LbMP3ErrorBit8.Name = "LbMP3ErrorBit8";
@@ -236,6 +237,7 @@ namespace Caldelio
             LbMP3ErrorBit6.Dock = DockStyle.Top;
             LbMP3ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit6.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit6.Image")));
             LbMP3ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit6.Location = new Point(3, 106);
             LbMP3ErrorBit6.Name = "LbMP3ErrorBit6";
@@ -249,6 +251,7 @@ namespace Caldelio
             LbMP3ErrorBit7.Dock = DockStyle.Top;
             LbMP3ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit7.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit7.Image")));
             LbMP3ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit7.Location = new Point(3, 88);
             LbMP3ErrorBit7.Name = "LbMP3ErrorBit7";
@@ -262,6 +265,7 @@ namespace Caldelio
             LbMP3ErrorBit9.Dock = DockStyle.Top;
             LbMP3ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit9.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit9.Image")));
             LbMP3ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit9.Location = new Point(3, 70);
             LbMP3ErrorBit9.Name = "LbMP3ErrorBit9";
@@ -275,6 +279,7 @@ namespace Caldelio
             LbMP3ErrorBit11.Dock = DockStyle.Top;
             LbMP3ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit11.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit11.Image")));
             LbMP3ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit11.Location = new Point(3, 52);
             LbMP3ErrorBit11.Name = "LbMP3ErrorBit11";
@@ -288,6 +293,7 @@ namespace Caldelio
             LbMP3ErrorBit12.Dock = DockStyle.Top;
             LbMP3ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit12.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit12.Image")));
             LbMP3ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit12.Location = new Point(3, 34);
             LbMP3ErrorBit12.Name = "LbMP3ErrorBit12";
@@ -301,6 +307,7 @@ namespace Caldelio
             LbMP3ErrorBit13.Dock = DockStyle.Top;
             LbMP3ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP3ErrorBit13.Image = ((Image) (componentResourceManager.GetObject("LbMP3ErrorBit13.Image")));
             LbMP3ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP3ErrorBit13.Location = new Point(3, 16);
             LbMP3ErrorBit13.Name = "LbMP3ErrorBit13";
@@ -696,6 +703,7 @@ namespace Caldelio
             LbMP2ErrorBit8.Dock = DockStyle.Top;
             LbMP2ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit8.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit8.Image")));
             LbMP2ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit8.Location = new Point(3, 124);
             LbMP2ErrorBit8.Name = "LbMP2ErrorBit8";
@@ -729,6 +737,7 @@ namespace Caldelio
             LbMP2ErrorBit6.Dock = DockStyle.Top;
             LbMP2ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit6.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit6.Image")));
             LbMP2ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit6.Location = new Point(3, 106);
             LbMP2ErrorBit6.Name = "LbMP2ErrorBit6";
@@ -742,6 +751,7 @@ namespace Caldelio
             LbMP2ErrorBit7.Dock = DockStyle.Top;
             LbMP2ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit7.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit7.Image")));
             LbMP2ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit7.Location = new Point(3, 88);
             LbMP2ErrorBit7.Name = "LbMP2ErrorBit7";
@@ -755,6 +765,7 @@ namespace Caldelio
             LbMP2ErrorBit9.Dock = DockStyle.Top;
             LbMP2ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit9.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit9.Image")));
             LbMP2ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit9.Location = new Point(3, 70);
             LbMP2ErrorBit9.Name = "LbMP2ErrorBit9";
@@ -768,6 +779,7 @@ namespace Caldelio
             LbMP2ErrorBit11.Dock = DockStyle.Top;
             LbMP2ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit11.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit11.Image")));
             LbMP2ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit11.Location = new Point(3, 52);
             LbMP2ErrorBit11.Name = "LbMP2ErrorBit11";
@@ -781,6 +793,7 @@ namespace Caldelio
             LbMP2ErrorBit12.Dock = DockStyle.Top;
             LbMP2ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit12.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit12.Image")));
             LbMP2ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit12.Location = new Point(3, 34);
             LbMP2ErrorBit12.Name = "LbMP2ErrorBit12";
@@ -794,6 +807,7 @@ namespace Caldelio
             LbMP2ErrorBit13.Dock = DockStyle.Top;
             LbMP2ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point,
                 ((byte) (238)));
+            LbMP2ErrorBit13.Image = ((Image) (componentResourceManager.GetObject("LbMP2ErrorBit13.Image")));
             LbMP2ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP2ErrorBit13.Location = new Point(3, 16);
             LbMP2ErrorBit13.Name = "LbMP2ErrorBit13";

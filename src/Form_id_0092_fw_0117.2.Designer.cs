@@ -73,6 +73,7 @@ namespace Caldelio
             groupBox5.Text = "Info";
             LbMP1ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit8.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit8.Image"));
             LbMP1ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit8.Location = new System.Drawing.Point(3, 124);
             LbMP1ErrorBit8.Name = "LbMP1ErrorBit8";
@@ -95,6 +96,7 @@ namespace Caldelio
             label20.Text = "Error value:";
             LbMP1ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit6.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit6.Image"));
             LbMP1ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit6.Location = new System.Drawing.Point(3, 106);
             LbMP1ErrorBit6.Name = "LbMP1ErrorBit6";
@@ -104,6 +106,7 @@ namespace Caldelio
             LbMP1ErrorBit6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit7.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit7.Image"));
             LbMP1ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit7.Location = new System.Drawing.Point(3, 88);
             LbMP1ErrorBit7.Name = "LbMP1ErrorBit7";
@@ -113,6 +116,7 @@ namespace Caldelio
             LbMP1ErrorBit7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit9.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit9.Image"));
             LbMP1ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit9.Location = new System.Drawing.Point(3, 70);
             LbMP1ErrorBit9.Name = "LbMP1ErrorBit9";
@@ -122,6 +126,7 @@ namespace Caldelio
             LbMP1ErrorBit9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit11.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit11.Image"));
             LbMP1ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit11.Location = new System.Drawing.Point(3, 52);
             LbMP1ErrorBit11.Name = "LbMP1ErrorBit11";
@@ -131,6 +136,7 @@ namespace Caldelio
             LbMP1ErrorBit11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit12.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit12.Image"));
             LbMP1ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit12.Location = new System.Drawing.Point(3, 34);
             LbMP1ErrorBit12.Name = "LbMP1ErrorBit12";
@@ -140,6 +146,7 @@ namespace Caldelio
             LbMP1ErrorBit12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP1ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP1ErrorBit13.Image = (System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit13.Image"));
             LbMP1ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP1ErrorBit13.Location = new System.Drawing.Point(3, 16);
             LbMP1ErrorBit13.Name = "LbMP1ErrorBit13";
@@ -462,6 +469,7 @@ namespace Caldelio
             groupBox12.Text = "Info";
             LbMP8ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit8.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit8.Image"));
             LbMP8ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit8.Location = new System.Drawing.Point(3, 124);
             LbMP8ErrorBit8.Name = "LbMP8ErrorBit8";
@@ -484,6 +492,7 @@ namespace Caldelio
             label23.Text = "Error value:";
             LbMP8ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit6.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit6.Image"));
             LbMP8ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit6.Location = new System.Drawing.Point(3, 106);
             LbMP8ErrorBit6.Name = "LbMP8ErrorBit6";
@@ -493,6 +502,7 @@ namespace Caldelio
             LbMP8ErrorBit6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit7.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit7.Image"));
             LbMP8ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit7.Location = new System.Drawing.Point(3, 88);
             LbMP8ErrorBit7.Name = "LbMP8ErrorBit7";
@@ -502,6 +512,7 @@ namespace Caldelio
             LbMP8ErrorBit7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit9.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit9.Image"));
             LbMP8ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit9.Location = new System.Drawing.Point(3, 70);
             LbMP8ErrorBit9.Name = "LbMP8ErrorBit9";
@@ -511,6 +522,7 @@ namespace Caldelio
             LbMP8ErrorBit9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit11.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit11.Image"));
             LbMP8ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit11.Location = new System.Drawing.Point(3, 52);
             LbMP8ErrorBit11.Name = "LbMP8ErrorBit11";
@@ -520,6 +532,7 @@ namespace Caldelio
             LbMP8ErrorBit11.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit12.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit12.Image"));
             LbMP8ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit12.Location = new System.Drawing.Point(3, 34);
             LbMP8ErrorBit12.Name = "LbMP8ErrorBit12";
@@ -529,6 +542,7 @@ namespace Caldelio
             LbMP8ErrorBit12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             LbMP8ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            LbMP8ErrorBit13.Image = (System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit13.Image"));
             LbMP8ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             LbMP8ErrorBit13.Location = new System.Drawing.Point(3, 16);
             LbMP8ErrorBit13.Name = "LbMP8ErrorBit13";
@@ -726,6 +740,7 @@ namespace Caldelio
             groupBox2.Text = "Info";
             RbSettingsBusError.Dock = System.Windows.Forms.DockStyle.Top;
             RbSettingsBusError.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            RbSettingsBusError.Image = (System.Drawing.Image)(resources.GetObject("RbSettingsBusError.Image"));
             RbSettingsBusError.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsBusError.Location = new System.Drawing.Point(3, 88);
             RbSettingsBusError.Name = "RbSettingsBusError";
@@ -735,6 +750,7 @@ namespace Caldelio
             RbSettingsBusError.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsHTTPFTPdisable.Dock = System.Windows.Forms.DockStyle.Top;
             RbSettingsHTTPFTPdisable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            RbSettingsHTTPFTPdisable.Image = (System.Drawing.Image)(resources.GetObject("RbSettingsHTTPFTPdisable.Image"));
             RbSettingsHTTPFTPdisable.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsHTTPFTPdisable.Location = new System.Drawing.Point(3, 70);
             RbSettingsHTTPFTPdisable.Name = "RbSettingsHTTPFTPdisable";
@@ -744,6 +760,7 @@ namespace Caldelio
             RbSettingsHTTPFTPdisable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsBusScan.Dock = System.Windows.Forms.DockStyle.Top;
             RbSettingsBusScan.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            RbSettingsBusScan.Image = (System.Drawing.Image)(resources.GetObject("RbSettingsBusScan.Image"));
             RbSettingsBusScan.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsBusScan.Location = new System.Drawing.Point(3, 52);
             RbSettingsBusScan.Name = "RbSettingsBusScan";
@@ -753,6 +770,7 @@ namespace Caldelio
             RbSettingsBusScan.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsServiceConnector.Dock = System.Windows.Forms.DockStyle.Top;
             RbSettingsServiceConnector.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            RbSettingsServiceConnector.Image = (System.Drawing.Image)(resources.GetObject("RbSettingsServiceConnector.Image"));
             RbSettingsServiceConnector.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsServiceConnector.Location = new System.Drawing.Point(3, 34);
             RbSettingsServiceConnector.Name = "RbSettingsServiceConnector";
@@ -762,6 +780,7 @@ namespace Caldelio
             RbSettingsServiceConnector.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsAutoAddressing.Dock = System.Windows.Forms.DockStyle.Top;
             RbSettingsAutoAddressing.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            RbSettingsAutoAddressing.Image = (System.Drawing.Image)(resources.GetObject("RbSettingsAutoAddressing.Image"));
             RbSettingsAutoAddressing.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             RbSettingsAutoAddressing.Location = new System.Drawing.Point(3, 16);
             RbSettingsAutoAddressing.Name = "RbSettingsAutoAddressing";
@@ -780,6 +799,7 @@ namespace Caldelio
             Controls.Add((Control)GbInitialization);
             Controls.Add((Control)MainPanel);
             Controls.Add((Control)menuStrip1);
+            Icon = (System.Drawing.Icon)(resources.GetObject("$this.Icon"));
             KeyPreview = true;
             MainMenuStrip = menuStrip1;
             Name = "Form_id_0092_fw_0117";

@@ -504,6 +504,7 @@ namespace Caldelio
             // 
             // pictureBox26
             // 
+            this.pictureBox26.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox26.Image")));
             this.pictureBox26.Location = new System.Drawing.Point(186, 86);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(26, 37);
@@ -512,6 +513,7 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
+            this.pictureBox29.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox29.Image")));
             this.pictureBox29.Location = new System.Drawing.Point(186, 45);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(44, 36);
@@ -520,6 +522,7 @@ namespace Caldelio
             // 
             // pictureBox30
             // 
+            this.pictureBox30.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox30.Image")));
             this.pictureBox30.Location = new System.Drawing.Point(227, 2);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(14, 37);
@@ -528,6 +531,7 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
+            this.pictureBox31.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox31.Image")));
             this.pictureBox31.Location = new System.Drawing.Point(186, 4);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(35, 35);
@@ -778,6 +782,7 @@ namespace Caldelio
             // 
             // refreshToolStripMenuItem
             // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
             this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -786,6 +791,7 @@ namespace Caldelio
             // 
             // writeAllToEepromToolStripMenuItem
             // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
             this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -794,6 +800,7 @@ namespace Caldelio
             // 
             // closeToolStripMenuItem
             // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
             this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -812,6 +819,7 @@ namespace Caldelio
             // 
             // graphToolStripMenuItem
             // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
             this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -820,6 +828,7 @@ namespace Caldelio
             // 
             // createRegisterFileToolStripMenuItem
             // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
             this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -828,6 +837,7 @@ namespace Caldelio
             // 
             // openSettingFileToolStripMenuItem
             // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
             this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -853,6 +863,7 @@ namespace Caldelio
             // toolStripStatusSTATUS
             // 
             this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
             this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
@@ -860,6 +871,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
+            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
             this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(70, 20);
@@ -867,6 +879,7 @@ namespace Caldelio
             // 
             // PictureInit
             // 
+            this.PictureInit.Image = ((System.Drawing.Image)(resources.GetObject("PictureInit.Image")));
             this.PictureInit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(45, 20);
@@ -875,6 +888,7 @@ namespace Caldelio
             // 
             // PictureWriteLock
             // 
+            this.PictureWriteLock.Image = ((System.Drawing.Image)(resources.GetObject("PictureWriteLock.Image")));
             this.PictureWriteLock.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(86, 20);
@@ -883,6 +897,7 @@ namespace Caldelio
             // 
             // PictureEepromWrite
             // 
+            this.PictureEepromWrite.Image = ((System.Drawing.Image)(resources.GetObject("PictureEepromWrite.Image")));
             this.PictureEepromWrite.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(20, 20);
@@ -897,6 +912,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
             this.PbMaxSize.Location = new System.Drawing.Point(290, 383);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -907,6 +923,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
             this.PbMinSize.Location = new System.Drawing.Point(290, 383);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -936,6 +953,7 @@ namespace Caldelio
             // 
             this.BtWriteAllToEeprom.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
             this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";

@@ -264,6 +264,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit8.Image")));
             this.LbMP7ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP7ErrorBit8.Name = "LbMP7ErrorBit8";
@@ -295,6 +296,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit6.Image")));
             this.LbMP7ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP7ErrorBit6.Name = "LbMP7ErrorBit6";
@@ -307,6 +309,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit7.Image")));
             this.LbMP7ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP7ErrorBit7.Name = "LbMP7ErrorBit7";
@@ -319,6 +322,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit9.Image")));
             this.LbMP7ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP7ErrorBit9.Name = "LbMP7ErrorBit9";
@@ -331,6 +335,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit11.Image")));
             this.LbMP7ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP7ErrorBit11.Name = "LbMP7ErrorBit11";
@@ -343,6 +348,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit12.Image")));
             this.LbMP7ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP7ErrorBit12.Name = "LbMP7ErrorBit12";
@@ -355,6 +361,7 @@ namespace Caldelio
             // 
             this.LbMP7ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP7ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP7ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP7ErrorBit13.Image")));
             this.LbMP7ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP7ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP7ErrorBit13.Name = "LbMP7ErrorBit13";
@@ -768,6 +775,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit8.Image")));
             this.LbMP6ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP6ErrorBit8.Name = "LbMP6ErrorBit8";
@@ -799,6 +807,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit6.Image")));
             this.LbMP6ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP6ErrorBit6.Name = "LbMP6ErrorBit6";
@@ -811,6 +820,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit7.Image")));
             this.LbMP6ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP6ErrorBit7.Name = "LbMP6ErrorBit7";
@@ -823,6 +833,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit9.Image")));
             this.LbMP6ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP6ErrorBit9.Name = "LbMP6ErrorBit9";
@@ -835,6 +846,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit11.Image")));
             this.LbMP6ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP6ErrorBit11.Name = "LbMP6ErrorBit11";
@@ -847,6 +859,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit12.Image")));
             this.LbMP6ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP6ErrorBit12.Name = "LbMP6ErrorBit12";
@@ -859,6 +872,7 @@ namespace Caldelio
             // 
             this.LbMP6ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP6ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP6ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP6ErrorBit13.Image")));
             this.LbMP6ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP6ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP6ErrorBit13.Name = "LbMP6ErrorBit13";

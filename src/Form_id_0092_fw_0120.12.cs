@@ -194,6 +194,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit8.Image")));
             this.LbMP1ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP1ErrorBit8.Name = "LbMP1ErrorBit8";
@@ -225,6 +226,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit6.Image")));
             this.LbMP1ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP1ErrorBit6.Name = "LbMP1ErrorBit6";
@@ -237,6 +239,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit7.Image")));
             this.LbMP1ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP1ErrorBit7.Name = "LbMP1ErrorBit7";
@@ -249,6 +252,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit9.Image")));
             this.LbMP1ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP1ErrorBit9.Name = "LbMP1ErrorBit9";
@@ -261,6 +265,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit11.Image")));
             this.LbMP1ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP1ErrorBit11.Name = "LbMP1ErrorBit11";
@@ -273,6 +278,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit12.Image")));
             this.LbMP1ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP1ErrorBit12.Name = "LbMP1ErrorBit12";
@@ -285,6 +291,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit13.Image")));
             this.LbMP1ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP1ErrorBit13.Name = "LbMP1ErrorBit13";
@@ -703,6 +710,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit8.Image")));
             this.LbMP8ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP8ErrorBit8.Name = "LbMP8ErrorBit8";
@@ -734,6 +742,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit6.Image")));
             this.LbMP8ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP8ErrorBit6.Name = "LbMP8ErrorBit6";
@@ -746,6 +755,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit7.Image")));
             this.LbMP8ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP8ErrorBit7.Name = "LbMP8ErrorBit7";
@@ -758,6 +768,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit9.Image")));
             this.LbMP8ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP8ErrorBit9.Name = "LbMP8ErrorBit9";
@@ -770,6 +781,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit11.Image")));
             this.LbMP8ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP8ErrorBit11.Name = "LbMP8ErrorBit11";
@@ -782,6 +794,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit12.Image")));
             this.LbMP8ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP8ErrorBit12.Name = "LbMP8ErrorBit12";
@@ -794,6 +807,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit13.Image")));
             this.LbMP8ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP8ErrorBit13.Name = "LbMP8ErrorBit13";

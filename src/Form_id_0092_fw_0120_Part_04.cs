@@ -259,6 +259,7 @@ namespace Caldelio
             this.groupBox7.Text = "Info";
             this.LbMP3ErrorBit8.Dock = DockStyle.Top;
             this.LbMP3ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit8.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit8.Image");
             this.LbMP3ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit8.Location = new Point(3, 124);
             this.LbMP3ErrorBit8.Name = "LbMP3ErrorBit8";
@@ -281,6 +282,7 @@ namespace Caldelio
             this.label17.Text = "Error value:";
             this.LbMP3ErrorBit6.Dock = DockStyle.Top;
             this.LbMP3ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit6.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit6.Image");
             this.LbMP3ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit6.Location = new Point(3, 106);
             this.LbMP3ErrorBit6.Name = "LbMP3ErrorBit6";
@@ -290,6 +292,7 @@ namespace Caldelio
             this.LbMP3ErrorBit6.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit7.Dock = DockStyle.Top;
             this.LbMP3ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit7.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit7.Image");
             this.LbMP3ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit7.Location = new Point(3, 88);
             this.LbMP3ErrorBit7.Name = "LbMP3ErrorBit7";
@@ -299,6 +302,7 @@ namespace Caldelio
             this.LbMP3ErrorBit7.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit9.Dock = DockStyle.Top;
             this.LbMP3ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit9.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit9.Image");
             this.LbMP3ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit9.Location = new Point(3, 70);
             this.LbMP3ErrorBit9.Name = "LbMP3ErrorBit9";
@@ -308,6 +312,7 @@ namespace Caldelio
             this.LbMP3ErrorBit9.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit11.Dock = DockStyle.Top;
             this.LbMP3ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit11.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit11.Image");
             this.LbMP3ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit11.Location = new Point(3, 52);
             this.LbMP3ErrorBit11.Name = "LbMP3ErrorBit11";
@@ -317,6 +322,7 @@ namespace Caldelio
             this.LbMP3ErrorBit11.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit12.Dock = DockStyle.Top;
             this.LbMP3ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit12.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit12.Image");
             this.LbMP3ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit12.Location = new Point(3, 34);
             this.LbMP3ErrorBit12.Name = "LbMP3ErrorBit12";
@@ -326,6 +332,7 @@ namespace Caldelio
             this.LbMP3ErrorBit12.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit13.Dock = DockStyle.Top;
             this.LbMP3ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP3ErrorBit13.Image = (Image)componentResourceManager.GetObject("LbMP3ErrorBit13.Image");
             this.LbMP3ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit13.Location = new Point(3, 16);
             this.LbMP3ErrorBit13.Name = "LbMP3ErrorBit13";
@@ -660,6 +667,7 @@ namespace Caldelio
             this.groupBox6.Text = "Info";
             this.LbMP2ErrorBit8.Dock = DockStyle.Top;
             this.LbMP2ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit8.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit8.Image");
             this.LbMP2ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit8.Location = new Point(3, 124);
             this.LbMP2ErrorBit8.Name = "LbMP2ErrorBit8";
@@ -682,6 +690,7 @@ namespace Caldelio
             this.label16.Text = "Error value:";
             this.LbMP2ErrorBit6.Dock = DockStyle.Top;
             this.LbMP2ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit6.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit6.Image");
             this.LbMP2ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit6.Location = new Point(3, 106);
             this.LbMP2ErrorBit6.Name = "LbMP2ErrorBit6";
@@ -691,6 +700,7 @@ namespace Caldelio
             this.LbMP2ErrorBit6.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit7.Dock = DockStyle.Top;
             this.LbMP2ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit7.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit7.Image");
             this.LbMP2ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit7.Location = new Point(3, 88);
             this.LbMP2ErrorBit7.Name = "LbMP2ErrorBit7";
@@ -700,6 +710,7 @@ namespace Caldelio
             this.LbMP2ErrorBit7.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit9.Dock = DockStyle.Top;
             this.LbMP2ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit9.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit9.Image");
             this.LbMP2ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit9.Location = new Point(3, 70);
             this.LbMP2ErrorBit9.Name = "LbMP2ErrorBit9";
@@ -709,6 +720,7 @@ namespace Caldelio
             this.LbMP2ErrorBit9.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit11.Dock = DockStyle.Top;
             this.LbMP2ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit11.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit11.Image");
             this.LbMP2ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit11.Location = new Point(3, 52);
             this.LbMP2ErrorBit11.Name = "LbMP2ErrorBit11";
@@ -718,6 +730,7 @@ namespace Caldelio
             this.LbMP2ErrorBit11.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit12.Dock = DockStyle.Top;
             this.LbMP2ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit12.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit12.Image");
             this.LbMP2ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit12.Location = new Point(3, 34);
             this.LbMP2ErrorBit12.Name = "LbMP2ErrorBit12";
@@ -727,6 +740,7 @@ namespace Caldelio
             this.LbMP2ErrorBit12.TextAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit13.Dock = DockStyle.Top;
             this.LbMP2ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
+            this.LbMP2ErrorBit13.Image = (Image)componentResourceManager.GetObject("LbMP2ErrorBit13.Image");
             this.LbMP2ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit13.Location = new Point(3, 16);
             this.LbMP2ErrorBit13.Name = "LbMP2ErrorBit13";

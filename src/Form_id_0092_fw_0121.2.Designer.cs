@@ -87,6 +87,7 @@ namespace Caldelio
             groupBox9.Text = "Info";
             LbMP5ErrorBit8.Dock = DockStyle.Top;
             LbMP5ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit8.Image = ((Image) (resources.GetObject("LbMP5ErrorBit8.Image")));
             LbMP5ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit8.Location = new Point(3, 124);
             LbMP5ErrorBit8.Name = "LbMP5ErrorBit8";
@@ -109,6 +110,7 @@ namespace Caldelio
             label19.Text = "Error value:";
             LbMP5ErrorBit6.Dock = DockStyle.Top;
             LbMP5ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit6.Image = ((Image) (resources.GetObject("LbMP5ErrorBit6.Image")));
             LbMP5ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit6.Location = new Point(3, 106);
             LbMP5ErrorBit6.Name = "LbMP5ErrorBit6";
@@ -118,6 +120,7 @@ namespace Caldelio
             LbMP5ErrorBit6.TextAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit7.Dock = DockStyle.Top;
             LbMP5ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit7.Image = ((Image) (resources.GetObject("LbMP5ErrorBit7.Image")));
             LbMP5ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit7.Location = new Point(3, 88);
             LbMP5ErrorBit7.Name = "LbMP5ErrorBit7";
@@ -127,6 +130,7 @@ namespace Caldelio
             LbMP5ErrorBit7.TextAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit9.Dock = DockStyle.Top;
             LbMP5ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit9.Image = ((Image) (resources.GetObject("LbMP5ErrorBit9.Image")));
             LbMP5ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit9.Location = new Point(3, 70);
             LbMP5ErrorBit9.Name = "LbMP5ErrorBit9";
@@ -136,6 +140,7 @@ namespace Caldelio
             LbMP5ErrorBit9.TextAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit11.Dock = DockStyle.Top;
             LbMP5ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit11.Image = ((Image) (resources.GetObject("LbMP5ErrorBit11.Image")));
             LbMP5ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit11.Location = new Point(3, 52);
             LbMP5ErrorBit11.Name = "LbMP5ErrorBit11";
@@ -145,6 +150,7 @@ namespace Caldelio
             LbMP5ErrorBit11.TextAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit12.Dock = DockStyle.Top;
             LbMP5ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit12.Image = ((Image) (resources.GetObject("LbMP5ErrorBit12.Image")));
             LbMP5ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit12.Location = new Point(3, 34);
             LbMP5ErrorBit12.Name = "LbMP5ErrorBit12";
@@ -154,6 +160,7 @@ namespace Caldelio
             LbMP5ErrorBit12.TextAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit13.Dock = DockStyle.Top;
             LbMP5ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP5ErrorBit13.Image = ((Image) (resources.GetObject("LbMP5ErrorBit13.Image")));
             LbMP5ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP5ErrorBit13.Location = new Point(3, 16);
             LbMP5ErrorBit13.Name = "LbMP5ErrorBit13";
@@ -431,6 +438,7 @@ namespace Caldelio
             groupBox8.Text = "Info";
             LbMP4ErrorBit8.Dock = DockStyle.Top;
             LbMP4ErrorBit8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit8.Image = ((Image) (resources.GetObject("LbMP4ErrorBit8.Image")));
             LbMP4ErrorBit8.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit8.Location = new Point(3, 124);
             LbMP4ErrorBit8.Name = "LbMP4ErrorBit8";
@@ -453,6 +461,7 @@ namespace Caldelio
             label18.Text = "Error value:";
             LbMP4ErrorBit6.Dock = DockStyle.Top;
             LbMP4ErrorBit6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit6.Image = ((Image) (resources.GetObject("LbMP4ErrorBit6.Image")));
             LbMP4ErrorBit6.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit6.Location = new Point(3, 106);
             LbMP4ErrorBit6.Name = "LbMP4ErrorBit6";
@@ -462,6 +471,7 @@ namespace Caldelio
             LbMP4ErrorBit6.TextAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit7.Dock = DockStyle.Top;
             LbMP4ErrorBit7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit7.Image = ((Image) (resources.GetObject("LbMP4ErrorBit7.Image")));
             LbMP4ErrorBit7.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit7.Location = new Point(3, 88);
             LbMP4ErrorBit7.Name = "LbMP4ErrorBit7";
@@ -471,6 +481,7 @@ namespace Caldelio
             LbMP4ErrorBit7.TextAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit9.Dock = DockStyle.Top;
             LbMP4ErrorBit9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit9.Image = ((Image) (resources.GetObject("LbMP4ErrorBit9.Image")));
             LbMP4ErrorBit9.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit9.Location = new Point(3, 70);
             LbMP4ErrorBit9.Name = "LbMP4ErrorBit9";
@@ -480,6 +491,7 @@ namespace Caldelio
             LbMP4ErrorBit9.TextAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit11.Dock = DockStyle.Top;
             LbMP4ErrorBit11.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit11.Image = ((Image) (resources.GetObject("LbMP4ErrorBit11.Image")));
             LbMP4ErrorBit11.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit11.Location = new Point(3, 52);
             LbMP4ErrorBit11.Name = "LbMP4ErrorBit11";
@@ -489,6 +501,7 @@ namespace Caldelio
             LbMP4ErrorBit11.TextAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit12.Dock = DockStyle.Top;
             LbMP4ErrorBit12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit12.Image = ((Image) (resources.GetObject("LbMP4ErrorBit12.Image")));
             LbMP4ErrorBit12.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit12.Location = new Point(3, 34);
             LbMP4ErrorBit12.Name = "LbMP4ErrorBit12";
@@ -498,6 +511,7 @@ namespace Caldelio
             LbMP4ErrorBit12.TextAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit13.Dock = DockStyle.Top;
             LbMP4ErrorBit13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            LbMP4ErrorBit13.Image = ((Image) (resources.GetObject("LbMP4ErrorBit13.Image")));
             LbMP4ErrorBit13.ImageAlign = ContentAlignment.MiddleLeft;
             LbMP4ErrorBit13.Location = new Point(3, 16);
             LbMP4ErrorBit13.Name = "LbMP4ErrorBit13";

@@ -301,6 +301,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit8.Image")));
             this.LbMP3ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP3ErrorBit8.Name = "LbMP3ErrorBit8";
@@ -332,6 +333,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit6.Image")));
             this.LbMP3ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP3ErrorBit6.Name = "LbMP3ErrorBit6";
@@ -344,6 +346,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit7.Image")));
             this.LbMP3ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP3ErrorBit7.Name = "LbMP3ErrorBit7";
@@ -356,6 +359,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit9.Image")));
             this.LbMP3ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP3ErrorBit9.Name = "LbMP3ErrorBit9";
@@ -368,6 +372,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit11.Image")));
             this.LbMP3ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP3ErrorBit11.Name = "LbMP3ErrorBit11";
@@ -380,6 +385,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit12.Image")));
             this.LbMP3ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP3ErrorBit12.Name = "LbMP3ErrorBit12";
@@ -392,6 +398,7 @@ namespace Caldelio
             //
             this.LbMP3ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP3ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP3ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP3ErrorBit13.Image")));
             this.LbMP3ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP3ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP3ErrorBit13.Name = "LbMP3ErrorBit13";
@@ -805,6 +812,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit8.Image")));
             this.LbMP2ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP2ErrorBit8.Name = "LbMP2ErrorBit8";
@@ -836,6 +844,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit6.Image")));
             this.LbMP2ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP2ErrorBit6.Name = "LbMP2ErrorBit6";
@@ -848,6 +857,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit7.Image")));
             this.LbMP2ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP2ErrorBit7.Name = "LbMP2ErrorBit7";
@@ -860,6 +870,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit9.Image")));
             this.LbMP2ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP2ErrorBit9.Name = "LbMP2ErrorBit9";
@@ -872,6 +883,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit11.Image")));
             this.LbMP2ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP2ErrorBit11.Name = "LbMP2ErrorBit11";
@@ -884,6 +896,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit12.Image")));
             this.LbMP2ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP2ErrorBit12.Name = "LbMP2ErrorBit12";
@@ -896,6 +909,7 @@ namespace Caldelio
             //
             this.LbMP2ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP2ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP2ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP2ErrorBit13.Image")));
             this.LbMP2ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP2ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP2ErrorBit13.Name = "LbMP2ErrorBit13";

@@ -204,6 +204,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit8.Image")));
             this.LbMP1ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP1ErrorBit8.Name = "LbMP1ErrorBit8";
@@ -235,6 +236,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit6.Image")));
             this.LbMP1ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP1ErrorBit6.Name = "LbMP1ErrorBit6";
@@ -247,6 +249,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit7.Image")));
             this.LbMP1ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP1ErrorBit7.Name = "LbMP1ErrorBit7";
@@ -259,6 +262,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit9.Image")));
             this.LbMP1ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP1ErrorBit9.Name = "LbMP1ErrorBit9";
@@ -271,6 +275,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit11.Image")));
             this.LbMP1ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP1ErrorBit11.Name = "LbMP1ErrorBit11";
@@ -283,6 +288,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit12.Image")));
             this.LbMP1ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP1ErrorBit12.Name = "LbMP1ErrorBit12";
@@ -295,6 +301,7 @@ namespace Caldelio
             // 
             this.LbMP1ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP1ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP1ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP1ErrorBit13.Image")));
             this.LbMP1ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP1ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP1ErrorBit13.Name = "LbMP1ErrorBit13";
@@ -710,6 +717,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit8.Image")));
             this.LbMP8ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP8ErrorBit8.Name = "LbMP8ErrorBit8";
@@ -741,6 +749,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit6.Image")));
             this.LbMP8ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP8ErrorBit6.Name = "LbMP8ErrorBit6";
@@ -753,6 +762,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit7.Image")));
             this.LbMP8ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP8ErrorBit7.Name = "LbMP8ErrorBit7";
@@ -765,6 +775,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit9.Image")));
             this.LbMP8ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP8ErrorBit9.Name = "LbMP8ErrorBit9";
@@ -777,6 +788,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit11.Image")));
             this.LbMP8ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP8ErrorBit11.Name = "LbMP8ErrorBit11";
@@ -789,6 +801,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit12.Image")));
             this.LbMP8ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP8ErrorBit12.Name = "LbMP8ErrorBit12";
@@ -801,6 +814,7 @@ namespace Caldelio
             // 
             this.LbMP8ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP8ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP8ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP8ErrorBit13.Image")));
             this.LbMP8ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP8ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP8ErrorBit13.Name = "LbMP8ErrorBit13";

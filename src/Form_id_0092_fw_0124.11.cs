@@ -109,6 +109,7 @@ namespace Caldelio
             // RbSettingsBusError
             this.RbSettingsBusError.Dock = System.Windows.Forms.DockStyle.Top;
             this.RbSettingsBusError.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (238)));
+            this.RbSettingsBusError.Image = ((System.Drawing.Image) (resources.GetObject("RbSettingsBusError.Image")));
             this.RbSettingsBusError.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RbSettingsBusError.Location = new System.Drawing.Point(3, 88);
             this.RbSettingsBusError.Name = "RbSettingsBusError";
@@ -119,6 +120,7 @@ namespace Caldelio
             // RbSettingsHTTPFTPdisable
             this.RbSettingsHTTPFTPdisable.Dock = System.Windows.Forms.DockStyle.Top;
             this.RbSettingsHTTPFTPdisable.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (238)));
+            this.RbSettingsHTTPFTPdisable.Image = ((System.Drawing.Image) (resources.GetObject("RbSettingsHTTPFTPdisable.Image")));
             this.RbSettingsHTTPFTPdisable.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RbSettingsHTTPFTPdisable.Location = new System.Drawing.Point(3, 70);
             this.RbSettingsHTTPFTPdisable.Name = "RbSettingsHTTPFTPdisable";
@@ -129,6 +131,7 @@ namespace Caldelio
             // RbSettingsBusScan
             this.RbSettingsBusScan.Dock = System.Windows.Forms.DockStyle.Top;
             this.RbSettingsBusScan.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (238)));
+            this.RbSettingsBusScan.Image = ((System.Drawing.Image) (resources.GetObject("RbSettingsBusScan.Image")));
             this.RbSettingsBusScan.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RbSettingsBusScan.Location = new System.Drawing.Point(3, 52);
             this.RbSettingsBusScan.Name = "RbSettingsBusScan";
@@ -139,6 +142,7 @@ namespace Caldelio
             // RbSettingsServiceConnector
             this.RbSettingsServiceConnector.Dock = System.Windows.Forms.DockStyle.Top;
             this.RbSettingsServiceConnector.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (238)));
+            this.RbSettingsServiceConnector.Image = ((System.Drawing.Image) (resources.GetObject("RbSettingsServiceConnector.Image")));
             this.RbSettingsServiceConnector.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RbSettingsServiceConnector.Location = new System.Drawing.Point(3, 34);
             this.RbSettingsServiceConnector.Name = "RbSettingsServiceConnector";
@@ -149,6 +153,7 @@ namespace Caldelio
             // RbSettingsAutoAddressing
             this.RbSettingsAutoAddressing.Dock = System.Windows.Forms.DockStyle.Top;
             this.RbSettingsAutoAddressing.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (238)));
+            this.RbSettingsAutoAddressing.Image = ((System.Drawing.Image) (resources.GetObject("RbSettingsAutoAddressing.Image")));
             this.RbSettingsAutoAddressing.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.RbSettingsAutoAddressing.Location = new System.Drawing.Point(3, 16);
             this.RbSettingsAutoAddressing.Name = "RbSettingsAutoAddressing";
@@ -168,6 +173,7 @@ namespace Caldelio
             this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.MainPanel);
             this.Controls.Add(this.menuStrip1);
+            this.Icon = ((System.Drawing.Icon) (resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0092_fw_0124";

@@ -491,6 +491,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // pictureBox26
             // 
+            this.pictureBox26.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox26.Image")));
             this.pictureBox26.Location = new System.Drawing.Point(186, 86);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(26, 37);
@@ -499,6 +500,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // pictureBox29
             // 
+            this.pictureBox29.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox29.Image")));
             this.pictureBox29.Location = new System.Drawing.Point(186, 45);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(44, 36);
@@ -507,6 +509,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // pictureBox30
             // 
+            this.pictureBox30.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox30.Image")));
             this.pictureBox30.Location = new System.Drawing.Point(227, 2);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(14, 37);
@@ -515,6 +518,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // pictureBox31
             // 
+            this.pictureBox31.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox31.Image")));
             this.pictureBox31.Location = new System.Drawing.Point(186, 4);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(35, 35);
@@ -765,6 +769,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // refreshToolStripMenuItem
             // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
             this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -773,6 +778,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // writeAllToEepromToolStripMenuItem
             // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
             this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -781,6 +787,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // closeToolStripMenuItem
             // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
             this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -799,6 +806,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // graphToolStripMenuItem
             // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
             this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -807,6 +815,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // createRegisterFileToolStripMenuItem
             // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
             this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -815,6 +824,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // openSettingFileToolStripMenuItem
             // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
             this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -840,6 +850,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // toolStripStatusSTATUS
             // 
             this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
             this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
@@ -847,6 +858,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // toolStripStatusUPTIME
             // 
+            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
             this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(70, 20);
@@ -854,6 +866,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // PictureInit
             // 
+            this.PictureInit.Image = ((System.Drawing.Image)(resources.GetObject("PictureInit.Image")));
             this.PictureInit.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(45, 20);
@@ -862,6 +875,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // PictureWriteLock
             // 
+            this.PictureWriteLock.Image = ((System.Drawing.Image)(resources.GetObject("PictureWriteLock.Image")));
             this.PictureWriteLock.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(86, 20);
@@ -870,6 +884,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // PictureEepromWrite
             // 
+            this.PictureEepromWrite.Image = ((System.Drawing.Image)(resources.GetObject("PictureEepromWrite.Image")));
             this.PictureEepromWrite.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(20, 20);
@@ -884,6 +899,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // PbMaxSize
             // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
             this.PbMaxSize.Location = new System.Drawing.Point(290, 383);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -894,6 +910,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             // PbMinSize
             // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
             this.PbMinSize.Location = new System.Drawing.Point(290, 383);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -923,6 +940,7 @@ public partial class Form_id_0092_fw_0124 : System.Windows.Forms.Form {
             // 
             this.BtWriteAllToEeprom.Dock = System.Windows.Forms.DockStyle.Top;
             this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
             this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";

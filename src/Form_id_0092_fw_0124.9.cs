@@ -156,6 +156,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit8.Image")));
             this.LbMP5ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP5ErrorBit8.Name = "LbMP5ErrorBit8";
@@ -187,6 +188,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit6.Image")));
             this.LbMP5ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP5ErrorBit6.Name = "LbMP5ErrorBit6";
@@ -199,6 +201,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit7.Image")));
             this.LbMP5ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP5ErrorBit7.Name = "LbMP5ErrorBit7";
@@ -211,6 +214,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit9.Image")));
             this.LbMP5ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP5ErrorBit9.Name = "LbMP5ErrorBit9";
@@ -223,6 +227,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit11.Image")));
             this.LbMP5ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP5ErrorBit11.Name = "LbMP5ErrorBit11";
@@ -235,6 +240,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit12.Image")));
             this.LbMP5ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP5ErrorBit12.Name = "LbMP5ErrorBit12";
@@ -247,6 +253,7 @@ namespace Caldelio
             // 
             this.LbMP5ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP5ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP5ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP5ErrorBit13.Image")));
             this.LbMP5ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP5ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP5ErrorBit13.Name = "LbMP5ErrorBit13";
@@ -660,6 +667,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit8.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit8.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit8.Image")));
             this.LbMP4ErrorBit8.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit8.Location = new System.Drawing.Point(3, 124);
             this.LbMP4ErrorBit8.Name = "LbMP4ErrorBit8";
@@ -691,6 +699,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit6.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit6.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit6.Image")));
             this.LbMP4ErrorBit6.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit6.Location = new System.Drawing.Point(3, 106);
             this.LbMP4ErrorBit6.Name = "LbMP4ErrorBit6";
@@ -703,6 +712,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit7.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit7.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit7.Image")));
             this.LbMP4ErrorBit7.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit7.Location = new System.Drawing.Point(3, 88);
             this.LbMP4ErrorBit7.Name = "LbMP4ErrorBit7";
@@ -715,6 +725,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit9.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit9.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit9.Image")));
             this.LbMP4ErrorBit9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit9.Location = new System.Drawing.Point(3, 70);
             this.LbMP4ErrorBit9.Name = "LbMP4ErrorBit9";
@@ -727,6 +738,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit11.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit11.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit11.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit11.Image")));
             this.LbMP4ErrorBit11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit11.Location = new System.Drawing.Point(3, 52);
             this.LbMP4ErrorBit11.Name = "LbMP4ErrorBit11";
@@ -739,6 +751,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit12.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit12.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit12.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit12.Image")));
             this.LbMP4ErrorBit12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit12.Location = new System.Drawing.Point(3, 34);
             this.LbMP4ErrorBit12.Name = "LbMP4ErrorBit12";
@@ -751,6 +764,7 @@ namespace Caldelio
             // 
             this.LbMP4ErrorBit13.Dock = System.Windows.Forms.DockStyle.Top;
             this.LbMP4ErrorBit13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.LbMP4ErrorBit13.Image = ((System.Drawing.Image)(resources.GetObject("LbMP4ErrorBit13.Image")));
             this.LbMP4ErrorBit13.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LbMP4ErrorBit13.Location = new System.Drawing.Point(3, 16);
             this.LbMP4ErrorBit13.Name = "LbMP4ErrorBit13";
