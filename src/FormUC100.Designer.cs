@@ -134,7 +134,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 104);
+            this.ClientSize = new System.Drawing.Size(844, 102);
             this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
             this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
             this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);

@@ -398,7 +398,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 296);
+            this.ClientSize = new System.Drawing.Size(844, 258);
             this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
             this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);

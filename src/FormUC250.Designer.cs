@@ -800,7 +800,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 552);
+            this.ClientSize = new System.Drawing.Size(844, 586);
             this.Controls.Add(this.Tb_ControllerSettings_PBand);
             this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.Controls.Add(this.Tb_ControllerSettings_Iconst);

@@ -125,7 +125,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 136);
+            this.ClientSize = new System.Drawing.Size(844, 128);
             this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
             this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
             this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);

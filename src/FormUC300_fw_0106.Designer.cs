@@ -153,7 +153,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 136);
+            this.ClientSize = new System.Drawing.Size(844, 128);
             this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
             this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
             this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);

@@ -302,7 +302,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 230);
+            this.tabControl1.Size = new System.Drawing.Size(820, 350);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -334,7 +334,7 @@ namespace Caldelio
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.TabPageTemperature.Name = "TabPageTemperature";
             this.TabPageTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageTemperature.Size = new System.Drawing.Size(812, 204);
+            this.TabPageTemperature.Size = new System.Drawing.Size(812, 324);
             this.TabPageTemperature.TabIndex = 1;
             this.TabPageTemperature.Text = "TabPageTemperature";
             this.TabPageTemperature.UseVisualStyleBackColor = true;
@@ -367,7 +367,7 @@ namespace Caldelio
             this.TabPageOutput.Location = new System.Drawing.Point(4, 22);
             this.TabPageOutput.Name = "TabPageOutput";
             this.TabPageOutput.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageOutput.Size = new System.Drawing.Size(812, 204);
+            this.TabPageOutput.Size = new System.Drawing.Size(812, 324);
             this.TabPageOutput.TabIndex = 2;
             this.TabPageOutput.Text = "TabPageOutput";
             this.TabPageOutput.UseVisualStyleBackColor = true;
@@ -400,7 +400,7 @@ namespace Caldelio
             this.TabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TabPagePresenceMode.Name = "TabPagePresenceMode";
             this.TabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 204);
+            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 324);
             this.TabPagePresenceMode.TabIndex = 3;
             this.TabPagePresenceMode.Text = "TabPagePresenceMode";
             this.TabPagePresenceMode.UseVisualStyleBackColor = true;
@@ -433,7 +433,7 @@ namespace Caldelio
             this.TabPagesControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPagesControllerSettings.Name = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 204);
+            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 324);
             this.TabPagesControllerSettings.TabIndex = 4;
             this.TabPagesControllerSettings.Text = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.UseVisualStyleBackColor = true;
@@ -466,7 +466,7 @@ namespace Caldelio
             this.TabPageSerialPortSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPageSerialPortSettings.Name = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 204);
+            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 324);
             this.TabPageSerialPortSettings.TabIndex = 5;
             this.TabPageSerialPortSettings.Text = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.UseVisualStyleBackColor = true;
@@ -499,7 +499,7 @@ namespace Caldelio
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 204);
+            this.tabPage7.Size = new System.Drawing.Size(812, 324);
             this.tabPage7.TabIndex = 6;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -532,7 +532,7 @@ namespace Caldelio
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 204);
+            this.tabPage8.Size = new System.Drawing.Size(812, 324);
             this.tabPage8.TabIndex = 7;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -565,7 +565,7 @@ namespace Caldelio
             this.TabPageInputs.Location = new System.Drawing.Point(4, 22);
             this.TabPageInputs.Name = "TabPageInputs";
             this.TabPageInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageInputs.Size = new System.Drawing.Size(812, 204);
+            this.TabPageInputs.Size = new System.Drawing.Size(812, 324);
             this.TabPageInputs.TabIndex = 8;
             this.TabPageInputs.Text = "TabPageInputs";
             this.TabPageInputs.UseVisualStyleBackColor = true;
@@ -592,7 +592,7 @@ namespace Caldelio
             this.TabPageEditModes.Location = new System.Drawing.Point(4, 22);
             this.TabPageEditModes.Name = "TabPageEditModes";
             this.TabPageEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageEditModes.Size = new System.Drawing.Size(812, 204);
+            this.TabPageEditModes.Size = new System.Drawing.Size(812, 324);
             this.TabPageEditModes.TabIndex = 9;
             this.TabPageEditModes.Text = "TabPageEditModes";
             this.TabPageEditModes.UseVisualStyleBackColor = true;
@@ -2436,7 +2436,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 260);
+            this.ClientSize = new System.Drawing.Size(844, 390);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
