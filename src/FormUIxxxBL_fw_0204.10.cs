@@ -5,15 +5,6 @@ using ESG.RcWare.SCADA.Runtime.Shared;
 using System.Drawing.Printing;
 using System.Resources;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.Base.Graph;
-using ESG.WinControls.Graphs.ESG;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Base;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ObserverConfigurationParameters;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.UI;
-using ESG.RcWare.SCADA.Runtime.Implementation;
-using ESG.RcWare.SCADA.Runtime.Shared.GUI.FormUI;
-using ESG.RcWare.SCADA.Runtime.Shared.UI;
-using ESG.Graphs.Shared;
 
 
 namespace Caldelio

@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using DVA;
-using ESG.Graphs.Messaging.GraphsInterface.MyHttpTransfer;
-using ESG.Graphs.Messaging.GraphsInterface;
-using ESG.Graphs.Implementation.MyToolBoxControl;
 using System.Media;
 
 namespace Caldelio

@@ -28,18 +28,9 @@ namespace Caldelio
         /// These values are only read in this code and passed through to SetValue or SetMaskValue.
         /// Each one selects which device value a handler writes.
         /// </summary>
-        private int settemp;
-        private int setdaytemp;
-        private int setnighttemp;
-        private int setoutsidetemp;
-        private int mintemp;
-        private int maxtemp;
-        private int corrtemp;
         /// <summary>
         /// decplaces1 receives a packed word holding both decimal-place counts, not a single count.
         /// </summary>
-        private int decplaces1;
-        private int step1;
 
         /// <summary>
         /// Only the Return key triggers validation and the write; every other key falls through

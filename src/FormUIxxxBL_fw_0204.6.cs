@@ -4,10 +4,7 @@ using Microsoft.Win32;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Driver;
-using ESG.RcWare.SCADA.Runtime.Shared.TimeZone;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
 using System.Threading;
 
 namespace Caldelio

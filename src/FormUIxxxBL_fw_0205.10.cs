@@ -3,8 +3,6 @@ namespace Caldelio
 	using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 	using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 	using ESG.RcWare.SCADA.Runtime.Shared;
-	using ESG.RcWare.SCADA.Runtime.Shared.Serialization;
-	using ESG.Runtime.Client.Helper.Graphics; 
 	using System;
 	using System.Windows.Forms;
 	
@@ -34,25 +32,16 @@ namespace Caldelio
 		private System.Windows.Forms.TextBox Tb_Rem3_Step;
 		private System.Windows.Forms.TextBox Tb_Rem3_Max;
 		private System.Windows.Forms.TextBox Tb_Rem3_Min;
-		private int minremote2;
-		private int maxremote2;
-		private int minremote3;
-		private int maxremote3;
 		/// <summary>
 		/// The register ids below are passed to SetValue or SetMaskValue as the write target.
 		/// decplaces4 serves Rem1 and decplaces5 serves Rem2; both hold a packed pair of
 		/// decimal-place counts.
 		/// </summary>
-		private int decplaces4;
-		private int decplaces5;
 		/// <summary>
 		/// step3 is shared by both step boxes. Rem2 owns the low byte (mask 255) and Rem3 owns the
 		/// high byte (mask 65280), so each write must keep to its own mask or it will overwrite the
 		/// other step.
 		/// </summary>
-		private int step3;
-		private int remote2;
-		private int remote3;
 		#endregion
 		#region Event Handlers
 		

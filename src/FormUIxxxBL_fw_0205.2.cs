@@ -1,7 +1,4 @@
-using ESG.Graphs.Base;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.DirectorySelection;
-using ESG.Graphs.Implementation.Utilities;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System;

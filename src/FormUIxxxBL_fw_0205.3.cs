@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
 
-using LibrGraphicsControl;
-using ESG.WinControls.Graphs;
 using ESG.Graphs;
 
 using ESG.RcWare.SCADA.Runtime.Shared;

@@ -1,10 +1,8 @@
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Default;
 using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Localization.LocalizationManagement;
 namespace Caldelio
 {
     public partial class FormUIxxxBL_fw_0205 : Form

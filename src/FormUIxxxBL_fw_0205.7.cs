@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using Caldelio;
-using ESG.LinMeas;
 
 namespace Caldelio
 {

@@ -4,13 +4,8 @@ using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.WinControls.Graphs;
-using Queue;
 using System.Threading;
 using System.IO.Ports;
-using displ;
-using display;
-using DisplayAPI;
 
 
 namespace Caldelio

@@ -3,11 +3,7 @@ using System.Resources;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using Caldelio.DeviceViewDB;
 using ESG.WinControls;
-using ESG.WinControls.Graph.Controls;
-using ESG.WinControls.ColorControls;
-using ESG.WinControls.Graph;
 
 
 namespace Caldelio {

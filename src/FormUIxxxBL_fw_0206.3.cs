@@ -38,16 +38,6 @@ namespace Caldelio
 		private System.Windows.Forms.TextBox Tb_Humidity_SetRH;	
 		
 		
-		private int setoutsidetemp;
-		private int setdhwtemp;
-		private int setheatingcurve;
-		private int setrh;
-		private int minoutsidetemp;
-		private int maxoutsidetemp;
-		private int mindhwtemp;
-		private int maxdhwtemp;
-		private int minrh;
-		private int step1;
 
 		private void Tb_Temperature_Step_Leave(object sender, System.EventArgs e)
 		{

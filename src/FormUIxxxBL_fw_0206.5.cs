@@ -5,9 +5,7 @@ using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ClientUpdateChannels;
 using ESG.Graphs.Implementation;
-using WBIGDisplay;
 
 namespace Caldelio
 {

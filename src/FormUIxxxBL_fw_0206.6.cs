@@ -3,9 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.DataProviders;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.OpcDataSource;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.OpcClientUpdateChannelControl;
 
 namespace Caldelio
 {

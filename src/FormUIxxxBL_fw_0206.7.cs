@@ -2,7 +2,6 @@ using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Services.Display.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using System;
 using System.Runtime.CompilerServices;
@@ -16,12 +15,6 @@ namespace Caldelio
 		/// This holds the last shifted Rem3 step value. Only Tb_Rem3_Step_KeyDown sets it.
 		/// </summary>
 		private ushort shortvalue;
-		/// <summary>
-		/// This is one restore buffer shared by every text box. Each Enter handler overwrites it,
-		/// so it always holds the text of the field that most recently got focus or was last
-		/// accepted. Invalid input in any field is put back from it.
-		/// </summary>
-		public string lastvalue;
 		private TextBox Tb_Rem2_Value;
 		private TextBox Tb_Rem3_Value;
 		private TextBox Tb_Rem1_SetPlace;
@@ -34,15 +27,6 @@ namespace Caldelio
 		private TextBox Tb_Rem3_Step;
 		private TextBox Tb_Rem3_Max;
 		private TextBox Tb_Rem3_Min;
-		private int minremote2;
-		private int maxremote2;
-		private int minremote3;
-		private int maxremote3;
-		private int decplaces4;
-		private int decplaces5;
-		private int step3;
-		private int remote2;
-		private int remote3;
 		private void Tb_Rem1_SetPlace_Leave(object sender, EventArgs e)
 		{
 			try

@@ -6,8 +6,6 @@ namespace Caldelio
     using System.Windows.Forms;
     using System.Threading;
     using System.Resources;
-    using ESG.RcWare.SCADA.Runtime.Shared.Channel;
-    using ESG.RcWare.SCADA.Runtime.Shared.FilePaths;
     using Display_V2;
 
     #endregion

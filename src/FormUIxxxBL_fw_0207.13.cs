@@ -5,14 +5,10 @@ namespace Caldelio
   using System.Threading;
 
   using ESG.RcWare.SCADA.Runtime.Shared;
-  using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
   using ESG.RcWare.SCADA.Runtime.Shared.Data;
   using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-  using ESG.RcWare.SCADA.Runtime.Common;
-  using ESG.RcWare.SCADA.Runtime.Common.Drivers;
   using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
   using ESG.RcWare.SCADA.Runtime;
-  using ESG.RcWare.SCADA.Runtime.Shared.Configuration.CommonLibrary;
   
   public partial class FormUIxxxBL_fw_0207 : Form
   {

@@ -3,7 +3,6 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs;
 
 using System;
 using System.Runtime.CompilerServices;

@@ -5,23 +5,14 @@ using System.Media;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Resources;
-using ESG.WinControls.Graphs;
 using System.Data;
 using System.Data.SqlTypes;
 using System.Resources;
 
 
 using ESG.RcWare.SCADA.Runtime.Shared;
-using DisplayV2;
-using DisplayV2.Symbols.Customized.BlocksSymbols;
-using DisplayV2.Symbols.Customized.QAScustomizedSymbols;
-using DisplayV2.Symbols;
-using DisplayV2.Filters;
-using DisplayV2.Filters.ViewFilters;
 
 
 namespace Caldelio

@@ -7,44 +7,7 @@ namespace Caldelio
     using System.Windows.Forms;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using System.Threading;
-    using ESG.WinControls.Graphs.Primitives;
     using System.Xml.Serialization;
-    using ESG.Graphs.Implementation.Graphs;
-    using ESG.Graphs.Interface.Primitives.Styles;
-    using ESG.Graphs.Implementation.Data;
-    using ESG.Graphs.Implementation.Context.TimeBase;
-    using ESG.Graphs.Implementation.Context;
-    using ESG.Graphs.Implementation.Axes;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.AkeTCPConnection;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.ModbusTCP_SerialConnection;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.Tatramat_EF;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatIOT;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatRokWinSerialConnection;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatSerialConnection;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatSerialConnectionPPS;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatTCPConnection_RTU;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatTCPConnection;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.TatramatTCPConnection_V2;
-    using ESG.RcWare.SCADA.Runtime.Channels.ChannelTypes.UardIrDAConnection;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataObjects;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataObjects.Calculation;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataObjects.Hardware;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataObjects.Timetable;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataObjects.Visualization;
-    using ESG.RcWare.SCADA.Runtime.Shared.StaticNames.XMLNodesAttributes;
-    using ESG.RcWare.SCADA.Runtime.Shared.StaticNames.XMLNodesAttributes.Enums;
-    using ESG.RcWare.SCADA.Runtime.Shared.StaticNames.XMLNodesAttributes.SystemVariables;
-    using ESG.RcWare.SCADA.Runtime.Shared.XMLDTO.DTOObjectsForWebApplication;
-    using ESG.RcWare.SCADA.Runtime.Shared.XMLDTO.DTOServices;
-    using ESG.RcWare.SCADA.Runtime.Shared.XmlDto.Calendars;
-    using ESG.RcWare.SCADA.Runtime.Shared.XmlDto.SystemParameters;
-    using ESG.RcWare.SCADA.Runtime.Drivers.BacnetIp;
-    using ESG.RcWare.SCADA.Runtime.Drivers.BacnetMstp;
-    using ESG.RcWare.SCADA.Runtime.Drivers.Simulation;
-    using ESG.RcWare.SCADA.Runtime.Drivers.Tatramat_EF;
-    using ESG.RcWare.SCADA.Runtime.Drivers.TatramatItc;
-    using ESG.RcWare.SCADA.Runtime.Drivers.TatramatRoku;
-    using ESG.RcWare.SCADA.Runtime.Drivers.SnmpDriver;
 
     public partial class FormUIxxxBL_fw_0207 : System.Windows.Forms.Form
     {
@@ -65,15 +28,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Temperature_SetOutsideTemp_Min;
         private System.Windows.Forms.TextBox Tb_Temperature_Step;
         private System.Windows.Forms.TextBox Tb_Temperature_Corr;
-        private int setoutsidetemp;
-        private int setdhwtemp;
-        private int maxtemp;
-        private int minoutsidetemp;
-        private int maxoutsidetemp;
-        private int mindhwtemp;
-        private int maxdhwtemp;
-        private int corrtemp;
-        private int step1;
         private void Tb_Temperature_SetTemp_Max_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             try

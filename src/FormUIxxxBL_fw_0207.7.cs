@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Timers;
 
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
 using System.Data.SqlClient;
@@ -17,13 +16,10 @@ using System.Data.OleDb;
 using System.Xml.Serialization;
 
 using System.IO.Ports;
-using ESG.RcWare.SCADA.Runtime.Modbus.ModbusRuntime;
 
-using SSIMBNetLib;
 
 
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System;
 

@@ -3,12 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime;//
 using ESG.RcWare.SCADA.Runtime.Channels;//
-using ESG.RcWare.SCADA.Runtime.DataSources; //
-using ESG.RcWare.SCADA.Runtime.Common;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Shared; //
-using ESG.RcWare.SCADA.Runtime.Database.Configuration;  //
-using ESG.RcWare.SCADA.Runtime.Database.Enumerators.General;
-using ModuvisDisplays.Controls;// 
 using System.Drawing;//MOJE
 using System.Collections;//MOJE DODANO
 using System.Collections.Generic;//MOJE

@@ -3,11 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO.Ports;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Utility;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 // CommunicationVariable	: communication variable (read, write, multi register,...)

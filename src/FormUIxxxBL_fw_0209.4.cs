@@ -5,11 +5,8 @@ namespace Caldelio
     using System.Windows.Forms;
     using ESG.Graphs.Implementation;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Resources.Display2;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.DataConversions;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ESG.WinControls.Graphs;
 
     public partial class FormUIxxxBL_fw_0209 : Form
     {

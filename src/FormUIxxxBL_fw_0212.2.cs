@@ -3,11 +3,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using ESG.Graphs;
-using ESG.Graphs.Base;
-using ESG.RcWare.SCADA.Runtime.Shared.Logger;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.DriverMaster.Modbus;
-using ESG.RcWare.SCADA.Runtime.DriverInMaster.Modbus;
 
 namespace Caldelio
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Configuration;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Channels.UpdateChannels.ModClient;
-using Caldelio.AIF.Display;
 namespace Caldelio
 {
     public partial class FormUIxxxBL_fw_0212 : Form

@@ -1,12 +1,9 @@
 namespace Caldelio
 {
-    using ElabNet.UI;
     using ESG.Graphs.Implementation;
     using ESG.Graphs.Implementation.Base;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.Data.IO;
-    using ESG.WinControls.Graphs;
     using System;
     using System.Drawing;
     using System.Threading;

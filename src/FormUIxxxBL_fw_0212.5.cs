@@ -3,13 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Data;
-using Display;
 
 using ESG.RcWare.SCADA.Runtime.Drivers;   // Needed for Drivers Communications
 using ESG.RcWare.SCADA.Runtime.Shared;  // Needed for Driver Variables
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
-using ESG.RcWare.SCADA.Runtime.Drivers.Objects;
 using graph_demo;
 
 

@@ -35,15 +35,6 @@ namespace Caldelio
         /// Each handler pairs one text box with one of these fields, so a new box needs both a
         /// field and its own handler pair.
         /// </summary>
-        private int setoutsidetemp;
-        private int setdhwtemp;
-        private int maxtemp;
-        private int minoutsidetemp;
-        private int maxoutsidetemp;
-        private int mindhwtemp;
-        private int maxdhwtemp;
-        private int corrtemp;
-        private int step1;
         #endregion
 
         /// <summary>

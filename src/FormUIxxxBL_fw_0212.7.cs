@@ -1,5 +1,4 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Addressing;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System;
 using System.Data;

@@ -462,8 +462,8 @@ namespace Caldelio
                 }
                 m100Variables[i].CommunicationParameters = parameters;
                 // Create simple item (variable) and append to activated list
-                UpdaterItem mStatusItem = new UpdaterItem(m100Variables[i]);
-                itemList.Add(mStatusItem);
+                UpdaterItem mVariableItem = new UpdaterItem(m100Variables[i]);
+                itemList.Add(mVariableItem);
             }
 
             mDriver.RegisterData(itemList);

@@ -2,11 +2,7 @@
 
 namespace Caldelio
 {
-    using ESG.RcWare.SCADA.Runtime.Shared.CommunicationInfo;
-    using ESG.RcWare.SCADA.Runtime.Shared.Communication;
-    using ESG.RcWare.SCADA.Runtime.Shared.Communication.Transaction;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.Logging;
    
     using System;
     using System.Threading;

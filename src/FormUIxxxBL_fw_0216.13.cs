@@ -45,7 +45,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbSynchronizeMonth;
         private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
         private System.Windows.Forms.ComboBox CbPIRSensorDelay;
-        private System.ComponentModel.IContainer components;
 
         private void Tb_Backlight_LCDAfterglow_Leave(object sender, System.EventArgs e)
         {

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Common;
-using ESG.Collections;
 using ESG.Graphs;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs;
 using Display_V2;
 
 namespace Caldelio

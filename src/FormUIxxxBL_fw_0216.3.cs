@@ -1,20 +1,10 @@
 #region Used namespaces
 
-using ESG.RcWare.HMI.SupportTools;
-using ESG.RcWare.SCADA.Common.Shared.Data.Registers;
-using ESG.RcWare.SCADA.Common.Shared.Data.Registers.Serializer;
-using ESG.RcWare.SCADA.Runtime.Presentation.GraphicsBackground.Shared.Entities.Legacy;
-using ESG.RcWare.SCADA.Runtime.Server.Agent.Entities;
-using ESG.RcWare.SCADA.Runtime.Server.Agent.Support;
-using ESG.RcWare.SCADA.Runtime.Shared.Cataloging;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using ESG.RcWare.Rulezz.InfoProvider.Shared.Messages;
-using ESG.RcWare.SCADA.Common.Shared.Data.Catalogue;
 using System.Threading;
 
 #endregion

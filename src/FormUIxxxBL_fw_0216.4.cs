@@ -6,14 +6,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Manager;
-using ESG.RcWare.SCADA.Runtime.Shared.Utils;
-using ESG.RcWare.SCADA.Runtime.Shared.Addressing;
 
 using ESG.Graphs.Implementation;
-using MathFunctions;
 
 namespace Caldelio
 {

@@ -8,7 +8,6 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using System.Runtime;
 
 namespace Caldelio

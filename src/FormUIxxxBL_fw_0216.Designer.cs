@@ -174,7 +174,7 @@ namespace Caldelio
             //ok try to create a driver
             CreateAndOpenChannelAndDriver();
         }
-        private void SetMaskValue(Int64 mask, Int64 setvalue,int adress) // set bit mask
+        private long SetMaskValue(Int64 mask, Int64 setvalue,int adress) // set bit mask
         {
             CreateAndRegisterVariables(adress);
             mDriver.UpdateItem(mStatusItem);
@@ -184,12 +184,13 @@ namespace Caldelio
             if (setfailed)
             {
                 MessageBox.Show("Set error!", "Set error!", MessageBoxButtons.OK);
-                return;
+                return longvalue;
             }
             longvalue &= ~mask;
             longvalue |= setvalue;
             mStatus.SetInt64Value((ESG.RcWare.SCADA.Runtime.Shared.Data.ValueSelection)1, longvalue, attributes);
             mDriver.WriteItem(mStatusItem);
+            return longvalue;
         }
         private void SetRelayValue(Int64 mask) // set bit mask
         {

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Options;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Simulator;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -5,16 +5,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System.Threading;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using ESG.RcWare.SCADA.Runtime.Shared.ConfigUtilities.ExportExtension;
-using ESG.RcWare.SCADA.Runtime.Shared.ConfigUtilities.ImportExtension;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.ConfigXProxy;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Storage;
 namespace Caldelio
 {
     public partial class FormUIxxxBL_fw_0216 : Form

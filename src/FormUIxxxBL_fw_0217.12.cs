@@ -26,7 +26,6 @@ namespace Caldelio
         private TextBox TbSynchronizeMonth;
         private TextBox TbSynchronizeDaynumber;
         private ComboBox CbPIRSensorDelay;
-        private IContainer components;
         /// <summary>
         /// Enter commits the typed delay to register 221. On a parse failure the previous text
         /// captured in the Enter handler is restored.

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Header;
 using System.IO.Ports;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System.Data;

@@ -3,12 +3,9 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Data;
 using System.Drawing.Drawing2D;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
-using Caldelio.SCADA.Runtime.Shared;
 using System.Threading;
 
 namespace Caldelio

@@ -6,9 +6,7 @@ using System.Threading;
 
 using System.Windows.Forms;
 using System.Data;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Graphs;
 using System.Diagnostics;
 using ModComTool;
 

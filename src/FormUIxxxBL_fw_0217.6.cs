@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Drivers.ModBus;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Value;
 using ESG.Graphs.Implementation.Base;
-using controlLibrary;
-using FeedbackWhenInputIncorrect;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

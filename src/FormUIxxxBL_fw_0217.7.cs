@@ -5,13 +5,9 @@ using System.Threading;
 
 using Microsoft.Win32;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using ESG.Graphs.Implementation;
-    using ESG.RcWare.SCADA.Common;
     using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Interface;
-    using ESG.RcWare.SCADA.Runtime.Application;
 
 
 namespace Caldelio

@@ -7,10 +7,6 @@ namespace Caldelio
     using ESG.Graphs.Implementation.Base;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Shared.Base;
-    using ESG.RcWare.SCADA.Runtime.Shared.Common;
-    using ESG.WinControls.Graphs;
-    using GraphProvider;
 
     public partial class FormUIxxxBL_fw_0217 : Form
     {

@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using DataGridViewNumericUpDownCell;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Base.Viewers;
-using ESG.Graphs.Implementation.Base.RunTime;
 using ESG.Graphs;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.DataGrid;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Streams.BinaryStreams;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 

@@ -5,17 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ESG.Graphs.Drawgraphs.Interfaces;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System.Threading;
-using RTGShowGraph;
 using Caldelio;
 using System.Diagnostics;
-using CaldelioV2;
 
 
 

@@ -3,8 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.Interface;
-using ESG.RcWare.SCADA.Runtime.Shared.Interface.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
 namespace Caldelio

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.WinControls;
-using ESG.WinControls.Base;
-using ESG.WinControls.Graphs;
 
 using Caldelio;
 

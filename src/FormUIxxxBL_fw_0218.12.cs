@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.Implementation.BaseComponentPrivate;
-using gRcWareDesign;
-using ESG.RcWare.SCADA.UI.RuntimeShared;
 using System.Threading;
-using RcSharpFunctions;
 
 namespace Caldelio
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Client;
 
 namespace Caldelio
 {

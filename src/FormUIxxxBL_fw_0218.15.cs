@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.DataClients;
-using ESG.RcWare.SCADA.Runtime.DataClients.Shared;
 
 namespace Caldelio
 {

@@ -9,11 +9,9 @@ namespace Caldelio
     using Microsoft.Win32;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
-    using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Packets;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 
-    using FIREBIRD_PAGE;
 
 	public partial class FormUIxxxBL_fw_0218 : System.Windows.Forms.Form 
 	{

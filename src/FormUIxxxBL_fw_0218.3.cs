@@ -5,7 +5,6 @@ using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
@@ -69,42 +68,11 @@ namespace Caldelio
       /// passes them to CreateAndRegisterVariables, so they must be set before any readTPRemoteN
       /// call.
       /// </summary>
-      private int minremote1;
-      private int maxremote1;
-      private int minremote2;
-      private int maxremote2;
-      private int minremote3;
-      private int maxremote3;
-      private int minremote4;
-      private int maxremote4;
-      private int decplaces4;
-      private int decplaces5;
-      private int decplaces6;
-      private int decplaces7;
-      private int step2;
-      private int step3;
-      private int step4;
 
       /// <summary>
       /// Register addresses for each remote's value and its three symbol words. They are used the
       /// same way as the limit addresses above.
       /// </summary>
-      private int remote1;
-      private int remote1symbols0; 
-      private int remote1symbols1;
-      private int remote1symbols2; 
-      private int remote2;
-      private int remote2symbols0; 
-      private int remote2symbols1;
-      private int remote2symbols2; 
-      private int remote3;
-      private int remote3symbols0; 
-	  private int remote3symbols1;     
-	  private int remote3symbols2; 	 
-	  private int remote4;
-	  private int remote4symbols0; 
-	  private int remote4symbols1;
-	  private int remote4symbols2;	 
 	   /// <summary>
 	   /// Fills the five user pattern previews from registers 184 to 198. Each pattern takes three
 	   /// consecutive registers, one per symbol word 0, 1 and 2.

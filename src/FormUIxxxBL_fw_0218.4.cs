@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.ProjectStructure;
 using System.Windows.Forms;
 using System.Threading;
 

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
-    using DisplayV2.Design;
 
     public partial class FormUIxxxBL_fw_0218 : Form
     {

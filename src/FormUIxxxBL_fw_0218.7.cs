@@ -46,16 +46,6 @@ namespace Caldelio
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.TextBox Tb_Humidity_SetRH;
 
-        //Registry
-        private int setdhwtemp;
-        private int setheatingcurve;
-        private int setrh;
-        private int mindhwtemp;
-        private int maxdhwtemp;
-        private int minrh;
-        private int maxrh;
-        private int corrh;
-        private int decplaces2;
 
 
         #endregion Proměnné

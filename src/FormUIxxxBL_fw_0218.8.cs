@@ -1,16 +1,10 @@
 using System;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Shapes.ControlShapes;
-using ESG.WinControls.Graphs.Shapes.DrawShapes;
-using ESG.WinControls.Graphs.Shapes.Pipe;
 using System.Threading;
 using System.Windows.Forms;
 using System.Resources;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.Data;
-using ESG.RcWare.SCADA.Runtime.Server;
-using Caldelio.DALClient;
 
 namespace Caldelio
 {

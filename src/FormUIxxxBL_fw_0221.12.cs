@@ -580,12 +580,6 @@ namespace Caldelio
 		/// Register numbers used by SetValue and SetMaskValue. They are assigned elsewhere in the
 		/// class and stay zero until then.
 		/// </summary>
-		int minremote4;
-		int maxremote4;
-		int decplaces6;
-		int decplaces7;
-		int step4;
-		int remote4;
 
 
 		private void Tb_CO2_100percentCO2_Enter(object sender, EventArgs e)

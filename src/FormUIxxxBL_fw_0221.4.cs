@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.DisplayRC;
 using graph_demo;
 using ModComTool;
 

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Graphs;
 using System.Threading;
 using System.Resources;
 using System.IO.Ports;
 
-using ProtocolReadLib;
-using FormSensorWorld;
-using fcmipc;
 
 namespace Caldelio
 {

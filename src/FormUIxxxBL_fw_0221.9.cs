@@ -11,7 +11,6 @@ namespace Caldelio
 	using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 	using ESG.RcWare.SCADA.Runtime;
 	using ESG.RcWare.SCADA.Runtime.Shared;
-	using ESG.WinControls.Graphs;
 	
 	public partial class FormUIxxxBL_fw_0221 : Form
 

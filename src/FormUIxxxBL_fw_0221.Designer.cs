@@ -1,18 +1,11 @@
 using System;
-using ESG.Graphs.GraphicsControls;
-using ESG.Graphs.TrendChart;
 using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Imaging;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.DataDriver;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.DataManagement;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.HDA;
-using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.Graphs.Implementation.Extensions;
 
 namespace Caldelio
 {    /// <summary>

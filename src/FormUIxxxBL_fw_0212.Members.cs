@@ -1,0 +1,768 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
+using Grafy;
+
+namespace Caldelio
+{
+    public partial class FormUIxxxBL_fw_0212 : Form
+    {
+        public long[] SCHEDULE = new long[138];
+        private bool allowwrite;
+        private RuntimeValueAttributes attributes;
+        private int br;
+        private string casmin;
+        private string cassec;
+        private int channel;
+        private int den;
+        private FormTransferChannel frmTransfer;
+        private ModComTool.Calib kalibrator;
+        private long longvalue;
+        private Int64CommunicationVariable[] m100Variables;
+        private ModbusUpdateDriver mDriver;
+        private Int64CommunicationVariable mStatus;
+        private UpdaterItem mStatusItem;
+        private int readadresamoduluUI;
+        private int realadresamoduluUI;
+        private ushort shortvalue;
+        private long uptime;
+
+        /// <summary>
+        /// Checks whether the module's status allows a time schedule. If it does, reads the
+        /// schedule registers into SCHEDULE[54..137] and opens a FormTimeprogram editor for the
+        /// mode in status bits 2-3. If it does not, shows an error and reads nothing.
+        /// </summary>
+        private void TimeSchedule()
+        {
+            int status = 22;
+            CreateAndRegisterVariables(status);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes runtimeValueAttributes;
+            // st1 is read after the status update above, so the mode check below uses the value
+            // from that update.
+            Int64 st1 = mStatus.GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+
+             // Bits 2-3 of the low nibble select the schedule mode (0 to 3), and bits 0-1 are
+             // shifted out. For example, st1 = 0x0B gives 0xB >> 2 = 2, the day/night editor. A
+             // value of 0 means scheduling is off, and only this branch shows anything then.
+             if (((st1 & 0xF)>> 2) == 0)
+             {
+                string message = "Time schedule is not allowed!";
+
+                string caption = "Time schedule is not allowed!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                MessageBoxIcon icon = MessageBoxIcon.Error;
+                DialogResult result;
+
+                result = MessageBox.Show(message, caption, buttons, icon);
+                } 
+             else {
+
+                    // Locks on the form for the whole fill of SCHEDULE and the sort. It is
+                    // released before the editor opens, so the editor is never shown while the
+                    // lock is held.
+                    System.Threading.Monitor.Enter(this);
+                    // The registers are read in four blocks of 24, 24, 24 and 12, covering
+                    // addresses 100 to 183 (84 values). Register addr + i lands in SCHEDULE[addr -
+                    // 46 + i], so register 100 goes to SCHEDULE[54] and register 183 to
+                    // SCHEDULE[137].
+                    int addr = 100;
+                    int module = 24;
+                    CreateAndRegisterVariables100(addr, module);
+                    // Each block is followed by an update call on mStatusItem before its values
+                    // are read. The reads below depend on that order.
+                    mDriver.UpdateItem(mStatusItem);
+                    // m100Variables is indexed from 0 again in every block. The SCHEDULE index,
+                    // not the list index, carries the position, so each block's start index must
+                    // change together with its addr.
+                    SCHEDULE[54] = m100Variables[0].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[55] = m100Variables[1].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[56] = m100Variables[2].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[57] = m100Variables[3].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[58] = m100Variables[4].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[59] = m100Variables[5].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[60] = m100Variables[6].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[61] = m100Variables[7].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[62] = m100Variables[8].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[63] = m100Variables[9].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[64] = m100Variables[10].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[65] = m100Variables[11].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[66] = m100Variables[12].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[67] = m100Variables[13].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[68] = m100Variables[14].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[69] = m100Variables[15].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[70] = m100Variables[16].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[71] = m100Variables[17].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[72] = m100Variables[18].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[73] = m100Variables[19].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[74] = m100Variables[20].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[75] = m100Variables[21].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[76] = m100Variables[22].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[77] = m100Variables[23].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+
+                    // Starts right after the first block (100 + 24) and fills SCHEDULE[78..101].
+                    addr = 124;
+                    module = 24;
+                    CreateAndRegisterVariables100(addr, module);
+                    mDriver.UpdateItem(mStatusItem);
+                    SCHEDULE[78] = m100Variables[0].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[79] = m100Variables[1].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[80] = m100Variables[2].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[81] = m100Variables[3].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[82] = m100Variables[4].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[83] = m100Variables[5].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[84] = m100Variables[6].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[85] = m100Variables[7].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[86] = m100Variables[8].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[87] = m100Variables[9].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[88] = m100Variables[10].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[89] = m100Variables[11].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[90] = m100Variables[12].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[91] = m100Variables[13].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[92] = m100Variables[14].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[93] = m100Variables[15].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[94] = m100Variables[16].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[95] = m100Variables[17].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[96] = m100Variables[18].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[97] = m100Variables[19].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[98] = m100Variables[20].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[99] = m100Variables[21].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[100] = m100Variables[22].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[101] = m100Variables[23].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+
+                    // The third block, 124 + 24, fills SCHEDULE[102..125].
+                    addr = 148;
+                    module = 24;
+                    CreateAndRegisterVariables100(addr, module);
+                    mDriver.UpdateItem(mStatusItem);
+                    SCHEDULE[102] = m100Variables[0].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[103] = m100Variables[1].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[104] = m100Variables[2].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[105] = m100Variables[3].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[106] = m100Variables[4].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[107] = m100Variables[5].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[108] = m100Variables[6].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[109] = m100Variables[7].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[110] = m100Variables[8].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[111] = m100Variables[9].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[112] = m100Variables[10].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[113] = m100Variables[11].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[114] = m100Variables[12].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[115] = m100Variables[13].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[116] = m100Variables[14].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[117] = m100Variables[15].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[118] = m100Variables[16].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[119] = m100Variables[17].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[120] = m100Variables[18].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[121] = m100Variables[19].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[122] = m100Variables[20].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[123] = m100Variables[21].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[124] = m100Variables[22].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[125] = m100Variables[23].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+
+                    // The last block is only 12 registers long, so only m100Variables[0..11] are
+                    // read here. It fills SCHEDULE[126..137] and ends at register 183.
+                    addr = 172;
+                    module = 12;
+                    CreateAndRegisterVariables100(addr, module);
+                    mDriver.UpdateItem(mStatusItem);
+                    SCHEDULE[126] = m100Variables[0].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[127] = m100Variables[1].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[128] = m100Variables[2].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[129] = m100Variables[3].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[130] = m100Variables[4].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[131] = m100Variables[5].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[132] = m100Variables[6].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[133] = m100Variables[7].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[134] = m100Variables[8].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[135] = m100Variables[9].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[136] = m100Variables[10].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+                    SCHEDULE[137] = m100Variables[11].GetInt64(ValueSelection.Object, out runtimeValueAttributes, ValueTransformation.TranslationTable);
+
+                    // Runs once, only after all four blocks are in SCHEDULE, so it sees the full
+                    // range 54..137.
+                    sortprogram();
+
+                    System.Threading.Monitor.Exit(this);
+                
+                    // These FormTimeprogram fields are set before any FormTimeprogram is created
+                    // below. They are static, so the values for this module and this driver stay
+                    // in place for whichever editor is opened next.
+                    FormTimeprogram.adresamodulubuffer = realadresamoduluUI;
+                    FormTimeprogram.mDriverBuffer = mDriver;
+                    FormTimeprogram.SCHEDULEBUFFER = SCHEDULE;
+                    // Marks the data as coming from the UI module. realadresamoduluUI above is the
+                    // matching address field.
+                    FormTimeprogram.module = "UI";
+
+
+                    // Only one of the three mode checks can match, because the value is a single 0
+                    // to 3 and 0 never reaches this branch.
+                    if (((st1 & 0xF) >> 2) == 1)
+                    {
+                        // programtype is set before the constructor call, so the new form is
+                        // created with this mode already in place.
+                        FormTimeprogram.programtype = "Presence";
+                        FormTimeprogram new_form = new FormTimeprogram();
+                        // Show is non-modal, so TimeSchedule returns while the editor is still
+                        // open.
+                        new_form.Show();
+                    }
+
+
+                    // Mode 2, for example st1 low nibble 0x8 to 0xB.
+                    if (((st1 & 0xF) >> 2) == 2)
+                    {
+                        FormTimeprogram.programtype = "DayNight";
+                        FormTimeprogram new_form = new FormTimeprogram();
+                        new_form.Show();
+                    }
+
+
+                    // Mode 3, for example st1 low nibble 0xC to 0xF.
+                    if (((st1 & 0xF) >> 2) == 3)
+                    {
+                        FormTimeprogram.programtype = "Analog";
+                        FormTimeprogram new_form = new FormTimeprogram();
+                        new_form.Show();
+                    }
+
+            }
+        }
+
+        /// <summary>
+        /// Reads the allowed and selected operating modes from the panel into the mode controls.
+        /// Every flag here only sets a control (text "Enabled", Checked or Enabled true). A clear
+        /// bit leaves the control as it was, so state from an earlier read stays in place.
+        /// </summary>
+        private void readTPModes()
+        {
+            // The form's monitor is held across all the reads below, which share mStatusItem and
+            // mStatus.
+            System.Threading.Monitor.Enter(this); 
+            // Each read follows the same order: pass the register to CreateAndRegisterVariables,
+            // update mStatusItem through the driver, then take mStatus. The value from mStatus is
+            // treated as this register's, so the update must come between.
+            CreateAndRegisterVariables(64); 
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes attributes;
+            Int64 value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // Register 64 contributes only bits 8 to 10 here. Its lower bits are not read.
+                if((value & 0x100) > 0)        Cb_Modes_TPG.Text = "Enabled";
+                if((value & 0x200) > 0)        Cb_Modes_Time.Text = "Enabled";
+                if((value & 0x400) > 0)        CbModesUserPaternEnable.Text = "Enabled";
+            CreateAndRegisterVariables(allowedoperationmodes); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // One bit per allowed mode, from bit 0 (Temp) to bit 15 (Remote4).
+                if((value & 0x1) > 0)        Cb_Modes_Temp.Text = "Enabled";
+                if((value & 0x2) > 0)        Cb_Modes_Humidity.Text = "Enabled";
+                if((value & 0x4) > 0)         Cb_Modes_DayTemp.Text = "Enabled";
+                if((value & 0x8) > 0)         Cb_Modes_NightTemp.Text = "Enabled";
+                if((value & 0x10) > 0)        Cb_Modes_OutsideTemp.Text = "Enabled";
+                if((value & 0x20) > 0)         Cb_Modes_DHWTemp.Text = "Enabled";
+                if((value & 0x40) > 0)        CbModesFan.Text = "Enabled";
+                if((value & 0x80) > 0)         Cb_Modes_HeatingCurve.Text = "Enabled";
+                if((value & 0x100) > 0)        CbModesPresencemode.Text = "Enabled";
+                if((value & 0x200) > 0)     CbModesDaynightmode.Text = "Enabled";
+                if((value & 0x400) > 0)     CbModesHeatcoolmode.Text = "Enabled";
+                if((value & 0x800) > 0)     Cb_Modes_Remote0.Text = "Enabled";
+                if((value & 0x1000) > 0)     Cb_Modes_Remote1.Text = "Enabled";
+                if((value & 0x2000) > 0)     Cb_Modes_Remote2.Text = "Enabled";
+                if((value & 0x4000) > 0)     Cb_Modes_Remote3.Text = "Enabled";
+                if((value & 0x8000) > 0)     Cb_Modes_Remote4.Text = "Enabled";
+            CreateAndRegisterVariables(presencemodeeditmask); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // The low byte holds the editable presence modes and bits 8 to 14 the editable
+                // day/night modes. Each allowed day/night mode also enables its selection radio
+                // button.
+                if((value & 0x1) > 0)    ChbModesPresenceComfort.Checked = true;
+                if((value & 0x2) > 0)    ChbModesPresenceStandby.Checked = true;
+                if((value & 0x4) > 0)    ChbModesPresenceOff.Checked = true;
+                if((value & 0x8) > 0)    ChbModesPresenceParty.Checked = true;
+                if((value & 0x10) > 0)    ChbModesPresenceAuto.Checked = true;
+                if((value & 0x20) > 0)    ChbModesPresenceVacation.Checked = true;
+                if((value & 0x100) > 0)    {ChB_Modes_DayNight_DayAuto.Checked = true; Rb_Modes_DayNight_DayAuto.Enabled = true;}
+                if((value & 0x200) > 0)    {ChB_Modes_DayNight_Nightauto.Checked = true; Rb_Modes_DayNight_Nightauto.Enabled = true;}
+                if((value & 0x400) > 0)    {ChB_Modes_DayNight_DayManual.Checked = true; Rb_Modes_DayNight_DayManual.Enabled = true;}
+                if((value & 0x800) > 0)    {ChB_Modes_DayNight_NightManual.Checked = true; Rb_Modes_DayNight_NightManual.Enabled = true;}
+                if((value & 0x1000) > 0){ChB_Modes_DayNight_Off.Checked = true; Rb_Modes_DayNight_Off.Enabled = true;}
+                if((value & 0x2000) > 0){ChB_Modes_DayNight_Automode.Checked = true; Rb_Modes_DayNight_Automode.Enabled = true;}
+                if((value & 0x4000) > 0){ChB_Modes_DayNight_Holiday.Checked = true; Rb_Modes_DayNight_Holiday.Enabled = true;}
+            CreateAndRegisterVariables(fanmodeeditmask); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // The low byte holds the fan modes and bits 8 to 12 the heat/cool modes.
+                if((value & 0x1) > 0)    ChbModesFanAuto.Checked = true;
+                if((value & 0x2) > 0)    ChbModesFanOff.Checked = true;
+                if((value & 0x4) > 0)    ChbModesFanMan1.Checked = true;
+                if((value & 0x8) > 0)    ChbModesFanMan2.Checked = true;
+                if((value & 0x10) > 0)    ChbModesFanMan3.Checked = true;
+                if((value & 0x100) > 0)    ChbModesHeatCoolOff.Checked = true;
+                if((value & 0x200) > 0)    ChbModesHeatCoolHeatonly.Checked = true;
+                if((value & 0x400) > 0)    ChbModesHeatCoolCoolonly.Checked = true;
+                if((value & 0x800) > 0)    ChbModesHeatCoolFanonly.Checked = true;
+                if((value & 0x1000) > 0)ChbModesHeatCoolAuto.Checked = true;
+            CreateAndRegisterVariables(setdaynightmode); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // The else-if chain picks the lowest set bit when several are set, so 0x06 selects
+                // Standby, not Off. The low byte and the bits from 0x100 up are decoded
+                // independently of each other.
+                if((value & 0x1) > 0)         RbModesPresenceSetComfort.Checked = true;
+                else if((value & 0x2) > 0)     RbModesPresenceSetStandby.Checked = true;
+                else if((value & 0x4) > 0)     RbModesPresenceSetOff.Checked = true;
+                else if((value & 0x8) > 0)     RbModesPresenceSetParty.Checked = true;
+                else if((value & 0x10) > 0) RbModesPresenceSetAuto.Checked = true;
+                else if((value & 0x20) > 0) RbModesPresenceSetVacation.Checked = true;
+                if((value & 0x100) > 0)        Rb_Modes_DayNight_DayAuto.Checked = true;
+                else if((value & 0x200) > 0)     Rb_Modes_DayNight_Nightauto.Checked = true;
+                else if((value & 0x400) > 0)     Rb_Modes_DayNight_DayManual.Checked = true;
+                else if((value & 0x800) > 0)     Rb_Modes_DayNight_NightManual.Checked = true;
+                else if((value & 0x1000) > 0)    Rb_Modes_DayNight_Off.Checked = true;
+                else if((value & 0x2000) > 0)    Rb_Modes_DayNight_Automode.Checked = true;
+            CreateAndRegisterVariables(setfanmode); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // The same lowest-bit-wins rule applies: fan mode comes from the low byte,
+                // heat/cool from 0x100 upward.
+                if((value & 0x1) > 0)         RbModesFanSetAuto.Checked = true;
+                else if((value & 0x2) > 0)     RbModesFanSetOff.Checked = true;
+                else if((value & 0x4) > 0)     RbModesFanSetMan1.Checked = true;
+                else if((value & 0x8) > 0)     RbModesFanSetMan2.Checked = true;
+                else if((value & 0x10) > 0)    RbModesFanSetMan3.Checked = true;
+                if((value & 0x100) > 0)        RbModesHeatCoolSetOff.Checked = true;
+                else if((value & 0x200) > 0) RbModesHeatCoolSetHeatonly.Checked = true;
+                else if((value & 0x400) > 0) RbModesHeatCoolSetCoolonly.Checked = true;
+                else if((value & 0x800) > 0) RbModesHeatCoolSetFanonly.Checked = true;
+                else if((value & 0x1000) > 0)RbModesHeatCoolSetAuto.Checked = true;
+                else if((value & 0x2000) > 0)Rb_Modes_DayNight_Automode.Checked = true;
+            CreateAndRegisterVariables(68); 
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // Allowed user patterns are in bits 0 to 4. An allowed pattern also enables its
+                // selection radio button.
+                if((value & 0x1) > 0)         {CbModesUserPatern1.Checked = true;RbModesUserPaternSet1.Enabled = true;}
+                if((value & 0x2) > 0)        {CbModesUserPatern2.Checked = true;RbModesUserPaternSet2.Enabled = true;}
+                if((value & 0x4) > 0)        {CbModesUserPatern3.Checked = true;RbModesUserPaternSet3.Enabled = true;}
+                if((value & 0x8) > 0)        {CbModesUserPatern4.Checked = true;RbModesUserPaternSet4.Enabled = true;}
+                if((value & 0x10) > 0)        {CbModesUserPatern5.Checked = true;RbModesUserPaternSet5.Enabled = true;}
+            CreateAndRegisterVariables(21);  
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // Register 21 selects the pattern, lowest set bit first. The radio is checked
+                // whether or not register 68 allowed that pattern.
+                if((value & 0x1) > 0)         RbModesUserPaternSet1.Checked = true;
+                else if((value & 0x2) > 0)     RbModesUserPaternSet2.Checked = true;
+                else if((value & 0x4) > 0)     RbModesUserPaternSet3.Checked = true;
+                else if((value & 0x8) > 0)     RbModesUserPaternSet4.Checked = true;
+                else if((value & 0x10) > 0)    RbModesUserPaternSet5.Checked = true;
+            System.Threading.Monitor.Exit(this);
+        }
+
+        /// <summary>
+        /// Reads remote setpoint 0 with its decimal places, symbols, minimum, maximum and step. All
+        /// numbers are shown with two decimals.
+        /// </summary>
+        private void readTPRemote0()
+        {
+            CreateAndRegisterVariables(remote0); 
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes attributes;
+            // The cast keeps only the low 16 bits, read as signed, so a raw word above 0x7FFF
+            // becomes negative.
+            Int16 value = (Int16) mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            // ~value + 1 equals -value (promoted to int, so -32768 does not overflow), and
+            // dividing by -100 undoes that sign. Raw 2150 gives 21.50, and raw 0xFF38 (-200) gives
+            // -2.00.
+            double Remote0Value = Convert.ToDouble(~value + 1)/-100;
+        
+            CreateAndRegisterVariables(decplaces3); 
+            mDriver.UpdateItem(mStatusItem);
+            Int64 temp = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+                // The low nibble gives the shown decimal places and bits 8 to 11 the set decimal
+                // places. Values other than 0 to 2 leave the matching text box unchanged.
+                if((temp & 0xF) == 0)         Tb_Rem0_ShowPlace.Text = "0";
+                if((temp & 0xF) == 1)        Tb_Rem0_ShowPlace.Text = "1";
+                if((temp & 0xF) == 2)        Tb_Rem0_ShowPlace.Text = "2";
+                // Tb_Rem0_Value is written only when the set-places nibble is 0 to 2, and always
+                // with two decimals whatever that nibble says.
+                if((temp & 0xF00) == 0)     {Tb_Rem0_SetPlace.Text = "0"; Tb_Rem0_Value.Text =  String.Format("{0:F2}", Remote0Value);} 
+                if((temp & 0xF00) == 0x100)    {Tb_Rem0_SetPlace.Text = "1"; Tb_Rem0_Value.Text =  String.Format("{0:F2}", Remote0Value);}
+                if((temp & 0xF00) == 0x200)    {Tb_Rem0_SetPlace.Text = "2"; Tb_Rem0_Value.Text =  String.Format("{0:F2}", Remote0Value);}
+
+            CreateAndRegisterVariables(remote0symbols0);  
+            mDriver.UpdateItem(mStatusItem);
+            temp = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            // All 16 allow bits are set, so the remote display takes each symbol word as read.
+            display_Remote0.SymbolRegisterAllow0 = 0xffff;
+            display_Remote0.SymbolRegister0 = temp;
+            
+            CreateAndRegisterVariables(remote0symbols1);  
+            mDriver.UpdateItem(mStatusItem);
+            temp = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            display_Remote0.SymbolRegisterAllow1 = 0xffff;
+            display_Remote0.SymbolRegister1 = temp;
+            
+            CreateAndRegisterVariables(remote0symbols2);  
+            mDriver.UpdateItem(mStatusItem);
+            temp = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            display_Remote0.SymbolRegisterAllow2 = 0xffff;
+            display_Remote0.SymbolRegister2 = temp;
+
+            CreateAndRegisterVariables(minremote0);  
+            mDriver.UpdateItem(mStatusItem);
+            // The cast to Int16 comes first so the 16-bit word is sign-extended into the Int64.
+            // Scaling is the same as for Remote0Value, so 0xFFCE (-50) gives -0.50.
+            Int64 value1 = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            double Remote0Value1 = Convert.ToDouble(~value1 + 1)/-100;
+            Tb_Rem0_Min.Text =  String.Format("{0:F2}", Remote0Value1);
+            
+            CreateAndRegisterVariables(maxremote0);  
+            mDriver.UpdateItem(mStatusItem);
+            value1 = (Int16)mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            double Remote0Value2 = Convert.ToDouble(~value1 + 1)/-100;
+            Tb_Rem0_Max.Text =  String.Format("{0:F2}", Remote0Value2);
+
+            CreateAndRegisterVariables(step2);
+            mDriver.UpdateItem(mStatusItem);
+            Int64 value2 = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            // Only the low byte is used, unsigned, in hundredths, and the high byte is ignored.
+            // 0x32 (50) gives 0.50.
+            double Remote0Value3 = Convert.ToDouble(value2 & 0xFF)/100;
+            Tb_Rem0_Step.Text =  String.Format("{0:F2}", Remote0Value3);
+        }
+
+        /// <summary>
+        /// Reads two triples of registers, 70 to 72 and 73 to 75, with one word per
+        /// SymbolRegister0..2.
+        /// </summary>
+        private void readTPSymbolControl()
+        {
+            CreateAndRegisterVariables(70);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes attributes;
+            Int64 value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            // Register 70 serves twice: as Display_Display's allow word, and as Display_Remote's
+            // symbol word with all 16 allow bits set. Display_Remote therefore shows the allowed
+            // symbols themselves.
+            Display_Display.SymbolRegisterAllow0 = value;
+            Display_Remote.SymbolRegisterAllow0 = 0xffff;
+            Display_Remote.SymbolRegister0 = value;
+
+            CreateAndRegisterVariables(71);
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            Display_Display.SymbolRegisterAllow1 = value;
+            Display_Remote.SymbolRegisterAllow1 = 0xffff;
+            Display_Remote.SymbolRegister1 = value;
+
+            CreateAndRegisterVariables(72);
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            Display_Display.SymbolRegisterAllow2 = value;
+            Display_Remote.SymbolRegisterAllow2 = 0xffff;
+            Display_Remote.SymbolRegister2 = value;
+
+            CreateAndRegisterVariables(73);
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            // Registers 73 to 75 are Display_Display's symbol words. Its allow words were set from
+            // 70 to 72 above.
+            Display_Display.SymbolRegister0 = value;
+
+            CreateAndRegisterVariables(74);
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            Display_Display.SymbolRegister1 = value;
+
+            CreateAndRegisterVariables(75);
+            mDriver.UpdateItem(mStatusItem);
+            value = mStatus.GetInt64(ValueSelection.Original, out attributes, ValueTransformation.EuroscadaFormat);
+            Display_Display.SymbolRegister2 = value;
+        }
+
+        /// <summary>
+        /// Reads Modbus registers 184 to 198 in order, three per user pattern, so pattern n uses
+        /// registers 181+3n, 182+3n and 183+3n. Each read runs on the UI thread and waits for the
+        /// driver update.
+        /// </summary>
+        private void readTPUserPattern()
+        {
+            long longWord;
+            RuntimeValueAttributes result;
+            // Each read must follow this order: register the address, update the item, then read
+            // the last received value. The one shared item is pointed at a new address on every
+            // call, so the read must come right after its update.
+            CreateAndRegisterVariables(184);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            // Sets all 16 bits of the allow mask, so every bit of the register value below can
+            // show a symbol.
+            display_V2_UserPattern1.SymbolRegisterAllow0 = 0xFFFF;
+            display_V2_UserPattern1.SymbolRegister0 = longWord;
+            CreateAndRegisterVariables(185);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern1.SymbolRegisterAllow1 = 0xFFFF;
+            display_V2_UserPattern1.SymbolRegister1 = longWord;
+            CreateAndRegisterVariables(186);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern1.SymbolRegisterAllow2 = 0xFFFF;
+            display_V2_UserPattern1.SymbolRegister2 = longWord;
+
+            CreateAndRegisterVariables(187);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern2.SymbolRegisterAllow0 = 0xFFFF;
+            display_V2_UserPattern2.SymbolRegister0 = longWord;
+            CreateAndRegisterVariables(188);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern2.SymbolRegisterAllow1 = 0xFFFF;
+            display_V2_UserPattern2.SymbolRegister1 = longWord;
+            CreateAndRegisterVariables(189);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern2.SymbolRegisterAllow2 = 0xFFFF;
+            display_V2_UserPattern2.SymbolRegister2 = longWord;
+
+            CreateAndRegisterVariables(190);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern3.SymbolRegisterAllow0 = 0xFFFF;
+            display_V2_UserPattern3.SymbolRegister0 = longWord;
+            CreateAndRegisterVariables(191);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern3.SymbolRegisterAllow1 = 0xFFFF;
+            display_V2_UserPattern3.SymbolRegister1 = longWord;
+            CreateAndRegisterVariables(192);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern3.SymbolRegisterAllow2 = 0xFFFF;
+            display_V2_UserPattern3.SymbolRegister2 = longWord;
+
+            CreateAndRegisterVariables(193);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern4.SymbolRegisterAllow0 = 0xFFFF;
+            display_V2_UserPattern4.SymbolRegister0 = longWord;
+            CreateAndRegisterVariables(194);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern4.SymbolRegisterAllow1 = 0xFFFF;
+            display_V2_UserPattern4.SymbolRegister1 = longWord;
+            CreateAndRegisterVariables(195);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern4.SymbolRegisterAllow2 = 0xFFFF;
+            display_V2_UserPattern4.SymbolRegister2 = longWord;
+
+            CreateAndRegisterVariables(196);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern5.SymbolRegisterAllow0 = 0xFFFF;
+            display_V2_UserPattern5.SymbolRegister0 = longWord;
+            CreateAndRegisterVariables(197);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern5.SymbolRegisterAllow1 = 0xFFFF;
+            display_V2_UserPattern5.SymbolRegister1 = longWord;
+            CreateAndRegisterVariables(198);
+            mDriver.UpdateItem(mStatusItem);
+            longWord = mStatus.GetInt64(ValueSelection.LastReceived, out result);
+            display_V2_UserPattern5.SymbolRegisterAllow2 = 0xFFFF;
+            display_V2_UserPattern5.SymbolRegister2 = longWord;
+        }
+
+        private void FormUI_Load(object sender, EventArgs e)
+        {
+            // The address must be set before readsettings, because every register access uses
+            // realadresamoduluUI as the station number.
+            realadresamoduluUI = FormTransferChannel.adress;
+            readusermode();
+            readsettings();
+            createresumedata();
+            ReadingTimer.Enabled = true;
+        }
+
+        private void FormUI_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Releases this address with the transfer form and the Popis list, so the same module
+            // can be opened again.
+            frmTransfer.BlockRemove(realadresamoduluUI);
+            Popis Odstranit = new Popis();
+            Odstranit.Remove(channel, realadresamoduluUI);
+            ReadingTimer.Enabled = false;
+        }
+
+        /// <summary>
+        /// Získání hodnoty registru z bloků
+        /// </summary>
+        private class Register
+        {
+            private int channel;
+            private int adress;
+            private int register;
+            private long longvalue;
+            private string stringvalue;
+            private int errorvalue;
+
+            /// <summary>
+            /// Načtení longu, stringu a chyby
+            /// </summary>
+            /// <param name="kanal">Kanál</param>
+            /// <param name="adress">Adresa podřízené stanice</param>
+            /// <param name="register">Register</param>
+            public Register(int kanal, int adress, int register)
+            {
+                this.adress = adress;
+                this.register = register;
+                channel = kanal;
+                // The first block whose address and range match wins, and the loop returns there.
+                // If no block matches, the constructor leaves value 0, text null and error 0.
+                foreach (long[,] TimeProgram in FormMain.Blocks[channel]) // Pro všechny block FormMain.Blocks
+                {
+                    if (TimeProgram[0, 0] == Convert.ToInt64(adress)) // Pokud blok patří zadané adrese
+                    {
+                        if ((TimeProgram[0, 1] <= register) & (register <= (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
+                        {
+                            // Column is the offset from the block's start register. For example,
+                            // with start 100 and register 105, the value comes from column 5.
+                            longvalue = (TimeProgram[1, register - TimeProgram[0, 1]]); // Přepsání longové proměnné hodnotou registru
+                            stringvalue = Convert.ToString(TimeProgram[2, register - TimeProgram[0, 1]]);
+                            // The error state comes from the block header, so every register in
+                            // one block reports the same error.
+                            errorvalue = Convert.ToInt32(TimeProgram[0, 3]);
+                            return;
+                        }
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Update longu, stringu a chyby
+            /// </summary>
+            /// <param name="kanal">Kanál</param>
+            /// <param name="adress">Adresa podřízené stanice</param>
+            /// <param name="register">Register</param>
+            public void Update(int kanal, int adress, int register)
+            {
+                this.adress = adress;
+                this.register = register;
+                // If no block matches, the values from the previous read stay unchanged.
+                foreach (long[,] TimeProgram in FormMain.Blocks[kanal]) // Pro všechny block FormMain.Blocks
+                {
+                    if (TimeProgram[0, 0] == Convert.ToInt64(adress)) // Pokud blok patří zadané adrese
+                    {
+                        if ((TimeProgram[0, 1] <= register) & (register <= (TimeProgram[0, 2] + TimeProgram[0, 1]))) // Pokud se čtená register nachází mezi startovním a koncovým indexem
+                        {
+                            longvalue = (TimeProgram[1, register - TimeProgram[0, 1]]); // Přepsání longové proměnné hodnotou registru
+                            stringvalue = Convert.ToString(TimeProgram[2, register - TimeProgram[0, 1]]);
+                            errorvalue = Convert.ToInt32(TimeProgram[0, 3]);
+                            return;
+                        }
+                    }
+                }
+            }
+
+            public long LongValue
+            {
+                get { return longvalue; }
+            }
+
+            public string StringValue
+            {
+                get { return stringvalue; }
+            }
+
+            public int ErrorValue
+            {
+                get { return errorvalue; }
+            }
+
+        }
+
+        /// <summary>
+        /// Zápis popisu stavu do seznamu
+        /// </summary>
+        private class Popis
+        {
+            private int channel;
+            private int adress;
+            private string statusvalue;
+            private int statusindex;
+
+            public Popis()
+            {
+            }
+
+            /// <summary>
+            /// Přepsání stringu v seznamu
+            /// </summary>
+            /// <param name="kanal">Kanál</param>
+            /// <param name="adress">Adresa podřízené stanice</param>
+            /// <param name="statusvalue">Popis stavu</param>
+            /// <param name="statusindex">Indexový číslo</param>
+            public void Update(int kanal, int adress, string statusvalue, int statusindex)
+            {
+                this.statusvalue = statusvalue;
+                this.adress = adress;
+                this.statusindex = statusindex;
+                channel = kanal;
+
+                foreach (string[,] MistniAlarm in FormMain.FormResume) // Projít všechny listy v seznamu
+                {
+                    // Channel and address are stored as text in row 0 of each record, so they are
+                    // compared as strings.
+                    if (MistniAlarm[0, 0] == kanal.ToString()) // Pokud kanál odpovídá záznamu
+                    {
+                        if (MistniAlarm[0, 1] == adress.ToString()) // Pokud adresa odpovídá záznamu
+                        {
+                            // Only the first record with this channel and address is changed. If
+                            // there is none, the list is left as it was.
+                            MistniAlarm[2, statusindex] = statusvalue; // Přepsat stav v záznamu
+                            return;
+                        }
+                    }
+                }
+            }
+
+            /// <summary>
+            /// Vymazat záznam ze seznamu
+            /// </summary>
+            /// <param name="kanal">Kanál</param>
+            /// <param name="adress">Adresa podřízené stanice</param>
+            public void Remove(int kanal, int adress)
+            {
+                this.adress = adress;
+                channel = kanal;
+
+                foreach (string[,] MistniAlarm in FormMain.FormResume)
+                {
+                    if (MistniAlarm[0, 0] == kanal.ToString())
+                    {
+                        if (MistniAlarm[0, 1] == adress.ToString())
+                        {
+                            // The return must follow right after Remove. Continuing the foreach
+                            // over a list that was just modified would make its enumerator throw.
+                            FormMain.FormResume.Remove(MistniAlarm);
+                            return;
+                        }
+                    }
+                }
+            }
+
+            public string StringValue
+            {
+                get { return statusvalue; }
+            }
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// User interface windows UIxxxBL (display and graph) opened from the channel window against
+    /// the device stand-in: the uptime in the status bar, a set temperature written with Return,
+    /// and a value out of range refused.
+    /// </summary>
+    [Collection("ui")]
+    public class UIxxxBLWindows
+    {
+        static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
+
+        static void ShowsUptimeAndWritesTemperature(string form, string firmware, string box, string write)
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
+            {
+                w.Read();
+                Assert.Equal("66770", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+
+                TextBox set = w.Get<TextBox>(box);
+                set.Text = "21.5";
+                w.Call(box + "_KeyDown", set, Return);
+                for (int i = 0; i < 20 && !w.Device.Logged(write); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.True(w.Device.Logged(write));
+
+                set.Text = "250";
+                w.Call(box + "_KeyDown", set, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("21.5", set.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0204", "0204", "Tb_Temperature_SetTemp", "write 10 = 2150 (0x0866)");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0205_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "0205", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0206_ShowsUptimeAndWritesOutsideTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0206", "0206", "Tb_Temperature_SetOutsideTemp", "write 13..13 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0207_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0207", "0207", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0209_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "0209", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0212_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "0212", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0216_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0216", "0216", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0217_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0217", "0217", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0218_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "0218", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+
+        [Fact]
+        public void FormUIxxxBL_fw_0221_ShowsUptimeAndWritesSetTemp()
+        {
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "0221", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+        }
+    }
+}
