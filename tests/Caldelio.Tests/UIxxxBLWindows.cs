@@ -19,6 +19,7 @@ namespace Caldelio.Tests
             using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
             {
                 w.Read();
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Unsupported version of firmware"));
                 Assert.Equal("66770", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
 
                 TextBox set = w.Get<TextBox>(box);
@@ -38,61 +39,61 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0204", "0204", "Tb_Temperature_SetTemp", "write 10 = 2150 (0x0866)");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0204", "00CC", "Tb_Temperature_SetTemp", "write 10 = 2150 (0x0866)");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0205_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "0205", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "00CD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0206_ShowsUptimeAndWritesOutsideTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0206", "0206", "Tb_Temperature_SetOutsideTemp", "write 13..13 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0206", "00CE", "Tb_Temperature_SetOutsideTemp", "write 13..13 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0207_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0207", "0207", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0207", "00CF", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0209_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "0209", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "00D1", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0212_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "0212", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "00D4", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0216_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0216", "0216", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0216", "00D8", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0217_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0217", "0217", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0217", "00D9", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0218_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "0218", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "00DA", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0221_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "0221", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
     }
 }
