@@ -24,13 +24,6 @@ namespace Caldelio
         private TextBox Tb_Temperature_DecShowPlace;
         private TextBox Tb_Temperature_Corr;
         private TextBox Tb_Temperature_DecSetPlace;
-        /// <summary>
-        /// These values are only read in this code and passed through to SetValue or SetMaskValue.
-        /// Each one selects which device value a handler writes.
-        /// </summary>
-        /// <summary>
-        /// decplaces1 receives a packed word holding both decimal-place counts, not a single count.
-        /// </summary>
 
         /// <summary>
         /// Only the Return key triggers validation and the write; every other key falls through

@@ -32,16 +32,6 @@ namespace Caldelio
 		private System.Windows.Forms.TextBox Tb_Rem3_Step;
 		private System.Windows.Forms.TextBox Tb_Rem3_Max;
 		private System.Windows.Forms.TextBox Tb_Rem3_Min;
-		/// <summary>
-		/// The register ids below are passed to SetValue or SetMaskValue as the write target.
-		/// decplaces4 serves Rem1 and decplaces5 serves Rem2; both hold a packed pair of
-		/// decimal-place counts.
-		/// </summary>
-		/// <summary>
-		/// step3 is shared by both step boxes. Rem2 owns the low byte (mask 255) and Rem3 owns the
-		/// high byte (mask 65280), so each write must keep to its own mask or it will overwrite the
-		/// other step.
-		/// </summary>
 		#endregion
 		#region Event Handlers
 		

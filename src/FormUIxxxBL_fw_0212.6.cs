@@ -30,11 +30,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Temperature_SetOutsideTemp_Min;      
         private System.Windows.Forms.TextBox Tb_Temperature_Step;       
         private System.Windows.Forms.TextBox Tb_Temperature_Corr;
-        /// <summary>
-        /// These register ids are passed to SetValue or SetMaskValue as the target of each box.
-        /// Each handler pairs one text box with one of these fields, so a new box needs both a
-        /// field and its own handler pair.
-        /// </summary>
         #endregion
 
         /// <summary>

@@ -63,16 +63,7 @@ namespace Caldelio
       private Display_V2.Display_V2 display_V2_UserPattern5;
       private Display_V2.Display_V2 display_V2_UserPattern1;
 
-      /// <summary>
-      /// Register addresses for the remote limits, decimal settings and steps. Each read method
-      /// passes them to CreateAndRegisterVariables, so they must be set before any readTPRemoteN
-      /// call.
-      /// </summary>
 
-      /// <summary>
-      /// Register addresses for each remote's value and its three symbol words. They are used the
-      /// same way as the limit addresses above.
-      /// </summary>
 	   /// <summary>
 	   /// Fills the five user pattern previews from registers 184 to 198. Each pattern takes three
 	   /// consecutive registers, one per symbol word 0, 1 and 2.

@@ -576,10 +576,6 @@ namespace Caldelio
 		private TextBox Tb_CO2_0percentCO2;
 		private TextBox Tb_CO2_100percentCO2;
 
-		/// <summary>
-		/// Register numbers used by SetValue and SetMaskValue. They are assigned elsewhere in the
-		/// class and stay zero until then.
-		/// </summary>
 
 
 		private void Tb_CO2_100percentCO2_Enter(object sender, EventArgs e)
