@@ -385,7 +385,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 516);
+            this.tabControl1.Size = new System.Drawing.Size(820, 594);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -398,7 +398,6 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
             this.TPTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
-            this.TPTemperature.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetNightTemp);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetTemp);
@@ -412,7 +411,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 490);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 568);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -428,14 +427,12 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecShowPlace);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
-            this.TPHumidity.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
-            this.TPHumidity.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPHumidity.Controls.Add(this.GbHumidity);
             this.TPHumidity.Controls.Add(this.GboxRH);
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 490);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 568);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -457,7 +454,6 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.BtRelay2);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStatePUSHEnabled);
-            this.TPDigital.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
             this.TPDigital.Controls.Add(this.Panel_DO1);
             this.TPDigital.Controls.Add(this.Panel_DO2);
@@ -478,7 +474,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 490);
+            this.TPDigital.Size = new System.Drawing.Size(812, 568);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -487,18 +483,27 @@ namespace Caldelio
             // 
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort_Parity);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DayTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPSettings.Controls.Add(this.Tb_Settings_ShowTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
+            this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_DelayTime);
             this.TPSettings.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
@@ -509,12 +514,19 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.PictureInit);
             this.TPSettings.Controls.Add(this.PictureWriteLock);
@@ -565,7 +577,7 @@ namespace Caldelio
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 490);
+            this.TPSettings.Size = new System.Drawing.Size(812, 568);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -640,7 +652,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 490);
+            this.TPModes.Size = new System.Drawing.Size(812, 568);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -652,7 +664,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 490);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 568);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -675,11 +687,10 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
-            this.TPUserPattern.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 490);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 568);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -691,15 +702,13 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Value);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
             this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
-            this.TPRemote0.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 490);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 568);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -713,13 +722,11 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.display_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Max);
-            this.TPRemote1.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
-            this.TPRemote1.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 490);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 568);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -733,13 +740,11 @@ namespace Caldelio
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.display_Remote2);
-            this.TPRemote2.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
             this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
-            this.TPRemote2.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 490);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 568);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -753,13 +758,11 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
             this.TPRemote3.Controls.Add(this.display_Remote3);
-            this.TPRemote3.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
-            this.TPRemote3.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 490);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 568);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -773,13 +776,11 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
-            this.TPRemote4.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 490);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 568);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -795,12 +796,11 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Cb_CO2_DO1settings);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
-            this.TPCO2.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 490);
+            this.TPCO2.Size = new System.Drawing.Size(812, 568);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -820,7 +820,7 @@ namespace Caldelio
             this.Backlight.Location = new System.Drawing.Point(4, 22);
             this.Backlight.Name = "Backlight";
             this.Backlight.Padding = new System.Windows.Forms.Padding(3);
-            this.Backlight.Size = new System.Drawing.Size(812, 490);
+            this.Backlight.Size = new System.Drawing.Size(812, 568);
             this.Backlight.TabIndex = 14;
             this.Backlight.Text = "Backlight";
             this.Backlight.UseVisualStyleBackColor = true;
@@ -839,7 +839,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 490);
+            this.TPTPG.Size = new System.Drawing.Size(812, 568);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -892,58 +892,40 @@ namespace Caldelio
             this.display_Remote0.TabIndex = 20;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
-            // Chb_Settings_ShowMode_Remote0
-            // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 92);
-            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote0.TabIndex = 21;
-            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
-            // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(166, 92);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 92);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 22;
+            this.Cb_Modes_Remote0.TabIndex = 21;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Rem0_ShowPlace
             // 
-            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 23;
+            this.Tb_Rem0_ShowPlace.TabIndex = 22;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
             // 
             // Tb_Rem0_SetPlace
             // 
-            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 24;
+            this.Tb_Rem0_SetPlace.TabIndex = 23;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
-            // 
-            // Rb_Settings_InstantEdit_Remote0
-            // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 25;
-            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
             // 
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 6);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 26;
+            this.RbModesPresenceSetParty.TabIndex = 24;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
@@ -952,7 +934,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(166, 6);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 27;
+            this.ChbModesPresenceAuto.TabIndex = 25;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
@@ -961,7 +943,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(326, 6);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 28;
+            this.RbModesPresenceSetAuto.TabIndex = 26;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
@@ -970,7 +952,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(486, 6);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 29;
+            this.ChbModesPresenceVacation.TabIndex = 27;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
@@ -979,7 +961,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(646, 6);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 30;
+            this.RbModesPresenceSetVacation.TabIndex = 28;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
@@ -988,7 +970,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 32);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 31;
+            this.CbModesDaynightmode.TabIndex = 29;
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -996,7 +978,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(166, 32);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 32;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 30;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
@@ -1006,7 +988,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 32);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 33;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 31;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -1015,7 +997,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(486, 32);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 34;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 32;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -1024,7 +1006,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(646, 32);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 35;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 33;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -1033,7 +1015,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 58);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 36;
+            this.Rb_Modes_DayNight_Off.TabIndex = 34;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -1042,7 +1024,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(166, 58);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 37;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 35;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -1051,7 +1033,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(326, 58);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 38;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 36;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
@@ -1060,7 +1042,7 @@ namespace Caldelio
             this.CbModesPresencemode.Location = new System.Drawing.Point(486, 58);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 39;
+            this.CbModesPresencemode.TabIndex = 37;
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // ChB_Modes_DayNight_Nightauto
@@ -1068,7 +1050,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 58);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 40;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 38;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -1077,7 +1059,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 84);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 41;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 39;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -1086,7 +1068,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 84);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 42;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 40;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -1095,7 +1077,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 84);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 43;
+            this.ChB_Modes_DayNight_Off.TabIndex = 41;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -1104,7 +1086,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(486, 84);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 44;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 42;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -1113,7 +1095,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(646, 84);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 45;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 43;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -1122,7 +1104,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 110);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 46;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 44;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -1131,7 +1113,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(166, 110);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 47;
+            this.RbModesPresenceSetComfort.TabIndex = 45;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
@@ -1141,7 +1123,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(326, 110);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 48;
+            this.RbModesPresenceSetStandby.TabIndex = 46;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
@@ -1150,7 +1132,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(486, 110);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 49;
+            this.RbModesPresenceSetOff.TabIndex = 47;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
@@ -1159,7 +1141,7 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(646, 110);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 50;
+            this.CbModesHeatCool.TabIndex = 48;
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -1167,7 +1149,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 136);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 51;
+            this.RbModesHeatCoolSetOff.TabIndex = 49;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
@@ -1177,7 +1159,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(166, 136);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 52;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 50;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
@@ -1186,7 +1168,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(326, 136);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 53;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 51;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
@@ -1195,7 +1177,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(486, 136);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 54;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 52;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
@@ -1204,7 +1186,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(646, 136);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 55;
+            this.RbModesHeatCoolSetAuto.TabIndex = 53;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
@@ -1213,7 +1195,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(6, 162);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 56;
+            this.ChbModesHeatCoolOff.TabIndex = 54;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
@@ -1222,7 +1204,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(166, 162);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 57;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 55;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
@@ -1231,7 +1213,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(326, 162);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 58;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 56;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
@@ -1240,7 +1222,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(486, 162);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 59;
+            this.ChbModesHeatCoolFanonly.TabIndex = 57;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
@@ -1249,7 +1231,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(646, 162);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 60;
+            this.ChbModesHeatCoolAuto.TabIndex = 58;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
@@ -1258,7 +1240,7 @@ namespace Caldelio
             this.CbModesFan.Location = new System.Drawing.Point(6, 188);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 61;
+            this.CbModesFan.TabIndex = 59;
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // RbModesFanSetAuto
@@ -1266,7 +1248,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(166, 188);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 62;
+            this.RbModesFanSetAuto.TabIndex = 60;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
@@ -1276,7 +1258,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(326, 188);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 63;
+            this.RbModesFanSetOff.TabIndex = 61;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
@@ -1285,7 +1267,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(486, 188);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 64;
+            this.RbModesFanSetMan1.TabIndex = 62;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
@@ -1294,7 +1276,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(646, 188);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 65;
+            this.RbModesFanSetMan2.TabIndex = 63;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
@@ -1303,7 +1285,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 214);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 66;
+            this.RbModesFanSetMan3.TabIndex = 64;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
@@ -1312,7 +1294,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(166, 214);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 67;
+            this.ChbModesFanAuto.TabIndex = 65;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
@@ -1321,7 +1303,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(326, 214);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 68;
+            this.ChbModesFanOff.TabIndex = 66;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
@@ -1330,7 +1312,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(486, 214);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 69;
+            this.ChbModesPresenceComfort.TabIndex = 67;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
@@ -1339,7 +1321,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(646, 214);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 70;
+            this.ChbModesFanMan1.TabIndex = 68;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
@@ -1348,7 +1330,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Location = new System.Drawing.Point(6, 240);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 71;
+            this.ChbModesFanMan2.TabIndex = 69;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
@@ -1357,7 +1339,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(166, 240);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 72;
+            this.ChbModesFanMan3.TabIndex = 70;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
@@ -1366,7 +1348,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(326, 240);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 73;
+            this.ChbModesPresenceStandby.TabIndex = 71;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
@@ -1375,7 +1357,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(486, 240);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 74;
+            this.ChbModesPresenceOff.TabIndex = 72;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
@@ -1384,7 +1366,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(646, 240);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 75;
+            this.ChbModesPresenceParty.TabIndex = 73;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
@@ -1393,7 +1375,7 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 266);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 76;
+            this.Cb_Modes_TPG.TabIndex = 74;
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -1401,7 +1383,7 @@ namespace Caldelio
             this.Cb_Modes_Time.Location = new System.Drawing.Point(166, 266);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 77;
+            this.Cb_Modes_Time.TabIndex = 75;
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // Cb_Modes_Temp
@@ -1409,7 +1391,7 @@ namespace Caldelio
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(326, 266);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 78;
+            this.Cb_Modes_Temp.TabIndex = 76;
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -1417,7 +1399,7 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(486, 266);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 79;
+            this.Cb_Modes_Humidity.TabIndex = 77;
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -1425,7 +1407,7 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(646, 266);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 80;
+            this.Cb_Modes_DayTemp.TabIndex = 78;
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -1433,7 +1415,7 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 292);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 81;
+            this.Cb_Modes_NightTemp.TabIndex = 79;
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -1441,7 +1423,7 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(166, 292);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 82;
+            this.Cb_Modes_OutsideTemp.TabIndex = 80;
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -1449,7 +1431,7 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(326, 292);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 83;
+            this.Cb_Modes_DHWTemp.TabIndex = 81;
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -1457,7 +1439,7 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(486, 292);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 84;
+            this.Cb_Modes_HeatingCurve.TabIndex = 82;
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // CbModesHeatcoolmode
@@ -1465,14 +1447,14 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 85;
+            this.CbModesHeatcoolmode.TabIndex = 83;
             // 
             // BtModesPresenceWriteToEeprom
             // 
             this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesPresenceWriteToEeprom.TabIndex = 86;
+            this.BtModesPresenceWriteToEeprom.TabIndex = 84;
             this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
             // 
@@ -1481,7 +1463,7 @@ namespace Caldelio
             this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(166, 318);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesDayNightWriteToEeprom.TabIndex = 87;
+            this.BtModesDayNightWriteToEeprom.TabIndex = 85;
             this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
             // 
@@ -1490,7 +1472,7 @@ namespace Caldelio
             this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(326, 318);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesHeatCoolWriteToEeprom.TabIndex = 88;
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 86;
             this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
             // 
@@ -1499,7 +1481,7 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(486, 318);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesFanWriteToEeprom.TabIndex = 89;
+            this.BtModesFanWriteToEeprom.TabIndex = 87;
             this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
             // 
@@ -1508,7 +1490,7 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(646, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 90;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 88;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
@@ -1517,7 +1499,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 6);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPaternEnable.TabIndex = 91;
+            this.CbModesUserPaternEnable.TabIndex = 89;
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -1525,7 +1507,7 @@ namespace Caldelio
             this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 6);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet1.TabIndex = 92;
+            this.RbModesUserPaternSet1.TabIndex = 90;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
@@ -1535,7 +1517,7 @@ namespace Caldelio
             this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 6);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet2.TabIndex = 93;
+            this.RbModesUserPaternSet2.TabIndex = 91;
             this.RbModesUserPaternSet2.Text = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet2_CheckedChanged);
             // 
@@ -1544,7 +1526,7 @@ namespace Caldelio
             this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 6);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet3.TabIndex = 94;
+            this.RbModesUserPaternSet3.TabIndex = 92;
             this.RbModesUserPaternSet3.Text = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet3_CheckedChanged);
             // 
@@ -1553,7 +1535,7 @@ namespace Caldelio
             this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 6);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet4.TabIndex = 95;
+            this.RbModesUserPaternSet4.TabIndex = 93;
             this.RbModesUserPaternSet4.Text = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet4_CheckedChanged);
             // 
@@ -1562,7 +1544,7 @@ namespace Caldelio
             this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 32);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet5.TabIndex = 96;
+            this.RbModesUserPaternSet5.TabIndex = 94;
             this.RbModesUserPaternSet5.Text = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet5_CheckedChanged);
             // 
@@ -1571,7 +1553,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 32);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern1.TabIndex = 97;
+            this.CbModesUserPatern1.TabIndex = 95;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
             this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
@@ -1580,7 +1562,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 32);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern2.TabIndex = 98;
+            this.CbModesUserPatern2.TabIndex = 96;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
             this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
@@ -1589,7 +1571,7 @@ namespace Caldelio
             this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 32);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern3.TabIndex = 99;
+            this.CbModesUserPatern3.TabIndex = 97;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
             this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
             // 
@@ -1598,7 +1580,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 32);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern4.TabIndex = 100;
+            this.CbModesUserPatern4.TabIndex = 98;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
             this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
@@ -1607,7 +1589,7 @@ namespace Caldelio
             this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 58);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern5.TabIndex = 101;
+            this.CbModesUserPatern5.TabIndex = 99;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
@@ -1616,7 +1598,7 @@ namespace Caldelio
             this.display_V2_UserPattern1.Location = new System.Drawing.Point(166, 58);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 102;
+            this.display_V2_UserPattern1.TabIndex = 100;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // display_V2_UserPattern2
@@ -1624,7 +1606,7 @@ namespace Caldelio
             this.display_V2_UserPattern2.Location = new System.Drawing.Point(326, 58);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 103;
+            this.display_V2_UserPattern2.TabIndex = 101;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
@@ -1632,7 +1614,7 @@ namespace Caldelio
             this.display_V2_UserPattern3.Location = new System.Drawing.Point(486, 58);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 104;
+            this.display_V2_UserPattern3.TabIndex = 102;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
@@ -1640,7 +1622,7 @@ namespace Caldelio
             this.display_V2_UserPattern4.Location = new System.Drawing.Point(646, 58);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 105;
+            this.display_V2_UserPattern4.TabIndex = 103;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
@@ -1648,24 +1630,15 @@ namespace Caldelio
             this.display_V2_UserPattern5.Location = new System.Drawing.Point(6, 144);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 106;
+            this.display_V2_UserPattern5.TabIndex = 104;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
-            // 
-            // Rb_Settings_QuickEditMode_UserPatternMode
-            // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 144);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 107;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
             // 
             // Tb_Rem2_Step
             // 
             this.Tb_Rem2_Step.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 108;
+            this.Tb_Rem2_Step.TabIndex = 105;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
@@ -1675,7 +1648,7 @@ namespace Caldelio
             this.Tb_Rem2_Min.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 109;
+            this.Tb_Rem2_Min.TabIndex = 106;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -1685,7 +1658,7 @@ namespace Caldelio
             this.Tb_Rem2_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 110;
+            this.Tb_Rem2_Value.TabIndex = 107;
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
@@ -1695,7 +1668,7 @@ namespace Caldelio
             this.Tb_Rem2_Max.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 111;
+            this.Tb_Rem2_Max.TabIndex = 108;
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
@@ -1706,7 +1679,7 @@ namespace Caldelio
             this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 112;
+            this.Tb_Rem2_ShowPlace.TabIndex = 109;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
@@ -1716,7 +1689,7 @@ namespace Caldelio
             this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 113;
+            this.Tb_Rem2_SetPlace.TabIndex = 110;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
@@ -1726,41 +1699,23 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(166, 32);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 114;
+            this.display_Remote2.TabIndex = 111;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote2
-            // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote2.TabIndex = 115;
-            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 116;
+            this.Cb_Modes_Remote2.TabIndex = 112;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote2
-            // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 117;
-            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
             // 
             // Tb_Rem3_Value
             // 
             this.Tb_Rem3_Value.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 118;
+            this.Tb_Rem3_Value.TabIndex = 113;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
@@ -1770,7 +1725,7 @@ namespace Caldelio
             this.Tb_Rem3_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 119;
+            this.Tb_Rem3_Step.TabIndex = 114;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
@@ -1780,7 +1735,7 @@ namespace Caldelio
             this.Tb_Rem3_Min.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 120;
+            this.Tb_Rem3_Min.TabIndex = 115;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -1790,7 +1745,7 @@ namespace Caldelio
             this.Tb_Rem3_Max.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 121;
+            this.Tb_Rem3_Max.TabIndex = 116;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
@@ -1800,7 +1755,7 @@ namespace Caldelio
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 122;
+            this.Tb_Rem3_ShowPlace.TabIndex = 117;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -1810,7 +1765,7 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 123;
+            this.Tb_Rem3_SetPlace.TabIndex = 118;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
@@ -1820,41 +1775,23 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(166, 32);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 124;
+            this.display_Remote3.TabIndex = 119;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote3
-            // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote3.TabIndex = 125;
-            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 126;
+            this.Cb_Modes_Remote3.TabIndex = 120;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote3
-            // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 127;
-            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
             // 
             // Tb_Rem4_Value
             // 
             this.Tb_Rem4_Value.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Value.TabIndex = 128;
+            this.Tb_Rem4_Value.TabIndex = 121;
             this.Tb_Rem4_Value.Enter += new System.EventHandler(this.Tb_Rem4_Value_Enter);
             this.Tb_Rem4_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Value_KeyDown);
             this.Tb_Rem4_Value.Leave += new System.EventHandler(this.Tb_Rem4_Value_Leave);
@@ -1864,7 +1801,7 @@ namespace Caldelio
             this.Tb_Rem4_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Step.TabIndex = 129;
+            this.Tb_Rem4_Step.TabIndex = 122;
             this.Tb_Rem4_Step.Enter += new System.EventHandler(this.Tb_Rem4_Step_Enter);
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
@@ -1874,7 +1811,7 @@ namespace Caldelio
             this.Tb_Rem4_Min.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Min.TabIndex = 130;
+            this.Tb_Rem4_Min.TabIndex = 123;
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
@@ -1885,7 +1822,7 @@ namespace Caldelio
             this.Tb_Rem4_Max.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Max.TabIndex = 131;
+            this.Tb_Rem4_Max.TabIndex = 124;
             this.Tb_Rem4_Max.Enter += new System.EventHandler(this.Tb_Rem4_Max_Enter);
             this.Tb_Rem4_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Max_KeyDown);
             this.Tb_Rem4_Max.Leave += new System.EventHandler(this.Tb_Rem4_Max_Leave);
@@ -1895,7 +1832,7 @@ namespace Caldelio
             this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_ShowPlace.TabIndex = 132;
+            this.Tb_Rem4_ShowPlace.TabIndex = 125;
             this.Tb_Rem4_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem4_ShowPlace_Enter);
             this.Tb_Rem4_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_ShowPlace_KeyDown);
             this.Tb_Rem4_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem4_ShowPlace_Leave);
@@ -1905,7 +1842,7 @@ namespace Caldelio
             this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_SetPlace.TabIndex = 133;
+            this.Tb_Rem4_SetPlace.TabIndex = 126;
             this.Tb_Rem4_SetPlace.Enter += new System.EventHandler(this.Tb_Rem4_SetPlace_Enter);
             this.Tb_Rem4_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_SetPlace_KeyDown);
             this.Tb_Rem4_SetPlace.Leave += new System.EventHandler(this.Tb_Rem4_SetPlace_Leave);
@@ -1915,41 +1852,23 @@ namespace Caldelio
             this.display_Remote4.Location = new System.Drawing.Point(166, 32);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote4.TabIndex = 134;
+            this.display_Remote4.TabIndex = 127;
             this.display_Remote4.SymbolRegisterChange += new System.EventHandler(this.display_Remote4_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote4
-            // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote4.TabIndex = 135;
-            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 136;
+            this.Cb_Modes_Remote4.TabIndex = 128;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote4
-            // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 137;
-            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
             // 
             // Tb_CO2_100percentCO2
             // 
             this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 138;
+            this.Tb_CO2_100percentCO2.TabIndex = 129;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
@@ -1959,7 +1878,7 @@ namespace Caldelio
             this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 139;
+            this.Tb_CO2_0percentCO2.TabIndex = 130;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
@@ -1969,7 +1888,7 @@ namespace Caldelio
             this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 140;
+            this.Tb_CO2_CO2corr.TabIndex = 131;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
@@ -1979,7 +1898,7 @@ namespace Caldelio
             this.Tb_CO2_CO2set.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 141;
+            this.Tb_CO2_CO2set.TabIndex = 132;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
@@ -1989,7 +1908,7 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 142;
+            this.Cb_CO2_OperationMode.TabIndex = 133;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1997,7 +1916,7 @@ namespace Caldelio
             this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(6, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 143;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 134;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
@@ -2007,7 +1926,7 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 144;
+            this.Cb_CO2_DO1settings.TabIndex = 135;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_ActualCO2ppm
@@ -2015,30 +1934,21 @@ namespace Caldelio
             this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(326, 32);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 145;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 136;
             // 
             // Tb_CO2_ActualCO2percent
             // 
             this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(486, 32);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 146;
-            // 
-            // Chb_Settings_ShowMode_CO2
-            // 
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(646, 32);
-            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_CO2.TabIndex = 147;
-            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            this.Tb_CO2_ActualCO2percent.TabIndex = 137;
             // 
             // GbCO2
             // 
-            this.GbCO2.Location = new System.Drawing.Point(6, 58);
+            this.GbCO2.Location = new System.Drawing.Point(646, 32);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 148;
+            this.GbCO2.TabIndex = 138;
             this.GbCO2.Text = "GbCO2";
             // 
             // Rb_TPG_Off
@@ -2046,7 +1956,7 @@ namespace Caldelio
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 149;
+            this.Rb_TPG_Off.TabIndex = 139;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -2055,7 +1965,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 150;
+            this.Rb_TPG_Presence.TabIndex = 140;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -2064,7 +1974,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 151;
+            this.Rb_TPG_DayNight.TabIndex = 141;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -2073,7 +1983,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 152;
+            this.Rb_TPG_Analog.TabIndex = 142;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -2082,7 +1992,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 153;
+            this.Tb_TPG_MinTime.TabIndex = 143;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -2092,7 +2002,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 154;
+            this.Tb_TPG_MaxTime.TabIndex = 144;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -2102,7 +2012,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 155;
+            this.Tb_TPG_TimeStep.TabIndex = 145;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -2112,7 +2022,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 156;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 146;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -2122,7 +2032,7 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 157;
+            this.TPG_Step_Minutes.TabIndex = 147;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
@@ -2134,7 +2044,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Mode.TabIndex = 158;
+            this.Cb_Backlight_Mode.TabIndex = 148;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -2142,7 +2052,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_LCD.TabIndex = 159;
+            this.Cb_Backlight_LCD.TabIndex = 149;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -2150,7 +2060,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Knob.TabIndex = 160;
+            this.Cb_Backlight_Knob.TabIndex = 150;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Tb_Backlight_LCDIntensityHight
@@ -2158,7 +2068,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityHight.TabIndex = 161;
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 151;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
             this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
@@ -2168,7 +2078,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityLow.TabIndex = 162;
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 152;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
             this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
@@ -2178,7 +2088,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDAfterglow.TabIndex = 163;
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 153;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
             this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
@@ -2188,7 +2098,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 164;
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 154;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
             this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
@@ -2198,7 +2108,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(326, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Afterglow.TabIndex = 165;
+            this.Cb_Backlight_Afterglow.TabIndex = 155;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Tb_Backlight_KNOBIntensityLow
@@ -2206,7 +2116,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 166;
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 156;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
             this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
@@ -2216,7 +2126,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 32);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBAfterglow.TabIndex = 167;
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 157;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
@@ -2226,7 +2136,7 @@ namespace Caldelio
             this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_WaitTime.TabIndex = 168;
+            this.Cb_Digital_WaitTime.TabIndex = 158;
             this.Cb_Digital_WaitTime.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_WaitTime_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -2234,7 +2144,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_OfflineAction.TabIndex = 169;
+            this.Cb_Digital_DO1_OfflineAction.TabIndex = 159;
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -2242,7 +2152,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 170;
+            this.Cb_Digital_DO2_OfflineAction.TabIndex = 160;
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -2250,7 +2160,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(486, 6);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_StartAction.TabIndex = 171;
+            this.Cb_Digital_DO1_StartAction.TabIndex = 161;
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -2258,7 +2168,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 172;
+            this.Cb_Digital_DO2_StartAction.TabIndex = 162;
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // BtDI1
@@ -2266,7 +2176,7 @@ namespace Caldelio
             this.BtDI1.Location = new System.Drawing.Point(6, 32);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtDI1.TabIndex = 173;
+            this.BtDI1.TabIndex = 163;
             this.BtDI1.Text = "BtDI1";
             // 
             // BtDI2
@@ -2274,7 +2184,7 @@ namespace Caldelio
             this.BtDI2.Location = new System.Drawing.Point(166, 32);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtDI2.TabIndex = 174;
+            this.BtDI2.TabIndex = 164;
             this.BtDI2.Text = "BtDI2";
             // 
             // BtPush
@@ -2282,7 +2192,7 @@ namespace Caldelio
             this.BtPush.Location = new System.Drawing.Point(326, 32);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
-            this.BtPush.TabIndex = 175;
+            this.BtPush.TabIndex = 165;
             this.BtPush.Text = "BtPush";
             // 
             // BTRelay1
@@ -2290,7 +2200,7 @@ namespace Caldelio
             this.BTRelay1.Location = new System.Drawing.Point(486, 32);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
-            this.BTRelay1.TabIndex = 176;
+            this.BTRelay1.TabIndex = 166;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
@@ -2300,7 +2210,7 @@ namespace Caldelio
             this.BtLatchDI1.Location = new System.Drawing.Point(646, 32);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI1.TabIndex = 177;
+            this.BtLatchDI1.TabIndex = 167;
             this.BtLatchDI1.Text = "BtLatchDI1";
             // 
             // BtLatchPush
@@ -2308,7 +2218,7 @@ namespace Caldelio
             this.BtLatchPush.Location = new System.Drawing.Point(6, 58);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPush.TabIndex = 178;
+            this.BtLatchPush.TabIndex = 168;
             this.BtLatchPush.Text = "BtLatchPush";
             // 
             // BtLatchDI2
@@ -2316,7 +2226,7 @@ namespace Caldelio
             this.BtLatchDI2.Location = new System.Drawing.Point(166, 58);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI2.TabIndex = 179;
+            this.BtLatchDI2.TabIndex = 169;
             this.BtLatchDI2.Text = "BtLatchDI2";
             // 
             // BtRelay2
@@ -2324,7 +2234,7 @@ namespace Caldelio
             this.BtRelay2.Location = new System.Drawing.Point(326, 58);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
-            this.BtRelay2.TabIndex = 180;
+            this.BtRelay2.TabIndex = 170;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
@@ -2334,7 +2244,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 181;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 171;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -2342,145 +2252,135 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 182;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 172;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
-            // 
-            // Tb_Settings_LongPushTime
-            // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(6, 84);
-            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
-            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_LongPushTime.TabIndex = 183;
-            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
-            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
-            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 184;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 173;
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(326, 84);
+            this.Panel_DO1.Location = new System.Drawing.Point(166, 84);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 185;
+            this.Panel_DO1.TabIndex = 174;
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(486, 84);
+            this.Panel_DO2.Location = new System.Drawing.Point(326, 84);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 186;
+            this.Panel_DO2.TabIndex = 175;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(646, 84);
+            this.Panel_DI1.Location = new System.Drawing.Point(486, 84);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 187;
+            this.Panel_DI1.TabIndex = 176;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(6, 170);
+            this.Panel_DI2.Location = new System.Drawing.Point(646, 84);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 188;
+            this.Panel_DI2.TabIndex = 177;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(166, 170);
+            this.PanelDO2.Location = new System.Drawing.Point(6, 170);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 189;
+            this.PanelDO2.TabIndex = 178;
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(326, 170);
+            this.Panel_PushButton.Location = new System.Drawing.Point(166, 170);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 190;
+            this.Panel_PushButton.TabIndex = 179;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(486, 170);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(326, 170);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 191;
+            this.PanelLatchPUSH.TabIndex = 180;
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(646, 170);
+            this.GboxDI.Location = new System.Drawing.Point(486, 170);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 192;
+            this.GboxDI.TabIndex = 181;
             this.GboxDI.Text = "GboxDI";
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(6, 256);
+            this.PanelDO1.Location = new System.Drawing.Point(646, 170);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 193;
+            this.PanelDO1.TabIndex = 182;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(166, 256);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(6, 256);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 194;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 183;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(326, 256);
+            this.Gbox_Digital.Location = new System.Drawing.Point(166, 256);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 195;
+            this.Gbox_Digital.TabIndex = 184;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(486, 256);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(326, 256);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 196;
+            this.PanelLatchDI1.TabIndex = 185;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(646, 256);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(486, 256);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 197;
+            this.PanelLatchDI2.TabIndex = 186;
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 342);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 256);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 198;
+            this.Bt_Digital_DI2Clear.TabIndex = 187;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(166, 342);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 342);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 199;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 188;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
-            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(326, 342);
+            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 342);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 200;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 189;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
@@ -2489,7 +2389,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 201;
+            this.Tb_Rem1_Step.TabIndex = 190;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -2499,7 +2399,7 @@ namespace Caldelio
             this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 202;
+            this.Tb_Rem1_ShowPlace.TabIndex = 191;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -2509,7 +2409,7 @@ namespace Caldelio
             this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 203;
+            this.Tb_Rem1_SetPlace.TabIndex = 192;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
@@ -2519,7 +2419,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 204;
+            this.Tb_Rem1_Value.TabIndex = 193;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -2529,7 +2429,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(646, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 205;
+            this.display_Remote1.TabIndex = 194;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Tb_Rem1_Min
@@ -2537,7 +2437,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 206;
+            this.Tb_Rem1_Min.TabIndex = 195;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -2547,43 +2447,25 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 207;
+            this.Tb_Rem1_Max.TabIndex = 196;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote1
-            // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(326, 92);
-            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote1.TabIndex = 208;
-            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
-            // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 209;
+            this.Cb_Modes_Remote1.TabIndex = 197;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote1
-            // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 210;
-            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
             // 
             // Cb_Settings_SerialPort_Parity
             // 
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort_Parity.TabIndex = 211;
+            this.Cb_Settings_SerialPort_Parity.TabIndex = 198;
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -2591,142 +2473,224 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(166, 6);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort__StopBits.TabIndex = 212;
+            this.Cb_Settings_SerialPort__StopBits.TabIndex = 199;
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote2
+            // 
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(326, 6);
+            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote2.TabIndex = 200;
+            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote3
+            // 
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(486, 6);
+            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote3.TabIndex = 201;
+            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote4
+            // 
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(646, 6);
+            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote4.TabIndex = 202;
+            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(326, 6);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(6, 32);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_TPO.TabIndex = 213;
+            this.Chb_Settings_ShowMode_TPO.TabIndex = 203;
             this.Chb_Settings_ShowMode_TPO.Text = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_TPO_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_CO2
+            // 
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(166, 32);
+            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_CO2.TabIndex = 204;
+            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(326, 32);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 214;
+            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 205;
             this.Chb_Settings_ShowMode_SetTemp.Text = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_SetTemp_CheckedChanged);
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(646, 6);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(486, 32);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 215;
+            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 206;
             this.Chb_Settings_KnobSettings_InstantEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged);
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 32);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(646, 32);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 216;
+            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 207;
             this.Chb_Settings_KnobSettings_LongEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged);
+            // 
+            // Chb_Settings_ShowMode_Temperature
+            // 
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Temperature.TabIndex = 208;
+            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Humidity
+            // 
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Humidity.TabIndex = 209;
+            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(166, 32);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(326, 58);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Time.TabIndex = 217;
+            this.Chb_Settings_ShowMode_Time.TabIndex = 210;
             this.Chb_Settings_ShowMode_Time.Text = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(486, 58);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 218;
+            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 211;
             this.Chb_Settings_ShowMode_DayTemp.Text = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DayTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(646, 58);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 219;
+            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 212;
             this.Chb_Settings_ShowMode_NightTemp.Text = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_NightTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 220;
+            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 213;
             this.Chb_Settings_ShowMode_OutsideTemp.Text = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_OutsideTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(166, 84);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 221;
+            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 214;
             this.Chb_Settings_ShowMode_DHWTemp.Text = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DHWTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(326, 84);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 222;
+            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 215;
             this.Chb_Settings_ShowMode_HeatingCurve.Text = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_HeatingCurve_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_Remote0
+            // 
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(486, 84);
+            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote0.TabIndex = 216;
+            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote1
+            // 
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote1.TabIndex = 217;
+            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 110);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_ShowTime.TabIndex = 223;
+            this.Tb_Settings_ShowTime.TabIndex = 218;
             this.Tb_Settings_ShowTime.Enter += new System.EventHandler(this.Tb_Settings_ShowTime_Enter);
             this.Tb_Settings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_ShowTime_KeyDown);
             this.Tb_Settings_ShowTime.Leave += new System.EventHandler(this.Tb_Settings_ShowTime_Leave);
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(166, 110);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_EditReturnTime.TabIndex = 224;
+            this.Tb_Settings_EditReturnTime.TabIndex = 219;
             this.Tb_Settings_EditReturnTime.Enter += new System.EventHandler(this.Tb_Settings_EditReturnTime_Enter);
             this.Tb_Settings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_EditReturnTime_KeyDown);
             this.Tb_Settings_EditReturnTime.Leave += new System.EventHandler(this.Tb_Settings_EditReturnTime_Leave);
             // 
+            // Tb_Settings_LongPushTime
+            // 
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(326, 110);
+            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
+            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Settings_LongPushTime.TabIndex = 220;
+            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
+            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
+            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
+            // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(486, 110);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_DelayTime.TabIndex = 225;
+            this.Tb_Settings_DelayTime.TabIndex = 221;
             this.Tb_Settings_DelayTime.Enter += new System.EventHandler(this.Tb_Settings_DelayTime_Enter);
             this.Tb_Settings_DelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_DelayTime_KeyDown);
             this.Tb_Settings_DelayTime.Leave += new System.EventHandler(this.Tb_Settings_DelayTime_Leave);
             // 
             // Chb_Settings_MBReceive_PerPartes
             // 
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(646, 110);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 226;
+            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 222;
             this.Chb_Settings_MBReceive_PerPartes.Text = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.CheckedChanged += new System.EventHandler(this.Chb_Settings_MBReceive_PerPartes_CheckedChanged);
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 136);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_Timeout.TabIndex = 227;
+            this.Cb_Settings_MBReceive_Timeout.TabIndex = 223;
             this.Cb_Settings_MBReceive_Timeout.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Enter);
             this.Cb_Settings_MBReceive_Timeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_Timeout_KeyDown);
             this.Cb_Settings_MBReceive_Timeout.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Leave);
@@ -2734,10 +2698,10 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(326, 84);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(166, 136);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 228;
+            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 224;
             this.Cb_Settings_MBReceive_AnswerDelay.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Enter);
             this.Cb_Settings_MBReceive_AnswerDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_AnswerDelay_KeyDown);
             this.Cb_Settings_MBReceive_AnswerDelay.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Leave);
@@ -2745,184 +2709,247 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(486, 84);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 136);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_None.TabIndex = 229;
+            this.Rb_Settings_QuickEditMode_None.TabIndex = 225;
             this.Rb_Settings_QuickEditMode_None.Text = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(646, 84);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 136);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 230;
+            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 226;
             this.Rb_Settings_QuickEditMode_PresenceMode.Text = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 110);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 136);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 231;
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 227;
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Text = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(166, 110);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 162);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 232;
+            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 228;
             this.Rb_Settings_QuickEditMode_Fan.Text = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(326, 110);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 162);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 233;
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 229;
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Text = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(486, 110);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 162);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 234;
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 230;
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Text = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged);
             // 
+            // Rb_Settings_QuickEditMode_UserPatternMode
+            // 
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 231;
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 110);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 162);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Temp.TabIndex = 235;
+            this.Rb_Settings_InstantEdit_Temp.TabIndex = 232;
             this.Rb_Settings_InstantEdit_Temp.Text = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Temp_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Humidity
+            // 
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 233;
+            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 136);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(166, 188);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 236;
+            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 234;
             this.Rb_Settings_InstantEdit_DayTemp.Text = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DayTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 136);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(326, 188);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 237;
+            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 235;
             this.Rb_Settings_InstantEdit_NightTemp.Text = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_NightTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 136);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(486, 188);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 238;
+            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 236;
             this.Rb_Settings_InstantEdit_OutsideTemp.Text = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(646, 188);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 239;
+            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 237;
             this.Rb_Settings_InstantEdit_DHWTemp.Text = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DHWTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 214);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 240;
+            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 238;
             this.Rb_Settings_InstantEdit_HeatingCurve.Text = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Remote0
+            // 
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(166, 214);
+            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 239;
+            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote1
+            // 
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 240;
+            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote2
+            // 
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 241;
+            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote3
+            // 
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 242;
+            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote4
+            // 
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 243;
+            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
+            // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(6, 162);
+            this.GbKnobSettings.Location = new System.Drawing.Point(166, 240);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbKnobSettings.TabIndex = 241;
+            this.GbKnobSettings.TabIndex = 244;
             this.GbKnobSettings.Text = "GbKnobSettings";
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(166, 162);
+            this.PictureInit.Location = new System.Drawing.Point(326, 240);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
-            this.PictureInit.TabIndex = 242;
+            this.PictureInit.TabIndex = 245;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(326, 162);
+            this.PictureWriteLock.Location = new System.Drawing.Point(486, 240);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
-            this.PictureWriteLock.TabIndex = 243;
+            this.PictureWriteLock.TabIndex = 246;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(486, 162);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(646, 240);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
-            this.PictureEepromWrite.TabIndex = 244;
+            this.PictureEepromWrite.TabIndex = 247;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(646, 162);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 326);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetTemp.TabIndex = 245;
+            this.TbTimeSetTemp.TabIndex = 248;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 248);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(166, 326);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualTemp.TabIndex = 246;
+            this.TbTimeActualTemp.TabIndex = 249;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(166, 248);
+            this.TbInitialization.Location = new System.Drawing.Point(326, 326);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 247;
+            this.TbInitialization.TabIndex = 250;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(326, 248);
+            this.CbBaudrate.Location = new System.Drawing.Point(486, 326);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 248;
+            this.CbBaudrate.TabIndex = 251;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(486, 248);
+            this.tabControl2.Location = new System.Drawing.Point(646, 326);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 249;
+            this.tabControl2.TabIndex = 252;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(646, 248);
+            this.LbModul.Location = new System.Drawing.Point(6, 352);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 250;
+            this.LbModul.TabIndex = 253;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
@@ -2930,314 +2957,314 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 274);
+            this.PbMaxSize.Location = new System.Drawing.Point(166, 352);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 251;
+            this.PbMaxSize.TabIndex = 254;
             this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 274);
+            this.PbMinSize.Location = new System.Drawing.Point(326, 352);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 252;
+            this.PbMinSize.TabIndex = 255;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(326, 274);
+            this.GbInitialization.Location = new System.Drawing.Point(486, 352);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 253;
+            this.GbInitialization.TabIndex = 256;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(486, 274);
+            this.label22.Location = new System.Drawing.Point(646, 352);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
-            this.label22.TabIndex = 254;
+            this.label22.TabIndex = 257;
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(646, 274);
+            this.label23.Location = new System.Drawing.Point(6, 438);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
-            this.label23.TabIndex = 255;
+            this.label23.TabIndex = 258;
             this.label23.Text = "label23";
             this.label23.AutoSize = true;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(6, 360);
+            this.label27.Location = new System.Drawing.Point(166, 438);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
-            this.label27.TabIndex = 256;
+            this.label27.TabIndex = 259;
             this.label27.Text = "label27";
             this.label27.AutoSize = true;
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(166, 360);
+            this.label36.Location = new System.Drawing.Point(326, 438);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
-            this.label36.TabIndex = 257;
+            this.label36.TabIndex = 260;
             this.label36.Text = "label36";
             this.label36.AutoSize = true;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(326, 360);
+            this.label37.Location = new System.Drawing.Point(486, 438);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
-            this.label37.TabIndex = 258;
+            this.label37.TabIndex = 261;
             this.label37.Text = "label37";
             this.label37.AutoSize = true;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(486, 360);
+            this.label47.Location = new System.Drawing.Point(646, 438);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
-            this.label47.TabIndex = 259;
+            this.label47.TabIndex = 262;
             this.label47.Text = "label47";
             this.label47.AutoSize = true;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(646, 360);
+            this.label51.Location = new System.Drawing.Point(6, 464);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
-            this.label51.TabIndex = 260;
+            this.label51.TabIndex = 263;
             this.label51.Text = "label51";
             this.label51.AutoSize = true;
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(6, 386);
+            this.label28.Location = new System.Drawing.Point(166, 464);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
-            this.label28.TabIndex = 261;
+            this.label28.TabIndex = 264;
             this.label28.Text = "label28";
             this.label28.AutoSize = true;
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(166, 386);
+            this.label40.Location = new System.Drawing.Point(326, 464);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
-            this.label40.TabIndex = 262;
+            this.label40.TabIndex = 265;
             this.label40.Text = "label40";
             this.label40.AutoSize = true;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(326, 386);
+            this.label41.Location = new System.Drawing.Point(486, 464);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
-            this.label41.TabIndex = 263;
+            this.label41.TabIndex = 266;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(486, 386);
+            this.label29.Location = new System.Drawing.Point(646, 464);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
-            this.label29.TabIndex = 264;
+            this.label29.TabIndex = 267;
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(646, 386);
+            this.label44.Location = new System.Drawing.Point(6, 490);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
-            this.label44.TabIndex = 265;
+            this.label44.TabIndex = 268;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(6, 412);
+            this.label45.Location = new System.Drawing.Point(166, 490);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
-            this.label45.TabIndex = 266;
+            this.label45.TabIndex = 269;
             this.label45.Text = "label45";
             this.label45.AutoSize = true;
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(166, 412);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(326, 490);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(150, 20);
-            this.PictureSerialNumber.TabIndex = 267;
+            this.PictureSerialNumber.TabIndex = 270;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(326, 412);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(486, 490);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 268;
+            this.TbFirmwareHex.TabIndex = 271;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(486, 412);
+            this.LbFirmware.Location = new System.Drawing.Point(646, 490);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 269;
+            this.LbFirmware.TabIndex = 272;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(646, 412);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 516);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 270;
+            this.TbModulHexa.TabIndex = 273;
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(6, 438);
+            this.GboxRTC.Location = new System.Drawing.Point(166, 516);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
-            this.GboxRTC.TabIndex = 271;
+            this.GboxRTC.TabIndex = 274;
             this.GboxRTC.Text = "GboxRTC";
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(166, 438);
+            this.TbAddress.Location = new System.Drawing.Point(326, 516);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 272;
+            this.TbAddress.TabIndex = 275;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(326, 438);
+            this.CbNewAddress.Location = new System.Drawing.Point(486, 516);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 273;
+            this.CbNewAddress.TabIndex = 276;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(486, 438);
+            this.LbBaudrate.Location = new System.Drawing.Point(646, 516);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 274;
+            this.LbBaudrate.TabIndex = 277;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(646, 438);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 602);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 275;
+            this.BtWriteAllToEeprom.TabIndex = 278;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(6, 524);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(166, 602);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 276;
+            this.BtTimeSchedule.TabIndex = 279;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 524);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 602);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox2.TabIndex = 277;
+            this.pictureBox2.TabIndex = 280;
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 524);
+            this.pictureBox1.Location = new System.Drawing.Point(486, 602);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox1.TabIndex = 278;
+            this.pictureBox1.TabIndex = 281;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(486, 524);
+            this.BtInitialization.Location = new System.Drawing.Point(646, 602);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtInitialization.TabIndex = 279;
+            this.BtInitialization.TabIndex = 282;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(646, 524);
+            this.display_V22.Location = new System.Drawing.Point(6, 628);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 280;
+            this.display_V22.TabIndex = 283;
             this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 610);
+            this.display_V21.Location = new System.Drawing.Point(166, 628);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 281;
+            this.display_V21.TabIndex = 284;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // closeToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(166, 610);
+            this.closeToolStripMenuItem.Location = new System.Drawing.Point(326, 628);
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 282;
+            this.closeToolStripMenuItem.TabIndex = 285;
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(326, 610);
+            this.graphToolStripMenuItem.Location = new System.Drawing.Point(486, 628);
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 283;
+            this.graphToolStripMenuItem.TabIndex = 286;
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(486, 610);
+            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(646, 628);
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 284;
+            this.writeAllToEepromToolStripMenuItem.TabIndex = 287;
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(646, 610);
+            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(6, 714);
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 285;
+            this.initializationToolStripMenuItem.TabIndex = 288;
             this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(6, 696);
+            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(166, 714);
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 286;
+            this.closeInitializationToolStripMenuItem.TabIndex = 289;
             this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(166, 696);
+            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(326, 714);
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 287;
+            this.refreshToolStripMenuItem.TabIndex = 290;
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
@@ -3246,21 +3273,21 @@ namespace Caldelio
             this.TbTimeSetRH.Location = new System.Drawing.Point(6, 6);
             this.TbTimeSetRH.Name = "TbTimeSetRH";
             this.TbTimeSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetRH.TabIndex = 288;
+            this.TbTimeSetRH.TabIndex = 291;
             // 
             // TbTimeActualRH
             // 
             this.TbTimeActualRH.Location = new System.Drawing.Point(166, 6);
             this.TbTimeActualRH.Name = "TbTimeActualRH";
             this.TbTimeActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualRH.TabIndex = 289;
+            this.TbTimeActualRH.TabIndex = 292;
             // 
             // Tb_Humidity_SetRH
             // 
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 290;
+            this.Tb_Humidity_SetRH.TabIndex = 293;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -3270,7 +3297,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 291;
+            this.Tb_Humidity_MinRH.TabIndex = 294;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -3280,7 +3307,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 292;
+            this.Tb_Humidity_MaxRH.TabIndex = 295;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -3290,7 +3317,7 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 293;
+            this.Tb_Humidity_CorrRH.TabIndex = 296;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -3300,7 +3327,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 294;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 297;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -3310,7 +3337,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 295;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 298;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -3320,43 +3347,25 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 296;
+            this.Tb_Humidity_Step1.TabIndex = 299;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
             // 
-            // Chb_Settings_ShowMode_Humidity
-            // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(646, 32);
-            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Humidity.TabIndex = 297;
-            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Humidity
-            // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 58);
-            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 298;
-            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
-            // 
             // GbHumidity
             // 
-            this.GbHumidity.Location = new System.Drawing.Point(166, 58);
+            this.GbHumidity.Location = new System.Drawing.Point(646, 32);
             this.GbHumidity.Name = "GbHumidity";
             this.GbHumidity.Size = new System.Drawing.Size(150, 80);
-            this.GbHumidity.TabIndex = 299;
+            this.GbHumidity.TabIndex = 300;
             this.GbHumidity.Text = "GbHumidity";
             // 
             // GboxRH
             // 
-            this.GboxRH.Location = new System.Drawing.Point(326, 58);
+            this.GboxRH.Location = new System.Drawing.Point(6, 118);
             this.GboxRH.Name = "GboxRH";
             this.GboxRH.Size = new System.Drawing.Size(150, 80);
-            this.GboxRH.TabIndex = 300;
+            this.GboxRH.TabIndex = 301;
             this.GboxRH.Text = "GboxRH";
             // 
             // Display_Display
@@ -3364,21 +3373,21 @@ namespace Caldelio
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 301;
+            this.Display_Display.TabIndex = 302;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 302;
+            this.Display_Remote.TabIndex = 303;
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 303;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 304;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -3388,7 +3397,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 304;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 305;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -3398,7 +3407,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 305;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 306;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
@@ -3408,7 +3417,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 306;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 307;
             this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
             this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
@@ -3418,7 +3427,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 307;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 308;
             this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
             this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
@@ -3428,7 +3437,7 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 308;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 309;
             this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
@@ -3438,21 +3447,12 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 32);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 309;
+            this.Cb_Temperature_OperationMode.TabIndex = 310;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
-            // 
-            // Chb_Settings_ShowMode_Temperature
-            // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Temperature.TabIndex = 310;
-            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
-            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 311;
@@ -3462,7 +3462,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightTemp.TabIndex = 312;
@@ -3472,7 +3472,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp.TabIndex = 313;
@@ -3482,7 +3482,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayTemp.TabIndex = 314;
@@ -3492,7 +3492,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Min.TabIndex = 315;
@@ -3502,7 +3502,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp_Max
             // 
-            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 316;
@@ -3512,7 +3512,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_Step
             // 
-            this.Tb_Temperature_Step.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_Step.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 317;
@@ -3522,7 +3522,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecShowPlace.TabIndex = 318;
@@ -3532,7 +3532,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_Corr
             // 
-            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 319;
@@ -3542,7 +3542,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecSetPlace.TabIndex = 320;
@@ -3595,7 +3595,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 546);
+            this.ClientSize = new System.Drawing.Size(844, 624);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);

@@ -395,7 +395,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 568);
+            this.tabControl1.Size = new System.Drawing.Size(820, 646);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -418,11 +418,10 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
             this.TPTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
-            this.TPTemperature.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 542);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 620);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -438,12 +437,10 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecShowPlace);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
-            this.TPHumidity.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
-            this.TPHumidity.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 542);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 620);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -463,7 +460,6 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.Cb_Digital_WaitTime);
             this.TPDigital.Controls.Add(this.Cb_Digital_DO1_OfflineAction);
             this.TPDigital.Controls.Add(this.Cb_Digital_DO1_StartAction);
-            this.TPDigital.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPDigital.Controls.Add(this.Cb_Digital_DO2_OfflineAction);
             this.TPDigital.Controls.Add(this.Cb_Digital_DO2_StartAction);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
@@ -486,7 +482,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 542);
+            this.TPDigital.Size = new System.Drawing.Size(812, 620);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -503,17 +499,26 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbSynchronizeYear);
             this.TPSettings.Controls.Add(this.CbSynchronizeDay);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DayTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TPSettings.Controls.Add(this.Tb_Settings_ShowTime);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
+            this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_DelayTime);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
@@ -526,12 +531,19 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.PictureInit);
             this.TPSettings.Controls.Add(this.PictureWriteLock);
@@ -585,7 +597,7 @@ namespace Caldelio
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 542);
+            this.TPSettings.Size = new System.Drawing.Size(812, 620);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -660,7 +672,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 542);
+            this.TPModes.Size = new System.Drawing.Size(812, 620);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -672,7 +684,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 542);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 620);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -695,11 +707,10 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
-            this.TPUserPattern.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 542);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 620);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -707,7 +718,6 @@ namespace Caldelio
             // TPRemote0
             // 
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Min);
             this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
@@ -715,11 +725,10 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Max);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
-            this.TPRemote0.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 542);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 620);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -731,15 +740,13 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.display_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
-            this.TPRemote1.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
-            this.TPRemote1.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 542);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 620);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -747,9 +754,7 @@ namespace Caldelio
             // TPRemote2
             // 
             this.TPRemote2.Controls.Add(this.display_Remote2);
-            this.TPRemote2.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
             this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
-            this.TPRemote2.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
@@ -759,7 +764,7 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 542);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 620);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -769,9 +774,7 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
             this.TPRemote3.Controls.Add(this.display_Remote3);
-            this.TPRemote3.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
-            this.TPRemote3.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
@@ -779,7 +782,7 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 542);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 620);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -793,13 +796,11 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
-            this.TPRemote4.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 542);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 620);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -815,12 +816,11 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Cb_CO2_DO1settings);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
-            this.TPCO2.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 542);
+            this.TPCO2.Size = new System.Drawing.Size(812, 620);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -840,7 +840,7 @@ namespace Caldelio
             this.Backlight.Location = new System.Drawing.Point(4, 22);
             this.Backlight.Name = "Backlight";
             this.Backlight.Padding = new System.Windows.Forms.Padding(3);
-            this.Backlight.Size = new System.Drawing.Size(812, 542);
+            this.Backlight.Size = new System.Drawing.Size(812, 620);
             this.Backlight.TabIndex = 14;
             this.Backlight.Text = "Backlight";
             this.Backlight.UseVisualStyleBackColor = true;
@@ -859,7 +859,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 542);
+            this.TPTPG.Size = new System.Drawing.Size(812, 620);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -892,68 +892,50 @@ namespace Caldelio
             this.display_Remote3.TabIndex = 18;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
-            // Chb_Settings_ShowMode_Remote3
-            // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(486, 6);
-            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote3.TabIndex = 19;
-            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
-            // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 20;
+            this.Cb_Modes_Remote3.TabIndex = 19;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote3
-            // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 92);
-            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 21;
-            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
             // 
             // Tb_Rem3_Value
             // 
-            this.Tb_Rem3_Value.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem3_Value.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 22;
+            this.Tb_Rem3_Value.TabIndex = 20;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
             // 
             // Tb_Rem3_Step
             // 
-            this.Tb_Rem3_Step.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem3_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 23;
+            this.Tb_Rem3_Step.TabIndex = 21;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
             // 
             // Tb_Rem3_Max
             // 
-            this.Tb_Rem3_Max.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem3_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 24;
+            this.Tb_Rem3_Max.TabIndex = 22;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
             // 
             // Tb_Rem3_Min
             // 
-            this.Tb_Rem3_Min.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem3_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 25;
+            this.Tb_Rem3_Min.TabIndex = 23;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -963,7 +945,7 @@ namespace Caldelio
             this.Tb_Rem4_Value.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Value.TabIndex = 26;
+            this.Tb_Rem4_Value.TabIndex = 24;
             this.Tb_Rem4_Value.Enter += new System.EventHandler(this.Tb_Rem4_Value_Enter);
             this.Tb_Rem4_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Value_KeyDown);
             this.Tb_Rem4_Value.Leave += new System.EventHandler(this.Tb_Rem4_Value_Leave);
@@ -973,7 +955,7 @@ namespace Caldelio
             this.Tb_Rem4_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Step.TabIndex = 27;
+            this.Tb_Rem4_Step.TabIndex = 25;
             this.Tb_Rem4_Step.Enter += new System.EventHandler(this.Tb_Rem4_Step_Enter);
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
@@ -983,7 +965,7 @@ namespace Caldelio
             this.Tb_Rem4_Min.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Min.TabIndex = 28;
+            this.Tb_Rem4_Min.TabIndex = 26;
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
@@ -994,7 +976,7 @@ namespace Caldelio
             this.Tb_Rem4_Max.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Max.TabIndex = 29;
+            this.Tb_Rem4_Max.TabIndex = 27;
             this.Tb_Rem4_Max.Enter += new System.EventHandler(this.Tb_Rem4_Max_Enter);
             this.Tb_Rem4_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Max_KeyDown);
             this.Tb_Rem4_Max.Leave += new System.EventHandler(this.Tb_Rem4_Max_Leave);
@@ -1004,7 +986,7 @@ namespace Caldelio
             this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_ShowPlace.TabIndex = 30;
+            this.Tb_Rem4_ShowPlace.TabIndex = 28;
             this.Tb_Rem4_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem4_ShowPlace_Enter);
             this.Tb_Rem4_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_ShowPlace_KeyDown);
             this.Tb_Rem4_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem4_ShowPlace_Leave);
@@ -1014,7 +996,7 @@ namespace Caldelio
             this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_SetPlace.TabIndex = 31;
+            this.Tb_Rem4_SetPlace.TabIndex = 29;
             this.Tb_Rem4_SetPlace.Enter += new System.EventHandler(this.Tb_Rem4_SetPlace_Enter);
             this.Tb_Rem4_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_SetPlace_KeyDown);
             this.Tb_Rem4_SetPlace.Leave += new System.EventHandler(this.Tb_Rem4_SetPlace_Leave);
@@ -1024,41 +1006,23 @@ namespace Caldelio
             this.display_Remote4.Location = new System.Drawing.Point(166, 32);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote4.TabIndex = 32;
+            this.display_Remote4.TabIndex = 30;
             this.display_Remote4.SymbolRegisterChange += new System.EventHandler(this.display_Remote4_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote4
-            // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote4.TabIndex = 33;
-            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 34;
+            this.Cb_Modes_Remote4.TabIndex = 31;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote4
-            // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 35;
-            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
             // 
             // display_V2_UserPattern1
             // 
             this.display_V2_UserPattern1.Location = new System.Drawing.Point(6, 6);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 36;
+            this.display_V2_UserPattern1.TabIndex = 32;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // display_V2_UserPattern2
@@ -1066,7 +1030,7 @@ namespace Caldelio
             this.display_V2_UserPattern2.Location = new System.Drawing.Point(166, 6);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 37;
+            this.display_V2_UserPattern2.TabIndex = 33;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
@@ -1074,7 +1038,7 @@ namespace Caldelio
             this.display_V2_UserPattern3.Location = new System.Drawing.Point(326, 6);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 38;
+            this.display_V2_UserPattern3.TabIndex = 34;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
@@ -1082,7 +1046,7 @@ namespace Caldelio
             this.display_V2_UserPattern4.Location = new System.Drawing.Point(486, 6);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 39;
+            this.display_V2_UserPattern4.TabIndex = 35;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
@@ -1090,7 +1054,7 @@ namespace Caldelio
             this.display_V2_UserPattern5.Location = new System.Drawing.Point(646, 6);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 40;
+            this.display_V2_UserPattern5.TabIndex = 36;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
             // 
             // CbModesUserPaternEnable
@@ -1098,7 +1062,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 92);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPaternEnable.TabIndex = 41;
+            this.CbModesUserPaternEnable.TabIndex = 37;
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -1106,7 +1070,7 @@ namespace Caldelio
             this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 92);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet1.TabIndex = 42;
+            this.RbModesUserPaternSet1.TabIndex = 38;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
@@ -1116,7 +1080,7 @@ namespace Caldelio
             this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 92);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet2.TabIndex = 43;
+            this.RbModesUserPaternSet2.TabIndex = 39;
             this.RbModesUserPaternSet2.Text = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet2_CheckedChanged);
             // 
@@ -1125,7 +1089,7 @@ namespace Caldelio
             this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 92);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet3.TabIndex = 44;
+            this.RbModesUserPaternSet3.TabIndex = 40;
             this.RbModesUserPaternSet3.Text = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet3_CheckedChanged);
             // 
@@ -1134,7 +1098,7 @@ namespace Caldelio
             this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 92);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet4.TabIndex = 45;
+            this.RbModesUserPaternSet4.TabIndex = 41;
             this.RbModesUserPaternSet4.Text = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet4_CheckedChanged);
             // 
@@ -1143,7 +1107,7 @@ namespace Caldelio
             this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 118);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet5.TabIndex = 46;
+            this.RbModesUserPaternSet5.TabIndex = 42;
             this.RbModesUserPaternSet5.Text = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet5_CheckedChanged);
             // 
@@ -1152,7 +1116,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 118);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern1.TabIndex = 47;
+            this.CbModesUserPatern1.TabIndex = 43;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
             this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
@@ -1161,7 +1125,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 118);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern2.TabIndex = 48;
+            this.CbModesUserPatern2.TabIndex = 44;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
             this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
@@ -1170,7 +1134,7 @@ namespace Caldelio
             this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 118);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern3.TabIndex = 49;
+            this.CbModesUserPatern3.TabIndex = 45;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
             this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
             // 
@@ -1179,7 +1143,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 118);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern4.TabIndex = 50;
+            this.CbModesUserPatern4.TabIndex = 46;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
             this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
@@ -1188,25 +1152,16 @@ namespace Caldelio
             this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 144);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern5.TabIndex = 51;
+            this.CbModesUserPatern5.TabIndex = 47;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
-            // 
-            // Rb_Settings_QuickEditMode_UserPatternMode
-            // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 144);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 52;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
             // 
             // Tb_CO2_100percentCO2
             // 
             this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 53;
+            this.Tb_CO2_100percentCO2.TabIndex = 48;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
@@ -1216,7 +1171,7 @@ namespace Caldelio
             this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 54;
+            this.Tb_CO2_0percentCO2.TabIndex = 49;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
@@ -1226,7 +1181,7 @@ namespace Caldelio
             this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 55;
+            this.Tb_CO2_CO2corr.TabIndex = 50;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
@@ -1236,7 +1191,7 @@ namespace Caldelio
             this.Tb_CO2_CO2set.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 56;
+            this.Tb_CO2_CO2set.TabIndex = 51;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
@@ -1246,7 +1201,7 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 57;
+            this.Cb_CO2_OperationMode.TabIndex = 52;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1254,7 +1209,7 @@ namespace Caldelio
             this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(6, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 58;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 53;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
@@ -1264,7 +1219,7 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 59;
+            this.Cb_CO2_DO1settings.TabIndex = 54;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_ActualCO2ppm
@@ -1272,30 +1227,21 @@ namespace Caldelio
             this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(326, 32);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 60;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 55;
             // 
             // Tb_CO2_ActualCO2percent
             // 
             this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(486, 32);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 61;
-            // 
-            // Chb_Settings_ShowMode_CO2
-            // 
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(646, 32);
-            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_CO2.TabIndex = 62;
-            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            this.Tb_CO2_ActualCO2percent.TabIndex = 56;
             // 
             // GbCO2
             // 
-            this.GbCO2.Location = new System.Drawing.Point(6, 58);
+            this.GbCO2.Location = new System.Drawing.Point(646, 32);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 63;
+            this.GbCO2.TabIndex = 57;
             this.GbCO2.Text = "GbCO2";
             // 
             // Rb_TPG_Off
@@ -1303,7 +1249,7 @@ namespace Caldelio
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 64;
+            this.Rb_TPG_Off.TabIndex = 58;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -1312,7 +1258,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 65;
+            this.Rb_TPG_Presence.TabIndex = 59;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -1321,7 +1267,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 66;
+            this.Rb_TPG_DayNight.TabIndex = 60;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -1330,7 +1276,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 67;
+            this.Rb_TPG_Analog.TabIndex = 61;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -1339,7 +1285,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 68;
+            this.Tb_TPG_MinTime.TabIndex = 62;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -1349,7 +1295,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 69;
+            this.Tb_TPG_MaxTime.TabIndex = 63;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -1359,7 +1305,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 70;
+            this.Tb_TPG_TimeStep.TabIndex = 64;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -1369,7 +1315,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 71;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 65;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -1379,7 +1325,7 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 72;
+            this.TPG_Step_Minutes.TabIndex = 66;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
@@ -1391,7 +1337,7 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 73;
+            this.Tb_Rem1_Max.TabIndex = 67;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
@@ -1401,7 +1347,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 74;
+            this.Tb_Rem1_Step.TabIndex = 68;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -1411,7 +1357,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 75;
+            this.Tb_Rem1_Value.TabIndex = 69;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -1421,7 +1367,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(486, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 76;
+            this.display_Remote1.TabIndex = 70;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Tb_Rem1_Min
@@ -1429,53 +1375,35 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 77;
+            this.Tb_Rem1_Min.TabIndex = 71;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote1
-            // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 92);
-            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote1.TabIndex = 78;
-            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
-            // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 92);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(6, 92);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 79;
+            this.Cb_Modes_Remote1.TabIndex = 72;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote1
-            // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 92);
-            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 80;
-            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
             // 
             // Tb_Rem1_SetPlace
             // 
-            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 81;
+            this.Tb_Rem1_SetPlace.TabIndex = 73;
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             // 
             // Tb_Rem1_ShowPlace
             // 
-            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 82;
+            this.Tb_Rem1_ShowPlace.TabIndex = 74;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -1485,81 +1413,63 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(6, 6);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 83;
+            this.display_Remote2.TabIndex = 75;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote2
-            // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(166, 6);
-            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote2.TabIndex = 84;
-            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 85;
+            this.Cb_Modes_Remote2.TabIndex = 76;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote2
-            // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 6);
-            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 86;
-            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
             // 
             // Tb_Rem2_Value
             // 
-            this.Tb_Rem2_Value.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem2_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 87;
+            this.Tb_Rem2_Value.TabIndex = 77;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
             // 
             // Tb_Rem2_SetPlace
             // 
-            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(6, 92);
+            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 88;
+            this.Tb_Rem2_SetPlace.TabIndex = 78;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
             // 
             // Tb_Rem2_ShowPlace
             // 
-            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 89;
+            this.Tb_Rem2_ShowPlace.TabIndex = 79;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
             // 
             // Tb_Rem2_Step
             // 
-            this.Tb_Rem2_Step.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem2_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 90;
+            this.Tb_Rem2_Step.TabIndex = 80;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
             // 
             // Tb_Rem2_Max
             // 
-            this.Tb_Rem2_Max.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem2_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 91;
+            this.Tb_Rem2_Max.TabIndex = 81;
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
@@ -1567,10 +1477,10 @@ namespace Caldelio
             // 
             // Tb_Rem2_Min
             // 
-            this.Tb_Rem2_Min.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem2_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 92;
+            this.Tb_Rem2_Min.TabIndex = 82;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -1580,7 +1490,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Mode.TabIndex = 93;
+            this.Cb_Backlight_Mode.TabIndex = 83;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -1588,7 +1498,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_LCD.TabIndex = 94;
+            this.Cb_Backlight_LCD.TabIndex = 84;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -1596,7 +1506,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Knob.TabIndex = 95;
+            this.Cb_Backlight_Knob.TabIndex = 85;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Cb_Backlight_Afterglow
@@ -1604,7 +1514,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Afterglow.TabIndex = 96;
+            this.Cb_Backlight_Afterglow.TabIndex = 86;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Tb_Backlight_LCDIntensityHight
@@ -1612,7 +1522,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityHight.TabIndex = 97;
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 87;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
             this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
@@ -1622,7 +1532,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityLow.TabIndex = 98;
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 88;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
             this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
@@ -1632,7 +1542,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 99;
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 89;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
             this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
@@ -1642,7 +1552,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 100;
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 90;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
             this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
@@ -1652,7 +1562,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDAfterglow.TabIndex = 101;
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 91;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
             this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
@@ -1662,7 +1572,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 32);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBAfterglow.TabIndex = 102;
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 92;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
@@ -1672,7 +1582,7 @@ namespace Caldelio
             this.BtDI1.Location = new System.Drawing.Point(6, 6);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtDI1.TabIndex = 103;
+            this.BtDI1.TabIndex = 93;
             this.BtDI1.Text = "BtDI1";
             // 
             // BtDI2
@@ -1680,7 +1590,7 @@ namespace Caldelio
             this.BtDI2.Location = new System.Drawing.Point(166, 6);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtDI2.TabIndex = 104;
+            this.BtDI2.TabIndex = 94;
             this.BtDI2.Text = "BtDI2";
             // 
             // BtPush
@@ -1688,7 +1598,7 @@ namespace Caldelio
             this.BtPush.Location = new System.Drawing.Point(326, 6);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
-            this.BtPush.TabIndex = 105;
+            this.BtPush.TabIndex = 95;
             this.BtPush.Text = "BtPush";
             // 
             // BTRelay1
@@ -1696,7 +1606,7 @@ namespace Caldelio
             this.BTRelay1.Location = new System.Drawing.Point(486, 6);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
-            this.BTRelay1.TabIndex = 106;
+            this.BTRelay1.TabIndex = 96;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click_1);
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click_1);
@@ -1706,7 +1616,7 @@ namespace Caldelio
             this.BtLatchDI1.Location = new System.Drawing.Point(646, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI1.TabIndex = 107;
+            this.BtLatchDI1.TabIndex = 97;
             this.BtLatchDI1.Text = "BtLatchDI1";
             // 
             // BtLatchPush
@@ -1714,7 +1624,7 @@ namespace Caldelio
             this.BtLatchPush.Location = new System.Drawing.Point(6, 32);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPush.TabIndex = 108;
+            this.BtLatchPush.TabIndex = 98;
             this.BtLatchPush.Text = "BtLatchPush";
             // 
             // BtLatchDI2
@@ -1722,7 +1632,7 @@ namespace Caldelio
             this.BtLatchDI2.Location = new System.Drawing.Point(166, 32);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI2.TabIndex = 109;
+            this.BtLatchDI2.TabIndex = 99;
             this.BtLatchDI2.Text = "BtLatchDI2";
             // 
             // BtRelay2
@@ -1730,7 +1640,7 @@ namespace Caldelio
             this.BtRelay2.Location = new System.Drawing.Point(326, 32);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
-            this.BtRelay2.TabIndex = 110;
+            this.BtRelay2.TabIndex = 100;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
@@ -1740,7 +1650,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 111;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 101;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -1748,7 +1658,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 32);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 112;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 102;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_WaitTime
@@ -1756,7 +1666,7 @@ namespace Caldelio
             this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_WaitTime.TabIndex = 113;
+            this.Cb_Digital_WaitTime.TabIndex = 103;
             this.Cb_Digital_WaitTime.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_WaitTime_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -1764,7 +1674,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 58);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_OfflineAction.TabIndex = 114;
+            this.Cb_Digital_DO1_OfflineAction.TabIndex = 104;
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -1772,157 +1682,150 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(326, 58);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_StartAction.TabIndex = 115;
+            this.Cb_Digital_DO1_StartAction.TabIndex = 105;
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
-            // 
-            // Tb_Settings_LongPushTime
-            // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(486, 58);
-            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
-            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_LongPushTime.TabIndex = 116;
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
-            this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 117;
+            this.Cb_Digital_DO2_OfflineAction.TabIndex = 106;
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
             // 
-            this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 118;
+            this.Cb_Digital_DO2_StartAction.TabIndex = 107;
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 119;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 108;
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(326, 84);
+            this.Panel_DO1.Location = new System.Drawing.Point(166, 84);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 120;
+            this.Panel_DO1.TabIndex = 109;
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(486, 84);
+            this.Panel_DO2.Location = new System.Drawing.Point(326, 84);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 121;
+            this.Panel_DO2.TabIndex = 110;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(646, 84);
+            this.Panel_DI1.Location = new System.Drawing.Point(486, 84);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 122;
+            this.Panel_DI1.TabIndex = 111;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(6, 170);
+            this.Panel_DI2.Location = new System.Drawing.Point(646, 84);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 123;
+            this.Panel_DI2.TabIndex = 112;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(166, 170);
+            this.PanelDO2.Location = new System.Drawing.Point(6, 170);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 124;
+            this.PanelDO2.TabIndex = 113;
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(326, 170);
+            this.Panel_PushButton.Location = new System.Drawing.Point(166, 170);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 125;
+            this.Panel_PushButton.TabIndex = 114;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(486, 170);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(326, 170);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 126;
+            this.PanelLatchPUSH.TabIndex = 115;
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(646, 170);
+            this.GboxDI.Location = new System.Drawing.Point(486, 170);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 127;
+            this.GboxDI.TabIndex = 116;
             this.GboxDI.Text = "GboxDI";
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(6, 256);
+            this.PanelDO1.Location = new System.Drawing.Point(646, 170);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 128;
+            this.PanelDO1.TabIndex = 117;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(166, 256);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(6, 256);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 129;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 118;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(326, 256);
+            this.Gbox_Digital.Location = new System.Drawing.Point(166, 256);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 130;
+            this.Gbox_Digital.TabIndex = 119;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(486, 256);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(326, 256);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 131;
+            this.PanelLatchDI1.TabIndex = 120;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(646, 256);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(486, 256);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 132;
+            this.PanelLatchDI2.TabIndex = 121;
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 342);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(646, 256);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 133;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 122;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
-            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 342);
+            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(6, 342);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 134;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 123;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(326, 342);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(166, 342);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 135;
+            this.Bt_Digital_DI2Clear.TabIndex = 124;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
@@ -1932,21 +1835,21 @@ namespace Caldelio
             this.TbTimeSetRH.Location = new System.Drawing.Point(6, 6);
             this.TbTimeSetRH.Name = "TbTimeSetRH";
             this.TbTimeSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetRH.TabIndex = 136;
+            this.TbTimeSetRH.TabIndex = 125;
             // 
             // TbTimeActualRH
             // 
             this.TbTimeActualRH.Location = new System.Drawing.Point(166, 6);
             this.TbTimeActualRH.Name = "TbTimeActualRH";
             this.TbTimeActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualRH.TabIndex = 137;
+            this.TbTimeActualRH.TabIndex = 126;
             // 
             // Tb_Humidity_SetRH
             // 
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 138;
+            this.Tb_Humidity_SetRH.TabIndex = 127;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -1956,7 +1859,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 139;
+            this.Tb_Humidity_MinRH.TabIndex = 128;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -1966,7 +1869,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 140;
+            this.Tb_Humidity_MaxRH.TabIndex = 129;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -1976,7 +1879,7 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 141;
+            this.Tb_Humidity_CorrRH.TabIndex = 130;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -1986,7 +1889,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 142;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 131;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -1996,7 +1899,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 143;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 132;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -2006,35 +1909,17 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 144;
+            this.Tb_Humidity_Step1.TabIndex = 133;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
-            // 
-            // Chb_Settings_ShowMode_Humidity
-            // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(646, 32);
-            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Humidity.TabIndex = 145;
-            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Humidity
-            // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 58);
-            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 146;
-            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
             // 
             // Cb_Settings_SerialPort_Parity
             // 
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort_Parity.TabIndex = 147;
+            this.Cb_Settings_SerialPort_Parity.TabIndex = 134;
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // ChbSynchronizePCTime
@@ -2042,7 +1927,7 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Location = new System.Drawing.Point(166, 6);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
-            this.ChbSynchronizePCTime.TabIndex = 148;
+            this.ChbSynchronizePCTime.TabIndex = 135;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
             // 
             // TbSynchronizeSeconds
@@ -2050,418 +1935,560 @@ namespace Caldelio
             this.TbSynchronizeSeconds.Location = new System.Drawing.Point(326, 6);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeSeconds.TabIndex = 149;
+            this.TbSynchronizeSeconds.TabIndex = 136;
             // 
             // TbSynchronizeMinute
             // 
             this.TbSynchronizeMinute.Location = new System.Drawing.Point(486, 6);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMinute.TabIndex = 150;
+            this.TbSynchronizeMinute.TabIndex = 137;
             // 
             // TbSynchronizeHour
             // 
             this.TbSynchronizeHour.Location = new System.Drawing.Point(646, 6);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeHour.TabIndex = 151;
+            this.TbSynchronizeHour.TabIndex = 138;
             // 
             // TbSynchronizeDaynumber
             // 
             this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 32);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeDaynumber.TabIndex = 152;
+            this.TbSynchronizeDaynumber.TabIndex = 139;
             // 
             // TbSynchronizeMonth
             // 
             this.TbSynchronizeMonth.Location = new System.Drawing.Point(166, 32);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMonth.TabIndex = 153;
+            this.TbSynchronizeMonth.TabIndex = 140;
             // 
             // TbSynchronizeYear
             // 
             this.TbSynchronizeYear.Location = new System.Drawing.Point(326, 32);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeYear.TabIndex = 154;
+            this.TbSynchronizeYear.TabIndex = 141;
             // 
             // CbSynchronizeDay
             // 
             this.CbSynchronizeDay.Location = new System.Drawing.Point(486, 32);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
-            this.CbSynchronizeDay.TabIndex = 155;
+            this.CbSynchronizeDay.TabIndex = 142;
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(646, 32);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort__StopBits.TabIndex = 156;
+            this.Cb_Settings_SerialPort__StopBits.TabIndex = 143;
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
+            // 
+            // Chb_Settings_ShowMode_Temperature
+            // 
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Temperature.TabIndex = 144;
+            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Humidity
+            // 
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Humidity.TabIndex = 145;
+            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(326, 58);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Time.TabIndex = 157;
+            this.Chb_Settings_ShowMode_Time.TabIndex = 146;
             this.Chb_Settings_ShowMode_Time.Text = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(486, 58);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 158;
+            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 147;
             this.Chb_Settings_ShowMode_DayTemp.Text = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DayTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(646, 58);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 159;
+            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 148;
             this.Chb_Settings_ShowMode_NightTemp.Text = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_NightTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 160;
+            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 149;
             this.Chb_Settings_ShowMode_OutsideTemp.Text = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_OutsideTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(166, 84);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 161;
+            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 150;
             this.Chb_Settings_ShowMode_DHWTemp.Text = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DHWTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(326, 84);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 162;
+            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 151;
             this.Chb_Settings_ShowMode_HeatingCurve.Text = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_HeatingCurve_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_Remote0
+            // 
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(486, 84);
+            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote0.TabIndex = 152;
+            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote1
+            // 
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote1.TabIndex = 153;
+            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote2
+            // 
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote2.TabIndex = 154;
+            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote3
+            // 
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote3.TabIndex = 155;
+            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
+            // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(166, 84);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(326, 110);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 163;
+            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 156;
             this.Chb_Settings_KnobSettings_LongEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged);
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(486, 110);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_ShowTime.TabIndex = 164;
+            this.Tb_Settings_ShowTime.TabIndex = 157;
+            // 
+            // Chb_Settings_ShowMode_Remote4
+            // 
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(646, 110);
+            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote4.TabIndex = 158;
+            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(6, 136);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_EditReturnTime.TabIndex = 165;
+            this.Tb_Settings_EditReturnTime.TabIndex = 159;
             // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(166, 136);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_TPO.TabIndex = 166;
+            this.Chb_Settings_ShowMode_TPO.TabIndex = 160;
             this.Chb_Settings_ShowMode_TPO.Text = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_TPO_CheckedChanged);
             // 
+            // Tb_Settings_LongPushTime
+            // 
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(326, 136);
+            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
+            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Settings_LongPushTime.TabIndex = 161;
+            // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(486, 136);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_DelayTime.TabIndex = 167;
+            this.Tb_Settings_DelayTime.TabIndex = 162;
+            // 
+            // Chb_Settings_ShowMode_CO2
+            // 
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(646, 136);
+            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_CO2.TabIndex = 163;
+            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 162);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 168;
+            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 164;
             this.Chb_Settings_ShowMode_SetTemp.Text = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_SetTemp_CheckedChanged);
             // 
             // Chb_Settings_MBReceive_PerPartes
             // 
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(166, 162);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 169;
+            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 165;
             this.Chb_Settings_MBReceive_PerPartes.Text = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.CheckedChanged += new System.EventHandler(this.Chb_Settings_MBReceive_PerPartes_CheckedChanged);
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(486, 110);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(326, 162);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_Timeout.TabIndex = 170;
+            this.Cb_Settings_MBReceive_Timeout.TabIndex = 166;
             this.Cb_Settings_MBReceive_Timeout.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_SelectedIndexChanged);
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(646, 110);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(486, 162);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 171;
+            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 167;
             this.Cb_Settings_MBReceive_AnswerDelay.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_SelectedIndexChanged);
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 136);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(646, 162);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 172;
+            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 168;
             this.Chb_Settings_KnobSettings_InstantEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged);
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 136);
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 188);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
-            this.BtSynchronize.TabIndex = 173;
+            this.BtSynchronize.TabIndex = 169;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 136);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(166, 188);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_None.TabIndex = 174;
+            this.Rb_Settings_QuickEditMode_None.TabIndex = 170;
             this.Rb_Settings_QuickEditMode_None.Text = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(326, 188);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 175;
+            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 171;
             this.Rb_Settings_QuickEditMode_PresenceMode.Text = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(486, 188);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 176;
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 172;
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Text = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(646, 188);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 177;
+            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 173;
             this.Rb_Settings_QuickEditMode_Fan.Text = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 214);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 178;
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 174;
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Text = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(166, 214);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 179;
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 175;
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Text = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged);
             // 
+            // Rb_Settings_QuickEditMode_UserPatternMode
+            // 
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 176;
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(486, 214);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Temp.TabIndex = 180;
+            this.Rb_Settings_InstantEdit_Temp.TabIndex = 177;
             this.Rb_Settings_InstantEdit_Temp.Text = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Temp_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Humidity
+            // 
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 178;
+            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 240);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 181;
+            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 179;
             this.Rb_Settings_InstantEdit_DayTemp.Text = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DayTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 240);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 182;
+            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 180;
             this.Rb_Settings_InstantEdit_NightTemp.Text = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_NightTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 240);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 183;
+            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 181;
             this.Rb_Settings_InstantEdit_OutsideTemp.Text = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 240);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 184;
+            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 182;
             this.Rb_Settings_InstantEdit_DHWTemp.Text = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DHWTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 240);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 185;
+            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 183;
             this.Rb_Settings_InstantEdit_HeatingCurve.Text = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Remote0
+            // 
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 266);
+            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 184;
+            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote1
+            // 
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(166, 266);
+            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 185;
+            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote2
+            // 
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(326, 266);
+            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 186;
+            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote3
+            // 
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(486, 266);
+            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 187;
+            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote4
+            // 
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 266);
+            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 188;
+            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
+            // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(646, 188);
+            this.GbKnobSettings.Location = new System.Drawing.Point(6, 292);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbKnobSettings.TabIndex = 186;
+            this.GbKnobSettings.TabIndex = 189;
             this.GbKnobSettings.Text = "GbKnobSettings";
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(6, 274);
+            this.PictureInit.Location = new System.Drawing.Point(166, 292);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
-            this.PictureInit.TabIndex = 187;
+            this.PictureInit.TabIndex = 190;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(166, 274);
+            this.PictureWriteLock.Location = new System.Drawing.Point(326, 292);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
-            this.PictureWriteLock.TabIndex = 188;
+            this.PictureWriteLock.TabIndex = 191;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(326, 274);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(486, 292);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
-            this.PictureEepromWrite.TabIndex = 189;
+            this.PictureEepromWrite.TabIndex = 192;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(486, 274);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(646, 292);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetTemp.TabIndex = 190;
+            this.TbTimeSetTemp.TabIndex = 193;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(646, 274);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 378);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualTemp.TabIndex = 191;
+            this.TbTimeActualTemp.TabIndex = 194;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(6, 300);
+            this.TbTime.Location = new System.Drawing.Point(166, 378);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(150, 20);
-            this.TbTime.TabIndex = 192;
+            this.TbTime.TabIndex = 195;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(166, 300);
+            this.TbDay.Location = new System.Drawing.Point(326, 378);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(150, 20);
-            this.TbDay.TabIndex = 193;
+            this.TbDay.TabIndex = 196;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(326, 300);
+            this.TbDate.Location = new System.Drawing.Point(486, 378);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(150, 20);
-            this.TbDate.TabIndex = 194;
+            this.TbDate.TabIndex = 197;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(486, 300);
+            this.TbInitialization.Location = new System.Drawing.Point(646, 378);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 195;
+            this.TbInitialization.TabIndex = 198;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(646, 300);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 404);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 196;
+            this.CbBaudrate.TabIndex = 199;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 326);
+            this.tabControl2.Location = new System.Drawing.Point(166, 404);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 197;
+            this.tabControl2.TabIndex = 200;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 326);
+            this.PbMinSize.Location = new System.Drawing.Point(326, 404);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 198;
+            this.PbMinSize.TabIndex = 201;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(326, 326);
+            this.PbMaxSize.Location = new System.Drawing.Point(486, 404);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 199;
+            this.PbMaxSize.TabIndex = 202;
             this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(486, 326);
+            this.LbModul.Location = new System.Drawing.Point(646, 404);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 200;
+            this.LbModul.TabIndex = 203;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
@@ -2469,298 +2496,298 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(646, 326);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 430);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 201;
+            this.GbInitialization.TabIndex = 204;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(6, 412);
+            this.label22.Location = new System.Drawing.Point(166, 430);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
-            this.label22.TabIndex = 202;
+            this.label22.TabIndex = 205;
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(166, 412);
+            this.label23.Location = new System.Drawing.Point(326, 430);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
-            this.label23.TabIndex = 203;
+            this.label23.TabIndex = 206;
             this.label23.Text = "label23";
             this.label23.AutoSize = true;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(326, 412);
+            this.label27.Location = new System.Drawing.Point(486, 430);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
-            this.label27.TabIndex = 204;
+            this.label27.TabIndex = 207;
             this.label27.Text = "label27";
             this.label27.AutoSize = true;
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(486, 412);
+            this.label36.Location = new System.Drawing.Point(646, 430);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
-            this.label36.TabIndex = 205;
+            this.label36.TabIndex = 208;
             this.label36.Text = "label36";
             this.label36.AutoSize = true;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(646, 412);
+            this.label37.Location = new System.Drawing.Point(6, 516);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
-            this.label37.TabIndex = 206;
+            this.label37.TabIndex = 209;
             this.label37.Text = "label37";
             this.label37.AutoSize = true;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(6, 438);
+            this.label47.Location = new System.Drawing.Point(166, 516);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
-            this.label47.TabIndex = 207;
+            this.label47.TabIndex = 210;
             this.label47.Text = "label47";
             this.label47.AutoSize = true;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(166, 438);
+            this.label51.Location = new System.Drawing.Point(326, 516);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
-            this.label51.TabIndex = 208;
+            this.label51.TabIndex = 211;
             this.label51.Text = "label51";
             this.label51.AutoSize = true;
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(326, 438);
+            this.label28.Location = new System.Drawing.Point(486, 516);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
-            this.label28.TabIndex = 209;
+            this.label28.TabIndex = 212;
             this.label28.Text = "label28";
             this.label28.AutoSize = true;
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(486, 438);
+            this.label40.Location = new System.Drawing.Point(646, 516);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
-            this.label40.TabIndex = 210;
+            this.label40.TabIndex = 213;
             this.label40.Text = "label40";
             this.label40.AutoSize = true;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(646, 438);
+            this.label41.Location = new System.Drawing.Point(6, 542);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
-            this.label41.TabIndex = 211;
+            this.label41.TabIndex = 214;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(6, 464);
+            this.label29.Location = new System.Drawing.Point(166, 542);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
-            this.label29.TabIndex = 212;
+            this.label29.TabIndex = 215;
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(166, 464);
+            this.label44.Location = new System.Drawing.Point(326, 542);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
-            this.label44.TabIndex = 213;
+            this.label44.TabIndex = 216;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(326, 464);
+            this.label45.Location = new System.Drawing.Point(486, 542);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
-            this.label45.TabIndex = 214;
+            this.label45.TabIndex = 217;
             this.label45.Text = "label45";
             this.label45.AutoSize = true;
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(486, 464);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(646, 542);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(150, 20);
-            this.PictureSerialNumber.TabIndex = 215;
+            this.PictureSerialNumber.TabIndex = 218;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(646, 464);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 568);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 216;
+            this.TbFirmwareHex.TabIndex = 219;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(6, 490);
+            this.LbFirmware.Location = new System.Drawing.Point(166, 568);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 217;
+            this.LbFirmware.TabIndex = 220;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(166, 490);
+            this.TbModulHexa.Location = new System.Drawing.Point(326, 568);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 218;
+            this.TbModulHexa.TabIndex = 221;
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(326, 490);
+            this.GboxRTC.Location = new System.Drawing.Point(486, 568);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
-            this.GboxRTC.TabIndex = 219;
+            this.GboxRTC.TabIndex = 222;
             this.GboxRTC.Text = "GboxRTC";
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(486, 490);
+            this.TbAddress.Location = new System.Drawing.Point(646, 568);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 220;
+            this.TbAddress.TabIndex = 223;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(646, 490);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 654);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 221;
+            this.CbNewAddress.TabIndex = 224;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 576);
+            this.LbBaudrate.Location = new System.Drawing.Point(166, 654);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 222;
+            this.LbBaudrate.TabIndex = 225;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(166, 576);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(326, 654);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 223;
+            this.BtWriteAllToEeprom.TabIndex = 226;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(326, 576);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(486, 654);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 224;
+            this.BtTimeSchedule.TabIndex = 227;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(486, 576);
+            this.pictureBox2.Location = new System.Drawing.Point(646, 654);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox2.TabIndex = 225;
+            this.pictureBox2.TabIndex = 228;
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(646, 576);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 680);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox1.TabIndex = 226;
+            this.pictureBox1.TabIndex = 229;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(6, 602);
+            this.BtInitialization.Location = new System.Drawing.Point(166, 680);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtInitialization.TabIndex = 227;
+            this.BtInitialization.TabIndex = 230;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(166, 602);
+            this.display_V22.Location = new System.Drawing.Point(326, 680);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 228;
+            this.display_V22.TabIndex = 231;
             this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(326, 602);
+            this.display_V21.Location = new System.Drawing.Point(486, 680);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 229;
+            this.display_V21.TabIndex = 232;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // closeToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(486, 602);
+            this.closeToolStripMenuItem.Location = new System.Drawing.Point(646, 680);
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 230;
+            this.closeToolStripMenuItem.TabIndex = 233;
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(646, 602);
+            this.graphToolStripMenuItem.Location = new System.Drawing.Point(6, 766);
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 231;
+            this.graphToolStripMenuItem.TabIndex = 234;
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(6, 688);
+            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 232;
+            this.writeAllToEepromToolStripMenuItem.TabIndex = 235;
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(166, 688);
+            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 233;
+            this.initializationToolStripMenuItem.TabIndex = 236;
             this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(326, 688);
+            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 234;
+            this.closeInitializationToolStripMenuItem.TabIndex = 237;
             this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(486, 688);
+            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 235;
+            this.refreshToolStripMenuItem.TabIndex = 238;
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
@@ -2769,115 +2796,97 @@ namespace Caldelio
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 236;
+            this.Display_Display.TabIndex = 239;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 237;
+            this.Display_Remote.TabIndex = 240;
             // 
             // display_Remote0
             // 
             this.display_Remote0.Location = new System.Drawing.Point(6, 6);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 238;
+            this.display_Remote0.TabIndex = 241;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote0
-            // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(166, 6);
-            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote0.TabIndex = 239;
-            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
             // 
             // Tb_Rem0_Step
             // 
-            this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Rem0_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 240;
+            this.Tb_Rem0_Step.TabIndex = 242;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
             // 
             // Tb_Rem0_Min
             // 
-            this.Tb_Rem0_Min.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem0_Min.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 241;
+            this.Tb_Rem0_Min.TabIndex = 243;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 242;
+            this.Cb_Modes_Remote0.TabIndex = 244;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Rem0_Value
             // 
-            this.Tb_Rem0_Value.Location = new System.Drawing.Point(6, 92);
+            this.Tb_Rem0_Value.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 243;
+            this.Tb_Rem0_Value.TabIndex = 245;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
             // 
             // Tb_Rem0_Max
             // 
-            this.Tb_Rem0_Max.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 244;
+            this.Tb_Rem0_Max.TabIndex = 246;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
             // 
             // Tb_Rem0_ShowPlace
             // 
-            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 245;
+            this.Tb_Rem0_ShowPlace.TabIndex = 247;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
             // 
             // Tb_Rem0_SetPlace
             // 
-            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 246;
+            this.Tb_Rem0_SetPlace.TabIndex = 248;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
-            // 
-            // Rb_Settings_InstantEdit_Remote0
-            // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 247;
-            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
             // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 248;
+            this.Tb_Temperature_SetTemp.TabIndex = 249;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
@@ -2887,7 +2896,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 249;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 250;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
@@ -2897,7 +2906,7 @@ namespace Caldelio
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 250;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 251;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
@@ -2907,7 +2916,7 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 251;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 252;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
@@ -2917,7 +2926,7 @@ namespace Caldelio
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 252;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 253;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
@@ -2927,7 +2936,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 253;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 254;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -2937,7 +2946,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 254;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 255;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
             this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
@@ -2947,7 +2956,7 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 255;
+            this.Tb_Temperature_Corr.TabIndex = 256;
             this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
             this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
             this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
@@ -2957,7 +2966,7 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 256;
+            this.Tb_Temperature_Step.TabIndex = 257;
             this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
             this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
@@ -2967,7 +2976,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 257;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 258;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -2977,7 +2986,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 258;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 259;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -2987,7 +2996,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 259;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 260;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -2997,7 +3006,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 260;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 261;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
@@ -3007,7 +3016,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 261;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 262;
             this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
             this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
@@ -3017,7 +3026,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 262;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 263;
             this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
             this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
@@ -3027,7 +3036,7 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 263;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 264;
             this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
@@ -3037,17 +3046,8 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 84);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 264;
+            this.Cb_Temperature_OperationMode.TabIndex = 265;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
-            // 
-            // Chb_Settings_ShowMode_Temperature
-            // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(326, 84);
-            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Temperature.TabIndex = 265;
-            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
             // 
             // Cb_Modes_Temp
             // 
@@ -3668,7 +3668,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 598);
+            this.ClientSize = new System.Drawing.Size(844, 676);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);

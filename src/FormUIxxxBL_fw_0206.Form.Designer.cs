@@ -393,13 +393,12 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 542);
+            this.tabControl1.Size = new System.Drawing.Size(820, 620);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // TPTemperature
             // 
-            this.TPTemperature.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecShowPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecSetPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Corr);
@@ -420,7 +419,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 516);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 594);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -434,14 +433,12 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MaxRH);
-            this.TPHumidity.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
-            this.TPHumidity.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MinRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_SetRH);
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 516);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 594);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -461,7 +458,6 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.BtLatchPush);
             this.TPDigital.Controls.Add(this.BtLatchDI2);
             this.TPDigital.Controls.Add(this.BtRelay2);
-            this.TPDigital.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStatePUSHEnabled);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
@@ -484,7 +480,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 516);
+            this.TPDigital.Size = new System.Drawing.Size(812, 594);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -503,33 +499,49 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort_Parity);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
             this.TPSettings.Controls.Add(this.Tb_Settings_ShowTime);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
+            this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
             this.TPSettings.Controls.Add(this.Tb_Settings_DelayTime);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPSettings.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DayTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.PictureInit);
             this.TPSettings.Controls.Add(this.PictureWriteLock);
@@ -578,7 +590,7 @@ namespace Caldelio
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 516);
+            this.TPSettings.Size = new System.Drawing.Size(812, 594);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -653,7 +665,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 516);
+            this.TPModes.Size = new System.Drawing.Size(812, 594);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -665,7 +677,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 516);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 594);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -688,11 +700,10 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
-            this.TPUserPattern.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 516);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 594);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -707,12 +718,10 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Max);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
-            this.TPRemote0.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
-            this.TPRemote0.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 516);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 594);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -725,14 +734,12 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Step);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Max);
-            this.TPRemote1.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
-            this.TPRemote1.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 516);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 594);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -741,8 +748,6 @@ namespace Caldelio
             // 
             this.TPRemote2.Controls.Add(this.display_Remote2);
             this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
-            this.TPRemote2.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
-            this.TPRemote2.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
@@ -752,7 +757,7 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 516);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 594);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -763,8 +768,6 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
-            this.TPRemote3.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
-            this.TPRemote3.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
@@ -772,7 +775,7 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 516);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 594);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -781,18 +784,16 @@ namespace Caldelio
             // 
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Value);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
-            this.TPRemote4.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 516);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 594);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -801,7 +802,6 @@ namespace Caldelio
             // 
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
-            this.TPCO2.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_100percentCO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_CO2corr);
             this.TPCO2.Controls.Add(this.Tb_CO2_CO2set);
@@ -813,7 +813,7 @@ namespace Caldelio
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 516);
+            this.TPCO2.Size = new System.Drawing.Size(812, 594);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -823,7 +823,7 @@ namespace Caldelio
             this.Backlight.Location = new System.Drawing.Point(4, 22);
             this.Backlight.Name = "Backlight";
             this.Backlight.Padding = new System.Windows.Forms.Padding(3);
-            this.Backlight.Size = new System.Drawing.Size(812, 516);
+            this.Backlight.Size = new System.Drawing.Size(812, 594);
             this.Backlight.TabIndex = 14;
             this.Backlight.Text = "Backlight";
             this.Backlight.UseVisualStyleBackColor = true;
@@ -842,7 +842,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 516);
+            this.TPTPG.Size = new System.Drawing.Size(812, 594);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -862,7 +862,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 516);
+            this.TPBL.Size = new System.Drawing.Size(812, 594);
             this.TPBL.TabIndex = 16;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -1065,158 +1065,148 @@ namespace Caldelio
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
             // 
-            // Tb_Settings_LongPushTime
-            // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(486, 58);
-            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
-            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_LongPushTime.TabIndex = 40;
-            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
-            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
-            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
-            // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 41;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 40;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
-            this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 42;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 41;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 43;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 42;
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(326, 84);
+            this.GboxDI.Location = new System.Drawing.Point(166, 84);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 44;
+            this.GboxDI.TabIndex = 43;
             this.GboxDI.Text = "GboxDI";
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(486, 84);
+            this.Panel_PushButton.Location = new System.Drawing.Point(326, 84);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 45;
+            this.Panel_PushButton.TabIndex = 44;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(646, 84);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(486, 84);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 46;
+            this.PanelLatchPUSH.TabIndex = 45;
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(6, 170);
+            this.Gbox_Digital.Location = new System.Drawing.Point(646, 84);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 47;
+            this.Gbox_Digital.TabIndex = 46;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(166, 170);
+            this.Panel_DO1.Location = new System.Drawing.Point(6, 170);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 48;
+            this.Panel_DO1.TabIndex = 47;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(326, 170);
+            this.PanelDO1.Location = new System.Drawing.Point(166, 170);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 49;
+            this.PanelDO1.TabIndex = 48;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(486, 170);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(326, 170);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 50;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 49;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(646, 170);
+            this.Panel_DO2.Location = new System.Drawing.Point(486, 170);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 51;
+            this.Panel_DO2.TabIndex = 50;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(6, 256);
+            this.PanelDO2.Location = new System.Drawing.Point(646, 170);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 52;
+            this.PanelDO2.TabIndex = 51;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(166, 256);
+            this.Panel_DI2.Location = new System.Drawing.Point(6, 256);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 53;
+            this.Panel_DI2.TabIndex = 52;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(326, 256);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(166, 256);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 54;
+            this.PanelLatchDI1.TabIndex = 53;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(486, 256);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(326, 256);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 55;
+            this.PanelLatchDI2.TabIndex = 54;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(646, 256);
+            this.Panel_DI1.Location = new System.Drawing.Point(486, 256);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 56;
+            this.Panel_DI1.TabIndex = 55;
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 342);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 256);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 57;
+            this.Bt_Digital_DI2Clear.TabIndex = 56;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(166, 342);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 342);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 58;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 57;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
-            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(326, 342);
+            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 342);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 59;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 58;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
@@ -1225,7 +1215,7 @@ namespace Caldelio
             this.BtSynchronize.Location = new System.Drawing.Point(6, 6);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
-            this.BtSynchronize.TabIndex = 60;
+            this.BtSynchronize.TabIndex = 59;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
@@ -1234,7 +1224,7 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Location = new System.Drawing.Point(166, 6);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
-            this.ChbSynchronizePCTime.TabIndex = 61;
+            this.ChbSynchronizePCTime.TabIndex = 60;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
             // 
             // TbSynchronizeYear
@@ -1242,56 +1232,56 @@ namespace Caldelio
             this.TbSynchronizeYear.Location = new System.Drawing.Point(326, 6);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeYear.TabIndex = 62;
+            this.TbSynchronizeYear.TabIndex = 61;
             // 
             // CbSynchronizeDay
             // 
             this.CbSynchronizeDay.Location = new System.Drawing.Point(486, 6);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
-            this.CbSynchronizeDay.TabIndex = 63;
+            this.CbSynchronizeDay.TabIndex = 62;
             // 
             // TbSynchronizeMinute
             // 
             this.TbSynchronizeMinute.Location = new System.Drawing.Point(646, 6);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMinute.TabIndex = 64;
+            this.TbSynchronizeMinute.TabIndex = 63;
             // 
             // TbSynchronizeSeconds
             // 
             this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 32);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeSeconds.TabIndex = 65;
+            this.TbSynchronizeSeconds.TabIndex = 64;
             // 
             // TbSynchronizeHour
             // 
             this.TbSynchronizeHour.Location = new System.Drawing.Point(166, 32);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeHour.TabIndex = 66;
+            this.TbSynchronizeHour.TabIndex = 65;
             // 
             // TbSynchronizeMonth
             // 
             this.TbSynchronizeMonth.Location = new System.Drawing.Point(326, 32);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMonth.TabIndex = 67;
+            this.TbSynchronizeMonth.TabIndex = 66;
             // 
             // TbSynchronizeDaynumber
             // 
             this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(486, 32);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeDaynumber.TabIndex = 68;
+            this.TbSynchronizeDaynumber.TabIndex = 67;
             // 
             // Cb_Settings_SerialPort_Parity
             // 
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(646, 32);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort_Parity.TabIndex = 69;
+            this.Cb_Settings_SerialPort_Parity.TabIndex = 68;
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -1299,7 +1289,7 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(6, 58);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort__StopBits.TabIndex = 70;
+            this.Cb_Settings_SerialPort__StopBits.TabIndex = 69;
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
             // 
             // Tb_Settings_ShowTime
@@ -1307,14 +1297,23 @@ namespace Caldelio
             this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(166, 58);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_ShowTime.TabIndex = 71;
+            this.Tb_Settings_ShowTime.TabIndex = 70;
             this.Tb_Settings_ShowTime.Enter += new System.EventHandler(this.Tb_Settings_ShowTime_Enter);
             this.Tb_Settings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_ShowTime_KeyDown);
             this.Tb_Settings_ShowTime.Leave += new System.EventHandler(this.Tb_Settings_ShowTime_Leave);
             // 
+            // Chb_Settings_ShowMode_Remote4
+            // 
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(326, 58);
+            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote4.TabIndex = 71;
+            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
+            // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(486, 58);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 72;
@@ -1322,40 +1321,59 @@ namespace Caldelio
             this.Tb_Settings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_EditReturnTime_KeyDown);
             this.Tb_Settings_EditReturnTime.Leave += new System.EventHandler(this.Tb_Settings_EditReturnTime_Leave);
             // 
+            // Tb_Settings_LongPushTime
+            // 
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
+            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Settings_LongPushTime.TabIndex = 73;
+            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
+            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
+            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
+            // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(6, 84);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_TPO.TabIndex = 73;
+            this.Chb_Settings_ShowMode_TPO.TabIndex = 74;
             this.Chb_Settings_ShowMode_TPO.Text = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_TPO_CheckedChanged);
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(166, 84);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_DelayTime.TabIndex = 74;
+            this.Tb_Settings_DelayTime.TabIndex = 75;
             this.Tb_Settings_DelayTime.Enter += new System.EventHandler(this.Tb_Settings_DelayTime_Enter);
             this.Tb_Settings_DelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_DelayTime_KeyDown);
             this.Tb_Settings_DelayTime.Leave += new System.EventHandler(this.Tb_Settings_DelayTime_Leave);
             // 
+            // Chb_Settings_ShowMode_CO2
+            // 
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(326, 84);
+            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_CO2.TabIndex = 76;
+            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            // 
             // Chb_Settings_MBReceive_PerPartes
             // 
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(486, 84);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 75;
+            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 77;
             this.Chb_Settings_MBReceive_PerPartes.Text = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.CheckedChanged += new System.EventHandler(this.Chb_Settings_MBReceive_PerPartes_CheckedChanged);
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(646, 84);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_Timeout.TabIndex = 76;
+            this.Cb_Settings_MBReceive_Timeout.TabIndex = 78;
             this.Cb_Settings_MBReceive_Timeout.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Enter);
             this.Cb_Settings_MBReceive_Timeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_Timeout_KeyDown);
             this.Cb_Settings_MBReceive_Timeout.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Leave);
@@ -1363,19 +1381,19 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(326, 84);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 77;
+            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 79;
             this.Chb_Settings_ShowMode_SetTemp.Text = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_SetTemp_CheckedChanged);
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(486, 84);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(166, 110);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 78;
+            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 80;
             this.Cb_Settings_MBReceive_AnswerDelay.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Enter);
             this.Cb_Settings_MBReceive_AnswerDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_AnswerDelay_KeyDown);
             this.Cb_Settings_MBReceive_AnswerDelay.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Leave);
@@ -1383,542 +1401,659 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(326, 110);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 79;
+            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 81;
             this.Chb_Settings_KnobSettings_InstantEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged);
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(486, 110);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 80;
+            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 82;
             this.Chb_Settings_KnobSettings_LongEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged);
+            // 
+            // Chb_Settings_ShowMode_Temperature
+            // 
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(646, 110);
+            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Temperature.TabIndex = 83;
+            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Humidity
+            // 
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 136);
+            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Humidity.TabIndex = 84;
+            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(166, 136);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Time.TabIndex = 81;
+            this.Chb_Settings_ShowMode_Time.TabIndex = 85;
             this.Chb_Settings_ShowMode_Time.Text = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(326, 136);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 82;
+            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 86;
             this.Chb_Settings_ShowMode_DayTemp.Text = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DayTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(486, 110);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(486, 136);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 83;
+            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 87;
             this.Chb_Settings_ShowMode_NightTemp.Text = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_NightTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(646, 110);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(646, 136);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 84;
+            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 88;
             this.Chb_Settings_ShowMode_OutsideTemp.Text = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_OutsideTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 136);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 162);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 85;
+            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 89;
             this.Chb_Settings_ShowMode_DHWTemp.Text = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DHWTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(166, 136);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(166, 162);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 86;
+            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 90;
             this.Chb_Settings_ShowMode_HeatingCurve.Text = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_HeatingCurve_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_Remote0
+            // 
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(326, 162);
+            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote0.TabIndex = 91;
+            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote1
+            // 
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(486, 162);
+            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote1.TabIndex = 92;
+            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote2
+            // 
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(646, 162);
+            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote2.TabIndex = 93;
+            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote3
+            // 
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(6, 188);
+            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote3.TabIndex = 94;
+            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
+            // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 136);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(166, 188);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_None.TabIndex = 87;
+            this.Rb_Settings_QuickEditMode_None.TabIndex = 95;
             this.Rb_Settings_QuickEditMode_None.Text = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(326, 188);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 88;
+            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 96;
             this.Rb_Settings_QuickEditMode_PresenceMode.Text = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(486, 188);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 89;
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 97;
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Text = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(646, 188);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 90;
+            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 98;
             this.Rb_Settings_QuickEditMode_Fan.Text = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 214);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 91;
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 99;
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Text = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(166, 214);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 92;
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 100;
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Text = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged);
             // 
+            // Rb_Settings_QuickEditMode_UserPatternMode
+            // 
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 101;
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(486, 214);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Temp.TabIndex = 93;
+            this.Rb_Settings_InstantEdit_Temp.TabIndex = 102;
             this.Rb_Settings_InstantEdit_Temp.Text = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Temp_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Humidity
+            // 
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 103;
+            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 240);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 94;
+            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 104;
             this.Rb_Settings_InstantEdit_DayTemp.Text = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DayTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 240);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 95;
+            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 105;
             this.Rb_Settings_InstantEdit_NightTemp.Text = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_NightTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 240);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 96;
+            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 106;
             this.Rb_Settings_InstantEdit_OutsideTemp.Text = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 240);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 97;
+            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 107;
             this.Rb_Settings_InstantEdit_DHWTemp.Text = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DHWTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 240);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 98;
+            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 108;
             this.Rb_Settings_InstantEdit_HeatingCurve.Text = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Remote0
+            // 
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 266);
+            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 109;
+            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote1
+            // 
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(166, 266);
+            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 110;
+            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote2
+            // 
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(326, 266);
+            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 111;
+            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote3
+            // 
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(486, 266);
+            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 112;
+            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote4
+            // 
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 266);
+            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 113;
+            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
+            // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(646, 188);
+            this.GbKnobSettings.Location = new System.Drawing.Point(6, 292);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbKnobSettings.TabIndex = 99;
+            this.GbKnobSettings.TabIndex = 114;
             this.GbKnobSettings.Text = "GbKnobSettings";
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(6, 274);
+            this.PictureInit.Location = new System.Drawing.Point(166, 292);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
-            this.PictureInit.TabIndex = 100;
+            this.PictureInit.TabIndex = 115;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(166, 274);
+            this.PictureWriteLock.Location = new System.Drawing.Point(326, 292);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
-            this.PictureWriteLock.TabIndex = 101;
+            this.PictureWriteLock.TabIndex = 116;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(326, 274);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(486, 292);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
-            this.PictureEepromWrite.TabIndex = 102;
+            this.PictureEepromWrite.TabIndex = 117;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(486, 274);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(646, 292);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetTemp.TabIndex = 103;
+            this.TbTimeSetTemp.TabIndex = 118;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(646, 274);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 378);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualTemp.TabIndex = 104;
+            this.TbTimeActualTemp.TabIndex = 119;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(6, 300);
+            this.TbTime.Location = new System.Drawing.Point(166, 378);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(150, 20);
-            this.TbTime.TabIndex = 105;
+            this.TbTime.TabIndex = 120;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(166, 300);
+            this.TbDay.Location = new System.Drawing.Point(326, 378);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(150, 20);
-            this.TbDay.TabIndex = 106;
+            this.TbDay.TabIndex = 121;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(326, 300);
+            this.TbDate.Location = new System.Drawing.Point(486, 378);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(150, 20);
-            this.TbDate.TabIndex = 107;
+            this.TbDate.TabIndex = 122;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(486, 300);
+            this.TbInitialization.Location = new System.Drawing.Point(646, 378);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 108;
+            this.TbInitialization.TabIndex = 123;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(646, 300);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 404);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 109;
+            this.CbBaudrate.TabIndex = 124;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 326);
+            this.tabControl2.Location = new System.Drawing.Point(166, 404);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 110;
+            this.tabControl2.TabIndex = 125;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(166, 326);
+            this.GbInitialization.Location = new System.Drawing.Point(326, 404);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 111;
+            this.GbInitialization.TabIndex = 126;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(326, 326);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(486, 404);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(150, 20);
-            this.PictureSerialNumber.TabIndex = 112;
+            this.PictureSerialNumber.TabIndex = 127;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(486, 326);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(646, 404);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 113;
+            this.TbFirmwareHex.TabIndex = 128;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(646, 326);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 490);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 114;
+            this.LbFirmware.TabIndex = 129;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 412);
+            this.TbModulHexa.Location = new System.Drawing.Point(166, 490);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 115;
+            this.TbModulHexa.TabIndex = 130;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(166, 412);
+            this.LbModul.Location = new System.Drawing.Point(326, 490);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 116;
+            this.LbModul.TabIndex = 131;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(326, 412);
+            this.GboxRTC.Location = new System.Drawing.Point(486, 490);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
-            this.GboxRTC.TabIndex = 117;
+            this.GboxRTC.TabIndex = 132;
             this.GboxRTC.Text = "GboxRTC";
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(486, 412);
+            this.TbAddress.Location = new System.Drawing.Point(646, 490);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 118;
+            this.TbAddress.TabIndex = 133;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(646, 412);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 576);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 119;
+            this.CbNewAddress.TabIndex = 134;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 498);
+            this.LbBaudrate.Location = new System.Drawing.Point(166, 576);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 120;
+            this.LbBaudrate.TabIndex = 135;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 498);
+            this.PbMinSize.Location = new System.Drawing.Point(326, 576);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 121;
+            this.PbMinSize.TabIndex = 136;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(326, 498);
+            this.PbMaxSize.Location = new System.Drawing.Point(486, 576);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 122;
+            this.PbMaxSize.TabIndex = 137;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(486, 498);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(646, 576);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 123;
+            this.BtWriteAllToEeprom.TabIndex = 138;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(646, 498);
+            this.label29.Location = new System.Drawing.Point(6, 602);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
-            this.label29.TabIndex = 124;
+            this.label29.TabIndex = 139;
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(6, 524);
+            this.label28.Location = new System.Drawing.Point(166, 602);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
-            this.label28.TabIndex = 125;
+            this.label28.TabIndex = 140;
             this.label28.Text = "label28";
             this.label28.AutoSize = true;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(166, 524);
+            this.label27.Location = new System.Drawing.Point(326, 602);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
-            this.label27.TabIndex = 126;
+            this.label27.TabIndex = 141;
             this.label27.Text = "label27";
             this.label27.AutoSize = true;
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(326, 524);
+            this.label23.Location = new System.Drawing.Point(486, 602);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
-            this.label23.TabIndex = 127;
+            this.label23.TabIndex = 142;
             this.label23.Text = "label23";
             this.label23.AutoSize = true;
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(486, 524);
+            this.label22.Location = new System.Drawing.Point(646, 602);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
-            this.label22.TabIndex = 128;
+            this.label22.TabIndex = 143;
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(646, 524);
+            this.label37.Location = new System.Drawing.Point(6, 628);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
-            this.label37.TabIndex = 129;
+            this.label37.TabIndex = 144;
             this.label37.Text = "label37";
             this.label37.AutoSize = true;
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(6, 550);
+            this.label36.Location = new System.Drawing.Point(166, 628);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
-            this.label36.TabIndex = 130;
+            this.label36.TabIndex = 145;
             this.label36.Text = "label36";
             this.label36.AutoSize = true;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(166, 550);
+            this.label45.Location = new System.Drawing.Point(326, 628);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
-            this.label45.TabIndex = 131;
+            this.label45.TabIndex = 146;
             this.label45.Text = "label45";
             this.label45.AutoSize = true;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(326, 550);
+            this.label44.Location = new System.Drawing.Point(486, 628);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
-            this.label44.TabIndex = 132;
+            this.label44.TabIndex = 147;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(486, 550);
+            this.label41.Location = new System.Drawing.Point(646, 628);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
-            this.label41.TabIndex = 133;
+            this.label41.TabIndex = 148;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(646, 550);
+            this.label40.Location = new System.Drawing.Point(6, 654);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
-            this.label40.TabIndex = 134;
+            this.label40.TabIndex = 149;
             this.label40.Text = "label40";
             this.label40.AutoSize = true;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(6, 576);
+            this.label47.Location = new System.Drawing.Point(166, 654);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
-            this.label47.TabIndex = 135;
+            this.label47.TabIndex = 150;
             this.label47.Text = "label47";
             this.label47.AutoSize = true;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(166, 576);
+            this.label51.Location = new System.Drawing.Point(326, 654);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
-            this.label51.TabIndex = 136;
+            this.label51.TabIndex = 151;
             this.label51.Text = "label51";
             this.label51.AutoSize = true;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(326, 576);
+            this.pictureBox2.Location = new System.Drawing.Point(486, 654);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox2.TabIndex = 137;
+            this.pictureBox2.TabIndex = 152;
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(486, 576);
+            this.pictureBox1.Location = new System.Drawing.Point(646, 654);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox1.TabIndex = 138;
+            this.pictureBox1.TabIndex = 153;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(646, 576);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 680);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtInitialization.TabIndex = 139;
+            this.BtInitialization.TabIndex = 154;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 602);
+            this.display_V22.Location = new System.Drawing.Point(166, 680);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 140;
+            this.display_V22.TabIndex = 155;
             this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(166, 602);
+            this.display_V21.Location = new System.Drawing.Point(326, 680);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 141;
+            this.display_V21.TabIndex = 156;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // closeToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(326, 602);
+            this.closeToolStripMenuItem.Location = new System.Drawing.Point(486, 680);
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 142;
+            this.closeToolStripMenuItem.TabIndex = 157;
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(486, 602);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(646, 680);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 143;
+            this.BtTimeSchedule.TabIndex = 158;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
@@ -1927,21 +2062,21 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(6, 6);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 144;
+            this.TbRHSetRH.TabIndex = 159;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(166, 6);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 145;
+            this.TbRHActualRH.TabIndex = 160;
             // 
             // Tb_Humidity_CorrRH
             // 
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 146;
+            this.Tb_Humidity_CorrRH.TabIndex = 161;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -1951,7 +2086,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 147;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 162;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -1961,7 +2096,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 148;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 163;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -1971,7 +2106,7 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 149;
+            this.Tb_Humidity_Step1.TabIndex = 164;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -1981,45 +2116,27 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 150;
+            this.Tb_Humidity_MaxRH.TabIndex = 165;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
             // 
-            // Chb_Settings_ShowMode_Humidity
-            // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Humidity.TabIndex = 151;
-            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Humidity
-            // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(486, 32);
-            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 152;
-            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
-            // 
             // Tb_Humidity_MinRH
             // 
-            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 153;
+            this.Tb_Humidity_MinRH.TabIndex = 166;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
             // 
             // Tb_Humidity_SetRH
             // 
-            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 154;
+            this.Tb_Humidity_SetRH.TabIndex = 167;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -2029,96 +2146,87 @@ namespace Caldelio
             this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 155;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 168;
             // 
             // Tb_CO2_ActualCO2percent
             // 
             this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 156;
-            // 
-            // Chb_Settings_ShowMode_CO2
-            // 
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(326, 6);
-            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_CO2.TabIndex = 157;
-            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            this.Tb_CO2_ActualCO2percent.TabIndex = 169;
             // 
             // Tb_CO2_100percentCO2
             // 
-            this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(486, 6);
+            this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 158;
+            this.Tb_CO2_100percentCO2.TabIndex = 170;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
             // 
             // Tb_CO2_CO2corr
             // 
-            this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(646, 6);
+            this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 159;
+            this.Tb_CO2_CO2corr.TabIndex = 171;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
             // 
             // Tb_CO2_CO2set
             // 
-            this.Tb_CO2_CO2set.Location = new System.Drawing.Point(6, 32);
+            this.Tb_CO2_CO2set.Location = new System.Drawing.Point(646, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 160;
+            this.Tb_CO2_CO2set.TabIndex = 172;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
             // 
             // Cb_CO2_OperationMode
             // 
-            this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(166, 32);
+            this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(6, 32);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 161;
+            this.Cb_CO2_OperationMode.TabIndex = 173;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
             // 
-            this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(326, 32);
+            this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(166, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 162;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 174;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
             // 
             // Cb_CO2_DO1settings
             // 
-            this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(486, 32);
+            this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(326, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 163;
+            this.Cb_CO2_DO1settings.TabIndex = 175;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_0percentCO2
             // 
-            this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(646, 32);
+            this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(486, 32);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 164;
+            this.Tb_CO2_0percentCO2.TabIndex = 176;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
             // 
             // GbCO2
             // 
-            this.GbCO2.Location = new System.Drawing.Point(6, 58);
+            this.GbCO2.Location = new System.Drawing.Point(646, 32);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 165;
+            this.GbCO2.TabIndex = 177;
             this.GbCO2.Text = "GbCO2";
             // 
             // Tb_Rem4_Min
@@ -2126,7 +2234,7 @@ namespace Caldelio
             this.Tb_Rem4_Min.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Min.TabIndex = 166;
+            this.Tb_Rem4_Min.TabIndex = 178;
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
@@ -2137,105 +2245,87 @@ namespace Caldelio
             this.display_Remote4.Location = new System.Drawing.Point(166, 6);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote4.TabIndex = 167;
+            this.display_Remote4.TabIndex = 179;
             this.display_Remote4.SymbolRegisterChange += new System.EventHandler(this.display_Remote4_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote4
-            // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(326, 6);
-            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote4.TabIndex = 168;
-            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 169;
+            this.Cb_Modes_Remote4.TabIndex = 180;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // Tb_Rem4_Value
             // 
-            this.Tb_Rem4_Value.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem4_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Value.TabIndex = 170;
+            this.Tb_Rem4_Value.TabIndex = 181;
             this.Tb_Rem4_Value.Enter += new System.EventHandler(this.Tb_Rem4_Value_Enter);
             this.Tb_Rem4_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Value_KeyDown);
             this.Tb_Rem4_Value.Leave += new System.EventHandler(this.Tb_Rem4_Value_Leave);
             // 
             // Tb_Rem4_Step
             // 
-            this.Tb_Rem4_Step.Location = new System.Drawing.Point(6, 92);
+            this.Tb_Rem4_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Step.TabIndex = 171;
+            this.Tb_Rem4_Step.TabIndex = 182;
             this.Tb_Rem4_Step.Enter += new System.EventHandler(this.Tb_Rem4_Step_Enter);
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
             // 
             // Tb_Rem4_Max
             // 
-            this.Tb_Rem4_Max.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Max.TabIndex = 172;
+            this.Tb_Rem4_Max.TabIndex = 183;
             this.Tb_Rem4_Max.Enter += new System.EventHandler(this.Tb_Rem4_Max_Enter);
             this.Tb_Rem4_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Max_KeyDown);
             this.Tb_Rem4_Max.Leave += new System.EventHandler(this.Tb_Rem4_Max_Leave);
             // 
             // Tb_Rem4_ShowPlace
             // 
-            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_ShowPlace.TabIndex = 173;
+            this.Tb_Rem4_ShowPlace.TabIndex = 184;
             this.Tb_Rem4_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem4_ShowPlace_Enter);
             this.Tb_Rem4_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_ShowPlace_KeyDown);
             this.Tb_Rem4_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem4_ShowPlace_Leave);
             // 
             // Tb_Rem4_SetPlace
             // 
-            this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_SetPlace.TabIndex = 174;
+            this.Tb_Rem4_SetPlace.TabIndex = 185;
             this.Tb_Rem4_SetPlace.Enter += new System.EventHandler(this.Tb_Rem4_SetPlace_Enter);
             this.Tb_Rem4_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_SetPlace_KeyDown);
             this.Tb_Rem4_SetPlace.Leave += new System.EventHandler(this.Tb_Rem4_SetPlace_Leave);
-            // 
-            // Rb_Settings_InstantEdit_Remote4
-            // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 175;
-            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
             // 
             // Display_Display
             // 
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 176;
+            this.Display_Display.TabIndex = 186;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 177;
+            this.Display_Remote.TabIndex = 187;
             // 
             // display_Remote0
             // 
             this.display_Remote0.Location = new System.Drawing.Point(6, 6);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 178;
+            this.display_Remote0.TabIndex = 188;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
             // Tb_Rem0_Value
@@ -2243,7 +2333,7 @@ namespace Caldelio
             this.Tb_Rem0_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 179;
+            this.Tb_Rem0_Value.TabIndex = 189;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
@@ -2253,7 +2343,7 @@ namespace Caldelio
             this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 180;
+            this.Tb_Rem0_Step.TabIndex = 190;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
@@ -2263,7 +2353,7 @@ namespace Caldelio
             this.Tb_Rem0_Min.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 181;
+            this.Tb_Rem0_Min.TabIndex = 191;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
@@ -2273,7 +2363,7 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 182;
+            this.Cb_Modes_Remote0.TabIndex = 192;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Rem0_Max
@@ -2281,7 +2371,7 @@ namespace Caldelio
             this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 183;
+            this.Tb_Rem0_Max.TabIndex = 193;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
@@ -2291,7 +2381,7 @@ namespace Caldelio
             this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 184;
+            this.Tb_Rem0_ShowPlace.TabIndex = 194;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
@@ -2301,35 +2391,17 @@ namespace Caldelio
             this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 185;
+            this.Tb_Rem0_SetPlace.TabIndex = 195;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
-            // 
-            // Chb_Settings_ShowMode_Remote0
-            // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(486, 92);
-            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote0.TabIndex = 186;
-            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote0
-            // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 187;
-            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
             // 
             // display_Remote1
             // 
             this.display_Remote1.Location = new System.Drawing.Point(6, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 188;
+            this.display_Remote1.TabIndex = 196;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote1
@@ -2337,7 +2409,7 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 189;
+            this.Cb_Modes_Remote1.TabIndex = 197;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -2345,7 +2417,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 190;
+            this.Tb_Rem1_Value.TabIndex = 198;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -2355,7 +2427,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 191;
+            this.Tb_Rem1_Step.TabIndex = 199;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -2365,7 +2437,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 192;
+            this.Tb_Rem1_Min.TabIndex = 200;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -2375,45 +2447,27 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 193;
+            this.Tb_Rem1_Max.TabIndex = 201;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote1
-            // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(166, 92);
-            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote1.TabIndex = 194;
-            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote1
-            // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 92);
-            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 195;
-            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
-            // 
             // Tb_Rem1_SetPlace
             // 
-            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 196;
+            this.Tb_Rem1_SetPlace.TabIndex = 202;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
             // 
             // Tb_Rem1_ShowPlace
             // 
-            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 197;
+            this.Tb_Rem1_ShowPlace.TabIndex = 203;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -2423,7 +2477,7 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(6, 6);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 198;
+            this.display_Remote2.TabIndex = 204;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote2
@@ -2431,73 +2485,55 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 199;
+            this.Cb_Modes_Remote2.TabIndex = 205;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
-            // 
-            // Chb_Settings_ShowMode_Remote2
-            // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(326, 6);
-            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote2.TabIndex = 200;
-            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote2
-            // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 6);
-            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 201;
-            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
             // 
             // Tb_Rem2_Value
             // 
-            this.Tb_Rem2_Value.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem2_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 202;
+            this.Tb_Rem2_Value.TabIndex = 206;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
             // 
             // Tb_Rem2_SetPlace
             // 
-            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(6, 92);
+            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 203;
+            this.Tb_Rem2_SetPlace.TabIndex = 207;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
             // 
             // Tb_Rem2_ShowPlace
             // 
-            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 204;
+            this.Tb_Rem2_ShowPlace.TabIndex = 208;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
             // 
             // Tb_Rem2_Step
             // 
-            this.Tb_Rem2_Step.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem2_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 205;
+            this.Tb_Rem2_Step.TabIndex = 209;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
             // 
             // Tb_Rem2_Max
             // 
-            this.Tb_Rem2_Max.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem2_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 206;
+            this.Tb_Rem2_Max.TabIndex = 210;
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
@@ -2505,10 +2541,10 @@ namespace Caldelio
             // 
             // Tb_Rem2_Min
             // 
-            this.Tb_Rem2_Min.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem2_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 207;
+            this.Tb_Rem2_Min.TabIndex = 211;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -2518,7 +2554,7 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(6, 6);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 208;
+            this.display_Remote3.TabIndex = 212;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote3
@@ -2526,7 +2562,7 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 209;
+            this.Cb_Modes_Remote3.TabIndex = 213;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Tb_Rem3_ShowPlace
@@ -2534,7 +2570,7 @@ namespace Caldelio
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 210;
+            this.Tb_Rem3_ShowPlace.TabIndex = 214;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -2544,65 +2580,47 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 211;
+            this.Tb_Rem3_SetPlace.TabIndex = 215;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote3
-            // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(646, 6);
-            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote3.TabIndex = 212;
-            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote3
-            // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 92);
-            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 213;
-            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
-            // 
             // Tb_Rem3_Value
             // 
-            this.Tb_Rem3_Value.Location = new System.Drawing.Point(166, 92);
+            this.Tb_Rem3_Value.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 214;
+            this.Tb_Rem3_Value.TabIndex = 216;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
             // 
             // Tb_Rem3_Step
             // 
-            this.Tb_Rem3_Step.Location = new System.Drawing.Point(326, 92);
+            this.Tb_Rem3_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 215;
+            this.Tb_Rem3_Step.TabIndex = 217;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
             // 
             // Tb_Rem3_Max
             // 
-            this.Tb_Rem3_Max.Location = new System.Drawing.Point(486, 92);
+            this.Tb_Rem3_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 216;
+            this.Tb_Rem3_Max.TabIndex = 218;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
             // 
             // Tb_Rem3_Min
             // 
-            this.Tb_Rem3_Min.Location = new System.Drawing.Point(646, 92);
+            this.Tb_Rem3_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 217;
+            this.Tb_Rem3_Min.TabIndex = 219;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -2612,7 +2630,7 @@ namespace Caldelio
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 218;
+            this.Cb_Modes_Temp.TabIndex = 220;
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -2620,7 +2638,7 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 219;
+            this.Cb_Modes_Humidity.TabIndex = 221;
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -2628,7 +2646,7 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 220;
+            this.Cb_Modes_DayTemp.TabIndex = 222;
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -2636,7 +2654,7 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 221;
+            this.Cb_Modes_NightTemp.TabIndex = 223;
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -2644,7 +2662,7 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 222;
+            this.Cb_Modes_OutsideTemp.TabIndex = 224;
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -2652,7 +2670,7 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 223;
+            this.Cb_Modes_DHWTemp.TabIndex = 225;
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -2660,7 +2678,7 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 224;
+            this.Cb_Modes_HeatingCurve.TabIndex = 226;
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // Cb_Modes_TPG
@@ -2668,7 +2686,7 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 225;
+            this.Cb_Modes_TPG.TabIndex = 227;
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -2676,7 +2694,7 @@ namespace Caldelio
             this.Cb_Modes_Time.Location = new System.Drawing.Point(486, 32);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 226;
+            this.Cb_Modes_Time.TabIndex = 228;
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -2684,7 +2702,7 @@ namespace Caldelio
             this.CbModesPresencemode.Location = new System.Drawing.Point(646, 32);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 227;
+            this.CbModesPresencemode.TabIndex = 229;
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // RbModesPresenceSetComfort
@@ -2692,7 +2710,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 58);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 228;
+            this.RbModesPresenceSetComfort.TabIndex = 230;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
@@ -2702,7 +2720,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(166, 58);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 229;
+            this.RbModesPresenceSetStandby.TabIndex = 231;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
@@ -2711,7 +2729,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(326, 58);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 230;
+            this.RbModesPresenceSetOff.TabIndex = 232;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
@@ -2720,7 +2738,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(486, 58);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 231;
+            this.RbModesPresenceSetParty.TabIndex = 233;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
@@ -2729,7 +2747,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(646, 58);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 232;
+            this.ChbModesPresenceComfort.TabIndex = 234;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
@@ -2738,7 +2756,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(6, 84);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 233;
+            this.ChbModesPresenceStandby.TabIndex = 235;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
@@ -2747,7 +2765,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(166, 84);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 234;
+            this.ChbModesPresenceOff.TabIndex = 236;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
@@ -2756,7 +2774,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(326, 84);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 235;
+            this.ChbModesPresenceParty.TabIndex = 237;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
@@ -2765,7 +2783,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(486, 84);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 236;
+            this.ChbModesPresenceAuto.TabIndex = 238;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
@@ -2774,7 +2792,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(646, 84);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 237;
+            this.RbModesPresenceSetAuto.TabIndex = 239;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
@@ -2783,7 +2801,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(6, 110);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 238;
+            this.ChbModesPresenceVacation.TabIndex = 240;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
@@ -2792,7 +2810,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(166, 110);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 239;
+            this.RbModesPresenceSetVacation.TabIndex = 241;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
@@ -2801,7 +2819,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Location = new System.Drawing.Point(326, 110);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 240;
+            this.CbModesDaynightmode.TabIndex = 242;
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -2809,7 +2827,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(486, 110);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 241;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 243;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
@@ -2819,7 +2837,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 110);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 242;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 244;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -2828,7 +2846,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 136);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 243;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 245;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -2837,7 +2855,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 136);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 244;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 246;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -2846,7 +2864,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 136);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 245;
+            this.Rb_Modes_DayNight_Off.TabIndex = 247;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -2855,7 +2873,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(486, 136);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 246;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 248;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -2864,7 +2882,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(646, 136);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 247;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 249;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
@@ -2873,7 +2891,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 162);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 248;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 250;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -2882,7 +2900,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(166, 162);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 249;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 251;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -2891,7 +2909,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(326, 162);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 250;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 252;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -2900,7 +2918,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(486, 162);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 251;
+            this.ChB_Modes_DayNight_Off.TabIndex = 253;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -2909,7 +2927,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(646, 162);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 252;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 254;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -2918,7 +2936,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 188);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 253;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 255;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -2927,7 +2945,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(166, 188);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 254;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 256;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -2936,7 +2954,7 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(326, 188);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 255;
+            this.CbModesHeatCool.TabIndex = 257;
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -2944,7 +2962,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(486, 188);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 256;
+            this.RbModesHeatCoolSetOff.TabIndex = 258;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
@@ -2954,7 +2972,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(646, 188);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 257;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 259;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
@@ -2963,7 +2981,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 214);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 258;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 260;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
@@ -2972,7 +2990,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(166, 214);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 259;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 261;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
@@ -2981,7 +2999,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(326, 214);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 260;
+            this.RbModesHeatCoolSetAuto.TabIndex = 262;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
@@ -2990,7 +3008,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(486, 214);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 261;
+            this.ChbModesHeatCoolOff.TabIndex = 263;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
@@ -2999,7 +3017,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(646, 214);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 262;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 264;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
@@ -3008,7 +3026,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 240);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 263;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 265;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
@@ -3017,7 +3035,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(166, 240);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 264;
+            this.ChbModesHeatCoolFanonly.TabIndex = 266;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
@@ -3026,7 +3044,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(326, 240);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 265;
+            this.ChbModesHeatCoolAuto.TabIndex = 267;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
@@ -3035,7 +3053,7 @@ namespace Caldelio
             this.CbModesFan.Location = new System.Drawing.Point(486, 240);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 266;
+            this.CbModesFan.TabIndex = 268;
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // RbModesFanSetAuto
@@ -3043,7 +3061,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(646, 240);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 267;
+            this.RbModesFanSetAuto.TabIndex = 269;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
@@ -3053,7 +3071,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 266);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 268;
+            this.RbModesFanSetOff.TabIndex = 270;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
@@ -3062,7 +3080,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(166, 266);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 269;
+            this.RbModesFanSetMan1.TabIndex = 271;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
@@ -3071,7 +3089,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(326, 266);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 270;
+            this.RbModesFanSetMan2.TabIndex = 272;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
@@ -3080,7 +3098,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 266);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 271;
+            this.RbModesFanSetMan3.TabIndex = 273;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
@@ -3089,7 +3107,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(646, 266);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 272;
+            this.ChbModesFanAuto.TabIndex = 274;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
@@ -3098,7 +3116,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(6, 292);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 273;
+            this.ChbModesFanOff.TabIndex = 275;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
@@ -3107,7 +3125,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(166, 292);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 274;
+            this.ChbModesFanMan1.TabIndex = 276;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
@@ -3116,7 +3134,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Location = new System.Drawing.Point(326, 292);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 275;
+            this.ChbModesFanMan2.TabIndex = 277;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
@@ -3125,7 +3143,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(486, 292);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 276;
+            this.ChbModesFanMan3.TabIndex = 278;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
@@ -3134,14 +3152,14 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 277;
+            this.CbModesHeatcoolmode.TabIndex = 279;
             // 
             // BtModesPresenceWriteToEeprom
             // 
             this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesPresenceWriteToEeprom.TabIndex = 278;
+            this.BtModesPresenceWriteToEeprom.TabIndex = 280;
             this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
             // 
@@ -3150,7 +3168,7 @@ namespace Caldelio
             this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(166, 318);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesDayNightWriteToEeprom.TabIndex = 279;
+            this.BtModesDayNightWriteToEeprom.TabIndex = 281;
             this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
             // 
@@ -3159,7 +3177,7 @@ namespace Caldelio
             this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(326, 318);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesHeatCoolWriteToEeprom.TabIndex = 280;
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 282;
             this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
             // 
@@ -3168,7 +3186,7 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(486, 318);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesFanWriteToEeprom.TabIndex = 281;
+            this.BtModesFanWriteToEeprom.TabIndex = 283;
             this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
             // 
@@ -3177,7 +3195,7 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(646, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 282;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 284;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
@@ -3186,7 +3204,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 6);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPaternEnable.TabIndex = 283;
+            this.CbModesUserPaternEnable.TabIndex = 285;
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -3194,7 +3212,7 @@ namespace Caldelio
             this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 6);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet1.TabIndex = 284;
+            this.RbModesUserPaternSet1.TabIndex = 286;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
@@ -3204,7 +3222,7 @@ namespace Caldelio
             this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 6);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet2.TabIndex = 285;
+            this.RbModesUserPaternSet2.TabIndex = 287;
             this.RbModesUserPaternSet2.Text = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet2_CheckedChanged);
             // 
@@ -3213,7 +3231,7 @@ namespace Caldelio
             this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 6);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet3.TabIndex = 286;
+            this.RbModesUserPaternSet3.TabIndex = 288;
             this.RbModesUserPaternSet3.Text = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet3_CheckedChanged);
             // 
@@ -3222,7 +3240,7 @@ namespace Caldelio
             this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 6);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet4.TabIndex = 287;
+            this.RbModesUserPaternSet4.TabIndex = 289;
             this.RbModesUserPaternSet4.Text = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet4_CheckedChanged);
             // 
@@ -3231,7 +3249,7 @@ namespace Caldelio
             this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 32);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet5.TabIndex = 288;
+            this.RbModesUserPaternSet5.TabIndex = 290;
             this.RbModesUserPaternSet5.Text = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet5_CheckedChanged);
             // 
@@ -3240,7 +3258,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 32);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern1.TabIndex = 289;
+            this.CbModesUserPatern1.TabIndex = 291;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
             this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
@@ -3249,7 +3267,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 32);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern2.TabIndex = 290;
+            this.CbModesUserPatern2.TabIndex = 292;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
             this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
@@ -3258,7 +3276,7 @@ namespace Caldelio
             this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 32);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern3.TabIndex = 291;
+            this.CbModesUserPatern3.TabIndex = 293;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
             this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
             // 
@@ -3267,7 +3285,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 32);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern4.TabIndex = 292;
+            this.CbModesUserPatern4.TabIndex = 294;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
             this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
@@ -3276,7 +3294,7 @@ namespace Caldelio
             this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 58);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern5.TabIndex = 293;
+            this.CbModesUserPatern5.TabIndex = 295;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
@@ -3285,7 +3303,7 @@ namespace Caldelio
             this.display_V2_UserPattern1.Location = new System.Drawing.Point(166, 58);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 294;
+            this.display_V2_UserPattern1.TabIndex = 296;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // display_V2_UserPattern2
@@ -3293,7 +3311,7 @@ namespace Caldelio
             this.display_V2_UserPattern2.Location = new System.Drawing.Point(326, 58);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 295;
+            this.display_V2_UserPattern2.TabIndex = 297;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
@@ -3301,7 +3319,7 @@ namespace Caldelio
             this.display_V2_UserPattern3.Location = new System.Drawing.Point(486, 58);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 296;
+            this.display_V2_UserPattern3.TabIndex = 298;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
@@ -3309,7 +3327,7 @@ namespace Caldelio
             this.display_V2_UserPattern4.Location = new System.Drawing.Point(646, 58);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 297;
+            this.display_V2_UserPattern4.TabIndex = 299;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
@@ -3317,24 +3335,15 @@ namespace Caldelio
             this.display_V2_UserPattern5.Location = new System.Drawing.Point(6, 144);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 298;
+            this.display_V2_UserPattern5.TabIndex = 300;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
-            // 
-            // Rb_Settings_QuickEditMode_UserPatternMode
-            // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 144);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 299;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
             // 
             // Rb_TPG_Off
             // 
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 300;
+            this.Rb_TPG_Off.TabIndex = 301;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -3343,7 +3352,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 301;
+            this.Rb_TPG_Presence.TabIndex = 302;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -3352,7 +3361,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 302;
+            this.Rb_TPG_DayNight.TabIndex = 303;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -3361,7 +3370,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 303;
+            this.Rb_TPG_Analog.TabIndex = 304;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -3370,7 +3379,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 304;
+            this.Tb_TPG_MinTime.TabIndex = 305;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -3380,7 +3389,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 305;
+            this.Tb_TPG_MaxTime.TabIndex = 306;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -3390,7 +3399,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 306;
+            this.Tb_TPG_TimeStep.TabIndex = 307;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -3400,7 +3409,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 307;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 308;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -3410,81 +3419,72 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 308;
+            this.TPG_Step_Minutes.TabIndex = 309;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
             this.TPG_Step_Minutes.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TPG_Step_Minutes_KeyDown);
             this.TPG_Step_Minutes.Leave += new System.EventHandler(this.TPG_Step_Minutes_Leave);
             // 
-            // Chb_Settings_ShowMode_Temperature
-            // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Temperature.TabIndex = 309;
-            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
-            // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecShowPlace.TabIndex = 310;
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecSetPlace.TabIndex = 311;
             // 
             // Tb_Temperature_Corr
             // 
-            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 312;
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp.TabIndex = 313;
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayTemp.TabIndex = 314;
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightTemp.TabIndex = 315;
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Min.TabIndex = 316;
             // 
             // Tb_Temperature_SetTemp_Max
             // 
-            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 317;
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
-            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetHeatingCurve.TabIndex = 318;
@@ -3494,7 +3494,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDHWTemp
             // 
-            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp.TabIndex = 319;
@@ -3504,7 +3504,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
-            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 320;
@@ -3514,7 +3514,7 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
-            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(326, 58);
+            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Temperature_OperationMode.TabIndex = 321;
@@ -3522,7 +3522,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
-            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 322;
@@ -3532,7 +3532,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
-            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 323;
@@ -3542,7 +3542,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
-            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 324;
@@ -3552,7 +3552,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
-            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 325;
@@ -3562,7 +3562,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_Step
             // 
-            this.Tb_Temperature_Step.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 326;
@@ -3612,7 +3612,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 572);
+            this.ClientSize = new System.Drawing.Size(844, 650);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);

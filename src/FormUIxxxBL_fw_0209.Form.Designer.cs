@@ -403,7 +403,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 594);
+            this.tabControl1.Size = new System.Drawing.Size(820, 672);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -420,7 +420,6 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
             this.TPTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
-            this.TPTemperature.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecShowPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecSetPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetTemp);
@@ -430,7 +429,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 568);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 646);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -444,14 +443,12 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_CorrRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecShowPlace);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
-            this.TPHumidity.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
-            this.TPHumidity.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPHumidity.Controls.Add(this.TbRHSetRH);
             this.TPHumidity.Controls.Add(this.TbRHActualRH);
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 568);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 646);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -465,7 +462,6 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.Cb_Digital_DO2_StartAction);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStatePUSHEnabled);
-            this.TPDigital.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPDigital.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
             this.TPDigital.Controls.Add(this.Panel_PushButton);
             this.TPDigital.Controls.Add(this.PanelLatchPUSH);
@@ -494,7 +490,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 568);
+            this.TPDigital.Size = new System.Drawing.Size(812, 646);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -513,13 +509,21 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.ChbSynchronizePCTime);
             this.TPSettings.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DayTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
@@ -527,6 +531,7 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
             this.TPSettings.Controls.Add(this.Tb_Settings_ShowTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
+            this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_DelayTime);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
@@ -535,12 +540,19 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.label22);
             this.TPSettings.Controls.Add(this.label23);
@@ -595,7 +607,7 @@ namespace Caldelio
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 568);
+            this.TPSettings.Size = new System.Drawing.Size(812, 646);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -670,7 +682,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 568);
+            this.TPModes.Size = new System.Drawing.Size(812, 646);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -682,7 +694,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 568);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 646);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -705,18 +717,16 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
-            this.TPUserPattern.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 568);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 646);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
             // 
             // TPRemote0
             // 
-            this.TPRemote0.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
             this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Value);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
@@ -725,11 +735,10 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 646);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -743,13 +752,11 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
-            this.TPRemote1.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
-            this.TPRemote1.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 646);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -763,13 +770,11 @@ namespace Caldelio
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Step);
-            this.TPRemote2.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
             this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
-            this.TPRemote2.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 646);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -783,13 +788,11 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Min);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
-            this.TPRemote3.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
-            this.TPRemote3.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 646);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -803,13 +806,11 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
-            this.TPRemote4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
-            this.TPRemote4.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 646);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -824,14 +825,13 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_CO2Hysteresis);
             this.TPCO2.Controls.Add(this.Cb_CO2_DO1settings);
             this.TPCO2.Controls.Add(this.Tb_CO2_CO2calib);
-            this.TPCO2.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 568);
+            this.TPCO2.Size = new System.Drawing.Size(812, 646);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -851,7 +851,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 568);
+            this.TPBL.Size = new System.Drawing.Size(812, 646);
             this.TPBL.TabIndex = 14;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -870,7 +870,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 568);
+            this.TPTPG.Size = new System.Drawing.Size(812, 646);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -882,7 +882,7 @@ namespace Caldelio
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
-            this.TPAI.Size = new System.Drawing.Size(812, 568);
+            this.TPAI.Size = new System.Drawing.Size(812, 646);
             this.TPAI.TabIndex = 16;
             this.TPAI.Text = "TPAI";
             this.TPAI.UseVisualStyleBackColor = true;
@@ -956,38 +956,20 @@ namespace Caldelio
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote4
-            // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(326, 92);
-            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote4.TabIndex = 24;
-            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
-            // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 25;
+            this.Cb_Modes_Remote4.TabIndex = 24;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote4
-            // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 26;
-            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
             // 
             // display_V2_UserPattern1
             // 
             this.display_V2_UserPattern1.Location = new System.Drawing.Point(6, 6);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 27;
+            this.display_V2_UserPattern1.TabIndex = 25;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // display_V2_UserPattern2
@@ -995,7 +977,7 @@ namespace Caldelio
             this.display_V2_UserPattern2.Location = new System.Drawing.Point(166, 6);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 28;
+            this.display_V2_UserPattern2.TabIndex = 26;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
@@ -1003,7 +985,7 @@ namespace Caldelio
             this.display_V2_UserPattern3.Location = new System.Drawing.Point(326, 6);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 29;
+            this.display_V2_UserPattern3.TabIndex = 27;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
@@ -1011,7 +993,7 @@ namespace Caldelio
             this.display_V2_UserPattern4.Location = new System.Drawing.Point(486, 6);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 30;
+            this.display_V2_UserPattern4.TabIndex = 28;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
@@ -1019,7 +1001,7 @@ namespace Caldelio
             this.display_V2_UserPattern5.Location = new System.Drawing.Point(646, 6);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 31;
+            this.display_V2_UserPattern5.TabIndex = 29;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
             // 
             // RbModesUserPaternSet3
@@ -1027,7 +1009,7 @@ namespace Caldelio
             this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 92);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet3.TabIndex = 32;
+            this.RbModesUserPaternSet3.TabIndex = 30;
             this.RbModesUserPaternSet3.Text = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet3_CheckedChanged);
             // 
@@ -1036,7 +1018,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Location = new System.Drawing.Point(166, 92);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern4.TabIndex = 33;
+            this.CbModesUserPatern4.TabIndex = 31;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
             this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
@@ -1045,7 +1027,7 @@ namespace Caldelio
             this.RbModesUserPaternSet4.Location = new System.Drawing.Point(326, 92);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet4.TabIndex = 34;
+            this.RbModesUserPaternSet4.TabIndex = 32;
             this.RbModesUserPaternSet4.Text = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet4_CheckedChanged);
             // 
@@ -1054,7 +1036,7 @@ namespace Caldelio
             this.CbModesUserPatern5.Location = new System.Drawing.Point(486, 92);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern5.TabIndex = 35;
+            this.CbModesUserPatern5.TabIndex = 33;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
@@ -1063,7 +1045,7 @@ namespace Caldelio
             this.RbModesUserPaternSet5.Location = new System.Drawing.Point(646, 92);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet5.TabIndex = 36;
+            this.RbModesUserPaternSet5.TabIndex = 34;
             this.RbModesUserPaternSet5.Text = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet5_CheckedChanged);
             // 
@@ -1072,7 +1054,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 118);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPaternEnable.TabIndex = 37;
+            this.CbModesUserPaternEnable.TabIndex = 35;
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -1080,7 +1062,7 @@ namespace Caldelio
             this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 118);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet1.TabIndex = 38;
+            this.RbModesUserPaternSet1.TabIndex = 36;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
@@ -1090,7 +1072,7 @@ namespace Caldelio
             this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 118);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet2.TabIndex = 39;
+            this.RbModesUserPaternSet2.TabIndex = 37;
             this.RbModesUserPaternSet2.Text = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet2_CheckedChanged);
             // 
@@ -1099,7 +1081,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Location = new System.Drawing.Point(486, 118);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern1.TabIndex = 40;
+            this.CbModesUserPatern1.TabIndex = 38;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
             this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
@@ -1108,7 +1090,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Location = new System.Drawing.Point(646, 118);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern2.TabIndex = 41;
+            this.CbModesUserPatern2.TabIndex = 39;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
             this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
@@ -1117,25 +1099,16 @@ namespace Caldelio
             this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 144);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern3.TabIndex = 42;
+            this.CbModesUserPatern3.TabIndex = 40;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
             this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
-            // 
-            // Rb_Settings_QuickEditMode_UserPatternMode
-            // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 144);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 43;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
             // 
             // Tb_CO2_100percentCO2
             // 
             this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 44;
+            this.Tb_CO2_100percentCO2.TabIndex = 41;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
@@ -1145,7 +1118,7 @@ namespace Caldelio
             this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 45;
+            this.Tb_CO2_0percentCO2.TabIndex = 42;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
@@ -1155,7 +1128,7 @@ namespace Caldelio
             this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 46;
+            this.Tb_CO2_CO2corr.TabIndex = 43;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
@@ -1165,7 +1138,7 @@ namespace Caldelio
             this.Tb_CO2_CO2set.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 47;
+            this.Tb_CO2_CO2set.TabIndex = 44;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
@@ -1175,7 +1148,7 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 48;
+            this.Cb_CO2_OperationMode.TabIndex = 45;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1183,7 +1156,7 @@ namespace Caldelio
             this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(6, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 49;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 46;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
@@ -1193,7 +1166,7 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 50;
+            this.Cb_CO2_DO1settings.TabIndex = 47;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2calib
@@ -1201,46 +1174,37 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Location = new System.Drawing.Point(326, 32);
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2calib.TabIndex = 51;
+            this.Tb_CO2_CO2calib.TabIndex = 48;
             this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
-            // 
-            // Chb_Settings_ShowMode_CO2
-            // 
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(486, 32);
-            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_CO2.TabIndex = 52;
-            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
             // 
             // GbCO2
             // 
-            this.GbCO2.Location = new System.Drawing.Point(646, 32);
+            this.GbCO2.Location = new System.Drawing.Point(486, 32);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 53;
+            this.GbCO2.TabIndex = 49;
             this.GbCO2.Text = "GbCO2";
             // 
             // Tb_CO2_ActualCO2ppm
             // 
-            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(6, 118);
+            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(646, 32);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 54;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 50;
             // 
             // Tb_CO2_ActualCO2percent
             // 
-            this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(166, 118);
+            this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(6, 118);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 55;
+            this.Tb_CO2_ActualCO2percent.TabIndex = 51;
             // 
             // Rb_TPG_Off
             // 
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 56;
+            this.Rb_TPG_Off.TabIndex = 52;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -1249,7 +1213,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 57;
+            this.Rb_TPG_Presence.TabIndex = 53;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -1258,7 +1222,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 58;
+            this.Rb_TPG_DayNight.TabIndex = 54;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -1267,7 +1231,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 59;
+            this.Rb_TPG_Analog.TabIndex = 55;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -1276,7 +1240,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 60;
+            this.Tb_TPG_MinTime.TabIndex = 56;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -1286,7 +1250,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 61;
+            this.Tb_TPG_MaxTime.TabIndex = 57;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -1296,7 +1260,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 62;
+            this.Tb_TPG_TimeStep.TabIndex = 58;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -1306,7 +1270,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 63;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 59;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -1316,7 +1280,7 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 64;
+            this.TPG_Step_Minutes.TabIndex = 60;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
@@ -1328,7 +1292,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Mode.TabIndex = 65;
+            this.Cb_Backlight_Mode.TabIndex = 61;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -1336,7 +1300,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_LCD.TabIndex = 66;
+            this.Cb_Backlight_LCD.TabIndex = 62;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -1344,7 +1308,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Knob.TabIndex = 67;
+            this.Cb_Backlight_Knob.TabIndex = 63;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Tb_Backlight_LCDIntensityHight
@@ -1352,7 +1316,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityHight.TabIndex = 68;
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 64;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
             this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
@@ -1362,7 +1326,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityLow.TabIndex = 69;
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 65;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
             this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
@@ -1372,7 +1336,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDAfterglow.TabIndex = 70;
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 66;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
             this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
@@ -1382,7 +1346,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 71;
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 67;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
             this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
@@ -1392,7 +1356,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 72;
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 68;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
             this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
@@ -1402,7 +1366,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBAfterglow.TabIndex = 73;
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 69;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
@@ -1412,7 +1376,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(646, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Afterglow.TabIndex = 74;
+            this.Cb_Backlight_Afterglow.TabIndex = 70;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Cb_Digital_WaitTime
@@ -1420,7 +1384,7 @@ namespace Caldelio
             this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_WaitTime.TabIndex = 75;
+            this.Cb_Digital_WaitTime.TabIndex = 71;
             this.Cb_Digital_WaitTime.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_WaitTime_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -1428,7 +1392,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_OfflineAction.TabIndex = 76;
+            this.Cb_Digital_DO1_OfflineAction.TabIndex = 72;
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -1436,7 +1400,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 77;
+            this.Cb_Digital_DO2_OfflineAction.TabIndex = 73;
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -1444,7 +1408,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(486, 6);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_StartAction.TabIndex = 78;
+            this.Cb_Digital_DO1_StartAction.TabIndex = 74;
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -1452,7 +1416,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 79;
+            this.Cb_Digital_DO2_StartAction.TabIndex = 75;
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI1Enabled
@@ -1460,7 +1424,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 80;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 76;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -1468,213 +1432,203 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(166, 32);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 81;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 77;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
-            // 
-            // Tb_Settings_LongPushTime
-            // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(326, 32);
-            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
-            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_LongPushTime.TabIndex = 82;
-            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
-            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
-            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(326, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 83;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 78;
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(646, 32);
+            this.Panel_PushButton.Location = new System.Drawing.Point(486, 32);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 84;
+            this.Panel_PushButton.TabIndex = 79;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(6, 118);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(646, 32);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 85;
+            this.PanelLatchPUSH.TabIndex = 80;
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(166, 118);
+            this.GboxDI.Location = new System.Drawing.Point(6, 118);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 86;
+            this.GboxDI.TabIndex = 81;
             this.GboxDI.Text = "GboxDI";
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(326, 118);
+            this.Panel_DO1.Location = new System.Drawing.Point(166, 118);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 87;
+            this.Panel_DO1.TabIndex = 82;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(486, 118);
+            this.PanelDO1.Location = new System.Drawing.Point(326, 118);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 88;
+            this.PanelDO1.TabIndex = 83;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(646, 118);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(486, 118);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 89;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 84;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(6, 204);
+            this.Gbox_Digital.Location = new System.Drawing.Point(646, 118);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 90;
+            this.Gbox_Digital.TabIndex = 85;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(166, 204);
+            this.Panel_DO2.Location = new System.Drawing.Point(6, 204);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 91;
+            this.Panel_DO2.TabIndex = 86;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(326, 204);
+            this.PanelDO2.Location = new System.Drawing.Point(166, 204);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 92;
+            this.PanelDO2.TabIndex = 87;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(486, 204);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(326, 204);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 93;
+            this.PanelLatchDI1.TabIndex = 88;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(646, 204);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(486, 204);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 94;
+            this.PanelLatchDI2.TabIndex = 89;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(6, 290);
+            this.Panel_DI1.Location = new System.Drawing.Point(646, 204);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 95;
+            this.Panel_DI1.TabIndex = 90;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(166, 290);
+            this.Panel_DI2.Location = new System.Drawing.Point(6, 290);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 96;
+            this.Panel_DI2.TabIndex = 91;
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(326, 290);
+            this.BtDI1.Location = new System.Drawing.Point(166, 290);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtDI1.TabIndex = 97;
+            this.BtDI1.TabIndex = 92;
             this.BtDI1.Text = "BtDI1";
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(486, 290);
+            this.BtDI2.Location = new System.Drawing.Point(326, 290);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtDI2.TabIndex = 98;
+            this.BtDI2.TabIndex = 93;
             this.BtDI2.Text = "BtDI2";
             // 
             // BtPush
             // 
-            this.BtPush.Location = new System.Drawing.Point(646, 290);
+            this.BtPush.Location = new System.Drawing.Point(486, 290);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
-            this.BtPush.TabIndex = 99;
+            this.BtPush.TabIndex = 94;
             this.BtPush.Text = "BtPush";
             // 
             // BTRelay1
             // 
-            this.BTRelay1.Location = new System.Drawing.Point(6, 376);
+            this.BTRelay1.Location = new System.Drawing.Point(646, 290);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
-            this.BTRelay1.TabIndex = 100;
+            this.BTRelay1.TabIndex = 95;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(166, 376);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 376);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI1.TabIndex = 101;
+            this.BtLatchDI1.TabIndex = 96;
             this.BtLatchDI1.Text = "BtLatchDI1";
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 376);
+            this.BtLatchDI2.Location = new System.Drawing.Point(166, 376);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI2.TabIndex = 102;
+            this.BtLatchDI2.TabIndex = 97;
             this.BtLatchDI2.Text = "BtLatchDI2";
             // 
             // BtLatchPush
             // 
-            this.BtLatchPush.Location = new System.Drawing.Point(486, 376);
+            this.BtLatchPush.Location = new System.Drawing.Point(326, 376);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPush.TabIndex = 103;
+            this.BtLatchPush.TabIndex = 98;
             this.BtLatchPush.Text = "BtLatchPush";
             // 
             // BtRelay2
             // 
-            this.BtRelay2.Location = new System.Drawing.Point(646, 376);
+            this.BtRelay2.Location = new System.Drawing.Point(486, 376);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
-            this.BtRelay2.TabIndex = 104;
+            this.BtRelay2.TabIndex = 99;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 402);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 376);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 105;
+            this.Bt_Digital_DI2Clear.TabIndex = 100;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(166, 402);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 402);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 106;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 101;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
-            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(326, 402);
+            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 402);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 107;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 102;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
@@ -1683,7 +1637,7 @@ namespace Caldelio
             this.TbAIExternalTempCorr.Location = new System.Drawing.Point(6, 6);
             this.TbAIExternalTempCorr.Name = "TbAIExternalTempCorr";
             this.TbAIExternalTempCorr.Size = new System.Drawing.Size(150, 20);
-            this.TbAIExternalTempCorr.TabIndex = 108;
+            this.TbAIExternalTempCorr.TabIndex = 103;
             this.TbAIExternalTempCorr.Enter += new System.EventHandler(this.TbAIExternalTempCorr_Enter);
             this.TbAIExternalTempCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAIExternalTempCorr_KeyDown);
             this.TbAIExternalTempCorr.Leave += new System.EventHandler(this.TbAIExternalTempCorr_Leave);
@@ -1693,7 +1647,7 @@ namespace Caldelio
             this.GbAI.Location = new System.Drawing.Point(166, 6);
             this.GbAI.Name = "GbAI";
             this.GbAI.Size = new System.Drawing.Size(150, 80);
-            this.GbAI.TabIndex = 109;
+            this.GbAI.TabIndex = 104;
             this.GbAI.Text = "GbAI";
             // 
             // Chb_Settings_ShowMode_AItemp
@@ -1701,7 +1655,7 @@ namespace Caldelio
             this.Chb_Settings_ShowMode_AItemp.Location = new System.Drawing.Point(6, 6);
             this.Chb_Settings_ShowMode_AItemp.Name = "Chb_Settings_ShowMode_AItemp";
             this.Chb_Settings_ShowMode_AItemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_AItemp.TabIndex = 110;
+            this.Chb_Settings_ShowMode_AItemp.TabIndex = 105;
             this.Chb_Settings_ShowMode_AItemp.Text = "Chb_Settings_ShowMode_AItemp";
             this.Chb_Settings_ShowMode_AItemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_AItemp_CheckedChanged);
             // 
@@ -1710,56 +1664,56 @@ namespace Caldelio
             this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 6);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
-            this.CbSynchronizeDay.TabIndex = 111;
+            this.CbSynchronizeDay.TabIndex = 106;
             // 
             // TbSynchronizeMinute
             // 
             this.TbSynchronizeMinute.Location = new System.Drawing.Point(326, 6);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMinute.TabIndex = 112;
+            this.TbSynchronizeMinute.TabIndex = 107;
             // 
             // TbSynchronizeSeconds
             // 
             this.TbSynchronizeSeconds.Location = new System.Drawing.Point(486, 6);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeSeconds.TabIndex = 113;
+            this.TbSynchronizeSeconds.TabIndex = 108;
             // 
             // TbSynchronizeHour
             // 
             this.TbSynchronizeHour.Location = new System.Drawing.Point(646, 6);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeHour.TabIndex = 114;
+            this.TbSynchronizeHour.TabIndex = 109;
             // 
             // TbSynchronizeDaynumber
             // 
             this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 32);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeDaynumber.TabIndex = 115;
+            this.TbSynchronizeDaynumber.TabIndex = 110;
             // 
             // TbSynchronizeMonth
             // 
             this.TbSynchronizeMonth.Location = new System.Drawing.Point(166, 32);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMonth.TabIndex = 116;
+            this.TbSynchronizeMonth.TabIndex = 111;
             // 
             // TbSynchronizeYear
             // 
             this.TbSynchronizeYear.Location = new System.Drawing.Point(326, 32);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeYear.TabIndex = 117;
+            this.TbSynchronizeYear.TabIndex = 112;
             // 
             // BtSynchronize
             // 
             this.BtSynchronize.Location = new System.Drawing.Point(486, 32);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
-            this.BtSynchronize.TabIndex = 118;
+            this.BtSynchronize.TabIndex = 113;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
@@ -1768,7 +1722,7 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Location = new System.Drawing.Point(646, 32);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
-            this.ChbSynchronizePCTime.TabIndex = 119;
+            this.ChbSynchronizePCTime.TabIndex = 114;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
             // 
             // Chb_Settings_MBReceive_PerPartes
@@ -1776,7 +1730,7 @@ namespace Caldelio
             this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 58);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 120;
+            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 115;
             this.Chb_Settings_MBReceive_PerPartes.Text = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.CheckedChanged += new System.EventHandler(this.Chb_Settings_MBReceive_PerPartes_CheckedChanged);
             // 
@@ -1785,152 +1739,234 @@ namespace Caldelio
             this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(166, 58);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_Timeout.TabIndex = 121;
+            this.Cb_Settings_MBReceive_Timeout.TabIndex = 116;
             this.Cb_Settings_MBReceive_Timeout.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Enter);
             this.Cb_Settings_MBReceive_Timeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_Timeout_KeyDown);
             this.Cb_Settings_MBReceive_Timeout.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Leave);
             this.Cb_Settings_MBReceive_Timeout.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_SelectedIndexChanged);
             // 
+            // Chb_Settings_ShowMode_Temperature
+            // 
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(326, 58);
+            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Temperature.TabIndex = 117;
+            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Humidity
+            // 
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Humidity.TabIndex = 118;
+            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(326, 58);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(646, 58);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Time.TabIndex = 122;
+            this.Chb_Settings_ShowMode_Time.TabIndex = 119;
             this.Chb_Settings_ShowMode_Time.Text = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 123;
+            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 120;
             this.Chb_Settings_ShowMode_DayTemp.Text = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DayTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(166, 84);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 124;
+            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 121;
             this.Chb_Settings_ShowMode_NightTemp.Text = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_NightTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(326, 84);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 125;
+            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 122;
             this.Chb_Settings_ShowMode_OutsideTemp.Text = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_OutsideTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(166, 84);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(486, 84);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 126;
+            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 123;
             this.Chb_Settings_ShowMode_DHWTemp.Text = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DHWTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(326, 84);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(646, 84);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 127;
+            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 124;
             this.Chb_Settings_ShowMode_HeatingCurve.Text = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_HeatingCurve_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_Remote0
+            // 
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote0.TabIndex = 125;
+            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote1
+            // 
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote1.TabIndex = 126;
+            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote2
+            // 
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote2.TabIndex = 127;
+            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote3
+            // 
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(486, 110);
+            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote3.TabIndex = 128;
+            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote4
+            // 
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(646, 110);
+            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote4.TabIndex = 129;
+            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(486, 84);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(6, 136);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_TPO.TabIndex = 128;
+            this.Chb_Settings_ShowMode_TPO.TabIndex = 130;
             this.Chb_Settings_ShowMode_TPO.Text = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_TPO_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_CO2
+            // 
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(166, 136);
+            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_CO2.TabIndex = 131;
+            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(326, 136);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 129;
+            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 132;
             this.Chb_Settings_ShowMode_SetTemp.Text = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_SetTemp_CheckedChanged);
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(486, 136);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 130;
+            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 133;
             this.Chb_Settings_KnobSettings_InstantEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged);
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(646, 136);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 131;
+            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 134;
             this.Chb_Settings_KnobSettings_LongEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(326, 110);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 162);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort_Parity.TabIndex = 132;
+            this.Cb_Settings_SerialPort_Parity.TabIndex = 135;
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(486, 110);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(166, 162);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort__StopBits.TabIndex = 133;
+            this.Cb_Settings_SerialPort__StopBits.TabIndex = 136;
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(646, 110);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(326, 162);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_ShowTime.TabIndex = 134;
+            this.Tb_Settings_ShowTime.TabIndex = 137;
             this.Tb_Settings_ShowTime.Enter += new System.EventHandler(this.Tb_Settings_ShowTime_Enter);
             this.Tb_Settings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_ShowTime_KeyDown);
             this.Tb_Settings_ShowTime.Leave += new System.EventHandler(this.Tb_Settings_ShowTime_Leave);
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(6, 136);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(486, 162);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_EditReturnTime.TabIndex = 135;
+            this.Tb_Settings_EditReturnTime.TabIndex = 138;
             this.Tb_Settings_EditReturnTime.Enter += new System.EventHandler(this.Tb_Settings_EditReturnTime_Enter);
             this.Tb_Settings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_EditReturnTime_KeyDown);
             this.Tb_Settings_EditReturnTime.Leave += new System.EventHandler(this.Tb_Settings_EditReturnTime_Leave);
             // 
+            // Tb_Settings_LongPushTime
+            // 
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(646, 162);
+            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
+            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Settings_LongPushTime.TabIndex = 139;
+            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
+            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
+            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
+            // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(166, 136);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 188);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_DelayTime.TabIndex = 136;
+            this.Tb_Settings_DelayTime.TabIndex = 140;
             this.Tb_Settings_DelayTime.Enter += new System.EventHandler(this.Tb_Settings_DelayTime_Enter);
             this.Tb_Settings_DelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_DelayTime_KeyDown);
             this.Tb_Settings_DelayTime.Leave += new System.EventHandler(this.Tb_Settings_DelayTime_Leave);
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(326, 136);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(166, 188);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 137;
+            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 141;
             this.Cb_Settings_MBReceive_AnswerDelay.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Enter);
             this.Cb_Settings_MBReceive_AnswerDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_AnswerDelay_KeyDown);
             this.Cb_Settings_MBReceive_AnswerDelay.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Leave);
@@ -1938,281 +1974,344 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 188);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_None.TabIndex = 138;
+            this.Rb_Settings_QuickEditMode_None.TabIndex = 142;
             this.Rb_Settings_QuickEditMode_None.Text = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 188);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 139;
+            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 143;
             this.Rb_Settings_QuickEditMode_PresenceMode.Text = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 188);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 140;
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 144;
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Text = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 214);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 141;
+            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 145;
             this.Rb_Settings_QuickEditMode_Fan.Text = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 214);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 142;
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 146;
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Text = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 214);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 143;
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 147;
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Text = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged);
             // 
+            // Rb_Settings_QuickEditMode_UserPatternMode
+            // 
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 148;
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 214);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Temp.TabIndex = 144;
+            this.Rb_Settings_InstantEdit_Temp.TabIndex = 149;
             this.Rb_Settings_InstantEdit_Temp.Text = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Temp_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Humidity
+            // 
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 150;
+            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(166, 240);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 145;
+            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 151;
             this.Rb_Settings_InstantEdit_DayTemp.Text = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DayTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(326, 240);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 146;
+            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 152;
             this.Rb_Settings_InstantEdit_NightTemp.Text = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_NightTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(486, 240);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 147;
+            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 153;
             this.Rb_Settings_InstantEdit_OutsideTemp.Text = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(646, 240);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 148;
+            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 154;
             this.Rb_Settings_InstantEdit_DHWTemp.Text = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DHWTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 188);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 266);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 149;
+            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 155;
             this.Rb_Settings_InstantEdit_HeatingCurve.Text = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Remote0
+            // 
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(166, 266);
+            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 156;
+            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote1
+            // 
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 266);
+            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 157;
+            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote2
+            // 
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 266);
+            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 158;
+            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote3
+            // 
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 266);
+            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 159;
+            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote4
+            // 
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 292);
+            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 160;
+            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
+            // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(6, 214);
+            this.GbKnobSettings.Location = new System.Drawing.Point(166, 292);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbKnobSettings.TabIndex = 150;
+            this.GbKnobSettings.TabIndex = 161;
             this.GbKnobSettings.Text = "GbKnobSettings";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(166, 214);
+            this.label22.Location = new System.Drawing.Point(326, 292);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
-            this.label22.TabIndex = 151;
+            this.label22.TabIndex = 162;
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(326, 214);
+            this.label23.Location = new System.Drawing.Point(486, 292);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
-            this.label23.TabIndex = 152;
+            this.label23.TabIndex = 163;
             this.label23.Text = "label23";
             this.label23.AutoSize = true;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(486, 214);
+            this.label27.Location = new System.Drawing.Point(646, 292);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
-            this.label27.TabIndex = 153;
+            this.label27.TabIndex = 164;
             this.label27.Text = "label27";
             this.label27.AutoSize = true;
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(646, 214);
+            this.label36.Location = new System.Drawing.Point(6, 378);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
-            this.label36.TabIndex = 154;
+            this.label36.TabIndex = 165;
             this.label36.Text = "label36";
             this.label36.AutoSize = true;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(6, 300);
+            this.label37.Location = new System.Drawing.Point(166, 378);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
-            this.label37.TabIndex = 155;
+            this.label37.TabIndex = 166;
             this.label37.Text = "label37";
             this.label37.AutoSize = true;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(166, 300);
+            this.label47.Location = new System.Drawing.Point(326, 378);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
-            this.label47.TabIndex = 156;
+            this.label47.TabIndex = 167;
             this.label47.Text = "label47";
             this.label47.AutoSize = true;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(326, 300);
+            this.label51.Location = new System.Drawing.Point(486, 378);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
-            this.label51.TabIndex = 157;
+            this.label51.TabIndex = 168;
             this.label51.Text = "label51";
             this.label51.AutoSize = true;
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(486, 300);
+            this.label28.Location = new System.Drawing.Point(646, 378);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
-            this.label28.TabIndex = 158;
+            this.label28.TabIndex = 169;
             this.label28.Text = "label28";
             this.label28.AutoSize = true;
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(646, 300);
+            this.label40.Location = new System.Drawing.Point(6, 404);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
-            this.label40.TabIndex = 159;
+            this.label40.TabIndex = 170;
             this.label40.Text = "label40";
             this.label40.AutoSize = true;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(6, 326);
+            this.label41.Location = new System.Drawing.Point(166, 404);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
-            this.label41.TabIndex = 160;
+            this.label41.TabIndex = 171;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(166, 326);
+            this.label29.Location = new System.Drawing.Point(326, 404);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
-            this.label29.TabIndex = 161;
+            this.label29.TabIndex = 172;
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(326, 326);
+            this.label44.Location = new System.Drawing.Point(486, 404);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
-            this.label44.TabIndex = 162;
+            this.label44.TabIndex = 173;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(486, 326);
+            this.label45.Location = new System.Drawing.Point(646, 404);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
-            this.label45.TabIndex = 163;
+            this.label45.TabIndex = 174;
             this.label45.Text = "label45";
             this.label45.AutoSize = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(646, 326);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 430);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 164;
+            this.GbInitialization.TabIndex = 175;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(6, 412);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(166, 430);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(150, 20);
-            this.PictureSerialNumber.TabIndex = 165;
+            this.PictureSerialNumber.TabIndex = 176;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 412);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(326, 430);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 166;
+            this.TbFirmwareHex.TabIndex = 177;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(326, 412);
+            this.LbFirmware.Location = new System.Drawing.Point(486, 430);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 167;
+            this.LbFirmware.TabIndex = 178;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(486, 412);
+            this.TbModulHexa.Location = new System.Drawing.Point(646, 430);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 168;
+            this.TbModulHexa.TabIndex = 179;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(646, 412);
+            this.LbModul.Location = new System.Drawing.Point(6, 516);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 169;
+            this.LbModul.TabIndex = 180;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
@@ -2220,245 +2319,245 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(6, 438);
+            this.GboxRTC.Location = new System.Drawing.Point(166, 516);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
-            this.GboxRTC.TabIndex = 170;
+            this.GboxRTC.TabIndex = 181;
             this.GboxRTC.Text = "GboxRTC";
             // 
             // ChbPt1000
             // 
-            this.ChbPt1000.Location = new System.Drawing.Point(166, 438);
+            this.ChbPt1000.Location = new System.Drawing.Point(326, 516);
             this.ChbPt1000.Name = "ChbPt1000";
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
-            this.ChbPt1000.TabIndex = 171;
+            this.ChbPt1000.TabIndex = 182;
             this.ChbPt1000.Text = "ChbPt1000";
             this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(326, 438);
+            this.TbAddress.Location = new System.Drawing.Point(486, 516);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 172;
+            this.TbAddress.TabIndex = 183;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(486, 438);
+            this.CbNewAddress.Location = new System.Drawing.Point(646, 516);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 173;
+            this.CbNewAddress.TabIndex = 184;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(646, 438);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 602);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 174;
+            this.CbBaudrate.TabIndex = 185;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 524);
+            this.LbBaudrate.Location = new System.Drawing.Point(166, 602);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 175;
+            this.LbBaudrate.TabIndex = 186;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 524);
+            this.PbMinSize.Location = new System.Drawing.Point(326, 602);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 176;
+            this.PbMinSize.TabIndex = 187;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(326, 524);
+            this.PbMaxSize.Location = new System.Drawing.Point(486, 602);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 177;
+            this.PbMaxSize.TabIndex = 188;
             this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(486, 524);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(646, 602);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 178;
+            this.BtWriteAllToEeprom.TabIndex = 189;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(646, 524);
+            this.PictureInit.Location = new System.Drawing.Point(6, 628);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
-            this.PictureInit.TabIndex = 179;
+            this.PictureInit.TabIndex = 190;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(6, 550);
+            this.PictureWriteLock.Location = new System.Drawing.Point(166, 628);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
-            this.PictureWriteLock.TabIndex = 180;
+            this.PictureWriteLock.TabIndex = 191;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(166, 550);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(326, 628);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
-            this.PictureEepromWrite.TabIndex = 181;
+            this.PictureEepromWrite.TabIndex = 192;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(326, 550);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(486, 628);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetTemp.TabIndex = 182;
+            this.TbTimeSetTemp.TabIndex = 193;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(486, 550);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(646, 628);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualTemp.TabIndex = 183;
+            this.TbTimeActualTemp.TabIndex = 194;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(646, 550);
+            this.TbTime.Location = new System.Drawing.Point(6, 654);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(150, 20);
-            this.TbTime.TabIndex = 184;
+            this.TbTime.TabIndex = 195;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(6, 576);
+            this.TbDay.Location = new System.Drawing.Point(166, 654);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(150, 20);
-            this.TbDay.TabIndex = 185;
+            this.TbDay.TabIndex = 196;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(166, 576);
+            this.TbDate.Location = new System.Drawing.Point(326, 654);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(150, 20);
-            this.TbDate.TabIndex = 186;
+            this.TbDate.TabIndex = 197;
             // 
             // TbActualExternalTemp
             // 
-            this.TbActualExternalTemp.Location = new System.Drawing.Point(326, 576);
+            this.TbActualExternalTemp.Location = new System.Drawing.Point(486, 654);
             this.TbActualExternalTemp.Name = "TbActualExternalTemp";
             this.TbActualExternalTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbActualExternalTemp.TabIndex = 187;
+            this.TbActualExternalTemp.TabIndex = 198;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(486, 576);
+            this.TbInitialization.Location = new System.Drawing.Point(646, 654);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 188;
+            this.TbInitialization.TabIndex = 199;
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(646, 576);
+            this.tabControl2.Location = new System.Drawing.Point(6, 680);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 189;
+            this.tabControl2.TabIndex = 200;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(6, 602);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(166, 680);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 190;
+            this.BtTimeSchedule.TabIndex = 201;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 602);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 680);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox2.TabIndex = 191;
+            this.pictureBox2.TabIndex = 202;
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 602);
+            this.pictureBox1.Location = new System.Drawing.Point(486, 680);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox1.TabIndex = 192;
+            this.pictureBox1.TabIndex = 203;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(486, 602);
+            this.display_V22.Location = new System.Drawing.Point(646, 680);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 193;
+            this.display_V22.TabIndex = 204;
             this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(646, 602);
+            this.display_V21.Location = new System.Drawing.Point(6, 766);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 194;
+            this.display_V21.TabIndex = 205;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // closeToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(6, 688);
+            this.closeToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 195;
+            this.closeToolStripMenuItem.TabIndex = 206;
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(166, 688);
+            this.graphToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 196;
+            this.graphToolStripMenuItem.TabIndex = 207;
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(326, 688);
+            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 197;
+            this.writeAllToEepromToolStripMenuItem.TabIndex = 208;
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(486, 688);
+            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 198;
+            this.initializationToolStripMenuItem.TabIndex = 209;
             this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(646, 688);
+            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(6, 852);
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 199;
+            this.closeInitializationToolStripMenuItem.TabIndex = 210;
             this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(6, 774);
+            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(166, 852);
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 200;
+            this.refreshToolStripMenuItem.TabIndex = 211;
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
@@ -2467,7 +2566,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(6, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 201;
+            this.display_Remote1.TabIndex = 212;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Tb_Rem1_Min
@@ -2475,7 +2574,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 202;
+            this.Tb_Rem1_Min.TabIndex = 213;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -2485,7 +2584,7 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 203;
+            this.Tb_Rem1_Max.TabIndex = 214;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
@@ -2495,7 +2594,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 204;
+            this.Tb_Rem1_Step.TabIndex = 215;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -2505,7 +2604,7 @@ namespace Caldelio
             this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 205;
+            this.Tb_Rem1_ShowPlace.TabIndex = 216;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -2515,7 +2614,7 @@ namespace Caldelio
             this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 206;
+            this.Tb_Rem1_SetPlace.TabIndex = 217;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
@@ -2525,43 +2624,25 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 207;
+            this.Tb_Rem1_Value.TabIndex = 218;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote1
-            // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(326, 92);
-            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote1.TabIndex = 208;
-            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
-            // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 209;
+            this.Cb_Modes_Remote1.TabIndex = 219;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote1
-            // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 210;
-            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
             // 
             // Tb_Rem2_ShowPlace
             // 
             this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 211;
+            this.Tb_Rem2_ShowPlace.TabIndex = 220;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
@@ -2571,7 +2652,7 @@ namespace Caldelio
             this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 212;
+            this.Tb_Rem2_SetPlace.TabIndex = 221;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
@@ -2581,7 +2662,7 @@ namespace Caldelio
             this.Tb_Rem2_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 213;
+            this.Tb_Rem2_Value.TabIndex = 222;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
@@ -2591,7 +2672,7 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(486, 6);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 214;
+            this.display_Remote2.TabIndex = 223;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
             // 
             // Tb_Rem2_Min
@@ -2599,7 +2680,7 @@ namespace Caldelio
             this.Tb_Rem2_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 215;
+            this.Tb_Rem2_Min.TabIndex = 224;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -2609,7 +2690,7 @@ namespace Caldelio
             this.Tb_Rem2_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 216;
+            this.Tb_Rem2_Max.TabIndex = 225;
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
@@ -2620,43 +2701,25 @@ namespace Caldelio
             this.Tb_Rem2_Step.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 217;
+            this.Tb_Rem2_Step.TabIndex = 226;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote2
-            // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(326, 92);
-            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote2.TabIndex = 218;
-            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
-            // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 219;
+            this.Cb_Modes_Remote2.TabIndex = 227;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote2
-            // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 220;
-            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
             // 
             // Tb_Rem3_ShowPlace
             // 
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 221;
+            this.Tb_Rem3_ShowPlace.TabIndex = 228;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -2666,7 +2729,7 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 222;
+            this.Tb_Rem3_SetPlace.TabIndex = 229;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
@@ -2676,7 +2739,7 @@ namespace Caldelio
             this.Tb_Rem3_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 223;
+            this.Tb_Rem3_Value.TabIndex = 230;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
@@ -2686,7 +2749,7 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(486, 6);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 224;
+            this.display_Remote3.TabIndex = 231;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
             // Tb_Rem3_Min
@@ -2694,7 +2757,7 @@ namespace Caldelio
             this.Tb_Rem3_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 225;
+            this.Tb_Rem3_Min.TabIndex = 232;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -2704,7 +2767,7 @@ namespace Caldelio
             this.Tb_Rem3_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 226;
+            this.Tb_Rem3_Max.TabIndex = 233;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
@@ -2714,57 +2777,39 @@ namespace Caldelio
             this.Tb_Rem3_Step.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 227;
+            this.Tb_Rem3_Step.TabIndex = 234;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
             // 
-            // Chb_Settings_ShowMode_Remote3
-            // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(326, 92);
-            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote3.TabIndex = 228;
-            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
-            // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 229;
+            this.Cb_Modes_Remote3.TabIndex = 235;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote3
-            // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 92);
-            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 230;
-            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
             // 
             // Tb_Temperature_Corr
             // 
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 231;
+            this.Tb_Temperature_Corr.TabIndex = 236;
             // 
             // Tb_Temperature_Step
             // 
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 232;
+            this.Tb_Temperature_Step.TabIndex = 237;
             // 
             // Tb_Temperature_SetTemp_Max
             // 
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 233;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 238;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             // 
             // Tb_Temperature_SetOutsideTemp
@@ -2772,49 +2817,49 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 234;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 239;
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 235;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 240;
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 236;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 241;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 237;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 242;
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 238;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 243;
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 239;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 244;
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 240;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 245;
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
             // 
@@ -2823,74 +2868,65 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(6, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 241;
+            this.Cb_Temperature_OperationMode.TabIndex = 246;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
-            // 
-            // Chb_Settings_ShowMode_Temperature
-            // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(166, 58);
-            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Temperature.TabIndex = 242;
-            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
             // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 243;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 247;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 244;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 248;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 245;
+            this.Tb_Temperature_SetTemp.TabIndex = 249;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 246;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 250;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 247;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 251;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 248;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 252;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -2900,7 +2936,7 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(6, 6);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 249;
+            this.Tb_Humidity_Step1.TabIndex = 253;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -2910,7 +2946,7 @@ namespace Caldelio
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(166, 6);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 250;
+            this.Tb_Humidity_SetRH.TabIndex = 254;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -2920,7 +2956,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 251;
+            this.Tb_Humidity_MinRH.TabIndex = 255;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -2930,7 +2966,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 252;
+            this.Tb_Humidity_MaxRH.TabIndex = 256;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -2940,7 +2976,7 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 253;
+            this.Tb_Humidity_CorrRH.TabIndex = 257;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -2950,7 +2986,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 254;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 258;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -2960,143 +2996,31 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 255;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 259;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
             // 
-            // Chb_Settings_ShowMode_Humidity
-            // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Humidity.TabIndex = 256;
-            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Humidity
-            // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(486, 32);
-            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 257;
-            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
-            // 
             // TbRHSetRH
             // 
-            this.TbRHSetRH.Location = new System.Drawing.Point(646, 32);
+            this.TbRHSetRH.Location = new System.Drawing.Point(326, 32);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 258;
+            this.TbRHSetRH.TabIndex = 260;
             // 
             // TbRHActualRH
             // 
-            this.TbRHActualRH.Location = new System.Drawing.Point(6, 58);
+            this.TbRHActualRH.Location = new System.Drawing.Point(486, 32);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 259;
-            // 
-            // Chb_Settings_ShowMode_Remote0
-            // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote0.TabIndex = 260;
-            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
-            // 
-            // Cb_Modes_Remote0
-            // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(166, 6);
-            this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
-            this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 261;
-            this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
-            // 
-            // Tb_Rem0_Value
-            // 
-            this.Tb_Rem0_Value.Location = new System.Drawing.Point(326, 6);
-            this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
-            this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 262;
-            this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
-            this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
-            this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
-            // 
-            // Tb_Rem0_Step
-            // 
-            this.Tb_Rem0_Step.Location = new System.Drawing.Point(486, 6);
-            this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
-            this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 263;
-            this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
-            this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
-            this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
-            // 
-            // Tb_Rem0_Min
-            // 
-            this.Tb_Rem0_Min.Location = new System.Drawing.Point(646, 6);
-            this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
-            this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 264;
-            this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
-            this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
-            this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
-            // 
-            // Tb_Rem0_Max
-            // 
-            this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 32);
-            this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
-            this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 265;
-            this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
-            this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
-            this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
-            // 
-            // Tb_Rem0_ShowPlace
-            // 
-            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 32);
-            this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
-            this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 266;
-            this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
-            this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
-            this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
-            // 
-            // Tb_Rem0_SetPlace
-            // 
-            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 32);
-            this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
-            this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 267;
-            this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
-            this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
-            this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
-            // 
-            // display_Remote0
-            // 
-            this.display_Remote0.Location = new System.Drawing.Point(486, 32);
-            this.display_Remote0.Name = "display_Remote0";
-            this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 268;
-            this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
-            // 
-            // Rb_Settings_InstantEdit_Remote0
-            // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 269;
-            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            this.TbRHActualRH.TabIndex = 261;
             // 
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.Location = new System.Drawing.Point(6, 6);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 270;
+            this.ChbModesFanMan2.TabIndex = 262;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
@@ -3105,7 +3029,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(166, 6);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 271;
+            this.RbModesFanSetMan2.TabIndex = 263;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
@@ -3114,7 +3038,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(326, 6);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 272;
+            this.ChbModesFanMan3.TabIndex = 264;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
@@ -3123,7 +3047,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 6);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 273;
+            this.RbModesFanSetMan3.TabIndex = 265;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
@@ -3132,7 +3056,7 @@ namespace Caldelio
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 274;
+            this.Cb_Modes_Temp.TabIndex = 266;
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -3140,7 +3064,7 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 275;
+            this.Cb_Modes_Humidity.TabIndex = 267;
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -3148,7 +3072,7 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 276;
+            this.Cb_Modes_DayTemp.TabIndex = 268;
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -3156,7 +3080,7 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 277;
+            this.Cb_Modes_NightTemp.TabIndex = 269;
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -3164,7 +3088,7 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(486, 32);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 278;
+            this.Cb_Modes_OutsideTemp.TabIndex = 270;
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -3172,7 +3096,7 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(646, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 279;
+            this.Cb_Modes_DHWTemp.TabIndex = 271;
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -3180,7 +3104,7 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 58);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 280;
+            this.Cb_Modes_HeatingCurve.TabIndex = 272;
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // Cb_Modes_TPG
@@ -3188,7 +3112,7 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(166, 58);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 281;
+            this.Cb_Modes_TPG.TabIndex = 273;
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -3196,7 +3120,7 @@ namespace Caldelio
             this.Cb_Modes_Time.Location = new System.Drawing.Point(326, 58);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 282;
+            this.Cb_Modes_Time.TabIndex = 274;
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -3204,7 +3128,7 @@ namespace Caldelio
             this.CbModesPresencemode.Location = new System.Drawing.Point(486, 58);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 283;
+            this.CbModesPresencemode.TabIndex = 275;
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // RbModesPresenceSetComfort
@@ -3212,7 +3136,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(646, 58);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 284;
+            this.RbModesPresenceSetComfort.TabIndex = 276;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
@@ -3222,7 +3146,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(6, 84);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 285;
+            this.RbModesPresenceSetStandby.TabIndex = 277;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
@@ -3231,7 +3155,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(166, 84);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 286;
+            this.RbModesPresenceSetOff.TabIndex = 278;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
@@ -3240,7 +3164,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(326, 84);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 287;
+            this.RbModesPresenceSetParty.TabIndex = 279;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
@@ -3249,7 +3173,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(486, 84);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 288;
+            this.ChbModesPresenceComfort.TabIndex = 280;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
@@ -3258,7 +3182,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(646, 84);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 289;
+            this.ChbModesPresenceStandby.TabIndex = 281;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
@@ -3267,7 +3191,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 110);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 290;
+            this.ChbModesPresenceOff.TabIndex = 282;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
@@ -3276,7 +3200,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(166, 110);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 291;
+            this.ChbModesPresenceParty.TabIndex = 283;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
@@ -3285,7 +3209,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(326, 110);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 292;
+            this.ChbModesPresenceAuto.TabIndex = 284;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
@@ -3294,7 +3218,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(486, 110);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 293;
+            this.RbModesPresenceSetAuto.TabIndex = 285;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
@@ -3303,7 +3227,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(646, 110);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 294;
+            this.ChbModesPresenceVacation.TabIndex = 286;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
@@ -3312,7 +3236,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(6, 136);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 295;
+            this.RbModesPresenceSetVacation.TabIndex = 287;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
@@ -3321,7 +3245,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Location = new System.Drawing.Point(166, 136);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 296;
+            this.CbModesDaynightmode.TabIndex = 288;
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -3329,7 +3253,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(326, 136);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 297;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 289;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
@@ -3339,7 +3263,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(486, 136);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 298;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 290;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -3348,7 +3272,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(646, 136);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 299;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 291;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -3357,7 +3281,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 162);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 300;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 292;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -3366,7 +3290,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(166, 162);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 301;
+            this.Rb_Modes_DayNight_Off.TabIndex = 293;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -3375,7 +3299,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(326, 162);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 302;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 294;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -3384,7 +3308,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(486, 162);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 303;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 295;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
@@ -3393,7 +3317,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 162);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 304;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 296;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -3402,7 +3326,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 188);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 305;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 297;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -3411,7 +3335,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 188);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 306;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 298;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -3420,7 +3344,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 188);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 307;
+            this.ChB_Modes_DayNight_Off.TabIndex = 299;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -3429,7 +3353,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(486, 188);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 308;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 300;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -3438,7 +3362,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(646, 188);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 309;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 301;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -3447,7 +3371,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 214);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 310;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 302;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -3456,7 +3380,7 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(166, 214);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 311;
+            this.CbModesHeatCool.TabIndex = 303;
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -3464,7 +3388,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(326, 214);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 312;
+            this.RbModesHeatCoolSetOff.TabIndex = 304;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
@@ -3474,7 +3398,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(486, 214);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 313;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 305;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
@@ -3483,7 +3407,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(646, 214);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 314;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 306;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
@@ -3492,7 +3416,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(6, 240);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 315;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 307;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
@@ -3501,7 +3425,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(166, 240);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 316;
+            this.RbModesHeatCoolSetAuto.TabIndex = 308;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
@@ -3510,7 +3434,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(326, 240);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 317;
+            this.ChbModesHeatCoolOff.TabIndex = 309;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
@@ -3519,7 +3443,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(486, 240);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 318;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 310;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
@@ -3528,7 +3452,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(646, 240);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 319;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 311;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
@@ -3537,7 +3461,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 266);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 320;
+            this.ChbModesHeatCoolFanonly.TabIndex = 312;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
@@ -3546,7 +3470,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(166, 266);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 321;
+            this.ChbModesHeatCoolAuto.TabIndex = 313;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
@@ -3555,7 +3479,7 @@ namespace Caldelio
             this.CbModesFan.Location = new System.Drawing.Point(326, 266);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 322;
+            this.CbModesFan.TabIndex = 314;
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // RbModesFanSetAuto
@@ -3563,7 +3487,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(486, 266);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 323;
+            this.RbModesFanSetAuto.TabIndex = 315;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
@@ -3573,7 +3497,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(646, 266);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 324;
+            this.RbModesFanSetOff.TabIndex = 316;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
@@ -3582,7 +3506,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 292);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 325;
+            this.RbModesFanSetMan1.TabIndex = 317;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
@@ -3591,7 +3515,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(166, 292);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 326;
+            this.ChbModesFanAuto.TabIndex = 318;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
@@ -3600,7 +3524,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(326, 292);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 327;
+            this.ChbModesFanOff.TabIndex = 319;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
@@ -3609,7 +3533,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(486, 292);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 328;
+            this.ChbModesFanMan1.TabIndex = 320;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
@@ -3618,14 +3542,14 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 329;
+            this.CbModesHeatcoolmode.TabIndex = 321;
             // 
             // BtModesPresenceWriteToEeprom
             // 
             this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesPresenceWriteToEeprom.TabIndex = 330;
+            this.BtModesPresenceWriteToEeprom.TabIndex = 322;
             this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
             // 
@@ -3634,7 +3558,7 @@ namespace Caldelio
             this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(166, 318);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesDayNightWriteToEeprom.TabIndex = 331;
+            this.BtModesDayNightWriteToEeprom.TabIndex = 323;
             this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
             // 
@@ -3643,7 +3567,7 @@ namespace Caldelio
             this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(326, 318);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesHeatCoolWriteToEeprom.TabIndex = 332;
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 324;
             this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
             // 
@@ -3652,7 +3576,7 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(486, 318);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesFanWriteToEeprom.TabIndex = 333;
+            this.BtModesFanWriteToEeprom.TabIndex = 325;
             this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
             // 
@@ -3661,9 +3585,85 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(646, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 334;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 326;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
+            // 
+            // Cb_Modes_Remote0
+            // 
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
+            this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Modes_Remote0.TabIndex = 327;
+            this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
+            // 
+            // Tb_Rem0_Value
+            // 
+            this.Tb_Rem0_Value.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
+            this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_Value.TabIndex = 328;
+            this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
+            this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
+            this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
+            // 
+            // Tb_Rem0_Step
+            // 
+            this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
+            this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_Step.TabIndex = 329;
+            this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
+            this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
+            this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
+            // 
+            // Tb_Rem0_Min
+            // 
+            this.Tb_Rem0_Min.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
+            this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_Min.TabIndex = 330;
+            this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
+            this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
+            this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
+            // 
+            // Tb_Rem0_Max
+            // 
+            this.Tb_Rem0_Max.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
+            this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_Max.TabIndex = 331;
+            this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
+            this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
+            this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
+            // 
+            // Tb_Rem0_ShowPlace
+            // 
+            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
+            this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_ShowPlace.TabIndex = 332;
+            this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
+            this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
+            this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
+            // 
+            // Tb_Rem0_SetPlace
+            // 
+            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
+            this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Rem0_SetPlace.TabIndex = 333;
+            this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
+            this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
+            this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
+            // 
+            // display_Remote0
+            // 
+            this.display_Remote0.Location = new System.Drawing.Point(326, 32);
+            this.display_Remote0.Name = "display_Remote0";
+            this.display_Remote0.Size = new System.Drawing.Size(150, 80);
+            this.display_Remote0.TabIndex = 334;
+            this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
             // Display_Display
             // 
@@ -3724,7 +3724,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 624);
+            this.ClientSize = new System.Drawing.Size(844, 702);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);

@@ -417,7 +417,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 594);
+            this.tabControl1.Size = new System.Drawing.Size(820, 672);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -435,7 +435,6 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecSetPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Corr);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Step);
-            this.TPTemperature.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp);
             this.TPTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
@@ -444,7 +443,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 568);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 646);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -454,8 +453,6 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
             this.TPHumidity.Controls.Add(this.TbRHSetRH);
             this.TPHumidity.Controls.Add(this.TbRHActualRH);
-            this.TPHumidity.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
-            this.TPHumidity.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecShowPlace);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_CorrRH);
@@ -465,7 +462,7 @@ namespace Caldelio
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 568);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 646);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -501,7 +498,6 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.LbCountDI2);
             this.TPDigital.Controls.Add(this.LbCountPUSH);
             this.TPDigital.Controls.Add(this.LbCountPIR);
-            this.TPDigital.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPDigital.Controls.Add(this.Panel_PushButton);
             this.TPDigital.Controls.Add(this.PanelLatchPUSH);
             this.TPDigital.Controls.Add(this.GboxDI);
@@ -522,7 +518,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 568);
+            this.TPDigital.Size = new System.Drawing.Size(812, 646);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -541,14 +537,23 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbSynchronizeDaynumber);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort_Parity);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
+            this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Tb_Settings_DelayTime);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DayTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
+            this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
@@ -563,12 +568,19 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
             this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.CbNewAddress);
             this.TPSettings.Controls.Add(this.PictureInit);
@@ -623,7 +635,7 @@ namespace Caldelio
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 568);
+            this.TPSettings.Size = new System.Drawing.Size(812, 646);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -698,7 +710,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 568);
+            this.TPModes.Size = new System.Drawing.Size(812, 646);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -710,7 +722,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 568);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 646);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -728,7 +740,6 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
             this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
-            this.TPUserPattern.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern2);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
@@ -737,7 +748,7 @@ namespace Caldelio
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 568);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 646);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -751,22 +762,18 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
             this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
-            this.TPRemote0.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 646);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
             // 
             // TPRemote1
             // 
-            this.TPRemote1.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
-            this.TPRemote1.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
@@ -777,16 +784,14 @@ namespace Caldelio
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 646);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
             // 
             // TPRemote2
             // 
-            this.TPRemote2.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
             this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
-            this.TPRemote2.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
@@ -797,16 +802,14 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 646);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
             // 
             // TPRemote3
             // 
-            this.TPRemote3.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
             this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
-            this.TPRemote3.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
@@ -817,16 +820,14 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 646);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
             // 
             // TPRemote4
             // 
-            this.TPRemote4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
             this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
-            this.TPRemote4.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Value);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
@@ -837,7 +838,7 @@ namespace Caldelio
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 568);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 646);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -854,12 +855,11 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_CO2calib);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
-            this.TPCO2.Controls.Add(this.Chb_Settings_ShowMode_CO2);
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 568);
+            this.TPCO2.Size = new System.Drawing.Size(812, 646);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -879,7 +879,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 568);
+            this.TPBL.Size = new System.Drawing.Size(812, 646);
             this.TPBL.TabIndex = 14;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -898,7 +898,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 568);
+            this.TPTPG.Size = new System.Drawing.Size(812, 646);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -910,7 +910,7 @@ namespace Caldelio
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
-            this.TPAI.Size = new System.Drawing.Size(812, 568);
+            this.TPAI.Size = new System.Drawing.Size(812, 646);
             this.TPAI.TabIndex = 16;
             this.TPAI.Text = "TPAI";
             this.TPAI.UseVisualStyleBackColor = true;
@@ -1588,53 +1588,44 @@ namespace Caldelio
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
-            // Rb_Settings_QuickEditMode_UserPatternMode
-            // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 58);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 93;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
-            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
-            // 
             // display_V2_UserPattern2
             // 
-            this.display_V2_UserPattern2.Location = new System.Drawing.Point(326, 58);
+            this.display_V2_UserPattern2.Location = new System.Drawing.Point(166, 58);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 94;
+            this.display_V2_UserPattern2.TabIndex = 93;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
             // 
-            this.display_V2_UserPattern3.Location = new System.Drawing.Point(486, 58);
+            this.display_V2_UserPattern3.Location = new System.Drawing.Point(326, 58);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 95;
+            this.display_V2_UserPattern3.TabIndex = 94;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
             // 
-            this.display_V2_UserPattern4.Location = new System.Drawing.Point(646, 58);
+            this.display_V2_UserPattern4.Location = new System.Drawing.Point(486, 58);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 96;
+            this.display_V2_UserPattern4.TabIndex = 95;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
             // 
-            this.display_V2_UserPattern5.Location = new System.Drawing.Point(6, 144);
+            this.display_V2_UserPattern5.Location = new System.Drawing.Point(646, 58);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 97;
+            this.display_V2_UserPattern5.TabIndex = 96;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
             // 
             // display_V2_UserPattern1
             // 
-            this.display_V2_UserPattern1.Location = new System.Drawing.Point(166, 144);
+            this.display_V2_UserPattern1.Location = new System.Drawing.Point(6, 144);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 98;
+            this.display_V2_UserPattern1.TabIndex = 97;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // Tb_Rem0_Value
@@ -1642,7 +1633,7 @@ namespace Caldelio
             this.Tb_Rem0_Value.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 99;
+            this.Tb_Rem0_Value.TabIndex = 98;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
@@ -1652,7 +1643,7 @@ namespace Caldelio
             this.Tb_Rem0_Step.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 100;
+            this.Tb_Rem0_Step.TabIndex = 99;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
@@ -1662,7 +1653,7 @@ namespace Caldelio
             this.Tb_Rem0_Min.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 101;
+            this.Tb_Rem0_Min.TabIndex = 100;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
@@ -1672,7 +1663,7 @@ namespace Caldelio
             this.Tb_Rem0_Max.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 102;
+            this.Tb_Rem0_Max.TabIndex = 101;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
@@ -1682,7 +1673,7 @@ namespace Caldelio
             this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 103;
+            this.Tb_Rem0_ShowPlace.TabIndex = 102;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
@@ -1692,7 +1683,7 @@ namespace Caldelio
             this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 104;
+            this.Tb_Rem0_SetPlace.TabIndex = 103;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
@@ -1702,41 +1693,23 @@ namespace Caldelio
             this.display_Remote0.Location = new System.Drawing.Point(166, 32);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 105;
+            this.display_Remote0.TabIndex = 104;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote0
-            // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(326, 32);
-            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote0.TabIndex = 106;
-            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
-            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 107;
+            this.Cb_Modes_Remote0.TabIndex = 105;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote0
-            // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 32);
-            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 108;
-            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
-            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
             // 
             // Tb_CO2_100percentCO2
             // 
             this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 109;
+            this.Tb_CO2_100percentCO2.TabIndex = 106;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
@@ -1746,7 +1719,7 @@ namespace Caldelio
             this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 110;
+            this.Tb_CO2_0percentCO2.TabIndex = 107;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
@@ -1756,7 +1729,7 @@ namespace Caldelio
             this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 111;
+            this.Tb_CO2_CO2corr.TabIndex = 108;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
@@ -1766,7 +1739,7 @@ namespace Caldelio
             this.Tb_CO2_CO2set.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 112;
+            this.Tb_CO2_CO2set.TabIndex = 109;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
@@ -1776,7 +1749,7 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 113;
+            this.Cb_CO2_OperationMode.TabIndex = 110;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -1784,7 +1757,7 @@ namespace Caldelio
             this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(6, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 114;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 111;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
@@ -1794,7 +1767,7 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 115;
+            this.Cb_CO2_DO1settings.TabIndex = 112;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2calib
@@ -1802,7 +1775,7 @@ namespace Caldelio
             this.Tb_CO2_CO2calib.Location = new System.Drawing.Point(326, 32);
             this.Tb_CO2_CO2calib.Name = "Tb_CO2_CO2calib";
             this.Tb_CO2_CO2calib.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2calib.TabIndex = 116;
+            this.Tb_CO2_CO2calib.TabIndex = 113;
             this.Tb_CO2_CO2calib.Click += new System.EventHandler(this.Bt_CO2_Corr_calc_Click);
             // 
             // Tb_CO2_ActualCO2ppm
@@ -1810,30 +1783,21 @@ namespace Caldelio
             this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(486, 32);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 117;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 114;
             // 
             // Tb_CO2_ActualCO2percent
             // 
             this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(646, 32);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 118;
-            // 
-            // Chb_Settings_ShowMode_CO2
-            // 
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(6, 58);
-            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_CO2.TabIndex = 119;
-            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
-            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            this.Tb_CO2_ActualCO2percent.TabIndex = 115;
             // 
             // GbCO2
             // 
-            this.GbCO2.Location = new System.Drawing.Point(166, 58);
+            this.GbCO2.Location = new System.Drawing.Point(6, 58);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 120;
+            this.GbCO2.TabIndex = 116;
             this.GbCO2.Text = "GbCO2";
             // 
             // Tb_TPG_MinTime
@@ -1841,7 +1805,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(6, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 121;
+            this.Tb_TPG_MinTime.TabIndex = 117;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -1851,7 +1815,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(166, 6);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 122;
+            this.Tb_TPG_MaxTime.TabIndex = 118;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -1861,7 +1825,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(326, 6);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 123;
+            this.Tb_TPG_TimeStep.TabIndex = 119;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -1871,7 +1835,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(486, 6);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 124;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 120;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -1881,7 +1845,7 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(646, 6);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 125;
+            this.TPG_Step_Minutes.TabIndex = 121;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
@@ -1893,7 +1857,7 @@ namespace Caldelio
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 32);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 126;
+            this.Rb_TPG_Off.TabIndex = 122;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -1902,7 +1866,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 32);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 127;
+            this.Rb_TPG_Presence.TabIndex = 123;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -1911,7 +1875,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 32);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 128;
+            this.Rb_TPG_DayNight.TabIndex = 124;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -1920,7 +1884,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 32);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 129;
+            this.Rb_TPG_Analog.TabIndex = 125;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -1929,7 +1893,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Mode.TabIndex = 130;
+            this.Cb_Backlight_Mode.TabIndex = 126;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -1937,7 +1901,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_LCD.TabIndex = 131;
+            this.Cb_Backlight_LCD.TabIndex = 127;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -1945,7 +1909,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Knob.TabIndex = 132;
+            this.Cb_Backlight_Knob.TabIndex = 128;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Tb_Backlight_LCDIntensityHight
@@ -1953,7 +1917,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityHight.TabIndex = 133;
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 129;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
             this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
@@ -1963,7 +1927,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityLow.TabIndex = 134;
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 130;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
             this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
@@ -1973,7 +1937,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDAfterglow.TabIndex = 135;
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 131;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
             this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
@@ -1983,7 +1947,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 136;
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 132;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
             this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
@@ -1993,7 +1957,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 137;
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 133;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
             this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
@@ -2003,7 +1967,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBAfterglow.TabIndex = 138;
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 134;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
@@ -2013,7 +1977,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(646, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Afterglow.TabIndex = 139;
+            this.Cb_Backlight_Afterglow.TabIndex = 135;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -2021,7 +1985,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 140;
+            this.Cb_Digital_DO2_OfflineAction.TabIndex = 136;
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -2029,7 +1993,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 141;
+            this.Cb_Digital_DO2_StartAction.TabIndex = 137;
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
@@ -2037,7 +2001,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 142;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 138;
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
             // 
             // Bt_Digital_LatchDI2Clear
@@ -2045,7 +2009,7 @@ namespace Caldelio
             this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(486, 6);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI2Clear.TabIndex = 143;
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 139;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
             // 
             // Cb_Digital_WaitTime
@@ -2053,7 +2017,7 @@ namespace Caldelio
             this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_WaitTime.TabIndex = 144;
+            this.Cb_Digital_WaitTime.TabIndex = 140;
             this.Cb_Digital_WaitTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Digital_WaitTime_KeyDown);
             this.Cb_Digital_WaitTime.Enter += new System.EventHandler(this.Cb_Digital_WaitTime_Enter);
             this.Cb_Digital_WaitTime.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_WaitTime_SelectedIndexChanged);
@@ -2063,7 +2027,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePIREnabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStatePIREnabled.Name = "Cb_Digital_LatchStatePIREnabled";
             this.Cb_Digital_LatchStatePIREnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePIREnabled.TabIndex = 145;
+            this.Cb_Digital_LatchStatePIREnabled.TabIndex = 141;
             this.Cb_Digital_LatchStatePIREnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePIREnabled_SelectedIndexChanged);
             // 
             // Bt_Digital_LatchPIRClear
@@ -2071,7 +2035,7 @@ namespace Caldelio
             this.Bt_Digital_LatchPIRClear.Location = new System.Drawing.Point(166, 32);
             this.Bt_Digital_LatchPIRClear.Name = "Bt_Digital_LatchPIRClear";
             this.Bt_Digital_LatchPIRClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPIRClear.TabIndex = 146;
+            this.Bt_Digital_LatchPIRClear.TabIndex = 142;
             this.Bt_Digital_LatchPIRClear.Text = "Bt_Digital_LatchPIRClear";
             this.Bt_Digital_LatchPIRClear.Click += new System.EventHandler(this.Bt_Digital_LatchPIRClear_Click);
             // 
@@ -2080,7 +2044,7 @@ namespace Caldelio
             this.CbPIRSensorDelay.Location = new System.Drawing.Point(326, 32);
             this.CbPIRSensorDelay.Name = "CbPIRSensorDelay";
             this.CbPIRSensorDelay.Size = new System.Drawing.Size(150, 20);
-            this.CbPIRSensorDelay.TabIndex = 147;
+            this.CbPIRSensorDelay.TabIndex = 143;
             this.CbPIRSensorDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbPIRSensorDelay_KeyDown);
             this.CbPIRSensorDelay.Enter += new System.EventHandler(this.CbPIRSensorDelay_Enter);
             this.CbPIRSensorDelay.SelectedIndexChanged += new System.EventHandler(this.CbPIRSensorDelay_SelectedIndexChanged);
@@ -2090,7 +2054,7 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(486, 32);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 148;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 144;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
@@ -2099,7 +2063,7 @@ namespace Caldelio
             this.Bt_Digital_PUSHClear.Location = new System.Drawing.Point(646, 32);
             this.Bt_Digital_PUSHClear.Name = "Bt_Digital_PUSHClear";
             this.Bt_Digital_PUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_PUSHClear.TabIndex = 149;
+            this.Bt_Digital_PUSHClear.TabIndex = 145;
             this.Bt_Digital_PUSHClear.Text = "Bt_Digital_PUSHClear";
             // 
             // Cb_Digital_LatchStateDI1Enabled
@@ -2107,7 +2071,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 150;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 146;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -2115,7 +2079,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(166, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 151;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 147;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -2123,7 +2087,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(326, 58);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_StartAction.TabIndex = 152;
+            this.Cb_Digital_DO1_StartAction.TabIndex = 148;
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -2131,7 +2095,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_OfflineAction.TabIndex = 153;
+            this.Cb_Digital_DO1_OfflineAction.TabIndex = 149;
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // ChBPIRActive
@@ -2139,7 +2103,7 @@ namespace Caldelio
             this.ChBPIRActive.Location = new System.Drawing.Point(646, 58);
             this.ChBPIRActive.Name = "ChBPIRActive";
             this.ChBPIRActive.Size = new System.Drawing.Size(150, 20);
-            this.ChBPIRActive.TabIndex = 154;
+            this.ChBPIRActive.TabIndex = 150;
             this.ChBPIRActive.Text = "ChBPIRActive";
             // 
             // BtDI1
@@ -2147,7 +2111,7 @@ namespace Caldelio
             this.BtDI1.Location = new System.Drawing.Point(6, 84);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtDI1.TabIndex = 155;
+            this.BtDI1.TabIndex = 151;
             this.BtDI1.Text = "BtDI1";
             this.BtDI1.Click += new System.EventHandler(this.BtDI1_Click);
             // 
@@ -2156,7 +2120,7 @@ namespace Caldelio
             this.BtDI2.Location = new System.Drawing.Point(166, 84);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtDI2.TabIndex = 156;
+            this.BtDI2.TabIndex = 152;
             this.BtDI2.Text = "BtDI2";
             // 
             // BtPush
@@ -2164,7 +2128,7 @@ namespace Caldelio
             this.BtPush.Location = new System.Drawing.Point(326, 84);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
-            this.BtPush.TabIndex = 157;
+            this.BtPush.TabIndex = 153;
             this.BtPush.Text = "BtPush";
             // 
             // BtPIR
@@ -2172,7 +2136,7 @@ namespace Caldelio
             this.BtPIR.Location = new System.Drawing.Point(486, 84);
             this.BtPIR.Name = "BtPIR";
             this.BtPIR.Size = new System.Drawing.Size(150, 20);
-            this.BtPIR.TabIndex = 158;
+            this.BtPIR.TabIndex = 154;
             this.BtPIR.Text = "BtPIR";
             // 
             // BtLatchDI1
@@ -2180,7 +2144,7 @@ namespace Caldelio
             this.BtLatchDI1.Location = new System.Drawing.Point(646, 84);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI1.TabIndex = 159;
+            this.BtLatchDI1.TabIndex = 155;
             this.BtLatchDI1.Text = "BtLatchDI1";
             // 
             // BtLatchDI2
@@ -2188,7 +2152,7 @@ namespace Caldelio
             this.BtLatchDI2.Location = new System.Drawing.Point(6, 110);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI2.TabIndex = 160;
+            this.BtLatchDI2.TabIndex = 156;
             this.BtLatchDI2.Text = "BtLatchDI2";
             // 
             // BtLatchPush
@@ -2196,7 +2160,7 @@ namespace Caldelio
             this.BtLatchPush.Location = new System.Drawing.Point(166, 110);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPush.TabIndex = 161;
+            this.BtLatchPush.TabIndex = 157;
             this.BtLatchPush.Text = "BtLatchPush";
             // 
             // BtLatchPIR
@@ -2204,7 +2168,7 @@ namespace Caldelio
             this.BtLatchPIR.Location = new System.Drawing.Point(326, 110);
             this.BtLatchPIR.Name = "BtLatchPIR";
             this.BtLatchPIR.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPIR.TabIndex = 162;
+            this.BtLatchPIR.TabIndex = 158;
             this.BtLatchPIR.Text = "BtLatchPIR";
             // 
             // BTRelay1
@@ -2212,7 +2176,7 @@ namespace Caldelio
             this.BTRelay1.Location = new System.Drawing.Point(486, 110);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
-            this.BTRelay1.TabIndex = 163;
+            this.BTRelay1.TabIndex = 159;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
@@ -2222,7 +2186,7 @@ namespace Caldelio
             this.BtRelay2.Location = new System.Drawing.Point(646, 110);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
-            this.BtRelay2.TabIndex = 164;
+            this.BtRelay2.TabIndex = 160;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
@@ -2232,7 +2196,7 @@ namespace Caldelio
             this.LbCountDI1.Location = new System.Drawing.Point(6, 136);
             this.LbCountDI1.Name = "LbCountDI1";
             this.LbCountDI1.Size = new System.Drawing.Size(150, 20);
-            this.LbCountDI1.TabIndex = 165;
+            this.LbCountDI1.TabIndex = 161;
             this.LbCountDI1.Text = "LbCountDI1";
             this.LbCountDI1.AutoSize = true;
             // 
@@ -2241,7 +2205,7 @@ namespace Caldelio
             this.LbCountDI2.Location = new System.Drawing.Point(166, 136);
             this.LbCountDI2.Name = "LbCountDI2";
             this.LbCountDI2.Size = new System.Drawing.Size(150, 20);
-            this.LbCountDI2.TabIndex = 166;
+            this.LbCountDI2.TabIndex = 162;
             this.LbCountDI2.Text = "LbCountDI2";
             this.LbCountDI2.AutoSize = true;
             // 
@@ -2250,7 +2214,7 @@ namespace Caldelio
             this.LbCountPUSH.Location = new System.Drawing.Point(326, 136);
             this.LbCountPUSH.Name = "LbCountPUSH";
             this.LbCountPUSH.Size = new System.Drawing.Size(150, 20);
-            this.LbCountPUSH.TabIndex = 167;
+            this.LbCountPUSH.TabIndex = 163;
             this.LbCountPUSH.Text = "LbCountPUSH";
             this.LbCountPUSH.AutoSize = true;
             // 
@@ -2259,145 +2223,135 @@ namespace Caldelio
             this.LbCountPIR.Location = new System.Drawing.Point(486, 136);
             this.LbCountPIR.Name = "LbCountPIR";
             this.LbCountPIR.Size = new System.Drawing.Size(150, 20);
-            this.LbCountPIR.TabIndex = 168;
+            this.LbCountPIR.TabIndex = 164;
             this.LbCountPIR.Text = "LbCountPIR";
             this.LbCountPIR.AutoSize = true;
             // 
-            // Tb_Settings_LongPushTime
-            // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(646, 136);
-            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
-            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_LongPushTime.TabIndex = 169;
-            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
-            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
-            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
-            // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(6, 162);
+            this.Panel_PushButton.Location = new System.Drawing.Point(646, 136);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 170;
+            this.Panel_PushButton.TabIndex = 165;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(166, 162);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(6, 222);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 171;
+            this.PanelLatchPUSH.TabIndex = 166;
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(326, 162);
+            this.GboxDI.Location = new System.Drawing.Point(166, 222);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 172;
+            this.GboxDI.TabIndex = 167;
             this.GboxDI.Text = "GboxDI";
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(486, 162);
+            this.Panel_DO1.Location = new System.Drawing.Point(326, 222);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 173;
+            this.Panel_DO1.TabIndex = 168;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(646, 162);
+            this.PanelDO1.Location = new System.Drawing.Point(486, 222);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 174;
+            this.PanelDO1.TabIndex = 169;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(6, 248);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(646, 222);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 175;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 170;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(166, 248);
+            this.Gbox_Digital.Location = new System.Drawing.Point(6, 308);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 176;
+            this.Gbox_Digital.TabIndex = 171;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(326, 248);
+            this.Panel_DO2.Location = new System.Drawing.Point(166, 308);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 177;
+            this.Panel_DO2.TabIndex = 172;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(486, 248);
+            this.PanelDO2.Location = new System.Drawing.Point(326, 308);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 178;
+            this.PanelDO2.TabIndex = 173;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(646, 248);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(486, 308);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 179;
+            this.PanelLatchDI1.TabIndex = 174;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(6, 334);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(646, 308);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 180;
+            this.PanelLatchDI2.TabIndex = 175;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(166, 334);
+            this.Panel_DI1.Location = new System.Drawing.Point(6, 394);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 181;
+            this.Panel_DI1.TabIndex = 176;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(326, 334);
+            this.Panel_DI2.Location = new System.Drawing.Point(166, 394);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 182;
+            this.Panel_DI2.TabIndex = 177;
             // 
             // Panel_PIR
             // 
-            this.Panel_PIR.Location = new System.Drawing.Point(486, 334);
+            this.Panel_PIR.Location = new System.Drawing.Point(326, 394);
             this.Panel_PIR.Name = "Panel_PIR";
             this.Panel_PIR.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PIR.TabIndex = 183;
+            this.Panel_PIR.TabIndex = 178;
             // 
             // GbPIR
             // 
-            this.GbPIR.Location = new System.Drawing.Point(646, 334);
+            this.GbPIR.Location = new System.Drawing.Point(486, 394);
             this.GbPIR.Name = "GbPIR";
             this.GbPIR.Size = new System.Drawing.Size(150, 80);
-            this.GbPIR.TabIndex = 184;
+            this.GbPIR.TabIndex = 179;
             this.GbPIR.Text = "GbPIR";
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 420);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 394);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 185;
+            this.Bt_Digital_DI2Clear.TabIndex = 180;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
-            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 420);
+            this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(6, 480);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 186;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 181;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
@@ -2406,7 +2360,7 @@ namespace Caldelio
             this.TbAIExternalTempCorr.Location = new System.Drawing.Point(6, 6);
             this.TbAIExternalTempCorr.Name = "TbAIExternalTempCorr";
             this.TbAIExternalTempCorr.Size = new System.Drawing.Size(150, 20);
-            this.TbAIExternalTempCorr.TabIndex = 187;
+            this.TbAIExternalTempCorr.TabIndex = 182;
             this.TbAIExternalTempCorr.Enter += new System.EventHandler(this.TbAIExternalTempCorr_Enter);
             this.TbAIExternalTempCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAIExternalTempCorr_KeyDown);
             this.TbAIExternalTempCorr.Leave += new System.EventHandler(this.TbAIExternalTempCorr_Leave);
@@ -2416,7 +2370,7 @@ namespace Caldelio
             this.GbAI.Location = new System.Drawing.Point(166, 6);
             this.GbAI.Name = "GbAI";
             this.GbAI.Size = new System.Drawing.Size(150, 80);
-            this.GbAI.TabIndex = 188;
+            this.GbAI.TabIndex = 183;
             this.GbAI.Text = "GbAI";
             // 
             // Chb_Settings_ShowMode_AItemp
@@ -2424,7 +2378,7 @@ namespace Caldelio
             this.Chb_Settings_ShowMode_AItemp.Location = new System.Drawing.Point(6, 6);
             this.Chb_Settings_ShowMode_AItemp.Name = "Chb_Settings_ShowMode_AItemp";
             this.Chb_Settings_ShowMode_AItemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_AItemp.TabIndex = 189;
+            this.Chb_Settings_ShowMode_AItemp.TabIndex = 184;
             this.Chb_Settings_ShowMode_AItemp.Text = "Chb_Settings_ShowMode_AItemp";
             this.Chb_Settings_ShowMode_AItemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_AItemp_CheckedChanged);
             // 
@@ -2433,7 +2387,7 @@ namespace Caldelio
             this.BtSynchronize.Location = new System.Drawing.Point(166, 6);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
-            this.BtSynchronize.TabIndex = 190;
+            this.BtSynchronize.TabIndex = 185;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
@@ -2442,7 +2396,7 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Location = new System.Drawing.Point(326, 6);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
-            this.ChbSynchronizePCTime.TabIndex = 191;
+            this.ChbSynchronizePCTime.TabIndex = 186;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
             // 
             // TbSynchronizeYear
@@ -2450,56 +2404,56 @@ namespace Caldelio
             this.TbSynchronizeYear.Location = new System.Drawing.Point(486, 6);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeYear.TabIndex = 192;
+            this.TbSynchronizeYear.TabIndex = 187;
             // 
             // CbSynchronizeDay
             // 
             this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 6);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
-            this.CbSynchronizeDay.TabIndex = 193;
+            this.CbSynchronizeDay.TabIndex = 188;
             // 
             // TbSynchronizeMinute
             // 
             this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 32);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMinute.TabIndex = 194;
+            this.TbSynchronizeMinute.TabIndex = 189;
             // 
             // TbSynchronizeSeconds
             // 
             this.TbSynchronizeSeconds.Location = new System.Drawing.Point(166, 32);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeSeconds.TabIndex = 195;
+            this.TbSynchronizeSeconds.TabIndex = 190;
             // 
             // TbSynchronizeHour
             // 
             this.TbSynchronizeHour.Location = new System.Drawing.Point(326, 32);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeHour.TabIndex = 196;
+            this.TbSynchronizeHour.TabIndex = 191;
             // 
             // TbSynchronizeMonth
             // 
             this.TbSynchronizeMonth.Location = new System.Drawing.Point(486, 32);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMonth.TabIndex = 197;
+            this.TbSynchronizeMonth.TabIndex = 192;
             // 
             // TbSynchronizeDaynumber
             // 
             this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(646, 32);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeDaynumber.TabIndex = 198;
+            this.TbSynchronizeDaynumber.TabIndex = 193;
             // 
             // Cb_Settings_SerialPort_Parity
             // 
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 58);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort_Parity.TabIndex = 199;
+            this.Cb_Settings_SerialPort_Parity.TabIndex = 194;
             this.Cb_Settings_SerialPort_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort_Parity_SelectedIndexChanged);
             // 
             // Cb_Settings_SerialPort__StopBits
@@ -2507,142 +2461,224 @@ namespace Caldelio
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(166, 58);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_SerialPort__StopBits.TabIndex = 200;
+            this.Cb_Settings_SerialPort__StopBits.TabIndex = 195;
             this.Cb_Settings_SerialPort__StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_SerialPort__StopBits_SelectedIndexChanged);
+            // 
+            // Tb_Settings_LongPushTime
+            // 
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
+            this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Settings_LongPushTime.TabIndex = 196;
+            this.Tb_Settings_LongPushTime.Enter += new System.EventHandler(this.Tb_Settings_LongPushTime_Enter);
+            this.Tb_Settings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_LongPushTime_KeyDown);
+            this.Tb_Settings_LongPushTime.Leave += new System.EventHandler(this.Tb_Settings_LongPushTime_Leave);
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(486, 58);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_DelayTime.TabIndex = 201;
+            this.Tb_Settings_DelayTime.TabIndex = 197;
             this.Tb_Settings_DelayTime.Enter += new System.EventHandler(this.Tb_Settings_DelayTime_Enter);
             this.Tb_Settings_DelayTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_DelayTime_KeyDown);
             this.Tb_Settings_DelayTime.Leave += new System.EventHandler(this.Tb_Settings_DelayTime_Leave);
             // 
+            // Chb_Settings_ShowMode_Temperature
+            // 
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(646, 58);
+            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Temperature.TabIndex = 198;
+            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
+            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Humidity
+            // 
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Humidity.TabIndex = 199;
+            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
+            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(486, 58);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(166, 84);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Time.TabIndex = 202;
+            this.Chb_Settings_ShowMode_Time.TabIndex = 200;
             this.Chb_Settings_ShowMode_Time.Text = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(326, 84);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 203;
+            this.Chb_Settings_ShowMode_DayTemp.TabIndex = 201;
             this.Chb_Settings_ShowMode_DayTemp.Text = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DayTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(486, 84);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 204;
+            this.Chb_Settings_ShowMode_NightTemp.TabIndex = 202;
             this.Chb_Settings_ShowMode_NightTemp.Text = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_NightTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(166, 84);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(646, 84);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 205;
+            this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 203;
             this.Chb_Settings_ShowMode_OutsideTemp.Text = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_OutsideTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(326, 84);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 206;
+            this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 204;
             this.Chb_Settings_ShowMode_DHWTemp.Text = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_DHWTemp_CheckedChanged);
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(486, 84);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(166, 110);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 207;
+            this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 205;
             this.Chb_Settings_ShowMode_HeatingCurve.Text = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_HeatingCurve_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_Remote0
+            // 
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote0.TabIndex = 206;
+            this.Chb_Settings_ShowMode_Remote0.Text = "Chb_Settings_ShowMode_Remote0";
+            this.Chb_Settings_ShowMode_Remote0.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote0_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote1
+            // 
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(486, 110);
+            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote1.TabIndex = 207;
+            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
+            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote2
+            // 
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(646, 110);
+            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote2.TabIndex = 208;
+            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
+            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote3
+            // 
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(6, 136);
+            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote3.TabIndex = 209;
+            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
+            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
+            // 
+            // Chb_Settings_ShowMode_Remote4
+            // 
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(166, 136);
+            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_Remote4.TabIndex = 210;
+            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
+            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(326, 136);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_TPO.TabIndex = 208;
+            this.Chb_Settings_ShowMode_TPO.TabIndex = 211;
             this.Chb_Settings_ShowMode_TPO.Text = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_TPO_CheckedChanged);
             // 
+            // Chb_Settings_ShowMode_CO2
+            // 
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(486, 136);
+            this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Settings_ShowMode_CO2.TabIndex = 212;
+            this.Chb_Settings_ShowMode_CO2.Text = "Chb_Settings_ShowMode_CO2";
+            this.Chb_Settings_ShowMode_CO2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_CO2_CheckedChanged);
+            // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(646, 136);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 209;
+            this.Chb_Settings_ShowMode_SetTemp.TabIndex = 213;
             this.Chb_Settings_ShowMode_SetTemp.Text = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_SetTemp_CheckedChanged);
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 162);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 210;
+            this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 214;
             this.Chb_Settings_KnobSettings_InstantEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_InstantEdit_SelectedIndexChanged);
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(166, 162);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 211;
+            this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 215;
             this.Chb_Settings_KnobSettings_LongEdit.SelectedIndexChanged += new System.EventHandler(this.Chb_Settings_KnobSettings_LongEdit_SelectedIndexChanged);
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(486, 110);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(326, 162);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_ShowTime.TabIndex = 212;
+            this.Tb_Settings_ShowTime.TabIndex = 216;
             this.Tb_Settings_ShowTime.Enter += new System.EventHandler(this.Tb_Settings_ShowTime_Enter);
             this.Tb_Settings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_ShowTime_KeyDown);
             this.Tb_Settings_ShowTime.Leave += new System.EventHandler(this.Tb_Settings_ShowTime_Leave);
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(646, 110);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(486, 162);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Settings_EditReturnTime.TabIndex = 213;
+            this.Tb_Settings_EditReturnTime.TabIndex = 217;
             this.Tb_Settings_EditReturnTime.Enter += new System.EventHandler(this.Tb_Settings_EditReturnTime_Enter);
             this.Tb_Settings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Settings_EditReturnTime_KeyDown);
             this.Tb_Settings_EditReturnTime.Leave += new System.EventHandler(this.Tb_Settings_EditReturnTime_Leave);
             // 
             // Chb_Settings_MBReceive_PerPartes
             // 
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 136);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(646, 162);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 214;
+            this.Chb_Settings_MBReceive_PerPartes.TabIndex = 218;
             this.Chb_Settings_MBReceive_PerPartes.Text = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.CheckedChanged += new System.EventHandler(this.Chb_Settings_MBReceive_PerPartes_CheckedChanged);
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(166, 136);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 188);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_Timeout.TabIndex = 215;
+            this.Cb_Settings_MBReceive_Timeout.TabIndex = 219;
             this.Cb_Settings_MBReceive_Timeout.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Enter);
             this.Cb_Settings_MBReceive_Timeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_Timeout_KeyDown);
             this.Cb_Settings_MBReceive_Timeout.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Leave);
@@ -2650,10 +2686,10 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(326, 136);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(166, 188);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 216;
+            this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 220;
             this.Cb_Settings_MBReceive_AnswerDelay.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Enter);
             this.Cb_Settings_MBReceive_AnswerDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_AnswerDelay_KeyDown);
             this.Cb_Settings_MBReceive_AnswerDelay.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Leave);
@@ -2661,126 +2697,189 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 188);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_None.TabIndex = 217;
+            this.Rb_Settings_QuickEditMode_None.TabIndex = 221;
             this.Rb_Settings_QuickEditMode_None.Text = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 188);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 218;
+            this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 222;
             this.Rb_Settings_QuickEditMode_PresenceMode.Text = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_PresenceMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 188);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 219;
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 223;
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Text = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_DayNIghtMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 214);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 220;
+            this.Rb_Settings_QuickEditMode_Fan.TabIndex = 224;
             this.Rb_Settings_QuickEditMode_Fan.Text = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 214);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 221;
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 225;
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Text = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_HeatCoolMode_CheckedChanged);
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 214);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 222;
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 226;
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Text = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_ChangeShowMode_CheckedChanged);
             // 
+            // Rb_Settings_QuickEditMode_UserPatternMode
+            // 
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 227;
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Text = "Rb_Settings_QuickEditMode_UserPatternMode";
+            this.Rb_Settings_QuickEditMode_UserPatternMode.CheckedChanged += new System.EventHandler(this.Rb_Settings_QuickEditMode_UserPatternMode_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 214);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Temp.TabIndex = 223;
+            this.Rb_Settings_InstantEdit_Temp.TabIndex = 228;
             this.Rb_Settings_InstantEdit_Temp.Text = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Temp_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Humidity
+            // 
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 229;
+            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
+            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(166, 240);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 224;
+            this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 230;
             this.Rb_Settings_InstantEdit_DayTemp.Text = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DayTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(326, 240);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 225;
+            this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 231;
             this.Rb_Settings_InstantEdit_NightTemp.Text = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_NightTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(486, 240);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 226;
+            this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 232;
             this.Rb_Settings_InstantEdit_OutsideTemp.Text = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_OutsideTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(646, 240);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 227;
+            this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 233;
             this.Rb_Settings_InstantEdit_DHWTemp.Text = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_DHWTemp_CheckedChanged);
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 188);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 266);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 228;
+            this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 234;
             this.Rb_Settings_InstantEdit_HeatingCurve.Text = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_HeatingCurve_CheckedChanged);
             // 
+            // Rb_Settings_InstantEdit_Remote0
+            // 
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(166, 266);
+            this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote0.TabIndex = 235;
+            this.Rb_Settings_InstantEdit_Remote0.Text = "Rb_Settings_InstantEdit_Remote0";
+            this.Rb_Settings_InstantEdit_Remote0.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote0_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote1
+            // 
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 266);
+            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 236;
+            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
+            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote2
+            // 
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 266);
+            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 237;
+            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
+            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote3
+            // 
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 266);
+            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 238;
+            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
+            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
+            // 
+            // Rb_Settings_InstantEdit_Remote4
+            // 
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 292);
+            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
+            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 239;
+            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
+            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
+            // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(6, 214);
+            this.GbKnobSettings.Location = new System.Drawing.Point(166, 292);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbKnobSettings.TabIndex = 229;
+            this.GbKnobSettings.TabIndex = 240;
             this.GbKnobSettings.Text = "GbKnobSettings";
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(166, 214);
+            this.CbNewAddress.Location = new System.Drawing.Point(326, 292);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 230;
+            this.CbNewAddress.TabIndex = 241;
             this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAddress_Enter);
             this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAddress_KeyDown);
             this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAddress_Leave);
@@ -2788,105 +2887,105 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(326, 214);
+            this.PictureInit.Location = new System.Drawing.Point(486, 292);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
-            this.PictureInit.TabIndex = 231;
+            this.PictureInit.TabIndex = 242;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(486, 214);
+            this.PictureWriteLock.Location = new System.Drawing.Point(646, 292);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
-            this.PictureWriteLock.TabIndex = 232;
+            this.PictureWriteLock.TabIndex = 243;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(646, 214);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(6, 378);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
-            this.PictureEepromWrite.TabIndex = 233;
+            this.PictureEepromWrite.TabIndex = 244;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 300);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(166, 378);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSetTemp.TabIndex = 234;
+            this.TbTimeSetTemp.TabIndex = 245;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(166, 300);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(326, 378);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeActualTemp.TabIndex = 235;
+            this.TbTimeActualTemp.TabIndex = 246;
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(326, 300);
+            this.TbTime.Location = new System.Drawing.Point(486, 378);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(150, 20);
-            this.TbTime.TabIndex = 236;
+            this.TbTime.TabIndex = 247;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(486, 300);
+            this.TbDay.Location = new System.Drawing.Point(646, 378);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(150, 20);
-            this.TbDay.TabIndex = 237;
+            this.TbDay.TabIndex = 248;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(646, 300);
+            this.TbDate.Location = new System.Drawing.Point(6, 404);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(150, 20);
-            this.TbDate.TabIndex = 238;
+            this.TbDate.TabIndex = 249;
             // 
             // TbActualExternalTemp
             // 
-            this.TbActualExternalTemp.Location = new System.Drawing.Point(6, 326);
+            this.TbActualExternalTemp.Location = new System.Drawing.Point(166, 404);
             this.TbActualExternalTemp.Name = "TbActualExternalTemp";
             this.TbActualExternalTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbActualExternalTemp.TabIndex = 239;
+            this.TbActualExternalTemp.TabIndex = 250;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(166, 326);
+            this.TbInitialization.Location = new System.Drawing.Point(326, 404);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 240;
+            this.TbInitialization.TabIndex = 251;
             // 
             // ChbPt1000
             // 
-            this.ChbPt1000.Location = new System.Drawing.Point(326, 326);
+            this.ChbPt1000.Location = new System.Drawing.Point(486, 404);
             this.ChbPt1000.Name = "ChbPt1000";
             this.ChbPt1000.Size = new System.Drawing.Size(150, 20);
-            this.ChbPt1000.TabIndex = 241;
+            this.ChbPt1000.TabIndex = 252;
             this.ChbPt1000.Text = "ChbPt1000";
             this.ChbPt1000.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(486, 326);
+            this.CbBaudrate.Location = new System.Drawing.Point(646, 404);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 242;
+            this.CbBaudrate.TabIndex = 253;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(646, 326);
+            this.tabControl2.Location = new System.Drawing.Point(6, 430);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 243;
+            this.tabControl2.TabIndex = 254;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(6, 352);
+            this.LbModul.Location = new System.Drawing.Point(166, 430);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 244;
+            this.LbModul.TabIndex = 255;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
@@ -2894,298 +2993,298 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(166, 352);
+            this.PbMaxSize.Location = new System.Drawing.Point(326, 430);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 245;
+            this.PbMaxSize.TabIndex = 256;
             this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(326, 352);
+            this.PbMinSize.Location = new System.Drawing.Point(486, 430);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 246;
+            this.PbMinSize.TabIndex = 257;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(486, 352);
+            this.GbInitialization.Location = new System.Drawing.Point(646, 430);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 247;
+            this.GbInitialization.TabIndex = 258;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(646, 352);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(6, 516);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(150, 20);
-            this.PictureSerialNumber.TabIndex = 248;
+            this.PictureSerialNumber.TabIndex = 259;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 438);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 516);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 249;
+            this.TbFirmwareHex.TabIndex = 260;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(166, 438);
+            this.LbFirmware.Location = new System.Drawing.Point(326, 516);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 250;
+            this.LbFirmware.TabIndex = 261;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(326, 438);
+            this.TbModulHexa.Location = new System.Drawing.Point(486, 516);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 251;
+            this.TbModulHexa.TabIndex = 262;
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(486, 438);
+            this.GboxRTC.Location = new System.Drawing.Point(646, 516);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
-            this.GboxRTC.TabIndex = 252;
+            this.GboxRTC.TabIndex = 263;
             this.GboxRTC.Text = "GboxRTC";
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(646, 438);
+            this.TbAddress.Location = new System.Drawing.Point(6, 602);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 253;
+            this.TbAddress.TabIndex = 264;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 524);
+            this.LbBaudrate.Location = new System.Drawing.Point(166, 602);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 254;
+            this.LbBaudrate.TabIndex = 265;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(166, 524);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(326, 602);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 255;
+            this.BtWriteAllToEeprom.TabIndex = 266;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(326, 524);
+            this.label29.Location = new System.Drawing.Point(486, 602);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
-            this.label29.TabIndex = 256;
+            this.label29.TabIndex = 267;
             this.label29.Text = "label29";
             this.label29.AutoSize = true;
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(486, 524);
+            this.label28.Location = new System.Drawing.Point(646, 602);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
-            this.label28.TabIndex = 257;
+            this.label28.TabIndex = 268;
             this.label28.Text = "label28";
             this.label28.AutoSize = true;
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(646, 524);
+            this.label27.Location = new System.Drawing.Point(6, 628);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
-            this.label27.TabIndex = 258;
+            this.label27.TabIndex = 269;
             this.label27.Text = "label27";
             this.label27.AutoSize = true;
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(6, 550);
+            this.label23.Location = new System.Drawing.Point(166, 628);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
-            this.label23.TabIndex = 259;
+            this.label23.TabIndex = 270;
             this.label23.Text = "label23";
             this.label23.AutoSize = true;
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(166, 550);
+            this.label22.Location = new System.Drawing.Point(326, 628);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
-            this.label22.TabIndex = 260;
+            this.label22.TabIndex = 271;
             this.label22.Text = "label22";
             this.label22.AutoSize = true;
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(326, 550);
+            this.label37.Location = new System.Drawing.Point(486, 628);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
-            this.label37.TabIndex = 261;
+            this.label37.TabIndex = 272;
             this.label37.Text = "label37";
             this.label37.AutoSize = true;
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(486, 550);
+            this.label36.Location = new System.Drawing.Point(646, 628);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
-            this.label36.TabIndex = 262;
+            this.label36.TabIndex = 273;
             this.label36.Text = "label36";
             this.label36.AutoSize = true;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(646, 550);
+            this.label45.Location = new System.Drawing.Point(6, 654);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
-            this.label45.TabIndex = 263;
+            this.label45.TabIndex = 274;
             this.label45.Text = "label45";
             this.label45.AutoSize = true;
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(6, 576);
+            this.label44.Location = new System.Drawing.Point(166, 654);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
-            this.label44.TabIndex = 264;
+            this.label44.TabIndex = 275;
             this.label44.Text = "label44";
             this.label44.AutoSize = true;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(166, 576);
+            this.label41.Location = new System.Drawing.Point(326, 654);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
-            this.label41.TabIndex = 265;
+            this.label41.TabIndex = 276;
             this.label41.Text = "label41";
             this.label41.AutoSize = true;
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(326, 576);
+            this.label40.Location = new System.Drawing.Point(486, 654);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
-            this.label40.TabIndex = 266;
+            this.label40.TabIndex = 277;
             this.label40.Text = "label40";
             this.label40.AutoSize = true;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(486, 576);
+            this.label47.Location = new System.Drawing.Point(646, 654);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
-            this.label47.TabIndex = 267;
+            this.label47.TabIndex = 278;
             this.label47.Text = "label47";
             this.label47.AutoSize = true;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(646, 576);
+            this.label51.Location = new System.Drawing.Point(6, 680);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
-            this.label51.TabIndex = 268;
+            this.label51.TabIndex = 279;
             this.label51.Text = "label51";
             this.label51.AutoSize = true;
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(6, 602);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(166, 680);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 269;
+            this.BtTimeSchedule.TabIndex = 280;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 602);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 680);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox2.TabIndex = 270;
+            this.pictureBox2.TabIndex = 281;
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 602);
+            this.pictureBox1.Location = new System.Drawing.Point(486, 680);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
-            this.pictureBox1.TabIndex = 271;
+            this.pictureBox1.TabIndex = 282;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(486, 602);
+            this.display_V22.Location = new System.Drawing.Point(646, 680);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 272;
+            this.display_V22.TabIndex = 283;
             this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(646, 602);
+            this.display_V21.Location = new System.Drawing.Point(6, 766);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 273;
+            this.display_V21.TabIndex = 284;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // closeToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(6, 688);
+            this.closeToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 274;
+            this.closeToolStripMenuItem.TabIndex = 285;
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(166, 688);
+            this.graphToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 275;
+            this.graphToolStripMenuItem.TabIndex = 286;
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(326, 688);
+            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 276;
+            this.writeAllToEepromToolStripMenuItem.TabIndex = 287;
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(486, 688);
+            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 277;
+            this.initializationToolStripMenuItem.TabIndex = 288;
             this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(646, 688);
+            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(6, 852);
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 278;
+            this.closeInitializationToolStripMenuItem.TabIndex = 289;
             this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(6, 774);
+            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(166, 852);
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 279;
+            this.refreshToolStripMenuItem.TabIndex = 290;
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
@@ -3194,7 +3293,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 280;
+            this.Tb_Temperature_SetTemp.TabIndex = 291;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
@@ -3204,7 +3303,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 281;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 292;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
@@ -3214,7 +3313,7 @@ namespace Caldelio
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 282;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 293;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
@@ -3224,7 +3323,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 283;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 294;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -3234,7 +3333,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 284;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 295;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -3244,7 +3343,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 285;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 296;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
             this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
@@ -3254,7 +3353,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 286;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 297;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -3264,7 +3363,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 287;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 298;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -3274,7 +3373,7 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 288;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 299;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
@@ -3284,7 +3383,7 @@ namespace Caldelio
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 289;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 300;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
@@ -3294,7 +3393,7 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 290;
+            this.Tb_Temperature_Corr.TabIndex = 301;
             this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
             this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
             this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
@@ -3304,63 +3403,54 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 291;
+            this.Tb_Temperature_Step.TabIndex = 302;
             this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
             this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
             // 
-            // Chb_Settings_ShowMode_Temperature
-            // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(326, 58);
-            this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Temperature.TabIndex = 292;
-            this.Chb_Settings_ShowMode_Temperature.Text = "Chb_Settings_ShowMode_Temperature";
-            this.Chb_Settings_ShowMode_Temperature.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Temperature_CheckedChanged);
-            // 
             // Tb_Temperature_SetHeatingCurve
             // 
-            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 293;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 303;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
-            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 294;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 304;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             // 
             // Cb_Temperature_OperationMode
             // 
-            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(646, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 295;
+            this.Cb_Temperature_OperationMode.TabIndex = 305;
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
-            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 296;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 306;
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
-            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 297;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 307;
             // 
             // Tb_Humidity_Step1
             // 
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(6, 6);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 298;
+            this.Tb_Humidity_Step1.TabIndex = 308;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -3370,256 +3460,202 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(166, 6);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 299;
+            this.TbRHSetRH.TabIndex = 309;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(326, 6);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 300;
-            // 
-            // Chb_Settings_ShowMode_Humidity
-            // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(486, 6);
-            this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Humidity.TabIndex = 301;
-            this.Chb_Settings_ShowMode_Humidity.Text = "Chb_Settings_ShowMode_Humidity";
-            this.Chb_Settings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Humidity_CheckedChanged);
-            // 
-            // Rb_Settings_InstantEdit_Humidity
-            // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(646, 6);
-            this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Humidity.TabIndex = 302;
-            this.Rb_Settings_InstantEdit_Humidity.Text = "Rb_Settings_InstantEdit_Humidity";
-            this.Rb_Settings_InstantEdit_Humidity.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Humidity_CheckedChanged);
+            this.TbRHActualRH.TabIndex = 310;
             // 
             // Tb_Humidity_DecSetPlaces
             // 
-            this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 303;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 311;
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
             // 
             // Tb_Humidity_DecShowPlace
             // 
-            this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 304;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 312;
             // 
             // Tb_Humidity_CorrRH
             // 
-            this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 305;
+            this.Tb_Humidity_CorrRH.TabIndex = 313;
             // 
             // Tb_Humidity_MinRH
             // 
-            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 306;
+            this.Tb_Humidity_MinRH.TabIndex = 314;
             // 
             // Tb_Humidity_MaxRH
             // 
-            this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 307;
+            this.Tb_Humidity_MaxRH.TabIndex = 315;
             // 
             // Tb_Humidity_SetRH
             // 
-            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 308;
+            this.Tb_Humidity_SetRH.TabIndex = 316;
             // 
             // Display_Display
             // 
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 309;
+            this.Display_Display.TabIndex = 317;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 310;
-            // 
-            // Chb_Settings_ShowMode_Remote1
-            // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote1.TabIndex = 311;
-            this.Chb_Settings_ShowMode_Remote1.Text = "Chb_Settings_ShowMode_Remote1";
-            this.Chb_Settings_ShowMode_Remote1.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote1_CheckedChanged);
+            this.Display_Remote.TabIndex = 318;
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 312;
+            this.Cb_Modes_Remote1.TabIndex = 319;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote1
-            // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 6);
-            this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote1.TabIndex = 313;
-            this.Rb_Settings_InstantEdit_Remote1.Text = "Rb_Settings_InstantEdit_Remote1";
-            this.Rb_Settings_InstantEdit_Remote1.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote1_CheckedChanged);
             // 
             // Tb_Rem1_Value
             // 
-            this.Tb_Rem1_Value.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem1_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 314;
+            this.Tb_Rem1_Value.TabIndex = 320;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
             // 
             // Tb_Rem1_SetPlace
             // 
-            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 315;
+            this.Tb_Rem1_SetPlace.TabIndex = 321;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
             // 
             // Tb_Rem1_ShowPlace
             // 
-            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 316;
+            this.Tb_Rem1_ShowPlace.TabIndex = 322;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
             // 
             // Tb_Rem1_Step
             // 
-            this.Tb_Rem1_Step.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem1_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 317;
+            this.Tb_Rem1_Step.TabIndex = 323;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
             // 
             // Tb_Rem1_Max
             // 
-            this.Tb_Rem1_Max.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 318;
+            this.Tb_Rem1_Max.TabIndex = 324;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
             // 
             // Tb_Rem1_Min
             // 
-            this.Tb_Rem1_Min.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Rem1_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 319;
+            this.Tb_Rem1_Min.TabIndex = 325;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
             // 
             // display_Remote1
             // 
-            this.display_Remote1.Location = new System.Drawing.Point(646, 32);
+            this.display_Remote1.Location = new System.Drawing.Point(326, 32);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 320;
+            this.display_Remote1.TabIndex = 326;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote2
-            // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote2.TabIndex = 321;
-            this.Chb_Settings_ShowMode_Remote2.Text = "Chb_Settings_ShowMode_Remote2";
-            this.Chb_Settings_ShowMode_Remote2.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote2_CheckedChanged);
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 322;
+            this.Cb_Modes_Remote2.TabIndex = 327;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote2
-            // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(326, 6);
-            this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote2.TabIndex = 323;
-            this.Rb_Settings_InstantEdit_Remote2.Text = "Rb_Settings_InstantEdit_Remote2";
-            this.Rb_Settings_InstantEdit_Remote2.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote2_CheckedChanged);
             // 
             // Tb_Rem2_Value
             // 
-            this.Tb_Rem2_Value.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem2_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 324;
+            this.Tb_Rem2_Value.TabIndex = 328;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
             // 
             // Tb_Rem2_SetPlace
             // 
-            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 325;
+            this.Tb_Rem2_SetPlace.TabIndex = 329;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
             // 
             // Tb_Rem2_ShowPlace
             // 
-            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 326;
+            this.Tb_Rem2_ShowPlace.TabIndex = 330;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
             // 
             // Tb_Rem2_Step
             // 
-            this.Tb_Rem2_Step.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem2_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 327;
+            this.Tb_Rem2_Step.TabIndex = 331;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
             // 
             // Tb_Rem2_Max
             // 
-            this.Tb_Rem2_Max.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Rem2_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 328;
+            this.Tb_Rem2_Max.TabIndex = 332;
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
@@ -3627,145 +3663,109 @@ namespace Caldelio
             // 
             // Tb_Rem2_Min
             // 
-            this.Tb_Rem2_Min.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Rem2_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 329;
+            this.Tb_Rem2_Min.TabIndex = 333;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
             // 
             // display_Remote2
             // 
-            this.display_Remote2.Location = new System.Drawing.Point(646, 32);
+            this.display_Remote2.Location = new System.Drawing.Point(326, 32);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 330;
+            this.display_Remote2.TabIndex = 334;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote3
-            // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote3.TabIndex = 331;
-            this.Chb_Settings_ShowMode_Remote3.Text = "Chb_Settings_ShowMode_Remote3";
-            this.Chb_Settings_ShowMode_Remote3.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote3_CheckedChanged);
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 332;
+            this.Cb_Modes_Remote3.TabIndex = 335;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote3
-            // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(326, 6);
-            this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote3.TabIndex = 333;
-            this.Rb_Settings_InstantEdit_Remote3.Text = "Rb_Settings_InstantEdit_Remote3";
-            this.Rb_Settings_InstantEdit_Remote3.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote3_CheckedChanged);
             // 
             // Tb_Rem3_Value
             // 
-            this.Tb_Rem3_Value.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem3_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 334;
+            this.Tb_Rem3_Value.TabIndex = 336;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
             // 
             // Tb_Rem3_ShowPlace
             // 
-            this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 335;
+            this.Tb_Rem3_ShowPlace.TabIndex = 337;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
             // 
             // Tb_Rem3_SetPlace
             // 
-            this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 336;
+            this.Tb_Rem3_SetPlace.TabIndex = 338;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
             // 
             // Tb_Rem3_Step
             // 
-            this.Tb_Rem3_Step.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem3_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 337;
+            this.Tb_Rem3_Step.TabIndex = 339;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
             // 
             // Tb_Rem3_Max
             // 
-            this.Tb_Rem3_Max.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Rem3_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 338;
+            this.Tb_Rem3_Max.TabIndex = 340;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
             // 
             // Tb_Rem3_Min
             // 
-            this.Tb_Rem3_Min.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Rem3_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 339;
+            this.Tb_Rem3_Min.TabIndex = 341;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
             // 
             // display_Remote3
             // 
-            this.display_Remote3.Location = new System.Drawing.Point(646, 32);
+            this.display_Remote3.Location = new System.Drawing.Point(326, 32);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 340;
+            this.display_Remote3.TabIndex = 342;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
-            // 
-            // Chb_Settings_ShowMode_Remote4
-            // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 6);
-            this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Settings_ShowMode_Remote4.TabIndex = 341;
-            this.Chb_Settings_ShowMode_Remote4.Text = "Chb_Settings_ShowMode_Remote4";
-            this.Chb_Settings_ShowMode_Remote4.CheckedChanged += new System.EventHandler(this.Chb_Settings_ShowMode_Remote4_CheckedChanged);
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 342;
+            this.Cb_Modes_Remote4.TabIndex = 343;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
-            // 
-            // Rb_Settings_InstantEdit_Remote4
-            // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(326, 6);
-            this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Settings_InstantEdit_Remote4.TabIndex = 343;
-            this.Rb_Settings_InstantEdit_Remote4.Text = "Rb_Settings_InstantEdit_Remote4";
-            this.Rb_Settings_InstantEdit_Remote4.CheckedChanged += new System.EventHandler(this.Rb_Settings_InstantEdit_Remote4_CheckedChanged);
             // 
             // Tb_Rem4_Value
             // 
-            this.Tb_Rem4_Value.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem4_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Value.TabIndex = 344;
@@ -3775,7 +3775,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_SetPlace
             // 
-            this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_SetPlace.TabIndex = 345;
@@ -3785,7 +3785,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_ShowPlace
             // 
-            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_ShowPlace.TabIndex = 346;
@@ -3795,7 +3795,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Step
             // 
-            this.Tb_Rem4_Step.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem4_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Step.TabIndex = 347;
@@ -3805,7 +3805,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Max
             // 
-            this.Tb_Rem4_Max.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Max.TabIndex = 348;
@@ -3815,7 +3815,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Min
             // 
-            this.Tb_Rem4_Min.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Rem4_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Min.TabIndex = 349;
@@ -3826,7 +3826,7 @@ namespace Caldelio
             // 
             // display_Remote4
             // 
-            this.display_Remote4.Location = new System.Drawing.Point(646, 32);
+            this.display_Remote4.Location = new System.Drawing.Point(326, 32);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
             this.display_Remote4.TabIndex = 350;
@@ -3877,7 +3877,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 624);
+            this.ClientSize = new System.Drawing.Size(844, 702);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
