@@ -18,9 +18,13 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
             {
-                w.Read();
+                // A few polling rounds, as the timers would run them: a round may miss the module
+                // while the window's first reads hold the channel.
+                ToolStripStatusLabel uptime = w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME");
+                for (int i = 0; i < 3 && uptime.Text != "66770"; i++)
+                    w.Read();
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Unsupported version of firmware"));
-                Assert.Equal("66770", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("66770", uptime.Text);
 
                 TextBox set = w.Get<TextBox>(box);
                 set.Text = "21.5";
