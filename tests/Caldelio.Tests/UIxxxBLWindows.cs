@@ -18,8 +18,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
             {
-                // A few polling rounds, as the timers would run them: a round may miss the module
-                // while the window's first reads hold the channel.
+                // Up to three polling rounds, as the timers would run them (one round now and then
+                // showed no value in the whole suite).
                 ToolStripStatusLabel uptime = w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME");
                 for (int i = 0; i < 3 && uptime.Text != "66770"; i++)
                     w.Read();
