@@ -336,7 +336,7 @@ namespace Caldelio
             this.BtInitialization = new System.Windows.Forms.Button();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
-            this.closeToolStripMenuItem = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesDayNightWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesHeatCoolWriteToEeprom = new System.Windows.Forms.Button();
@@ -585,7 +585,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.BtInitialization);
             this.TPSettings.Controls.Add(this.display_V22);
             this.TPSettings.Controls.Add(this.display_V21);
-            this.TPSettings.Controls.Add(this.closeToolStripMenuItem);
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
@@ -2039,21 +2038,12 @@ namespace Caldelio
             this.display_V21.TabIndex = 156;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(486, 680);
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 157;
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(646, 680);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(486, 680);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(150, 20);
-            this.BtTimeSchedule.TabIndex = 158;
+            this.BtTimeSchedule.TabIndex = 157;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
@@ -2062,21 +2052,21 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(6, 6);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 159;
+            this.TbRHSetRH.TabIndex = 158;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(166, 6);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 160;
+            this.TbRHActualRH.TabIndex = 159;
             // 
             // Tb_Humidity_CorrRH
             // 
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 161;
+            this.Tb_Humidity_CorrRH.TabIndex = 160;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -2086,7 +2076,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 162;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 161;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -2096,7 +2086,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 163;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 162;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -2106,7 +2096,7 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 164;
+            this.Tb_Humidity_Step1.TabIndex = 163;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -2116,7 +2106,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 165;
+            this.Tb_Humidity_MaxRH.TabIndex = 164;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -2126,7 +2116,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 166;
+            this.Tb_Humidity_MinRH.TabIndex = 165;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -2136,7 +2126,7 @@ namespace Caldelio
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 167;
+            this.Tb_Humidity_SetRH.TabIndex = 166;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -2146,21 +2136,21 @@ namespace Caldelio
             this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2ppm.TabIndex = 168;
+            this.Tb_CO2_ActualCO2ppm.TabIndex = 167;
             // 
             // Tb_CO2_ActualCO2percent
             // 
             this.Tb_CO2_ActualCO2percent.Location = new System.Drawing.Point(166, 6);
             this.Tb_CO2_ActualCO2percent.Name = "Tb_CO2_ActualCO2percent";
             this.Tb_CO2_ActualCO2percent.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_ActualCO2percent.TabIndex = 169;
+            this.Tb_CO2_ActualCO2percent.TabIndex = 168;
             // 
             // Tb_CO2_100percentCO2
             // 
             this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_100percentCO2.TabIndex = 170;
+            this.Tb_CO2_100percentCO2.TabIndex = 169;
             this.Tb_CO2_100percentCO2.Enter += new System.EventHandler(this.Tb_CO2_100percentCO2_Enter);
             this.Tb_CO2_100percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_100percentCO2_KeyDown);
             this.Tb_CO2_100percentCO2.Leave += new System.EventHandler(this.Tb_CO2_100percentCO2_Leave);
@@ -2170,7 +2160,7 @@ namespace Caldelio
             this.Tb_CO2_CO2corr.Location = new System.Drawing.Point(486, 6);
             this.Tb_CO2_CO2corr.Name = "Tb_CO2_CO2corr";
             this.Tb_CO2_CO2corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2corr.TabIndex = 171;
+            this.Tb_CO2_CO2corr.TabIndex = 170;
             this.Tb_CO2_CO2corr.Enter += new System.EventHandler(this.Tb_CO2_CO2corr_Enter);
             this.Tb_CO2_CO2corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2corr_KeyDown);
             this.Tb_CO2_CO2corr.Leave += new System.EventHandler(this.Tb_CO2_CO2corr_Leave);
@@ -2180,7 +2170,7 @@ namespace Caldelio
             this.Tb_CO2_CO2set.Location = new System.Drawing.Point(646, 6);
             this.Tb_CO2_CO2set.Name = "Tb_CO2_CO2set";
             this.Tb_CO2_CO2set.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2set.TabIndex = 172;
+            this.Tb_CO2_CO2set.TabIndex = 171;
             this.Tb_CO2_CO2set.Enter += new System.EventHandler(this.Tb_CO2_CO2set_Enter);
             this.Tb_CO2_CO2set.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2set_KeyDown);
             this.Tb_CO2_CO2set.Leave += new System.EventHandler(this.Tb_CO2_CO2set_Leave);
@@ -2190,7 +2180,7 @@ namespace Caldelio
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(6, 32);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_OperationMode.TabIndex = 173;
+            this.Cb_CO2_OperationMode.TabIndex = 172;
             this.Cb_CO2_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_OperationMode_SelectedIndexChanged);
             // 
             // Tb_CO2_CO2Hysteresis
@@ -2198,7 +2188,7 @@ namespace Caldelio
             this.Tb_CO2_CO2Hysteresis.Location = new System.Drawing.Point(166, 32);
             this.Tb_CO2_CO2Hysteresis.Name = "Tb_CO2_CO2Hysteresis";
             this.Tb_CO2_CO2Hysteresis.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_CO2Hysteresis.TabIndex = 174;
+            this.Tb_CO2_CO2Hysteresis.TabIndex = 173;
             this.Tb_CO2_CO2Hysteresis.Enter += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Enter);
             this.Tb_CO2_CO2Hysteresis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_CO2Hysteresis_KeyDown);
             this.Tb_CO2_CO2Hysteresis.Leave += new System.EventHandler(this.Tb_CO2_CO2Hysteresis_Leave);
@@ -2208,7 +2198,7 @@ namespace Caldelio
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(326, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
-            this.Cb_CO2_DO1settings.TabIndex = 175;
+            this.Cb_CO2_DO1settings.TabIndex = 174;
             this.Cb_CO2_DO1settings.SelectedIndexChanged += new System.EventHandler(this.Cb_CO2_DO1settings_SelectedIndexChanged);
             // 
             // Tb_CO2_0percentCO2
@@ -2216,7 +2206,7 @@ namespace Caldelio
             this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(486, 32);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
-            this.Tb_CO2_0percentCO2.TabIndex = 176;
+            this.Tb_CO2_0percentCO2.TabIndex = 175;
             this.Tb_CO2_0percentCO2.Enter += new System.EventHandler(this.Tb_CO2_0percentCO2_Enter);
             this.Tb_CO2_0percentCO2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_CO2_0percentCO2_KeyDown);
             this.Tb_CO2_0percentCO2.Leave += new System.EventHandler(this.Tb_CO2_0percentCO2_Leave);
@@ -2226,7 +2216,7 @@ namespace Caldelio
             this.GbCO2.Location = new System.Drawing.Point(646, 32);
             this.GbCO2.Name = "GbCO2";
             this.GbCO2.Size = new System.Drawing.Size(150, 80);
-            this.GbCO2.TabIndex = 177;
+            this.GbCO2.TabIndex = 176;
             this.GbCO2.Text = "GbCO2";
             // 
             // Tb_Rem4_Min
@@ -2234,7 +2224,7 @@ namespace Caldelio
             this.Tb_Rem4_Min.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Min.TabIndex = 178;
+            this.Tb_Rem4_Min.TabIndex = 177;
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
@@ -2245,7 +2235,7 @@ namespace Caldelio
             this.display_Remote4.Location = new System.Drawing.Point(166, 6);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote4.TabIndex = 179;
+            this.display_Remote4.TabIndex = 178;
             this.display_Remote4.SymbolRegisterChange += new System.EventHandler(this.display_Remote4_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote4
@@ -2253,7 +2243,7 @@ namespace Caldelio
             this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 180;
+            this.Cb_Modes_Remote4.TabIndex = 179;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // Tb_Rem4_Value
@@ -2261,7 +2251,7 @@ namespace Caldelio
             this.Tb_Rem4_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Value.TabIndex = 181;
+            this.Tb_Rem4_Value.TabIndex = 180;
             this.Tb_Rem4_Value.Enter += new System.EventHandler(this.Tb_Rem4_Value_Enter);
             this.Tb_Rem4_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Value_KeyDown);
             this.Tb_Rem4_Value.Leave += new System.EventHandler(this.Tb_Rem4_Value_Leave);
@@ -2271,7 +2261,7 @@ namespace Caldelio
             this.Tb_Rem4_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Step.TabIndex = 182;
+            this.Tb_Rem4_Step.TabIndex = 181;
             this.Tb_Rem4_Step.Enter += new System.EventHandler(this.Tb_Rem4_Step_Enter);
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
@@ -2281,7 +2271,7 @@ namespace Caldelio
             this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Max.TabIndex = 183;
+            this.Tb_Rem4_Max.TabIndex = 182;
             this.Tb_Rem4_Max.Enter += new System.EventHandler(this.Tb_Rem4_Max_Enter);
             this.Tb_Rem4_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Max_KeyDown);
             this.Tb_Rem4_Max.Leave += new System.EventHandler(this.Tb_Rem4_Max_Leave);
@@ -2291,7 +2281,7 @@ namespace Caldelio
             this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_ShowPlace.TabIndex = 184;
+            this.Tb_Rem4_ShowPlace.TabIndex = 183;
             this.Tb_Rem4_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem4_ShowPlace_Enter);
             this.Tb_Rem4_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_ShowPlace_KeyDown);
             this.Tb_Rem4_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem4_ShowPlace_Leave);
@@ -2301,7 +2291,7 @@ namespace Caldelio
             this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_SetPlace.TabIndex = 185;
+            this.Tb_Rem4_SetPlace.TabIndex = 184;
             this.Tb_Rem4_SetPlace.Enter += new System.EventHandler(this.Tb_Rem4_SetPlace_Enter);
             this.Tb_Rem4_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_SetPlace_KeyDown);
             this.Tb_Rem4_SetPlace.Leave += new System.EventHandler(this.Tb_Rem4_SetPlace_Leave);
@@ -2311,21 +2301,21 @@ namespace Caldelio
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 186;
+            this.Display_Display.TabIndex = 185;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 187;
+            this.Display_Remote.TabIndex = 186;
             // 
             // display_Remote0
             // 
             this.display_Remote0.Location = new System.Drawing.Point(6, 6);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 188;
+            this.display_Remote0.TabIndex = 187;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
             // Tb_Rem0_Value
@@ -2333,7 +2323,7 @@ namespace Caldelio
             this.Tb_Rem0_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 189;
+            this.Tb_Rem0_Value.TabIndex = 188;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
@@ -2343,7 +2333,7 @@ namespace Caldelio
             this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 190;
+            this.Tb_Rem0_Step.TabIndex = 189;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
@@ -2353,7 +2343,7 @@ namespace Caldelio
             this.Tb_Rem0_Min.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 191;
+            this.Tb_Rem0_Min.TabIndex = 190;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
@@ -2363,7 +2353,7 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 192;
+            this.Cb_Modes_Remote0.TabIndex = 191;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Rem0_Max
@@ -2371,7 +2361,7 @@ namespace Caldelio
             this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 193;
+            this.Tb_Rem0_Max.TabIndex = 192;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
@@ -2381,7 +2371,7 @@ namespace Caldelio
             this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 194;
+            this.Tb_Rem0_ShowPlace.TabIndex = 193;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
@@ -2391,7 +2381,7 @@ namespace Caldelio
             this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 195;
+            this.Tb_Rem0_SetPlace.TabIndex = 194;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
@@ -2401,7 +2391,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(6, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 196;
+            this.display_Remote1.TabIndex = 195;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote1
@@ -2409,7 +2399,7 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 197;
+            this.Cb_Modes_Remote1.TabIndex = 196;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -2417,7 +2407,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 198;
+            this.Tb_Rem1_Value.TabIndex = 197;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -2427,7 +2417,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 199;
+            this.Tb_Rem1_Step.TabIndex = 198;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -2437,7 +2427,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 200;
+            this.Tb_Rem1_Min.TabIndex = 199;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -2447,7 +2437,7 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 201;
+            this.Tb_Rem1_Max.TabIndex = 200;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
@@ -2457,7 +2447,7 @@ namespace Caldelio
             this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 202;
+            this.Tb_Rem1_SetPlace.TabIndex = 201;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
@@ -2467,7 +2457,7 @@ namespace Caldelio
             this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 203;
+            this.Tb_Rem1_ShowPlace.TabIndex = 202;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -2477,7 +2467,7 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(6, 6);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 204;
+            this.display_Remote2.TabIndex = 203;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote2
@@ -2485,7 +2475,7 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 205;
+            this.Cb_Modes_Remote2.TabIndex = 204;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Tb_Rem2_Value
@@ -2493,7 +2483,7 @@ namespace Caldelio
             this.Tb_Rem2_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 206;
+            this.Tb_Rem2_Value.TabIndex = 205;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
@@ -2503,7 +2493,7 @@ namespace Caldelio
             this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 207;
+            this.Tb_Rem2_SetPlace.TabIndex = 206;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
@@ -2513,7 +2503,7 @@ namespace Caldelio
             this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 208;
+            this.Tb_Rem2_ShowPlace.TabIndex = 207;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
@@ -2523,7 +2513,7 @@ namespace Caldelio
             this.Tb_Rem2_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 209;
+            this.Tb_Rem2_Step.TabIndex = 208;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
@@ -2533,7 +2523,7 @@ namespace Caldelio
             this.Tb_Rem2_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 210;
+            this.Tb_Rem2_Max.TabIndex = 209;
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
@@ -2544,7 +2534,7 @@ namespace Caldelio
             this.Tb_Rem2_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 211;
+            this.Tb_Rem2_Min.TabIndex = 210;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -2554,7 +2544,7 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(6, 6);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 212;
+            this.display_Remote3.TabIndex = 211;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote3
@@ -2562,7 +2552,7 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 213;
+            this.Cb_Modes_Remote3.TabIndex = 212;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Tb_Rem3_ShowPlace
@@ -2570,7 +2560,7 @@ namespace Caldelio
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 214;
+            this.Tb_Rem3_ShowPlace.TabIndex = 213;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -2580,7 +2570,7 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 215;
+            this.Tb_Rem3_SetPlace.TabIndex = 214;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
@@ -2590,7 +2580,7 @@ namespace Caldelio
             this.Tb_Rem3_Value.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 216;
+            this.Tb_Rem3_Value.TabIndex = 215;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
@@ -2600,7 +2590,7 @@ namespace Caldelio
             this.Tb_Rem3_Step.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 217;
+            this.Tb_Rem3_Step.TabIndex = 216;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
@@ -2610,7 +2600,7 @@ namespace Caldelio
             this.Tb_Rem3_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 218;
+            this.Tb_Rem3_Max.TabIndex = 217;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
@@ -2620,7 +2610,7 @@ namespace Caldelio
             this.Tb_Rem3_Min.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 219;
+            this.Tb_Rem3_Min.TabIndex = 218;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -2630,7 +2620,7 @@ namespace Caldelio
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 220;
+            this.Cb_Modes_Temp.TabIndex = 219;
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -2638,7 +2628,7 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 221;
+            this.Cb_Modes_Humidity.TabIndex = 220;
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -2646,7 +2636,7 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 222;
+            this.Cb_Modes_DayTemp.TabIndex = 221;
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -2654,7 +2644,7 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 223;
+            this.Cb_Modes_NightTemp.TabIndex = 222;
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -2662,7 +2652,7 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 224;
+            this.Cb_Modes_OutsideTemp.TabIndex = 223;
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -2670,7 +2660,7 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 225;
+            this.Cb_Modes_DHWTemp.TabIndex = 224;
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -2678,7 +2668,7 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 226;
+            this.Cb_Modes_HeatingCurve.TabIndex = 225;
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // Cb_Modes_TPG
@@ -2686,7 +2676,7 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 227;
+            this.Cb_Modes_TPG.TabIndex = 226;
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -2694,7 +2684,7 @@ namespace Caldelio
             this.Cb_Modes_Time.Location = new System.Drawing.Point(486, 32);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 228;
+            this.Cb_Modes_Time.TabIndex = 227;
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -2702,7 +2692,7 @@ namespace Caldelio
             this.CbModesPresencemode.Location = new System.Drawing.Point(646, 32);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 229;
+            this.CbModesPresencemode.TabIndex = 228;
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // RbModesPresenceSetComfort
@@ -2710,7 +2700,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 58);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 230;
+            this.RbModesPresenceSetComfort.TabIndex = 229;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
@@ -2720,7 +2710,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(166, 58);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 231;
+            this.RbModesPresenceSetStandby.TabIndex = 230;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
@@ -2729,7 +2719,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(326, 58);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 232;
+            this.RbModesPresenceSetOff.TabIndex = 231;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
@@ -2738,7 +2728,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(486, 58);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 233;
+            this.RbModesPresenceSetParty.TabIndex = 232;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
@@ -2747,7 +2737,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(646, 58);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 234;
+            this.ChbModesPresenceComfort.TabIndex = 233;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
@@ -2756,7 +2746,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(6, 84);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 235;
+            this.ChbModesPresenceStandby.TabIndex = 234;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
@@ -2765,7 +2755,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(166, 84);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 236;
+            this.ChbModesPresenceOff.TabIndex = 235;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
@@ -2774,7 +2764,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(326, 84);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 237;
+            this.ChbModesPresenceParty.TabIndex = 236;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
@@ -2783,7 +2773,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(486, 84);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 238;
+            this.ChbModesPresenceAuto.TabIndex = 237;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
@@ -2792,7 +2782,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(646, 84);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 239;
+            this.RbModesPresenceSetAuto.TabIndex = 238;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
@@ -2801,7 +2791,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(6, 110);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 240;
+            this.ChbModesPresenceVacation.TabIndex = 239;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
@@ -2810,7 +2800,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(166, 110);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 241;
+            this.RbModesPresenceSetVacation.TabIndex = 240;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
@@ -2819,7 +2809,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Location = new System.Drawing.Point(326, 110);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 242;
+            this.CbModesDaynightmode.TabIndex = 241;
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -2827,7 +2817,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(486, 110);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 243;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 242;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
@@ -2837,7 +2827,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 110);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 244;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 243;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -2846,7 +2836,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 136);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 245;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 244;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -2855,7 +2845,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 136);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 246;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 245;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -2864,7 +2854,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 136);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 247;
+            this.Rb_Modes_DayNight_Off.TabIndex = 246;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -2873,7 +2863,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(486, 136);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 248;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 247;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -2882,7 +2872,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(646, 136);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 249;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 248;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
@@ -2891,7 +2881,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 162);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 250;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 249;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -2900,7 +2890,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(166, 162);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 251;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 250;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -2909,7 +2899,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(326, 162);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 252;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 251;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -2918,7 +2908,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(486, 162);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 253;
+            this.ChB_Modes_DayNight_Off.TabIndex = 252;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -2927,7 +2917,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(646, 162);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 254;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 253;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -2936,7 +2926,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 188);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 255;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 254;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -2945,7 +2935,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(166, 188);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 256;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 255;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -2954,7 +2944,7 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(326, 188);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 257;
+            this.CbModesHeatCool.TabIndex = 256;
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -2962,7 +2952,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(486, 188);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 258;
+            this.RbModesHeatCoolSetOff.TabIndex = 257;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
@@ -2972,7 +2962,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(646, 188);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 259;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 258;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
@@ -2981,7 +2971,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 214);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 260;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 259;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
@@ -2990,7 +2980,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(166, 214);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 261;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 260;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
@@ -2999,7 +2989,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(326, 214);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 262;
+            this.RbModesHeatCoolSetAuto.TabIndex = 261;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
@@ -3008,7 +2998,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(486, 214);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 263;
+            this.ChbModesHeatCoolOff.TabIndex = 262;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
@@ -3017,7 +3007,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(646, 214);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 264;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 263;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
@@ -3026,7 +3016,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 240);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 265;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 264;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
@@ -3035,7 +3025,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(166, 240);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 266;
+            this.ChbModesHeatCoolFanonly.TabIndex = 265;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
@@ -3044,7 +3034,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(326, 240);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 267;
+            this.ChbModesHeatCoolAuto.TabIndex = 266;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
@@ -3053,7 +3043,7 @@ namespace Caldelio
             this.CbModesFan.Location = new System.Drawing.Point(486, 240);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 268;
+            this.CbModesFan.TabIndex = 267;
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // RbModesFanSetAuto
@@ -3061,7 +3051,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(646, 240);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 269;
+            this.RbModesFanSetAuto.TabIndex = 268;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
@@ -3071,7 +3061,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 266);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 270;
+            this.RbModesFanSetOff.TabIndex = 269;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
@@ -3080,7 +3070,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(166, 266);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 271;
+            this.RbModesFanSetMan1.TabIndex = 270;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
@@ -3089,7 +3079,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(326, 266);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 272;
+            this.RbModesFanSetMan2.TabIndex = 271;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
@@ -3098,7 +3088,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 266);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 273;
+            this.RbModesFanSetMan3.TabIndex = 272;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
@@ -3107,7 +3097,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(646, 266);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 274;
+            this.ChbModesFanAuto.TabIndex = 273;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
@@ -3116,7 +3106,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(6, 292);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 275;
+            this.ChbModesFanOff.TabIndex = 274;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
@@ -3125,7 +3115,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(166, 292);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 276;
+            this.ChbModesFanMan1.TabIndex = 275;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
@@ -3134,7 +3124,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Location = new System.Drawing.Point(326, 292);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 277;
+            this.ChbModesFanMan2.TabIndex = 276;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
@@ -3143,7 +3133,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(486, 292);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 278;
+            this.ChbModesFanMan3.TabIndex = 277;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
@@ -3152,14 +3142,14 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 279;
+            this.CbModesHeatcoolmode.TabIndex = 278;
             // 
             // BtModesPresenceWriteToEeprom
             // 
             this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesPresenceWriteToEeprom.TabIndex = 280;
+            this.BtModesPresenceWriteToEeprom.TabIndex = 279;
             this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
             // 
@@ -3168,7 +3158,7 @@ namespace Caldelio
             this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(166, 318);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesDayNightWriteToEeprom.TabIndex = 281;
+            this.BtModesDayNightWriteToEeprom.TabIndex = 280;
             this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
             // 
@@ -3177,7 +3167,7 @@ namespace Caldelio
             this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(326, 318);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesHeatCoolWriteToEeprom.TabIndex = 282;
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 281;
             this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
             // 
@@ -3186,7 +3176,7 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(486, 318);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesFanWriteToEeprom.TabIndex = 283;
+            this.BtModesFanWriteToEeprom.TabIndex = 282;
             this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
             // 
@@ -3195,7 +3185,7 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(646, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 284;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 283;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
@@ -3204,7 +3194,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 6);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPaternEnable.TabIndex = 285;
+            this.CbModesUserPaternEnable.TabIndex = 284;
             this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // RbModesUserPaternSet1
@@ -3212,7 +3202,7 @@ namespace Caldelio
             this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 6);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet1.TabIndex = 286;
+            this.RbModesUserPaternSet1.TabIndex = 285;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
@@ -3222,7 +3212,7 @@ namespace Caldelio
             this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 6);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet2.TabIndex = 287;
+            this.RbModesUserPaternSet2.TabIndex = 286;
             this.RbModesUserPaternSet2.Text = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet2_CheckedChanged);
             // 
@@ -3231,7 +3221,7 @@ namespace Caldelio
             this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 6);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet3.TabIndex = 288;
+            this.RbModesUserPaternSet3.TabIndex = 287;
             this.RbModesUserPaternSet3.Text = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet3_CheckedChanged);
             // 
@@ -3240,7 +3230,7 @@ namespace Caldelio
             this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 6);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet4.TabIndex = 289;
+            this.RbModesUserPaternSet4.TabIndex = 288;
             this.RbModesUserPaternSet4.Text = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet4_CheckedChanged);
             // 
@@ -3249,7 +3239,7 @@ namespace Caldelio
             this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 32);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
-            this.RbModesUserPaternSet5.TabIndex = 290;
+            this.RbModesUserPaternSet5.TabIndex = 289;
             this.RbModesUserPaternSet5.Text = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet5_CheckedChanged);
             // 
@@ -3258,7 +3248,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 32);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern1.TabIndex = 291;
+            this.CbModesUserPatern1.TabIndex = 290;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
             this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
@@ -3267,7 +3257,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 32);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern2.TabIndex = 292;
+            this.CbModesUserPatern2.TabIndex = 291;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
             this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
@@ -3276,7 +3266,7 @@ namespace Caldelio
             this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 32);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern3.TabIndex = 293;
+            this.CbModesUserPatern3.TabIndex = 292;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
             this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
             // 
@@ -3285,7 +3275,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 32);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern4.TabIndex = 294;
+            this.CbModesUserPatern4.TabIndex = 293;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
             this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
@@ -3294,7 +3284,7 @@ namespace Caldelio
             this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 58);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
-            this.CbModesUserPatern5.TabIndex = 295;
+            this.CbModesUserPatern5.TabIndex = 294;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
             this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
@@ -3303,7 +3293,7 @@ namespace Caldelio
             this.display_V2_UserPattern1.Location = new System.Drawing.Point(166, 58);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern1.TabIndex = 296;
+            this.display_V2_UserPattern1.TabIndex = 295;
             this.display_V2_UserPattern1.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern1_SymbolRegisterChange);
             // 
             // display_V2_UserPattern2
@@ -3311,7 +3301,7 @@ namespace Caldelio
             this.display_V2_UserPattern2.Location = new System.Drawing.Point(326, 58);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern2.TabIndex = 297;
+            this.display_V2_UserPattern2.TabIndex = 296;
             this.display_V2_UserPattern2.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern2_SymbolRegisterChange);
             // 
             // display_V2_UserPattern3
@@ -3319,7 +3309,7 @@ namespace Caldelio
             this.display_V2_UserPattern3.Location = new System.Drawing.Point(486, 58);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern3.TabIndex = 298;
+            this.display_V2_UserPattern3.TabIndex = 297;
             this.display_V2_UserPattern3.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern3_SymbolRegisterChange);
             // 
             // display_V2_UserPattern4
@@ -3327,7 +3317,7 @@ namespace Caldelio
             this.display_V2_UserPattern4.Location = new System.Drawing.Point(646, 58);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern4.TabIndex = 299;
+            this.display_V2_UserPattern4.TabIndex = 298;
             this.display_V2_UserPattern4.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern4_SymbolRegisterChange);
             // 
             // display_V2_UserPattern5
@@ -3335,7 +3325,7 @@ namespace Caldelio
             this.display_V2_UserPattern5.Location = new System.Drawing.Point(6, 144);
             this.display_V2_UserPattern5.Name = "display_V2_UserPattern5";
             this.display_V2_UserPattern5.Size = new System.Drawing.Size(150, 80);
-            this.display_V2_UserPattern5.TabIndex = 300;
+            this.display_V2_UserPattern5.TabIndex = 299;
             this.display_V2_UserPattern5.SymbolRegisterChange += new System.EventHandler(this.display_V2_UserPattern5_SymbolRegisterChange);
             // 
             // Rb_TPG_Off
@@ -3343,7 +3333,7 @@ namespace Caldelio
             this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Off.TabIndex = 301;
+            this.Rb_TPG_Off.TabIndex = 300;
             this.Rb_TPG_Off.Text = "Rb_TPG_Off";
             this.Rb_TPG_Off.CheckedChanged += new System.EventHandler(this.Rb_TPG_Off_CheckedChanged);
             // 
@@ -3352,7 +3342,7 @@ namespace Caldelio
             this.Rb_TPG_Presence.Location = new System.Drawing.Point(166, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Presence.TabIndex = 302;
+            this.Rb_TPG_Presence.TabIndex = 301;
             this.Rb_TPG_Presence.Text = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.CheckedChanged += new System.EventHandler(this.Rb_TPG_Presence_CheckedChanged);
             // 
@@ -3361,7 +3351,7 @@ namespace Caldelio
             this.Rb_TPG_DayNight.Location = new System.Drawing.Point(326, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_DayNight.TabIndex = 303;
+            this.Rb_TPG_DayNight.TabIndex = 302;
             this.Rb_TPG_DayNight.Text = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.CheckedChanged += new System.EventHandler(this.Rb_TPG_DayNight_CheckedChanged);
             // 
@@ -3370,7 +3360,7 @@ namespace Caldelio
             this.Rb_TPG_Analog.Location = new System.Drawing.Point(486, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
-            this.Rb_TPG_Analog.TabIndex = 304;
+            this.Rb_TPG_Analog.TabIndex = 303;
             this.Rb_TPG_Analog.Text = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.CheckedChanged += new System.EventHandler(this.Rb_TPG_Analog_CheckedChanged);
             // 
@@ -3379,7 +3369,7 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MinTime.TabIndex = 305;
+            this.Tb_TPG_MinTime.TabIndex = 304;
             this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
             this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
             this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
@@ -3389,7 +3379,7 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_MaxTime.TabIndex = 306;
+            this.Tb_TPG_MaxTime.TabIndex = 305;
             this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
             this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
             this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
@@ -3399,7 +3389,7 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeStep.TabIndex = 307;
+            this.Tb_TPG_TimeStep.TabIndex = 306;
             this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
             this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
             this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
@@ -3409,7 +3399,7 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_TPG_TimeDecPlaces.TabIndex = 308;
+            this.Tb_TPG_TimeDecPlaces.TabIndex = 307;
             this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
             this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
@@ -3419,7 +3409,7 @@ namespace Caldelio
             this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
-            this.TPG_Step_Minutes.TabIndex = 309;
+            this.TPG_Step_Minutes.TabIndex = 308;
             this.TPG_Step_Minutes.Text = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.AutoSize = true;
             this.TPG_Step_Minutes.Enter += new System.EventHandler(this.TPG_Step_Minutes_Enter);
@@ -3431,63 +3421,63 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 310;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 309;
             // 
             // Tb_Temperature_DecSetPlace
             // 
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 311;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 310;
             // 
             // Tb_Temperature_Corr
             // 
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 312;
+            this.Tb_Temperature_Corr.TabIndex = 311;
             // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 313;
+            this.Tb_Temperature_SetTemp.TabIndex = 312;
             // 
             // Tb_Temperature_SetDayTemp
             // 
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 314;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 313;
             // 
             // Tb_Temperature_SetNightTemp
             // 
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 315;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 314;
             // 
             // Tb_Temperature_SetTemp_Min
             // 
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 316;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 315;
             // 
             // Tb_Temperature_SetTemp_Max
             // 
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 317;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 316;
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 318;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 317;
             this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
@@ -3497,7 +3487,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 319;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 318;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
@@ -3507,7 +3497,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 320;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 319;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -3517,7 +3507,7 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 321;
+            this.Cb_Temperature_OperationMode.TabIndex = 320;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // Tb_Temperature_SetDHWTemp_Min
@@ -3525,7 +3515,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 322;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 321;
             this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
             this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
@@ -3535,7 +3525,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 323;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 322;
             this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
             this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
@@ -3545,7 +3535,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 324;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 323;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -3555,7 +3545,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 325;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 324;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -3565,15 +3555,16 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 326;
+            this.Tb_Temperature_Step.TabIndex = 325;
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.webSettingsToolStripMenuItem});
+            this.webSettingsToolStripMenuItem,
+            this.closeToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.TabIndex = 327;
+            this.menuStrip1.TabIndex = 326;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // webSettingsToolStripMenuItem
@@ -3581,13 +3572,19 @@ namespace Caldelio
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
             this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
             // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusSTATUS,
             this.toolStripStatusUPTIME});
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.TabIndex = 328;
+            this.statusStrip1.TabIndex = 327;
             this.statusStrip1.Text = "statusStrip1";
             // 
             // toolStripStatusSTATUS
@@ -3602,6 +3599,7 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Interval = 250;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // toolTip1
@@ -3956,7 +3954,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtInitialization;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
-        private System.Windows.Forms.Button closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;
         private System.Windows.Forms.Button BtModesDayNightWriteToEeprom;
         private System.Windows.Forms.Button BtModesHeatCoolWriteToEeprom;

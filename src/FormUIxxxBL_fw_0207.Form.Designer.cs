@@ -337,12 +337,12 @@ namespace Caldelio
             this.BtInitialization = new System.Windows.Forms.Button();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
-            this.closeToolStripMenuItem = new System.Windows.Forms.Button();
-            this.graphToolStripMenuItem = new ESG.WinControls.TimeGraph.TimeGraphControl();
-            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.Button();
-            this.initializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.refreshToolStripMenuItem = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_LatchPUSHClear = new System.Windows.Forms.Button();
             this.BtModesUserpatternWriteToEeprom = new System.Windows.Forms.Button();
@@ -392,7 +392,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 646);
+            this.tabControl1.Size = new System.Drawing.Size(820, 620);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -418,7 +418,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 620);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 594);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -437,7 +437,7 @@ namespace Caldelio
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 620);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 594);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -479,7 +479,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 620);
+            this.TPDigital.Size = new System.Drawing.Size(812, 594);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -585,16 +585,10 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.BtInitialization);
             this.TPSettings.Controls.Add(this.display_V22);
             this.TPSettings.Controls.Add(this.display_V21);
-            this.TPSettings.Controls.Add(this.closeToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.graphToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.writeAllToEepromToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.initializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.closeInitializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.refreshToolStripMenuItem);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 620);
+            this.TPSettings.Size = new System.Drawing.Size(812, 594);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -665,7 +659,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 620);
+            this.TPModes.Size = new System.Drawing.Size(812, 594);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -677,7 +671,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 620);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 594);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -703,7 +697,7 @@ namespace Caldelio
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 620);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 594);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -721,7 +715,7 @@ namespace Caldelio
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 620);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 594);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -739,7 +733,7 @@ namespace Caldelio
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 620);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 594);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -757,7 +751,7 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 620);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 594);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -775,7 +769,7 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 620);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 594);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -793,7 +787,7 @@ namespace Caldelio
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 620);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 594);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -814,7 +808,7 @@ namespace Caldelio
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 620);
+            this.TPCO2.Size = new System.Drawing.Size(812, 594);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -834,7 +828,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 620);
+            this.TPBL.Size = new System.Drawing.Size(812, 594);
             this.TPBL.TabIndex = 14;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -853,7 +847,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 620);
+            this.TPTPG.Size = new System.Drawing.Size(812, 594);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -2318,65 +2312,12 @@ namespace Caldelio
             this.display_V21.TabIndex = 182;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(646, 680);
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 183;
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(6, 766);
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 184;
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 185;
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
-            // 
-            // initializationToolStripMenuItem
-            // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
-            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 186;
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
-            // 
-            // closeInitializationToolStripMenuItem
-            // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
-            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 187;
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
-            // 
-            // refreshToolStripMenuItem
-            // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
-            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 188;
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
-            // 
             // Cb_Backlight_Mode
             // 
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Mode.TabIndex = 189;
+            this.Cb_Backlight_Mode.TabIndex = 183;
             this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
             // 
             // Cb_Backlight_LCD
@@ -2384,7 +2325,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_LCD.TabIndex = 190;
+            this.Cb_Backlight_LCD.TabIndex = 184;
             this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
             // 
             // Cb_Backlight_Knob
@@ -2392,7 +2333,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Knob.TabIndex = 191;
+            this.Cb_Backlight_Knob.TabIndex = 185;
             this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
             // 
             // Tb_Backlight_LCDIntensityHight
@@ -2400,7 +2341,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityHight.TabIndex = 192;
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 186;
             this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
             this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
             this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
@@ -2410,7 +2351,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDIntensityLow.TabIndex = 193;
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 187;
             this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
             this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
             this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
@@ -2420,7 +2361,7 @@ namespace Caldelio
             this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_LCDAfterglow.TabIndex = 194;
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 188;
             this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
             this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
             this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
@@ -2430,7 +2371,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 195;
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 189;
             this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
             this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
             this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
@@ -2440,7 +2381,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 196;
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 190;
             this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
             this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
             this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
@@ -2450,7 +2391,7 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Backlight_KNOBAfterglow.TabIndex = 197;
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 191;
             this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
@@ -2460,7 +2401,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(646, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Backlight_Afterglow.TabIndex = 198;
+            this.Cb_Backlight_Afterglow.TabIndex = 192;
             this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
             // 
             // Cb_Digital_WaitTime
@@ -2468,7 +2409,7 @@ namespace Caldelio
             this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_WaitTime.TabIndex = 199;
+            this.Cb_Digital_WaitTime.TabIndex = 193;
             this.Cb_Digital_WaitTime.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_WaitTime_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_OfflineAction
@@ -2476,7 +2417,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_OfflineAction.TabIndex = 200;
+            this.Cb_Digital_DO1_OfflineAction.TabIndex = 194;
             this.Cb_Digital_DO1_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_OfflineAction
@@ -2484,7 +2425,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 201;
+            this.Cb_Digital_DO2_OfflineAction.TabIndex = 195;
             this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO1_StartAction
@@ -2492,7 +2433,7 @@ namespace Caldelio
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(486, 6);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO1_StartAction.TabIndex = 202;
+            this.Cb_Digital_DO1_StartAction.TabIndex = 196;
             this.Cb_Digital_DO1_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO1_StartAction_SelectedIndexChanged);
             // 
             // Cb_Digital_DO2_StartAction
@@ -2500,7 +2441,7 @@ namespace Caldelio
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 203;
+            this.Cb_Digital_DO2_StartAction.TabIndex = 197;
             this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // BtDI1
@@ -2508,7 +2449,7 @@ namespace Caldelio
             this.BtDI1.Location = new System.Drawing.Point(6, 32);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtDI1.TabIndex = 204;
+            this.BtDI1.TabIndex = 198;
             this.BtDI1.Text = "BtDI1";
             // 
             // BtDI2
@@ -2516,7 +2457,7 @@ namespace Caldelio
             this.BtDI2.Location = new System.Drawing.Point(166, 32);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtDI2.TabIndex = 205;
+            this.BtDI2.TabIndex = 199;
             this.BtDI2.Text = "BtDI2";
             // 
             // BtPush
@@ -2524,7 +2465,7 @@ namespace Caldelio
             this.BtPush.Location = new System.Drawing.Point(326, 32);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
-            this.BtPush.TabIndex = 206;
+            this.BtPush.TabIndex = 200;
             this.BtPush.Text = "BtPush";
             // 
             // BTRelay1
@@ -2532,7 +2473,7 @@ namespace Caldelio
             this.BTRelay1.Location = new System.Drawing.Point(486, 32);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
-            this.BTRelay1.TabIndex = 207;
+            this.BTRelay1.TabIndex = 201;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
@@ -2542,7 +2483,7 @@ namespace Caldelio
             this.BtLatchDI1.Location = new System.Drawing.Point(646, 32);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI1.TabIndex = 208;
+            this.BtLatchDI1.TabIndex = 202;
             this.BtLatchDI1.Text = "BtLatchDI1";
             // 
             // BtLatchPush
@@ -2550,7 +2491,7 @@ namespace Caldelio
             this.BtLatchPush.Location = new System.Drawing.Point(6, 58);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchPush.TabIndex = 209;
+            this.BtLatchPush.TabIndex = 203;
             this.BtLatchPush.Text = "BtLatchPush";
             // 
             // BtLatchDI2
@@ -2558,7 +2499,7 @@ namespace Caldelio
             this.BtLatchDI2.Location = new System.Drawing.Point(166, 58);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
-            this.BtLatchDI2.TabIndex = 210;
+            this.BtLatchDI2.TabIndex = 204;
             this.BtLatchDI2.Text = "BtLatchDI2";
             // 
             // BtRelay2
@@ -2566,7 +2507,7 @@ namespace Caldelio
             this.BtRelay2.Location = new System.Drawing.Point(326, 58);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
-            this.BtRelay2.TabIndex = 211;
+            this.BtRelay2.TabIndex = 205;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
@@ -2576,7 +2517,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 212;
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 206;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStatePUSHEnabled
@@ -2584,7 +2525,7 @@ namespace Caldelio
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 213;
+            this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 207;
             this.Cb_Digital_LatchStatePUSHEnabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStatePUSHEnabled_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI2Enabled
@@ -2592,28 +2533,28 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 214;
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 208;
             // 
             // Panel_PushButton
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(166, 84);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
-            this.Panel_PushButton.TabIndex = 215;
+            this.Panel_PushButton.TabIndex = 209;
             // 
             // PanelLatchPUSH
             // 
             this.PanelLatchPUSH.Location = new System.Drawing.Point(326, 84);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchPUSH.TabIndex = 216;
+            this.PanelLatchPUSH.TabIndex = 210;
             // 
             // GboxDI
             // 
             this.GboxDI.Location = new System.Drawing.Point(486, 84);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(150, 80);
-            this.GboxDI.TabIndex = 217;
+            this.GboxDI.TabIndex = 211;
             this.GboxDI.Text = "GboxDI";
             // 
             // Panel_DO1
@@ -2621,21 +2562,21 @@ namespace Caldelio
             this.Panel_DO1.Location = new System.Drawing.Point(646, 84);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO1.TabIndex = 218;
+            this.Panel_DO1.TabIndex = 212;
             // 
             // PanelDO1
             // 
             this.PanelDO1.Location = new System.Drawing.Point(6, 170);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO1.TabIndex = 219;
+            this.PanelDO1.TabIndex = 213;
             // 
             // Gb_Digital_DigitalOutputs
             // 
             this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(166, 170);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.Gb_Digital_DigitalOutputs.TabIndex = 220;
+            this.Gb_Digital_DigitalOutputs.TabIndex = 214;
             this.Gb_Digital_DigitalOutputs.Text = "Gb_Digital_DigitalOutputs";
             // 
             // Gbox_Digital
@@ -2643,7 +2584,7 @@ namespace Caldelio
             this.Gbox_Digital.Location = new System.Drawing.Point(326, 170);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
-            this.Gbox_Digital.TabIndex = 221;
+            this.Gbox_Digital.TabIndex = 215;
             this.Gbox_Digital.Text = "Gbox_Digital";
             // 
             // Panel_DO2
@@ -2651,49 +2592,49 @@ namespace Caldelio
             this.Panel_DO2.Location = new System.Drawing.Point(486, 170);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DO2.TabIndex = 222;
+            this.Panel_DO2.TabIndex = 216;
             // 
             // PanelDO2
             // 
             this.PanelDO2.Location = new System.Drawing.Point(646, 170);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDO2.TabIndex = 223;
+            this.PanelDO2.TabIndex = 217;
             // 
             // PanelLatchDI1
             // 
             this.PanelLatchDI1.Location = new System.Drawing.Point(6, 256);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 224;
+            this.PanelLatchDI1.TabIndex = 218;
             // 
             // PanelLatchDI2
             // 
             this.PanelLatchDI2.Location = new System.Drawing.Point(166, 256);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 225;
+            this.PanelLatchDI2.TabIndex = 219;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(326, 256);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI1.TabIndex = 226;
+            this.Panel_DI1.TabIndex = 220;
             // 
             // Panel_DI2
             // 
             this.Panel_DI2.Location = new System.Drawing.Point(486, 256);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
-            this.Panel_DI2.TabIndex = 227;
+            this.Panel_DI2.TabIndex = 221;
             // 
             // Bt_Digital_DI2Clear
             // 
             this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(646, 256);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 228;
+            this.Bt_Digital_DI2Clear.TabIndex = 222;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
@@ -2703,7 +2644,7 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 342);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchDI1Clear.TabIndex = 229;
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 223;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             // 
@@ -2712,7 +2653,7 @@ namespace Caldelio
             this.Bt_Digital_LatchPUSHClear.Location = new System.Drawing.Point(166, 342);
             this.Bt_Digital_LatchPUSHClear.Name = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_LatchPUSHClear.TabIndex = 230;
+            this.Bt_Digital_LatchPUSHClear.TabIndex = 224;
             this.Bt_Digital_LatchPUSHClear.Text = "Bt_Digital_LatchPUSHClear";
             this.Bt_Digital_LatchPUSHClear.Click += new System.EventHandler(this.Bt_Digital_LatchPUSHClear_Click);
             // 
@@ -2721,21 +2662,21 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(6, 6);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 231;
+            this.TbRHSetRH.TabIndex = 225;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(166, 6);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 232;
+            this.TbRHActualRH.TabIndex = 226;
             // 
             // Tb_Humidity_SetRH
             // 
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 233;
+            this.Tb_Humidity_SetRH.TabIndex = 227;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -2745,7 +2686,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 234;
+            this.Tb_Humidity_MinRH.TabIndex = 228;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -2755,7 +2696,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 235;
+            this.Tb_Humidity_MaxRH.TabIndex = 229;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -2765,7 +2706,7 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 236;
+            this.Tb_Humidity_CorrRH.TabIndex = 230;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -2775,7 +2716,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 237;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 231;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -2785,7 +2726,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 238;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 232;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -2795,7 +2736,7 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 239;
+            this.Tb_Humidity_Step1.TabIndex = 233;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -2805,21 +2746,21 @@ namespace Caldelio
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 240;
+            this.Display_Display.TabIndex = 234;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 241;
+            this.Display_Remote.TabIndex = 235;
             // 
             // display_Remote0
             // 
             this.display_Remote0.Location = new System.Drawing.Point(6, 6);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 242;
+            this.display_Remote0.TabIndex = 236;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
             // Tb_Rem0_Value
@@ -2827,7 +2768,7 @@ namespace Caldelio
             this.Tb_Rem0_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 243;
+            this.Tb_Rem0_Value.TabIndex = 237;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
@@ -2837,7 +2778,7 @@ namespace Caldelio
             this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 244;
+            this.Tb_Rem0_Step.TabIndex = 238;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
@@ -2847,7 +2788,7 @@ namespace Caldelio
             this.Tb_Rem0_Min.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 245;
+            this.Tb_Rem0_Min.TabIndex = 239;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
@@ -2857,7 +2798,7 @@ namespace Caldelio
             this.Tb_Rem0_Max.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 246;
+            this.Tb_Rem0_Max.TabIndex = 240;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
@@ -2867,7 +2808,7 @@ namespace Caldelio
             this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 247;
+            this.Tb_Rem0_ShowPlace.TabIndex = 241;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
@@ -2877,7 +2818,7 @@ namespace Caldelio
             this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 248;
+            this.Tb_Rem0_SetPlace.TabIndex = 242;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
@@ -2887,14 +2828,14 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(326, 92);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 249;
+            this.Cb_Modes_Remote0.TabIndex = 243;
             // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 250;
+            this.Tb_Temperature_SetTemp.TabIndex = 244;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
@@ -2904,7 +2845,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 251;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 245;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
@@ -2914,7 +2855,7 @@ namespace Caldelio
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 252;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 246;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
@@ -2924,7 +2865,7 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 253;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 247;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
@@ -2934,7 +2875,7 @@ namespace Caldelio
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 254;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 248;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
@@ -2944,7 +2885,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 255;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 249;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -2954,7 +2895,7 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 32);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 256;
+            this.Cb_Temperature_OperationMode.TabIndex = 250;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // Tb_Temperature_SetHeatingCurve
@@ -2962,7 +2903,7 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 257;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 251;
             this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
@@ -2972,7 +2913,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 258;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 252;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
@@ -2982,7 +2923,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 259;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 253;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -2992,7 +2933,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 260;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 254;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
             this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
@@ -3002,7 +2943,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 261;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 255;
             this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
             this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
@@ -3012,7 +2953,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 262;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 256;
             this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
             this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
@@ -3022,7 +2963,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 263;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 257;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -3032,7 +2973,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 264;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 258;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -3042,7 +2983,7 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 265;
+            this.Tb_Temperature_Step.TabIndex = 259;
             this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
             this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
@@ -3052,7 +2993,7 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 266;
+            this.Tb_Temperature_Corr.TabIndex = 260;
             this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
             this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
             this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
@@ -3062,98 +3003,98 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 267;
+            this.Cb_Modes_TPG.TabIndex = 261;
             // 
             // Cb_Modes_Time
             // 
             this.Cb_Modes_Time.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 268;
+            this.Cb_Modes_Time.TabIndex = 262;
             // 
             // Cb_Modes_Temp
             // 
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 269;
+            this.Cb_Modes_Temp.TabIndex = 263;
             // 
             // Cb_Modes_Humidity
             // 
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 270;
+            this.Cb_Modes_Humidity.TabIndex = 264;
             // 
             // Cb_Modes_DayTemp
             // 
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 271;
+            this.Cb_Modes_DayTemp.TabIndex = 265;
             // 
             // Cb_Modes_NightTemp
             // 
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 272;
+            this.Cb_Modes_NightTemp.TabIndex = 266;
             // 
             // Cb_Modes_OutsideTemp
             // 
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 273;
+            this.Cb_Modes_OutsideTemp.TabIndex = 267;
             // 
             // Cb_Modes_DHWTemp
             // 
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 274;
+            this.Cb_Modes_DHWTemp.TabIndex = 268;
             // 
             // CbModesFan
             // 
             this.CbModesFan.Location = new System.Drawing.Point(486, 32);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 275;
+            this.CbModesFan.TabIndex = 269;
             // 
             // Cb_Modes_HeatingCurve
             // 
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(646, 32);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 276;
+            this.Cb_Modes_HeatingCurve.TabIndex = 270;
             // 
             // CbModesPresencemode
             // 
             this.CbModesPresencemode.Location = new System.Drawing.Point(6, 58);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 277;
+            this.CbModesPresencemode.TabIndex = 271;
             // 
             // CbModesDaynightmode
             // 
             this.CbModesDaynightmode.Location = new System.Drawing.Point(166, 58);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 278;
+            this.CbModesDaynightmode.TabIndex = 272;
             // 
             // CbModesHeatcoolmode
             // 
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(326, 58);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 279;
+            this.CbModesHeatcoolmode.TabIndex = 273;
             // 
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(486, 58);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 280;
+            this.ChbModesPresenceComfort.TabIndex = 274;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             // 
             // ChbModesPresenceStandby
@@ -3161,7 +3102,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(646, 58);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 281;
+            this.ChbModesPresenceStandby.TabIndex = 275;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             // 
             // ChbModesPresenceOff
@@ -3169,7 +3110,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 84);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 282;
+            this.ChbModesPresenceOff.TabIndex = 276;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             // 
             // ChbModesPresenceParty
@@ -3177,7 +3118,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(166, 84);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 283;
+            this.ChbModesPresenceParty.TabIndex = 277;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             // 
             // ChbModesPresenceAuto
@@ -3185,7 +3126,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(326, 84);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 284;
+            this.ChbModesPresenceAuto.TabIndex = 278;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             // 
             // ChbModesPresenceVacation
@@ -3193,7 +3134,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(486, 84);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 285;
+            this.ChbModesPresenceVacation.TabIndex = 279;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             // 
             // ChB_Modes_DayNight_DayAuto
@@ -3201,7 +3142,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(646, 84);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 286;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 280;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -3209,7 +3150,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 110);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 287;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 281;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             // 
             // ChB_Modes_DayNight_Nightauto
@@ -3217,7 +3158,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(166, 110);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 288;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 282;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             // 
             // Rb_Modes_DayNight_Nightauto
@@ -3225,7 +3166,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 110);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 289;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 283;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             // 
             // ChB_Modes_DayNight_DayManual
@@ -3233,7 +3174,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(486, 110);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 290;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 284;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             // 
             // Rb_Modes_DayNight_DayManual
@@ -3241,7 +3182,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(646, 110);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 291;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 285;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             // 
             // ChB_Modes_DayNight_NightManual
@@ -3249,7 +3190,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 136);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 292;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 286;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             // 
             // Rb_Modes_DayNight_NightManual
@@ -3257,7 +3198,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 136);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 293;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 287;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             // 
             // ChB_Modes_DayNight_Off
@@ -3265,7 +3206,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 136);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 294;
+            this.ChB_Modes_DayNight_Off.TabIndex = 288;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             // 
             // Rb_Modes_DayNight_Off
@@ -3273,7 +3214,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(486, 136);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 295;
+            this.Rb_Modes_DayNight_Off.TabIndex = 289;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             // 
             // ChB_Modes_DayNight_Automode
@@ -3281,7 +3222,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(646, 136);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 296;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 290;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             // 
             // Rb_Modes_DayNight_Automode
@@ -3289,7 +3230,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 162);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 297;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 291;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             // 
             // ChB_Modes_DayNight_Holiday
@@ -3297,7 +3238,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(166, 162);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 298;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 292;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             // 
             // Rb_Modes_DayNight_Holiday
@@ -3305,7 +3246,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(326, 162);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 299;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 293;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             // 
             // ChbModesFanAuto
@@ -3313,7 +3254,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(486, 162);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 300;
+            this.ChbModesFanAuto.TabIndex = 294;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             // 
             // ChbModesFanOff
@@ -3321,7 +3262,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(646, 162);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 301;
+            this.ChbModesFanOff.TabIndex = 295;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             // 
             // ChbModesFanMan1
@@ -3329,7 +3270,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 188);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 302;
+            this.ChbModesFanMan1.TabIndex = 296;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             // 
             // ChbModesFanMan2
@@ -3337,7 +3278,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Location = new System.Drawing.Point(166, 188);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 303;
+            this.ChbModesFanMan2.TabIndex = 297;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             // 
             // ChbModesFanMan3
@@ -3345,7 +3286,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(326, 188);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 304;
+            this.ChbModesFanMan3.TabIndex = 298;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             // 
             // ChbModesHeatCoolOff
@@ -3353,7 +3294,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(486, 188);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 305;
+            this.ChbModesHeatCoolOff.TabIndex = 299;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             // 
             // ChbModesHeatCoolHeatonly
@@ -3361,7 +3302,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(646, 188);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 306;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 300;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             // 
             // ChbModesHeatCoolCoolonly
@@ -3369,7 +3310,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 214);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 307;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 301;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             // 
             // ChbModesHeatCoolFanonly
@@ -3377,7 +3318,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(166, 214);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 308;
+            this.ChbModesHeatCoolFanonly.TabIndex = 302;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             // 
             // ChbModesHeatCoolAuto
@@ -3385,7 +3326,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(326, 214);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 309;
+            this.ChbModesHeatCoolAuto.TabIndex = 303;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             // 
             // RbModesPresenceSetComfort
@@ -3393,7 +3334,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(486, 214);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 310;
+            this.RbModesPresenceSetComfort.TabIndex = 304;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             // 
             // RbModesPresenceSetStandby
@@ -3401,7 +3342,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(646, 214);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 311;
+            this.RbModesPresenceSetStandby.TabIndex = 305;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             // 
             // RbModesPresenceSetOff
@@ -3409,7 +3350,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 240);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 312;
+            this.RbModesPresenceSetOff.TabIndex = 306;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             // 
             // RbModesPresenceSetParty
@@ -3417,7 +3358,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(166, 240);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 313;
+            this.RbModesPresenceSetParty.TabIndex = 307;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             // 
             // RbModesPresenceSetAuto
@@ -3425,7 +3366,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(326, 240);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 314;
+            this.RbModesPresenceSetAuto.TabIndex = 308;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             // 
             // RbModesPresenceSetVacation
@@ -3433,7 +3374,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(486, 240);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 315;
+            this.RbModesPresenceSetVacation.TabIndex = 309;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             // 
             // RbModesFanSetAuto
@@ -3441,7 +3382,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(646, 240);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 316;
+            this.RbModesFanSetAuto.TabIndex = 310;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             // 
             // RbModesFanSetOff
@@ -3449,7 +3390,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 266);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 317;
+            this.RbModesFanSetOff.TabIndex = 311;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             // 
             // RbModesFanSetMan1
@@ -3457,7 +3398,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(166, 266);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 318;
+            this.RbModesFanSetMan1.TabIndex = 312;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             // 
             // RbModesFanSetMan2
@@ -3465,7 +3406,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(326, 266);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 319;
+            this.RbModesFanSetMan2.TabIndex = 313;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             // 
             // RbModesFanSetMan3
@@ -3473,7 +3414,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 266);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 320;
+            this.RbModesFanSetMan3.TabIndex = 314;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             // 
             // RbModesHeatCoolSetOff
@@ -3481,7 +3422,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(646, 266);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 321;
+            this.RbModesHeatCoolSetOff.TabIndex = 315;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             // 
             // RbModesHeatCoolSetHeatonly
@@ -3489,7 +3430,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 292);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 322;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 316;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             // 
             // RbModesHeatCoolSetCoolonly
@@ -3497,7 +3438,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(166, 292);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 323;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 317;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             // 
             // RbModesHeatCoolSetFanonly
@@ -3505,7 +3446,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(326, 292);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 324;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 318;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             // 
             // RbModesHeatCoolSetAuto
@@ -3513,7 +3454,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(486, 292);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 325;
+            this.RbModesHeatCoolSetAuto.TabIndex = 319;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             // 
             // CbModesHeatCool
@@ -3521,23 +3462,29 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 326;
+            this.CbModesHeatCool.TabIndex = 320;
             // 
             // BtModesUserpatternWriteToEeprom
             // 
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 327;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 321;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.webSettingsToolStripMenuItem});
+            this.webSettingsToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.initializationToolStripMenuItem,
+            this.closeInitializationToolStripMenuItem,
+            this.refreshToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.TabIndex = 328;
+            this.menuStrip1.TabIndex = 322;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // webSettingsToolStripMenuItem
@@ -3546,13 +3493,49 @@ namespace Caldelio
             this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // initializationToolStripMenuItem
+            // 
+            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
+            // 
+            // closeInitializationToolStripMenuItem
+            // 
+            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusSTATUS,
             this.toolStripStatusUPTIME});
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.TabIndex = 329;
+            this.statusStrip1.TabIndex = 323;
             this.statusStrip1.Text = "statusStrip1";
             // 
             // toolStripStatusSTATUS
@@ -3567,6 +3550,7 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Interval = 250;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // toolTip1
@@ -3577,7 +3561,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 676);
+            this.ClientSize = new System.Drawing.Size(844, 650);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -3946,12 +3930,12 @@ namespace Caldelio
         private System.Windows.Forms.Button BtInitialization;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
-        private System.Windows.Forms.Button closeToolStripMenuItem;
-        private ESG.WinControls.TimeGraph.TimeGraphControl graphToolStripMenuItem;
-        private System.Windows.Forms.Button writeAllToEepromToolStripMenuItem;
-        private System.Windows.Forms.Button initializationToolStripMenuItem;
-        private System.Windows.Forms.Button closeInitializationToolStripMenuItem;
-        private System.Windows.Forms.Button refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;

@@ -357,12 +357,12 @@ namespace Caldelio
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
-            this.closeToolStripMenuItem = new System.Windows.Forms.Button();
-            this.graphToolStripMenuItem = new ESG.WinControls.TimeGraph.TimeGraphControl();
-            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.Button();
-            this.initializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.refreshToolStripMenuItem = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesDayNightWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesHeatCoolWriteToEeprom = new System.Windows.Forms.Button();
@@ -417,7 +417,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 672);
+            this.tabControl1.Size = new System.Drawing.Size(820, 646);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -443,7 +443,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 646);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 620);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -462,7 +462,7 @@ namespace Caldelio
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 646);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 620);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -518,7 +518,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 646);
+            this.TPDigital.Size = new System.Drawing.Size(812, 620);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -626,16 +626,10 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.display_V22);
             this.TPSettings.Controls.Add(this.display_V21);
-            this.TPSettings.Controls.Add(this.closeToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.graphToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.writeAllToEepromToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.initializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.closeInitializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.refreshToolStripMenuItem);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 646);
+            this.TPSettings.Size = new System.Drawing.Size(812, 620);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -710,7 +704,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 646);
+            this.TPModes.Size = new System.Drawing.Size(812, 620);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -722,7 +716,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 646);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 620);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -748,7 +742,7 @@ namespace Caldelio
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 646);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 620);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -766,7 +760,7 @@ namespace Caldelio
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 620);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -784,7 +778,7 @@ namespace Caldelio
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 620);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -802,7 +796,7 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 620);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -820,7 +814,7 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 620);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -838,7 +832,7 @@ namespace Caldelio
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 620);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -859,7 +853,7 @@ namespace Caldelio
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 646);
+            this.TPCO2.Size = new System.Drawing.Size(812, 620);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -879,7 +873,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 646);
+            this.TPBL.Size = new System.Drawing.Size(812, 620);
             this.TPBL.TabIndex = 14;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -898,7 +892,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 646);
+            this.TPTPG.Size = new System.Drawing.Size(812, 620);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -910,7 +904,7 @@ namespace Caldelio
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
-            this.TPAI.Size = new System.Drawing.Size(812, 646);
+            this.TPAI.Size = new System.Drawing.Size(812, 620);
             this.TPAI.TabIndex = 16;
             this.TPAI.Text = "TPAI";
             this.TPAI.UseVisualStyleBackColor = true;
@@ -2662,65 +2656,12 @@ namespace Caldelio
             this.display_V21.TabIndex = 219;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 220;
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 221;
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 222;
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
-            // 
-            // initializationToolStripMenuItem
-            // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
-            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 223;
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
-            // 
-            // closeInitializationToolStripMenuItem
-            // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(6, 852);
-            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 224;
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
-            // 
-            // refreshToolStripMenuItem
-            // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(166, 852);
-            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 225;
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
-            // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 226;
+            this.Tb_Temperature_SetTemp.TabIndex = 220;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
@@ -2730,7 +2671,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 227;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 221;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
@@ -2740,7 +2681,7 @@ namespace Caldelio
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 228;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 222;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
@@ -2750,7 +2691,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 229;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 223;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -2760,7 +2701,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 230;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 224;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
@@ -2770,7 +2711,7 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 231;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 225;
             this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
@@ -2780,7 +2721,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 232;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 226;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -2790,7 +2731,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 233;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 227;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
             this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
@@ -2800,7 +2741,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 234;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 228;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -2810,7 +2751,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 235;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 229;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -2820,7 +2761,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 236;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 230;
             this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
             this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
@@ -2830,7 +2771,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 237;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 231;
             this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
             this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
             this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
@@ -2840,7 +2781,7 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(326, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 238;
+            this.Cb_Temperature_OperationMode.TabIndex = 232;
             this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // Tb_Temperature_DecShowPlace
@@ -2848,7 +2789,7 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 239;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 233;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
@@ -2858,7 +2799,7 @@ namespace Caldelio
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 240;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 234;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
@@ -2868,7 +2809,7 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 241;
+            this.Tb_Temperature_Corr.TabIndex = 235;
             this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
             this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
             this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
@@ -2878,7 +2819,7 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 242;
+            this.Tb_Temperature_Step.TabIndex = 236;
             this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
             this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
@@ -2888,7 +2829,7 @@ namespace Caldelio
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(6, 6);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 243;
+            this.Tb_Humidity_SetRH.TabIndex = 237;
             this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
             this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
             this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
@@ -2898,7 +2839,7 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(166, 6);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 244;
+            this.Tb_Humidity_MinRH.TabIndex = 238;
             this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
             this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
             this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
@@ -2908,7 +2849,7 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(326, 6);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 245;
+            this.Tb_Humidity_MaxRH.TabIndex = 239;
             this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
             this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
             this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
@@ -2918,7 +2859,7 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 246;
+            this.Tb_Humidity_CorrRH.TabIndex = 240;
             this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
             this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
             this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
@@ -2928,7 +2869,7 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 247;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 241;
             this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
             this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
             this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
@@ -2938,7 +2879,7 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 248;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 242;
             this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
             this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
@@ -2948,7 +2889,7 @@ namespace Caldelio
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 249;
+            this.Tb_Humidity_Step1.TabIndex = 243;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -2958,21 +2899,21 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(326, 32);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 250;
+            this.TbRHSetRH.TabIndex = 244;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(486, 32);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 251;
+            this.TbRHActualRH.TabIndex = 245;
             // 
             // Tb_Rem2_Max
             // 
             this.Tb_Rem2_Max.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 252;
+            this.Tb_Rem2_Max.TabIndex = 246;
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
@@ -2983,7 +2924,7 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(166, 6);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 253;
+            this.display_Remote2.TabIndex = 247;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote2
@@ -2991,7 +2932,7 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 254;
+            this.Cb_Modes_Remote2.TabIndex = 248;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Tb_Rem2_ShowPlace
@@ -2999,7 +2940,7 @@ namespace Caldelio
             this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 255;
+            this.Tb_Rem2_ShowPlace.TabIndex = 249;
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
@@ -3009,7 +2950,7 @@ namespace Caldelio
             this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 256;
+            this.Tb_Rem2_SetPlace.TabIndex = 250;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
@@ -3019,7 +2960,7 @@ namespace Caldelio
             this.Tb_Rem2_Value.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 257;
+            this.Tb_Rem2_Value.TabIndex = 251;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
@@ -3029,7 +2970,7 @@ namespace Caldelio
             this.Tb_Rem2_Min.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 258;
+            this.Tb_Rem2_Min.TabIndex = 252;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -3039,7 +2980,7 @@ namespace Caldelio
             this.Tb_Rem2_Step.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 259;
+            this.Tb_Rem2_Step.TabIndex = 253;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
@@ -3049,21 +2990,21 @@ namespace Caldelio
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 260;
+            this.Display_Display.TabIndex = 254;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 261;
+            this.Display_Remote.TabIndex = 255;
             // 
             // display_Remote0
             // 
             this.display_Remote0.Location = new System.Drawing.Point(6, 6);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote0.TabIndex = 262;
+            this.display_Remote0.TabIndex = 256;
             this.display_Remote0.SymbolRegisterChange += new System.EventHandler(this.display_Remote0_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote0
@@ -3071,7 +3012,7 @@ namespace Caldelio
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote0.TabIndex = 263;
+            this.Cb_Modes_Remote0.TabIndex = 257;
             this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Rem0_Value
@@ -3079,7 +3020,7 @@ namespace Caldelio
             this.Tb_Rem0_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Value.TabIndex = 264;
+            this.Tb_Rem0_Value.TabIndex = 258;
             this.Tb_Rem0_Value.Enter += new System.EventHandler(this.Tb_Rem0_Value_Enter);
             this.Tb_Rem0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Value_KeyDown);
             this.Tb_Rem0_Value.Leave += new System.EventHandler(this.Tb_Rem0_Value_Leave);
@@ -3089,7 +3030,7 @@ namespace Caldelio
             this.Tb_Rem0_Step.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Step.TabIndex = 265;
+            this.Tb_Rem0_Step.TabIndex = 259;
             this.Tb_Rem0_Step.Enter += new System.EventHandler(this.Tb_Rem0_Step_Enter);
             this.Tb_Rem0_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Step_KeyDown);
             this.Tb_Rem0_Step.Leave += new System.EventHandler(this.Tb_Rem0_Step_Leave);
@@ -3099,7 +3040,7 @@ namespace Caldelio
             this.Tb_Rem0_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Min.TabIndex = 266;
+            this.Tb_Rem0_Min.TabIndex = 260;
             this.Tb_Rem0_Min.Enter += new System.EventHandler(this.Tb_Rem0_Min_Enter);
             this.Tb_Rem0_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Min_KeyDown);
             this.Tb_Rem0_Min.Leave += new System.EventHandler(this.Tb_Rem0_Min_Leave);
@@ -3109,7 +3050,7 @@ namespace Caldelio
             this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_Max.TabIndex = 267;
+            this.Tb_Rem0_Max.TabIndex = 261;
             this.Tb_Rem0_Max.Enter += new System.EventHandler(this.Tb_Rem0_Max_Enter);
             this.Tb_Rem0_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_Max_KeyDown);
             this.Tb_Rem0_Max.Leave += new System.EventHandler(this.Tb_Rem0_Max_Leave);
@@ -3119,7 +3060,7 @@ namespace Caldelio
             this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_ShowPlace.TabIndex = 268;
+            this.Tb_Rem0_ShowPlace.TabIndex = 262;
             this.Tb_Rem0_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem0_ShowPlace_Enter);
             this.Tb_Rem0_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_ShowPlace_KeyDown);
             this.Tb_Rem0_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem0_ShowPlace_Leave);
@@ -3129,7 +3070,7 @@ namespace Caldelio
             this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem0_SetPlace.TabIndex = 269;
+            this.Tb_Rem0_SetPlace.TabIndex = 263;
             this.Tb_Rem0_SetPlace.Enter += new System.EventHandler(this.Tb_Rem0_SetPlace_Enter);
             this.Tb_Rem0_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem0_SetPlace_KeyDown);
             this.Tb_Rem0_SetPlace.Leave += new System.EventHandler(this.Tb_Rem0_SetPlace_Leave);
@@ -3139,7 +3080,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(6, 6);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 270;
+            this.display_Remote1.TabIndex = 264;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote1
@@ -3147,7 +3088,7 @@ namespace Caldelio
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 271;
+            this.Cb_Modes_Remote1.TabIndex = 265;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -3155,7 +3096,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 272;
+            this.Tb_Rem1_Value.TabIndex = 266;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -3165,7 +3106,7 @@ namespace Caldelio
             this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 273;
+            this.Tb_Rem1_ShowPlace.TabIndex = 267;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -3175,7 +3116,7 @@ namespace Caldelio
             this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 274;
+            this.Tb_Rem1_SetPlace.TabIndex = 268;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
@@ -3185,7 +3126,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 275;
+            this.Tb_Rem1_Min.TabIndex = 269;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -3195,7 +3136,7 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 276;
+            this.Tb_Rem1_Max.TabIndex = 270;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
@@ -3205,7 +3146,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 277;
+            this.Tb_Rem1_Step.TabIndex = 271;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -3215,7 +3156,7 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(6, 6);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 278;
+            this.display_Remote3.TabIndex = 272;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote3
@@ -3223,7 +3164,7 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 279;
+            this.Cb_Modes_Remote3.TabIndex = 273;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Tb_Rem3_Value
@@ -3231,7 +3172,7 @@ namespace Caldelio
             this.Tb_Rem3_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 280;
+            this.Tb_Rem3_Value.TabIndex = 274;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
@@ -3241,7 +3182,7 @@ namespace Caldelio
             this.Tb_Rem3_Step.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 281;
+            this.Tb_Rem3_Step.TabIndex = 275;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
@@ -3251,7 +3192,7 @@ namespace Caldelio
             this.Tb_Rem3_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 282;
+            this.Tb_Rem3_Min.TabIndex = 276;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -3261,7 +3202,7 @@ namespace Caldelio
             this.Tb_Rem3_Max.Location = new System.Drawing.Point(6, 92);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 283;
+            this.Tb_Rem3_Max.TabIndex = 277;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
@@ -3271,7 +3212,7 @@ namespace Caldelio
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(166, 92);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 284;
+            this.Tb_Rem3_ShowPlace.TabIndex = 278;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -3281,7 +3222,7 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(326, 92);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 285;
+            this.Tb_Rem3_SetPlace.TabIndex = 279;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
@@ -3291,7 +3232,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 6);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayManual.TabIndex = 286;
+            this.ChB_Modes_DayNight_DayManual.TabIndex = 280;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -3300,7 +3241,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(166, 6);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayManual.TabIndex = 287;
+            this.Rb_Modes_DayNight_DayManual.TabIndex = 281;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
@@ -3309,7 +3250,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(326, 6);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_NightManual.TabIndex = 288;
+            this.ChB_Modes_DayNight_NightManual.TabIndex = 282;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -3318,7 +3259,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(486, 6);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_NightManual.TabIndex = 289;
+            this.Rb_Modes_DayNight_NightManual.TabIndex = 283;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
@@ -3327,7 +3268,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(646, 6);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Off.TabIndex = 290;
+            this.ChB_Modes_DayNight_Off.TabIndex = 284;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -3336,7 +3277,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 32);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Off.TabIndex = 291;
+            this.Rb_Modes_DayNight_Off.TabIndex = 285;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
@@ -3345,7 +3286,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(166, 32);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Automode.TabIndex = 292;
+            this.ChB_Modes_DayNight_Automode.TabIndex = 286;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -3354,7 +3295,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(326, 32);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Automode.TabIndex = 293;
+            this.Rb_Modes_DayNight_Automode.TabIndex = 287;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
@@ -3363,7 +3304,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(486, 32);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Holiday.TabIndex = 294;
+            this.ChB_Modes_DayNight_Holiday.TabIndex = 288;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -3372,7 +3313,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(646, 32);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Holiday.TabIndex = 295;
+            this.Rb_Modes_DayNight_Holiday.TabIndex = 289;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
@@ -3381,7 +3322,7 @@ namespace Caldelio
             this.CbModesHeatCool.Location = new System.Drawing.Point(6, 58);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatCool.TabIndex = 296;
+            this.CbModesHeatCool.TabIndex = 290;
             this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // RbModesHeatCoolSetOff
@@ -3389,7 +3330,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(166, 58);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetOff.TabIndex = 297;
+            this.RbModesHeatCoolSetOff.TabIndex = 291;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
@@ -3399,7 +3340,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(326, 58);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetHeatonly.TabIndex = 298;
+            this.RbModesHeatCoolSetHeatonly.TabIndex = 292;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
@@ -3408,7 +3349,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(486, 58);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetCoolonly.TabIndex = 299;
+            this.RbModesHeatCoolSetCoolonly.TabIndex = 293;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
@@ -3417,7 +3358,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(646, 58);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetFanonly.TabIndex = 300;
+            this.RbModesHeatCoolSetFanonly.TabIndex = 294;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
@@ -3426,7 +3367,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 84);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesHeatCoolSetAuto.TabIndex = 301;
+            this.RbModesHeatCoolSetAuto.TabIndex = 295;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
@@ -3435,7 +3376,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(166, 84);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolOff.TabIndex = 302;
+            this.ChbModesHeatCoolOff.TabIndex = 296;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
@@ -3444,7 +3385,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(326, 84);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolHeatonly.TabIndex = 303;
+            this.ChbModesHeatCoolHeatonly.TabIndex = 297;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
@@ -3453,7 +3394,7 @@ namespace Caldelio
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(486, 84);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Temp.TabIndex = 304;
+            this.Cb_Modes_Temp.TabIndex = 298;
             this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
@@ -3461,7 +3402,7 @@ namespace Caldelio
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(646, 84);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Humidity.TabIndex = 305;
+            this.Cb_Modes_Humidity.TabIndex = 299;
             this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
@@ -3469,7 +3410,7 @@ namespace Caldelio
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(6, 110);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DayTemp.TabIndex = 306;
+            this.Cb_Modes_DayTemp.TabIndex = 300;
             this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
@@ -3477,7 +3418,7 @@ namespace Caldelio
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(166, 110);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_NightTemp.TabIndex = 307;
+            this.Cb_Modes_NightTemp.TabIndex = 301;
             this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
@@ -3485,7 +3426,7 @@ namespace Caldelio
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(326, 110);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_OutsideTemp.TabIndex = 308;
+            this.Cb_Modes_OutsideTemp.TabIndex = 302;
             this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
@@ -3493,7 +3434,7 @@ namespace Caldelio
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(486, 110);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_DHWTemp.TabIndex = 309;
+            this.Cb_Modes_DHWTemp.TabIndex = 303;
             this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
@@ -3501,7 +3442,7 @@ namespace Caldelio
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(646, 110);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_HeatingCurve.TabIndex = 310;
+            this.Cb_Modes_HeatingCurve.TabIndex = 304;
             this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // Cb_Modes_TPG
@@ -3509,7 +3450,7 @@ namespace Caldelio
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 136);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_TPG.TabIndex = 311;
+            this.Cb_Modes_TPG.TabIndex = 305;
             this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
@@ -3517,7 +3458,7 @@ namespace Caldelio
             this.Cb_Modes_Time.Location = new System.Drawing.Point(166, 136);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Time.TabIndex = 312;
+            this.Cb_Modes_Time.TabIndex = 306;
             this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // CbModesPresencemode
@@ -3525,7 +3466,7 @@ namespace Caldelio
             this.CbModesPresencemode.Location = new System.Drawing.Point(326, 136);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesPresencemode.TabIndex = 313;
+            this.CbModesPresencemode.TabIndex = 307;
             this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // RbModesPresenceSetComfort
@@ -3533,7 +3474,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(486, 136);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetComfort.TabIndex = 314;
+            this.RbModesPresenceSetComfort.TabIndex = 308;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
@@ -3543,7 +3484,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(646, 136);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetStandby.TabIndex = 315;
+            this.RbModesPresenceSetStandby.TabIndex = 309;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
@@ -3552,7 +3493,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 162);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetOff.TabIndex = 316;
+            this.RbModesPresenceSetOff.TabIndex = 310;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
@@ -3561,7 +3502,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Location = new System.Drawing.Point(166, 162);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetParty.TabIndex = 317;
+            this.RbModesPresenceSetParty.TabIndex = 311;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
@@ -3570,7 +3511,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Location = new System.Drawing.Point(326, 162);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceComfort.TabIndex = 318;
+            this.ChbModesPresenceComfort.TabIndex = 312;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
@@ -3579,7 +3520,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Location = new System.Drawing.Point(486, 162);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceStandby.TabIndex = 319;
+            this.ChbModesPresenceStandby.TabIndex = 313;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
@@ -3588,7 +3529,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Location = new System.Drawing.Point(646, 162);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceOff.TabIndex = 320;
+            this.ChbModesPresenceOff.TabIndex = 314;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
@@ -3597,7 +3538,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Location = new System.Drawing.Point(6, 188);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceParty.TabIndex = 321;
+            this.ChbModesPresenceParty.TabIndex = 315;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
@@ -3606,7 +3547,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Location = new System.Drawing.Point(166, 188);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceAuto.TabIndex = 322;
+            this.ChbModesPresenceAuto.TabIndex = 316;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
@@ -3615,7 +3556,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(326, 188);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetAuto.TabIndex = 323;
+            this.RbModesPresenceSetAuto.TabIndex = 317;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
@@ -3624,7 +3565,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Location = new System.Drawing.Point(486, 188);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesPresenceVacation.TabIndex = 324;
+            this.ChbModesPresenceVacation.TabIndex = 318;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
@@ -3633,7 +3574,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(646, 188);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
-            this.RbModesPresenceSetVacation.TabIndex = 325;
+            this.RbModesPresenceSetVacation.TabIndex = 319;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
@@ -3642,7 +3583,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 214);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesDaynightmode.TabIndex = 326;
+            this.CbModesDaynightmode.TabIndex = 320;
             this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
@@ -3650,7 +3591,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(166, 214);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_DayAuto.TabIndex = 327;
+            this.Rb_Modes_DayNight_DayAuto.TabIndex = 321;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
@@ -3660,7 +3601,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 214);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_Modes_DayNight_Nightauto.TabIndex = 328;
+            this.Rb_Modes_DayNight_Nightauto.TabIndex = 322;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -3669,7 +3610,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(486, 214);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_DayAuto.TabIndex = 329;
+            this.ChB_Modes_DayNight_DayAuto.TabIndex = 323;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
@@ -3678,7 +3619,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 214);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
-            this.ChB_Modes_DayNight_Nightauto.TabIndex = 330;
+            this.ChB_Modes_DayNight_Nightauto.TabIndex = 324;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
@@ -3687,7 +3628,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 240);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetAuto.TabIndex = 331;
+            this.RbModesFanSetAuto.TabIndex = 325;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
@@ -3697,7 +3638,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Location = new System.Drawing.Point(166, 240);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetOff.TabIndex = 332;
+            this.RbModesFanSetOff.TabIndex = 326;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
             this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
@@ -3706,7 +3647,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Location = new System.Drawing.Point(326, 240);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan1.TabIndex = 333;
+            this.RbModesFanSetMan1.TabIndex = 327;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
@@ -3715,7 +3656,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Location = new System.Drawing.Point(486, 240);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan2.TabIndex = 334;
+            this.RbModesFanSetMan2.TabIndex = 328;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
@@ -3724,7 +3665,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Location = new System.Drawing.Point(646, 240);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
-            this.RbModesFanSetMan3.TabIndex = 335;
+            this.RbModesFanSetMan3.TabIndex = 329;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
@@ -3733,7 +3674,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Location = new System.Drawing.Point(6, 266);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanAuto.TabIndex = 336;
+            this.ChbModesFanAuto.TabIndex = 330;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
             this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
@@ -3742,7 +3683,7 @@ namespace Caldelio
             this.ChbModesFanOff.Location = new System.Drawing.Point(166, 266);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanOff.TabIndex = 337;
+            this.ChbModesFanOff.TabIndex = 331;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
             this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
@@ -3751,7 +3692,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(326, 266);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolCoolonly.TabIndex = 338;
+            this.ChbModesHeatCoolCoolonly.TabIndex = 332;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
@@ -3760,7 +3701,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Location = new System.Drawing.Point(486, 266);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan1.TabIndex = 339;
+            this.ChbModesFanMan1.TabIndex = 333;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
             this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
@@ -3769,7 +3710,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Location = new System.Drawing.Point(646, 266);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan2.TabIndex = 340;
+            this.ChbModesFanMan2.TabIndex = 334;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
             this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
@@ -3778,7 +3719,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Location = new System.Drawing.Point(6, 292);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesFanMan3.TabIndex = 341;
+            this.ChbModesFanMan3.TabIndex = 335;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
             this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
@@ -3787,7 +3728,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(166, 292);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolFanonly.TabIndex = 342;
+            this.ChbModesHeatCoolFanonly.TabIndex = 336;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
@@ -3796,7 +3737,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(326, 292);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
-            this.ChbModesHeatCoolAuto.TabIndex = 343;
+            this.ChbModesHeatCoolAuto.TabIndex = 337;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
@@ -3805,7 +3746,7 @@ namespace Caldelio
             this.CbModesFan.Location = new System.Drawing.Point(486, 292);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
-            this.CbModesFan.TabIndex = 344;
+            this.CbModesFan.TabIndex = 338;
             this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // CbModesHeatcoolmode
@@ -3813,14 +3754,14 @@ namespace Caldelio
             this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
-            this.CbModesHeatcoolmode.TabIndex = 345;
+            this.CbModesHeatcoolmode.TabIndex = 339;
             // 
             // BtModesPresenceWriteToEeprom
             // 
             this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(6, 318);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesPresenceWriteToEeprom.TabIndex = 346;
+            this.BtModesPresenceWriteToEeprom.TabIndex = 340;
             this.BtModesPresenceWriteToEeprom.Text = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Click += new System.EventHandler(this.BtModesPresenceWriteToEeprom_Click);
             // 
@@ -3829,7 +3770,7 @@ namespace Caldelio
             this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(166, 318);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesDayNightWriteToEeprom.TabIndex = 347;
+            this.BtModesDayNightWriteToEeprom.TabIndex = 341;
             this.BtModesDayNightWriteToEeprom.Text = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Click += new System.EventHandler(this.BtModesDayNightWriteToEeprom_Click);
             // 
@@ -3838,7 +3779,7 @@ namespace Caldelio
             this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(326, 318);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesHeatCoolWriteToEeprom.TabIndex = 348;
+            this.BtModesHeatCoolWriteToEeprom.TabIndex = 342;
             this.BtModesHeatCoolWriteToEeprom.Text = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Click += new System.EventHandler(this.BtModesHeatCoolWriteToEeprom_Click);
             // 
@@ -3847,7 +3788,7 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(486, 318);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesFanWriteToEeprom.TabIndex = 349;
+            this.BtModesFanWriteToEeprom.TabIndex = 343;
             this.BtModesFanWriteToEeprom.Text = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Click += new System.EventHandler(this.BtModesFanWriteToEeprom_Click);
             // 
@@ -3856,16 +3797,22 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(646, 318);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtModesUserpatternWriteToEeprom.TabIndex = 350;
+            this.BtModesUserpatternWriteToEeprom.TabIndex = 344;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.webSettingsToolStripMenuItem});
+            this.webSettingsToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.initializationToolStripMenuItem,
+            this.closeInitializationToolStripMenuItem,
+            this.refreshToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.TabIndex = 351;
+            this.menuStrip1.TabIndex = 345;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // webSettingsToolStripMenuItem
@@ -3874,13 +3821,49 @@ namespace Caldelio
             this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // initializationToolStripMenuItem
+            // 
+            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
+            // 
+            // closeInitializationToolStripMenuItem
+            // 
+            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusSTATUS,
             this.toolStripStatusUPTIME});
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.TabIndex = 352;
+            this.statusStrip1.TabIndex = 346;
             this.statusStrip1.Text = "statusStrip1";
             // 
             // toolStripStatusSTATUS
@@ -3898,6 +3881,7 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Interval = 250;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // FormUIxxxBL_fw_0217
@@ -3905,7 +3889,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 702);
+            this.ClientSize = new System.Drawing.Size(844, 676);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -4292,12 +4276,12 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox1;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
-        private System.Windows.Forms.Button closeToolStripMenuItem;
-        private ESG.WinControls.TimeGraph.TimeGraphControl graphToolStripMenuItem;
-        private System.Windows.Forms.Button writeAllToEepromToolStripMenuItem;
-        private System.Windows.Forms.Button initializationToolStripMenuItem;
-        private System.Windows.Forms.Button closeInitializationToolStripMenuItem;
-        private System.Windows.Forms.Button refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;
         private System.Windows.Forms.Button BtModesDayNightWriteToEeprom;
         private System.Windows.Forms.Button BtModesHeatCoolWriteToEeprom;

@@ -359,12 +359,12 @@ namespace Caldelio
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
-            this.closeToolStripMenuItem = new System.Windows.Forms.Button();
-            this.graphToolStripMenuItem = new ESG.WinControls.TimeGraph.TimeGraphControl();
-            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.Button();
-            this.initializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.Button();
-            this.refreshToolStripMenuItem = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Bt_Digital_LatchPUSHClear = new System.Windows.Forms.Button();
             this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesDayNightWriteToEeprom = new System.Windows.Forms.Button();
@@ -417,7 +417,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 672);
+            this.tabControl1.Size = new System.Drawing.Size(820, 646);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -443,7 +443,7 @@ namespace Caldelio
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTemperature.Size = new System.Drawing.Size(812, 646);
+            this.TPTemperature.Size = new System.Drawing.Size(812, 620);
             this.TPTemperature.TabIndex = 1;
             this.TPTemperature.Text = "TPTemperature";
             this.TPTemperature.UseVisualStyleBackColor = true;
@@ -462,7 +462,7 @@ namespace Caldelio
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
-            this.TPHumidity.Size = new System.Drawing.Size(812, 646);
+            this.TPHumidity.Size = new System.Drawing.Size(812, 620);
             this.TPHumidity.TabIndex = 2;
             this.TPHumidity.Text = "TPHumidity";
             this.TPHumidity.UseVisualStyleBackColor = true;
@@ -518,7 +518,7 @@ namespace Caldelio
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
-            this.TPDigital.Size = new System.Drawing.Size(812, 646);
+            this.TPDigital.Size = new System.Drawing.Size(812, 620);
             this.TPDigital.TabIndex = 3;
             this.TPDigital.Text = "TPDigital";
             this.TPDigital.UseVisualStyleBackColor = true;
@@ -626,16 +626,10 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.display_V22);
             this.TPSettings.Controls.Add(this.display_V21);
-            this.TPSettings.Controls.Add(this.closeToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.graphToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.writeAllToEepromToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.initializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.closeInitializationToolStripMenuItem);
-            this.TPSettings.Controls.Add(this.refreshToolStripMenuItem);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSettings.Size = new System.Drawing.Size(812, 646);
+            this.TPSettings.Size = new System.Drawing.Size(812, 620);
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
@@ -710,7 +704,7 @@ namespace Caldelio
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TPModes.Size = new System.Drawing.Size(812, 646);
+            this.TPModes.Size = new System.Drawing.Size(812, 620);
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
@@ -722,7 +716,7 @@ namespace Caldelio
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
-            this.TPSymbolControl.Size = new System.Drawing.Size(812, 646);
+            this.TPSymbolControl.Size = new System.Drawing.Size(812, 620);
             this.TPSymbolControl.TabIndex = 6;
             this.TPSymbolControl.Text = "TPSymbolControl";
             this.TPSymbolControl.UseVisualStyleBackColor = true;
@@ -748,7 +742,7 @@ namespace Caldelio
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
-            this.TPUserPattern.Size = new System.Drawing.Size(812, 646);
+            this.TPUserPattern.Size = new System.Drawing.Size(812, 620);
             this.TPUserPattern.TabIndex = 7;
             this.TPUserPattern.Text = "TPUserPattern";
             this.TPUserPattern.UseVisualStyleBackColor = true;
@@ -766,7 +760,7 @@ namespace Caldelio
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote0.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote0.Size = new System.Drawing.Size(812, 620);
             this.TPRemote0.TabIndex = 8;
             this.TPRemote0.Text = "TPRemote0";
             this.TPRemote0.UseVisualStyleBackColor = true;
@@ -784,7 +778,7 @@ namespace Caldelio
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote1.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote1.Size = new System.Drawing.Size(812, 620);
             this.TPRemote1.TabIndex = 9;
             this.TPRemote1.Text = "TPRemote1";
             this.TPRemote1.UseVisualStyleBackColor = true;
@@ -802,7 +796,7 @@ namespace Caldelio
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote2.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote2.Size = new System.Drawing.Size(812, 620);
             this.TPRemote2.TabIndex = 10;
             this.TPRemote2.Text = "TPRemote2";
             this.TPRemote2.UseVisualStyleBackColor = true;
@@ -820,7 +814,7 @@ namespace Caldelio
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote3.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote3.Size = new System.Drawing.Size(812, 620);
             this.TPRemote3.TabIndex = 11;
             this.TPRemote3.Text = "TPRemote3";
             this.TPRemote3.UseVisualStyleBackColor = true;
@@ -838,7 +832,7 @@ namespace Caldelio
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
-            this.TPRemote4.Size = new System.Drawing.Size(812, 646);
+            this.TPRemote4.Size = new System.Drawing.Size(812, 620);
             this.TPRemote4.TabIndex = 12;
             this.TPRemote4.Text = "TPRemote4";
             this.TPRemote4.UseVisualStyleBackColor = true;
@@ -859,7 +853,7 @@ namespace Caldelio
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
-            this.TPCO2.Size = new System.Drawing.Size(812, 646);
+            this.TPCO2.Size = new System.Drawing.Size(812, 620);
             this.TPCO2.TabIndex = 13;
             this.TPCO2.Text = "TPCO2";
             this.TPCO2.UseVisualStyleBackColor = true;
@@ -879,7 +873,7 @@ namespace Caldelio
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
-            this.TPBL.Size = new System.Drawing.Size(812, 646);
+            this.TPBL.Size = new System.Drawing.Size(812, 620);
             this.TPBL.TabIndex = 14;
             this.TPBL.Text = "TPBL";
             this.TPBL.UseVisualStyleBackColor = true;
@@ -898,7 +892,7 @@ namespace Caldelio
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
-            this.TPTPG.Size = new System.Drawing.Size(812, 646);
+            this.TPTPG.Size = new System.Drawing.Size(812, 620);
             this.TPTPG.TabIndex = 15;
             this.TPTPG.Text = "TPTPG";
             this.TPTPG.UseVisualStyleBackColor = true;
@@ -910,7 +904,7 @@ namespace Caldelio
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
-            this.TPAI.Size = new System.Drawing.Size(812, 646);
+            this.TPAI.Size = new System.Drawing.Size(812, 620);
             this.TPAI.TabIndex = 16;
             this.TPAI.Text = "TPAI";
             this.TPAI.UseVisualStyleBackColor = true;
@@ -3235,65 +3229,12 @@ namespace Caldelio
             this.display_V21.TabIndex = 284;
             this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Location = new System.Drawing.Point(166, 766);
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeToolStripMenuItem.TabIndex = 285;
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Location = new System.Drawing.Point(326, 766);
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Size = new System.Drawing.Size(150, 80);
-            this.graphToolStripMenuItem.TabIndex = 286;
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Location = new System.Drawing.Point(486, 766);
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.writeAllToEepromToolStripMenuItem.TabIndex = 287;
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
-            // 
-            // initializationToolStripMenuItem
-            // 
-            this.initializationToolStripMenuItem.Location = new System.Drawing.Point(646, 766);
-            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.initializationToolStripMenuItem.TabIndex = 288;
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
-            // 
-            // closeInitializationToolStripMenuItem
-            // 
-            this.closeInitializationToolStripMenuItem.Location = new System.Drawing.Point(6, 852);
-            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.closeInitializationToolStripMenuItem.TabIndex = 289;
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
-            // 
-            // refreshToolStripMenuItem
-            // 
-            this.refreshToolStripMenuItem.Location = new System.Drawing.Point(166, 852);
-            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(150, 20);
-            this.refreshToolStripMenuItem.TabIndex = 290;
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
-            // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp.TabIndex = 291;
+            this.Tb_Temperature_SetTemp.TabIndex = 285;
             this.Tb_Temperature_SetTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Enter);
             this.Tb_Temperature_SetTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_KeyDown);
             this.Tb_Temperature_SetTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Leave);
@@ -3303,7 +3244,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayTemp.TabIndex = 292;
+            this.Tb_Temperature_SetDayTemp.TabIndex = 286;
             this.Tb_Temperature_SetDayTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Enter);
             this.Tb_Temperature_SetDayTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayTemp_KeyDown);
             this.Tb_Temperature_SetDayTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayTemp_Leave);
@@ -3313,7 +3254,7 @@ namespace Caldelio
             this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightTemp.TabIndex = 293;
+            this.Tb_Temperature_SetNightTemp.TabIndex = 287;
             this.Tb_Temperature_SetNightTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Enter);
             this.Tb_Temperature_SetNightTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightTemp_KeyDown);
             this.Tb_Temperature_SetNightTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightTemp_Leave);
@@ -3323,7 +3264,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp.TabIndex = 294;
+            this.Tb_Temperature_SetOutsideTemp.TabIndex = 288;
             this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
             this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
             this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
@@ -3333,7 +3274,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Min.TabIndex = 295;
+            this.Tb_Temperature_SetTemp_Min.TabIndex = 289;
             this.Tb_Temperature_SetTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Enter);
             this.Tb_Temperature_SetTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Min_KeyDown);
             this.Tb_Temperature_SetTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Min_Leave);
@@ -3343,7 +3284,7 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTemp_Max.TabIndex = 296;
+            this.Tb_Temperature_SetTemp_Max.TabIndex = 290;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
             this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
             this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
@@ -3353,7 +3294,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 297;
+            this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 291;
             this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
             this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
@@ -3363,7 +3304,7 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 298;
+            this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 292;
             this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
             this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
             this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
@@ -3373,7 +3314,7 @@ namespace Caldelio
             this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecShowPlace.TabIndex = 299;
+            this.Tb_Temperature_DecShowPlace.TabIndex = 293;
             this.Tb_Temperature_DecShowPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Enter);
             this.Tb_Temperature_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecShowPlace_KeyDown);
             this.Tb_Temperature_DecShowPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecShowPlace_Leave);
@@ -3383,7 +3324,7 @@ namespace Caldelio
             this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_DecSetPlace.TabIndex = 300;
+            this.Tb_Temperature_DecSetPlace.TabIndex = 294;
             this.Tb_Temperature_DecSetPlace.Enter += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Enter);
             this.Tb_Temperature_DecSetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_DecSetPlace_KeyDown);
             this.Tb_Temperature_DecSetPlace.Leave += new System.EventHandler(this.Tb_Temperature_DecSetPlace_Leave);
@@ -3393,7 +3334,7 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Corr.TabIndex = 301;
+            this.Tb_Temperature_Corr.TabIndex = 295;
             this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
             this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
             this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
@@ -3403,7 +3344,7 @@ namespace Caldelio
             this.Tb_Temperature_Step.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_Step.TabIndex = 302;
+            this.Tb_Temperature_Step.TabIndex = 296;
             this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
             this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
             this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
@@ -3413,14 +3354,14 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetHeatingCurve.TabIndex = 303;
+            this.Tb_Temperature_SetHeatingCurve.TabIndex = 297;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
             this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp.TabIndex = 304;
+            this.Tb_Temperature_SetDHWTemp.TabIndex = 298;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
             // 
@@ -3429,28 +3370,28 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(646, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Temperature_OperationMode.TabIndex = 305;
+            this.Cb_Temperature_OperationMode.TabIndex = 299;
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
             this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 306;
+            this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 300;
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
             this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 307;
+            this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 301;
             // 
             // Tb_Humidity_Step1
             // 
             this.Tb_Humidity_Step1.Location = new System.Drawing.Point(6, 6);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_Step1.TabIndex = 308;
+            this.Tb_Humidity_Step1.TabIndex = 302;
             this.Tb_Humidity_Step1.Enter += new System.EventHandler(this.Tb_Humidity_Step1_Enter);
             this.Tb_Humidity_Step1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_Step1_KeyDown);
             this.Tb_Humidity_Step1.Leave += new System.EventHandler(this.Tb_Humidity_Step1_Leave);
@@ -3460,21 +3401,21 @@ namespace Caldelio
             this.TbRHSetRH.Location = new System.Drawing.Point(166, 6);
             this.TbRHSetRH.Name = "TbRHSetRH";
             this.TbRHSetRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHSetRH.TabIndex = 309;
+            this.TbRHSetRH.TabIndex = 303;
             // 
             // TbRHActualRH
             // 
             this.TbRHActualRH.Location = new System.Drawing.Point(326, 6);
             this.TbRHActualRH.Name = "TbRHActualRH";
             this.TbRHActualRH.Size = new System.Drawing.Size(150, 20);
-            this.TbRHActualRH.TabIndex = 310;
+            this.TbRHActualRH.TabIndex = 304;
             // 
             // Tb_Humidity_DecSetPlaces
             // 
             this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(486, 6);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecSetPlaces.TabIndex = 311;
+            this.Tb_Humidity_DecSetPlaces.TabIndex = 305;
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
             // 
             // Tb_Humidity_DecShowPlace
@@ -3482,56 +3423,56 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(646, 6);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_DecShowPlace.TabIndex = 312;
+            this.Tb_Humidity_DecShowPlace.TabIndex = 306;
             // 
             // Tb_Humidity_CorrRH
             // 
             this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 32);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_CorrRH.TabIndex = 313;
+            this.Tb_Humidity_CorrRH.TabIndex = 307;
             // 
             // Tb_Humidity_MinRH
             // 
             this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(166, 32);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MinRH.TabIndex = 314;
+            this.Tb_Humidity_MinRH.TabIndex = 308;
             // 
             // Tb_Humidity_MaxRH
             // 
             this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(326, 32);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_MaxRH.TabIndex = 315;
+            this.Tb_Humidity_MaxRH.TabIndex = 309;
             // 
             // Tb_Humidity_SetRH
             // 
             this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(486, 32);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Humidity_SetRH.TabIndex = 316;
+            this.Tb_Humidity_SetRH.TabIndex = 310;
             // 
             // Display_Display
             // 
             this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
-            this.Display_Display.TabIndex = 317;
+            this.Display_Display.TabIndex = 311;
             // 
             // Display_Remote
             // 
             this.Display_Remote.Location = new System.Drawing.Point(166, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
-            this.Display_Remote.TabIndex = 318;
+            this.Display_Remote.TabIndex = 312;
             // 
             // Cb_Modes_Remote1
             // 
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote1.TabIndex = 319;
+            this.Cb_Modes_Remote1.TabIndex = 313;
             this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Tb_Rem1_Value
@@ -3539,7 +3480,7 @@ namespace Caldelio
             this.Tb_Rem1_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Value.TabIndex = 320;
+            this.Tb_Rem1_Value.TabIndex = 314;
             this.Tb_Rem1_Value.Enter += new System.EventHandler(this.Tb_Rem1_Value_Enter);
             this.Tb_Rem1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Value_KeyDown);
             this.Tb_Rem1_Value.Leave += new System.EventHandler(this.Tb_Rem1_Value_Leave);
@@ -3549,7 +3490,7 @@ namespace Caldelio
             this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_SetPlace.TabIndex = 321;
+            this.Tb_Rem1_SetPlace.TabIndex = 315;
             this.Tb_Rem1_SetPlace.Enter += new System.EventHandler(this.Tb_Rem1_SetPlace_Enter);
             this.Tb_Rem1_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_SetPlace_KeyDown);
             this.Tb_Rem1_SetPlace.Leave += new System.EventHandler(this.Tb_Rem1_SetPlace_Leave);
@@ -3559,7 +3500,7 @@ namespace Caldelio
             this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_ShowPlace.TabIndex = 322;
+            this.Tb_Rem1_ShowPlace.TabIndex = 316;
             this.Tb_Rem1_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem1_ShowPlace_Enter);
             this.Tb_Rem1_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_ShowPlace_KeyDown);
             this.Tb_Rem1_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem1_ShowPlace_Leave);
@@ -3569,7 +3510,7 @@ namespace Caldelio
             this.Tb_Rem1_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Step.TabIndex = 323;
+            this.Tb_Rem1_Step.TabIndex = 317;
             this.Tb_Rem1_Step.Enter += new System.EventHandler(this.Tb_Rem1_Step_Enter);
             this.Tb_Rem1_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Step_KeyDown);
             this.Tb_Rem1_Step.Leave += new System.EventHandler(this.Tb_Rem1_Step_Leave);
@@ -3579,7 +3520,7 @@ namespace Caldelio
             this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Max.TabIndex = 324;
+            this.Tb_Rem1_Max.TabIndex = 318;
             this.Tb_Rem1_Max.Enter += new System.EventHandler(this.Tb_Rem1_Max_Enter);
             this.Tb_Rem1_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Max_KeyDown);
             this.Tb_Rem1_Max.Leave += new System.EventHandler(this.Tb_Rem1_Max_Leave);
@@ -3589,7 +3530,7 @@ namespace Caldelio
             this.Tb_Rem1_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem1_Min.TabIndex = 325;
+            this.Tb_Rem1_Min.TabIndex = 319;
             this.Tb_Rem1_Min.Enter += new System.EventHandler(this.Tb_Rem1_Min_Enter);
             this.Tb_Rem1_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem1_Min_KeyDown);
             this.Tb_Rem1_Min.Leave += new System.EventHandler(this.Tb_Rem1_Min_Leave);
@@ -3599,7 +3540,7 @@ namespace Caldelio
             this.display_Remote1.Location = new System.Drawing.Point(326, 32);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote1.TabIndex = 326;
+            this.display_Remote1.TabIndex = 320;
             this.display_Remote1.SymbolRegisterChange += new System.EventHandler(this.display_Remote1_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote2
@@ -3607,7 +3548,7 @@ namespace Caldelio
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote2.TabIndex = 327;
+            this.Cb_Modes_Remote2.TabIndex = 321;
             this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Tb_Rem2_Value
@@ -3615,7 +3556,7 @@ namespace Caldelio
             this.Tb_Rem2_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Value.TabIndex = 328;
+            this.Tb_Rem2_Value.TabIndex = 322;
             this.Tb_Rem2_Value.Enter += new System.EventHandler(this.Tb_Rem2_Value_Enter);
             this.Tb_Rem2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Value_KeyDown);
             this.Tb_Rem2_Value.Leave += new System.EventHandler(this.Tb_Rem2_Value_Leave);
@@ -3625,7 +3566,7 @@ namespace Caldelio
             this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_SetPlace.TabIndex = 329;
+            this.Tb_Rem2_SetPlace.TabIndex = 323;
             this.Tb_Rem2_SetPlace.Enter += new System.EventHandler(this.Tb_Rem2_SetPlace_Enter);
             this.Tb_Rem2_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_SetPlace_KeyDown);
             this.Tb_Rem2_SetPlace.Leave += new System.EventHandler(this.Tb_Rem2_SetPlace_Leave);
@@ -3635,7 +3576,7 @@ namespace Caldelio
             this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_ShowPlace.TabIndex = 330;
+            this.Tb_Rem2_ShowPlace.TabIndex = 324;
             this.Tb_Rem2_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem2_ShowPlace_Enter);
             this.Tb_Rem2_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_ShowPlace_KeyDown);
             this.Tb_Rem2_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem2_ShowPlace_Leave);
@@ -3645,7 +3586,7 @@ namespace Caldelio
             this.Tb_Rem2_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Step.TabIndex = 331;
+            this.Tb_Rem2_Step.TabIndex = 325;
             this.Tb_Rem2_Step.Enter += new System.EventHandler(this.Tb_Rem2_Step_Enter);
             this.Tb_Rem2_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Step_KeyDown);
             this.Tb_Rem2_Step.Leave += new System.EventHandler(this.Tb_Rem2_Step_Leave);
@@ -3655,7 +3596,7 @@ namespace Caldelio
             this.Tb_Rem2_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Max.TabIndex = 332;
+            this.Tb_Rem2_Max.TabIndex = 326;
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
@@ -3666,7 +3607,7 @@ namespace Caldelio
             this.Tb_Rem2_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem2_Min.TabIndex = 333;
+            this.Tb_Rem2_Min.TabIndex = 327;
             this.Tb_Rem2_Min.Enter += new System.EventHandler(this.Tb_Rem2_Min_Enter);
             this.Tb_Rem2_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Min_KeyDown);
             this.Tb_Rem2_Min.Leave += new System.EventHandler(this.Tb_Rem2_Min_Leave);
@@ -3676,7 +3617,7 @@ namespace Caldelio
             this.display_Remote2.Location = new System.Drawing.Point(326, 32);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote2.TabIndex = 334;
+            this.display_Remote2.TabIndex = 328;
             this.display_Remote2.SymbolRegisterChange += new System.EventHandler(this.display_Remote2_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote3
@@ -3684,7 +3625,7 @@ namespace Caldelio
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote3.TabIndex = 335;
+            this.Cb_Modes_Remote3.TabIndex = 329;
             this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Tb_Rem3_Value
@@ -3692,7 +3633,7 @@ namespace Caldelio
             this.Tb_Rem3_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Value.TabIndex = 336;
+            this.Tb_Rem3_Value.TabIndex = 330;
             this.Tb_Rem3_Value.Enter += new System.EventHandler(this.Tb_Rem3_Value_Enter);
             this.Tb_Rem3_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Value_KeyDown);
             this.Tb_Rem3_Value.Leave += new System.EventHandler(this.Tb_Rem3_Value_Leave);
@@ -3702,7 +3643,7 @@ namespace Caldelio
             this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_ShowPlace.TabIndex = 337;
+            this.Tb_Rem3_ShowPlace.TabIndex = 331;
             this.Tb_Rem3_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem3_ShowPlace_Enter);
             this.Tb_Rem3_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_ShowPlace_KeyDown);
             this.Tb_Rem3_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem3_ShowPlace_Leave);
@@ -3712,7 +3653,7 @@ namespace Caldelio
             this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_SetPlace.TabIndex = 338;
+            this.Tb_Rem3_SetPlace.TabIndex = 332;
             this.Tb_Rem3_SetPlace.Enter += new System.EventHandler(this.Tb_Rem3_SetPlace_Enter);
             this.Tb_Rem3_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_SetPlace_KeyDown);
             this.Tb_Rem3_SetPlace.Leave += new System.EventHandler(this.Tb_Rem3_SetPlace_Leave);
@@ -3722,7 +3663,7 @@ namespace Caldelio
             this.Tb_Rem3_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Step.TabIndex = 339;
+            this.Tb_Rem3_Step.TabIndex = 333;
             this.Tb_Rem3_Step.Enter += new System.EventHandler(this.Tb_Rem3_Step_Enter);
             this.Tb_Rem3_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Step_KeyDown);
             this.Tb_Rem3_Step.Leave += new System.EventHandler(this.Tb_Rem3_Step_Leave);
@@ -3732,7 +3673,7 @@ namespace Caldelio
             this.Tb_Rem3_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Max.TabIndex = 340;
+            this.Tb_Rem3_Max.TabIndex = 334;
             this.Tb_Rem3_Max.Enter += new System.EventHandler(this.Tb_Rem3_Max_Enter);
             this.Tb_Rem3_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Max_KeyDown);
             this.Tb_Rem3_Max.Leave += new System.EventHandler(this.Tb_Rem3_Max_Leave);
@@ -3742,7 +3683,7 @@ namespace Caldelio
             this.Tb_Rem3_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem3_Min.TabIndex = 341;
+            this.Tb_Rem3_Min.TabIndex = 335;
             this.Tb_Rem3_Min.Enter += new System.EventHandler(this.Tb_Rem3_Min_Enter);
             this.Tb_Rem3_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem3_Min_KeyDown);
             this.Tb_Rem3_Min.Leave += new System.EventHandler(this.Tb_Rem3_Min_Leave);
@@ -3752,7 +3693,7 @@ namespace Caldelio
             this.display_Remote3.Location = new System.Drawing.Point(326, 32);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote3.TabIndex = 342;
+            this.display_Remote3.TabIndex = 336;
             this.display_Remote3.SymbolRegisterChange += new System.EventHandler(this.display_Remote3_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote4
@@ -3760,7 +3701,7 @@ namespace Caldelio
             this.Cb_Modes_Remote4.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
-            this.Cb_Modes_Remote4.TabIndex = 343;
+            this.Cb_Modes_Remote4.TabIndex = 337;
             this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // Tb_Rem4_Value
@@ -3768,7 +3709,7 @@ namespace Caldelio
             this.Tb_Rem4_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Value.TabIndex = 344;
+            this.Tb_Rem4_Value.TabIndex = 338;
             this.Tb_Rem4_Value.Enter += new System.EventHandler(this.Tb_Rem4_Value_Enter);
             this.Tb_Rem4_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Value_KeyDown);
             this.Tb_Rem4_Value.Leave += new System.EventHandler(this.Tb_Rem4_Value_Leave);
@@ -3778,7 +3719,7 @@ namespace Caldelio
             this.Tb_Rem4_SetPlace.Location = new System.Drawing.Point(326, 6);
             this.Tb_Rem4_SetPlace.Name = "Tb_Rem4_SetPlace";
             this.Tb_Rem4_SetPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_SetPlace.TabIndex = 345;
+            this.Tb_Rem4_SetPlace.TabIndex = 339;
             this.Tb_Rem4_SetPlace.Enter += new System.EventHandler(this.Tb_Rem4_SetPlace_Enter);
             this.Tb_Rem4_SetPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_SetPlace_KeyDown);
             this.Tb_Rem4_SetPlace.Leave += new System.EventHandler(this.Tb_Rem4_SetPlace_Leave);
@@ -3788,7 +3729,7 @@ namespace Caldelio
             this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(486, 6);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_ShowPlace.TabIndex = 346;
+            this.Tb_Rem4_ShowPlace.TabIndex = 340;
             this.Tb_Rem4_ShowPlace.Enter += new System.EventHandler(this.Tb_Rem4_ShowPlace_Enter);
             this.Tb_Rem4_ShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_ShowPlace_KeyDown);
             this.Tb_Rem4_ShowPlace.Leave += new System.EventHandler(this.Tb_Rem4_ShowPlace_Leave);
@@ -3798,7 +3739,7 @@ namespace Caldelio
             this.Tb_Rem4_Step.Location = new System.Drawing.Point(646, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Step.TabIndex = 347;
+            this.Tb_Rem4_Step.TabIndex = 341;
             this.Tb_Rem4_Step.Enter += new System.EventHandler(this.Tb_Rem4_Step_Enter);
             this.Tb_Rem4_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Step_KeyDown);
             this.Tb_Rem4_Step.Leave += new System.EventHandler(this.Tb_Rem4_Step_Leave);
@@ -3808,7 +3749,7 @@ namespace Caldelio
             this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Max.TabIndex = 348;
+            this.Tb_Rem4_Max.TabIndex = 342;
             this.Tb_Rem4_Max.Enter += new System.EventHandler(this.Tb_Rem4_Max_Enter);
             this.Tb_Rem4_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Max_KeyDown);
             this.Tb_Rem4_Max.Leave += new System.EventHandler(this.Tb_Rem4_Max_Leave);
@@ -3818,7 +3759,7 @@ namespace Caldelio
             this.Tb_Rem4_Min.Location = new System.Drawing.Point(166, 32);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Rem4_Min.TabIndex = 349;
+            this.Tb_Rem4_Min.TabIndex = 343;
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
@@ -3829,15 +3770,21 @@ namespace Caldelio
             this.display_Remote4.Location = new System.Drawing.Point(326, 32);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
-            this.display_Remote4.TabIndex = 350;
+            this.display_Remote4.TabIndex = 344;
             this.display_Remote4.SymbolRegisterChange += new System.EventHandler(this.display_Remote4_SymbolRegisterChange);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.webSettingsToolStripMenuItem});
+            this.webSettingsToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.initializationToolStripMenuItem,
+            this.closeInitializationToolStripMenuItem,
+            this.refreshToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.TabIndex = 351;
+            this.menuStrip1.TabIndex = 345;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // webSettingsToolStripMenuItem
@@ -3846,13 +3793,49 @@ namespace Caldelio
             this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // initializationToolStripMenuItem
+            // 
+            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
+            // 
+            // closeInitializationToolStripMenuItem
+            // 
+            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusSTATUS,
             this.toolStripStatusUPTIME});
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.TabIndex = 352;
+            this.statusStrip1.TabIndex = 346;
             this.statusStrip1.Text = "statusStrip1";
             // 
             // toolStripStatusSTATUS
@@ -3867,6 +3850,7 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Interval = 250;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // toolTip1
@@ -3877,7 +3861,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 702);
+            this.ClientSize = new System.Drawing.Size(844, 676);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -4224,12 +4208,12 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox1;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
-        private System.Windows.Forms.Button closeToolStripMenuItem;
-        private ESG.WinControls.TimeGraph.TimeGraphControl graphToolStripMenuItem;
-        private System.Windows.Forms.Button writeAllToEepromToolStripMenuItem;
-        private System.Windows.Forms.Button initializationToolStripMenuItem;
-        private System.Windows.Forms.Button closeInitializationToolStripMenuItem;
-        private System.Windows.Forms.Button refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;
         private System.Windows.Forms.Button BtModesDayNightWriteToEeprom;
