@@ -1,20 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.RuntimeValues;
-using ESG.RcWare.SCADA.Runtime.Variables;
-using ESG.RcWare.SCADA.Runtime.Enumerations;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.ExternalControls;
-using ESG.WinControls.DisplayLib.ExternalLib;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Items;
-using ESG.RcWare.SCADA.Runtime.Shared.Connection;
-using ESG.RcWare.SCADA.Displays.GraphDisplay.Controls;
-using ESG.RcWare.SCADA.Runtime.RuntimeValues.Controls;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs.Implementation;
-using ESG.RcWare.SCADA.Runtime.Variables.Implementation;
 using ESG.Graphs;
 
 namespace Caldelio

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.Client;
-using ESG.RcWare.SCADA.Runtime.Server;
 using ESG.Graphs.Implementation;
-using ESG.RcWare.SCADA.Runtime.Client.Services.Server;
 
 namespace Caldelio
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.SnmpWinControls;
 
 namespace Caldelio
 {

@@ -2,20 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 
-using ESG.Graphs.Implementation.Client;
-using ESG.Graphs.Implementation.Configuration;
-using ESG.Graphs.Implementation.Runtime;
-using ESG.Graphs.Implementation.RuntimeClient;
 
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Runtime.ClientUpdating;
-using ESG.RcWare.SCADA.Runtime.Alg;
-using ESG.Xml.Serialization;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Services;
 
 namespace Caldelio
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
 using System.Net.Sockets;
-using Automation.BACnet;
 
 #endregion
 

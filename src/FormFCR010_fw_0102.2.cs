@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 
 namespace Caldelio{
 	public partial class FormFCR010_fw_0102 : System.Windows.Forms.Form

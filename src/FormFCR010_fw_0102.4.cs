@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Channels.UpdateChannels;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 

@@ -86,12 +86,12 @@ namespace Caldelio.Tests
         /// FC010, FC013 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
         /// and written to the low byte of register 41 in tenths.
         /// </summary>
-        static void ShowTime(string station, string di1 = "btdi1")
+        static void ShowTime(string station, string openAs = null)
         {
-            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0100", "5:41=0x0300"))
+            using (ModuleWindow w = openAs == null ? new ModuleWindow(station, "5:7=0x0100", "5:41=0x0300") : ModuleWindow.OpenAs(openAs, station, "5:7=0x0100", "5:41=0x0300"))
             {
                 w.Read();
-                Assert.Equal(Color.LightGreen, w.Get<Button>(di1).BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
@@ -109,6 +109,24 @@ namespace Caldelio.Tests
         public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
         {
             ShowTime("5:0500:0065");
+        }
+
+        [Fact]
+        public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:0066");
+        }
+
+        [Fact]
+        public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:044D");
+        }
+
+        [Fact]
+        public void FormFCR010_fw_0102_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0066", "FormFCR010_fw_0102");
         }
     }
 }
