@@ -4,7 +4,6 @@ using System.Data;
 using System.Threading;
 
 
-using ESG.WinControls.Graphs;
 
 using System.Windows.Forms;
 
@@ -20,7 +19,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Channels;
 
-using ESG.RcWare.SCADA.UI.Graphs;
 
 namespace Caldelio
 {

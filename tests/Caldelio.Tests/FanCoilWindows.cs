@@ -128,5 +128,19 @@ namespace Caldelio.Tests
         {
             ShowTime("5:0505:0066", "FormFCR010_fw_0102");
         }
+
+        [Fact]
+        public void FormFC010_OpensAsAndWritesManualHeat()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC010", "5:0505:0010", "5:7=0x0100", "5:10=0x1200"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "120");
+                Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
+                Assert.True(Logged(w, "write 10..10 = 0x1228"));
+            }
+        }
     }
 }
