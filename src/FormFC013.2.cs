@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
 

@@ -5,8 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.WinControls;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Library;
 using ESG.Graphs.Implementation;
 
 namespace Caldelio

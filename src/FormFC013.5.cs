@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Utilities;
 using ESG.Graphs;
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Implementation.Chart;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.Chart.Composition;
-using ESG.Graphs.Implementation.Buffers;
-using ESG.Graphs.Implementation.Buffers.Composition;
 
 namespace Caldelio
 {

@@ -5,7 +5,6 @@ using System.IO.Ports;
 
 using Grafy;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Protocols.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 

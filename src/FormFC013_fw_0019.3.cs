@@ -4,7 +4,6 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.Graphs.Implementation.Label;
 
 #endregion
 

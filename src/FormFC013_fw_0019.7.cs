@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Srting = System.String;
 
-using TTDataTypes;
 
-using ESG.Graphs.Interface;
-using ESG.Graphs.Implementation.Base.Runtime;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared;
 
@@ -16,9 +12,9 @@ namespace Caldelio
     public partial class FormFC013_fw_0019 : Form
     {
         /// <summary>
-        /// Static, so every instance of this form shares the one 138-entry buffer.
+        /// The 138-entry time schedule buffer of this window, read through this.SCHEDULE.
         /// </summary>
-        public static long[] SCHEDULE = new long[138];
+        public long[] SCHEDULE = new long[138];
 
         /// <summary>
         /// Snapshot of one register, read from the cached polling blocks of a channel.

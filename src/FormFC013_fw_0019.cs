@@ -8,10 +8,6 @@ using Microsoft.Win32;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Symbol;
-using ESG.RcWare.SCADA.Runtime.Shared.UI;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 namespace Caldelio

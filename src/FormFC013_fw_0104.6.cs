@@ -1,13 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Modbus;
 namespace Caldelio
 {
 	public partial class FormFC013_fw_0104 : Form
 	{
 		private bool allowwrite = false;
-		private string lastvalue;
 		private TextBox Cb_Outputs_ManualOverFan_Value;
 		private CheckBox Chb_Outputs_ManualOverFan;
 		private TextBox Cb_Outputs_ManualDigitalCool_Value;

@@ -6,8 +6,6 @@ using System.Drawing.Imaging;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Configuration;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Protocol;
 #endregion
 
 namespace Caldelio

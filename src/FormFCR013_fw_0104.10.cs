@@ -1,9 +1,7 @@
 namespace Caldelio
 {
-    using ESG.Graphs.Implementation._Symbols;
     using System;
     using System.Windows.Forms;
-    using ESG.WinControls.Graphs;
     using ESG.Graphs.Implementation;
 
     public partial class FormFCR013_fw_0104 : Form

@@ -4,15 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Communication.Ports;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Variables;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Communication.Drivers;
-using ESG.RcWare.SCADA.Runtime.Shared.Native.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Communication.Drivers.Protocols.Modbus;
 
 namespace Caldelio
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Threading;
 using ESG.Graphs.Implementation;
-using DriverEditIntf;
 
 namespace Caldelio
 {

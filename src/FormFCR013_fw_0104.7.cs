@@ -1,12 +1,7 @@
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Host;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.RuntimeModel;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Host.Project;
 using System.Threading;
 using System;
-using Display;
 using System.Xml.Serialization;
 
 

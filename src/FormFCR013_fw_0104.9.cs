@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Graphs.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Api.PackageFacade;
 
 namespace Caldelio
 {

@@ -142,5 +142,29 @@ namespace Caldelio.Tests
                 Assert.True(Logged(w, "write 10..10 = 0x1228"));
             }
         }
+
+        [Fact]
+        public void FormFC013_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0010", "FormFC013");
+        }
+
+        [Fact]
+        public void FormFC013_fw_0019_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0013", "FormFC013_fw_0019");
+        }
+
+        [Fact]
+        public void FormFC013_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFC013_fw_0104");
+        }
+
+        [Fact]
+        public void FormFCR013_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFCR013_fw_0104");
+        }
     }
 }
