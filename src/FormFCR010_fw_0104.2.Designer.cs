@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

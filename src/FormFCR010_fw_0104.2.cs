@@ -1,9 +1,7 @@
 namespace Caldelio
 {
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Shared.Communications;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.WinControls.Graphs;
     using System;
     using System.Data;
     using System.Diagnostics.Contracts;

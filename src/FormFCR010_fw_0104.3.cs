@@ -1,14 +1,9 @@
 using System;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using System.Windows.Forms;
 using System.Threading;
 using System.Timers;
-using ESG.Graphs.Implementation.Binding;
 using ESG.RcWare.SCADA;
-using ESG.RcWare.SCADA.Shared;
-using ESG.RcWare.SCADA.Runtime.Drivers.Shared;
-using ESG.Shared.Communication;
 using ESG.Graphs;
 using System.Drawing.Drawing2D;
 using System.Resources;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Drivers.Base.Shared;
-using Caldelio.controler;
 
 namespace Caldelio
 {

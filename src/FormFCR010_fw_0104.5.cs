@@ -119,7 +119,7 @@ namespace Caldelio
           if (strArray[0, 0] == channel.ToString() && strArray[0, 1] == adress.ToString())
           {
             // Leaving right after Remove stops enumeration over the changed collection.
-            FormMain.FormResume.Remove((object) strArray);
+            FormMain.FormResume.Remove(strArray);
             break;
           }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;

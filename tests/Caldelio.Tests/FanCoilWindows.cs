@@ -166,5 +166,11 @@ namespace Caldelio.Tests
         {
             ShowTime("5:0505:0068", "FormFCR013_fw_0104");
         }
+
+        [Fact]
+        public void FormFCR010_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFCR010_fw_0104");
+        }
     }
 }
