@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using Display.ImageActionsLib;
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
 

@@ -3,7 +3,6 @@ namespace Caldelio
     using System;
     using System.Windows.Forms;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Driver;
     public partial class FormFC015 : Form
     {
         /// <summary>

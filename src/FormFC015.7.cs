@@ -1,13 +1,10 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.Driver;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Common;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.Graphs.Types.Camera;
 using ESG.Graphs.Implementation;
 
 

@@ -555,7 +555,7 @@ namespace Caldelio
             // Function code 16 is the Modbus Write Multiple Registers request. Here it writes back
             // the same single register that was read.
             address.WriteFunctionCode = (FunctionCode)16;
-            ((CommunicationVariable)mStatus).CommunicationParameters = (ICommunicationParameters)address;
+            ((CommunicationVariable)mStatus).CommunicationParameters = address;
             mStatusItem = new UpdaterItem((CommunicationVariable)mStatus);
             items.Add(mStatusItem);
             mDriver.RegisterData(items);

@@ -172,5 +172,11 @@ namespace Caldelio.Tests
         {
             ShowTime("5:0505:0068", "FormFCR010_fw_0104");
         }
+
+        [Fact]
+        public void FormFC015_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0504:0010");
+        }
     }
 }
