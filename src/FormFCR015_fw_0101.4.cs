@@ -3,7 +3,6 @@ namespace Caldelio
 	using System;
 	using System.Threading;
 	using System.Windows.Forms;
-	using ESG.RcWare.SCADA.Runtime.Client;
 	using ESG.RcWare.SCADA.Runtime.Shared;
 	
 	public partial class FormFCR015_fw_0101 : System.Windows.Forms.Form

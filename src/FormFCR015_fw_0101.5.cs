@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.Globalization;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.PropertyDescriptors;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.ReadWriteAttributes;
-using ESG.RcWare.SCADA.Runtime.Graphs.ChartEngine;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.WinControls.GraphicsEditor;
 using ESG.Graphs.Implementation;
 
 

@@ -178,5 +178,11 @@ namespace Caldelio.Tests
         {
             ShowTime("5:0504:0010");
         }
+
+        [Fact]
+        public void FormFCR015_fw_0101_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0065", "FormFCR015_fw_0101");
+        }
     }
 }

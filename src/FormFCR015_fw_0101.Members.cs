@@ -1,0 +1,1138 @@
+using System;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using ESG.RcWare.SCADA.Runtime.Shared.Channels;
+using ESG.RcWare.SCADA.Runtime.Shared.Data;
+using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
+
+namespace Caldelio
+{
+    public partial class FormFCR015_fw_0101
+    {
+        private System.Collections.Generic.List<int> fwlist = new System.Collections.Generic.List<int>() { 101 };
+        private bool allowwrite;
+        private RuntimeValueAttributes attributes;
+        private int br;
+        private string casmin;
+        private string cassec;
+        private int channel;
+        private int den;
+        private FormTransferChannel frmTransfer;
+        private string lastvalue;
+        private Int64CommunicationVariable[] m100Variables;
+        private ModbusUpdateDriver mDriver;
+        private Int64CommunicationVariable mStatus;
+        private UpdaterItem mStatusItem;
+        private int readadresamoduluFC015;
+        private int realadresamoduluFC015;
+        private System.IO.Ports.SerialPort serialPort1;
+        private ushort shortvalue;
+        private long value;
+        private string valuemaxreltempcorr;
+        private string valueminreltempcorr;
+
+        private void CreateAndRegisterVariables(int register)
+        {
+            mStatus = new Int64CommunicationVariable("", "", (ValueAccess)1, 0L, Guid.Empty);
+            UpdaterItemsList items = new UpdaterItemsList();
+            ModbusHWAddress address = new ModbusHWAddress();
+            address.StationNumber = Convert.ToByte(realadresamoduluFC015);
+            address.AnalogType = (AnalogType)0;
+            address.ReadFunctionCode = (FunctionCode)3;
+            address.ReadStartingAddress = register;
+            address.ReadQuantityInputs = 1;
+            address.WriteStartingAddress = register;
+            address.WriteFunctionCode = (FunctionCode)16;
+            ((CommunicationVariable)mStatus).CommunicationParameters = address;
+            mStatusItem = new UpdaterItem((CommunicationVariable)mStatus);
+            items.Add(mStatusItem);
+            mDriver.RegisterData(items);
+        }
+
+        private void CreateAndRegisterVariables100(int startadress, int length)
+        {
+            this.m100Variables = new Int64CommunicationVariable[length];
+        
+            UpdaterItemsList qUpdaterItemsList = new UpdaterItemsList();
+        
+            for (int i = 0; i < length; i++)
+            {
+                if (i == 0)
+                {
+                    this.mStatus = new Int64CommunicationVariable("M200 Stavy", "", ValueAccess.ReadWrite, 0, Guid.Empty);
+                }
+        
+                m100Variables[i] = new Int64CommunicationVariable(i.ToString(), "", ValueAccess.ReadWrite, 0, Guid.Empty);
+        
+                ModbusHWAddress qHWAddress = new ModbusHWAddress();
+                qHWAddress.StationNumber = Convert.ToByte(realadresamoduluFC015);
+                qHWAddress.AnalogType = AnalogType.InternalFloat;
+                qHWAddress.ReadFunctionCode = FunctionCode.ReadHoldingRegisters;
+                qHWAddress.ReadStartingAddress = startadress + i;
+                qHWAddress.ReadQuantityInputs = length - i;
+        
+                if (i == 0)
+                {
+                    mStatus.CommunicationParameters = qHWAddress;
+                    this.mStatusItem = new UpdaterItem(mStatus);
+                    qUpdaterItemsList.Add(mStatusItem);
+                }
+        
+                m100Variables[i].CommunicationParameters = qHWAddress;
+                UpdaterItem qUpdaterItem = new UpdaterItem(m100Variables[i]);
+                qUpdaterItemsList.Add(qUpdaterItem);
+            }
+        
+            this.mDriver.RegisterData(qUpdaterItemsList);
+        }
+
+        private void FormFC010_Activated(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Minimized)
+                Application.DoEvents();
+        }
+
+        private void FormFC010_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            frmTransfer.BlockRemove(realadresamoduluFC015);
+        
+            Popis instance = new Popis();
+            instance.Remove(channel, realadresamoduluFC015);
+        }
+
+        private void FormFC010_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F5)
+            {
+                readsettings();
+                this.tabControl1_SelectedIndexChanged(sender, e);
+                this.tabControl2_SelectedIndexChanged(sender, e);
+            }
+        
+            if (e.KeyCode == Keys.F8)
+            {
+                writealltoeeprom();
+            }
+        
+            if (e.KeyCode == Keys.F9)
+            {
+                reset();
+            }
+        
+            if (e.KeyCode == Keys.F1)
+            {
+                Help.ShowHelp(this, Application.StartupPath.ToString() + @"\modcomtool.chm", HelpNavigator.TopicId, "400");
+            }
+        }
+
+        private void FormFC010_Load(object sender, EventArgs e)
+        {
+            realadresamoduluFC015 = FormTransferChannel.adress;
+            readusermode();
+            readsettings();
+            createresumedata();
+            serialPort1 = FormMain.calibratorport;
+            ReadingTimer.Enabled = true;
+        }
+
+        private void ReadingTimer_Tick(System.Object sender, System.EventArgs e)
+        {
+        
+            Register Rd16 = new Register(channel, realadresamoduluFC015, 3);
+            Popis newPopis = new Popis();
+        
+            if (Rd16.ErrorValue == 1)
+            {
+                toolStripStatusSTATUS.BackColor = System.Drawing.Color.Red;
+                toolStripStatusSTATUS.Text = "Disconnected!";
+            }
+            else
+            {
+                toolStripStatusSTATUS.BackColor = System.Drawing.Color.Transparent;
+                toolStripStatusSTATUS.Text = "Connected...";
+            }
+        
+            if ((Rd16.LongValue & 256) == 0)
+            {
+                toolStripStatusINIT.Visible = false;
+            }
+            else
+            {
+                toolStripStatusINIT.Visible = true;
+            }
+        
+            if ((Rd16.LongValue & 0x8000) > 0)
+            {
+                toolStripStatusCOMMISSIONING.Visible = true;
+            }
+            else
+            {
+                toolStripStatusCOMMISSIONING.Visible = false;
+            }
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 7);
+            if ((Rd16.LongValue & 256) > 0)
+            {
+                btdi1.BackColor = Color.LightGreen;
+                BtInputsDI1.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 0);
+            }
+            else
+            {
+                btdi1.BackColor = Color.Empty;
+                BtInputsDI1.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 0);
+            }
+            if ((Rd16.LongValue & 512) > 0)
+            {
+                btdi2.BackColor = Color.LightGreen;
+                BtInputsDI2.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 1);
+            }
+            else
+            {
+                btdi2.BackColor = Color.Empty;
+                BtInputsDI2.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 1);
+            }
+        
+        
+            if ((Rd16.LongValue & 1) > 0)
+            {
+                btoutheat.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 2);
+            }
+            else
+            {
+                btoutheat.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 2);
+            }
+            if ((Rd16.LongValue & 2) > 0)
+            {
+                btoutcool.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 3);
+            }
+            else
+            {
+                btoutcool.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 3);
+            }
+            if ((Rd16.LongValue & 4) > 0)
+            {
+                btoutfan1.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 4);
+            }
+            else
+            {
+                btoutfan1.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 4);
+            }
+            if ((Rd16.LongValue & 8) > 0)
+            {
+                btoutfan2.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 5);
+            }
+            else
+            {
+                btoutfan2.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 5);
+            }
+            if ((Rd16.LongValue & 16) > 0)
+            {
+                btoutfan3.BackColor = Color.LightGreen;
+                newPopis.Update(channel, realadresamoduluFC015, "1", 6);
+            }
+            else
+            {
+                btoutfan3.BackColor = Color.Empty;
+                newPopis.Update(channel, realadresamoduluFC015, "0", 6);
+            }
+        
+            if (tabControl1.SelectedIndex == 4)
+            {
+                Rd16.Update(channel, realadresamoduluFC015, 32);
+                if ((Rd16.LongValue & 1) > 0)
+                {
+                    this.BtLatchDI1.BackColor = System.Drawing.Color.LightGreen;
+                }
+                else
+                {
+                    this.BtLatchDI1.BackColor = System.Drawing.Color.Empty;
+                }
+                if ((Rd16.LongValue & 2) > 0)
+                {
+                    this.BtLatchDI2.BackColor = System.Drawing.Color.LightGreen;
+                }
+                else
+                {
+                    this.BtLatchDI2.BackColor = System.Drawing.Color.Empty;
+                }
+            }
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 49);
+            double ssecond = (Rd16.LongValue & 0x0f) + ((Rd16.LongValue & 0xf0) >> 4) * 10;
+            if (ssecond < 10)
+            {
+                cassec = "0" + Convert.ToString(ssecond);
+            }
+            else
+            {
+                cassec = Convert.ToString(ssecond);
+            }
+        
+            double sminute = ((Rd16.LongValue & 0x0f00) >> 8) + ((Rd16.LongValue & 0xf000) >> 12) * 10;
+            if (sminute < 10)
+            {
+                casmin = "0" + Convert.ToString(sminute);
+            }
+            else
+            {
+                casmin = Convert.ToString(sminute);
+            }
+        
+            Rd16.Update(channel, realadresamoduluFC015, 50);
+            double shour = (Rd16.LongValue & 0x0f) + ((Rd16.LongValue & 0xf0) >> 4) * 10;
+            Tb_RTC_Time.Text = Convert.ToString(shour) + ":" + casmin + ":" + cassec;
+        
+            double sday = ((Rd16.LongValue & 0x0f00) >> 8) + ((Rd16.LongValue & 0xf000) >> 12) * 10;
+        
+            Rd16.Update(channel, realadresamoduluFC015, 51);
+            double sdaynumber = (Rd16.LongValue & 0x0f) + ((Rd16.LongValue & 0xf0) >> 4) * 10;
+            double month = ((Rd16.LongValue & 0x0f00) >> 8) + ((Rd16.LongValue & 0xf000) >> 12) * 10;
+        
+            Rd16.Update(channel, realadresamoduluFC015, 52);
+            double year = (Rd16.LongValue & 0x0f) + ((Rd16.LongValue & 0xf0) >> 4) * 10;
+        
+            if (sday == 1)
+            {
+                Tb_RTC_Day.Text = "Monday";
+            }
+            else if (sday == 2)
+            {
+                Tb_RTC_Day.Text = "Tuesday";
+            }
+            else if (sday == 3)
+            {
+                Tb_RTC_Day.Text = "Wednesday";
+            }
+            else if (sday == 4)
+            {
+                Tb_RTC_Day.Text = "Thursday";
+            }
+            else if (sday == 5)
+            {
+                Tb_RTC_Day.Text = "Friday";
+            }
+            else if (sday == 6)
+            {
+                Tb_RTC_Day.Text = "Saturday";
+            }
+            else if (sday == 7)
+            {
+                Tb_RTC_Day.Text = "Sunday";
+            }
+            Tb_RTC_Date.Text = Convert.ToString(sdaynumber.ToString() + "." + month.ToString() + ".") + Convert.ToString(2000 + year);
+        
+            if (ChbSynchronizePCTime.Checked)
+            {
+                TbSynchronizeSeconds.Text = DateTime.Now.Second.ToString().PadLeft(2, '0');
+                TbSynchronizeMinute.Text = DateTime.Now.Minute.ToString().PadLeft(2, '0');
+                TbSynchronizeHour.Text = DateTime.Now.Hour.ToString().PadLeft(2, '0');
+                TbSynchronizeDaynumber.Text = DateTime.Now.Day.ToString();
+                TbSynchronizeMonth.Text = DateTime.Now.Month.ToString();
+                TbSynchronizeYear.Text = DateTime.Now.Year.ToString();
+                CbSynchronizeDay.Text = DateTime.Now.DayOfWeek.ToString();
+            }
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 8);
+            long cisl8 = (Int16)Rd16.LongValue & 0x00ff;
+            sbyte cisl88 = (sbyte)cisl8;
+            TbPIDHeat.Text = Convert.ToString(cisl88) + "%";
+            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(cisl88), 7);
+        
+            Rd16.Update(channel, realadresamoduluFC015, 8);
+            long cisch8 = (Int16)Rd16.LongValue & 0xff00;
+            cisch8 >>= 8;
+            sbyte cislch88 = (sbyte)cisch8;
+            TbPIDCool.Text = Convert.ToString(cislch88) + "%";
+            newPopis.Update(channel, realadresamoduluFC015, Convert.ToString(cislch88), 8);
+        
+            Rd16.Update(channel, realadresamoduluFC015, 9);
+            long ci = (Int16)Rd16.LongValue & 0x00ff;
+            sbyte cis = (sbyte)ci;
+            TbFanspeed.Text = Convert.ToString(cis);
+            newPopis.Update(channel, realadresamoduluFC015, TbFanspeed.Text, 9);
+        
+        
+            if ((Rd16.LongValue & 0) >> 8 == 0)
+            {
+                TbUCcommstate.Text = "OK";
+                newPopis.Update(channel, realadresamoduluFC015, "0", 10);
+            }
+        
+            if (((Rd16.LongValue & 0xff00) >> 8) == 1)
+            {
+                TbUCcommstate.Text = "Timeout";
+                newPopis.Update(channel, realadresamoduluFC015, "1", 10);
+            }
+        
+            if (((Rd16.LongValue & 0xff00) >> 8) == 2)
+            {
+                TbUCcommstate.Text = "MB exception";
+                newPopis.Update(channel, realadresamoduluFC015, "2", 10);
+            }
+        
+            if (((Rd16.LongValue & 0xff00) >> 8) == 3)
+            {
+                TbUCcommstate.Text = "MB error";
+                newPopis.Update(channel, realadresamoduluFC015, "3", 10);
+            }
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 21);
+            var isl16 = (Int16)Rd16.LongValue;
+            double isll16 = Convert.ToDouble(~(isl16) + 1) / -100;
+            TbActTemp.Text = string.Format("{0:F2}", isll16) + "°C";
+            newPopis.Update(channel, realadresamoduluFC015, string.Format("{0:F2}", isll16), 11);
+        
+            Rd16.Update(channel, realadresamoduluFC015, 22);
+            var isl16outside = (Int16)Rd16.LongValue;
+            double isll16outside = Convert.ToDouble(~(isl16outside) + 1) / -100;
+            TbOutsideTemp.Text = string.Format("{0:F2}", isll16outside) + "°C";
+            newPopis.Update(channel, realadresamoduluFC015, string.Format("{0:F2}", isll16outside), 12);
+        
+            Rd16.Update(channel, realadresamoduluFC015, 26);
+            if ((Rd16.LongValue & 1) == 0)
+            {
+                Rd16.Update(channel, realadresamoduluFC015, 25);
+                if ((Rd16.LongValue & 1) > 0)
+                {
+                    TbActMode.Text = "Comfort";
+                }
+                else if ((Rd16.LongValue & 2) > 0)
+                {
+                    TbActMode.Text = "Precomfort";
+                }
+                else if ((Rd16.LongValue & 4) > 0)
+                {
+                    TbActMode.Text = "Economy";
+                }
+            }
+            else if ((Rd16.LongValue & 1) > 0)
+            {
+                Rd16.Update(channel, realadresamoduluFC015, 25);
+                if ((Rd16.LongValue & 1) > 0)
+                {
+                    TbActMode.Text = "Day";
+                }
+                else if ((Rd16.LongValue & 2) > 0)
+                {
+                    TbActMode.Text = "Night";
+                }
+                else if ((Rd16.LongValue & 4) > 0)
+                {
+                    TbActMode.Text = "Depress";
+                }
+            }
+        
+        
+            if ((Rd16.LongValue & 0xff00) >> 8 == 0)
+            {
+                TbUCcommstate.Text = TbUCcommstate.Text + ",OK";
+            }
+            else
+            {
+                TbUCcommstate.Text = TbUCcommstate.Text + ",ERR" + Convert.ToString((Rd16.LongValue & 0xff00) >> 8);
+            }
+        
+            Rd16.Update(channel, realadresamoduluFC015, 13);
+            var isl161 = (Int16)Rd16.LongValue;
+            double isll161 = Convert.ToDouble(~(isl161) + 1) / -100;
+            TbSetptHeat.Text = string.Format("{0:F2}", isll161) + "°C";
+        
+            Rd16.Update(channel, realadresamoduluFC015, 14);
+            var isl162 = (Int16)Rd16.LongValue;
+            double isll162 = Convert.ToDouble(~(isl162) + 1) / -100;
+            TbSetptCool.Text = string.Format("{0:F2}", isll162) + "°C";
+        
+            Rd16.Update(channel, realadresamoduluFC015, 12);
+            var isl163 = (Int16)Rd16.LongValue;
+            double isll163 = Convert.ToDouble(~(isl163) + 1) / -100;
+            TbSetTempCorr.Text = string.Format("{0:F2}", isll163) + "°C";
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 6);
+        
+            PictureEepromWrite.Text = Rd16.LongValue.ToString();
+        
+        
+            Rd16.Update(channel, realadresamoduluFC015, 1000);
+            var uptime1 = Rd16.LongValue;
+            Rd16.Update(channel, realadresamoduluFC015, 1001);
+            var uptime2 = Rd16.LongValue << 16;
+        
+            toolStripStatusUPTIME.Text = "Uptime: " + Convert.ToString(uptime1 + uptime2);
+        
+        }
+
+        private void SetMaskValue(long mask, long setvalue, int adresa)
+        {
+            CreateAndRegisterVariables(adresa);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes valueAttributes;
+            value = ((CommunicationVariable)mStatus).GetInt64((ValueSelection)0, out valueAttributes, (ValueTransformation)2);
+            if (((int)valueAttributes.Quality & 2) == 2)
+            {
+                string text = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result = MessageBox.Show(text, caption, buttons);
+            }
+            else
+            {
+                value &= ~mask;
+                value |= setvalue;
+                ((CommunicationVariable)mStatus).SetInt64Value((ValueSelection)1, value, valueAttributes, (ValueTransformation)2);
+                mDriver.WriteItem(mStatusItem);
+            }
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList FormRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluFC015, channel, false);
+            FormRegisterList.Show();
+        }
+
+        private void fanmode()
+        {
+            CreateAndRegisterVariables100(46, 1);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes Attrsdouble;
+            var hodnotax = m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            if ((hodnotax & 0x0001) > 0)
+            {
+                Chb_FanMode_Allowed_Auto.Checked = true;
+                Rb_FanMode_Set_Auto.Enabled = true;
+                pictureBox40.Enabled = true;
+                pictureBox41.Enabled = true;
+            }
+            else
+            {
+                Chb_FanMode_Allowed_Auto.Checked = false;
+                Rb_FanMode_Set_Auto.Enabled = false;
+                pictureBox40.Enabled = false;
+                pictureBox41.Enabled = false;
+            }
+            if ((hodnotax & 0x0002) > 0)
+            {
+                Chb_FanMode_Allowed_Off.Checked = true;
+                Rb_FanMode_Set_Off.Enabled = true;
+                pictureBox38.Enabled = true;
+                pictureBox36.Enabled = true;
+            }
+            else
+            {
+                Chb_FanMode_Allowed_Off.Checked = false;
+                Rb_FanMode_Set_Off.Enabled = false;
+                pictureBox38.Enabled = false;
+                pictureBox36.Enabled = false;
+            }
+            if ((hodnotax & 0x0004) > 0)
+            {
+                Chb_FanMode_Allowed_Man1.Checked = true;
+                Rb_FanMode_Set_Man1.Enabled = true;
+                pictureBox34.Enabled = true;
+                pictureBox35.Enabled = true;
+                pictureBox37.Enabled = true;
+            }
+            else
+            {
+                Chb_FanMode_Allowed_Man1.Checked = false;
+                Rb_FanMode_Set_Man1.Enabled = false;
+                pictureBox34.Enabled = false;
+                pictureBox35.Enabled = false;
+                pictureBox37.Enabled = false;
+            }
+            if ((hodnotax & 0x0008) > 0)
+            {
+                Chb_FanMode_Allowed_Man2.Checked = true;
+                Rb_FanMode_Set_Man2.Enabled = true;
+                pictureBox31.Enabled = true;
+                pictureBox32.Enabled = true;
+                pictureBox33.Enabled = true;
+                pictureBox39.Enabled = true;
+            }
+            else
+            {
+                Chb_FanMode_Allowed_Man2.Checked = false;
+                Rb_FanMode_Set_Man2.Enabled = false;
+                pictureBox31.Enabled = false;
+                pictureBox32.Enabled = false;
+                pictureBox33.Enabled = false;
+                pictureBox39.Enabled = false;
+            }
+            if ((hodnotax & 0x0010) > 0)
+            {
+                Chb_FanMode_Allowed_Man3.Checked = true;
+                Rb_FanMode_Set_Man3.Enabled = true;
+                pictureBox43.Enabled = true;
+                pictureBox44.Enabled = true;
+                pictureBox45.Enabled = true;
+                pictureBox46.Enabled = true;
+                pictureBox47.Enabled = true;
+            }
+            else
+            {
+                Chb_FanMode_Allowed_Man3.Checked = false;
+                Rb_FanMode_Set_Man3.Enabled = false;
+                pictureBox43.Enabled = false;
+                pictureBox44.Enabled = false;
+                pictureBox45.Enabled = false;
+                pictureBox46.Enabled = false;
+                pictureBox47.Enabled = false;
+            }
+            CreateAndRegisterVariables100(23, 1);
+            mDriver.UpdateItem(mStatusItem);
+            hodnotax = m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            if ((hodnotax & 0x0001) > 0)
+            {
+                Rb_FanMode_Set_Auto.Checked = true;
+            }
+            else
+            {
+                Rb_FanMode_Set_Auto.Checked = false;
+            }
+            if ((hodnotax & 0x0002) > 0)
+            {
+                Rb_FanMode_Set_Off.Checked = true;
+            }
+            else
+            {
+                Rb_FanMode_Set_Off.Checked = false;
+            }
+            if ((hodnotax & 0x0004) > 0)
+            {
+                Rb_FanMode_Set_Man1.Checked = true;
+            }
+            else
+            {
+                Rb_FanMode_Set_Man1.Checked = false;
+            }
+            if ((hodnotax & 0x0008) > 0)
+            {
+                Rb_FanMode_Set_Man2.Checked = true;
+            }
+            else
+            {
+                Rb_FanMode_Set_Man2.Checked = false;
+            }
+            if ((hodnotax & 0x0010) > 0)
+            {
+                Rb_FanMode_Set_Man3.Checked = true;
+            }
+            else
+            {
+                Rb_FanMode_Set_Man3.Checked = false;
+            }
+        }
+
+        private void graphToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            graph_demo.FormGraph graphform = new graph_demo.FormGraph();
+            graphform.Show();
+        }
+
+        private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormRegisterList FormRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluFC015, channel, true);
+            FormRegisterList.Show();
+        }
+
+        private void outputs()
+        {
+            CreateAndRegisterVariables100(9, 2);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes Attrsdouble;
+            var hodnotaO8 = m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            if ((hodnotaO8 & 0x0001) > 0)
+            {
+                Chb_Outputs_ManualOverFan.Checked = true;
+            }
+            else
+            {
+                Chb_Outputs_ManualOverFan.Checked = false;
+            }
+            if ((hodnotaO8 & 0x0002) > 0)
+            {
+                Chb_Outputs_ManualOverHeat.Checked = true;
+            }
+            else
+            {
+                Chb_Outputs_ManualOverHeat.Checked = false;
+            }
+            if ((hodnotaO8 & 0x0004) > 0)
+            {
+                Chb_Outputs_ManualOverCool.Checked = true;
+            }
+            else
+            {
+                Chb_Outputs_ManualOverCool.Checked = false;
+            }
+            if ((hodnotaO8 & 0x0020) > 0)
+            {
+                ChbOutputsManualSWCO.Checked = true;
+            }
+            else
+            {
+                ChbOutputsManualSWCO.Checked = false;
+            }
+            if ((hodnotaO8 & 0xff00) == 0)
+            {
+                Cb_Outputs_ManualOverFan_Stage.Text = "Off";
+            }
+            if ((hodnotaO8 & 0xff00) == 0x0100)
+            {
+                Cb_Outputs_ManualOverFan_Stage.Text = "Stage 1";
+            }
+            if ((hodnotaO8 & 0xff00) == 0x0200)
+            {
+                Cb_Outputs_ManualOverFan_Stage.Text = "Stage 2";
+            }
+            if ((hodnotaO8 & 0xff00) == 0x0300)
+            {
+                Cb_Outputs_ManualOverFan_Stage.Text = "Stage 3";
+            }
+            hodnotaO8 = m100Variables[1].GetInt64(ValueSelection.Online, out Attrsdouble);
+            Cb_Outputs_ManualOverHeat_Value.Text = Convert.ToString(hodnotaO8 & 0x00ff);
+            Cb_Outputs_ManualOverCool_Value.Text = Convert.ToString((hodnotaO8 & 0xff00) >> 8);
+        }
+
+        private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            readsettings();
+            this.tabControl1_SelectedIndexChanged(sender, e);
+            this.tabControl2_SelectedIndexChanged(sender, e);
+        }
+
+        private void sWResetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            reset();
+        
+        }
+
+        private void serialport()
+        {
+            CreateAndRegisterVariables100(4, 1);
+            mDriver.UpdateItem(mStatusItem);
+            Cb_SerialPortSettings_Baudrate.Text = CbBaudrate.Text;
+        
+            RuntimeValueAttributes RVA;
+            Int64 data = ((CommunicationVariable)m100Variables[0]).GetInt64(ValueSelection.Value, out RVA, ValueTransformation.IntegerToInteger);
+        
+            if ((data & 0x01) > 0)
+            {
+                Cb_SerialPortSettings_Parity.Text = "Even";
+            }
+        
+            if ((data & 0x10) > 0)
+            {
+                Cb_SerialPortSettings_Parity.Text = "Mark";
+            }
+        
+            if ((data & 0xFF) == 0x00)
+            {
+                Cb_SerialPortSettings_Parity.Text = "None";
+            }
+        
+            if ((data & 0x02) > 0)
+            {
+                Cb_SerialPortSettings_StopBits.Text = "Two";
+            }
+        
+            if ((data & 0x02) == 0x00)
+            {
+                Cb_SerialPortSettings_StopBits.Text = "One";
+            }
+            
+        }
+
+        private void temperature()
+        {
+            CreateAndRegisterVariables100(11, 9);
+            mDriver.UpdateItem(mStatusItem);
+            RuntimeValueAttributes Attrsdouble;
+            var hodnota = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll = Convert.ToDouble(hodnota) / 100;
+            Tb_Temperature_SetTempCorrection.Text = string.Format("{0:F2}", isll);
+            var hodnota1 = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll1 = Convert.ToDouble(hodnota1) / 100;
+            Tb_Temperature_SetDayHeatingTemp.Text = string.Format("{0:F2}", isll1);
+            var hodnota2 = (Int16)m100Variables[4].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll2 = Convert.ToDouble(hodnota2) / 100;
+            Tb_Temperature_SetNightHeatingTemp.Text = string.Format("{0:F2}", isll2);
+            var hodnota3 = (Int16)m100Variables[5].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll3 = Convert.ToDouble(hodnota3) / 100;
+            Tb_Temperature_SetDepressionHeatingTemp.Text = string.Format("{0:F2}", isll3);
+            var hodnota4 = (Int16)m100Variables[6].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll4 = Convert.ToDouble(hodnota4) / 100;
+            Tb_Temperature_SetDayCoolingTemp.Text = string.Format("{0:F2}", isll4);
+            var hodnota5 = (Int16)m100Variables[7].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll5 = Convert.ToDouble(hodnota5) / 100;
+            Tb_Temperature_SetNightCoolingTemp.Text = string.Format("{0:F2}", isll5);
+            var hodnota6 = (Int16)m100Variables[8].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll6 = Convert.ToDouble(hodnota6) / 100;
+            Tb_Temperature_SetDepressionCoolingTemp.Text = string.Format("{0:F2}", isll6);
+            CreateAndRegisterVariables100(32, 7);
+            mDriver.UpdateItem(mStatusItem);
+            var hodnota7 = (Int16)m100Variables[0].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll7 = Convert.ToDouble(hodnota7) / -100;
+            Tb_Temperature_MinRelativeTempCorrection.Text = string.Format("{0:F2}", isll7);
+            valueminreltempcorr = Tb_Temperature_MinRelativeTempCorrection.Text;
+            var hodnota8 = (Int16)m100Variables[1].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll8 = Convert.ToDouble(hodnota8) / 100;
+            Tb_Temperature_MaxRelativeTempCorrection.Text = string.Format("{0:F2}", isll8);
+            valuemaxreltempcorr = Tb_Temperature_MaxRelativeTempCorrection.Text;
+            var hodnota9 = (Int16)m100Variables[2].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll9 = Convert.ToDouble(hodnota9) / 100;
+            Tb_Temperature_MinUserSettingsTemp.Text = string.Format("{0:F2}", isll9);
+            var hodnota10 = (Int16)m100Variables[3].GetInt64(ValueSelection.Online, out Attrsdouble);
+            double isll10 = Convert.ToDouble(hodnota10) / 100;
+            Tb_Temperature_MaxUserSettingsTemp.Text = string.Format("{0:F2}", isll10);
+        }
+
+        private void writeAllToEepromToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            writealltoeeprom();
+        }
+
+        private void createresumedata()
+        {
+            string[,] variables = new String[3, 13];
+            variables[0, 0] = channel.ToString();
+            variables[0, 1] = realadresamoduluFC015.ToString();
+            variables[0, 2] = this.Text;
+            variables[0, 3] = (13).ToString();
+            variables[1, 0] = "DI1";
+            variables[1, 1] = "DI2";
+            variables[1, 2] = "OUTHEAT";
+            variables[1, 3] = "OUTCOOL";
+            variables[1, 4] = "OUTFAN1";
+            variables[1, 5] = "OUTFAN2";
+            variables[1, 6] = "OUTFAN3";
+            variables[1, 7] = "PIDOUTHEAT";
+            variables[1, 8] = "PIDOUTCOOL";
+            variables[1, 9] = "FANSPEED";
+            variables[1, 10] = "UCCOMSTATE";
+            variables[1, 11] = "ACTUALTEMP";
+            variables[1, 12] = "ACTUALOUTTEMP";
+        
+            FormMain.FormResume.Add(variables);
+        }
+
+        private void readsettings()
+        {
+            allowwrite = false;
+        
+            readfirmware();
+            readmodule();
+            readaddress();
+            readbaudrate();
+            readusermode();
+            readnastaveni();
+        
+            if (realadresamoduluFC015 > 1)
+            {
+                this.GbInitialization.Enabled = false;
+            }
+        
+            allowwrite = true;
+        }
+
+        private void readusermode()
+        {
+            if (FormMain.programuser == "lite")
+            {
+                this.ChangeFormSize(310, 515);
+                this.LbBaudrate.Visible = false;
+                this.CbBaudrate.Visible = false;
+                this.GbInitialization.Visible = false;
+                this.PbMinSize.Visible = false;
+                this.PbMaxSize.Visible = false;
+            }
+            if (FormMain.programuser == "service")
+            {
+                this.ChangeFormSize(720, 640);
+                this.LbBaudrate.Visible = true;
+                this.CbBaudrate.Visible = true;
+                this.GbInitialization.Visible = true;
+                this.PbMinSize.Visible = true;
+                this.PbMaxSize.Visible = true;
+            }
+            if (FormMain.programuser == "user")
+            {
+                this.ChangeFormSize(720, 515);
+                this.LbBaudrate.Visible = true;
+                this.CbBaudrate.Visible = true;
+                this.PbMinSize.Visible = true;
+                this.PbMaxSize.Visible = true;
+                this.GbInitialization.Visible = false;
+            }
+        }
+
+        private void reset()
+        {
+            this.ReadingTimer.Enabled = false;
+            SetMaskValue(0x2, 0x2, 0x2);
+            bool resetok = false;
+            for (int i = 0; i < 3; i++)
+            {
+                CreateAndRegisterVariables100(2, 1);
+                mDriver.UpdateItem(mStatusItem);
+                long myvalue = this.m100Variables[0].GetInt64(0, out attributes, ValueTransformation.Convert2CODESys);
+                if ((myvalue & 0x2000) > 0)
+                {
+                    SetValue(1, 1001);
+                    string message = "Reset OK!";
+                    string caption = "Reset";
+                    MessageBoxButtons buttons = MessageBoxButtons.OK;
+                    DialogResult result;
+                    result = MessageBox.Show(message, caption, buttons);
+                    resetok = true;
+                    break;
+        
+                }
+        
+                System.Threading.Thread.Sleep(100);
+            }
+            if (!resetok)
+            {
+                string message1 = "Reset error!";
+                string caption1 = "Reset error!";
+                MessageBoxButtons buttons1 = MessageBoxButtons.OK;
+                DialogResult result1;
+                result1 = MessageBox.Show(message1, caption1, buttons1);
+            }
+            this.ReadingTimer.Enabled = true;
+        
+        }
+
+        private void writealltoeeprom()
+        {
+            ReadingTimer.Enabled = false;
+            SetMaskValue(1, 1, 2);
+            SetMaskValue(0, 0, 3);
+        
+            string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
+            string caption = "Writing to EEPROM finished";
+            MessageBoxButtons buttons = MessageBoxButtons.OK;
+            DialogResult result;
+        
+            result = MessageBox.Show(message, caption, buttons);
+            ReadingTimer.Enabled = true;
+        }
+
+        private void ChangeFormSize(int width, int height)
+        {
+            this.MinimumSize = new Size((width + FormMain.BorderWidth), height);
+            this.MaximumSize = this.MinimumSize;
+            this.Size = this.MinimumSize;
+        }
+
+        private void SetValue(short setvalue, int adresa)
+        {
+        
+            CreateAndRegisterVariables(adresa);
+            mDriver.UpdateItem(mStatusItem);
+            ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
+            long myvalue = mStatus.GetInt64(0, out attributes, ValueTransformation.Convert2CODESys);
+            bool commerror = ((int)attributes.Quality & 0x2) == 0x2;
+            if (commerror == true)
+            {
+                string message = "Set error!";
+                string caption = "Set error!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+        
+                result = MessageBox.Show(message, caption, buttons);
+            }
+            else
+            {
+        
+                mStatus.SetInt64Value(ValueSelection.WriteValue, setvalue, attributes, ValueTransformation.Convert2CODESys);
+                mDriver.WriteItem(mStatusItem);
+            }
+        
+        
+        
+        }
+
+        private void readaddress()
+        {
+            this.CreateAndRegisterVariables100(2, 2);
+            this.mDriver.UpdateItem(mStatusItem);
+            long sett = m100Variables[0].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None);
+            long adres = m100Variables[1].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None);
+            readadresamoduluFC015 = Convert.ToInt32(adres & 0xFF);
+        
+            if ((sett & 0x100) > 0)
+            {
+                TbAddress.Text = (Convert.ToString(readadresamoduluFC015) + " (INIT)");
+                TbAddress.BackColor = System.Drawing.Color.Yellow;
+            }
+            else
+            {
+                TbAddress.Text = Convert.ToString(readadresamoduluFC015);
+                TbAddress.BackColor = SystemColors.Control;
+                if (readadresamoduluFC015 != realadresamoduluFC015)
+                {
+                    TbAddress.BackColor = System.Drawing.Color.Red;
+                }
+            }
+            CbNewAddress.Text = Convert.ToString(readadresamoduluFC015);
+        }
+
+        private void readbaudrate()
+        {
+            this.CreateAndRegisterVariables100(3, 1);
+            this.mDriver.UpdateItem(mStatusItem);
+            this.value = m100Variables[0].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None);
+            br = Convert.ToInt16((value & 0xFF00) >> 8);
+        
+            if (br == 10)
+            {
+                CbBaudrate.Text = "1200";
+            }
+            else if (br == 11)
+            {
+                CbBaudrate.Text = "2400";
+            }
+            else if (br == 12)
+            {
+                CbBaudrate.Text = "4800";
+            }
+            else if (br == 13)
+            {
+                CbBaudrate.Text = "9600";
+            }
+            else if (br == 14)
+            {
+                CbBaudrate.Text = "19200";
+            }
+            else if (br == 15)
+            {
+                CbBaudrate.Text = "38400";
+            }
+            else if (br == 16)
+            {
+                CbBaudrate.Text = "57600";
+            }
+            else if (br == 17)
+            {
+                CbBaudrate.Text = "115200";
+            }
+        }
+
+        private void readfirmware()
+        {
+            this.CreateAndRegisterVariables100(1, 1);
+            this.mDriver.UpdateItem(mStatusItem);
+            int firmware = Convert.ToInt32(m100Variables[0].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None));
+        
+            if (fwlist.Contains(firmware))
+            {
+                TbFirmwareHex.BackColor = System.Drawing.Color.LightGreen;
+                toolTip1.SetToolTip(TbFirmwareHex, "Firmware supported");
+            }
+            else
+            {
+                string message = "Unsupported version of firmware! Some functions may not be available.";
+                string caption = "Unsupported version of firmware!";
+                MessageBoxButtons buttons = MessageBoxButtons.OK;
+                DialogResult result;
+        
+                result = MessageBox.Show(message, caption, buttons);
+        
+                TbFirmwareHex.BackColor = Color.Red;
+                toolTip1.SetToolTip(TbFirmwareHex, "Unsupported version of firmware!");
+            }
+        
+        
+        
+            LbFirmware.Text = "Firmware: ";
+            TbFirmwareHex.Text = (Convert.ToString(firmware) + " (" + string.Format("{0:X}", firmware) + ")");
+        }
+
+        private void readmodule()
+        {
+            this.CreateAndRegisterVariables100(0, 1);
+            this.mDriver.UpdateItem(mStatusItem);
+            long moduleid = m100Variables[0].GetInt64(ValueSelection.Effective, out attributes, ValueTransformation.None);
+            String[] text = new String[100];
+        
+            if (moduleid == 1284)
+            {
+                text = Text.Split('(');
+                LbModul.Text = ("Module id:");
+                TbModulHexa.Text = Convert.ToString(moduleid) + " (" + String.Format("{0:X}", moduleid) + ")";
+                TbModulHexa.BackColor = SystemColors.Control;
+            }
+            else
+            {
+                TbModulHexa.Text = Convert.ToString(moduleid) + " (" + String.Format("{0:X}", moduleid) + ")";
+                TbModulHexa.BackColor = System.Drawing.Color.Red;
+            }
+        }
+
+        private void readnastaveni()
+        {
+            allowwrite = false;
+        
+            presencemode();
+            allowedmodes();
+            allowwrite = true;
+        }
+
+        public FormFCR015_fw_0101(FormTransferChannel frmTransfer)
+        {
+            channel = FormTransferChannel.kanal;
+            this.frmTransfer = frmTransfer;
+            InitializeComponent();
+            CreateAndOpenChannelAndDriver();
+        }
+
+        private void CreateAndOpenChannelAndDriver()
+        {
+            if (FormMain.COMCHANNEL[channel, 0] == "Serial")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = (IDataUpdateChannel)FormTransferChannel.mSerialChannel[channel];
+                mDriver.InitDriver((IDriverInitializationData)null);
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCPGate")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = (IDataUpdateChannel)FormTransferChannel.mTCPChannel[channel];
+                mDriver.InitDriver((IDriverInitializationData)null);
+                toolStripStatusUPTIME.Visible = true;
+            }
+            if (FormMain.COMCHANNEL[channel, 0] == "TCP")
+            {
+                mDriver = new ModbusUpdateDriver();
+                mDriver.AssociatedChannel = (IDataUpdateChannel)FormTransferChannel.mTCPChannel[channel];
+                mDriver.InitDriver((IDriverInitializationData)null);
+                toolStripStatusUPTIME.Visible = true;
+            }
+            (mDriver.DriverParameters as ModbusDriverParameters).MaxTelegramDuration = TimeSpan.FromMilliseconds((double)FormTransferChannel.timeout);
+        }
+    }
+}
