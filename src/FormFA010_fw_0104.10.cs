@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
-using CaldelioComTool.Properties;
 
 namespace Caldelio
 {

@@ -3,12 +3,9 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 
-using ESG.Shared.Serial;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.Client;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Client;
 
 namespace Caldelio
 {

@@ -6,13 +6,6 @@ using Microsoft.Win32;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Interfaces;
-using ESG.RcWare.SCADA.Runtime.Shared.Types;
-using ESG.RcWare.SCADA.Runtime.Shared.VisualTypes;
-using ESG.RcWare.SCADA.Runtime.Shared.Utils;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Channel;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 
 

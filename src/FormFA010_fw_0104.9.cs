@@ -5,10 +5,6 @@ using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Channels.Clients;
-using ESG.RcWare.SCADA.Runtime.Channels.Clients.Connection;
-using ESG.WinControls.Graphs;
-using ESG.RcWare.SCADA.Runtime.Shared.IO;
 using ESG.Graphs.Implementation.Base;
 
 

@@ -83,7 +83,7 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FC010, FC013 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
+        /// FA010, FC010, FC013, FC015 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
         /// and written to the low byte of register 41 in tenths.
         /// </summary>
         static void ShowTime(string station, string openAs = null)
@@ -183,6 +183,12 @@ namespace Caldelio.Tests
         public void FormFCR015_fw_0101_OpensAsAndWritesShowTime()
         {
             ShowTime("5:0505:0065", "FormFCR015_fw_0101");
+        }
+
+        [Fact]
+        public void FormFA010_fw_0104_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:050C:0068");
         }
     }
 }

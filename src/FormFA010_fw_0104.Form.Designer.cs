@@ -1,0 +1,2826 @@
+namespace Caldelio
+{
+    partial class FormFA010_fw_0104
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutfan1 = new System.Windows.Forms.Button();
+            this.btoutfan2 = new System.Windows.Forms.Button();
+            this.btoutfan3 = new System.Windows.Forms.Button();
+            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.PictureEepromWrite = new System.Windows.Forms.Label();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.Cb_Outputs_ManualOverFan_Stage = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SetRhCorrection = new System.Windows.Forms.TextBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Rh = new System.Windows.Forms.CheckBox();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.tabControl3 = new System.Windows.Forms.ComboBox();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberFanStage_3 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberFanStage_2 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_NumberFanStage_1 = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_Contrast = new System.Windows.Forms.CheckBox();
+            this.Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.Cb_RFSettings_Frequence = new System.Windows.Forms.ComboBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Cb_UASettings_Power = new System.Windows.Forms.ComboBox();
+            this.Cb_FASettings_Power = new System.Windows.Forms.ComboBox();
+            this.Tb_RFSettings_Key = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_WmbusKey = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_UaAddr = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W1Addr = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W2Addr = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W3Addr = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W4Addr = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_LearnTO = new System.Windows.Forms.TextBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.Tb_RFSettings_BkRssi = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_UaAddrHex = new System.Windows.Forms.TextBox();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.Tb_RFSettings_UaRssi = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_UaRssiRx = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W1AddrHex = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W2AddrHex = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W3AddrHex = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W4AddrHex = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W1Rssi = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W2Rssi = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W3Rssi = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_W4Rssi = new System.Windows.Forms.TextBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.Tb_RFSettings_UaBatteryVoltage = new System.Windows.Forms.TextBox();
+            this.Tb_RFSettings_UaBattery = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.TbHardwareHex = new System.Windows.Forms.TextBox();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(12, 12);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(150, 20);
+            this.btoutheat.TabIndex = 0;
+            this.btoutheat.Text = "btoutheat";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(172, 12);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(150, 20);
+            this.btoutcool.TabIndex = 1;
+            this.btoutcool.Text = "btoutcool";
+            // 
+            // btoutfan1
+            // 
+            this.btoutfan1.Location = new System.Drawing.Point(332, 12);
+            this.btoutfan1.Name = "btoutfan1";
+            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan1.TabIndex = 2;
+            this.btoutfan1.Text = "btoutfan1";
+            // 
+            // btoutfan2
+            // 
+            this.btoutfan2.Location = new System.Drawing.Point(492, 12);
+            this.btoutfan2.Name = "btoutfan2";
+            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan2.TabIndex = 3;
+            this.btoutfan2.Text = "btoutfan2";
+            // 
+            // btoutfan3
+            // 
+            this.btoutfan3.Location = new System.Drawing.Point(652, 12);
+            this.btoutfan3.Name = "btoutfan3";
+            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
+            this.btoutfan3.TabIndex = 4;
+            this.btoutfan3.Text = "btoutfan3";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Location = new System.Drawing.Point(12, 38);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Size = new System.Drawing.Size(150, 20);
+            this.tabControl1.TabIndex = 5;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(172, 38);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI1.TabIndex = 6;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(332, 38);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtLatchDI2.TabIndex = 7;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(492, 38);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMaxSize.TabIndex = 8;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(652, 38);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(150, 20);
+            this.PbMinSize.TabIndex = 9;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(12, 64);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Time.TabIndex = 10;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 64);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Day.TabIndex = 11;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(332, 64);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
+            this.GbInitialization.TabIndex = 12;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(492, 64);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RTC_Date.TabIndex = 13;
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(652, 64);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
+            this.ChbSynchronizePCTime.TabIndex = 14;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(12, 150);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeSeconds.TabIndex = 15;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 150);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMinute.TabIndex = 16;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(332, 150);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeHour.TabIndex = 17;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(492, 150);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeDaynumber.TabIndex = 18;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(652, 150);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMonth.TabIndex = 19;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(12, 176);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeYear.TabIndex = 20;
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(172, 176);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
+            this.CbSynchronizeDay.TabIndex = 21;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(332, 176);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDHeat.TabIndex = 22;
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(492, 176);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
+            this.TbPIDCool.TabIndex = 23;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(652, 176);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
+            this.TbFanspeed.TabIndex = 24;
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(12, 202);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
+            this.TbUCcommstate.TabIndex = 25;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(172, 202);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbActTemp.TabIndex = 26;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(332, 202);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbOutsideTemp.TabIndex = 27;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(492, 202);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(150, 20);
+            this.TbActMode.TabIndex = 28;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(652, 202);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptHeat.TabIndex = 29;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(12, 228);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
+            this.TbSetptCool.TabIndex = 30;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(172, 228);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
+            this.TbSetTempCorr.TabIndex = 31;
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Location = new System.Drawing.Point(332, 228);
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
+            this.PictureEepromWrite.TabIndex = 32;
+            this.PictureEepromWrite.Text = "PictureEepromWrite";
+            this.PictureEepromWrite.AutoSize = true;
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Location = new System.Drawing.Point(492, 228);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.CbBaudrate.TabIndex = 33;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(652, 228);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
+            this.TbInitialization.TabIndex = 34;
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(12, 254);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 35;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(172, 254);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 36;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(332, 254);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 37;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(492, 254);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 38;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(652, 254);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 39;
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(12, 280);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 40;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(172, 280);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 41;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(332, 280);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 42;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(492, 280);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 43;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(652, 280);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 44;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(12, 306);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 45;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(172, 306);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 46;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(332, 306);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Auto.TabIndex = 47;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(492, 306);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox40.TabIndex = 48;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(652, 306);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox41.TabIndex = 49;
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(12, 332);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 50;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(172, 332);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Off.TabIndex = 51;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(332, 332);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox38.TabIndex = 52;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(492, 332);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox36.TabIndex = 53;
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(652, 332);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 54;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(12, 358);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man1.TabIndex = 55;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(172, 358);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox34.TabIndex = 56;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(332, 358);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox35.TabIndex = 57;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(492, 358);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox37.TabIndex = 58;
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(652, 358);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 59;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(12, 384);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man2.TabIndex = 60;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(172, 384);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox31.TabIndex = 61;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(332, 384);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox32.TabIndex = 62;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(492, 384);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox33.TabIndex = 63;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(652, 384);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox39.TabIndex = 64;
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(12, 410);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 65;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(172, 410);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_FanMode_Set_Man3.TabIndex = 66;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(332, 410);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox43.TabIndex = 67;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(492, 410);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox44.TabIndex = 68;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(652, 410);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox45.TabIndex = 69;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(12, 436);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox46.TabIndex = 70;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(172, 436);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox47.TabIndex = 71;
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(332, 436);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 72;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverFan_CheckedChanged);
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(492, 436);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(150, 20);
+            this.btdi1.TabIndex = 73;
+            this.btdi1.Text = "btdi1";
+            // 
+            // Chb_Outputs_ManualOverHeat
+            // 
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(652, 436);
+            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualOverHeat.TabIndex = 74;
+            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(12, 462);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI1.TabIndex = 75;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // Chb_Outputs_ManualOverCool
+            // 
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(172, 462);
+            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
+            this.Chb_Outputs_ManualOverCool.TabIndex = 76;
+            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(332, 462);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
+            this.ChbOutputsManualSWCO.TabIndex = 77;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // Cb_Outputs_ManualOverFan_Stage
+            // 
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(492, 462);
+            this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
+            this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 78;
+            this.Cb_Outputs_ManualOverFan_Stage.SelectedIndexChanged += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Stage_SelectedIndexChanged);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(652, 462);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 79;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(12, 488);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 80;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(172, 488);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(150, 20);
+            this.btdi2.TabIndex = 81;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(332, 488);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
+            this.BtInputsDI2.TabIndex = 82;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(492, 488);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 83;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // Tb_ControllerSettings_PresenceOffDelay
+            // 
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(652, 488);
+            this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
+            this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 84;
+            this.Tb_ControllerSettings_PresenceOffDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PresenceOffDelay_KeyDown);
+            this.Tb_ControllerSettings_PresenceOffDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Leave);
+            this.Tb_ControllerSettings_PresenceOffDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Enter);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(12, 514);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 85;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 514);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 86;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            // 
+            // Tb_ControllerSettings_SetRhCorrection
+            // 
+            this.Tb_ControllerSettings_SetRhCorrection.Location = new System.Drawing.Point(332, 514);
+            this.Tb_ControllerSettings_SetRhCorrection.Name = "Tb_ControllerSettings_SetRhCorrection";
+            this.Tb_ControllerSettings_SetRhCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_SetRhCorrection.TabIndex = 87;
+            this.Tb_ControllerSettings_SetRhCorrection.Enter += new System.EventHandler(this.Tb_ControllerSettings_SetRhCorrection_Enter);
+            this.Tb_ControllerSettings_SetRhCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SetRhCorrection_KeyDown);
+            this.Tb_ControllerSettings_SetRhCorrection.Leave += new System.EventHandler(this.Tb_ControllerSettings_SetRhCorrection_Leave);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(492, 514);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 88;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(652, 514);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 89;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(12, 540);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 90;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Rh
+            // 
+            this.Chb_ControllerSettings_ShowMode_Rh.Location = new System.Drawing.Point(172, 540);
+            this.Chb_ControllerSettings_ShowMode_Rh.Name = "Chb_ControllerSettings_ShowMode_Rh";
+            this.Chb_ControllerSettings_ShowMode_Rh.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_ShowMode_Rh.TabIndex = 91;
+            this.Chb_ControllerSettings_ShowMode_Rh.Text = "Chb_ControllerSettings_ShowMode_Rh";
+            this.Chb_ControllerSettings_ShowMode_Rh.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Rh_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_FanStartDelay
+            // 
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(332, 540);
+            this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
+            this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_FanStartDelay.TabIndex = 92;
+            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
+            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
+            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(492, 540);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 93;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(652, 540);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 94;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_None
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(12, 566);
+            this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 95;
+            this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Presence
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(172, 566);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 96;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Fan
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(332, 566);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 97;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(492, 566);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 98;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(652, 566);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 99;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(12, 592);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 100;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(172, 592);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 101;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Location = new System.Drawing.Point(332, 592);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.TabIndex = 102;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(492, 592);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 103;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(652, 592);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 104;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Location = new System.Drawing.Point(12, 618);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.Size = new System.Drawing.Size(150, 20);
+            this.tabControl3.TabIndex = 105;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(172, 618);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 106;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(332, 618);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 107;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(492, 618);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
+            this.BtSynchronize.TabIndex = 108;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(652, 618);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 109;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(12, 644);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 110;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // Rb_ControllerSettings_NumberFanStage_3
+            // 
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(172, 644);
+            this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
+            this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 111;
+            this.Rb_ControllerSettings_NumberFanStage_3.Text = "Rb_ControllerSettings_NumberFanStage_3";
+            this.Rb_ControllerSettings_NumberFanStage_3.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_3_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_NumberFanStage_2
+            // 
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(332, 644);
+            this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
+            this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 112;
+            this.Rb_ControllerSettings_NumberFanStage_2.Text = "Rb_ControllerSettings_NumberFanStage_2";
+            this.Rb_ControllerSettings_NumberFanStage_2.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_2_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_NumberFanStage_1
+            // 
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(492, 644);
+            this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
+            this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 113;
+            this.Rb_ControllerSettings_NumberFanStage_1.Text = "Rb_ControllerSettings_NumberFanStage_1";
+            this.Rb_ControllerSettings_NumberFanStage_1.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_1_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(652, 644);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 114;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(12, 670);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 115;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(172, 670);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 116;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(332, 670);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 117;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(492, 670);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_PBand.TabIndex = 118;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(652, 670);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 119;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(12, 696);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 120;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(172, 696);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 121;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(332, 696);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 122;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(492, 696);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 123;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(652, 696);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 124;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(12, 722);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 125;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(172, 722);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 126;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(332, 722);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 127;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(492, 722);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 128;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(652, 722);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 129;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(12, 748);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 130;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(172, 748);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 131;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(332, 748);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 132;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(492, 748);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 133;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(652, 748);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 134;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(12, 774);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 135;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 774);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 136;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(332, 774);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 137;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(492, 774);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 138;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(652, 774);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 139;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(12, 800);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TempCorrection.TabIndex = 140;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(172, 800);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DayTemp.TabIndex = 141;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(332, 800);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 142;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(492, 800);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_NightTemp.TabIndex = 143;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(652, 800);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_DepressTemp.TabIndex = 144;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(12, 826);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 145;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(172, 826);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 146;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(332, 826);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 147;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(492, 826);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 148;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(652, 826);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 149;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(12, 852);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 150;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(172, 852);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_Time.TabIndex = 151;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(332, 852);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 152;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(492, 852);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_TimeProgram.TabIndex = 153;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_RegulationType_OnOff
+            // 
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(652, 852);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 154;
+            this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
+            this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
+            // 
+            // Chb_EditModes_Contrast
+            // 
+            this.Chb_EditModes_Contrast.Location = new System.Drawing.Point(12, 878);
+            this.Chb_EditModes_Contrast.Name = "Chb_EditModes_Contrast";
+            this.Chb_EditModes_Contrast.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_Contrast.TabIndex = 155;
+            this.Chb_EditModes_Contrast.Text = "Chb_EditModes_Contrast";
+            this.Chb_EditModes_Contrast.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Contrast_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_RegulationType_PI
+            // 
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(172, 878);
+            this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 156;
+            this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(332, 878);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_PresenceMode.TabIndex = 157;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Physical
+            // 
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(492, 878);
+            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 158;
+            this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
+            // 
+            // Rb_SettingsStates_InputLevel_Logical
+            // 
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(652, 878);
+            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 159;
+            this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(12, 904);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 160;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(172, 904);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 161;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(332, 904);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 162;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(492, 904);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 163;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // Cb_RFSettings_Frequence
+            // 
+            this.Cb_RFSettings_Frequence.Location = new System.Drawing.Point(652, 904);
+            this.Cb_RFSettings_Frequence.Name = "Cb_RFSettings_Frequence";
+            this.Cb_RFSettings_Frequence.Size = new System.Drawing.Size(150, 20);
+            this.Cb_RFSettings_Frequence.TabIndex = 164;
+            this.Cb_RFSettings_Frequence.SelectedIndexChanged += new System.EventHandler(this.Cb_RFSettings_Frequence_SelectedIndexChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(12, 930);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
+            this.Chb_EditModes_FanMode.TabIndex = 165;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Cb_UASettings_Power
+            // 
+            this.Cb_UASettings_Power.Location = new System.Drawing.Point(172, 930);
+            this.Cb_UASettings_Power.Name = "Cb_UASettings_Power";
+            this.Cb_UASettings_Power.Size = new System.Drawing.Size(150, 20);
+            this.Cb_UASettings_Power.TabIndex = 166;
+            this.Cb_UASettings_Power.SelectedIndexChanged += new System.EventHandler(this.Cb_UASettings_Power_SelectedIndexChanged);
+            // 
+            // Cb_FASettings_Power
+            // 
+            this.Cb_FASettings_Power.Location = new System.Drawing.Point(332, 930);
+            this.Cb_FASettings_Power.Name = "Cb_FASettings_Power";
+            this.Cb_FASettings_Power.Size = new System.Drawing.Size(150, 20);
+            this.Cb_FASettings_Power.TabIndex = 167;
+            this.Cb_FASettings_Power.SelectedIndexChanged += new System.EventHandler(this.Cb_FASettings_Power_SelectedIndexChanged);
+            // 
+            // Tb_RFSettings_Key
+            // 
+            this.Tb_RFSettings_Key.Location = new System.Drawing.Point(492, 930);
+            this.Tb_RFSettings_Key.Name = "Tb_RFSettings_Key";
+            this.Tb_RFSettings_Key.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_Key.TabIndex = 168;
+            this.Tb_RFSettings_Key.Enter += new System.EventHandler(this.Tb_RFSettings_Key_Enter);
+            this.Tb_RFSettings_Key.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_Key_KeyDown);
+            this.Tb_RFSettings_Key.Leave += new System.EventHandler(this.Tb_RFSettings_Key_Leave);
+            // 
+            // Tb_RFSettings_WmbusKey
+            // 
+            this.Tb_RFSettings_WmbusKey.Location = new System.Drawing.Point(652, 930);
+            this.Tb_RFSettings_WmbusKey.Name = "Tb_RFSettings_WmbusKey";
+            this.Tb_RFSettings_WmbusKey.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_WmbusKey.TabIndex = 169;
+            this.Tb_RFSettings_WmbusKey.Enter += new System.EventHandler(this.Tb_RFSettings_WmbusKey_Enter);
+            this.Tb_RFSettings_WmbusKey.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_WmbusKey_KeyDown);
+            this.Tb_RFSettings_WmbusKey.Leave += new System.EventHandler(this.Tb_RFSettings_WmbusKey_Leave);
+            // 
+            // Tb_RFSettings_UaAddr
+            // 
+            this.Tb_RFSettings_UaAddr.Location = new System.Drawing.Point(12, 956);
+            this.Tb_RFSettings_UaAddr.Name = "Tb_RFSettings_UaAddr";
+            this.Tb_RFSettings_UaAddr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaAddr.TabIndex = 170;
+            this.Tb_RFSettings_UaAddr.Enter += new System.EventHandler(this.Tb_RFSettings_UaAddr_Enter);
+            this.Tb_RFSettings_UaAddr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_UaAddr_KeyDown);
+            this.Tb_RFSettings_UaAddr.Leave += new System.EventHandler(this.Tb_RFSettings_UaAddr_Leave);
+            // 
+            // Tb_RFSettings_W1Addr
+            // 
+            this.Tb_RFSettings_W1Addr.Location = new System.Drawing.Point(172, 956);
+            this.Tb_RFSettings_W1Addr.Name = "Tb_RFSettings_W1Addr";
+            this.Tb_RFSettings_W1Addr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W1Addr.TabIndex = 171;
+            this.Tb_RFSettings_W1Addr.Enter += new System.EventHandler(this.Tb_RFSettings_W1Addr_Enter);
+            this.Tb_RFSettings_W1Addr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_W1Addr_KeyDown);
+            this.Tb_RFSettings_W1Addr.Leave += new System.EventHandler(this.Tb_RFSettings_W1Addr_Leave);
+            // 
+            // Tb_RFSettings_W2Addr
+            // 
+            this.Tb_RFSettings_W2Addr.Location = new System.Drawing.Point(332, 956);
+            this.Tb_RFSettings_W2Addr.Name = "Tb_RFSettings_W2Addr";
+            this.Tb_RFSettings_W2Addr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W2Addr.TabIndex = 172;
+            this.Tb_RFSettings_W2Addr.Enter += new System.EventHandler(this.Tb_RFSettings_W2Addr_Enter);
+            this.Tb_RFSettings_W2Addr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_W2Addr_KeyDown);
+            this.Tb_RFSettings_W2Addr.Leave += new System.EventHandler(this.Tb_RFSettings_W2Addr_Leave);
+            // 
+            // Tb_RFSettings_W3Addr
+            // 
+            this.Tb_RFSettings_W3Addr.Location = new System.Drawing.Point(492, 956);
+            this.Tb_RFSettings_W3Addr.Name = "Tb_RFSettings_W3Addr";
+            this.Tb_RFSettings_W3Addr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W3Addr.TabIndex = 173;
+            this.Tb_RFSettings_W3Addr.Enter += new System.EventHandler(this.Tb_RFSettings_W3Addr_Enter);
+            this.Tb_RFSettings_W3Addr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_W3Addr_KeyDown);
+            this.Tb_RFSettings_W3Addr.Leave += new System.EventHandler(this.Tb_RFSettings_W3Addr_Leave);
+            // 
+            // Tb_RFSettings_W4Addr
+            // 
+            this.Tb_RFSettings_W4Addr.Location = new System.Drawing.Point(652, 956);
+            this.Tb_RFSettings_W4Addr.Name = "Tb_RFSettings_W4Addr";
+            this.Tb_RFSettings_W4Addr.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W4Addr.TabIndex = 174;
+            this.Tb_RFSettings_W4Addr.Enter += new System.EventHandler(this.Tb_RFSettings_W4Addr_Enter);
+            this.Tb_RFSettings_W4Addr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_W4Addr_KeyDown);
+            this.Tb_RFSettings_W4Addr.Leave += new System.EventHandler(this.Tb_RFSettings_W4Addr_Leave);
+            // 
+            // Tb_RFSettings_LearnTO
+            // 
+            this.Tb_RFSettings_LearnTO.Location = new System.Drawing.Point(12, 982);
+            this.Tb_RFSettings_LearnTO.Name = "Tb_RFSettings_LearnTO";
+            this.Tb_RFSettings_LearnTO.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_LearnTO.TabIndex = 175;
+            this.Tb_RFSettings_LearnTO.Enter += new System.EventHandler(this.Tb_RFSettings_LearnTo_Enter);
+            this.Tb_RFSettings_LearnTO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_LearnTo_KeyDown);
+            this.Tb_RFSettings_LearnTO.Leave += new System.EventHandler(this.Tb_RFSettings_LearnTo_Leave);
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(172, 982);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.TabIndex = 176;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(332, 982);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.TabIndex = 177;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(492, 982);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 178;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(652, 982);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 179;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(12, 1068);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 180;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(172, 1068);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 181;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(332, 1068);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 182;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(492, 1068);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 183;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(652, 1068);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 184;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(12, 1094);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 185;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            // 
+            // Tb_RFSettings_BkRssi
+            // 
+            this.Tb_RFSettings_BkRssi.Location = new System.Drawing.Point(172, 1094);
+            this.Tb_RFSettings_BkRssi.Name = "Tb_RFSettings_BkRssi";
+            this.Tb_RFSettings_BkRssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_BkRssi.TabIndex = 186;
+            // 
+            // Tb_RFSettings_UaAddrHex
+            // 
+            this.Tb_RFSettings_UaAddrHex.Location = new System.Drawing.Point(332, 1094);
+            this.Tb_RFSettings_UaAddrHex.Name = "Tb_RFSettings_UaAddrHex";
+            this.Tb_RFSettings_UaAddrHex.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaAddrHex.TabIndex = 187;
+            // 
+            // Cb_SerialPortSettings_Baudrate
+            // 
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(492, 1094);
+            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
+            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
+            this.Cb_SerialPortSettings_Baudrate.TabIndex = 188;
+            // 
+            // Tb_RFSettings_UaRssi
+            // 
+            this.Tb_RFSettings_UaRssi.Location = new System.Drawing.Point(652, 1094);
+            this.Tb_RFSettings_UaRssi.Name = "Tb_RFSettings_UaRssi";
+            this.Tb_RFSettings_UaRssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaRssi.TabIndex = 189;
+            // 
+            // Tb_RFSettings_UaRssiRx
+            // 
+            this.Tb_RFSettings_UaRssiRx.Location = new System.Drawing.Point(12, 1120);
+            this.Tb_RFSettings_UaRssiRx.Name = "Tb_RFSettings_UaRssiRx";
+            this.Tb_RFSettings_UaRssiRx.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaRssiRx.TabIndex = 190;
+            // 
+            // Tb_RFSettings_W1AddrHex
+            // 
+            this.Tb_RFSettings_W1AddrHex.Location = new System.Drawing.Point(172, 1120);
+            this.Tb_RFSettings_W1AddrHex.Name = "Tb_RFSettings_W1AddrHex";
+            this.Tb_RFSettings_W1AddrHex.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W1AddrHex.TabIndex = 191;
+            // 
+            // Tb_RFSettings_W2AddrHex
+            // 
+            this.Tb_RFSettings_W2AddrHex.Location = new System.Drawing.Point(332, 1120);
+            this.Tb_RFSettings_W2AddrHex.Name = "Tb_RFSettings_W2AddrHex";
+            this.Tb_RFSettings_W2AddrHex.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W2AddrHex.TabIndex = 192;
+            // 
+            // Tb_RFSettings_W3AddrHex
+            // 
+            this.Tb_RFSettings_W3AddrHex.Location = new System.Drawing.Point(492, 1120);
+            this.Tb_RFSettings_W3AddrHex.Name = "Tb_RFSettings_W3AddrHex";
+            this.Tb_RFSettings_W3AddrHex.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W3AddrHex.TabIndex = 193;
+            // 
+            // Tb_RFSettings_W4AddrHex
+            // 
+            this.Tb_RFSettings_W4AddrHex.Location = new System.Drawing.Point(652, 1120);
+            this.Tb_RFSettings_W4AddrHex.Name = "Tb_RFSettings_W4AddrHex";
+            this.Tb_RFSettings_W4AddrHex.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W4AddrHex.TabIndex = 194;
+            // 
+            // Tb_RFSettings_W1Rssi
+            // 
+            this.Tb_RFSettings_W1Rssi.Location = new System.Drawing.Point(12, 1146);
+            this.Tb_RFSettings_W1Rssi.Name = "Tb_RFSettings_W1Rssi";
+            this.Tb_RFSettings_W1Rssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W1Rssi.TabIndex = 195;
+            // 
+            // Tb_RFSettings_W2Rssi
+            // 
+            this.Tb_RFSettings_W2Rssi.Location = new System.Drawing.Point(172, 1146);
+            this.Tb_RFSettings_W2Rssi.Name = "Tb_RFSettings_W2Rssi";
+            this.Tb_RFSettings_W2Rssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W2Rssi.TabIndex = 196;
+            // 
+            // Tb_RFSettings_W3Rssi
+            // 
+            this.Tb_RFSettings_W3Rssi.Location = new System.Drawing.Point(332, 1146);
+            this.Tb_RFSettings_W3Rssi.Name = "Tb_RFSettings_W3Rssi";
+            this.Tb_RFSettings_W3Rssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W3Rssi.TabIndex = 197;
+            // 
+            // Tb_RFSettings_W4Rssi
+            // 
+            this.Tb_RFSettings_W4Rssi.Location = new System.Drawing.Point(492, 1146);
+            this.Tb_RFSettings_W4Rssi.Name = "Tb_RFSettings_W4Rssi";
+            this.Tb_RFSettings_W4Rssi.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_W4Rssi.TabIndex = 198;
+            // 
+            // pictureBox29
+            // 
+            this.pictureBox29.Location = new System.Drawing.Point(652, 1146);
+            this.pictureBox29.Name = "pictureBox29";
+            this.pictureBox29.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox29.TabIndex = 199;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(12, 1172);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox28.TabIndex = 200;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(172, 1172);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox30.TabIndex = 201;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(332, 1172);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox4.TabIndex = 202;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(492, 1172);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox1.TabIndex = 203;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(652, 1172);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox27.TabIndex = 204;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(12, 1198);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox26.TabIndex = 205;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(172, 1198);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox20.TabIndex = 206;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(332, 1198);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox3.TabIndex = 207;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(492, 1198);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox9.TabIndex = 208;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(652, 1198);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox2.TabIndex = 209;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(12, 1224);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox8.TabIndex = 210;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(172, 1224);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox7.TabIndex = 211;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(332, 1224);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox6.TabIndex = 212;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(492, 1224);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox5.TabIndex = 213;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Location = new System.Drawing.Point(652, 1224);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.TabIndex = 214;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Location = new System.Drawing.Point(12, 1310);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.TabIndex = 215;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // Tb_RFSettings_UaBatteryVoltage
+            // 
+            this.Tb_RFSettings_UaBatteryVoltage.Location = new System.Drawing.Point(172, 1310);
+            this.Tb_RFSettings_UaBatteryVoltage.Name = "Tb_RFSettings_UaBatteryVoltage";
+            this.Tb_RFSettings_UaBatteryVoltage.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaBatteryVoltage.TabIndex = 216;
+            // 
+            // Tb_RFSettings_UaBattery
+            // 
+            this.Tb_RFSettings_UaBattery.Location = new System.Drawing.Point(332, 1310);
+            this.Tb_RFSettings_UaBattery.Name = "Tb_RFSettings_UaBattery";
+            this.Tb_RFSettings_UaBattery.Size = new System.Drawing.Size(150, 20);
+            this.Tb_RFSettings_UaBattery.TabIndex = 217;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 1310);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
+            this.TbFirmwareHex.TabIndex = 218;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(652, 1310);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(150, 20);
+            this.LbFirmware.TabIndex = 219;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = true;
+            // 
+            // TbHardwareHex
+            // 
+            this.TbHardwareHex.Location = new System.Drawing.Point(12, 1396);
+            this.TbHardwareHex.Name = "TbHardwareHex";
+            this.TbHardwareHex.Size = new System.Drawing.Size(150, 20);
+            this.TbHardwareHex.TabIndex = 220;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(172, 1396);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
+            this.LbModul.TabIndex = 221;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = true;
+            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(332, 1396);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
+            this.TbModulHexa.TabIndex = 222;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(492, 1396);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(150, 20);
+            this.TbAddress.TabIndex = 223;
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(652, 1396);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
+            this.CbNewAddress.TabIndex = 224;
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(12, 1422);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
+            this.LbBaudrate.TabIndex = 225;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = true;
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(172, 1422);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
+            this.BtWriteAllToEeprom.TabIndex = 226;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 1422);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 227;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // Bt_Digital_DI2Clear
+            // 
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(492, 1422);
+            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
+            this.Bt_Digital_DI2Clear.TabIndex = 228;
+            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.timeScheduleToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.refreshToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.TabIndex = 229;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Text = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusUPTIME,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusINIT,
+            this.toolStripStatusCOMMISSIONING});
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.TabIndex = 230;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Text = "toolStripStatusUPTIME";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Text = "toolStripStatusINIT";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Text = "toolStripStatusCOMMISSIONING";
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // toolTip1
+            // 
+            // 
+            // FormFA010_fw_0104
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.BtLatchDI1);
+            this.Controls.Add(this.BtLatchDI2);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.Controls.Add(this.pictureBox40);
+            this.Controls.Add(this.pictureBox41);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.Controls.Add(this.pictureBox38);
+            this.Controls.Add(this.pictureBox36);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.Controls.Add(this.pictureBox34);
+            this.Controls.Add(this.pictureBox35);
+            this.Controls.Add(this.pictureBox37);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.Controls.Add(this.pictureBox31);
+            this.Controls.Add(this.pictureBox32);
+            this.Controls.Add(this.pictureBox33);
+            this.Controls.Add(this.pictureBox39);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.Controls.Add(this.pictureBox43);
+            this.Controls.Add(this.pictureBox44);
+            this.Controls.Add(this.pictureBox45);
+            this.Controls.Add(this.pictureBox46);
+            this.Controls.Add(this.pictureBox47);
+            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.Controls.Add(this.ChbOutputsManualSWCO);
+            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.Controls.Add(this.Tb_ControllerSettings_SetRhCorrection);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Rh);
+            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.Controls.Add(this.tabControl3);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.Controls.Add(this.Chb_EditModes_Time);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.Controls.Add(this.Chb_EditModes_Contrast);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.Controls.Add(this.Cb_RFSettings_Frequence);
+            this.Controls.Add(this.Chb_EditModes_FanMode);
+            this.Controls.Add(this.Cb_UASettings_Power);
+            this.Controls.Add(this.Cb_FASettings_Power);
+            this.Controls.Add(this.Tb_RFSettings_Key);
+            this.Controls.Add(this.Tb_RFSettings_WmbusKey);
+            this.Controls.Add(this.Tb_RFSettings_UaAddr);
+            this.Controls.Add(this.Tb_RFSettings_W1Addr);
+            this.Controls.Add(this.Tb_RFSettings_W2Addr);
+            this.Controls.Add(this.Tb_RFSettings_W3Addr);
+            this.Controls.Add(this.Tb_RFSettings_W4Addr);
+            this.Controls.Add(this.Tb_RFSettings_LearnTO);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.groupBox10);
+            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.Controls.Add(this.Tb_RFSettings_BkRssi);
+            this.Controls.Add(this.Tb_RFSettings_UaAddrHex);
+            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.Controls.Add(this.Tb_RFSettings_UaRssi);
+            this.Controls.Add(this.Tb_RFSettings_UaRssiRx);
+            this.Controls.Add(this.Tb_RFSettings_W1AddrHex);
+            this.Controls.Add(this.Tb_RFSettings_W2AddrHex);
+            this.Controls.Add(this.Tb_RFSettings_W3AddrHex);
+            this.Controls.Add(this.Tb_RFSettings_W4AddrHex);
+            this.Controls.Add(this.Tb_RFSettings_W1Rssi);
+            this.Controls.Add(this.Tb_RFSettings_W2Rssi);
+            this.Controls.Add(this.Tb_RFSettings_W3Rssi);
+            this.Controls.Add(this.Tb_RFSettings_W4Rssi);
+            this.Controls.Add(this.pictureBox29);
+            this.Controls.Add(this.pictureBox28);
+            this.Controls.Add(this.pictureBox30);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox27);
+            this.Controls.Add(this.pictureBox26);
+            this.Controls.Add(this.pictureBox20);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBox9);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBox8);
+            this.Controls.Add(this.pictureBox7);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.groupBox13);
+            this.Controls.Add(this.groupBox12);
+            this.Controls.Add(this.Tb_RFSettings_UaBatteryVoltage);
+            this.Controls.Add(this.Tb_RFSettings_UaBattery);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbHardwareHex);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.BtInitialization);
+            this.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.Name = "FormFA010_fw_0104";
+            this.Text = "FormFA010_fw_0104";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox36)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox35)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox37)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox31)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox32)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox33)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox39)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox43)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox44)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox45)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox46)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox27)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox26)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutfan1;
+        private System.Windows.Forms.Button btoutfan2;
+        private System.Windows.Forms.Button btoutfan3;
+        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.Label PictureEepromWrite;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverFan_Stage;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverCool_Value;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SetRhCorrection;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Rh;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_None;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.ComboBox tabControl3;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberFanStage_3;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberFanStage_2;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_NumberFanStage_1;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationType_OnOff;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Contrast;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Physical;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Logical;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
+        private System.Windows.Forms.ComboBox Cb_RFSettings_Frequence;
+        private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
+        private System.Windows.Forms.ComboBox Cb_UASettings_Power;
+        private System.Windows.Forms.ComboBox Cb_FASettings_Power;
+        private System.Windows.Forms.TextBox Tb_RFSettings_Key;
+        private System.Windows.Forms.TextBox Tb_RFSettings_WmbusKey;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaAddr;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W1Addr;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W2Addr;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W3Addr;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W4Addr;
+        private System.Windows.Forms.TextBox Tb_RFSettings_LearnTO;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
+        private System.Windows.Forms.TextBox Tb_RFSettings_BkRssi;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaAddrHex;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Baudrate;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaRssi;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaRssiRx;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W1AddrHex;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W2AddrHex;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W3AddrHex;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W4AddrHex;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W1Rssi;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W2Rssi;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W3Rssi;
+        private System.Windows.Forms.TextBox Tb_RFSettings_W4Rssi;
+        private System.Windows.Forms.PictureBox pictureBox29;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaBatteryVoltage;
+        private System.Windows.Forms.TextBox Tb_RFSettings_UaBattery;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.TextBox TbHardwareHex;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+    }
+}
