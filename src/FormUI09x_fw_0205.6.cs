@@ -5,18 +5,11 @@ using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {
     public partial class FormUI09x_fw_0205: Form
     {
-        /// <summary>
-        /// Text of the box that last received focus, captured by the Enter handlers. All boxes
-        /// share this one field, so a rejected entry is restored to whatever the most recently
-        /// entered box held.
-        /// </summary>
-        public string lastvalue;
         #region Own
         private TextBox Tb_Temperature_SetHeatingCurve;
         private TextBox Tb_Temperature_SetDHWTemp;
@@ -39,7 +32,6 @@ namespace Caldelio
         private Label label41;
         private Label label40;
         private TextBox Tb_Temperature_SetOutsideTemp_Max;
-        private TextBox Tb_Temperature_SetOutsideTemp_Min;
         private Label label47;
         private Label label51;
         #endregion
@@ -933,19 +925,6 @@ namespace Caldelio
         #region Values
         private TextBox Tb_Humidity_SetRH;
        
-        /// <summary>
-        /// Targets passed to SetValue, one per setting. Each field must match the box whose
-        /// handlers use it.
-        /// </summary>
-        int setdhwtemp;
-        int setheatingcurve;
-        int setrh;
-        int minoutsidetemp;
-        int maxoutsidetemp;
-        int mindhwtemp;
-        int maxdhwtemp;
-        int minrh;
-        int maxrh;
 
         #endregion
     }

@@ -11,6 +11,24 @@ namespace Caldelio.Tests
     public class RoomControllerWindows
     {
         static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
+        static KeyEventArgs Enter = new KeyEventArgs(Keys.Enter);
+
+        /// <summary>
+        /// Types a value into a setting box and presses Return: it reaches the stand-in. Then a
+        /// value out of range: the window says so and puts the last value back.
+        /// </summary>
+        static void WritesAndRefuses(ModuleWindow w, string box, string keyDown, string good, string logged, string bad, string message)
+        {
+            TextBox field = w.Get<TextBox>(box);
+            field.Text = good;
+            w.Call(keyDown, field, Return);
+            Assert.True(w.Device.Logged(logged));
+
+            field.Text = bad;
+            w.Call(keyDown, field, Return);
+            Assert.Contains(w.Boxes.Texts, t => t.Contains(message));
+            Assert.Equal(good, field.Text);
+        }
 
         [Fact]
         public void FormUC301_ShowsSetpointAndWritesDayHeating()
@@ -29,6 +47,139 @@ namespace Caldelio.Tests
                 w.Call("TbSetDayHeatingTemp_KeyDown", day, Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("22.5", day.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUS011_ShowsTemperatureAndInitializesEeprom()
+        {
+            // The window takes its station from the command line's address.
+            FormMain.adresa = 1;
+            FormMain.programuser = "service";
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
+            {
+                w.Read("timer1_Tick");
+                Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
+
+                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 2..2 = 0x0010"));
+                Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
+            }
+            FormMain.programuser = "user";
+            FormMain.adresa = 0;
+        }
+
+        [Fact]
+        public void FormUC100_WritesDayHeatingAndRefusesOutOfRange()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC100", "5:4100:0100"))
+            {
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                day.Text = "21";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Enter", day, EventArgs.Empty);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
+
+                day.Text = "-5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("22.5", day.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUC300_WritesTimeScheduleStepIntoHighByte()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300", "5:4300:0100", "5:38=5"))
+            {
+                TextBox step = w.Get<TextBox>("Tb_ControllerSettings_TimeSchedStep");
+                step.Text = "12";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.True(w.Device.Logged("write 38..38 = 0x0C05"));
+
+                step.Text = "300";
+                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+            }
+        }
+
+        [Fact]
+        public void FormUC300_fw_0106_WritesSignedSensorCorrection()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC300_fw_0106", "5:4300:0106"))
+            {
+                TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
+                corr.Text = "-1.5";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.True(w.Device.Logged("write 36..36 = 0xFF6A"));
+
+                corr.Text = "250";
+                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+            }
+        }
+
+        [Fact]
+        public void FormUC200_WritesSetbackCoolingAndRefusesOutOfRange()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200", "5:4200:0100"))
+            {
+                TextBox cooling = w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp");
+                cooling.Text = "26";
+                w.Call("TbSetDepressionCoolingTemp_Enter", cooling, EventArgs.Empty);
+                cooling.Text = "-12.25";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                Assert.True(w.Device.Logged("write 19..19 = 0xFB37"));
+
+                cooling.Text = "abc";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("-12.25", cooling.Text);
+            }
+        }
+
+        [Fact]
+        public void FormUS100_WritesProportionalBandInTenths()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS100", "5:4100:0100"))
+                WritesAndRefuses(w, "TbPband", "TbPband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+        }
+
+        [Fact]
+        public void FormUC250_WritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
+                WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "Tb_ControllerSettings_PBand_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+        }
+
+        [Fact]
+        public void FormUC230_InputsTabShowsAndWritesNormalState()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC230", "5:4230:0100", "5:25=0x0500", "5:28=8"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 4;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                Assert.Equal("Regulation enable", w.Get<ComboBox>("CbInputsDI1regulationDI1").Text);
+                Assert.Equal("Window", w.Get<ComboBox>("CbInputsDI1meaningDI1").Text);
+
+                ComboBox normal = w.Get<ComboBox>("CbInputsNormalStateDI1");
+                Assert.Equal("Normally open", normal.Text);
+                normal.Text = "Normally close";
+                w.Call("CbInputsNormalStateDI1_SelectedIndexChanged", normal, EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
+            }
+        }
+
+        [Fact]
+        public void FormUC211_ShowsFanStageAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC211", "5:4211:0100", "5:9=3"))
+            {
+                w.Read();
+                Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
     }

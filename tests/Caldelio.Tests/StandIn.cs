@@ -36,7 +36,7 @@ namespace Caldelio.Tests
             foreach (string s in stations)
                 args += (s.Contains("=") ? " --reg " : " --station ") + s;
             Start("mono", args, log);
-            Wait(() => Logged("RTU on"));
+            Wait(() => Seen("RTU on"));
         }
 
         void Start(string file, string args, List<string> lines)
@@ -63,8 +63,22 @@ namespace Caldelio.Tests
                 throw new TimeoutException("device stand-in did not start");
         }
 
-        /// <summary>True when the stand-in has logged a line containing text.</summary>
+        /// <summary>
+        /// True when the stand-in has logged a line containing text. Its output arrives on another
+        /// thread, so a line is waited for a second before it counts as missing.
+        /// </summary>
         public bool Logged(string text)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                if (Seen(text))
+                    return true;
+                Thread.Sleep(20);
+            }
+            return false;
+        }
+
+        bool Seen(string text)
         {
             lock (log)
                 return log.Exists(l => l.Contains(text));

@@ -1,0 +1,163 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Module windows of type ids 0034, 0092, 0509 and 050A, each opened from the channel window
+    /// against the device stand-in: values shown, one setting written, a value out of range refused.
+    /// </summary>
+    [Collection("ui")]
+    public class Id0092And0509Windows
+    {
+        // The stand-in logs a request a moment after it answers it.
+        static bool Written(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 40 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(50);
+            return w.Device.Logged(text);
+        }
+
+        // A 0092 window reads its settings straight from the module when it loads; the setpoint
+        // of a device (0..100 %) goes to its register as hundredths.
+        static void SetpointOf0092(string firmware)
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0092:" + firmware, "5:3=0x0005"))
+            {
+                w.Read();
+                Assert.Equal(Convert.ToInt32(firmware, 16) + " (" + firmware.TrimStart('0') + ")", w.Get<Control>("TbFirmwareHex").Text);
+                Assert.Equal("5", w.Get<Control>("TbAddress").Text);
+                Control setpoint = w.Get<Control>("TbMP1Setpoint");
+                setpoint.Text = "55";
+                w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
+                Assert.True(Written(w, "write 1000..1000 = 0x157C"));
+                setpoint.Text = "150";
+                w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 100)"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_0092_fw_0117_ShowsFirmwareAndWritesSetpoint()
+        {
+            SetpointOf0092("0117");
+        }
+
+        [Fact]
+        public void Form_id_0092_fw_0120_ShowsFirmwareAndWritesSetpoint()
+        {
+            SetpointOf0092("0120");
+        }
+
+        [Fact]
+        public void Form_id_0092_fw_0121_ShowsFirmwareAndWritesSetpoint()
+        {
+            SetpointOf0092("0121");
+        }
+
+        [Fact]
+        public void Form_id_0092_fw_0124_ShowsFirmwareAndWritesSetpoint()
+        {
+            SetpointOf0092("0124");
+        }
+            // The room controllers 0509 and 050A show their set temperatures on a tab of their own
+        // (hundredths of a degree in register 14) and write the day heating temperature back.
+        static void DayHeatingOf(string station, int tab, string shown)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:14=2150"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = tab;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                Assert.Equal(shown, day.Text);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Assert.True(Written(w, "write 14..14 = 0x08CA"));
+                day.Text = "250";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0109", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0110_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0110", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0112_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0112", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0113_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0113", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0107_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0107", 4, "21.50");
+        }
+            [Fact]
+        public void Form_id_0509_fw_0105_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0105", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_0509_fw_0106_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0509:0106", 2, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0102_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0102", 4, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0103", 4, "21.50");
+        }
+
+        [Fact]
+        public void Form_id_050A_fw_0104_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:050A:0104", 4, "21.50");
+        }
+            [Fact]
+        public void Form_id_0034_fw_0101_ShowsOfflineActionAndWritesOnTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0034:0101", "5:5=0x0101"))
+            {
+                w.Read();
+                Assert.Equal("OC On", w.Get<ComboBox>("CbOfflineSSR1").Text);
+                ComboBox onTime = w.Get<ComboBox>("CbSSROnTime3");
+                onTime.Text = "12.5";
+                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                Assert.True(Written(w, "write 11..11 = 0x007D"));
+                onTime.Text = "150";
+                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number <0 - 100>"));
+            }
+        }
+    }
+}
