@@ -469,6 +469,11 @@ namespace Caldelio
             this.TpSettingsValues.SuspendLayout();
             this.SuspendLayout();
             // 
+            // tabControl3
+            // 
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.TpTemperature);

@@ -471,6 +471,11 @@ namespace Caldelio
             this.tabPage14.SuspendLayout();
             this.SuspendLayout();
             // 
+            // tabControl3
+            // 
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPage1);
