@@ -34,6 +34,8 @@ namespace Caldelio.Tests
         ModuleWindow(string openAs, string[] station)
         {
             Ui.LoadModuleNames();
+            // As at a fresh start: no window of an earlier test keeps its row in the overview.
+            FormMain.FormResume.Clear();
             Device = new StandIn(station);
             Transfer = ChannelTests.OpenChannel(Channel, "TCP", "127.0.0.1", Device.TcpPort.ToString());
             string address = station[0].Split(':')[0];
