@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Display;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.IO.Ports;
 using System.Data.OleDb;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 
 namespace Caldelio

@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.ClientUpdate;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.ModCom.Runtime.Drivers;
-using ESG.ModCom.Runtime.Drivers.Modbus;
 
 namespace Caldelio
 {

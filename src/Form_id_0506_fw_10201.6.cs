@@ -7,7 +7,6 @@ using System.Drawing;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using Caldelio.Modbus.GtsControllerExtension;
 
 #endregion
 

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.Modbus;
-using ESG.RcWare.SCADA.Runtime.MDIChildWnd.Commands;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ComFr;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using Display_V2;
-using ESG.RcWare.SCADA.Runtime.Toolkit;
 
 namespace Caldelio
 {

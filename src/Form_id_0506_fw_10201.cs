@@ -1,14 +1,9 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs.DataManagement;
-using ESG.WinControls.Graphs.Drawing;
-using ESG.WinControls.Graphs.Drawing.Charts;
-using ESG.WinControls.Graphs.Simple;
 using Grafy;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Z_Tables;
 
 namespace Caldelio
 {

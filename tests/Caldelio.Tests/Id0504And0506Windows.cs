@@ -1,0 +1,86 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Module windows of type ids 0504 and 0506 and the time program window, each opened from the
+    /// channel window against the device stand-in: values shown, one setting written, a value out
+    /// of range refused.
+    /// </summary>
+    [Collection("ui")]
+    public class Id0504And0506Windows
+    {
+        // The stand-in logs a request a moment after it answers it.
+        static bool Written(ModuleWindow w, string text)
+        {
+            for (int i = 0; i < 40 && !w.Device.Logged(text); i++)
+                System.Threading.Thread.Sleep(50);
+            return w.Device.Logged(text);
+        }
+
+        // The fan-coil controllers show their set temperatures (hundredths of a degree in
+        // register 14) on a tab of their own and write the day heating temperature back.
+        static void DayHeatingOf(string station, int tab, string shown)
+        {
+            using (ModuleWindow w = new ModuleWindow(station, "5:14=2150"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = tab;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                Assert.Equal(shown, day.Text);
+                day.Text = "22.5";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Assert.True(Written(w, "write 14..14 = 0x08CA"));
+                day.Text = "250";
+                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_0506_fw_10201_ShowsAndWritesDayHeatingTemperature()
+        {
+            // Firmware 10201 stands in register 1 as the decimal number 10201 (0x27D9).
+            DayHeatingOf("5:0506:27D9", 2, "21.50");
+        }
+
+        [Fact]
+        public void FormTimeprogram_ShowsMondayAndWritesTheProgram()
+        {
+            // Monday's first entry: register 53 the time (36 = 06:00), register 54 the period
+            // (1 = precomfort); the five entries after it stay at 00:00 and sort before it.
+            using (ModuleWindow w = new ModuleWindow("5:0506:27D9", "5:53=36", "5:54=1"))
+            {
+                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                Grafy.FormTimeprogram tp = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is Grafy.FormTimeprogram)
+                        tp = (Grafy.FormTimeprogram)f;
+                Assert.NotNull(tp);
+                try
+                {
+                    Assert.Equal("06:00", Ui.Get<TextBox>(tp, "TbTime6").Text);
+                    Assert.Equal("Precomfort", Ui.Get<ComboBox>(tp, "CbState6").Text);
+                    Ui.Get<TextBox>(tp, "TbTime6").Text = "25:00";
+                    Ui.Call(tp, "button9_Click_1", tp, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.Contains(w.Boxes.Texts, t => t.Contains("Wrong time format!"));
+                    Ui.Get<TextBox>(tp, "TbTime6").Text = "07:30";
+                    Ui.Get<ComboBox>(tp, "CbState6").Text = "Economy";
+                    Ui.Call(tp, "button10_Click", tp, EventArgs.Empty);
+                    Assert.True(Written(w, "write 63..63 = 0x002D"));
+                    Assert.True(Written(w, "write 64..64 = 0x0002"));
+                }
+                finally
+                {
+                    tp.Close();
+                }
+            }
+        }
+    }
+}
