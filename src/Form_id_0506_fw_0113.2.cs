@@ -1,7 +1,6 @@
 namespace Caldelio
 {
     using Caldelio;
-    using ESG.WinControls.Graphs;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
     using System;

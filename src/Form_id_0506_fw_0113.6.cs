@@ -6,9 +6,6 @@ namespace Caldelio
 	using System.Runtime.Serialization.Formatters.Binary;
 	using System.Xml.Serialization;
 	using System.Windows.Forms;
-	using ESG.RCWorks.GraphSystem.GraphImplementation;
-	using MbusUtil;
-	using Structures1;
 
 	public partial class Form_id_0506_fw_0113 : System.Windows.Forms.Form
 	{

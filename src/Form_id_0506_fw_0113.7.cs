@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs.Fog;
 namespace Caldelio
 {
     public partial class Form_id_0506_fw_0113 : Form
