@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.Data;
-using ESG.RcWare.SCADA.Runtime.DeviceData.Modbus;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.Threading;

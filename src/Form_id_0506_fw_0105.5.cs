@@ -1,19 +1,11 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.DataModel;
-using ESG.ClientInterconnections;
 using System.Threading;
-using ESG.WinControls.Graphs.DataExchange;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.Graphs.Implementation.Base;
 using System.Windows.Forms.Design;
-using ESG.WinControls.Graphs.Editors;
-using ESG.WinControls.Graphs.Script;
-using ESG.WinControls.Graphs.Common;
-using ESG.Graph.Common.PropertyEditor;
 
 namespace Caldelio
 {
