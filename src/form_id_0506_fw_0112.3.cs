@@ -2,18 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using ESG.Graphs;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.LiveCharts;
-using ESG.WinControls.Controls;
-using ESG.WinControls.Controls.Scada;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Configuration;
-using ESG.RcWare.SCADA.Runtime.Configuration.DeviceTypes;
-using ESG.Graphs.Configuration;
 using ESG.Graphs.Implementation.Base;
 using Caldelio;
-using Caldelio.GraphFunctions;
 using System.Resources;
 namespace Caldelio
 {

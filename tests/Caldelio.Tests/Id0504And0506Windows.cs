@@ -62,6 +62,12 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_0506_fw_0112_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0506:0112", 2, "21.50");
+        }
+
+        [Fact]
         public void FormTimeprogram_ShowsMondayAndWritesTheProgram()
         {
             // Monday's first entry: register 53 the time (36 = 06:00), register 54 the period
