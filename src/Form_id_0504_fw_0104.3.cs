@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.Serialization.Json;
-using ESG.RcWare.SCADA.Runtime.Drivers.General;
 using System.Resources;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Channels.Driver.Update;
 
 namespace Caldelio
 {

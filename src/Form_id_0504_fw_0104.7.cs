@@ -4,11 +4,8 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA;
 using ESG.RcWare.SCADA.Runtime;
-using ESG.RcWare.SCADA.Tag;
-using ESG.RcWare.SCADA.Tag.Format;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Channels.ModbusChannel;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
 namespace Caldelio

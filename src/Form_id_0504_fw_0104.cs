@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Clients;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Metadata;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using Grafy;
 

@@ -43,6 +43,12 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_0504_fw_0104_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0504:0104", 4, "21.50");
+        }
+
+        [Fact]
         public void Form_id_0506_fw_10201_ShowsAndWritesDayHeatingTemperature()
         {
             // Firmware 10201 stands in register 1 as the decimal number 10201 (0x27D9).
