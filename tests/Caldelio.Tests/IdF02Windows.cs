@@ -27,5 +27,50 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (0-255): Only number (0-255)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_F056_fw_0106_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0106", "5:3=5", "5:7=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 4..4 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F056_fw_0109_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0109", "5:1=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F056_fw_0110_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0110", "5:1=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
     }
 }
