@@ -6,21 +6,6 @@ using System.Windows.Forms.VisualStyles;
 using ESG.Graphs.Implementation;
 
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.DataSource;
-using ESG.Graphs.Implementation.DataSource.DataProvider;
-using ESG.Graphs.Implementation.DataSource.Function;
-using ESG.Graphs.Implementation.DataSource.Operation;
-using ESG.Graphs.Implementation.DataSource.Utility;
-using ESG.Graphs.Implementation.Diagram;
-using ESG.Graphs.Implementation.Diagram.Command;
-using ESG.Graphs.Implementation.Diagram.Data;
-using ESG.Graphs.Implementation.Diagram.UI;
-using ESG.Graphs.Implementation.Misc;
-using ESG.Graphs.Implementation.Misc.Data;
-using ESG.Graphs.Implementation.Misc.Design;
-using ESG.Graphs.Implementation.Misc.Library;
-using ESG.Graphs.Implementation.Misc.TestPlugin;
-using ESG.Graphs.Implementation.Misc.UI;
 
 
 namespace Caldelio

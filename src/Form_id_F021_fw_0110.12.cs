@@ -1,6 +1,5 @@
 namespace Caldelio
 {
-    using ESG.RcWare.SCADA.Runtime.Display;
     using ESG.RcWare.SCADA.Runtime.Shared;
     using System;
     using System.Windows.Forms;
@@ -22,10 +21,8 @@ namespace Caldelio
 
     using ESG.Graphs.Implementation;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-    using ESG.RcWare.SCADA.Runtime.Display;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared;
-    using ESG.WinControls.Graphs;
 
     public partial class Form_id_F021_fw_0110 : Form
     {

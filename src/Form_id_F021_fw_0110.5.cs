@@ -1,9 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.WinControls.RunProject;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -3,8 +3,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESGRRControls;
-using ESGRRPackage;
 
 #endregion using
 
