@@ -1,14 +1,13 @@
 using System;
 using System.Windows.Forms;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Shared; using System.Data;
+using System.Data;
 using System.Collections.Generic;
 
 namespace Caldelio
 {
-	public class Form_id_F021_fw_0113 : Form
+	public partial class Form_id_F021_fw_0113 : Form
 	{
 
         // input smart vars
@@ -128,7 +127,7 @@ namespace Caldelio
                         {
                             // The return right after removing ends the foreach, so it never steps
                             // on through the collection it just changed.
-                            FormMain.FormResume.Remove((object)i);
+                            FormMain.FormResume.Remove(i);
                             return;
                         }
                     }

@@ -2,37 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using doc64genmodbus;
 using System.Threading;
-using SharedTypes;
 using System.Net.Sockets;
 using System.Timers;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Customization;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Channels.ClientUpdateChannels.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Configuration.Batches;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Configuration.Groups;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Configuration.Items;
-using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.Configuration.Items.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Environment;
-using ESG.RcWare.SCADA.Runtime.Shared.Help;
-using ESG.RcWare.SCADA.Runtime.Shared.TimeVariant;
-using ESG.RcWare.SCADA.Runtime.Shared.Utilities;
-using ESG.RcWare.SCADA.Runtime.Shared.Validation;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls.Binding;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.Controls.Graphs;
 using Grafy;
-using ESG.Graphs.Base;
 
 namespace Caldelio
 {
@@ -43,12 +21,6 @@ namespace Caldelio
         private ModbusUpdateDriver mDriver;
         private int realadresamoduluFC010;
 
-        /// <summary>
-        /// Static, so every instance of this form shares one array. The schedule handler fills
-        /// entries 54 to 137, so the array must already hold at least 138 entries or those writes
-        /// throw IndexOutOfRangeException.
-        /// </summary>
-        public static long[] SCHEDULE;
         
         /// <summary>
         /// Reads the weekly schedule in four batches and the six setpoints in a fifth, then opens

@@ -2,12 +2,9 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data.Odbc;
-using VisObj;
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Communication;
 using System.Runtime.CompilerServices;
-using ESG.RcWare.SCADA.Runtime.Database;
 
 
 

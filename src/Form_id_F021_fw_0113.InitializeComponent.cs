@@ -1,0 +1,3810 @@
+namespace Caldelio
+{
+    partial class Form_id_F021_fw_0113
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage1_1 = new System.Windows.Forms.TabPage();
+            this.tabPage1_10 = new System.Windows.Forms.TabPage();
+            this.tabPage1_11 = new System.Windows.Forms.TabPage();
+            this.tabPage1_2 = new System.Windows.Forms.TabPage();
+            this.tabPage1_3 = new System.Windows.Forms.TabPage();
+            this.tabPage1_4 = new System.Windows.Forms.TabPage();
+            this.tabPage1_5 = new System.Windows.Forms.TabPage();
+            this.tabPage1_6 = new System.Windows.Forms.TabPage();
+            this.tabPage1_7 = new System.Windows.Forms.TabPage();
+            this.tabPage1_8 = new System.Windows.Forms.TabPage();
+            this.tabPage1_9 = new System.Windows.Forms.TabPage();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
+            this.tabPage3_1 = new System.Windows.Forms.TabPage();
+            this.tabPage3_2 = new System.Windows.Forms.TabPage();
+            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.Cb_Backlight_Afterglow = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Knob = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_LCD = new System.Windows.Forms.ComboBox();
+            this.Cb_Backlight_Mode = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Max_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO1_Min_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO2_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_Manual_DO1_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_Manual_DO2_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverFan_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Cool_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Cool_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO1_Heat_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Cool_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Cool_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Heat_0_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_SplitAO2_Heat_100_Value = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Baudrate = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbNewAdress = new System.Windows.Forms.ComboBox();
+            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_Rh = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualFan = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comboBox4 = new System.Windows.Forms.ComboBox();
+            this.comboBox5 = new System.Windows.Forms.ComboBox();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.PictureEepromWrite = new System.Windows.Forms.PictureBox();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_None = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Logical = new System.Windows.Forms.RadioButton();
+            this.Rb_SettingsStates_InputLevel_Physical = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Tb_Backlight_KNOBAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_KNOBIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDAfterglow = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityHight = new System.Windows.Forms.TextBox();
+            this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_FanMinimum = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Showtime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetExternalTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.TbAO1 = new System.Windows.Forms.TextBox();
+            this.TbAO2 = new System.Windows.Forms.TextBox();
+            this.TbAO3 = new System.Windows.Forms.TextBox();
+            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
+            this.TbFanMinimum = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.TbIconst = new System.Windows.Forms.TextBox();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.TbLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbManualovercool = new System.Windows.Forms.TextBox();
+            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbPband = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbRHCorr = new System.Windows.Forms.TextBox();
+            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbShowTime = new System.Windows.Forms.TextBox();
+            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
+            this.TbTempStep = new System.Windows.Forms.TextBox();
+            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelUCFw = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.timeScheduleToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.refreshToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.timeScheduleToolStripMenuItem.Text = "timeSchedule";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sWResetToolStripMenuItem.Text = "sWReset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "graph";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createRegisterFileToolStripMenuItem.Text = "createRegisterFile";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openSettingFileToolStripMenuItem.Text = "openSettingFile";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // refreshToolStripMenuItem
+            // 
+            this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.refreshToolStripMenuItem.Text = "refresh";
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusCOMMISSIONING,
+            this.toolStripStatusINIT,
+            this.toolStripStatusLabelUCFw,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusCOMMISSIONING.Text = "COMMISSIONING";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusINIT.Text = "INIT";
+            // 
+            // toolStripStatusLabelUCFw
+            // 
+            this.toolStripStatusLabelUCFw.Name = "toolStripStatusLabelUCFw";
+            this.toolStripStatusLabelUCFw.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusLabelUCFw.Text = "LabelUCFw";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusSTATUS.Text = "STATUS";
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.toolStripStatusSTATUS_Click);
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusUPTIME.Text = "UPTIME";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1_1);
+            this.tabControl1.Controls.Add(this.tabPage1_2);
+            this.tabControl1.Controls.Add(this.tabPage1_3);
+            this.tabControl1.Controls.Add(this.tabPage1_4);
+            this.tabControl1.Controls.Add(this.tabPage1_5);
+            this.tabControl1.Controls.Add(this.tabPage1_6);
+            this.tabControl1.Controls.Add(this.tabPage1_7);
+            this.tabControl1.Controls.Add(this.tabPage1_8);
+            this.tabControl1.Controls.Add(this.tabPage1_9);
+            this.tabControl1.Controls.Add(this.tabPage1_10);
+            this.tabControl1.Controls.Add(this.tabPage1_11);
+            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1_1
+            // 
+            this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_1.Name = "tabPage1_1";
+            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.TabIndex = 0;
+            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_2
+            // 
+            this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_2.Name = "tabPage1_2";
+            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.TabIndex = 1;
+            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_3
+            // 
+            this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_3.Name = "tabPage1_3";
+            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.TabIndex = 2;
+            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_4
+            // 
+            this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_4.Name = "tabPage1_4";
+            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.TabIndex = 3;
+            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_5
+            // 
+            this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_5.Name = "tabPage1_5";
+            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.TabIndex = 4;
+            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_6
+            // 
+            this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_6.Name = "tabPage1_6";
+            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.TabIndex = 5;
+            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_7
+            // 
+            this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_7.Name = "tabPage1_7";
+            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.TabIndex = 6;
+            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_8
+            // 
+            this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_8.Name = "tabPage1_8";
+            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.TabIndex = 7;
+            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_9
+            // 
+            this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_9.Name = "tabPage1_9";
+            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.TabIndex = 8;
+            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_10
+            // 
+            this.tabPage1_10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_10.Name = "tabPage1_10";
+            this.tabPage1_10.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_10.TabIndex = 9;
+            this.tabPage1_10.Text = "tabPage1_10";
+            this.tabPage1_10.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_11
+            // 
+            this.tabPage1_11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_11.Name = "tabPage1_11";
+            this.tabPage1_11.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_11.TabIndex = 10;
+            this.tabPage1_11.Text = "tabPage1_11";
+            this.tabPage1_11.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.TabIndex = 3;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage3_1);
+            this.tabControl3.Controls.Add(this.tabPage3_2);
+            this.tabControl3.Location = new System.Drawing.Point(10, 162);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(820, 60);
+            this.tabControl3.TabIndex = 4;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage3_1
+            // 
+            this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_1.Name = "tabPage3_1";
+            this.tabPage3_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_1.TabIndex = 0;
+            this.tabPage3_1.Text = "tabPage3_1";
+            this.tabPage3_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage3_2
+            // 
+            this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_2.Name = "tabPage3_2";
+            this.tabPage3_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_2.TabIndex = 1;
+            this.tabPage3_2.Text = "tabPage3_2";
+            this.tabPage3_2.UseVisualStyleBackColor = true;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(10, 228);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.TabIndex = 5;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(210, 228);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.TabIndex = 6;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Location = new System.Drawing.Point(410, 228);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.TabIndex = 7;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Location = new System.Drawing.Point(610, 228);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.TabIndex = 8;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(10, 254);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.TabIndex = 9;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // Bt_Digital_DI2Clear
+            // 
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(210, 254);
+            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_DI2Clear.TabIndex = 10;
+            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(410, 254);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(610, 254);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(10, 280);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(190, 22);
+            this.btdi1.TabIndex = 13;
+            this.btdi1.Text = "btdi1";
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(210, 280);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(190, 22);
+            this.btdi2.TabIndex = 14;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(410, 280);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.TabIndex = 15;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(610, 280);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI1.TabIndex = 16;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(10, 306);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI2.TabIndex = 17;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(210, 306);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI1.TabIndex = 18;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(410, 306);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI2.TabIndex = 19;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(610, 306);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(190, 22);
+            this.btoutcool.TabIndex = 20;
+            this.btoutcool.Text = "btoutcool";
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(10, 332);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(190, 22);
+            this.btoutheat.TabIndex = 21;
+            this.btoutheat.Text = "btoutheat";
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(210, 332);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
+            this.BtSynchronize.TabIndex = 22;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(410, 332);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
+            this.BtWriteAllToEeprom.TabIndex = 23;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // Cb_Backlight_Afterglow
+            // 
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(610, 332);
+            this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
+            this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Afterglow.TabIndex = 24;
+            this.Cb_Backlight_Afterglow.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Afterglow_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Knob
+            // 
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(10, 358);
+            this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
+            this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Knob.TabIndex = 25;
+            this.Cb_Backlight_Knob.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Knob_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_LCD
+            // 
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(210, 358);
+            this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
+            this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_LCD.TabIndex = 26;
+            this.Cb_Backlight_LCD.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_LCD_SelectedIndexChanged);
+            // 
+            // Cb_Backlight_Mode
+            // 
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(410, 358);
+            this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
+            this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Backlight_Mode.TabIndex = 27;
+            this.Cb_Backlight_Mode.SelectedIndexChanged += new System.EventHandler(this.Cb_Backlight_Mode_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(610, 358);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 28;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(10, 384);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 29;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(210, 384);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 30;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(410, 384);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 31;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(610, 384);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 32;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(10, 410);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 33;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Outputs_AO1_Max_Value
+            // 
+            this.Cb_Outputs_AO1_Max_Value.Location = new System.Drawing.Point(210, 410);
+            this.Cb_Outputs_AO1_Max_Value.Name = "Cb_Outputs_AO1_Max_Value";
+            this.Cb_Outputs_AO1_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO1_Max_Value.TabIndex = 34;
+            this.Cb_Outputs_AO1_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Enter);
+            this.Cb_Outputs_AO1_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Max_Value_KeyDown);
+            this.Cb_Outputs_AO1_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO1_Min_Value
+            // 
+            this.Cb_Outputs_AO1_Min_Value.Location = new System.Drawing.Point(410, 410);
+            this.Cb_Outputs_AO1_Min_Value.Name = "Cb_Outputs_AO1_Min_Value";
+            this.Cb_Outputs_AO1_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO1_Min_Value.TabIndex = 35;
+            this.Cb_Outputs_AO1_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Enter);
+            this.Cb_Outputs_AO1_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO1_Min_Value_KeyDown);
+            this.Cb_Outputs_AO1_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO1_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Max_Value
+            // 
+            this.Cb_Outputs_AO2_Max_Value.Location = new System.Drawing.Point(610, 410);
+            this.Cb_Outputs_AO2_Max_Value.Name = "Cb_Outputs_AO2_Max_Value";
+            this.Cb_Outputs_AO2_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO2_Max_Value.TabIndex = 36;
+            this.Cb_Outputs_AO2_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Enter);
+            this.Cb_Outputs_AO2_Max_Value.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Max_Value_KeyUp);
+            this.Cb_Outputs_AO2_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO2_Min_Value
+            // 
+            this.Cb_Outputs_AO2_Min_Value.Location = new System.Drawing.Point(10, 436);
+            this.Cb_Outputs_AO2_Min_Value.Name = "Cb_Outputs_AO2_Min_Value";
+            this.Cb_Outputs_AO2_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO2_Min_Value.TabIndex = 37;
+            this.Cb_Outputs_AO2_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Enter);
+            this.Cb_Outputs_AO2_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO2_Min_Value_KeyDown);
+            this.Cb_Outputs_AO2_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO2_Min_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Max_Value
+            // 
+            this.Cb_Outputs_AO3_Max_Value.Location = new System.Drawing.Point(210, 436);
+            this.Cb_Outputs_AO3_Max_Value.Name = "Cb_Outputs_AO3_Max_Value";
+            this.Cb_Outputs_AO3_Max_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO3_Max_Value.TabIndex = 38;
+            this.Cb_Outputs_AO3_Max_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Enter);
+            this.Cb_Outputs_AO3_Max_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Max_Value_KeyDown);
+            this.Cb_Outputs_AO3_Max_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Max_Value_Leave);
+            // 
+            // Cb_Outputs_AO3_Min_Value
+            // 
+            this.Cb_Outputs_AO3_Min_Value.Location = new System.Drawing.Point(410, 436);
+            this.Cb_Outputs_AO3_Min_Value.Name = "Cb_Outputs_AO3_Min_Value";
+            this.Cb_Outputs_AO3_Min_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_AO3_Min_Value.TabIndex = 39;
+            this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
+            this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
+            this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
+            // 
+            // Cb_Outputs_Manual_DO1_Value
+            // 
+            this.Cb_Outputs_Manual_DO1_Value.Location = new System.Drawing.Point(610, 436);
+            this.Cb_Outputs_Manual_DO1_Value.Name = "Cb_Outputs_Manual_DO1_Value";
+            this.Cb_Outputs_Manual_DO1_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_Manual_DO1_Value.TabIndex = 40;
+            this.Cb_Outputs_Manual_DO1_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Enter);
+            this.Cb_Outputs_Manual_DO1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO1_Value_KeyDown);
+            this.Cb_Outputs_Manual_DO1_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Leave);
+            // 
+            // Cb_Outputs_Manual_DO2_Value
+            // 
+            this.Cb_Outputs_Manual_DO2_Value.Location = new System.Drawing.Point(10, 462);
+            this.Cb_Outputs_Manual_DO2_Value.Name = "Cb_Outputs_Manual_DO2_Value";
+            this.Cb_Outputs_Manual_DO2_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_Manual_DO2_Value.TabIndex = 41;
+            this.Cb_Outputs_Manual_DO2_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Enter);
+            this.Cb_Outputs_Manual_DO2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO2_Value_KeyDown);
+            this.Cb_Outputs_Manual_DO2_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalCool_Value
+            // 
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(210, 462);
+            this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
+            this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 42;
+            this.Cb_Outputs_ManualDigitalCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Enter);
+            this.Cb_Outputs_ManualDigitalCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalCool_Value_KeyDown);
+            this.Cb_Outputs_ManualDigitalCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualDigitalHeat_Value
+            // 
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(410, 462);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
+            this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 43;
+            this.Cb_Outputs_ManualDigitalHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Leave);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_Enter);
+            this.Cb_Outputs_ManualDigitalHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualDigitalHeat_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(610, 462);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 44;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverFan_Value
+            // 
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(10, 488);
+            this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
+            this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverFan_Value.TabIndex = 45;
+            this.Cb_Outputs_ManualOverFan_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Leave);
+            this.Cb_Outputs_ManualOverFan_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Value_Enter);
+            this.Cb_Outputs_ManualOverFan_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverFan_Value_KeyDown);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(210, 488);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 46;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Location = new System.Drawing.Point(410, 488);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Name = "Cb_Outputs_SplitAO1_Cool_0_Value";
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.TabIndex = 47;
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Location = new System.Drawing.Point(610, 488);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Name = "Cb_Outputs_SplitAO1_Cool_100_Value";
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.TabIndex = 48;
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Cool_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Location = new System.Drawing.Point(10, 514);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Name = "Cb_Outputs_SplitAO1_Heat_0_Value";
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.TabIndex = 49;
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_0_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO1_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Location = new System.Drawing.Point(210, 514);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Name = "Cb_Outputs_SplitAO1_Heat_100_Value";
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.TabIndex = 50;
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_Enter);
+            this.Cb_Outputs_SplitAO1_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO1_Heat_100_Value_KeyDown);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Location = new System.Drawing.Point(410, 514);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Name = "Cb_Outputs_SplitAO2_Cool_0_Value";
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.TabIndex = 51;
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Cool_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Location = new System.Drawing.Point(610, 514);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Name = "Cb_Outputs_SplitAO2_Cool_100_Value";
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.TabIndex = 52;
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Cool_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Cool_100_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_0_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Location = new System.Drawing.Point(10, 540);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Name = "Cb_Outputs_SplitAO2_Heat_0_Value";
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.TabIndex = 53;
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_0_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_0_Value_Enter);
+            // 
+            // Cb_Outputs_SplitAO2_Heat_100_Value
+            // 
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Location = new System.Drawing.Point(210, 540);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Name = "Cb_Outputs_SplitAO2_Heat_100_Value";
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.TabIndex = 54;
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_KeyDown);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Leave += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Leave);
+            this.Cb_Outputs_SplitAO2_Heat_100_Value.Enter += new System.EventHandler(this.Cb_Outputs_SplitAO2_Heat_100_Value_Enter);
+            // 
+            // Cb_SerialPortSettings_Baudrate
+            // 
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(410, 540);
+            this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
+            this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Baudrate.TabIndex = 55;
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(610, 540);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 56;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(10, 566);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 57;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Location = new System.Drawing.Point(210, 566);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.CbBaudrate.TabIndex = 58;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI1
+            // 
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(410, 566);
+            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsDI1regulationDI1.TabIndex = 59;
+            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
+            // 
+            // CbInputsDI1regulationDI2
+            // 
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(610, 566);
+            this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
+            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsDI1regulationDI2.TabIndex = 60;
+            this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI1
+            // 
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(10, 592);
+            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsNormalStateDI1.TabIndex = 61;
+            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI2
+            // 
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(210, 592);
+            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
+            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsNormalStateDI2.TabIndex = 62;
+            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(410, 592);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAddress.TabIndex = 63;
+            // 
+            // CbNewAdress
+            // 
+            this.CbNewAdress.Location = new System.Drawing.Point(610, 592);
+            this.CbNewAdress.Name = "CbNewAdress";
+            this.CbNewAdress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAdress.TabIndex = 64;
+            this.CbNewAdress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAdress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAdress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAdress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
+            // 
+            // CbQuickEditMode
+            // 
+            this.CbQuickEditMode.Location = new System.Drawing.Point(10, 618);
+            this.CbQuickEditMode.Name = "CbQuickEditMode";
+            this.CbQuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.CbQuickEditMode.TabIndex = 65;
+            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(210, 618);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
+            this.CbSynchronizeDay.TabIndex = 66;
+            // 
+            // Chb_ControllerSettings_CoolOnly_Enable
+            // 
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(410, 618);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 67;
+            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
+            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_HeatOnly_Enable
+            // 
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(610, 618);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 68;
+            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
+            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_ExternalTemp
+            // 
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(10, 644);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Name = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.TabIndex = 69;
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Text = "Chb_ControllerSettings_Regulation_ExternalTemp";
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_ExternalTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO1
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(210, 644);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Name = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.TabIndex = 70;
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Text = "Chb_ControllerSettings_Regulation_SplitAO1";
+            this.Chb_ControllerSettings_Regulation_SplitAO1.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO1_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Regulation_SplitAO2
+            // 
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(410, 644);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Name = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.TabIndex = 71;
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Text = "Chb_ControllerSettings_Regulation_SplitAO2";
+            this.Chb_ControllerSettings_Regulation_SplitAO2.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO2_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_regulationtemp_Internal
+            // 
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(610, 644);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
+            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 72;
+            this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
+            this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_RegulationType_PI
+            // 
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(10, 670);
+            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 73;
+            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
+            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(210, 670);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 74;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_OutTemp
+            // 
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 670);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 75;
+            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_RH
+            // 
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(610, 670);
+            this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 76;
+            this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
+            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Rh
+            // 
+            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(10, 696);
+            this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
+            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 77;
+            this.Chb_ControllerSettings_Showmode_Rh.Text = "Chb_ControllerSettings_Showmode_Rh";
+            this.Chb_ControllerSettings_Showmode_Rh.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(210, 696);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 78;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Temp
+            // 
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(410, 696);
+            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 79;
+            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_TempCorr
+            // 
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(610, 696);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 80;
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(10, 722);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 81;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Time
+            // 
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(210, 722);
+            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 82;
+            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Valvepolarity_NO
+            // 
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(410, 722);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 83;
+            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(610, 722);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 84;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(10, 748);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 85;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(210, 748);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 86;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(410, 748);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.TabIndex = 87;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(610, 748);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.TabIndex = 88;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(10, 774);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_FanMode.TabIndex = 89;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(210, 774);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.TabIndex = 90;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(410, 774);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.TabIndex = 91;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(610, 774);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.TabIndex = 92;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(10, 800);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.TabIndex = 93;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(210, 800);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.TabIndex = 94;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(410, 800);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 95;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(610, 800);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 96;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(10, 826);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 97;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(210, 826);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 98;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(410, 826);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 99;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO1
+            // 
+            this.Chb_Outputs_Manual_DO1.Location = new System.Drawing.Point(610, 826);
+            this.Chb_Outputs_Manual_DO1.Name = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_Manual_DO1.TabIndex = 100;
+            this.Chb_Outputs_Manual_DO1.Text = "Chb_Outputs_Manual_DO1";
+            this.Chb_Outputs_Manual_DO1.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO1_CheckedChanged);
+            // 
+            // Chb_Outputs_Manual_DO2
+            // 
+            this.Chb_Outputs_Manual_DO2.Location = new System.Drawing.Point(10, 852);
+            this.Chb_Outputs_Manual_DO2.Name = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_Manual_DO2.TabIndex = 101;
+            this.Chb_Outputs_Manual_DO2.Text = "Chb_Outputs_Manual_DO2";
+            this.Chb_Outputs_Manual_DO2.CheckedChanged += new System.EventHandler(this.Chb_Outputs_Manual_DO2_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualCoolDigitalOutput
+            // 
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(210, 852);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 102;
+            this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
+            this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualFan
+            // 
+            this.Chb_Outputs_ManualFan.Location = new System.Drawing.Point(410, 852);
+            this.Chb_Outputs_ManualFan.Name = "Chb_Outputs_ManualFan";
+            this.Chb_Outputs_ManualFan.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualFan.TabIndex = 103;
+            this.Chb_Outputs_ManualFan.Text = "Chb_Outputs_ManualFan";
+            this.Chb_Outputs_ManualFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualHeatDigitalOutput
+            // 
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(610, 852);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 104;
+            this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
+            this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverCool
+            // 
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(10, 878);
+            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverCool.TabIndex = 105;
+            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(210, 878);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 106;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            // 
+            // Chb_Outputs_ManualOverHeat
+            // 
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 878);
+            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverHeat.TabIndex = 107;
+            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(610, 878);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 108;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(10, 904);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 109;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(210, 904);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 110;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(410, 904);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 111;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(610, 904);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 112;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(10, 930);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 113;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(210, 930);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 114;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(410, 930);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 115;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDayTemp
+            // 
+            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(610, 930);
+            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingDayTemp.TabIndex = 116;
+            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDepressTemp
+            // 
+            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(10, 956);
+            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingDepressTemp.TabIndex = 117;
+            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingNightTemp
+            // 
+            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(210, 956);
+            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingNightTemp.TabIndex = 118;
+            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesDayTemp
+            // 
+            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(410, 956);
+            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesDayTemp.TabIndex = 119;
+            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesDepressTemp
+            // 
+            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(610, 956);
+            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesDepressTemp.TabIndex = 120;
+            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesNightTemp
+            // 
+            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(10, 982);
+            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesNightTemp.TabIndex = 121;
+            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesPresenceMode
+            // 
+            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(210, 982);
+            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesPresenceMode.TabIndex = 122;
+            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
+            // 
+            // ChbEditModesTempCorrection
+            // 
+            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(410, 982);
+            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTempCorrection.TabIndex = 123;
+            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
+            // 
+            // ChbEditModesTime
+            // 
+            this.ChbEditModesTime.Location = new System.Drawing.Point(610, 982);
+            this.ChbEditModesTime.Name = "ChbEditModesTime";
+            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTime.TabIndex = 124;
+            this.ChbEditModesTime.Text = "ChbEditModesTime";
+            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
+            // 
+            // ChbEditModesTimeProgram
+            // 
+            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(10, 1008);
+            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTimeProgram.TabIndex = 125;
+            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
+            // 
+            // ChbManualOverCool
+            // 
+            this.ChbManualOverCool.Location = new System.Drawing.Point(210, 1008);
+            this.ChbManualOverCool.Name = "ChbManualOverCool";
+            this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverCool.TabIndex = 126;
+            this.ChbManualOverCool.Text = "ChbManualOverCool";
+            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
+            // 
+            // ChbManualOverheat
+            // 
+            this.ChbManualOverheat.Location = new System.Drawing.Point(410, 1008);
+            this.ChbManualOverheat.Name = "ChbManualOverheat";
+            this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverheat.TabIndex = 127;
+            this.ChbManualOverheat.Text = "ChbManualOverheat";
+            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(610, 1008);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsManualSWCO.TabIndex = 128;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO1
+            // 
+            this.ChbOutputsSplitAO1.Location = new System.Drawing.Point(10, 1034);
+            this.ChbOutputsSplitAO1.Name = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsSplitAO1.TabIndex = 129;
+            this.ChbOutputsSplitAO1.Text = "ChbOutputsSplitAO1";
+            this.ChbOutputsSplitAO1.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO1_CheckedChanged);
+            // 
+            // ChbOutputsSplitAO2
+            // 
+            this.ChbOutputsSplitAO2.Location = new System.Drawing.Point(210, 1034);
+            this.ChbOutputsSplitAO2.Name = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsSplitAO2.TabIndex = 130;
+            this.ChbOutputsSplitAO2.Text = "ChbOutputsSplitAO2";
+            this.ChbOutputsSplitAO2.CheckedChanged += new System.EventHandler(this.ChbOutputsSplitAO2_CheckedChanged);
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(410, 1034);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbSynchronizePCTime.TabIndex = 131;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // comboBox4
+            // 
+            this.comboBox4.Location = new System.Drawing.Point(610, 1034);
+            this.comboBox4.Name = "comboBox4";
+            this.comboBox4.Size = new System.Drawing.Size(190, 22);
+            this.comboBox4.TabIndex = 132;
+            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
+            // 
+            // comboBox5
+            // 
+            this.comboBox5.Location = new System.Drawing.Point(10, 1060);
+            this.comboBox5.Name = "comboBox5";
+            this.comboBox5.Size = new System.Drawing.Size(190, 22);
+            this.comboBox5.TabIndex = 133;
+            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(210, 1060);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.LbBaudrate.TabIndex = 134;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = false;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(410, 1060);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(190, 22);
+            this.LbFirmware.TabIndex = 135;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = false;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(610, 1060);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(190, 22);
+            this.LbModul.TabIndex = 136;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = false;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(10, 1086);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMaxSize.TabIndex = 137;
+            this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(210, 1086);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMinSize.TabIndex = 138;
+            this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(410, 1086);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.TabIndex = 139;
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Location = new System.Drawing.Point(610, 1086);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox10.TabIndex = 140;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(10, 1112);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.TabIndex = 141;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(210, 1112);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.TabIndex = 142;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(410, 1112);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.TabIndex = 143;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(610, 1112);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.TabIndex = 144;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(10, 1138);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.TabIndex = 145;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(210, 1138);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.TabIndex = 146;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(410, 1138);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.TabIndex = 147;
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(610, 1138);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox31.TabIndex = 148;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(10, 1164);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox32.TabIndex = 149;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(210, 1164);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox33.TabIndex = 150;
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(410, 1164);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox34.TabIndex = 151;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(610, 1164);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox35.TabIndex = 152;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(10, 1190);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox36.TabIndex = 153;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(210, 1190);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox37.TabIndex = 154;
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(410, 1190);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox38.TabIndex = 155;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(610, 1190);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox39.TabIndex = 156;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(10, 1216);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.TabIndex = 157;
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(210, 1216);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox40.TabIndex = 158;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(410, 1216);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox41.TabIndex = 159;
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(610, 1216);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox43.TabIndex = 160;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(10, 1242);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox44.TabIndex = 161;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(210, 1242);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox45.TabIndex = 162;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(410, 1242);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox46.TabIndex = 163;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(610, 1242);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox47.TabIndex = 164;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(10, 1268);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.TabIndex = 165;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(210, 1268);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.TabIndex = 166;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(410, 1268);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.TabIndex = 167;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(610, 1268);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.TabIndex = 168;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(10, 1294);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.TabIndex = 169;
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Location = new System.Drawing.Point(210, 1294);
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
+            this.PictureEepromWrite.TabIndex = 170;
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(410, 1294);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 171;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(610, 1294);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 172;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(10, 1320);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 173;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(210, 1320);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 174;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(410, 1320);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 175;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(610, 1320);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 176;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Fan
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(10, 1346);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 177;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
+            this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_None
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(210, 1346);
+            this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 178;
+            this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
+            this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_QuickEditMode_Presence
+            // 
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(410, 1346);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 179;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
+            this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(610, 1346);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 180;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(10, 1372);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 181;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(210, 1372);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 182;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(410, 1372);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 183;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(610, 1372);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 184;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenCooling_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(10, 1398);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 185;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Disable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(210, 1398);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 186;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
+            // 
+            // Rb_ControllerSettings_StopFanWhenHeating_Enable
+            // 
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(410, 1398);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 187;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(610, 1398);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 188;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(10, 1424);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 189;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(210, 1424);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 190;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(410, 1424);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 191;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(610, 1424);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 192;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(10, 1450);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 193;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(210, 1450);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 194;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(410, 1450);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 195;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Text = "Rb_ControllerSettings_ValvePolarityDO2_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarityDO2_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(610, 1450);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 196;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Text = "Rb_ControllerSettings_ValvePolarityDO2_NO";
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarityDO2_NO_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(10, 1476);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 197;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(210, 1476);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 198;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(410, 1476);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Auto.TabIndex = 199;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(610, 1476);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man1.TabIndex = 200;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(10, 1502);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man2.TabIndex = 201;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(210, 1502);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man3.TabIndex = 202;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(410, 1502);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Off.TabIndex = 203;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(610, 1502);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 204;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(10, 1528);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 205;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(210, 1528);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 206;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(410, 1528);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 207;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(610, 1528);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 208;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(10, 1554);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 209;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(210, 1554);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 210;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(410, 1554);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 211;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Logical
+            // 
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(610, 1554);
+            this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(190, 22);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 212;
+            this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
+            this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
+            // 
+            // Rb_SettingsStates_InputLevel_Physical
+            // 
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(10, 1580);
+            this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(190, 22);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 213;
+            this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
+            // 
+            // Tb_Backlight_KNOBAfterglow
+            // 
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(210, 1580);
+            this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
+            this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBAfterglow.TabIndex = 214;
+            this.Tb_Backlight_KNOBAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Enter);
+            this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
+            this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityHight
+            // 
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(410, 1580);
+            this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
+            this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityHight.TabIndex = 215;
+            this.Tb_Backlight_KNOBIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Enter);
+            this.Tb_Backlight_KNOBIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityHight_KeyDown);
+            this.Tb_Backlight_KNOBIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityHight_Leave);
+            // 
+            // Tb_Backlight_KNOBIntensityLow
+            // 
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(610, 1580);
+            this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
+            this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_KNOBIntensityLow.TabIndex = 216;
+            this.Tb_Backlight_KNOBIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Enter);
+            this.Tb_Backlight_KNOBIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBIntensityLow_KeyDown);
+            this.Tb_Backlight_KNOBIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBIntensityLow_Leave);
+            // 
+            // Tb_Backlight_LCDAfterglow
+            // 
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(10, 1606);
+            this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
+            this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDAfterglow.TabIndex = 217;
+            this.Tb_Backlight_LCDAfterglow.Enter += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Enter);
+            this.Tb_Backlight_LCDAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDAfterglow_KeyDown);
+            this.Tb_Backlight_LCDAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_LCDAfterglow_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityHight
+            // 
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(210, 1606);
+            this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
+            this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityHight.TabIndex = 218;
+            this.Tb_Backlight_LCDIntensityHight.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Enter);
+            this.Tb_Backlight_LCDIntensityHight.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityHight_KeyDown);
+            this.Tb_Backlight_LCDIntensityHight.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityHight_Leave);
+            // 
+            // Tb_Backlight_LCDIntensityLow
+            // 
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(410, 1606);
+            this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
+            this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Backlight_LCDIntensityLow.TabIndex = 219;
+            this.Tb_Backlight_LCDIntensityLow.Enter += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Enter);
+            this.Tb_Backlight_LCDIntensityLow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_LCDIntensityLow_KeyDown);
+            this.Tb_Backlight_LCDIntensityLow.Leave += new System.EventHandler(this.Tb_Backlight_LCDIntensityLow_Leave);
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(610, 1606);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 220;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(10, 1632);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 221;
+            // 
+            // Tb_ControllerSettings_FanMinimum
+            // 
+            this.Tb_ControllerSettings_FanMinimum.Location = new System.Drawing.Point(210, 1632);
+            this.Tb_ControllerSettings_FanMinimum.Name = "Tb_ControllerSettings_FanMinimum";
+            this.Tb_ControllerSettings_FanMinimum.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_FanMinimum.TabIndex = 222;
+            this.Tb_ControllerSettings_FanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.Tb_ControllerSettings_FanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.Tb_ControllerSettings_FanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
+            // 
+            // Tb_ControllerSettings_FanStartDelay
+            // 
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(410, 1632);
+            this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
+            this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_FanStartDelay.TabIndex = 223;
+            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
+            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
+            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(610, 1632);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 224;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(10, 1658);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 225;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(210, 1658);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 226;
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(410, 1658);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.TabIndex = 227;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_Pband
+            // 
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(610, 1658);
+            this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
+            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Pband.TabIndex = 228;
+            this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
+            // 
+            // Tb_ControllerSettings_PresenceOffDelay
+            // 
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(10, 1684);
+            this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
+            this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 229;
+            this.Tb_ControllerSettings_PresenceOffDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PresenceOffDelay_KeyDown);
+            this.Tb_ControllerSettings_PresenceOffDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Leave);
+            this.Tb_ControllerSettings_PresenceOffDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_PresenceOffDelay_Enter);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(210, 1684);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 230;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_Showtime
+            // 
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(410, 1684);
+            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
+            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Showtime.TabIndex = 231;
+            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(610, 1684);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 232;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(10, 1710);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 233;
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(210, 1710);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 234;
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(410, 1710);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 235;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            // 
+            // Tb_Outputs_ManualOverHeat_Value
+            // 
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(610, 1710);
+            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 236;
+            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
+            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(10, 1736);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Date.TabIndex = 237;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(210, 1736);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Day.TabIndex = 238;
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(410, 1736);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Time.TabIndex = 239;
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(610, 1736);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 240;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(10, 1762);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 241;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(210, 1762);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 242;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(410, 1762);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 243;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(610, 1762);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 244;
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(10, 1788);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 245;
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(210, 1788);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 246;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(410, 1788);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 247;
+            // 
+            // Tb_Temperature_SetExternalTemp
+            // 
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(610, 1788);
+            this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
+            this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetExternalTemp.TabIndex = 248;
+            this.Tb_Temperature_SetExternalTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetExternalTemp_KeyDown);
+            this.Tb_Temperature_SetExternalTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Leave);
+            this.Tb_Temperature_SetExternalTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetExternalTemp_Enter);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(10, 1814);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 249;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(210, 1814);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 250;
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(410, 1814);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 251;
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(610, 1814);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(190, 22);
+            this.TbActMode.TabIndex = 252;
+            // 
+            // TbActRH
+            // 
+            this.TbActRH.Location = new System.Drawing.Point(10, 1840);
+            this.TbActRH.Name = "TbActRH";
+            this.TbActRH.Size = new System.Drawing.Size(190, 22);
+            this.TbActRH.TabIndex = 253;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(210, 1840);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbActTemp.TabIndex = 254;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(410, 1840);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(190, 22);
+            this.TbAddress.TabIndex = 255;
+            // 
+            // TbAO1
+            // 
+            this.TbAO1.Location = new System.Drawing.Point(610, 1840);
+            this.TbAO1.Name = "TbAO1";
+            this.TbAO1.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1.TabIndex = 256;
+            // 
+            // TbAO2
+            // 
+            this.TbAO2.Location = new System.Drawing.Point(10, 1866);
+            this.TbAO2.Name = "TbAO2";
+            this.TbAO2.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2.TabIndex = 257;
+            // 
+            // TbAO3
+            // 
+            this.TbAO3.Location = new System.Drawing.Point(210, 1866);
+            this.TbAO3.Name = "TbAO3";
+            this.TbAO3.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3.TabIndex = 258;
+            // 
+            // TbEditReturnTime
+            // 
+            this.TbEditReturnTime.Location = new System.Drawing.Point(410, 1866);
+            this.TbEditReturnTime.Name = "TbEditReturnTime";
+            this.TbEditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.TbEditReturnTime.TabIndex = 259;
+            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
+            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
+            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
+            // 
+            // TbFanMinimum
+            // 
+            this.TbFanMinimum.Location = new System.Drawing.Point(610, 1866);
+            this.TbFanMinimum.Name = "TbFanMinimum";
+            this.TbFanMinimum.Size = new System.Drawing.Size(190, 22);
+            this.TbFanMinimum.TabIndex = 260;
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(10, 1892);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(190, 22);
+            this.TbFanspeed.TabIndex = 261;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(210, 1892);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
+            this.TbFirmwareHex.TabIndex = 262;
+            // 
+            // TbIconst
+            // 
+            this.TbIconst.Location = new System.Drawing.Point(410, 1892);
+            this.TbIconst.Name = "TbIconst";
+            this.TbIconst.Size = new System.Drawing.Size(190, 22);
+            this.TbIconst.TabIndex = 263;
+            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
+            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
+            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(610, 1892);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.TabIndex = 264;
+            // 
+            // TbLongPushTime
+            // 
+            this.TbLongPushTime.Location = new System.Drawing.Point(10, 1918);
+            this.TbLongPushTime.Name = "TbLongPushTime";
+            this.TbLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.TbLongPushTime.TabIndex = 265;
+            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
+            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
+            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
+            // 
+            // TbManualovercool
+            // 
+            this.TbManualovercool.Location = new System.Drawing.Point(210, 1918);
+            this.TbManualovercool.Name = "TbManualovercool";
+            this.TbManualovercool.Size = new System.Drawing.Size(190, 22);
+            this.TbManualovercool.TabIndex = 266;
+            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
+            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
+            // 
+            // TbMaxRelativeTempCorrection
+            // 
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(410, 1918);
+            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
+            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.TbMaxRelativeTempCorrection.TabIndex = 267;
+            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
+            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            // 
+            // TbMaxUserSettingsTemp
+            // 
+            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(610, 1918);
+            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
+            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbMaxUserSettingsTemp.TabIndex = 268;
+            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
+            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
+            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
+            // 
+            // TbMinRelativeTempCorrection
+            // 
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(10, 1944);
+            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
+            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.TbMinRelativeTempCorrection.TabIndex = 269;
+            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
+            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
+            // 
+            // TbMinUserSettingsTemp
+            // 
+            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(210, 1944);
+            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
+            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbMinUserSettingsTemp.TabIndex = 270;
+            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
+            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
+            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(410, 1944);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
+            this.TbModulHexa.TabIndex = 271;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(610, 1944);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbOutsideTemp.TabIndex = 272;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbPband
+            // 
+            this.TbPband.Location = new System.Drawing.Point(10, 1970);
+            this.TbPband.Name = "TbPband";
+            this.TbPband.Size = new System.Drawing.Size(190, 22);
+            this.TbPband.TabIndex = 273;
+            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
+            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(210, 1970);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDCool.TabIndex = 274;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(410, 1970);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDHeat.TabIndex = 275;
+            // 
+            // TbRHCorr
+            // 
+            this.TbRHCorr.Location = new System.Drawing.Point(610, 1970);
+            this.TbRHCorr.Name = "TbRHCorr";
+            this.TbRHCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbRHCorr.TabIndex = 276;
+            this.TbRHCorr.Enter += new System.EventHandler(this.TbRHCorr_Enter);
+            this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
+            this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
+            // 
+            // TbSetDayHeatingTemp
+            // 
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(10, 1996);
+            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
+            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbSetDayHeatingTemp.TabIndex = 277;
+            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
+            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            // 
+            // TbSetDepressionCoolingTemp
+            // 
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(210, 1996);
+            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
+            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbSetDepressionCoolingTemp.TabIndex = 278;
+            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
+            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            // 
+            // TbSetDepressionHeatingTemp
+            // 
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(410, 1996);
+            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
+            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbSetDepressionHeatingTemp.TabIndex = 279;
+            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
+            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            // 
+            // TbSetNightCoolingTemp
+            // 
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(610, 1996);
+            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
+            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbSetNightCoolingTemp.TabIndex = 280;
+            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
+            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            // 
+            // TbSetNightHeatingTemp
+            // 
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(10, 2022);
+            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
+            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbSetNightHeatingTemp.TabIndex = 281;
+            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
+            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(210, 2022);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptCool.TabIndex = 282;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(410, 2022);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptHeat.TabIndex = 283;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(610, 2022);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbSetTempCorr.TabIndex = 284;
+            // 
+            // TbShowTime
+            // 
+            this.TbShowTime.Location = new System.Drawing.Point(10, 2048);
+            this.TbShowTime.Name = "TbShowTime";
+            this.TbShowTime.Size = new System.Drawing.Size(190, 22);
+            this.TbShowTime.TabIndex = 285;
+            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
+            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
+            // 
+            // TbSuperLongPushTime
+            // 
+            this.TbSuperLongPushTime.Location = new System.Drawing.Point(210, 2048);
+            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
+            this.TbSuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.TbSuperLongPushTime.TabIndex = 286;
+            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
+            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
+            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(410, 2048);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeDaynumber.TabIndex = 287;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(610, 2048);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeHour.TabIndex = 288;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(10, 2074);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMinute.TabIndex = 289;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(210, 2074);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMonth.TabIndex = 290;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(410, 2074);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeSeconds.TabIndex = 291;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(610, 2074);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeYear.TabIndex = 292;
+            // 
+            // TbTempSensCorr
+            // 
+            this.TbTempSensCorr.Location = new System.Drawing.Point(10, 2100);
+            this.TbTempSensCorr.Name = "TbTempSensCorr";
+            this.TbTempSensCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbTempSensCorr.TabIndex = 293;
+            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
+            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
+            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
+            // 
+            // TbTempStep
+            // 
+            this.TbTempStep.Location = new System.Drawing.Point(210, 2100);
+            this.TbTempStep.Name = "TbTempStep";
+            this.TbTempStep.Size = new System.Drawing.Size(190, 22);
+            this.TbTempStep.TabIndex = 294;
+            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
+            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
+            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
+            // 
+            // TbTimeSchedStep
+            // 
+            this.TbTimeSchedStep.Location = new System.Drawing.Point(410, 2100);
+            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
+            this.TbTimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.TbTimeSchedStep.TabIndex = 295;
+            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
+            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
+            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(610, 2100);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(190, 22);
+            this.TbUCcommstate.TabIndex = 296;
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // serialPort1
+            // 
+            // 
+            // toolTip1
+            // 
+            // 
+            // Form_id_F021_fw_0113
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.tabControl3);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.groupBox10);
+            this.Controls.Add(this.groupBox12);
+            this.Controls.Add(this.groupBox13);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInitialization);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.BtLatchDI1);
+            this.Controls.Add(this.BtLatchDI2);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.Controls.Add(this.Cb_Backlight_Knob);
+            this.Controls.Add(this.Cb_Backlight_LCD);
+            this.Controls.Add(this.Cb_Backlight_Mode);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.Controls.Add(this.Cb_Outputs_Manual_DO1_Value);
+            this.Controls.Add(this.Cb_Outputs_Manual_DO2_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.Controls.Add(this.CbInputsNormalStateDI1);
+            this.Controls.Add(this.CbInputsNormalStateDI2);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.CbNewAdress);
+            this.Controls.Add(this.CbQuickEditMode);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.Controls.Add(this.Chb_EditModes_FanMode);
+            this.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.Controls.Add(this.Chb_EditModes_Time);
+            this.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.Controls.Add(this.Chb_Outputs_ManualFan);
+            this.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
+            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
+            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
+            this.Controls.Add(this.ChbEditModesDayTemp);
+            this.Controls.Add(this.ChbEditModesDepressTemp);
+            this.Controls.Add(this.ChbEditModesNightTemp);
+            this.Controls.Add(this.ChbEditModesPresenceMode);
+            this.Controls.Add(this.ChbEditModesTempCorrection);
+            this.Controls.Add(this.ChbEditModesTime);
+            this.Controls.Add(this.ChbEditModesTimeProgram);
+            this.Controls.Add(this.ChbManualOverCool);
+            this.Controls.Add(this.ChbManualOverheat);
+            this.Controls.Add(this.ChbOutputsManualSWCO);
+            this.Controls.Add(this.ChbOutputsSplitAO1);
+            this.Controls.Add(this.ChbOutputsSplitAO2);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.comboBox4);
+            this.Controls.Add(this.comboBox5);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox10);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBox20);
+            this.Controls.Add(this.pictureBox26);
+            this.Controls.Add(this.pictureBox27);
+            this.Controls.Add(this.pictureBox28);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBox30);
+            this.Controls.Add(this.pictureBox31);
+            this.Controls.Add(this.pictureBox32);
+            this.Controls.Add(this.pictureBox33);
+            this.Controls.Add(this.pictureBox34);
+            this.Controls.Add(this.pictureBox35);
+            this.Controls.Add(this.pictureBox36);
+            this.Controls.Add(this.pictureBox37);
+            this.Controls.Add(this.pictureBox38);
+            this.Controls.Add(this.pictureBox39);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.pictureBox40);
+            this.Controls.Add(this.pictureBox41);
+            this.Controls.Add(this.pictureBox43);
+            this.Controls.Add(this.pictureBox44);
+            this.Controls.Add(this.pictureBox45);
+            this.Controls.Add(this.pictureBox46);
+            this.Controls.Add(this.pictureBox47);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.pictureBox7);
+            this.Controls.Add(this.pictureBox8);
+            this.Controls.Add(this.pictureBox9);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.Controls.Add(this.Tb_ControllerSettings_FanMinimum);
+            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetExternalTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbActRH);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.TbAO1);
+            this.Controls.Add(this.TbAO2);
+            this.Controls.Add(this.TbAO3);
+            this.Controls.Add(this.TbEditReturnTime);
+            this.Controls.Add(this.TbFanMinimum);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbIconst);
+            this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.TbLongPushTime);
+            this.Controls.Add(this.TbManualovercool);
+            this.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.Controls.Add(this.TbMaxUserSettingsTemp);
+            this.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.Controls.Add(this.TbMinUserSettingsTemp);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbPband);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbRHCorr);
+            this.Controls.Add(this.TbSetDayHeatingTemp);
+            this.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.Controls.Add(this.TbSetNightCoolingTemp);
+            this.Controls.Add(this.TbSetNightHeatingTemp);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbShowTime);
+            this.Controls.Add(this.TbSuperLongPushTime);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.TbTempSensCorr);
+            this.Controls.Add(this.TbTempStep);
+            this.Controls.Add(this.TbTimeSchedStep);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_F021_fw_0113";
+            this.Text = "Form_id_F021_fw_0113";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl3.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage1_1;
+        private System.Windows.Forms.TabPage tabPage1_10;
+        private System.Windows.Forms.TabPage tabPage1_11;
+        private System.Windows.Forms.TabPage tabPage1_2;
+        private System.Windows.Forms.TabPage tabPage1_3;
+        private System.Windows.Forms.TabPage tabPage1_4;
+        private System.Windows.Forms.TabPage tabPage1_5;
+        private System.Windows.Forms.TabPage tabPage1_6;
+        private System.Windows.Forms.TabPage tabPage1_7;
+        private System.Windows.Forms.TabPage tabPage1_8;
+        private System.Windows.Forms.TabPage tabPage1_9;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
+        private System.Windows.Forms.TabPage tabPage3_1;
+        private System.Windows.Forms.TabPage tabPage3_2;
+        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Afterglow;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Knob;
+        private System.Windows.Forms.ComboBox Cb_Backlight_LCD;
+        private System.Windows.Forms.ComboBox Cb_Backlight_Mode;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI1_regulation;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_NormalState;
+        private System.Windows.Forms.ComboBox Cb_Inputs_DI2_regulation;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Max_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO1_Min_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO2_Max_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_AO2_Min_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Max_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_AO3_Min_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO1_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO2_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalCool_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalHeat_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverCool_Value;
+        private System.Windows.Forms.TextBox Cb_Outputs_ManualOverFan_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Cool_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Cool_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Heat_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO1_Heat_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Cool_100_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_0_Value;
+        private System.Windows.Forms.ComboBox Cb_Outputs_SplitAO2_Heat_100_Value;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Baudrate;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbNewAdress;
+        private System.Windows.Forms.ComboBox CbQuickEditMode;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_ExternalTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO1;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO2;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Rh;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO1;
+        private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO2;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualCoolDigitalOutput;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualFan;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualHeatDigitalOutput;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
+        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
+        private System.Windows.Forms.CheckBox ChbEditModesTime;
+        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
+        private System.Windows.Forms.CheckBox ChbManualOverCool;
+        private System.Windows.Forms.CheckBox ChbManualOverheat;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO1;
+        private System.Windows.Forms.CheckBox ChbOutputsSplitAO2;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox comboBox5;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox10;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox PictureEepromWrite;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_None;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenCooling_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarityDO2_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Logical;
+        private System.Windows.Forms.RadioButton Rb_SettingsStates_InputLevel_Physical;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityLow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDAfterglow;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityHight;
+        private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanMinimum;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Showtime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetExternalTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbActRH;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.TextBox TbAO1;
+        private System.Windows.Forms.TextBox TbAO2;
+        private System.Windows.Forms.TextBox TbAO3;
+        private System.Windows.Forms.TextBox TbEditReturnTime;
+        private System.Windows.Forms.TextBox TbFanMinimum;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.TextBox TbIconst;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.TextBox TbLongPushTime;
+        private System.Windows.Forms.TextBox TbManualovercool;
+        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbPband;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbRHCorr;
+        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
+        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.TextBox TbShowTime;
+        private System.Windows.Forms.TextBox TbSuperLongPushTime;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.TextBox TbTempSensCorr;
+        private System.Windows.Forms.TextBox TbTempStep;
+        private System.Windows.Forms.TextBox TbTimeSchedStep;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUCFw;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+    }
+}
