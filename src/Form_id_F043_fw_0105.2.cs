@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers;
-using ESG.RcWare.SCADA.Runtime.Device;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 
 namespace Caldelio

@@ -1,9 +1,7 @@
 using Display_V2;
-using Display_V2.Graph;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -104,5 +104,23 @@ namespace Caldelio.Tests
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_F043_fw_0105_ShowsInputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F043:0105", "5:1=0x0005"))
+            {
+                w.Read();
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.NotEqual(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                w.Get<ComboBox>("CbNewAddress").Text = "7";
+                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 1002..1002 = 0x0007"));
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Equal("7", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
     }
 }
