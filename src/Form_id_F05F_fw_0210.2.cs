@@ -5,24 +5,13 @@ using System.Threading;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.UI.Scpt;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls.Windows;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls.Windows.Basic;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls.Windows.Scada;
-using ESG.RcWare.SCADA.Runtime.Shared.Tasks;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Display;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Database;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Advanced;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Base.Calc;
 
 namespace Caldelio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using System.Drawing.Imaging;
 using System.Resources;
 namespace Caldelio

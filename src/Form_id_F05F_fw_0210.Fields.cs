@@ -1,0 +1,9 @@
+namespace Caldelio
+{
+    partial class Form_id_F05F_fw_0210
+    {
+        private string cashod;
+        private string casmin;
+        private string cassec;
+    }
+}
