@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime;
-using Caldelio.PlugInLib;
 using System.IO.Ports;
 using System.Threading;
 

@@ -8,7 +8,6 @@ using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using Display.V2;
 
 
 namespace Caldelio
