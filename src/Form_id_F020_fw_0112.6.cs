@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Caldelio
 {
-	public class Form_id_F020_fw_0112
+	public partial class Form_id_F020_fw_0112
 		: Form
 	{
 		#region Třída pro práci s registry
