@@ -2,14 +2,6 @@ namespace Caldelio
 {
 	using System;
 	using System.Windows.Forms;
-	using Display;
-  using Display.GraphElements;
-	using ModCom;
-	using RALROVO.Graphs;
-	using RALROVO.Graphs.Shapes;
-	using RALROVO.Graphs.Symbols;
-	using RALROVO.WinControls.Graphs;
-	using RALROVO.Graphs.Standard;
 
 
     /// <summary>
