@@ -2,21 +2,11 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Client;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Execution;
-using ESG.RcWare.SCADA.Runtime.Shared.Reports;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using Offline;
-using ESG.WinControls.Graphs;
-using ESG.WinControls.Graphs.Cells;
-using ESG.WinControls.Graphs.Toolbars;
-using ESG.WinControls.Graphs.Styles;
-using ESG.WinControls.Graphs.Implementation;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using DisplayV2;
 
 namespace Caldelio
 {

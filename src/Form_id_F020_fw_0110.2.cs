@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.WinControls.Graphs;
 using System.Threading;
-using Graphs;
 
 namespace Caldelio
 {

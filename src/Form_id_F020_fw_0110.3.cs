@@ -2,16 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Driver;
-using ESG.RcWare.SCADA.Runtime.Shared.Monitor;
-using ESG.RcWare.SCADA.Runtime.Shared.Explorer;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
-using DsResExpl = ESG.RcWare.SCADA.Runtime.Shared.Explorer;
-using DsResMonitor = ESG.RcWare.SCADA.Runtime.Shared.Monitor;
-using DsResSchedule = ESG.RcWare.SCADA.Runtime.Shared.Schedule;
-using DsResDriver = ESG.RcWare.SCADA.Runtime.Shared.Driver;
 
 namespace Caldelio
 {

@@ -4,14 +4,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 
-using DComTool;
-using DComTool.Properties;
 using System.Net.Sockets;
-using System.ServiceProcess;
 using System.Runtime.InteropServices.ComTypes;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.DAL;
 using System.Timers;
 
 namespace Caldelio
