@@ -7,17 +7,9 @@ namespace Caldelio
 
     using ESG.RcWare.SCADA.Runtime;
     using ESG.RcWare.SCADA.Runtime.Shared;
-    using ESG.RcWare.SCADA.Runtime.Shared.Model;
-    using ESG.RcWare.SCADA.Runtime.Shared.Net;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.Graphics;
-    using ESG.RcWare.SCADA.Runtime.Shared.Information;
 
-    using ESG.RcWare.SCADA.Controls.Base;
-    using ESG.RcWare.SCADA.Controls.Base.Attributes;
-    using ESG.RcWare.SCADA.Controls.Base.Collections;
 
-    using ESG.RcWare.SCADA.ControlManager.Displays.Shared;
     #endregion 
 
     public partial class Form_id_F04F_fw_0106 : System.Windows.Forms.Form

@@ -1,4 +1,3 @@
-using ESG.RcWare.SCADA.Runtime.Application;
 using System;
 using System.Globalization;
 using System.Threading;

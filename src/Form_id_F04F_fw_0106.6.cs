@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Displays.Shared;
 
 namespace Caldelio
 {

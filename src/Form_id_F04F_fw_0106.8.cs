@@ -8,24 +8,18 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 
 using System.Windows.Forms; 
-using ESG.WinControls.Display;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Client; 
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Server; 
-using ESG.RcWare.Diagnostics;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using ESG.RcWare.SCADA.Runtime.Client;  
 using System.Collections.Generic; 
 
 
 
 using System;
-using ESG.RcWare.Graph;
 using ESG.RcWare.SCADA.Runtime.Shared;
 
 
 namespace Caldelio
 {  
-	public class Form_id_F04F_fw_0106 : System.Windows.Forms.Form
+	public partial class Form_id_F04F_fw_0106 : System.Windows.Forms.Form
 	{
 		public static long[] SCHEDULE = new long[138];
 		

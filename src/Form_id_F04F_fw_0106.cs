@@ -5,11 +5,8 @@ using System.ComponentModel;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.DrawingSessions.Actions;
-using ESG.RcWare.SCADA.Runtime.DrawingSessions.Drawing;
 
 using ESG.RcWare.SCADA.Runtime.Drivers;
-using ESG.RcWare.SCADA.Runtime.Consoles.ObjectConfigWindows;
 
 
 

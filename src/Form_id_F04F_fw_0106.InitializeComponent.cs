@@ -1,0 +1,2829 @@
+namespace Caldelio
+{
+    partial class Form_id_F04F_fw_0106
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
+            this.tabPage1_1 = new System.Windows.Forms.TabPage();
+            this.tabPage1_2 = new System.Windows.Forms.TabPage();
+            this.tabPage1_3 = new System.Windows.Forms.TabPage();
+            this.tabPage1_4 = new System.Windows.Forms.TabPage();
+            this.tabPage1_5 = new System.Windows.Forms.TabPage();
+            this.tabPage1_6 = new System.Windows.Forms.TabPage();
+            this.tabPage1_7 = new System.Windows.Forms.TabPage();
+            this.tabPage1_8 = new System.Windows.Forms.TabPage();
+            this.tabPage1_9 = new System.Windows.Forms.TabPage();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
+            this.tabPage3_1 = new System.Windows.Forms.TabPage();
+            this.tabPage3_2 = new System.Windows.Forms.TabPage();
+            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
+            this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtInputsDI1 = new System.Windows.Forms.Button();
+            this.BtInputsDI2 = new System.Windows.Forms.Button();
+            this.BtLatchDI1 = new System.Windows.Forms.Button();
+            this.BtLatchDI2 = new System.Windows.Forms.Button();
+            this.btoutcool = new System.Windows.Forms.Button();
+            this.btoutheat = new System.Windows.Forms.Button();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.Cb_ControllerSettings_QuickEditMode = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI1Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Digital_LatchStateDI2Enabled = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_NormalState = new System.Windows.Forms.ComboBox();
+            this.Cb_Inputs_DI2_regulation = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_DIDVolumeSetpoint = new System.Windows.Forms.ComboBox();
+            this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Cb_Outputs_ManualOverVAV_Value = new System.Windows.Forms.TextBox();
+            this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
+            this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
+            this.CbAO1CO2 = new System.Windows.Forms.CheckBox();
+            this.CbAO1Cooling = new System.Windows.Forms.CheckBox();
+            this.CbAO1DIDCooling = new System.Windows.Forms.CheckBox();
+            this.CbAO1DIDHeating = new System.Windows.Forms.CheckBox();
+            this.CbAO1Heating = new System.Windows.Forms.CheckBox();
+            this.CbAO1Manual = new System.Windows.Forms.CheckBox();
+            this.CbAO2CO2 = new System.Windows.Forms.CheckBox();
+            this.CbAO2Cooling = new System.Windows.Forms.CheckBox();
+            this.CbAO2DIDCooling = new System.Windows.Forms.CheckBox();
+            this.CbAO2DIDHeating = new System.Windows.Forms.CheckBox();
+            this.CbAO2Heating = new System.Windows.Forms.CheckBox();
+            this.CbAO2Manual = new System.Windows.Forms.CheckBox();
+            this.CbAO3CO2 = new System.Windows.Forms.CheckBox();
+            this.CbAO3Cooling = new System.Windows.Forms.CheckBox();
+            this.CbAO3DIDCooling = new System.Windows.Forms.CheckBox();
+            this.CbAO3DIDHeating = new System.Windows.Forms.CheckBox();
+            this.CbAO3Heating = new System.Windows.Forms.CheckBox();
+            this.CbAO3Manual = new System.Windows.Forms.CheckBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.Chb_ControllerSettings_ShowMode_Humidity = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_FanMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man1 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man2 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Man3 = new System.Windows.Forms.CheckBox();
+            this.Chb_FanMode_Allowed_Off = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
+            this.Chb_Outputs_ManualOverVAV = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
+            this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox31 = new System.Windows.Forms.PictureBox();
+            this.pictureBox32 = new System.Windows.Forms.PictureBox();
+            this.pictureBox33 = new System.Windows.Forms.PictureBox();
+            this.pictureBox34 = new System.Windows.Forms.PictureBox();
+            this.pictureBox35 = new System.Windows.Forms.PictureBox();
+            this.pictureBox36 = new System.Windows.Forms.PictureBox();
+            this.pictureBox37 = new System.Windows.Forms.PictureBox();
+            this.pictureBox38 = new System.Windows.Forms.PictureBox();
+            this.pictureBox39 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox40 = new System.Windows.Forms.PictureBox();
+            this.pictureBox41 = new System.Windows.Forms.PictureBox();
+            this.pictureBox43 = new System.Windows.Forms.PictureBox();
+            this.pictureBox44 = new System.Windows.Forms.PictureBox();
+            this.pictureBox45 = new System.Windows.Forms.PictureBox();
+            this.pictureBox46 = new System.Windows.Forms.PictureBox();
+            this.pictureBox47 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.PictureEepromWrite = new System.Windows.Forms.PictureBox();
+            this.Rb_ControllerSettings_Autocalibration_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Convector_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Convector_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationType_OnOff = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Disable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_2pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerType_FancoilType_4pipe = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man1 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man2 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Man3 = new System.Windows.Forms.RadioButton();
+            this.Rb_FanMode_Set_Off = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbActRH = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.TbAO1 = new System.Windows.Forms.TextBox();
+            this.TbAO1OutputsMax = new System.Windows.Forms.TextBox();
+            this.TbAO1OutputsMin = new System.Windows.Forms.TextBox();
+            this.TbAO2 = new System.Windows.Forms.TextBox();
+            this.TbAO2OutputsMax = new System.Windows.Forms.TextBox();
+            this.TbAO2OutputsMin = new System.Windows.Forms.TextBox();
+            this.TbAO3 = new System.Windows.Forms.TextBox();
+            this.TbAO3OutputsMax = new System.Windows.Forms.TextBox();
+            this.TbAO3OutputsMin = new System.Windows.Forms.TextBox();
+            this.TbAQPband = new System.Windows.Forms.TextBox();
+            this.TbAQsetpoint = new System.Windows.Forms.TextBox();
+            this.TbCO2sensorcorr = new System.Windows.Forms.TextBox();
+            this.TbFanspeed = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbrHsensorcorr = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.TbTimedelayswitch = new System.Windows.Forms.TextBox();
+            this.TbUCcommstate = new System.Windows.Forms.TextBox();
+            this.TbVAVminimum = new System.Windows.Forms.TextBox();
+            this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelUCFw = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.timeScheduleToolStripMenuItem,
+            this.sWResetToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // timeScheduleToolStripMenuItem
+            // 
+            this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.timeScheduleToolStripMenuItem.Text = "timeSchedule";
+            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sWResetToolStripMenuItem.Text = "sWReset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusCOMMISSIONING,
+            this.toolStripStatusINIT,
+            this.toolStripStatusLabelUCFw,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusCOMMISSIONING.Text = "COMMISSIONING";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusINIT.Text = "INIT";
+            // 
+            // toolStripStatusLabelUCFw
+            // 
+            this.toolStripStatusLabelUCFw.Name = "toolStripStatusLabelUCFw";
+            this.toolStripStatusLabelUCFw.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusLabelUCFw.Text = "LabelUCFw";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusSTATUS.Text = "STATUS";
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusUPTIME.Text = "UPTIME";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1_1);
+            this.tabControl1.Controls.Add(this.tabPage1_2);
+            this.tabControl1.Controls.Add(this.tabPage1_3);
+            this.tabControl1.Controls.Add(this.tabPage1_4);
+            this.tabControl1.Controls.Add(this.tabPage1_5);
+            this.tabControl1.Controls.Add(this.tabPage1_6);
+            this.tabControl1.Controls.Add(this.tabPage1_7);
+            this.tabControl1.Controls.Add(this.tabPage1_8);
+            this.tabControl1.Controls.Add(this.tabPage1_9);
+            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1_1
+            // 
+            this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_1.Name = "tabPage1_1";
+            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.TabIndex = 0;
+            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_2
+            // 
+            this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_2.Name = "tabPage1_2";
+            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.TabIndex = 1;
+            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_3
+            // 
+            this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_3.Name = "tabPage1_3";
+            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.TabIndex = 2;
+            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_4
+            // 
+            this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_4.Name = "tabPage1_4";
+            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.TabIndex = 3;
+            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_5
+            // 
+            this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_5.Name = "tabPage1_5";
+            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.TabIndex = 4;
+            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_6
+            // 
+            this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_6.Name = "tabPage1_6";
+            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.TabIndex = 5;
+            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_7
+            // 
+            this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_7.Name = "tabPage1_7";
+            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.TabIndex = 6;
+            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_8
+            // 
+            this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_8.Name = "tabPage1_8";
+            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.TabIndex = 7;
+            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_9
+            // 
+            this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_9.Name = "tabPage1_9";
+            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.TabIndex = 8;
+            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.TabIndex = 3;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage3_1);
+            this.tabControl3.Controls.Add(this.tabPage3_2);
+            this.tabControl3.Location = new System.Drawing.Point(10, 162);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(820, 60);
+            this.tabControl3.TabIndex = 4;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage3_1
+            // 
+            this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_1.Name = "tabPage3_1";
+            this.tabPage3_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_1.TabIndex = 0;
+            this.tabPage3_1.Text = "tabPage3_1";
+            this.tabPage3_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage3_2
+            // 
+            this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3_2.Name = "tabPage3_2";
+            this.tabPage3_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_2.TabIndex = 1;
+            this.tabPage3_2.Text = "tabPage3_2";
+            this.tabPage3_2.UseVisualStyleBackColor = true;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(10, 228);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.TabIndex = 5;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(210, 228);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.TabIndex = 6;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Location = new System.Drawing.Point(410, 228);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.TabIndex = 7;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Location = new System.Drawing.Point(610, 228);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.TabIndex = 8;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(10, 254);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.TabIndex = 9;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // Bt_Digital_DI2Clear
+            // 
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(210, 254);
+            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_DI2Clear.TabIndex = 10;
+            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            // 
+            // Bt_Digital_LatchDI1Clear
+            // 
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(410, 254);
+            this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
+            this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
+            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
+            // 
+            // Bt_Digital_LatchDI2Clear
+            // 
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(610, 254);
+            this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
+            this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(10, 280);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(190, 22);
+            this.btdi1.TabIndex = 13;
+            this.btdi1.Text = "btdi1";
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(210, 280);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(190, 22);
+            this.btdi2.TabIndex = 14;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtInputsDI1
+            // 
+            this.BtInputsDI1.Location = new System.Drawing.Point(410, 280);
+            this.BtInputsDI1.Name = "BtInputsDI1";
+            this.BtInputsDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI1.TabIndex = 15;
+            this.BtInputsDI1.Text = "BtInputsDI1";
+            // 
+            // BtInputsDI2
+            // 
+            this.BtInputsDI2.Location = new System.Drawing.Point(610, 280);
+            this.BtInputsDI2.Name = "BtInputsDI2";
+            this.BtInputsDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtInputsDI2.TabIndex = 16;
+            this.BtInputsDI2.Text = "BtInputsDI2";
+            // 
+            // BtLatchDI1
+            // 
+            this.BtLatchDI1.Location = new System.Drawing.Point(10, 306);
+            this.BtLatchDI1.Name = "BtLatchDI1";
+            this.BtLatchDI1.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI1.TabIndex = 17;
+            this.BtLatchDI1.Text = "BtLatchDI1";
+            // 
+            // BtLatchDI2
+            // 
+            this.BtLatchDI2.Location = new System.Drawing.Point(210, 306);
+            this.BtLatchDI2.Name = "BtLatchDI2";
+            this.BtLatchDI2.Size = new System.Drawing.Size(190, 22);
+            this.BtLatchDI2.TabIndex = 18;
+            this.BtLatchDI2.Text = "BtLatchDI2";
+            // 
+            // btoutcool
+            // 
+            this.btoutcool.Location = new System.Drawing.Point(410, 306);
+            this.btoutcool.Name = "btoutcool";
+            this.btoutcool.Size = new System.Drawing.Size(190, 22);
+            this.btoutcool.TabIndex = 19;
+            this.btoutcool.Text = "btoutcool";
+            this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
+            // 
+            // btoutheat
+            // 
+            this.btoutheat.Location = new System.Drawing.Point(610, 306);
+            this.btoutheat.Name = "btoutheat";
+            this.btoutheat.Size = new System.Drawing.Size(190, 22);
+            this.btoutheat.TabIndex = 20;
+            this.btoutheat.Text = "btoutheat";
+            this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(10, 332);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
+            this.BtSynchronize.TabIndex = 21;
+            this.BtSynchronize.Text = "BtSynchronize";
+            // 
+            // Cb_ControllerSettings_QuickEditMode
+            // 
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(210, 332);
+            this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.TabIndex = 22;
+            this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
+            // 
+            // Cb_Digital_LatchStateDI1Enabled
+            // 
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(410, 332);
+            this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 23;
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Digital_LatchStateDI2Enabled
+            // 
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(610, 332);
+            this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 24;
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
+            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
+            // 
+            // Cb_Inputs_DI1_NormalState
+            // 
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(10, 358);
+            this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.TabIndex = 25;
+            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI1_regulation
+            // 
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(210, 358);
+            this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.TabIndex = 26;
+            this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_NormalState
+            // 
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(410, 358);
+            this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_NormalState.TabIndex = 27;
+            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
+            // 
+            // Cb_Inputs_DI2_regulation
+            // 
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(610, 358);
+            this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_regulation.TabIndex = 28;
+            this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
+            // 
+            // Cb_Outputs_DIDVolumeSetpoint
+            // 
+            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(10, 384);
+            this.Cb_Outputs_DIDVolumeSetpoint.Name = "Cb_Outputs_DIDVolumeSetpoint";
+            this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_DIDVolumeSetpoint.TabIndex = 29;
+            this.Cb_Outputs_DIDVolumeSetpoint.Enter += new System.EventHandler(this.Cb_Outputs_DIDVolumeSetpoint_Enter);
+            this.Cb_Outputs_DIDVolumeSetpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_DIDVolumeSetpoint_KeyDown);
+            this.Cb_Outputs_DIDVolumeSetpoint.Leave += new System.EventHandler(this.Cb_Outputs_DIDVolumeSetpoint_Leave);
+            // 
+            // Cb_Outputs_ManualOverCool_Value
+            // 
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(210, 384);
+            this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverCool_Value.TabIndex = 30;
+            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
+            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
+            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverHeat_Value
+            // 
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(410, 384);
+            this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 31;
+            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
+            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
+            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
+            // 
+            // Cb_Outputs_ManualOverVAV_Value
+            // 
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(610, 384);
+            this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
+            this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 32;
+            this.Cb_Outputs_ManualOverVAV_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverVAV_Value_Enter);
+            this.Cb_Outputs_ManualOverVAV_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverVAV_Value_KeyDown);
+            this.Cb_Outputs_ManualOverVAV_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverVAV_Value_Leave);
+            // 
+            // Cb_SerialPortSettings_Parity
+            // 
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(10, 410);
+            this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.TabIndex = 33;
+            this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
+            // 
+            // Cb_SerialPortSettings_StopBits
+            // 
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(210, 410);
+            this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.TabIndex = 34;
+            this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
+            // 
+            // CbAO1CO2
+            // 
+            this.CbAO1CO2.Location = new System.Drawing.Point(410, 410);
+            this.CbAO1CO2.Name = "CbAO1CO2";
+            this.CbAO1CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1CO2.TabIndex = 35;
+            this.CbAO1CO2.Text = "CbAO1CO2";
+            this.CbAO1CO2.CheckedChanged += new System.EventHandler(this.CbAO1CO2_CheckedChanged);
+            // 
+            // CbAO1Cooling
+            // 
+            this.CbAO1Cooling.Location = new System.Drawing.Point(610, 410);
+            this.CbAO1Cooling.Name = "CbAO1Cooling";
+            this.CbAO1Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Cooling.TabIndex = 36;
+            this.CbAO1Cooling.Text = "CbAO1Cooling";
+            this.CbAO1Cooling.CheckedChanged += new System.EventHandler(this.CbAO1Cooling_CheckedChanged);
+            // 
+            // CbAO1DIDCooling
+            // 
+            this.CbAO1DIDCooling.Location = new System.Drawing.Point(10, 436);
+            this.CbAO1DIDCooling.Name = "CbAO1DIDCooling";
+            this.CbAO1DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1DIDCooling.TabIndex = 37;
+            this.CbAO1DIDCooling.Text = "CbAO1DIDCooling";
+            this.CbAO1DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO1DIDCooling_CheckedChanged);
+            // 
+            // CbAO1DIDHeating
+            // 
+            this.CbAO1DIDHeating.Location = new System.Drawing.Point(210, 436);
+            this.CbAO1DIDHeating.Name = "CbAO1DIDHeating";
+            this.CbAO1DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1DIDHeating.TabIndex = 38;
+            this.CbAO1DIDHeating.Text = "CbAO1DIDHeating";
+            this.CbAO1DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO1DIDHeating_CheckedChanged);
+            // 
+            // CbAO1Heating
+            // 
+            this.CbAO1Heating.Location = new System.Drawing.Point(410, 436);
+            this.CbAO1Heating.Name = "CbAO1Heating";
+            this.CbAO1Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Heating.TabIndex = 39;
+            this.CbAO1Heating.Text = "CbAO1Heating";
+            this.CbAO1Heating.CheckedChanged += new System.EventHandler(this.CbAO1Heating_CheckedChanged);
+            // 
+            // CbAO1Manual
+            // 
+            this.CbAO1Manual.Location = new System.Drawing.Point(610, 436);
+            this.CbAO1Manual.Name = "CbAO1Manual";
+            this.CbAO1Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Manual.TabIndex = 40;
+            this.CbAO1Manual.Text = "CbAO1Manual";
+            this.CbAO1Manual.CheckedChanged += new System.EventHandler(this.CbAO1Manual_CheckedChanged);
+            // 
+            // CbAO2CO2
+            // 
+            this.CbAO2CO2.Location = new System.Drawing.Point(10, 462);
+            this.CbAO2CO2.Name = "CbAO2CO2";
+            this.CbAO2CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2CO2.TabIndex = 41;
+            this.CbAO2CO2.Text = "CbAO2CO2";
+            this.CbAO2CO2.CheckedChanged += new System.EventHandler(this.CbAO2CO2_CheckedChanged);
+            // 
+            // CbAO2Cooling
+            // 
+            this.CbAO2Cooling.Location = new System.Drawing.Point(210, 462);
+            this.CbAO2Cooling.Name = "CbAO2Cooling";
+            this.CbAO2Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Cooling.TabIndex = 42;
+            this.CbAO2Cooling.Text = "CbAO2Cooling";
+            this.CbAO2Cooling.CheckedChanged += new System.EventHandler(this.CbAO2Cooling_CheckedChanged);
+            // 
+            // CbAO2DIDCooling
+            // 
+            this.CbAO2DIDCooling.Location = new System.Drawing.Point(410, 462);
+            this.CbAO2DIDCooling.Name = "CbAO2DIDCooling";
+            this.CbAO2DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2DIDCooling.TabIndex = 43;
+            this.CbAO2DIDCooling.Text = "CbAO2DIDCooling";
+            this.CbAO2DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO2DIDCooling_CheckedChanged);
+            // 
+            // CbAO2DIDHeating
+            // 
+            this.CbAO2DIDHeating.Location = new System.Drawing.Point(610, 462);
+            this.CbAO2DIDHeating.Name = "CbAO2DIDHeating";
+            this.CbAO2DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2DIDHeating.TabIndex = 44;
+            this.CbAO2DIDHeating.Text = "CbAO2DIDHeating";
+            this.CbAO2DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO2DIDHeating_CheckedChanged);
+            // 
+            // CbAO2Heating
+            // 
+            this.CbAO2Heating.Location = new System.Drawing.Point(10, 488);
+            this.CbAO2Heating.Name = "CbAO2Heating";
+            this.CbAO2Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Heating.TabIndex = 45;
+            this.CbAO2Heating.Text = "CbAO2Heating";
+            this.CbAO2Heating.CheckedChanged += new System.EventHandler(this.CbAO2Heating_CheckedChanged);
+            // 
+            // CbAO2Manual
+            // 
+            this.CbAO2Manual.Location = new System.Drawing.Point(210, 488);
+            this.CbAO2Manual.Name = "CbAO2Manual";
+            this.CbAO2Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Manual.TabIndex = 46;
+            this.CbAO2Manual.Text = "CbAO2Manual";
+            this.CbAO2Manual.CheckedChanged += new System.EventHandler(this.CbAO2Manual_CheckedChanged);
+            // 
+            // CbAO3CO2
+            // 
+            this.CbAO3CO2.Location = new System.Drawing.Point(410, 488);
+            this.CbAO3CO2.Name = "CbAO3CO2";
+            this.CbAO3CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3CO2.TabIndex = 47;
+            this.CbAO3CO2.Text = "CbAO3CO2";
+            this.CbAO3CO2.CheckedChanged += new System.EventHandler(this.CbAO3CO2_CheckedChanged);
+            // 
+            // CbAO3Cooling
+            // 
+            this.CbAO3Cooling.Location = new System.Drawing.Point(610, 488);
+            this.CbAO3Cooling.Name = "CbAO3Cooling";
+            this.CbAO3Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Cooling.TabIndex = 48;
+            this.CbAO3Cooling.Text = "CbAO3Cooling";
+            this.CbAO3Cooling.CheckedChanged += new System.EventHandler(this.CbAO3Cooling_CheckedChanged);
+            // 
+            // CbAO3DIDCooling
+            // 
+            this.CbAO3DIDCooling.Location = new System.Drawing.Point(10, 514);
+            this.CbAO3DIDCooling.Name = "CbAO3DIDCooling";
+            this.CbAO3DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3DIDCooling.TabIndex = 49;
+            this.CbAO3DIDCooling.Text = "CbAO3DIDCooling";
+            this.CbAO3DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO3DIDCooling_CheckedChanged);
+            // 
+            // CbAO3DIDHeating
+            // 
+            this.CbAO3DIDHeating.Location = new System.Drawing.Point(210, 514);
+            this.CbAO3DIDHeating.Name = "CbAO3DIDHeating";
+            this.CbAO3DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3DIDHeating.TabIndex = 50;
+            this.CbAO3DIDHeating.Text = "CbAO3DIDHeating";
+            this.CbAO3DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO3DIDHeating_CheckedChanged);
+            // 
+            // CbAO3Heating
+            // 
+            this.CbAO3Heating.Location = new System.Drawing.Point(410, 514);
+            this.CbAO3Heating.Name = "CbAO3Heating";
+            this.CbAO3Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Heating.TabIndex = 51;
+            this.CbAO3Heating.Text = "CbAO3Heating";
+            this.CbAO3Heating.CheckedChanged += new System.EventHandler(this.CbAO3Heating_CheckedChanged);
+            // 
+            // CbAO3Manual
+            // 
+            this.CbAO3Manual.Location = new System.Drawing.Point(610, 514);
+            this.CbAO3Manual.Name = "CbAO3Manual";
+            this.CbAO3Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Manual.TabIndex = 52;
+            this.CbAO3Manual.Text = "CbAO3Manual";
+            this.CbAO3Manual.CheckedChanged += new System.EventHandler(this.CbAO3Manual_CheckedChanged);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Location = new System.Drawing.Point(10, 540);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.CbBaudrate.TabIndex = 53;
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(210, 540);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAddress.TabIndex = 54;
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 540);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
+            this.CbSynchronizeDay.TabIndex = 55;
+            // 
+            // Chb_ControllerSettings_ShowMode_Humidity
+            // 
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(610, 540);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
+            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 56;
+            this.Chb_ControllerSettings_ShowMode_Humidity.Text = "Chb_ControllerSettings_ShowMode_Humidity";
+            this.Chb_ControllerSettings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_OutTemp
+            // 
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(10, 566);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 57;
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
+            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Temp
+            // 
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(210, 566);
+            this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 58;
+            this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
+            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_TempCorr
+            // 
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(410, 566);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 59;
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
+            this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_ShowMode_Time
+            // 
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(610, 566);
+            this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 60;
+            this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
+            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(10, 592);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 61;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(210, 592);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 62;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(410, 592);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 63;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(610, 592);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.TabIndex = 64;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(10, 618);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.TabIndex = 65;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_FanMode
+            // 
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(210, 618);
+            this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_FanMode.TabIndex = 66;
+            this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
+            this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(410, 618);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.TabIndex = 67;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(610, 618);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.TabIndex = 68;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(10, 644);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.TabIndex = 69;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(210, 644);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.TabIndex = 70;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(410, 644);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.TabIndex = 71;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Auto
+            // 
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(610, 644);
+            this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Auto.TabIndex = 72;
+            this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
+            this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man1
+            // 
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(10, 670);
+            this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man1.TabIndex = 73;
+            this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
+            this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man2
+            // 
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(210, 670);
+            this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man2.TabIndex = 74;
+            this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
+            this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Man3
+            // 
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(410, 670);
+            this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man3.TabIndex = 75;
+            this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
+            this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
+            // 
+            // Chb_FanMode_Allowed_Off
+            // 
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(610, 670);
+            this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Off.TabIndex = 76;
+            this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
+            this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverCool
+            // 
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(10, 696);
+            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverCool.TabIndex = 77;
+            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
+            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverFan
+            // 
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(210, 696);
+            this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverFan.TabIndex = 78;
+            this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverFan_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverHeat
+            // 
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 696);
+            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverHeat.TabIndex = 79;
+            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
+            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
+            // 
+            // Chb_Outputs_ManualOverVAV
+            // 
+            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(610, 696);
+            this.Chb_Outputs_ManualOverVAV.Name = "Chb_Outputs_ManualOverVAV";
+            this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverVAV.TabIndex = 80;
+            this.Chb_Outputs_ManualOverVAV.Text = "Chb_Outputs_ManualOverVAV";
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(10, 722);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 81;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(210, 722);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 82;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(410, 722);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 83;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(610, 722);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 84;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(10, 748);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 85;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(210, 748);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 86;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(410, 748);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 87;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(610, 748);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 88;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
+            // 
+            // ChbOutputsManualSWCO
+            // 
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(10, 774);
+            this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsManualSWCO.TabIndex = 89;
+            this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
+            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
+            // 
+            // ChbSynchronizePCTime
+            // 
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(210, 774);
+            this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbSynchronizePCTime.TabIndex = 90;
+            this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(410, 774);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.LbBaudrate.TabIndex = 91;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = false;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(610, 774);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(190, 22);
+            this.LbFirmware.TabIndex = 92;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = false;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(10, 800);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(190, 22);
+            this.LbModul.TabIndex = 93;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = false;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(210, 800);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMaxSize.TabIndex = 94;
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(410, 800);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMinSize.TabIndex = 95;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(610, 800);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.TabIndex = 96;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(10, 826);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.TabIndex = 97;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(210, 826);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.TabIndex = 98;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(410, 826);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.TabIndex = 99;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(610, 826);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.TabIndex = 100;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(10, 852);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.TabIndex = 101;
+            // 
+            // pictureBox29
+            // 
+            this.pictureBox29.Location = new System.Drawing.Point(210, 852);
+            this.pictureBox29.Name = "pictureBox29";
+            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.TabIndex = 102;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(410, 852);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.TabIndex = 103;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(610, 852);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.TabIndex = 104;
+            // 
+            // pictureBox31
+            // 
+            this.pictureBox31.Location = new System.Drawing.Point(10, 878);
+            this.pictureBox31.Name = "pictureBox31";
+            this.pictureBox31.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox31.TabIndex = 105;
+            // 
+            // pictureBox32
+            // 
+            this.pictureBox32.Location = new System.Drawing.Point(210, 878);
+            this.pictureBox32.Name = "pictureBox32";
+            this.pictureBox32.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox32.TabIndex = 106;
+            // 
+            // pictureBox33
+            // 
+            this.pictureBox33.Location = new System.Drawing.Point(410, 878);
+            this.pictureBox33.Name = "pictureBox33";
+            this.pictureBox33.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox33.TabIndex = 107;
+            // 
+            // pictureBox34
+            // 
+            this.pictureBox34.Location = new System.Drawing.Point(610, 878);
+            this.pictureBox34.Name = "pictureBox34";
+            this.pictureBox34.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox34.TabIndex = 108;
+            // 
+            // pictureBox35
+            // 
+            this.pictureBox35.Location = new System.Drawing.Point(10, 904);
+            this.pictureBox35.Name = "pictureBox35";
+            this.pictureBox35.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox35.TabIndex = 109;
+            // 
+            // pictureBox36
+            // 
+            this.pictureBox36.Location = new System.Drawing.Point(210, 904);
+            this.pictureBox36.Name = "pictureBox36";
+            this.pictureBox36.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox36.TabIndex = 110;
+            // 
+            // pictureBox37
+            // 
+            this.pictureBox37.Location = new System.Drawing.Point(410, 904);
+            this.pictureBox37.Name = "pictureBox37";
+            this.pictureBox37.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox37.TabIndex = 111;
+            // 
+            // pictureBox38
+            // 
+            this.pictureBox38.Location = new System.Drawing.Point(610, 904);
+            this.pictureBox38.Name = "pictureBox38";
+            this.pictureBox38.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox38.TabIndex = 112;
+            // 
+            // pictureBox39
+            // 
+            this.pictureBox39.Location = new System.Drawing.Point(10, 930);
+            this.pictureBox39.Name = "pictureBox39";
+            this.pictureBox39.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox39.TabIndex = 113;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(210, 930);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.TabIndex = 114;
+            // 
+            // pictureBox40
+            // 
+            this.pictureBox40.Location = new System.Drawing.Point(410, 930);
+            this.pictureBox40.Name = "pictureBox40";
+            this.pictureBox40.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox40.TabIndex = 115;
+            // 
+            // pictureBox41
+            // 
+            this.pictureBox41.Location = new System.Drawing.Point(610, 930);
+            this.pictureBox41.Name = "pictureBox41";
+            this.pictureBox41.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox41.TabIndex = 116;
+            // 
+            // pictureBox43
+            // 
+            this.pictureBox43.Location = new System.Drawing.Point(10, 956);
+            this.pictureBox43.Name = "pictureBox43";
+            this.pictureBox43.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox43.TabIndex = 117;
+            // 
+            // pictureBox44
+            // 
+            this.pictureBox44.Location = new System.Drawing.Point(210, 956);
+            this.pictureBox44.Name = "pictureBox44";
+            this.pictureBox44.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox44.TabIndex = 118;
+            // 
+            // pictureBox45
+            // 
+            this.pictureBox45.Location = new System.Drawing.Point(410, 956);
+            this.pictureBox45.Name = "pictureBox45";
+            this.pictureBox45.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox45.TabIndex = 119;
+            // 
+            // pictureBox46
+            // 
+            this.pictureBox46.Location = new System.Drawing.Point(610, 956);
+            this.pictureBox46.Name = "pictureBox46";
+            this.pictureBox46.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox46.TabIndex = 120;
+            // 
+            // pictureBox47
+            // 
+            this.pictureBox47.Location = new System.Drawing.Point(10, 982);
+            this.pictureBox47.Name = "pictureBox47";
+            this.pictureBox47.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox47.TabIndex = 121;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(210, 982);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.TabIndex = 122;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(410, 982);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.TabIndex = 123;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(610, 982);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.TabIndex = 124;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(10, 1008);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.TabIndex = 125;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(210, 1008);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.TabIndex = 126;
+            // 
+            // PictureEepromWrite
+            // 
+            this.PictureEepromWrite.Location = new System.Drawing.Point(410, 1008);
+            this.PictureEepromWrite.Name = "PictureEepromWrite";
+            this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
+            this.PictureEepromWrite.TabIndex = 127;
+            // 
+            // Rb_ControllerSettings_Autocalibration_Enable
+            // 
+            this.Rb_ControllerSettings_Autocalibration_Enable.Location = new System.Drawing.Point(610, 1008);
+            this.Rb_ControllerSettings_Autocalibration_Enable.Name = "Rb_ControllerSettings_Autocalibration_Enable";
+            this.Rb_ControllerSettings_Autocalibration_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Autocalibration_Enable.TabIndex = 128;
+            this.Rb_ControllerSettings_Autocalibration_Enable.Text = "Rb_ControllerSettings_Autocalibration_Enable";
+            this.Rb_ControllerSettings_Autocalibration_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Autocalibration_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Disable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(10, 1034);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 129;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
+            // 
+            // Rb_ControllerSettings_AutoResetFan_Enable
+            // 
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(210, 1034);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 130;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
+            this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Convector_Disable
+            // 
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(410, 1034);
+            this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
+            this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Convector_Disable.TabIndex = 131;
+            this.Rb_ControllerSettings_Convector_Disable.Text = "Rb_ControllerSettings_Convector_Disable";
+            // 
+            // Rb_ControllerSettings_Convector_Enable
+            // 
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(610, 1034);
+            this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
+            this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Convector_Enable.TabIndex = 132;
+            this.Rb_ControllerSettings_Convector_Enable.Text = "Rb_ControllerSettings_Convector_Enable";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Disable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(10, 1060);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 133;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
+            // 
+            // Rb_ControllerSettings_DI2AlarmFunction_Enable
+            // 
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(210, 1060);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 134;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(410, 1060);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 135;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_PresenceMode_Residential
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(610, 1060);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 136;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
+            // 
+            // Rb_ControllerSettings_RegulationType_OnOff
+            // 
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(10, 1086);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 137;
+            this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
+            this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_RegulationType_PI
+            // 
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(210, 1086);
+            this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 138;
+            this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Disable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(410, 1086);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 139;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(610, 1086);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 140;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_Slave_Disable
+            // 
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(10, 1112);
+            this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 141;
+            this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
+            // 
+            // Rb_ControllerSettings_Slave_Enable
+            // 
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(210, 1112);
+            this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 142;
+            this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
+            this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(410, 1112);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 143;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Relative
+            // 
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(610, 1112);
+            this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 144;
+            this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
+            // 
+            // Rb_ControllerSettings_ValveExercise_Off
+            // 
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(10, 1138);
+            this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 145;
+            this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
+            // 
+            // Rb_ControllerSettings_ValveExercise_On
+            // 
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(210, 1138);
+            this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 146;
+            this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
+            this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NC
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(410, 1138);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 147;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
+            // 
+            // Rb_ControllerSettings_ValvePolarity_NO
+            // 
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(610, 1138);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 148;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
+            this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_2pipe
+            // 
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(10, 1164);
+            this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 149;
+            this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
+            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
+            // 
+            // Rb_ControllerType_FancoilType_4pipe
+            // 
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(210, 1164);
+            this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 150;
+            this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
+            // 
+            // Rb_FanMode_Set_Auto
+            // 
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(410, 1164);
+            this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Auto.TabIndex = 151;
+            this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
+            this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man1
+            // 
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(610, 1164);
+            this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man1.TabIndex = 152;
+            this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
+            this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man2
+            // 
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(10, 1190);
+            this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man2.TabIndex = 153;
+            this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
+            this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Man3
+            // 
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(210, 1190);
+            this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Man3.TabIndex = 154;
+            this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
+            this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
+            // 
+            // Rb_FanMode_Set_Off
+            // 
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(410, 1190);
+            this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(190, 22);
+            this.Rb_FanMode_Set_Off.TabIndex = 155;
+            this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
+            this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(610, 1190);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 156;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(10, 1216);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 157;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(210, 1216);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 158;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(410, 1216);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 159;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(610, 1216);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 160;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(10, 1242);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 161;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(210, 1242);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 162;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(410, 1242);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 163;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(610, 1242);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 164;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(10, 1268);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 165;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Tb_ControllerSettings_LongPushTime
+            // 
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(210, 1268);
+            this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.TabIndex = 166;
+            this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
+            this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
+            this.Tb_ControllerSettings_LongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_NumberOfSlave
+            // 
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(410, 1268);
+            this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 167;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
+            // 
+            // Tb_ControllerSettings_PBand
+            // 
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(610, 1268);
+            this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.TabIndex = 168;
+            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
+            this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
+            this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
+            // 
+            // Tb_ControllerSettings_ShowTime
+            // 
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(10, 1294);
+            this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.TabIndex = 169;
+            this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
+            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
+            this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 1294);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 170;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TemperatureStep
+            // 
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(410, 1294);
+            this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.TabIndex = 171;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
+            // 
+            // Tb_ControllerSettings_TempSensorCorr
+            // 
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(610, 1294);
+            this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 172;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(10, 1320);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 173;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(210, 1320);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Date.TabIndex = 174;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(410, 1320);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Day.TabIndex = 175;
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(610, 1320);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Time.TabIndex = 176;
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 1346);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 177;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(210, 1346);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 178;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(410, 1346);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 179;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(610, 1346);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 180;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(10, 1372);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 181;
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(210, 1372);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 182;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(410, 1372);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 183;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(610, 1372);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 184;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(10, 1398);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 185;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(210, 1398);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 186;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(410, 1398);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 187;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(610, 1398);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(190, 22);
+            this.TbActMode.TabIndex = 188;
+            // 
+            // TbActRH
+            // 
+            this.TbActRH.Location = new System.Drawing.Point(10, 1424);
+            this.TbActRH.Name = "TbActRH";
+            this.TbActRH.Size = new System.Drawing.Size(190, 22);
+            this.TbActRH.TabIndex = 189;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(210, 1424);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbActTemp.TabIndex = 190;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(410, 1424);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(190, 22);
+            this.TbAddress.TabIndex = 191;
+            // 
+            // TbAO1
+            // 
+            this.TbAO1.Location = new System.Drawing.Point(610, 1424);
+            this.TbAO1.Name = "TbAO1";
+            this.TbAO1.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1.TabIndex = 192;
+            // 
+            // TbAO1OutputsMax
+            // 
+            this.TbAO1OutputsMax.Location = new System.Drawing.Point(10, 1450);
+            this.TbAO1OutputsMax.Name = "TbAO1OutputsMax";
+            this.TbAO1OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1OutputsMax.TabIndex = 193;
+            this.TbAO1OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO1OutputsMax_KeyDown);
+            this.TbAO1OutputsMax.Leave += new System.EventHandler(this.TbAO1OutputsMax_Leave);
+            this.TbAO1OutputsMax.Enter += new System.EventHandler(this.TbAO1OutputsMax_Enter);
+            // 
+            // TbAO1OutputsMin
+            // 
+            this.TbAO1OutputsMin.Location = new System.Drawing.Point(210, 1450);
+            this.TbAO1OutputsMin.Name = "TbAO1OutputsMin";
+            this.TbAO1OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1OutputsMin.TabIndex = 194;
+            this.TbAO1OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO1OutputsMin_KeyDown);
+            this.TbAO1OutputsMin.Leave += new System.EventHandler(this.TbAO1OutputsMin_Leave);
+            this.TbAO1OutputsMin.Enter += new System.EventHandler(this.TbAO1OutputsMin_Enter);
+            // 
+            // TbAO2
+            // 
+            this.TbAO2.Location = new System.Drawing.Point(410, 1450);
+            this.TbAO2.Name = "TbAO2";
+            this.TbAO2.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2.TabIndex = 195;
+            // 
+            // TbAO2OutputsMax
+            // 
+            this.TbAO2OutputsMax.Location = new System.Drawing.Point(610, 1450);
+            this.TbAO2OutputsMax.Name = "TbAO2OutputsMax";
+            this.TbAO2OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2OutputsMax.TabIndex = 196;
+            this.TbAO2OutputsMax.Enter += new System.EventHandler(this.TbAO2OutputsMax_Enter);
+            this.TbAO2OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO2OutputsMax_KeyDown);
+            this.TbAO2OutputsMax.Leave += new System.EventHandler(this.TbAO2OutputsMax_Leave);
+            // 
+            // TbAO2OutputsMin
+            // 
+            this.TbAO2OutputsMin.Location = new System.Drawing.Point(10, 1476);
+            this.TbAO2OutputsMin.Name = "TbAO2OutputsMin";
+            this.TbAO2OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2OutputsMin.TabIndex = 197;
+            this.TbAO2OutputsMin.Enter += new System.EventHandler(this.TbAO2OutputsMin_Enter);
+            this.TbAO2OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO2OutputsMin_KeyDown);
+            this.TbAO2OutputsMin.Leave += new System.EventHandler(this.TbAO2OutputsMin_Leave);
+            // 
+            // TbAO3
+            // 
+            this.TbAO3.Location = new System.Drawing.Point(210, 1476);
+            this.TbAO3.Name = "TbAO3";
+            this.TbAO3.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3.TabIndex = 198;
+            // 
+            // TbAO3OutputsMax
+            // 
+            this.TbAO3OutputsMax.Location = new System.Drawing.Point(410, 1476);
+            this.TbAO3OutputsMax.Name = "TbAO3OutputsMax";
+            this.TbAO3OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3OutputsMax.TabIndex = 199;
+            this.TbAO3OutputsMax.Enter += new System.EventHandler(this.TbAO3OutputsMax_Enter);
+            this.TbAO3OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO3OutputsMax_KeyDown);
+            this.TbAO3OutputsMax.Leave += new System.EventHandler(this.TbAO3OutputsMax_Leave);
+            // 
+            // TbAO3OutputsMin
+            // 
+            this.TbAO3OutputsMin.Location = new System.Drawing.Point(610, 1476);
+            this.TbAO3OutputsMin.Name = "TbAO3OutputsMin";
+            this.TbAO3OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3OutputsMin.TabIndex = 200;
+            this.TbAO3OutputsMin.Enter += new System.EventHandler(this.TbAO3OutputsMin_Enter);
+            this.TbAO3OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO3OutputsMin_KeyDown);
+            this.TbAO3OutputsMin.Leave += new System.EventHandler(this.TbAO3OutputsMin_Leave);
+            // 
+            // TbAQPband
+            // 
+            this.TbAQPband.Location = new System.Drawing.Point(10, 1502);
+            this.TbAQPband.Name = "TbAQPband";
+            this.TbAQPband.Size = new System.Drawing.Size(190, 22);
+            this.TbAQPband.TabIndex = 201;
+            this.TbAQPband.Enter += new System.EventHandler(this.TbAQPband_Enter);
+            this.TbAQPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAQPband_KeyDown);
+            this.TbAQPband.Leave += new System.EventHandler(this.TbAQPband_Leave);
+            // 
+            // TbAQsetpoint
+            // 
+            this.TbAQsetpoint.Location = new System.Drawing.Point(210, 1502);
+            this.TbAQsetpoint.Name = "TbAQsetpoint";
+            this.TbAQsetpoint.Size = new System.Drawing.Size(190, 22);
+            this.TbAQsetpoint.TabIndex = 202;
+            this.TbAQsetpoint.Enter += new System.EventHandler(this.TbAQsetpoint_Enter);
+            this.TbAQsetpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAQsetpoint_KeyDown);
+            this.TbAQsetpoint.Leave += new System.EventHandler(this.TbAQsetpoint_Leave);
+            // 
+            // TbCO2sensorcorr
+            // 
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(410, 1502);
+            this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
+            this.TbCO2sensorcorr.Size = new System.Drawing.Size(190, 22);
+            this.TbCO2sensorcorr.TabIndex = 203;
+            this.TbCO2sensorcorr.Enter += new System.EventHandler(this.TbCO2sensorcorr_Enter);
+            this.TbCO2sensorcorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbCO2sensorcorr_KeyDown);
+            this.TbCO2sensorcorr.Leave += new System.EventHandler(this.TbCO2sensorcorr_Leave);
+            // 
+            // TbFanspeed
+            // 
+            this.TbFanspeed.Location = new System.Drawing.Point(610, 1502);
+            this.TbFanspeed.Name = "TbFanspeed";
+            this.TbFanspeed.Size = new System.Drawing.Size(190, 22);
+            this.TbFanspeed.TabIndex = 204;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 1528);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
+            this.TbFirmwareHex.TabIndex = 205;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(210, 1528);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
+            this.TbModulHexa.TabIndex = 206;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(410, 1528);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbOutsideTemp.TabIndex = 207;
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(610, 1528);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDCool.TabIndex = 208;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(10, 1554);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDHeat.TabIndex = 209;
+            // 
+            // TbrHsensorcorr
+            // 
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(210, 1554);
+            this.TbrHsensorcorr.Name = "TbrHsensorcorr";
+            this.TbrHsensorcorr.Size = new System.Drawing.Size(190, 22);
+            this.TbrHsensorcorr.TabIndex = 210;
+            this.TbrHsensorcorr.Enter += new System.EventHandler(this.TbrHsensorcorr_Enter);
+            this.TbrHsensorcorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbrHsensorcorr_KeyDown);
+            this.TbrHsensorcorr.Leave += new System.EventHandler(this.TbrHsensorcorr_Leave);
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(410, 1554);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptCool.TabIndex = 211;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(610, 1554);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptHeat.TabIndex = 212;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(10, 1580);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbSetTempCorr.TabIndex = 213;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(210, 1580);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeDaynumber.TabIndex = 214;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 1580);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeHour.TabIndex = 215;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(610, 1580);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMinute.TabIndex = 216;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(10, 1606);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMonth.TabIndex = 217;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 1606);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeSeconds.TabIndex = 218;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 1606);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeYear.TabIndex = 219;
+            // 
+            // TbTimedelayswitch
+            // 
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(610, 1606);
+            this.TbTimedelayswitch.Name = "TbTimedelayswitch";
+            this.TbTimedelayswitch.Size = new System.Drawing.Size(190, 22);
+            this.TbTimedelayswitch.TabIndex = 220;
+            this.TbTimedelayswitch.Enter += new System.EventHandler(this.TbTimedelayswitch_Enter);
+            this.TbTimedelayswitch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimedelayswitch_KeyDown);
+            this.TbTimedelayswitch.Leave += new System.EventHandler(this.TbTimedelayswitch_Leave);
+            // 
+            // TbUCcommstate
+            // 
+            this.TbUCcommstate.Location = new System.Drawing.Point(10, 1632);
+            this.TbUCcommstate.Name = "TbUCcommstate";
+            this.TbUCcommstate.Size = new System.Drawing.Size(190, 22);
+            this.TbUCcommstate.TabIndex = 221;
+            // 
+            // TbVAVminimum
+            // 
+            this.TbVAVminimum.Location = new System.Drawing.Point(210, 1632);
+            this.TbVAVminimum.Name = "TbVAVminimum";
+            this.TbVAVminimum.Size = new System.Drawing.Size(190, 22);
+            this.TbVAVminimum.TabIndex = 222;
+            this.TbVAVminimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbVAVminimum_KeyDown);
+            this.TbVAVminimum.Leave += new System.EventHandler(this.TbVAVminimum_Leave);
+            this.TbVAVminimum.Enter += new System.EventHandler(this.TbVAVminimum_Enter);
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // serialPort1
+            // 
+            // 
+            // toolTip1
+            // 
+            // 
+            // Form_id_F04F_fw_0106
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.tabControl3);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.groupBox10);
+            this.Controls.Add(this.groupBox12);
+            this.Controls.Add(this.groupBox13);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.BtLatchDI1);
+            this.Controls.Add(this.BtLatchDI2);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
+            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.Controls.Add(this.CbAO1CO2);
+            this.Controls.Add(this.CbAO1Cooling);
+            this.Controls.Add(this.CbAO1DIDCooling);
+            this.Controls.Add(this.CbAO1DIDHeating);
+            this.Controls.Add(this.CbAO1Heating);
+            this.Controls.Add(this.CbAO1Manual);
+            this.Controls.Add(this.CbAO2CO2);
+            this.Controls.Add(this.CbAO2Cooling);
+            this.Controls.Add(this.CbAO2DIDCooling);
+            this.Controls.Add(this.CbAO2DIDHeating);
+            this.Controls.Add(this.CbAO2Heating);
+            this.Controls.Add(this.CbAO2Manual);
+            this.Controls.Add(this.CbAO3CO2);
+            this.Controls.Add(this.CbAO3Cooling);
+            this.Controls.Add(this.CbAO3DIDCooling);
+            this.Controls.Add(this.CbAO3DIDHeating);
+            this.Controls.Add(this.CbAO3Heating);
+            this.Controls.Add(this.CbAO3Manual);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.Controls.Add(this.Chb_EditModes_FanMode);
+            this.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.Controls.Add(this.Chb_EditModes_Time);
+            this.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.Controls.Add(this.ChbOutputsManualSWCO);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBox20);
+            this.Controls.Add(this.pictureBox26);
+            this.Controls.Add(this.pictureBox27);
+            this.Controls.Add(this.pictureBox28);
+            this.Controls.Add(this.pictureBox29);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBox30);
+            this.Controls.Add(this.pictureBox31);
+            this.Controls.Add(this.pictureBox32);
+            this.Controls.Add(this.pictureBox33);
+            this.Controls.Add(this.pictureBox34);
+            this.Controls.Add(this.pictureBox35);
+            this.Controls.Add(this.pictureBox36);
+            this.Controls.Add(this.pictureBox37);
+            this.Controls.Add(this.pictureBox38);
+            this.Controls.Add(this.pictureBox39);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.pictureBox40);
+            this.Controls.Add(this.pictureBox41);
+            this.Controls.Add(this.pictureBox43);
+            this.Controls.Add(this.pictureBox44);
+            this.Controls.Add(this.pictureBox45);
+            this.Controls.Add(this.pictureBox46);
+            this.Controls.Add(this.pictureBox47);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.pictureBox7);
+            this.Controls.Add(this.pictureBox8);
+            this.Controls.Add(this.pictureBox9);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.Rb_ControllerSettings_Autocalibration_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbActRH);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.TbAO1);
+            this.Controls.Add(this.TbAO1OutputsMax);
+            this.Controls.Add(this.TbAO1OutputsMin);
+            this.Controls.Add(this.TbAO2);
+            this.Controls.Add(this.TbAO2OutputsMax);
+            this.Controls.Add(this.TbAO2OutputsMin);
+            this.Controls.Add(this.TbAO3);
+            this.Controls.Add(this.TbAO3OutputsMax);
+            this.Controls.Add(this.TbAO3OutputsMin);
+            this.Controls.Add(this.TbAQPband);
+            this.Controls.Add(this.TbAQsetpoint);
+            this.Controls.Add(this.TbCO2sensorcorr);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbrHsensorcorr);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.TbTimedelayswitch);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbVAVminimum);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_F04F_fw_0106";
+            this.Text = "Form_id_F04F_fw_0106";
+            this.Load += new System.EventHandler(this.FormFC010_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabControl3.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage1_1;
+        private System.Windows.Forms.TabPage tabPage1_2;
+        private System.Windows.Forms.TabPage tabPage1_3;
+        private System.Windows.Forms.TabPage tabPage1_4;
+        private System.Windows.Forms.TabPage tabPage1_5;
+        private System.Windows.Forms.TabPage tabPage1_6;
+        private System.Windows.Forms.TabPage tabPage1_7;
+        private System.Windows.Forms.TabPage tabPage1_8;
+        private System.Windows.Forms.TabPage tabPage1_9;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
+        private System.Windows.Forms.TabPage tabPage3_1;
+        private System.Windows.Forms.TabPage tabPage3_2;
+        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
+        private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtInputsDI1;
+        private System.Windows.Forms.Button BtInputsDI2;
+        private System.Windows.Forms.Button BtLatchDI1;
+        private System.Windows.Forms.Button BtLatchDI2;
+        private System.Windows.Forms.Button btoutcool;
+        private System.Windows.Forms.Button btoutheat;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.ComboBox Cb_ControllerSettings_QuickEditMode;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI1Enabled;
+        private System.Windows.Forms.ComboBox Cb_Digital_LatchStateDI2Enabled;
+        private System.Windows.Forms.ComboBox Cb_Outputs_DIDVolumeSetpoint;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
+        private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
+        private System.Windows.Forms.CheckBox CbAO1CO2;
+        private System.Windows.Forms.CheckBox CbAO1Cooling;
+        private System.Windows.Forms.CheckBox CbAO1DIDCooling;
+        private System.Windows.Forms.CheckBox CbAO1DIDHeating;
+        private System.Windows.Forms.CheckBox CbAO1Heating;
+        private System.Windows.Forms.CheckBox CbAO1Manual;
+        private System.Windows.Forms.CheckBox CbAO2CO2;
+        private System.Windows.Forms.CheckBox CbAO2Cooling;
+        private System.Windows.Forms.CheckBox CbAO2DIDCooling;
+        private System.Windows.Forms.CheckBox CbAO2DIDHeating;
+        private System.Windows.Forms.CheckBox CbAO2Heating;
+        private System.Windows.Forms.CheckBox CbAO2Manual;
+        private System.Windows.Forms.CheckBox CbAO3CO2;
+        private System.Windows.Forms.CheckBox CbAO3Cooling;
+        private System.Windows.Forms.CheckBox CbAO3DIDCooling;
+        private System.Windows.Forms.CheckBox CbAO3DIDHeating;
+        private System.Windows.Forms.CheckBox CbAO3Heating;
+        private System.Windows.Forms.CheckBox CbAO3Manual;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Humidity;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_FanMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
+        private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
+        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
+        private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox29;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox31;
+        private System.Windows.Forms.PictureBox pictureBox32;
+        private System.Windows.Forms.PictureBox pictureBox33;
+        private System.Windows.Forms.PictureBox pictureBox34;
+        private System.Windows.Forms.PictureBox pictureBox35;
+        private System.Windows.Forms.PictureBox pictureBox36;
+        private System.Windows.Forms.PictureBox pictureBox37;
+        private System.Windows.Forms.PictureBox pictureBox38;
+        private System.Windows.Forms.PictureBox pictureBox39;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox40;
+        private System.Windows.Forms.PictureBox pictureBox41;
+        private System.Windows.Forms.PictureBox pictureBox43;
+        private System.Windows.Forms.PictureBox pictureBox44;
+        private System.Windows.Forms.PictureBox pictureBox45;
+        private System.Windows.Forms.PictureBox pictureBox46;
+        private System.Windows.Forms.PictureBox pictureBox47;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox PictureEepromWrite;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Autocalibration_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Convector_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Convector_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI2AlarmFunction_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationType_OnOff;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Disable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_2pipe;
+        private System.Windows.Forms.RadioButton Rb_ControllerType_FancoilType_4pipe;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Auto;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man1;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man2;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Man3;
+        private System.Windows.Forms.RadioButton Rb_FanMode_Set_Off;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbActRH;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.TextBox TbAO1;
+        private System.Windows.Forms.TextBox TbAO1OutputsMax;
+        private System.Windows.Forms.TextBox TbAO1OutputsMin;
+        private System.Windows.Forms.TextBox TbAO2;
+        private System.Windows.Forms.TextBox TbAO2OutputsMax;
+        private System.Windows.Forms.TextBox TbAO2OutputsMin;
+        private System.Windows.Forms.TextBox TbAO3;
+        private System.Windows.Forms.TextBox TbAO3OutputsMax;
+        private System.Windows.Forms.TextBox TbAO3OutputsMin;
+        private System.Windows.Forms.TextBox TbAQPband;
+        private System.Windows.Forms.TextBox TbAQsetpoint;
+        private System.Windows.Forms.TextBox TbCO2sensorcorr;
+        private System.Windows.Forms.TextBox TbFanspeed;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbrHsensorcorr;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.TextBox TbTimedelayswitch;
+        private System.Windows.Forms.TextBox TbUCcommstate;
+        private System.Windows.Forms.TextBox TbVAVminimum;
+        private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelUCFw;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+        private System.Windows.Forms.ToolTip toolTip1;
+    }
+}
