@@ -4,15 +4,11 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using ESG.Graphs.Implementation;
-using ESGView = ESG.RcWare.SCADA.Runtime.Client.GraphicView;
-using ESGModel = ESG.RcWare.SCADA.Runtime.Client.GraphicModel;
 
 
 
-using ESG.RcWare.SCADA.Runtime.Clients.Components;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 

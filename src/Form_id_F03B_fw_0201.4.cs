@@ -5,14 +5,7 @@ using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Controls;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Hosting;
-using ESG.RcWare.SCADA.Runtime.Shared.Runtime;
-using ESG.RcWare.SCADA.Runtime.Shared.Scripting;
-using ESG.RcWare.SCADA.Runtime.Shared.Security;
-using ESG.RcWare.SCADA.Runtime.Shared.Utilities;
 
 namespace Caldelio
 {

@@ -4,7 +4,7 @@ namespace Caldelio
 	using System.Collections.Generic;
 	using System.Timers;
 	using System.Windows.Forms;
-	public class Form_id_F03B_fw_0201 : System.Windows.Forms.Form
+	public partial class Form_id_F03B_fw_0201 : System.Windows.Forms.Form
 	{
 		// Pole, ktore bude obsahovat obsah 
 		public static long[] SCHEDULE = new long[138];
