@@ -1,10 +1,7 @@
 using System;
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.Shared.Alarms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.Display;
-using ESG.RcWare.SCADA.Runtime.Shared.Display.Interfaces;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System.Windows.Forms;

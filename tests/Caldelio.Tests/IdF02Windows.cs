@@ -234,5 +234,21 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_F03A_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F03A:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
     }
 }
