@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
 using System.Runtime.Remoting.Messaging;

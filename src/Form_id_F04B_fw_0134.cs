@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Core;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
 namespace Caldelio
