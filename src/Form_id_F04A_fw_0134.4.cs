@@ -2,14 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.Graphs.Runtime;
-using ESG.Graphs.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Primitives;
-using ESG.WinControls.Runtime;
-using ESG.WinControls.Runtime.Primitives;
-using ESG.WinControls.Styles;
-using ESG.WinControls.Types;
 
 namespace Caldelio
 {

@@ -1,8 +1,5 @@
-using ESG.RcWare.SCADA.Library.Drivers;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Channels;
-using ESG.RcWare.SCADA.Runtime.Drivers.Common;
-using ESG.RcWare.SCADA.Runtime.Drivers.Device;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System;

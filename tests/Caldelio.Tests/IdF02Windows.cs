@@ -266,5 +266,21 @@ namespace Caldelio.Tests
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_F04A_fw_0134_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F04A:0134", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
     }
 }

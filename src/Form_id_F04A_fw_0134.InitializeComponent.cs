@@ -1,0 +1,2193 @@
+namespace Caldelio
+{
+    partial class Form_id_F04A_fw_0134
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.GbInitialization = new System.Windows.Forms.GroupBox();
+            this.GbRTC = new System.Windows.Forms.GroupBox();
+            this.GbSettings = new System.Windows.Forms.GroupBox();
+            this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.groupBox13 = new System.Windows.Forms.GroupBox();
+            this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1_1 = new System.Windows.Forms.TabPage();
+            this.tabPage1_2 = new System.Windows.Forms.TabPage();
+            this.tabPage1_3 = new System.Windows.Forms.TabPage();
+            this.tabPage1_4 = new System.Windows.Forms.TabPage();
+            this.tabPage1_5 = new System.Windows.Forms.TabPage();
+            this.tabPage1_6 = new System.Windows.Forms.TabPage();
+            this.tabPage1_7 = new System.Windows.Forms.TabPage();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
+            this.btdi1 = new System.Windows.Forms.Button();
+            this.btdi2 = new System.Windows.Forms.Button();
+            this.BtDO1CO = new System.Windows.Forms.Button();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.BtSynchronize = new System.Windows.Forms.Button();
+            this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.Cb_ControllerSettings_QuickEditMode = new System.Windows.Forms.ComboBox();
+            this.CbBaudrate = new System.Windows.Forms.ComboBox();
+            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
+            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
+            this.CbNewAddress = new System.Windows.Forms.ComboBox();
+            this.CbSerialPortSettingsParity = new System.Windows.Forms.ComboBox();
+            this.CbSerialPortSettingsStopBits = new System.Windows.Forms.ComboBox();
+            this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
+            this.Chb_ControllerSettings_RegulationType_ONOFF = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_RegTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
+            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Economy = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
+            this.Chb_RTC_SynchronizePCTime = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
+            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
+            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesAuto = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesComfort = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesDay = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesDepression = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesEconomy = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesNight = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesParty = new System.Windows.Forms.CheckBox();
+            this.ChbPresenceModeHotelAllowedModesPrecomfort = new System.Windows.Forms.CheckBox();
+            this.LbActualMode = new System.Windows.Forms.Label();
+            this.LbActualTemp = new System.Windows.Forms.Label();
+            this.LbAddress = new System.Windows.Forms.Label();
+            this.LbBaudrate = new System.Windows.Forms.Label();
+            this.LbDate = new System.Windows.Forms.Label();
+            this.LbDay = new System.Windows.Forms.Label();
+            this.LbFirmware = new System.Windows.Forms.Label();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.LbNewAddress = new System.Windows.Forms.Label();
+            this.LbOutsideTemp = new System.Windows.Forms.Label();
+            this.LbPIDCool = new System.Windows.Forms.Label();
+            this.LbPIDHeat = new System.Windows.Forms.Label();
+            this.LbSetpointCool = new System.Windows.Forms.Label();
+            this.LbSetpointHeat = new System.Windows.Forms.Label();
+            this.LbTempCorrection = new System.Windows.Forms.Label();
+            this.LbTime = new System.Windows.Forms.Label();
+            this.PbMaxSize = new System.Windows.Forms.PictureBox();
+            this.PbMinSize = new System.Windows.Forms.PictureBox();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
+            this.pictureBox26 = new System.Windows.Forms.PictureBox();
+            this.pictureBox27 = new System.Windows.Forms.PictureBox();
+            this.pictureBox28 = new System.Windows.Forms.PictureBox();
+            this.pictureBox29 = new System.Windows.Forms.PictureBox();
+            this.pictureBox3 = new System.Windows.Forms.PictureBox();
+            this.pictureBox30 = new System.Windows.Forms.PictureBox();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationConfig_External = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_RegulationConfig_Internal = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_SymbolState_MediaState = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Auto = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Day = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Depression = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
+            this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeAuto = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeComfort = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeDay = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeDepression = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeEconomy = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeNight = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModeParty = new System.Windows.Forms.RadioButton();
+            this.RbPresenceModeHotelSetModePrecomfort = new System.Windows.Forms.RadioButton();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.ResetTempCorrectionDisable = new System.Windows.Forms.CheckBox();
+            this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_ExtSensCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_Showtime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TbLongPushTime = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempSensCorr = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TempStep = new System.Windows.Forms.TextBox();
+            this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverheat = new System.Windows.Forms.CheckBox();
+            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
+            this.Tb_Outputs_ManualOverheat_Value = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
+            this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MaxUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinRelativeTempCorrection = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_MinUserSettingsTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightCoolingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetNightHeatingTemp = new System.Windows.Forms.TextBox();
+            this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
+            this.TbActMode = new System.Windows.Forms.TextBox();
+            this.TbActTemp = new System.Windows.Forms.TextBox();
+            this.TbAddress = new System.Windows.Forms.TextBox();
+            this.TbDO2Offset = new System.Windows.Forms.TextBox();
+            this.TbFirmwareHex = new System.Windows.Forms.TextBox();
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.TbModulHexa = new System.Windows.Forms.TextBox();
+            this.TbOutsideTemp = new System.Windows.Forms.TextBox();
+            this.TbPIDCool = new System.Windows.Forms.TextBox();
+            this.TbPIDHeat = new System.Windows.Forms.TextBox();
+            this.TbSetptCool = new System.Windows.Forms.TextBox();
+            this.TbSetptHeat = new System.Windows.Forms.TextBox();
+            this.TbSetTempCorr = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
+            this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
+            this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusINIT = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusUPTIME = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusCOMMISSIONING,
+            this.toolStripStatusINIT,
+            this.toolStripStatusSTATUS,
+            this.toolStripStatusUPTIME});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusCOMMISSIONING
+            // 
+            this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
+            this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusCOMMISSIONING.Text = "COMMISSIONING";
+            // 
+            // toolStripStatusINIT
+            // 
+            this.toolStripStatusINIT.Name = "toolStripStatusINIT";
+            this.toolStripStatusINIT.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusINIT.Text = "INIT";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusSTATUS.Text = "STATUS";
+            // 
+            // toolStripStatusUPTIME
+            // 
+            this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
+            this.toolStripStatusUPTIME.Size = new System.Drawing.Size(100, 17);
+            this.toolStripStatusUPTIME.Text = "UPTIME";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1_1);
+            this.tabControl1.Controls.Add(this.tabPage1_2);
+            this.tabControl1.Controls.Add(this.tabPage1_3);
+            this.tabControl1.Controls.Add(this.tabPage1_4);
+            this.tabControl1.Controls.Add(this.tabPage1_5);
+            this.tabControl1.Controls.Add(this.tabPage1_6);
+            this.tabControl1.Controls.Add(this.tabPage1_7);
+            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.TabIndex = 2;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1_1
+            // 
+            this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_1.Name = "tabPage1_1";
+            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.TabIndex = 0;
+            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_2
+            // 
+            this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_2.Name = "tabPage1_2";
+            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.TabIndex = 1;
+            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_3
+            // 
+            this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_3.Name = "tabPage1_3";
+            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.TabIndex = 2;
+            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_4
+            // 
+            this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_4.Name = "tabPage1_4";
+            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.TabIndex = 3;
+            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_5
+            // 
+            this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_5.Name = "tabPage1_5";
+            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.TabIndex = 4;
+            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_6
+            // 
+            this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_6.Name = "tabPage1_6";
+            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.TabIndex = 5;
+            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage1_7
+            // 
+            this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1_7.Name = "tabPage1_7";
+            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.TabIndex = 6;
+            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.TabIndex = 3;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.TabIndex = 4;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // GbRTC
+            // 
+            this.GbRTC.Location = new System.Drawing.Point(210, 162);
+            this.GbRTC.Name = "GbRTC";
+            this.GbRTC.Size = new System.Drawing.Size(190, 22);
+            this.GbRTC.TabIndex = 5;
+            this.GbRTC.Text = "GbRTC";
+            // 
+            // GbSettings
+            // 
+            this.GbSettings.Location = new System.Drawing.Point(410, 162);
+            this.GbSettings.Name = "GbSettings";
+            this.GbSettings.Size = new System.Drawing.Size(190, 22);
+            this.GbSettings.TabIndex = 6;
+            this.GbSettings.Text = "GbSettings";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(610, 162);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.TabIndex = 7;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Location = new System.Drawing.Point(10, 188);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.TabIndex = 8;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Location = new System.Drawing.Point(210, 188);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.TabIndex = 9;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(410, 188);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.TabIndex = 10;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // btdi1
+            // 
+            this.btdi1.Location = new System.Drawing.Point(610, 188);
+            this.btdi1.Name = "btdi1";
+            this.btdi1.Size = new System.Drawing.Size(190, 22);
+            this.btdi1.TabIndex = 11;
+            this.btdi1.Text = "btdi1";
+            // 
+            // btdi2
+            // 
+            this.btdi2.Location = new System.Drawing.Point(10, 214);
+            this.btdi2.Name = "btdi2";
+            this.btdi2.Size = new System.Drawing.Size(190, 22);
+            this.btdi2.TabIndex = 12;
+            this.btdi2.Text = "btdi2";
+            // 
+            // BtDO1CO
+            // 
+            this.BtDO1CO.Location = new System.Drawing.Point(210, 214);
+            this.BtDO1CO.Name = "BtDO1CO";
+            this.BtDO1CO.Size = new System.Drawing.Size(190, 22);
+            this.BtDO1CO.TabIndex = 13;
+            this.BtDO1CO.Text = "BtDO1CO";
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(410, 214);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.TabIndex = 14;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtSynchronize
+            // 
+            this.BtSynchronize.Location = new System.Drawing.Point(610, 214);
+            this.BtSynchronize.Name = "BtSynchronize";
+            this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
+            this.BtSynchronize.TabIndex = 15;
+            this.BtSynchronize.Text = "BtSynchronize";
+            this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
+            // 
+            // BtWriteAllToEeprom
+            // 
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(10, 240);
+            this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
+            this.BtWriteAllToEeprom.TabIndex = 16;
+            this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
+            this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // Cb_ControllerSettings_QuickEditMode
+            // 
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(210, 240);
+            this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.TabIndex = 17;
+            this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
+            // 
+            // CbBaudrate
+            // 
+            this.CbBaudrate.Location = new System.Drawing.Point(410, 240);
+            this.CbBaudrate.Name = "CbBaudrate";
+            this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.CbBaudrate.TabIndex = 18;
+            // 
+            // CbInputsDI1regulationDI1
+            // 
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(610, 240);
+            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsDI1regulationDI1.TabIndex = 19;
+            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
+            // 
+            // CbInputsNormalStateDI1
+            // 
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(10, 266);
+            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsNormalStateDI1.TabIndex = 20;
+            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
+            // 
+            // CbNewAddress
+            // 
+            this.CbNewAddress.Location = new System.Drawing.Point(210, 266);
+            this.CbNewAddress.Name = "CbNewAddress";
+            this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAddress.TabIndex = 21;
+            // 
+            // CbSerialPortSettingsParity
+            // 
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(410, 266);
+            this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
+            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
+            this.CbSerialPortSettingsParity.TabIndex = 22;
+            this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsParity_SelectedIndexChanged);
+            // 
+            // CbSerialPortSettingsStopBits
+            // 
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(610, 266);
+            this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
+            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
+            this.CbSerialPortSettingsStopBits.TabIndex = 23;
+            this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsStopBits_SelectedIndexChanged);
+            // 
+            // CbSynchronizeDay
+            // 
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(10, 292);
+            this.CbSynchronizeDay.Name = "CbSynchronizeDay";
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
+            this.CbSynchronizeDay.TabIndex = 24;
+            // 
+            // Chb_ControllerSettings_RegulationType_ONOFF
+            // 
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(210, 292);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 25;
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
+            this.Chb_ControllerSettings_RegulationType_ONOFF.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_ONOFF_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_OutTemp
+            // 
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 292);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 26;
+            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_RegTemp
+            // 
+            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(610, 292);
+            this.Chb_ControllerSettings_Showmode_RegTemp.Name = "Chb_ControllerSettings_Showmode_RegTemp";
+            this.Chb_ControllerSettings_Showmode_RegTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_RegTemp.TabIndex = 27;
+            this.Chb_ControllerSettings_Showmode_RegTemp.Text = "Chb_ControllerSettings_Showmode_RegTemp";
+            // 
+            // Chb_ControllerSettings_Showmode_Temp
+            // 
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(10, 318);
+            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 28;
+            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Time
+            // 
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(210, 318);
+            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 29;
+            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Valvepolarity_NO
+            // 
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(410, 318);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 30;
+            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
+            // 
+            // Chb_EditModes_CoolingDayTemp
+            // 
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(610, 318);
+            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 31;
+            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            // 
+            // Chb_EditModes_CoolingDepressTemp
+            // 
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(10, 344);
+            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 32;
+            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            // 
+            // Chb_EditModes_CoolingNightTemp
+            // 
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(210, 344);
+            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 33;
+            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            // 
+            // Chb_EditModes_DayTemp
+            // 
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(410, 344);
+            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.TabIndex = 34;
+            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            // 
+            // Chb_EditModes_DepressTemp
+            // 
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(610, 344);
+            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.TabIndex = 35;
+            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            // 
+            // Chb_EditModes_NightTemp
+            // 
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(10, 370);
+            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.TabIndex = 36;
+            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            // 
+            // Chb_EditModes_PresenceMode
+            // 
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(210, 370);
+            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.TabIndex = 37;
+            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            // 
+            // Chb_EditModes_TempCorrection
+            // 
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(410, 370);
+            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.TabIndex = 38;
+            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            // 
+            // Chb_EditModes_Time
+            // 
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(610, 370);
+            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.TabIndex = 39;
+            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            // 
+            // Chb_EditModes_TimeProgram
+            // 
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(10, 396);
+            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.TabIndex = 40;
+            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(210, 396);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 41;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(410, 396);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 42;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(610, 396);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 43;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(10, 422);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 44;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(210, 422);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 45;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(410, 422);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 46;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(610, 422);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 47;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(10, 448);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 48;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            // 
+            // Chb_RTC_SynchronizePCTime
+            // 
+            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(210, 448);
+            this.Chb_RTC_SynchronizePCTime.Name = "Chb_RTC_SynchronizePCTime";
+            this.Chb_RTC_SynchronizePCTime.Size = new System.Drawing.Size(190, 22);
+            this.Chb_RTC_SynchronizePCTime.TabIndex = 49;
+            this.Chb_RTC_SynchronizePCTime.Text = "Chb_RTC_SynchronizePCTime";
+            // 
+            // ChbEditModesCoolingDayTemp
+            // 
+            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(410, 448);
+            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingDayTemp.TabIndex = 50;
+            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
+            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingDepressTemp
+            // 
+            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(610, 448);
+            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingDepressTemp.TabIndex = 51;
+            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
+            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesCoolingNightTemp
+            // 
+            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(10, 474);
+            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesCoolingNightTemp.TabIndex = 52;
+            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
+            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesDayTemp
+            // 
+            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(210, 474);
+            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesDayTemp.TabIndex = 53;
+            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
+            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
+            // 
+            // ChbEditModesDepressTemp
+            // 
+            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(410, 474);
+            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesDepressTemp.TabIndex = 54;
+            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
+            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
+            // 
+            // ChbEditModesNightTemp
+            // 
+            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(610, 474);
+            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesNightTemp.TabIndex = 55;
+            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
+            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
+            // 
+            // ChbEditModesPresenceMode
+            // 
+            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(10, 500);
+            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesPresenceMode.TabIndex = 56;
+            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
+            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
+            // 
+            // ChbEditModesTempCorrection
+            // 
+            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(210, 500);
+            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTempCorrection.TabIndex = 57;
+            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
+            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
+            // 
+            // ChbEditModesTime
+            // 
+            this.ChbEditModesTime.Location = new System.Drawing.Point(410, 500);
+            this.ChbEditModesTime.Name = "ChbEditModesTime";
+            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTime.TabIndex = 58;
+            this.ChbEditModesTime.Text = "ChbEditModesTime";
+            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
+            // 
+            // ChbEditModesTimeProgram
+            // 
+            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(610, 500);
+            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.ChbEditModesTimeProgram.TabIndex = 59;
+            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
+            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
+            // 
+            // ChbManualOverCool
+            // 
+            this.ChbManualOverCool.Location = new System.Drawing.Point(10, 526);
+            this.ChbManualOverCool.Name = "ChbManualOverCool";
+            this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverCool.TabIndex = 60;
+            this.ChbManualOverCool.Text = "ChbManualOverCool";
+            // 
+            // ChbManualOverheat
+            // 
+            this.ChbManualOverheat.Location = new System.Drawing.Point(210, 526);
+            this.ChbManualOverheat.Name = "ChbManualOverheat";
+            this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverheat.TabIndex = 61;
+            this.ChbManualOverheat.Text = "ChbManualOverheat";
+            // 
+            // ChbPresenceModeHotelAllowedModesAuto
+            // 
+            this.ChbPresenceModeHotelAllowedModesAuto.Location = new System.Drawing.Point(410, 526);
+            this.ChbPresenceModeHotelAllowedModesAuto.Name = "ChbPresenceModeHotelAllowedModesAuto";
+            this.ChbPresenceModeHotelAllowedModesAuto.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesAuto.TabIndex = 62;
+            this.ChbPresenceModeHotelAllowedModesAuto.Text = "ChbPresenceModeHotelAllowedModesAuto";
+            this.ChbPresenceModeHotelAllowedModesAuto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesComfort
+            // 
+            this.ChbPresenceModeHotelAllowedModesComfort.Location = new System.Drawing.Point(610, 526);
+            this.ChbPresenceModeHotelAllowedModesComfort.Name = "ChbPresenceModeHotelAllowedModesComfort";
+            this.ChbPresenceModeHotelAllowedModesComfort.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesComfort.TabIndex = 63;
+            this.ChbPresenceModeHotelAllowedModesComfort.Text = "ChbPresenceModeHotelAllowedModesComfort";
+            this.ChbPresenceModeHotelAllowedModesComfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesDay
+            // 
+            this.ChbPresenceModeHotelAllowedModesDay.Location = new System.Drawing.Point(10, 552);
+            this.ChbPresenceModeHotelAllowedModesDay.Name = "ChbPresenceModeHotelAllowedModesDay";
+            this.ChbPresenceModeHotelAllowedModesDay.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesDay.TabIndex = 64;
+            this.ChbPresenceModeHotelAllowedModesDay.Text = "ChbPresenceModeHotelAllowedModesDay";
+            this.ChbPresenceModeHotelAllowedModesDay.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesDepression
+            // 
+            this.ChbPresenceModeHotelAllowedModesDepression.Location = new System.Drawing.Point(210, 552);
+            this.ChbPresenceModeHotelAllowedModesDepression.Name = "ChbPresenceModeHotelAllowedModesDepression";
+            this.ChbPresenceModeHotelAllowedModesDepression.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesDepression.TabIndex = 65;
+            this.ChbPresenceModeHotelAllowedModesDepression.Text = "ChbPresenceModeHotelAllowedModesDepression";
+            this.ChbPresenceModeHotelAllowedModesDepression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesEconomy
+            // 
+            this.ChbPresenceModeHotelAllowedModesEconomy.Location = new System.Drawing.Point(410, 552);
+            this.ChbPresenceModeHotelAllowedModesEconomy.Name = "ChbPresenceModeHotelAllowedModesEconomy";
+            this.ChbPresenceModeHotelAllowedModesEconomy.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesEconomy.TabIndex = 66;
+            this.ChbPresenceModeHotelAllowedModesEconomy.Text = "ChbPresenceModeHotelAllowedModesEconomy";
+            this.ChbPresenceModeHotelAllowedModesEconomy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesNight
+            // 
+            this.ChbPresenceModeHotelAllowedModesNight.Location = new System.Drawing.Point(610, 552);
+            this.ChbPresenceModeHotelAllowedModesNight.Name = "ChbPresenceModeHotelAllowedModesNight";
+            this.ChbPresenceModeHotelAllowedModesNight.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesNight.TabIndex = 67;
+            this.ChbPresenceModeHotelAllowedModesNight.Text = "ChbPresenceModeHotelAllowedModesNight";
+            this.ChbPresenceModeHotelAllowedModesNight.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesParty
+            // 
+            this.ChbPresenceModeHotelAllowedModesParty.Location = new System.Drawing.Point(10, 578);
+            this.ChbPresenceModeHotelAllowedModesParty.Name = "ChbPresenceModeHotelAllowedModesParty";
+            this.ChbPresenceModeHotelAllowedModesParty.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesParty.TabIndex = 68;
+            this.ChbPresenceModeHotelAllowedModesParty.Text = "ChbPresenceModeHotelAllowedModesParty";
+            this.ChbPresenceModeHotelAllowedModesParty.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
+            // 
+            // ChbPresenceModeHotelAllowedModesPrecomfort
+            // 
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.Location = new System.Drawing.Point(210, 578);
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.Name = "ChbPresenceModeHotelAllowedModesPrecomfort";
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.Size = new System.Drawing.Size(190, 22);
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.TabIndex = 69;
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.Text = "ChbPresenceModeHotelAllowedModesPrecomfort";
+            this.ChbPresenceModeHotelAllowedModesPrecomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
+            // 
+            // LbActualMode
+            // 
+            this.LbActualMode.Location = new System.Drawing.Point(410, 578);
+            this.LbActualMode.Name = "LbActualMode";
+            this.LbActualMode.Size = new System.Drawing.Size(190, 22);
+            this.LbActualMode.TabIndex = 70;
+            this.LbActualMode.Text = "LbActualMode";
+            this.LbActualMode.AutoSize = false;
+            // 
+            // LbActualTemp
+            // 
+            this.LbActualTemp.Location = new System.Drawing.Point(610, 578);
+            this.LbActualTemp.Name = "LbActualTemp";
+            this.LbActualTemp.Size = new System.Drawing.Size(190, 22);
+            this.LbActualTemp.TabIndex = 71;
+            this.LbActualTemp.Text = "LbActualTemp";
+            this.LbActualTemp.AutoSize = false;
+            // 
+            // LbAddress
+            // 
+            this.LbAddress.Location = new System.Drawing.Point(10, 604);
+            this.LbAddress.Name = "LbAddress";
+            this.LbAddress.Size = new System.Drawing.Size(190, 22);
+            this.LbAddress.TabIndex = 72;
+            this.LbAddress.Text = "LbAddress";
+            this.LbAddress.AutoSize = false;
+            // 
+            // LbBaudrate
+            // 
+            this.LbBaudrate.Location = new System.Drawing.Point(210, 604);
+            this.LbBaudrate.Name = "LbBaudrate";
+            this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.LbBaudrate.TabIndex = 73;
+            this.LbBaudrate.Text = "LbBaudrate";
+            this.LbBaudrate.AutoSize = false;
+            // 
+            // LbDate
+            // 
+            this.LbDate.Location = new System.Drawing.Point(410, 604);
+            this.LbDate.Name = "LbDate";
+            this.LbDate.Size = new System.Drawing.Size(190, 22);
+            this.LbDate.TabIndex = 74;
+            this.LbDate.Text = "LbDate";
+            this.LbDate.AutoSize = false;
+            // 
+            // LbDay
+            // 
+            this.LbDay.Location = new System.Drawing.Point(610, 604);
+            this.LbDay.Name = "LbDay";
+            this.LbDay.Size = new System.Drawing.Size(190, 22);
+            this.LbDay.TabIndex = 75;
+            this.LbDay.Text = "LbDay";
+            this.LbDay.AutoSize = false;
+            // 
+            // LbFirmware
+            // 
+            this.LbFirmware.Location = new System.Drawing.Point(10, 630);
+            this.LbFirmware.Name = "LbFirmware";
+            this.LbFirmware.Size = new System.Drawing.Size(190, 22);
+            this.LbFirmware.TabIndex = 76;
+            this.LbFirmware.Text = "LbFirmware";
+            this.LbFirmware.AutoSize = false;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(210, 630);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(190, 22);
+            this.LbModul.TabIndex = 77;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = false;
+            // 
+            // LbNewAddress
+            // 
+            this.LbNewAddress.Location = new System.Drawing.Point(410, 630);
+            this.LbNewAddress.Name = "LbNewAddress";
+            this.LbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.LbNewAddress.TabIndex = 78;
+            this.LbNewAddress.Text = "LbNewAddress";
+            this.LbNewAddress.AutoSize = false;
+            // 
+            // LbOutsideTemp
+            // 
+            this.LbOutsideTemp.Location = new System.Drawing.Point(610, 630);
+            this.LbOutsideTemp.Name = "LbOutsideTemp";
+            this.LbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.LbOutsideTemp.TabIndex = 79;
+            this.LbOutsideTemp.Text = "LbOutsideTemp";
+            this.LbOutsideTemp.AutoSize = false;
+            // 
+            // LbPIDCool
+            // 
+            this.LbPIDCool.Location = new System.Drawing.Point(10, 656);
+            this.LbPIDCool.Name = "LbPIDCool";
+            this.LbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.LbPIDCool.TabIndex = 80;
+            this.LbPIDCool.Text = "LbPIDCool";
+            this.LbPIDCool.AutoSize = false;
+            // 
+            // LbPIDHeat
+            // 
+            this.LbPIDHeat.Location = new System.Drawing.Point(210, 656);
+            this.LbPIDHeat.Name = "LbPIDHeat";
+            this.LbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.LbPIDHeat.TabIndex = 81;
+            this.LbPIDHeat.Text = "LbPIDHeat";
+            this.LbPIDHeat.AutoSize = false;
+            // 
+            // LbSetpointCool
+            // 
+            this.LbSetpointCool.Location = new System.Drawing.Point(410, 656);
+            this.LbSetpointCool.Name = "LbSetpointCool";
+            this.LbSetpointCool.Size = new System.Drawing.Size(190, 22);
+            this.LbSetpointCool.TabIndex = 82;
+            this.LbSetpointCool.Text = "LbSetpointCool";
+            this.LbSetpointCool.AutoSize = false;
+            // 
+            // LbSetpointHeat
+            // 
+            this.LbSetpointHeat.Location = new System.Drawing.Point(610, 656);
+            this.LbSetpointHeat.Name = "LbSetpointHeat";
+            this.LbSetpointHeat.Size = new System.Drawing.Size(190, 22);
+            this.LbSetpointHeat.TabIndex = 83;
+            this.LbSetpointHeat.Text = "LbSetpointHeat";
+            this.LbSetpointHeat.AutoSize = false;
+            // 
+            // LbTempCorrection
+            // 
+            this.LbTempCorrection.Location = new System.Drawing.Point(10, 682);
+            this.LbTempCorrection.Name = "LbTempCorrection";
+            this.LbTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.LbTempCorrection.TabIndex = 84;
+            this.LbTempCorrection.Text = "LbTempCorrection";
+            this.LbTempCorrection.AutoSize = false;
+            // 
+            // LbTime
+            // 
+            this.LbTime.Location = new System.Drawing.Point(210, 682);
+            this.LbTime.Name = "LbTime";
+            this.LbTime.Size = new System.Drawing.Size(190, 22);
+            this.LbTime.TabIndex = 85;
+            this.LbTime.Text = "LbTime";
+            this.LbTime.AutoSize = false;
+            // 
+            // PbMaxSize
+            // 
+            this.PbMaxSize.Location = new System.Drawing.Point(410, 682);
+            this.PbMaxSize.Name = "PbMaxSize";
+            this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMaxSize.TabIndex = 86;
+            // 
+            // PbMinSize
+            // 
+            this.PbMinSize.Location = new System.Drawing.Point(610, 682);
+            this.PbMinSize.Name = "PbMinSize";
+            this.PbMinSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMinSize.TabIndex = 87;
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.Location = new System.Drawing.Point(10, 708);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.TabIndex = 88;
+            // 
+            // pictureBox2
+            // 
+            this.pictureBox2.Location = new System.Drawing.Point(210, 708);
+            this.pictureBox2.Name = "pictureBox2";
+            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.TabIndex = 89;
+            // 
+            // pictureBox20
+            // 
+            this.pictureBox20.Location = new System.Drawing.Point(410, 708);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.TabIndex = 90;
+            // 
+            // pictureBox26
+            // 
+            this.pictureBox26.Location = new System.Drawing.Point(610, 708);
+            this.pictureBox26.Name = "pictureBox26";
+            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.TabIndex = 91;
+            // 
+            // pictureBox27
+            // 
+            this.pictureBox27.Location = new System.Drawing.Point(10, 734);
+            this.pictureBox27.Name = "pictureBox27";
+            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.TabIndex = 92;
+            // 
+            // pictureBox28
+            // 
+            this.pictureBox28.Location = new System.Drawing.Point(210, 734);
+            this.pictureBox28.Name = "pictureBox28";
+            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.TabIndex = 93;
+            // 
+            // pictureBox29
+            // 
+            this.pictureBox29.Location = new System.Drawing.Point(410, 734);
+            this.pictureBox29.Name = "pictureBox29";
+            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.TabIndex = 94;
+            // 
+            // pictureBox3
+            // 
+            this.pictureBox3.Location = new System.Drawing.Point(610, 734);
+            this.pictureBox3.Name = "pictureBox3";
+            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.TabIndex = 95;
+            // 
+            // pictureBox30
+            // 
+            this.pictureBox30.Location = new System.Drawing.Point(10, 760);
+            this.pictureBox30.Name = "pictureBox30";
+            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.TabIndex = 96;
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(210, 760);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.TabIndex = 97;
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(410, 760);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.TabIndex = 98;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(610, 760);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.TabIndex = 99;
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(10, 786);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.TabIndex = 100;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(210, 786);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.TabIndex = 101;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(410, 786);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.TabIndex = 102;
+            // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(610, 786);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 103;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_RegulationConfig_External
+            // 
+            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(10, 812);
+            this.Rb_ControllerSettings_RegulationConfig_External.Name = "Rb_ControllerSettings_RegulationConfig_External";
+            this.Rb_ControllerSettings_RegulationConfig_External.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_RegulationConfig_External.TabIndex = 104;
+            this.Rb_ControllerSettings_RegulationConfig_External.Text = "Rb_ControllerSettings_RegulationConfig_External";
+            // 
+            // Rb_ControllerSettings_RegulationConfig_Internal
+            // 
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(210, 812);
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Name = "Rb_ControllerSettings_RegulationConfig_Internal";
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_RegulationConfig_Internal.TabIndex = 105;
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Text = "Rb_ControllerSettings_RegulationConfig_Internal";
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(410, 812);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 106;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_SymbolState_MediaState
+            // 
+            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(610, 812);
+            this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
+            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 107;
+            this.Rb_ControllerSettings_SymbolState_MediaState.Text = "Rb_ControllerSettings_SymbolState_MediaState";
+            this.Rb_ControllerSettings_SymbolState_MediaState.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_SymbolState_MediaState_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(10, 838);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 108;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(210, 838);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 109;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // Rb_PresenceMode_SET_Auto
+            // 
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(410, 838);
+            this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 110;
+            this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            // 
+            // Rb_PresenceMode_SET_Comfort
+            // 
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(610, 838);
+            this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 111;
+            this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            // 
+            // Rb_PresenceMode_SET_Day
+            // 
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(10, 864);
+            this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 112;
+            this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            // 
+            // Rb_PresenceMode_SET_Depression
+            // 
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(210, 864);
+            this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 113;
+            this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            // 
+            // Rb_PresenceMode_SET_Economy
+            // 
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(410, 864);
+            this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 114;
+            this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            // 
+            // Rb_PresenceMode_SET_Night
+            // 
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(610, 864);
+            this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 115;
+            this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            // 
+            // Rb_PresenceMode_SET_Party
+            // 
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(10, 890);
+            this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 116;
+            this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            // 
+            // Rb_PresenceMode_SET_Precomfort
+            // 
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(210, 890);
+            this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 117;
+            this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
+            // 
+            // RbPresenceModeHotelSetModeAuto
+            // 
+            this.RbPresenceModeHotelSetModeAuto.Location = new System.Drawing.Point(410, 890);
+            this.RbPresenceModeHotelSetModeAuto.Name = "RbPresenceModeHotelSetModeAuto";
+            this.RbPresenceModeHotelSetModeAuto.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeAuto.TabIndex = 118;
+            this.RbPresenceModeHotelSetModeAuto.Text = "RbPresenceModeHotelSetModeAuto";
+            this.RbPresenceModeHotelSetModeAuto.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeAuto_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeComfort
+            // 
+            this.RbPresenceModeHotelSetModeComfort.Location = new System.Drawing.Point(610, 890);
+            this.RbPresenceModeHotelSetModeComfort.Name = "RbPresenceModeHotelSetModeComfort";
+            this.RbPresenceModeHotelSetModeComfort.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeComfort.TabIndex = 119;
+            this.RbPresenceModeHotelSetModeComfort.Text = "RbPresenceModeHotelSetModeComfort";
+            this.RbPresenceModeHotelSetModeComfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeDay
+            // 
+            this.RbPresenceModeHotelSetModeDay.Location = new System.Drawing.Point(10, 916);
+            this.RbPresenceModeHotelSetModeDay.Name = "RbPresenceModeHotelSetModeDay";
+            this.RbPresenceModeHotelSetModeDay.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeDay.TabIndex = 120;
+            this.RbPresenceModeHotelSetModeDay.Text = "RbPresenceModeHotelSetModeDay";
+            this.RbPresenceModeHotelSetModeDay.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDay_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeDepression
+            // 
+            this.RbPresenceModeHotelSetModeDepression.Location = new System.Drawing.Point(210, 916);
+            this.RbPresenceModeHotelSetModeDepression.Name = "RbPresenceModeHotelSetModeDepression";
+            this.RbPresenceModeHotelSetModeDepression.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeDepression.TabIndex = 121;
+            this.RbPresenceModeHotelSetModeDepression.Text = "RbPresenceModeHotelSetModeDepression";
+            this.RbPresenceModeHotelSetModeDepression.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDepression_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeEconomy
+            // 
+            this.RbPresenceModeHotelSetModeEconomy.Location = new System.Drawing.Point(410, 916);
+            this.RbPresenceModeHotelSetModeEconomy.Name = "RbPresenceModeHotelSetModeEconomy";
+            this.RbPresenceModeHotelSetModeEconomy.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeEconomy.TabIndex = 122;
+            this.RbPresenceModeHotelSetModeEconomy.Text = "RbPresenceModeHotelSetModeEconomy";
+            this.RbPresenceModeHotelSetModeEconomy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeNight
+            // 
+            this.RbPresenceModeHotelSetModeNight.Location = new System.Drawing.Point(610, 916);
+            this.RbPresenceModeHotelSetModeNight.Name = "RbPresenceModeHotelSetModeNight";
+            this.RbPresenceModeHotelSetModeNight.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeNight.TabIndex = 123;
+            this.RbPresenceModeHotelSetModeNight.Text = "RbPresenceModeHotelSetModeNight";
+            this.RbPresenceModeHotelSetModeNight.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeNight_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModeParty
+            // 
+            this.RbPresenceModeHotelSetModeParty.Location = new System.Drawing.Point(10, 942);
+            this.RbPresenceModeHotelSetModeParty.Name = "RbPresenceModeHotelSetModeParty";
+            this.RbPresenceModeHotelSetModeParty.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModeParty.TabIndex = 124;
+            this.RbPresenceModeHotelSetModeParty.Text = "RbPresenceModeHotelSetModeParty";
+            this.RbPresenceModeHotelSetModeParty.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeParty_CheckedChanged);
+            // 
+            // RbPresenceModeHotelSetModePrecomfort
+            // 
+            this.RbPresenceModeHotelSetModePrecomfort.Location = new System.Drawing.Point(210, 942);
+            this.RbPresenceModeHotelSetModePrecomfort.Name = "RbPresenceModeHotelSetModePrecomfort";
+            this.RbPresenceModeHotelSetModePrecomfort.Size = new System.Drawing.Size(190, 22);
+            this.RbPresenceModeHotelSetModePrecomfort.TabIndex = 125;
+            this.RbPresenceModeHotelSetModePrecomfort.Text = "RbPresenceModeHotelSetModePrecomfort";
+            this.RbPresenceModeHotelSetModePrecomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
+            // 
+            // ResetTempCorrectionDisable
+            // 
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(410, 942);
+            this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
+            this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(190, 22);
+            this.ResetTempCorrectionDisable.TabIndex = 126;
+            this.ResetTempCorrectionDisable.Text = "ResetTempCorrectionDisable";
+            // 
+            // Tb_ControllerSettings_ChangeOverPeriod
+            // 
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(610, 942);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
+            this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 127;
+            this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
+            this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
+            // 
+            // Tb_ControllerSettings_EditReturnTime
+            // 
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(10, 968);
+            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 128;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
+            // 
+            // Tb_ControllerSettings_ExtSensCorr
+            // 
+            this.Tb_ControllerSettings_ExtSensCorr.Location = new System.Drawing.Point(210, 968);
+            this.Tb_ControllerSettings_ExtSensCorr.Name = "Tb_ControllerSettings_ExtSensCorr";
+            this.Tb_ControllerSettings_ExtSensCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ExtSensCorr.TabIndex = 129;
+            // 
+            // Tb_ControllerSettings_Iconst
+            // 
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(410, 968);
+            this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.TabIndex = 130;
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
+            // 
+            // Tb_ControllerSettings_Pband
+            // 
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(610, 968);
+            this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
+            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Pband.TabIndex = 131;
+            this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
+            this.Tb_ControllerSettings_Pband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Pband_KeyDown);
+            this.Tb_ControllerSettings_Pband.Leave += new System.EventHandler(this.Tb_ControllerSettings_Pband_Leave);
+            // 
+            // Tb_ControllerSettings_Showtime
+            // 
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(10, 994);
+            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
+            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Showtime.TabIndex = 132;
+            this.Tb_ControllerSettings_Showtime.Enter += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Enter);
+            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
+            this.Tb_ControllerSettings_Showtime.Leave += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Leave);
+            // 
+            // Tb_ControllerSettings_SuperLongPushTime
+            // 
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 994);
+            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 133;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TbLongPushTime
+            // 
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(410, 994);
+            this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
+            this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 134;
+            this.Tb_ControllerSettings_TbLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_TbLongPushTime_Enter);
+            this.Tb_ControllerSettings_TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TbLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_TbLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_TbLongPushTime_Leave);
+            // 
+            // Tb_ControllerSettings_TempSensCorr
+            // 
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(610, 994);
+            this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
+            this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensCorr.TabIndex = 135;
+            this.Tb_ControllerSettings_TempSensCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensCorr_Enter);
+            this.Tb_ControllerSettings_TempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensCorr_Leave);
+            // 
+            // Tb_ControllerSettings_TempStep
+            // 
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(10, 1020);
+            this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
+            this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempStep.TabIndex = 136;
+            this.Tb_ControllerSettings_TempStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempStep_Enter);
+            this.Tb_ControllerSettings_TempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempStep_KeyDown);
+            this.Tb_ControllerSettings_TempStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempStep_Leave);
+            // 
+            // Tb_ControllerSettings_TimeSchedStep
+            // 
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(210, 1020);
+            this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 137;
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
+            // 
+            // Tb_Outputs_ManualOverCool_Value
+            // 
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(410, 1020);
+            this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
+            this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverCool_Value.TabIndex = 138;
+            // 
+            // Tb_Outputs_ManualOverheat
+            // 
+            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(610, 1020);
+            this.Tb_Outputs_ManualOverheat.Name = "Tb_Outputs_ManualOverheat";
+            this.Tb_Outputs_ManualOverheat.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverheat.TabIndex = 139;
+            this.Tb_Outputs_ManualOverheat.Text = "Tb_Outputs_ManualOverheat";
+            this.Tb_Outputs_ManualOverheat.CheckedChanged += new System.EventHandler(this.Tb_Outputs_ManualOverheat_CheckedChanged);
+            // 
+            // Tb_Outputs_ManualOverHeat_Value
+            // 
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(10, 1046);
+            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 140;
+            // 
+            // Tb_Outputs_ManualOverheat_Value
+            // 
+            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(210, 1046);
+            this.Tb_Outputs_ManualOverheat_Value.Name = "Tb_Outputs_ManualOverheat_Value";
+            this.Tb_Outputs_ManualOverheat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverheat_Value.TabIndex = 141;
+            this.Tb_Outputs_ManualOverheat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverheat_Value_Enter);
+            this.Tb_Outputs_ManualOverheat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverheat_Value_KeyDown);
+            this.Tb_Outputs_ManualOverheat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverheat_Value_Leave);
+            // 
+            // Tb_RTC_Date
+            // 
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(410, 1046);
+            this.Tb_RTC_Date.Name = "Tb_RTC_Date";
+            this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Date.TabIndex = 142;
+            // 
+            // Tb_RTC_Day
+            // 
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(610, 1046);
+            this.Tb_RTC_Day.Name = "Tb_RTC_Day";
+            this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Day.TabIndex = 143;
+            // 
+            // Tb_RTC_Time
+            // 
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(10, 1072);
+            this.Tb_RTC_Time.Name = "Tb_RTC_Time";
+            this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
+            this.Tb_RTC_Time.TabIndex = 144;
+            // 
+            // Tb_Temperature_MaxRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(210, 1072);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 145;
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MaxUserSettingsTemp
+            // 
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(410, 1072);
+            this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 146;
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_MinRelativeTempCorrection
+            // 
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(610, 1072);
+            this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 147;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
+            // 
+            // Tb_Temperature_MinUserSettingsTemp
+            // 
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(10, 1098);
+            this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 148;
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayCoolingTemp
+            // 
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(210, 1098);
+            this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 149;
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDayHeatingTemp
+            // 
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(410, 1098);
+            this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 150;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionCoolingTemp
+            // 
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(610, 1098);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 151;
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetDepressionHeatingTemp
+            // 
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(10, 1124);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 152;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightCoolingTemp
+            // 
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(210, 1124);
+            this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 153;
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
+            // 
+            // Tb_Temperature_SetNightHeatingTemp
+            // 
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(410, 1124);
+            this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 154;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
+            // 
+            // Tb_Temperature_SetTempCorrection
+            // 
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(610, 1124);
+            this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 155;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
+            // 
+            // TbActMode
+            // 
+            this.TbActMode.Location = new System.Drawing.Point(10, 1150);
+            this.TbActMode.Name = "TbActMode";
+            this.TbActMode.Size = new System.Drawing.Size(190, 22);
+            this.TbActMode.TabIndex = 156;
+            // 
+            // TbActTemp
+            // 
+            this.TbActTemp.Location = new System.Drawing.Point(210, 1150);
+            this.TbActTemp.Name = "TbActTemp";
+            this.TbActTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbActTemp.TabIndex = 157;
+            // 
+            // TbAddress
+            // 
+            this.TbAddress.Location = new System.Drawing.Point(410, 1150);
+            this.TbAddress.Name = "TbAddress";
+            this.TbAddress.Size = new System.Drawing.Size(190, 22);
+            this.TbAddress.TabIndex = 158;
+            // 
+            // TbDO2Offset
+            // 
+            this.TbDO2Offset.Location = new System.Drawing.Point(610, 1150);
+            this.TbDO2Offset.Name = "TbDO2Offset";
+            this.TbDO2Offset.Size = new System.Drawing.Size(190, 22);
+            this.TbDO2Offset.TabIndex = 159;
+            // 
+            // TbFirmwareHex
+            // 
+            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 1176);
+            this.TbFirmwareHex.Name = "TbFirmwareHex";
+            this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
+            this.TbFirmwareHex.TabIndex = 160;
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(210, 1176);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.TabIndex = 161;
+            // 
+            // TbModulHexa
+            // 
+            this.TbModulHexa.Location = new System.Drawing.Point(410, 1176);
+            this.TbModulHexa.Name = "TbModulHexa";
+            this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
+            this.TbModulHexa.TabIndex = 162;
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(610, 1176);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbOutsideTemp.TabIndex = 163;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
+            // 
+            // TbPIDCool
+            // 
+            this.TbPIDCool.Location = new System.Drawing.Point(10, 1202);
+            this.TbPIDCool.Name = "TbPIDCool";
+            this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDCool.TabIndex = 164;
+            // 
+            // TbPIDHeat
+            // 
+            this.TbPIDHeat.Location = new System.Drawing.Point(210, 1202);
+            this.TbPIDHeat.Name = "TbPIDHeat";
+            this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDHeat.TabIndex = 165;
+            // 
+            // TbSetptCool
+            // 
+            this.TbSetptCool.Location = new System.Drawing.Point(410, 1202);
+            this.TbSetptCool.Name = "TbSetptCool";
+            this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptCool.TabIndex = 166;
+            // 
+            // TbSetptHeat
+            // 
+            this.TbSetptHeat.Location = new System.Drawing.Point(610, 1202);
+            this.TbSetptHeat.Name = "TbSetptHeat";
+            this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptHeat.TabIndex = 167;
+            // 
+            // TbSetTempCorr
+            // 
+            this.TbSetTempCorr.Location = new System.Drawing.Point(10, 1228);
+            this.TbSetTempCorr.Name = "TbSetTempCorr";
+            this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbSetTempCorr.TabIndex = 168;
+            // 
+            // TbSynchronizeDaynumber
+            // 
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(210, 1228);
+            this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeDaynumber.TabIndex = 169;
+            // 
+            // TbSynchronizeHour
+            // 
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 1228);
+            this.TbSynchronizeHour.Name = "TbSynchronizeHour";
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeHour.TabIndex = 170;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(610, 1228);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMinute.TabIndex = 171;
+            // 
+            // TbSynchronizeMonth
+            // 
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(10, 1254);
+            this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMonth.TabIndex = 172;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 1254);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeSeconds.TabIndex = 173;
+            // 
+            // TbSynchronizeYear
+            // 
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 1254);
+            this.TbSynchronizeYear.Name = "TbSynchronizeYear";
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeYear.TabIndex = 174;
+            // 
+            // ReadingTimer
+            // 
+            this.ReadingTimer.Interval = 1000;
+            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
+            // 
+            // serialPort1
+            // 
+            // 
+            // Form_id_F04A_fw_0134
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.GbRTC);
+            this.Controls.Add(this.GbSettings);
+            this.Controls.Add(this.groupBox10);
+            this.Controls.Add(this.groupBox12);
+            this.Controls.Add(this.groupBox13);
+            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtDO1CO);
+            this.Controls.Add(this.BtInitialization);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.Controls.Add(this.CbInputsNormalStateDI1);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.CbSerialPortSettingsParity);
+            this.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.Controls.Add(this.Chb_EditModes_Time);
+            this.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.Controls.Add(this.Chb_RTC_SynchronizePCTime);
+            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
+            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
+            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
+            this.Controls.Add(this.ChbEditModesDayTemp);
+            this.Controls.Add(this.ChbEditModesDepressTemp);
+            this.Controls.Add(this.ChbEditModesNightTemp);
+            this.Controls.Add(this.ChbEditModesPresenceMode);
+            this.Controls.Add(this.ChbEditModesTempCorrection);
+            this.Controls.Add(this.ChbEditModesTime);
+            this.Controls.Add(this.ChbEditModesTimeProgram);
+            this.Controls.Add(this.ChbManualOverCool);
+            this.Controls.Add(this.ChbManualOverheat);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesAuto);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesComfort);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesDay);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesDepression);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesEconomy);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesNight);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesParty);
+            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesPrecomfort);
+            this.Controls.Add(this.LbActualMode);
+            this.Controls.Add(this.LbActualTemp);
+            this.Controls.Add(this.LbAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.LbDate);
+            this.Controls.Add(this.LbDay);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.LbNewAddress);
+            this.Controls.Add(this.LbOutsideTemp);
+            this.Controls.Add(this.LbPIDCool);
+            this.Controls.Add(this.LbPIDHeat);
+            this.Controls.Add(this.LbSetpointCool);
+            this.Controls.Add(this.LbSetpointHeat);
+            this.Controls.Add(this.LbTempCorrection);
+            this.Controls.Add(this.LbTime);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox2);
+            this.Controls.Add(this.pictureBox20);
+            this.Controls.Add(this.pictureBox26);
+            this.Controls.Add(this.pictureBox27);
+            this.Controls.Add(this.pictureBox28);
+            this.Controls.Add(this.pictureBox29);
+            this.Controls.Add(this.pictureBox3);
+            this.Controls.Add(this.pictureBox30);
+            this.Controls.Add(this.pictureBox4);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.pictureBox7);
+            this.Controls.Add(this.pictureBox8);
+            this.Controls.Add(this.pictureBox9);
+            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
+            this.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
+            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
+            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeAuto);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeComfort);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeDay);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeDepression);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeEconomy);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeNight);
+            this.Controls.Add(this.RbPresenceModeHotelSetModeParty);
+            this.Controls.Add(this.RbPresenceModeHotelSetModePrecomfort);
+            this.Controls.Add(this.ResetTempCorrectionDisable);
+            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.TbDO2Offset);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form_id_F04A_fw_0134";
+            this.Text = "Form_id_F04A_fw_0134";
+            this.Load += new System.EventHandler(this.FormUC230_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUC230_FormClosing);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUC230_KeyDown);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox GbRTC;
+        private System.Windows.Forms.GroupBox GbSettings;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.GroupBox groupBox13;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1_1;
+        private System.Windows.Forms.TabPage tabPage1_2;
+        private System.Windows.Forms.TabPage tabPage1_3;
+        private System.Windows.Forms.TabPage tabPage1_4;
+        private System.Windows.Forms.TabPage tabPage1_5;
+        private System.Windows.Forms.TabPage tabPage1_6;
+        private System.Windows.Forms.TabPage tabPage1_7;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
+        private System.Windows.Forms.Button btdi1;
+        private System.Windows.Forms.Button btdi2;
+        private System.Windows.Forms.Button BtDO1CO;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtSynchronize;
+        private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ComboBox Cb_ControllerSettings_QuickEditMode;
+        private System.Windows.Forms.ComboBox CbBaudrate;
+        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
+        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
+        private System.Windows.Forms.ComboBox CbNewAddress;
+        private System.Windows.Forms.ComboBox CbSerialPortSettingsParity;
+        private System.Windows.Forms.ComboBox CbSerialPortSettingsStopBits;
+        private System.Windows.Forms.ComboBox CbSynchronizeDay;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_ONOFF;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_RegTemp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
+        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
+        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
+        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
+        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Economy;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
+        private System.Windows.Forms.CheckBox Chb_RTC_SynchronizePCTime;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
+        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
+        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
+        private System.Windows.Forms.CheckBox ChbEditModesTime;
+        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
+        private System.Windows.Forms.CheckBox ChbManualOverCool;
+        private System.Windows.Forms.CheckBox ChbManualOverheat;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesAuto;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesComfort;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesDay;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesDepression;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesEconomy;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesNight;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesParty;
+        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesPrecomfort;
+        private System.Windows.Forms.Label LbActualMode;
+        private System.Windows.Forms.Label LbActualTemp;
+        private System.Windows.Forms.Label LbAddress;
+        private System.Windows.Forms.Label LbBaudrate;
+        private System.Windows.Forms.Label LbDate;
+        private System.Windows.Forms.Label LbDay;
+        private System.Windows.Forms.Label LbFirmware;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.Label LbNewAddress;
+        private System.Windows.Forms.Label LbOutsideTemp;
+        private System.Windows.Forms.Label LbPIDCool;
+        private System.Windows.Forms.Label LbPIDHeat;
+        private System.Windows.Forms.Label LbSetpointCool;
+        private System.Windows.Forms.Label LbSetpointHeat;
+        private System.Windows.Forms.Label LbTempCorrection;
+        private System.Windows.Forms.Label LbTime;
+        private System.Windows.Forms.PictureBox PbMaxSize;
+        private System.Windows.Forms.PictureBox PbMinSize;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox2;
+        private System.Windows.Forms.PictureBox pictureBox20;
+        private System.Windows.Forms.PictureBox pictureBox26;
+        private System.Windows.Forms.PictureBox pictureBox27;
+        private System.Windows.Forms.PictureBox pictureBox28;
+        private System.Windows.Forms.PictureBox pictureBox29;
+        private System.Windows.Forms.PictureBox pictureBox3;
+        private System.Windows.Forms.PictureBox pictureBox30;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationConfig_External;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationConfig_Internal;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_SymbolState_MediaState;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Auto;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Day;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Depression;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
+        private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeAuto;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeComfort;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeDay;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeDepression;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeEconomy;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeNight;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeParty;
+        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModePrecomfort;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.CheckBox ResetTempCorrectionDisable;
+        private System.IO.Ports.SerialPort serialPort1;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_ExtSensCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_Showtime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TbLongPushTime;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensCorr;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempStep;
+        private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverCool_Value;
+        private System.Windows.Forms.CheckBox Tb_Outputs_ManualOverheat;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
+        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverheat_Value;
+        private System.Windows.Forms.TextBox Tb_RTC_Date;
+        private System.Windows.Forms.TextBox Tb_RTC_Day;
+        private System.Windows.Forms.TextBox Tb_RTC_Time;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MaxUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinRelativeTempCorrection;
+        private System.Windows.Forms.TextBox Tb_Temperature_MinUserSettingsTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetDepressionHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightCoolingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetNightHeatingTemp;
+        private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
+        private System.Windows.Forms.TextBox TbActMode;
+        private System.Windows.Forms.TextBox TbActTemp;
+        private System.Windows.Forms.TextBox TbAddress;
+        private System.Windows.Forms.TextBox TbDO2Offset;
+        private System.Windows.Forms.TextBox TbFirmwareHex;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.TextBox TbModulHexa;
+        private System.Windows.Forms.TextBox TbOutsideTemp;
+        private System.Windows.Forms.TextBox TbPIDCool;
+        private System.Windows.Forms.TextBox TbPIDHeat;
+        private System.Windows.Forms.TextBox TbSetptCool;
+        private System.Windows.Forms.TextBox TbSetptHeat;
+        private System.Windows.Forms.TextBox TbSetTempCorr;
+        private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
+        private System.Windows.Forms.TextBox TbSynchronizeHour;
+        private System.Windows.Forms.TextBox TbSynchronizeMinute;
+        private System.Windows.Forms.TextBox TbSynchronizeMonth;
+        private System.Windows.Forms.TextBox TbSynchronizeSeconds;
+        private System.Windows.Forms.TextBox TbSynchronizeYear;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusINIT;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusUPTIME;
+    }
+}
