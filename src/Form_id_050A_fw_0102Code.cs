@@ -3,12 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
-using ESG.WinControls.Graphs;
 using Microsoft.Win32;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
+using static ESG.RcWare.SCADA.Runtime.Shared.Data.ValueTransformation;
 
 namespace Caldelio
 {
