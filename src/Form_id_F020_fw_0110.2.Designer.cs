@@ -8,6 +8,7 @@ namespace Caldelio
     {
         private void InitializeComponentPart5()
         {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof (Form_id_F020_fw_0110));
             GbDigitalInputs.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 238);
             GbDigitalInputs.Location = new Point(159, 27);
             GbDigitalInputs.Name = "GbDigitalInputs";
@@ -97,21 +98,29 @@ namespace Caldelio
             mainToolStripMenuItem.Name = "mainToolStripMenuItem";
             mainToolStripMenuItem.Size = new Size(46, 20);
             mainToolStripMenuItem.Text = "Main";
+            refreshToolStripMenuItem.Image
+                = (Image) resources.GetObject("refreshToolStripMenuItem.Image");
             refreshToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             refreshToolStripMenuItem.Size = new Size(208, 26);
             refreshToolStripMenuItem.Text = "Refresh   (F5)";
             refreshToolStripMenuItem.Click += refreshToolStripMenuItem_Click;
+            writeAllToEepromToolStripMenuItem.Image
+                = (Image) resources.GetObject("writeAllToEepromToolStripMenuItem.Image");
             writeAllToEepromToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             writeAllToEepromToolStripMenuItem.Size = new Size(208, 26);
             writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom   (F8)";
             writeAllToEepromToolStripMenuItem.Click += writeAllToEepromToolStripMenuItem_Click;
+            sWResetToolStripMenuItem.Image
+                = (Image) resources.GetObject("sWResetToolStripMenuItem.Image");
             sWResetToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
             sWResetToolStripMenuItem.Size = new Size(208, 26);
             sWResetToolStripMenuItem.Text = "SW reset    (F9)";
             sWResetToolStripMenuItem.Click += sWResetToolStripMenuItem_Click;
+            closeToolStripMenuItem.Image
+                = (Image) resources.GetObject("closeToolStripMenuItem.Image");
             closeToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             closeToolStripMenuItem.Size = new Size(208, 26);
@@ -127,21 +136,29 @@ namespace Caldelio
             toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             toolsToolStripMenuItem.Size = new Size(46, 20);
             toolsToolStripMenuItem.Text = "Tools";
+            graphToolStripMenuItem.Image
+                = (Image) resources.GetObject("graphToolStripMenuItem.Image");
             graphToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             graphToolStripMenuItem.Size = new Size(172, 26);
             graphToolStripMenuItem.Text = "Chart";
             graphToolStripMenuItem.Click += graphToolStripMenuItem_Click;
+            createRegisterFileToolStripMenuItem.Image
+                = (Image) resources.GetObject("createRegisterFileToolStripMenuItem.Image");
             createRegisterFileToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             createRegisterFileToolStripMenuItem.Size = new Size(172, 26);
             createRegisterFileToolStripMenuItem.Text = "Create register list";
             createRegisterFileToolStripMenuItem.Click += createRegisterFileToolStripMenuItem_Click;
+            openSettingFileToolStripMenuItem.Image
+                = (Image) resources.GetObject("openSettingFileToolStripMenuItem.Image");
             openSettingFileToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             openSettingFileToolStripMenuItem.Size = new Size(172, 26);
             openSettingFileToolStripMenuItem.Text = "Open register list";
             openSettingFileToolStripMenuItem.Click += openSettingFileToolStripMenuItem_Click;
+            timeScheduleToolStripMenuItem.Image
+                = (Image) resources.GetObject("timeScheduleToolStripMenuItem.Image");
             timeScheduleToolStripMenuItem.ImageScaling = ToolStripItemImageScaling.None;
             timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
             timeScheduleToolStripMenuItem.Size = new Size(172, 26);
@@ -164,19 +181,25 @@ namespace Caldelio
             statusStrip1.Text = "statusStrip1";
             toolStripStatusSTATUS.Font
                 = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            toolStripStatusSTATUS.Image = (Image) resources.GetObject("toolStripStatusSTATUS.Image");
             toolStripStatusSTATUS.ImageScaling = ToolStripItemImageScaling.None;
             toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             toolStripStatusSTATUS.Size = new Size(58, 20);
             toolStripStatusSTATUS.Text = "Status";
+            toolStripStatusUPTIME.Image
+                = (Image) resources.GetObject("toolStripStatusUPTIME.Image");
             toolStripStatusUPTIME.ImageScaling = ToolStripItemImageScaling.None;
             toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             toolStripStatusUPTIME.Size = new Size(66, 20);
             toolStripStatusUPTIME.Text = "Uptime";
+            toolStripStatusINIT.Image = (Image) resources.GetObject("toolStripStatusINIT.Image");
             toolStripStatusINIT.ImageScaling = ToolStripItemImageScaling.None;
             toolStripStatusINIT.Name = "toolStripStatusINIT";
             toolStripStatusINIT.Size = new Size(44, 20);
             toolStripStatusINIT.Text = "Init";
             toolStripStatusINIT.Visible = false;
+            toolStripStatusCOMMISSIONING.Image
+                = (Image) resources.GetObject("toolStripStatusCOMMISSIONING.Image");
             toolStripStatusCOMMISSIONING.ImageScaling = ToolStripItemImageScaling.None;
             toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             toolStripStatusCOMMISSIONING.Size = new Size(111, 20);
@@ -186,6 +209,8 @@ namespace Caldelio
             toolStripProgressBar1.Name = "toolStripProgressBar1";
             toolStripProgressBar1.Size = new Size(100, 19);
             toolStripProgressBar1.Visible = false;
+            PictureEepromWrite.Image
+                = (Image) resources.GetObject("PictureEepromWrite.Image");
             PictureEepromWrite.ImageScaling = ToolStripItemImageScaling.None;
             PictureEepromWrite.Name = "PictureEepromWrite";
             PictureEepromWrite.Size = new Size(20, 20);
@@ -321,6 +346,7 @@ namespace Caldelio
             Controls.Add(tabControl1);
             Controls.Add(groupBox17);
             Controls.Add(GbInitialization);
+            Icon = (Icon) resources.GetObject("$this.Icon");
             KeyPreview = true;
             MinimumSize = new Size(320, 490);
             Name = "Form_id_F020_fw_0110";

@@ -16,6 +16,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponentPart4()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F020_fw_0110));
 
             #region GbControllerSettingsRegulationType
             this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
@@ -800,6 +801,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
             this.PbMinSize.Location = new System.Drawing.Point(127, 205);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -809,6 +811,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
             this.PbMaxSize.Location = new System.Drawing.Point(127, 205);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -999,6 +1002,7 @@ namespace Caldelio
             this.BtSynchronize.BackColor = System.Drawing.SystemColors.Control;
             this.BtSynchronize.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.BtSynchronize.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.BtSynchronize.Image = ((System.Drawing.Image)(resources.GetObject("BtSynchronize.Image")));
             this.BtSynchronize.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtSynchronize.Location = new System.Drawing.Point(5, 165);
             this.BtSynchronize.Name = "BtSynchronize";

@@ -16,6 +16,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponentPart3()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F020_fw_0110));
             this.Cb_Inputs_DI2_NormalState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Cb_Inputs_DI2_NormalState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.Cb_Inputs_DI2_NormalState.FormattingEnabled = true;
@@ -387,6 +388,7 @@ namespace Caldelio
             // 
             // pictureBox42
             // 
+            this.pictureBox42.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox42.Image")));
             this.pictureBox42.Location = new System.Drawing.Point(178, 182);
             this.pictureBox42.Name = "pictureBox42";
             this.pictureBox42.Size = new System.Drawing.Size(35, 28);
@@ -395,6 +397,7 @@ namespace Caldelio
             // 
             // pictureBox48
             // 
+            this.pictureBox48.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox48.Image")));
             this.pictureBox48.Location = new System.Drawing.Point(219, 195);
             this.pictureBox48.Name = "pictureBox48";
             this.pictureBox48.Size = new System.Drawing.Size(35, 15);
@@ -403,6 +406,7 @@ namespace Caldelio
             // 
             // pictureBox49
             // 
+            this.pictureBox49.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox49.Image")));
             this.pictureBox49.Location = new System.Drawing.Point(219, 154);
             this.pictureBox49.Name = "pictureBox49";
             this.pictureBox49.Size = new System.Drawing.Size(35, 15);
@@ -411,6 +415,7 @@ namespace Caldelio
             // 
             // pictureBox54
             // 
+            this.pictureBox54.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox54.Image")));
             this.pictureBox54.Location = new System.Drawing.Point(260, 122);
             this.pictureBox54.Name = "pictureBox54";
             this.pictureBox54.Size = new System.Drawing.Size(35, 9);
@@ -419,6 +424,7 @@ namespace Caldelio
             // 
             // pictureBox52
             // 
+            this.pictureBox52.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox52.Image")));
             this.pictureBox52.Location = new System.Drawing.Point(260, 160);
             this.pictureBox52.Name = "pictureBox52";
             this.pictureBox52.Size = new System.Drawing.Size(35, 9);
@@ -427,6 +433,7 @@ namespace Caldelio
             // 
             // pictureBox50
             // 
+            this.pictureBox50.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox50.Image")));
             this.pictureBox50.Location = new System.Drawing.Point(260, 201);
             this.pictureBox50.Name = "pictureBox50";
             this.pictureBox50.Size = new System.Drawing.Size(35, 9);
@@ -435,6 +442,7 @@ namespace Caldelio
             // 
             // pictureBox57
             // 
+            this.pictureBox57.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox57.Image")));
             this.pictureBox57.Location = new System.Drawing.Point(301, 17);
             this.pictureBox57.Name = "pictureBox57";
             this.pictureBox57.Size = new System.Drawing.Size(35, 29);
@@ -443,6 +451,7 @@ namespace Caldelio
             // 
             // pictureBox55
             // 
+            this.pictureBox55.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox55.Image")));
             this.pictureBox55.Location = new System.Drawing.Point(301, 59);
             this.pictureBox55.Name = "pictureBox55";
             this.pictureBox55.Size = new System.Drawing.Size(35, 29);
@@ -451,6 +460,7 @@ namespace Caldelio
             // 
             // pictureBox53
             // 
+            this.pictureBox53.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox53.Image")));
             this.pictureBox53.Location = new System.Drawing.Point(301, 103);
             this.pictureBox53.Name = "pictureBox53";
             this.pictureBox53.Size = new System.Drawing.Size(35, 29);
@@ -459,6 +469,7 @@ namespace Caldelio
             // 
             // pictureBox51
             // 
+            this.pictureBox51.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox51.Image")));
             this.pictureBox51.Location = new System.Drawing.Point(301, 144);
             this.pictureBox51.Name = "pictureBox51";
             this.pictureBox51.Size = new System.Drawing.Size(35, 29);
@@ -467,6 +478,7 @@ namespace Caldelio
             // 
             // pictureBox59
             // 
+            this.pictureBox59.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox59.Image")));
             this.pictureBox59.Location = new System.Drawing.Point(301, 182);
             this.pictureBox59.Name = "pictureBox59";
             this.pictureBox59.Size = new System.Drawing.Size(35, 29);
@@ -475,6 +487,7 @@ namespace Caldelio
             // 
             // pictureBox61
             // 
+            this.pictureBox61.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox61.Image")));
             this.pictureBox61.Location = new System.Drawing.Point(126, 15);
             this.pictureBox61.Name = "pictureBox61";
             this.pictureBox61.Size = new System.Drawing.Size(30, 33);
@@ -483,6 +496,7 @@ namespace Caldelio
             // 
             // pictureBox60
             // 
+            this.pictureBox60.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox60.Image")));
             this.pictureBox60.Location = new System.Drawing.Point(126, 180);
             this.pictureBox60.Name = "pictureBox60";
             this.pictureBox60.Size = new System.Drawing.Size(30, 30);
@@ -491,6 +505,7 @@ namespace Caldelio
             // 
             // pictureBox58
             // 
+            this.pictureBox58.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox58.Image")));
             this.pictureBox58.Location = new System.Drawing.Point(126, 139);
             this.pictureBox58.Name = "pictureBox58";
             this.pictureBox58.Size = new System.Drawing.Size(30, 30);
@@ -499,6 +514,7 @@ namespace Caldelio
             // 
             // pictureBox56
             // 
+            this.pictureBox56.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox56.Image")));
             this.pictureBox56.Location = new System.Drawing.Point(126, 101);
             this.pictureBox56.Name = "pictureBox56";
             this.pictureBox56.Size = new System.Drawing.Size(30, 30);
@@ -507,6 +523,7 @@ namespace Caldelio
             // 
             // pictureBox62
             // 
+            this.pictureBox62.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox62.Image")));
             this.pictureBox62.Location = new System.Drawing.Point(126, 58);
             this.pictureBox62.Name = "pictureBox62";
             this.pictureBox62.Size = new System.Drawing.Size(30, 30);
@@ -601,6 +618,7 @@ namespace Caldelio
             // 
             // pictureBox47
             // 
+            this.pictureBox47.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox47.Image")));
             this.pictureBox47.Location = new System.Drawing.Point(178, 182);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(35, 28);
@@ -609,6 +627,7 @@ namespace Caldelio
             // 
             // pictureBox46
             // 
+            this.pictureBox46.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox46.Image")));
             this.pictureBox46.Location = new System.Drawing.Point(219, 195);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(35, 15);
@@ -617,6 +636,7 @@ namespace Caldelio
             // 
             // pictureBox39
             // 
+            this.pictureBox39.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox39.Image")));
             this.pictureBox39.Location = new System.Drawing.Point(219, 154);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(35, 15);
@@ -625,6 +645,7 @@ namespace Caldelio
             // 
             // pictureBox45
             // 
+            this.pictureBox45.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox45.Image")));
             this.pictureBox45.Location = new System.Drawing.Point(260, 201);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(35, 11);
@@ -633,6 +654,7 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
+            this.pictureBox40.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox40.Image")));
             this.pictureBox40.Location = new System.Drawing.Point(301, 17);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(35, 35);
@@ -641,6 +663,7 @@ namespace Caldelio
             // 
             // pictureBox33
             // 
+            this.pictureBox33.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox33.Image")));
             this.pictureBox33.Location = new System.Drawing.Point(260, 160);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(35, 11);
@@ -649,6 +672,7 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
+            this.pictureBox38.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox38.Image")));
             this.pictureBox38.Location = new System.Drawing.Point(301, 59);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(35, 35);
@@ -657,6 +681,7 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
+            this.pictureBox34.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox34.Image")));
             this.pictureBox34.Location = new System.Drawing.Point(260, 122);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(35, 11);
@@ -665,6 +690,7 @@ namespace Caldelio
             // 
             // pictureBox35
             // 
+            this.pictureBox35.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox35.Image")));
             this.pictureBox35.Location = new System.Drawing.Point(301, 103);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(35, 35);
@@ -673,6 +699,7 @@ namespace Caldelio
             // 
             // pictureBox44
             // 
+            this.pictureBox44.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox44.Image")));
             this.pictureBox44.Location = new System.Drawing.Point(126, 180);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(31, 35);
@@ -681,6 +708,7 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
+            this.pictureBox31.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox31.Image")));
             this.pictureBox31.Location = new System.Drawing.Point(301, 144);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(35, 35);
@@ -689,6 +717,7 @@ namespace Caldelio
             // 
             // pictureBox32
             // 
+            this.pictureBox32.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox32.Image")));
             this.pictureBox32.Location = new System.Drawing.Point(126, 139);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(31, 35);
@@ -697,6 +726,7 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
+            this.pictureBox43.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox43.Image")));
             this.pictureBox43.Location = new System.Drawing.Point(301, 182);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(35, 35);
@@ -705,6 +735,7 @@ namespace Caldelio
             // 
             // pictureBox37
             // 
+            this.pictureBox37.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox37.Image")));
             this.pictureBox37.Location = new System.Drawing.Point(126, 101);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(31, 35);
@@ -713,6 +744,7 @@ namespace Caldelio
             // 
             // pictureBox41
             // 
+            this.pictureBox41.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox41.Image")));
             this.pictureBox41.Location = new System.Drawing.Point(126, 15);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(31, 35);
@@ -721,6 +753,7 @@ namespace Caldelio
             // 
             // pictureBox36
             // 
+            this.pictureBox36.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox36.Image")));
             this.pictureBox36.Location = new System.Drawing.Point(126, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(31, 35);
