@@ -83,15 +83,15 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FC010, FC013 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
+        /// FA010, FC010, FC013, FC015 and FCR: register 7 bit 8 lights DI1; the show time is refused above 25.5
         /// and written to the low byte of register 41 in tenths.
         /// </summary>
-        static void ShowTime(string station, string di1 = "btdi1")
+        static void ShowTime(string station, string openAs = null)
         {
-            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0100", "5:41=0x0300"))
+            using (ModuleWindow w = openAs == null ? new ModuleWindow(station, "5:7=0x0100", "5:41=0x0300") : ModuleWindow.OpenAs(openAs, station, "5:7=0x0100", "5:41=0x0300"))
             {
                 w.Read();
-                Assert.Equal(Color.LightGreen, w.Get<Button>(di1).BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
@@ -109,6 +109,86 @@ namespace Caldelio.Tests
         public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
         {
             ShowTime("5:0500:0065");
+        }
+
+        [Fact]
+        public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:0066");
+        }
+
+        [Fact]
+        public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0500:044D");
+        }
+
+        [Fact]
+        public void FormFCR010_fw_0102_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0066", "FormFCR010_fw_0102");
+        }
+
+        [Fact]
+        public void FormFC010_OpensAsAndWritesManualHeat()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC010", "5:0505:0010", "5:7=0x0100", "5:10=0x1200"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "120");
+                Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
+                Assert.True(Logged(w, "write 10..10 = 0x1228"));
+            }
+        }
+
+        [Fact]
+        public void FormFC013_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0010", "FormFC013");
+        }
+
+        [Fact]
+        public void FormFC013_fw_0019_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0013", "FormFC013_fw_0019");
+        }
+
+        [Fact]
+        public void FormFC013_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFC013_fw_0104");
+        }
+
+        [Fact]
+        public void FormFCR013_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFCR013_fw_0104");
+        }
+
+        [Fact]
+        public void FormFCR010_fw_0104_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0068", "FormFCR010_fw_0104");
+        }
+
+        [Fact]
+        public void FormFC015_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:0504:0010");
+        }
+
+        [Fact]
+        public void FormFCR015_fw_0101_OpensAsAndWritesShowTime()
+        {
+            ShowTime("5:0505:0065", "FormFCR015_fw_0101");
+        }
+
+        [Fact]
+        public void FormFA010_fw_0104_ShowsInputsAndWritesShowTime()
+        {
+            ShowTime("5:050C:0068");
         }
     }
 }
