@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using esg.Controls.WinControl.GraphControl;
 
 namespace Caldelio
 {

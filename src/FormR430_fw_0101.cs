@@ -7,7 +7,6 @@ namespace Caldelio
 	using System.Windows.Forms;
 	using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 	using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-	using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Configuration;
 	using ESG.RcWare.SCADA.Runtime.Shared.Data;
 	public partial class FormR430_fw_0101 : Form
 	{

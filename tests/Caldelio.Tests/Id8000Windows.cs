@@ -176,5 +176,23 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
+
+        [Fact]
+        public void Form_id_8043_fw_0106_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8043:0106", "5:3=0x0D05", "5:5=0x0002", "5:9=0x0001", "5:11=0x0001", "5:13=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI17").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Get<ComboBox>("CbLDI1").Text = "Log(0)";
+                w.Call("CbLDI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 10..10 = 0x0001"));
+            }
+        }
     }
 }

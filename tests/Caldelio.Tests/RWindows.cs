@@ -238,5 +238,24 @@ namespace Caldelio.Tests
                 System.Threading.Thread.Sleep(50);
             return w.Device.Logged(text);
         }
+
+        [Fact]
+        public void FormR430_fw_0101_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8043:0101", "5:3=0x0D05", "5:5=0x0001", "5:8=0x0001", "5:10=0x0001", "5:13=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                w.Get<ComboBox>("CbLDI2").Text = "Log(0)";
+                w.Call("CbLDI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 10..10 = 0x0003"));
+            }
+        }
     }
 }
