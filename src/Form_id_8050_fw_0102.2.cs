@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using System.Collections.Generic;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using Display_V2;

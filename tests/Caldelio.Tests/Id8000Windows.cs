@@ -194,5 +194,23 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 10..10 = 0x0001"));
             }
         }
+
+        [Fact]
+        public void Form_id_8050_fw_0102_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8050:0102", "5:3=0x0D05", "5:4=0x000B", "5:7=0x4000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("-5+5V", w.Get<ComboBox>("CbRangeAI1").Text);
+                Assert.Equal("4000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Get<ComboBox>("CbRangeAI2").Text = "-10+10V";
+                w.Call("CbRangeAI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x00AB"));
+            }
+        }
     }
 }

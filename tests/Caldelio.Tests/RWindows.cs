@@ -257,5 +257,23 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 10..10 = 0x0003"));
             }
         }
+
+        [Fact]
+        public void Form500_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0050:0001", "5:3=0x0D05", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("-10+10V", w.Get<ComboBox>("CbRangeAI1").Text);
+                Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                w.Get<ComboBox>("CbRangeAI3").Text = "-10+10V";
+                w.Call("CbRangeAI3_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x0A0A"));
+            }
+        }
     }
 }
