@@ -7,10 +7,7 @@ using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Definition;
-using ESG.RcWare.SCADA.Runtime.Shared.Transport;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Transfer;
 
 namespace Caldelio
 {
