@@ -8,12 +8,9 @@ namespace Caldelio
     using System.Security.Cryptography;
     using System.Threading;
     using System.Windows.Forms;
-    using ESG.Graphs.Interface;
-    using ESG.Graphs.Model;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-    using ESG.WinControls.Graphs;
     using ModComTool;
 
     public partial class Form_id_8102_fw_0105 : Form

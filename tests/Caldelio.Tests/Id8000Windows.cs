@@ -230,5 +230,23 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
             }
         }
+
+        [Fact]
+        public void Form_id_8102_fw_0105_ShowsInputsAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0105", "5:3=0x0D05", "5:12=0x0001", "5:9=0x0002", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
+            }
+        }
     }
 }
