@@ -1,4 +1,3 @@
-using ESG.WinControls.Graphs;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -275,5 +275,23 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0A0A"));
             }
         }
+
+        [Fact]
+        public void FormRMIO_fw_0103_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0103", "5:3=0x0D05", "5:12=0x0001", "5:9=0x0002", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox output = w.Get<ComboBox>("CbAO1");
+                output.Text = "12";
+                w.Call("CbAO1_Leave", output, EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0-10)"));
+                w.Get<ComboBox>("CbLDIState1").Text = "Log(1)";
+                w.Call("CbLDIState1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0100"));
+            }
+        }
     }
 }
