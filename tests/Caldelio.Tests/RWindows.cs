@@ -293,5 +293,19 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0100"));
             }
         }
+
+        [Fact]
+        public void FormRMIO_fw_0100_ShowsInputsAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0100", "5:3=0x0D05", "5:12=0x0002", "5:9=0x0001", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0004"));
+            }
+        }
     }
 }
