@@ -1,21 +1,10 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.Implementation.Base.Primitives;
-using ESG.Graphs.Implementation.Primitives;
-using Display.Generators;
-using Display.Application;
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Implementation.Primitives.Containers;
-using ESG.Graphs.Implementation.Attention.System.Primitives;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.CommandAction.System.Primitives;
 using System.IO.Ports;
 using System.Threading;
-using System.Deployment.Application;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Channel;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Channel.Configuration;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 
 
@@ -23,7 +12,6 @@ namespace Caldelio
 {
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-    using ESG.RcWare.SCADA.Runtime.Shared.Channel.Configuration.ClientUpdateChannels;
 
     public partial class Form_id_8101_fw_0100 : Form
     {

@@ -248,5 +248,18 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
             }
         }
+
+        [Fact]
+        public void Form_id_8101_fw_0100_ShowsInputAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8101:0100", "5:3=0x0D05", "5:16=0x0001"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("Connected...", w.Get<ToolStripStatusLabel>("toolStripStatusSTATUS").Text);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 9..9 = 0x0001"));
+            }
+        }
     }
 }
