@@ -7,7 +7,6 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Channels.AccessChannels.TcpDevices.ModbusTcpMaster;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.Graphs.Implementation.Base;
 

@@ -6,19 +6,11 @@ namespace Caldelio
 	using ESG.RcWare.SCADA.Runtime.Shared.Data;
 	using System.Diagnostics;
 	using System.Threading;
-	using ESG.RcWare.SCADA.Runtime.Shared.Diagnostics.Log;
-	using ESG.RcWare.SCADA.Runtime.Core;
-	using ESG.RcWare.SCADA.Runtime.UI;
-	using ESG.RcWare.SCADA.Runtime.UI.WinForms;
-	using ESG.RcWare.SCADA.Runtime.Graphs;
-	using ESG.WinControls.Graphs;
-	using ESG.RcWare.SCADA.Runtime.Shared.ModulAPI;
 	using System.Windows.Forms;
 	
 	using System.Data;
 	using ESG.RcWare.SCADA.Runtime.Drivers;
 	using ESG.RcWare.SCADA.Runtime.Channels;
-	using ESG.RcWare.SCADA.Runtime.OPCAevents;
 
 	public partial class Form_id_8101_fw_0102 : System.Windows.Forms.Form
 	{

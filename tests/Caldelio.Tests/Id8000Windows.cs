@@ -261,5 +261,17 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 9..9 = 0x0001"));
             }
         }
+
+        [Fact]
+        public void Form_id_8101_fw_0102_ShowsInputAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8101:0102", "5:3=0x0D05", "5:16=0x0002", "5:9=0x0001"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 9..9 = 0x0000"));
+            }
+        }
     }
 }
