@@ -176,5 +176,102 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
+
+        [Fact]
+        public void Form_id_8043_fw_0106_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8043:0106", "5:3=0x0D05", "5:5=0x0002", "5:9=0x0001", "5:11=0x0001", "5:13=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI17").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Get<ComboBox>("CbLDI1").Text = "Log(0)";
+                w.Call("CbLDI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 10..10 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8050_fw_0102_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8050:0102", "5:3=0x0D05", "5:4=0x000B", "5:7=0x4000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("-5+5V", w.Get<ComboBox>("CbRangeAI1").Text);
+                Assert.Equal("4000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Get<ComboBox>("CbRangeAI2").Text = "-10+10V";
+                w.Call("CbRangeAI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x00AB"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8102_fw_0106_ShowsInputsAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0106", "5:3=0x0D05", "5:12=0x0001", "5:9=0x0002", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8102_fw_0105_ShowsInputsAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0105", "5:3=0x0D05", "5:12=0x0001", "5:9=0x0002", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "0";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("0", address.Text);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8101_fw_0100_ShowsInputAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8101:0100", "5:3=0x0D05", "5:16=0x0001"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("Connected...", w.Get<ToolStripStatusLabel>("toolStripStatusSTATUS").Text);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 9..9 = 0x0001"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_8101_fw_0102_ShowsInputAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8101:0102", "5:3=0x0D05", "5:16=0x0002", "5:9=0x0001"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 9..9 = 0x0000"));
+            }
+        }
     }
 }

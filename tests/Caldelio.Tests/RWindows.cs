@@ -238,5 +238,74 @@ namespace Caldelio.Tests
                 System.Threading.Thread.Sleep(50);
             return w.Device.Logged(text);
         }
+
+        [Fact]
+        public void FormR430_fw_0101_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8043:0101", "5:3=0x0D05", "5:5=0x0001", "5:8=0x0001", "5:10=0x0001", "5:13=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                w.Get<ComboBox>("CbLDI2").Text = "Log(0)";
+                w.Call("CbLDI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 10..10 = 0x0003"));
+            }
+        }
+
+        [Fact]
+        public void Form500_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0050:0001", "5:3=0x0D05", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("-10+10V", w.Get<ComboBox>("CbRangeAI1").Text);
+                Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                w.Get<ComboBox>("CbRangeAI3").Text = "-10+10V";
+                w.Call("CbRangeAI3_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 4..4 = 0x0A0A"));
+            }
+        }
+
+        [Fact]
+        public void FormRMIO_fw_0103_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0103", "5:3=0x0D05", "5:12=0x0001", "5:9=0x0002", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                ComboBox output = w.Get<ComboBox>("CbAO1");
+                output.Text = "12";
+                w.Call("CbAO1_Leave", output, EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0-10)"));
+                w.Get<ComboBox>("CbLDIState1").Text = "Log(1)";
+                w.Call("CbLDIState1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0100"));
+            }
+        }
+
+        [Fact]
+        public void FormRMIO_fw_0100_ShowsInputsAndTogglesRelay()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8102:0100", "5:3=0x0D05", "5:12=0x0002", "5:9=0x0001", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0004"));
+            }
+        }
     }
 }
