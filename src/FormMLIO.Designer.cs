@@ -18,6 +18,7 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMLIO));
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.label56 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
@@ -597,6 +598,7 @@ namespace Caldelio
             // BtWriteAllToEeprom
             // 
             this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
             this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
@@ -724,6 +726,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
             this.PbMinSize.Location = new System.Drawing.Point(126, 89);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -733,6 +736,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
             this.PbMaxSize.Location = new System.Drawing.Point(126, 89);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -971,6 +975,7 @@ namespace Caldelio
             // 
             // refreshToolStripMenuItem
             // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
             this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -979,6 +984,7 @@ namespace Caldelio
             // 
             // writeAllToEepromToolStripMenuItem
             // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
             this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -987,6 +993,7 @@ namespace Caldelio
             // 
             // closeToolStripMenuItem
             // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
             this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
@@ -1005,6 +1012,7 @@ namespace Caldelio
             // 
             // graphToolStripMenuItem
             // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
             this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1013,6 +1021,7 @@ namespace Caldelio
             // 
             // createRegisterFileToolStripMenuItem
             // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
             this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1021,6 +1030,7 @@ namespace Caldelio
             // 
             // openSettingFileToolStripMenuItem
             // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
             this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1043,6 +1053,7 @@ namespace Caldelio
             // toolStripStatusSTATUS
             // 
             this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
             this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
@@ -1057,6 +1068,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
+            this.toolStripStatusINIT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusINIT.Image")));
             this.toolStripStatusINIT.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(45, 20);
@@ -1079,6 +1091,7 @@ namespace Caldelio
             this.Controls.Add(this.groupBox6);
             this.Controls.Add(this.groupBox7);
             this.Controls.Add(this.groupBox1);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.Name = "FormMLIO";
             this.Text = "FormMLIO";

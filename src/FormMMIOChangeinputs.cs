@@ -44,6 +44,7 @@ namespace Caldelio
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMMIOChangeinputs));
 			this.BtOK = new Button();
 			this.LbInfo = new Label();
 			this.imageList1 = new ImageList(this.components);
@@ -64,6 +65,7 @@ namespace Caldelio
 			this.LbInfo.Size = new Size(16, 13);
 			this.LbInfo.TabIndex = 2;
 			this.LbInfo.Text = "...";
+			this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
 			this.imageList1.TransparentColor = Color.Transparent;
 			this.pictureBox1.BackgroundImageLayout = ImageLayout.None;
 			this.pictureBox1.Location = new Point(17, 26);
@@ -79,6 +81,7 @@ namespace Caldelio
 			base.Controls.Add(this.LbInfo);
 			base.Controls.Add(this.BtOK);
 			base.FormBorderStyle = FormBorderStyle.FixedSingle;
+			base.Icon = (Icon)resources.GetObject("$this.Icon");
 			base.MaximumSize = new Size(250, 250);
 			base.MinimumSize = new Size(250, 250);
 			base.Name = "FormMMIOChangeinputs";

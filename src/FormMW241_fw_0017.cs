@@ -979,6 +979,7 @@ namespace Caldelio {
 
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMW241_fw_0017));
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.LbRelay2 = new System.Windows.Forms.Label();
 			this.LbRelay1 = new System.Windows.Forms.Label();
@@ -1188,6 +1189,7 @@ namespace Caldelio {
 			// 
 			// PbMinSize
 			// 
+			this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
 			this.PbMinSize.Location = new System.Drawing.Point(127, 133);
 			this.PbMinSize.Name = "PbMinSize";
 			this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -1198,6 +1200,7 @@ namespace Caldelio {
 			// 
 			// PbMaxSize
 			// 
+			this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
 			this.PbMaxSize.Location = new System.Drawing.Point(127, 133);
 			this.PbMaxSize.Name = "PbMaxSize";
 			this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -1395,6 +1398,7 @@ namespace Caldelio {
 			// BtWriteAllToEeprom
 			// 
 			this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
 			this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
 			this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
@@ -1536,6 +1540,7 @@ namespace Caldelio {
 			// 
 			// refreshToolStripMenuItem
 			// 
+			this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
 			this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
 			this.refreshToolStripMenuItem.Size = new System.Drawing.Size(219, 26);
@@ -1544,6 +1549,7 @@ namespace Caldelio {
 			// 
 			// writeAllToEepromToolStripMenuItem
 			// 
+			this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
 			this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
 			this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(219, 26);
@@ -1552,6 +1558,7 @@ namespace Caldelio {
 			// 
 			// closeToolStripMenuItem
 			// 
+			this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
 			this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
 			this.closeToolStripMenuItem.Size = new System.Drawing.Size(219, 26);
@@ -1570,6 +1577,7 @@ namespace Caldelio {
 			// 
 			// graphToolStripMenuItem
 			// 
+			this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
 			this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
 			this.graphToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1578,6 +1586,7 @@ namespace Caldelio {
 			// 
 			// createRegisterFileToolStripMenuItem
 			// 
+			this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
 			this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
 			this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1586,6 +1595,7 @@ namespace Caldelio {
 			// 
 			// openSettingFileToolStripMenuItem
 			// 
+			this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
 			this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
 			this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(187, 26);
@@ -1608,6 +1618,7 @@ namespace Caldelio {
 			// toolStripStatusSTATUS
 			// 
 			this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
 			this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
 			this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
@@ -1615,6 +1626,7 @@ namespace Caldelio {
 			// 
 			// toolStripStatusINIT
 			// 
+			this.toolStripStatusINIT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusINIT.Image")));
 			this.toolStripStatusINIT.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.toolStripStatusINIT.Name = "toolStripStatusINIT";
 			this.toolStripStatusINIT.Size = new System.Drawing.Size(45, 20);
@@ -2548,6 +2560,7 @@ namespace Caldelio {
 			this.Controls.Add(this.GbInitialization);
 			this.Controls.Add(this.groupBox1);
 			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.MinimumSize = new System.Drawing.Size(320, 290);
 			this.Name = "FormMW241_fw_0017";

@@ -16,6 +16,7 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F006_fw_0107));
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.TbAddress = new System.Windows.Forms.Label();
             this.TbFirmwareHex = new System.Windows.Forms.Label();
@@ -138,6 +139,7 @@ namespace Caldelio
             // BtWriteAllToEeprom
             // 
             this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
             this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
@@ -314,6 +316,7 @@ namespace Caldelio
             // 
             // refreshToolStripMenuItem
             // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
             this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
@@ -322,6 +325,7 @@ namespace Caldelio
             // 
             // writeAllToEepromToolStripMenuItem
             // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
             this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
@@ -330,6 +334,7 @@ namespace Caldelio
             // 
             // sWResetToolStripMenuItem
             // 
+            this.sWResetToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("sWResetToolStripMenuItem.Image")));
             this.sWResetToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
             this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
@@ -338,6 +343,7 @@ namespace Caldelio
             // 
             // closeToolStripMenuItem
             // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
             this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(208, 26);
@@ -356,6 +362,7 @@ namespace Caldelio
             // 
             // graphToolStripMenuItem
             // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
             this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -364,6 +371,7 @@ namespace Caldelio
             // 
             // createRegisterFileToolStripMenuItem
             // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
             this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -372,6 +380,7 @@ namespace Caldelio
             // 
             // openSettingFileToolStripMenuItem
             // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
             this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -409,6 +418,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
+            this.toolStripStatusINIT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusINIT.Image")));
             this.toolStripStatusINIT.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(44, 20);
@@ -417,6 +427,7 @@ namespace Caldelio
             // 
             // toolStripStatusEEPROMWRITE
             // 
+            this.toolStripStatusEEPROMWRITE.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusEEPROMWRITE.Image")));
             this.toolStripStatusEEPROMWRITE.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusEEPROMWRITE.Name = "toolStripStatusEEPROMWRITE";
             this.toolStripStatusEEPROMWRITE.Size = new System.Drawing.Size(102, 20);
@@ -425,6 +436,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
+            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
             this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(66, 20);
@@ -440,6 +452,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
+            this.PbMinSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMinSize.Image")));
             this.PbMinSize.Location = new System.Drawing.Point(127, 224);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(21, 21);
@@ -450,6 +463,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
+            this.PbMaxSize.Image = ((System.Drawing.Image)(resources.GetObject("PbMaxSize.Image")));
             this.PbMaxSize.Location = new System.Drawing.Point(127, 224);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(21, 21);
@@ -728,6 +742,7 @@ namespace Caldelio
             this.Controls.Add(this.menuStrip1);
             this.Controls.Add(this.groupBox4);
             this.Controls.Add(this.GbInitialization);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MaximumSize = new System.Drawing.Size(490, 460);
             this.MinimumSize = new System.Drawing.Size(330, 340);

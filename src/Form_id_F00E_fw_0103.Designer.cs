@@ -28,6 +28,7 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_F00E_fw_0103));
             this.BtInitialization = new System.Windows.Forms.Button();
             this.CalibratorSerialPort = new System.IO.Ports.SerialPort(this.components);
             this.GbAnalogInputs = new System.Windows.Forms.GroupBox();
@@ -849,6 +850,7 @@ namespace Caldelio
             // BtWriteAllToEeprom
             // 
             this.BtWriteAllToEeprom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.BtWriteAllToEeprom.Image = ((System.Drawing.Image)(resources.GetObject("BtWriteAllToEeprom.Image")));
             this.BtWriteAllToEeprom.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BtWriteAllToEeprom.Location = new System.Drawing.Point(9, 129);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
@@ -940,6 +942,7 @@ namespace Caldelio
             // 
             // refreshToolStripMenuItem
             // 
+            this.refreshToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("refreshToolStripMenuItem.Image")));
             this.refreshToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(184, 26);
@@ -948,6 +951,7 @@ namespace Caldelio
             // 
             // writeAllToEepromToolStripMenuItem
             // 
+            this.writeAllToEepromToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("writeAllToEepromToolStripMenuItem.Image")));
             this.writeAllToEepromToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(184, 26);
@@ -956,6 +960,7 @@ namespace Caldelio
             // 
             // closeToolStripMenuItem
             // 
+            this.closeToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("closeToolStripMenuItem.Image")));
             this.closeToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(184, 26);
@@ -974,6 +979,7 @@ namespace Caldelio
             // 
             // graphToolStripMenuItem
             // 
+            this.graphToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("graphToolStripMenuItem.Image")));
             this.graphToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -982,6 +988,7 @@ namespace Caldelio
             // 
             // createRegisterFileToolStripMenuItem
             // 
+            this.createRegisterFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("createRegisterFileToolStripMenuItem.Image")));
             this.createRegisterFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -990,6 +997,7 @@ namespace Caldelio
             // 
             // openSettingFileToolStripMenuItem
             // 
+            this.openSettingFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("openSettingFileToolStripMenuItem.Image")));
             this.openSettingFileToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(172, 26);
@@ -1014,6 +1022,7 @@ namespace Caldelio
             // toolStripStatusSTATUS
             // 
             this.toolStripStatusSTATUS.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.toolStripStatusSTATUS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusSTATUS.Image")));
             this.toolStripStatusSTATUS.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(58, 20);
@@ -1021,6 +1030,7 @@ namespace Caldelio
             // 
             // toolStripStatusEEPROMWRITE
             // 
+            this.toolStripStatusEEPROMWRITE.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusEEPROMWRITE.Image")));
             this.toolStripStatusEEPROMWRITE.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusEEPROMWRITE.Name = "toolStripStatusEEPROMWRITE";
             this.toolStripStatusEEPROMWRITE.Size = new System.Drawing.Size(102, 20);
@@ -1036,6 +1046,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
+            this.toolStripStatusINIT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusINIT.Image")));
             this.toolStripStatusINIT.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(44, 20);
@@ -1044,6 +1055,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
+            this.toolStripStatusUPTIME.Image = ((System.Drawing.Image)(resources.GetObject("toolStripStatusUPTIME.Image")));
             this.toolStripStatusUPTIME.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(66, 20);
@@ -1052,6 +1064,7 @@ namespace Caldelio
             // 
             // sWResetToolStripMenuItem
             // 
+            this.sWResetToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("sWResetToolStripMenuItem.Image")));
             this.sWResetToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
             this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(184, 26);
@@ -1069,6 +1082,7 @@ namespace Caldelio
             this.Controls.Add(this.GbSettings);
             this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.GbAnalogInputs);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(320, 280);
             this.Name = "Form_id_F00E_fw_0103";
