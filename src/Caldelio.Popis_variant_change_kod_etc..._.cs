@@ -5,13 +5,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Timers;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannel;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.Shared.Data;
-using ESG.WinControls.Graphs;
-using ImObjekty;
-using ImpKomunikace;
-using Zobrazeni2;
 using ESG.Graphs.Implementation.Base;
 
 #endregion

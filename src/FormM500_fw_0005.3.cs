@@ -7,8 +7,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System.Threading;
 using System.Net.Sockets;
-using ESG.WinControls.Common;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -6,10 +6,8 @@ using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System.Media;
 using System.IO.Ports;
 using System.Threading;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers;
-using ESG.WinControls.Graphs.Objects;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 namespace Caldelio

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Caldelio;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.Configuration;
-using ModbusIO;
 
 namespace Caldelio
 {

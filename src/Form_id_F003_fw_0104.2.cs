@@ -1,7 +1,5 @@
 #region using
 
-using Caldelio.Base;
-using Caldelio.Register;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

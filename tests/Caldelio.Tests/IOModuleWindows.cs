@@ -34,6 +34,34 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void FormM500_fw_0005_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0050:0005", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
+                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
+                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
+            }
+        }
+
+        [Fact]
+        public void FormM500_fw_0106_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0050:0106", "5:4=0x000A", "5:7=0x8000", "5:14=0x00FF"))
+            {
+                w.Read();
+                Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
+                w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
+                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
+                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
+            }
+        }
+
+        [Fact]
         public void FormMC102_ShowsHeatingOutputAndSwitchesIt()
         {
             using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1"))

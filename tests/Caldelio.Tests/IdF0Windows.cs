@@ -141,6 +141,40 @@ namespace Caldelio.Tests
         /// A user types a new address above 255 into the address box and leaves it: the window
         /// puts the address back and writes nothing.
         /// </summary>
+        [Fact]
+        public void Form_id_F003_fw_0103_ShowsOutputsAndSwitchesSSR()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F003:0067", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                Assert.False(Logged(w, "= 0x0D2C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F003_fw_0104_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F003:0068", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
         internal static void RefusesNewAddress(ModuleWindow w, string handlers)
         {
             ComboBox address = w.Get<ComboBox>("CbNewAddress");
