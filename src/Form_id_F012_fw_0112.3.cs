@@ -1,13 +1,9 @@
 #region Using directives
-using ComTool;
 using Caldelio;
-using ESCA.Platform.Modbus;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.Framework;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 using System;
 using System.Threading;
 using System.Windows.Forms;

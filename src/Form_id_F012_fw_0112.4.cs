@@ -3,9 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using renvarel;
-using ESG.WinControls.Graphs;
-using MODBUS;
 
 namespace Caldelio
 {

@@ -1,13 +1,5 @@
-using Caldelio.Helpers;
-using ESG.Graphs.Base.Contracts;
 using ESG.Graphs.Implementation;
-using ESG.Graphs.Implementation.Animations;
-using ESG.Graphs.Implementation.Events;
-using ESG.Graphs.Implementation.WindowsUI;
-using ESG.RcWare.GraphUtils;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.UI.Scenes;
-using ESG.RcWare.SCADA.UI.Triggers;
 using ModComTool;
 using System;
 using System.Threading;

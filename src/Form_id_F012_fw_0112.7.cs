@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
-using TCPIP;
 
 namespace Caldelio
 {

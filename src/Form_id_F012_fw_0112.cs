@@ -7,8 +7,6 @@ namespace Caldelio
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
     using ESG.RcWare.SCADA.Runtime.Shared.Data;
-    using ESG.RcWare.SCADA.Runtime.Shared.Contexts;
-    using ESG.RcWare.SCADA.Runtime.Shared.Shapes;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 
     public partial class Form_id_F012_fw_0112: Form

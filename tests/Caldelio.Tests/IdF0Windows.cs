@@ -175,6 +175,20 @@ namespace Caldelio.Tests
             }
         }
 
+        [Fact]
+        public void Form_id_F012_fw_0112_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0112", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
         internal static void RefusesNewAddress(ModuleWindow w, string handlers)
         {
             ComboBox address = w.Get<ComboBox>("CbNewAddress");
