@@ -1,11 +1,9 @@
 #region Using directives
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Logging;
 using System;
 using System.Windows.Forms;
 using Display_V2;
-using static Caldelio.TableDataStructure;
 
 #endregion
 

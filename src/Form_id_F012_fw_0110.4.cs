@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Consts.Defines;
 
 namespace Caldelio
 {

@@ -4,16 +4,12 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation;
 
 using Caldelio;
 using ESG.RcWare.SCADA.Runtime;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-using DMTLib.Classes;
-using CaldelioDMTLibForm.DMTForm;
 
-using ModbusDriver;
 
 #endregion
 

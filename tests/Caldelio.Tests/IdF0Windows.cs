@@ -176,6 +176,34 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_F012_fw_0110_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0110", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
+        [Fact]
+        public void Form_id_F012_fw_0113_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0113", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
+        [Fact]
         public void Form_id_F012_fw_0112_ShowsInputAndWritesShowMode()
         {
             using (ModuleWindow w = new ModuleWindow("5:F012:0112", "5:7=0x0100"))
