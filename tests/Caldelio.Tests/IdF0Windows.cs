@@ -141,6 +141,82 @@ namespace Caldelio.Tests
         /// A user types a new address above 255 into the address box and leaves it: the window
         /// puts the address back and writes nothing.
         /// </summary>
+        [Fact]
+        public void Form_id_F003_fw_0103_ShowsOutputsAndSwitchesSSR()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F003:0067", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                Assert.True(Logged(w, "write 4..4 = 0x0001"));
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                Assert.False(Logged(w, "= 0x0D2C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F003_fw_0104_ShowsOutputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F003:0068", "5:3=0x0D05", "5:5=0x0002"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void Form_id_F012_fw_0110_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0110", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
+        [Fact]
+        public void Form_id_F012_fw_0113_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0113", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
+        [Fact]
+        public void Form_id_F012_fw_0112_ShowsInputAndWritesShowMode()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F012:0112", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
+                tempcorr.Checked = !tempcorr.Checked;
+                Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
+                RefusesNewAddress(w, "CbNewAdress");
+            }
+        }
+
         internal static void RefusesNewAddress(ModuleWindow w, string handlers)
         {
             ComboBox address = w.Get<ComboBox>("CbNewAddress");
