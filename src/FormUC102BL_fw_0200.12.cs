@@ -3,11 +3,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime ;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Graphs.Support;
-using ESG.RcWare.SCADA.Runtime.Graphs.Screen.Controls;
-using ESG.RcWare.SCADA.Runtime.Client.ClientUpdate;
 
 namespace Caldelio
 {

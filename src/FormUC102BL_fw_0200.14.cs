@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Timers;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

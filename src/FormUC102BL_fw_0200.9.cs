@@ -1,4 +1,3 @@
-using ESG.RcWare.SCADA.Runtime.Shared.Commands;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;

@@ -1,7 +1,5 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
-using ESG.WinControls.Graphs;
 using System;
 using System.Drawing;
 using System.IO.Ports;

@@ -4,9 +4,6 @@ using System;
 
 using System.Threading;
 
-using ESG.WinControls.Monitors;
-using ESG.WinControls.Graphs;
-using Display;
 
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.Graphs.Implementation.Base.Scripting;
 using ESG.RcWare.SCADA.Runtime.Shared;
 
 namespace Caldelio

@@ -5,23 +5,7 @@ using System.Windows.Forms;
 
 //for socket TCP/IP connection
 using System.Net.Sockets;
-using MsgDispBoxOCX;
-using ESG.RcWare.SCADA.Runtime.Drivers.ModbusDriverSlave.Data.Settings;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
-using ESG.RcWare.SCADA.Runtime.Drivers.AppObjectDriverSlave.Messages;
-using ESG.RcWare.SCADA.Runtime.Drivers.AppObjectDriverSlave;
-using ESG.RcWare.SCADA.Runtime.Drivers.ModbusDriverSlave;
-using ESG.RcWare.SCADA.Runtime.Drivers.ModbusDriverSlave.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.UsageSelections;
-using ESG.RcWare.SCADA.Runtime.Server.Configuration;
-using ESG.RcWare.SCADA.Runtime.Shared.Runtime;
-using ESG.RcWare.SCADA.Runtime.Drivers.ModbusDriverClient;
-using ESG.RcWare.SCADA.Runtime.Shared.ObjectModel.ServerEnvironment.Communication;
-using ESG.RcWare.SCADA.Runtime.Shared.Application;
-using System.ServiceModel;
 
 
 namespace Caldelio

@@ -2,12 +2,10 @@ using System;
 using System.Threading;
 using System.Data;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using System.Windows.Forms.VisualStyles;
 using System.Resources;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Settings;
 
 namespace Caldelio
 {

@@ -6,7 +6,6 @@ namespace Caldelio
 {
     public partial class FormUC200BL_fw_0200 : Form
     {
-        public static long[] SCHEDULE = new long[138];
         #region class
         private class Register
         {

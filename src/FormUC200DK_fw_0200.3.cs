@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using System.IO.Ports;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.ClientAccess;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.DriverAccess;
 
 #endregion
 

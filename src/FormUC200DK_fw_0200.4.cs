@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 
 

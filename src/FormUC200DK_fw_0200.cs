@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration.Extended;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Utils;
 
 namespace Caldelio
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.Addressing;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
@@ -10,8 +9,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
-using Display_V2.PDA.Forms;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

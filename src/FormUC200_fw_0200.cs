@@ -1,7 +1,6 @@
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

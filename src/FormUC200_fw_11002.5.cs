@@ -13,8 +13,6 @@ namespace Caldelio
     using ESG.WinControls;
     using ESG.Graphs.Implementation.Base;
     using ESG.Graphs.Implementation;
-    using ESG.WinControls.Graphs;
-    using ESG.WinControls.HMI;
     using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 

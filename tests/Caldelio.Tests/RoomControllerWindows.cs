@@ -182,5 +182,85 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
+            [Fact]
+        public void FormUC200_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_0200", "5:4200:0200", "5:21=2230"))
+            {
+                w.Read();
+                Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC200_fw_11002_TemperatureTabShowsAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_11002", "5:4200:1100", "5:14=2150"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 3;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC200BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38"))
+            {
+                w.Read();
+                Assert.Equal("-2.00°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC200DK_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200DK_fw_0200", "5:4200:0200", "5:21=2230"))
+            {
+                w.Read();
+                Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC102_fw_0200_TemperatureTabShowsAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102_fw_0200", "5:4102:0200", "5:14=2150"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 3;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC102BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230"))
+            {
+                w.Read();
+                Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC102DK_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102DK_fw_0200", "5:4102:0200", "5:21=2230"))
+            {
+                w.Read();
+                Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
     }
 }
