@@ -1204,6 +1204,8 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Enabled = true;
+            this.ReadingTimer.Interval = 1000;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // FormUC102DK_fw_0200

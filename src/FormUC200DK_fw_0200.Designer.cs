@@ -1220,6 +1220,8 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Enabled = true;
+            this.ReadingTimer.Interval = 1000;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // FormUC200DK_fw_0200

@@ -1593,6 +1593,8 @@ namespace Caldelio
             // 
             // ReadingTimer
             // 
+            this.ReadingTimer.Enabled = true;
+            this.ReadingTimer.Interval = 1000;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // FormUC200_fw_0200

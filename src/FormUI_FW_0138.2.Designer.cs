@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;

@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.Graphs.Implementation.DXMobile;
-using ESG.Graphs.Implementation.Shared;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Channels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.Implementation.Mobile;
 
 
 namespace Caldelio
@@ -41,16 +38,16 @@ namespace Caldelio
         /// Register or channel identifiers passed to SetValue / SetMaskValue as the write target.
         /// Each one pairs with the text box of the matching name.
         /// </summary>
-        private int setoutsidetemp;
-        private int setdhwtemp;
-        private int mintemp;
-        private int maxtemp;
-        private int minoutsidetemp;
-        private int maxoutsidetemp;
-        private int mindhwtemp;
-        private int maxdhwtemp;
-        private int corrtemp;
-        private int step1;
+        private int setoutsidetemp = 13;
+        private int setdhwtemp = 14;
+        private int mintemp = 26;
+        private int maxtemp = 27;
+        private int minoutsidetemp = 28;
+        private int maxoutsidetemp = 29;
+        private int mindhwtemp = 30;
+        private int maxdhwtemp = 31;
+        private int corrtemp = 32;
+        private int step1 = 56;
 
 
 

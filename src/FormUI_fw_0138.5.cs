@@ -10,11 +10,6 @@ namespace Caldelio
 {
     public partial class FormUI_fw_0138 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Shared by every box on the form: each Enter handler stores the box's text here, and a
-        /// rejected entry is put back from it. It holds only the box that last had focus.
-        /// </summary>
-        public string lastvalue;
 
         private System.Windows.Forms.TextBox Tb_Rem1_Value;
 
@@ -42,23 +37,23 @@ namespace Caldelio
         /// Register selectors passed to SetValue and SetMaskValue. Each edited box writes to one of
         /// them.
         /// </summary>
-        private int minremote1;
+        private int minremote1 = 38;
 
-        private int maxremote1;
+        private int maxremote1 = 39;
 
-        private int minremote2;
+        private int minremote2 = 40;
 
-        private int decplaces3;
+        private int decplaces3 = 50;
 
-        private int decplaces4;
+        private int decplaces4 = 51;
 
-        private int step2;
+        private int step2 = 57;
 
-        private int step3;
+        private int step3 = 58;
 
-        private int remote1;
+        private int remote1 = 84;
 
-        private int remote2;
+        private int remote2 = 88;
 
 
         /// <summary>

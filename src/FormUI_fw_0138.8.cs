@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Caldelio
 {
 
-    public class FormUI_fw_0138 : System.Windows.Forms.Form
+    public partial class FormUI_fw_0138 : System.Windows.Forms.Form
     {
         public static long[] SCHEDULE = new long[138];
 

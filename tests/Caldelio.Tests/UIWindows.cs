@@ -139,5 +139,51 @@ namespace Caldelio.Tests
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
             }
         }
+            [Fact]
+        public void FormUI_fw_0138_ShowsTemperaturesAndWritesMaximum()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI_fw_0138", "5:0245:008A", "5:11=2000", "5:17=2105"))
+            {
+                w.Read();
+                Assert.Equal("20.00°C", w.Get<TextBox>("TbTimeSetTemp").Text.Replace(',', '.'));
+                Assert.Equal("21.05°C", w.Get<TextBox>("TbTimeActualTemp").Text.Replace(',', '.'));
+                w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text = "30";
+                w.Call("Tb_Temperature_SetTemp_Max_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 27..27 = 0x0BB8"));
+                w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text = "250";
+                w.Call("Tb_Temperature_SetTemp_Max_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("30", w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text);
+            }
+        }
+
+        [Fact]
+        public void FormUI_ShowsAddressBaudrateAndFirmware()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI", "5:0245:00CC", "5:3=0x0E05"))
+            {
+                Assert.Equal("5", w.Get<TextBox>("TbAddress").Text);
+                Assert.Equal("19200", w.Get<ComboBox>("CbBaudrate").Text);
+                Assert.StartsWith("204 (CC)", w.Get<TextBox>("TbFirmwareHex").Text);
+            }
+        }
+
+        [Fact]
+        public void FormUI450_ShowsSettingsAndWritesHumidityCorrection()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI450", "5:0450:0100", "5:24=30", "5:35=0xFF06"))
+            {
+                Assert.Equal("30", w.Get<ComboBox>("CbWaitTime").Text);
+                TextBox corr = w.Get<TextBox>("TbCorrRH");
+                Assert.Equal("-2.50", corr.Text.Replace(',', '.'));
+                corr.Text = "3.5";
+                w.Call("TbCorrRH_KeyDown", corr, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 35..35 = 0x015E"));
+                corr.Text = "12";
+                w.Call("TbCorrRH_KeyDown", corr, new KeyEventArgs(Keys.Enter));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-10 -> + 10)"));
+                Assert.Equal("3.5", corr.Text);
+            }
+        }
     }
 }

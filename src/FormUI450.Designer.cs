@@ -1,0 +1,288 @@
+namespace Caldelio
+{
+    partial class FormUI450
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.CbWaitTime = new System.Windows.Forms.ComboBox();
+            this.CbStartAction1 = new System.Windows.Forms.ComboBox();
+            this.CbStartAction2 = new System.Windows.Forms.ComboBox();
+            this.TbCorrRH = new System.Windows.Forms.TextBox();
+            this.CbDecShowPlacesTemp = new System.Windows.Forms.ComboBox();
+            this.CbDecShowPlacesHumidity = new System.Windows.Forms.ComboBox();
+            this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
+            this.TbInitialization = new System.Windows.Forms.TextBox();
+            this.BtMinimalize = new System.Windows.Forms.Button();
+            this.BtMaximalize = new System.Windows.Forms.Button();
+            this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.Label();
+            this.toolStripProgressBar1 = new System.Windows.Forms.NumericUpDown();
+            this.LbModul = new System.Windows.Forms.Label();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.BtInitialization = new System.Windows.Forms.Button();
+            this.BtOpenInitialization = new System.Windows.Forms.Button();
+            this.BtCloseInitialization = new System.Windows.Forms.Button();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            ((System.ComponentModel.ISupportInitialize)(this.toolStripProgressBar1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // CbWaitTime
+            // 
+            this.CbWaitTime.Location = new System.Drawing.Point(12, 12);
+            this.CbWaitTime.Name = "CbWaitTime";
+            this.CbWaitTime.Size = new System.Drawing.Size(150, 20);
+            this.CbWaitTime.TabIndex = 0;
+            this.CbWaitTime.Leave += new System.EventHandler(this.CbWaitTime_Leave);
+            this.CbWaitTime.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
+            // 
+            // CbStartAction1
+            // 
+            this.CbStartAction1.Location = new System.Drawing.Point(172, 12);
+            this.CbStartAction1.Name = "CbStartAction1";
+            this.CbStartAction1.Size = new System.Drawing.Size(150, 20);
+            this.CbStartAction1.TabIndex = 1;
+            this.CbStartAction1.SelectedIndexChanged += new System.EventHandler(this.CbStartAction1_SelectedIndexChanged);
+            // 
+            // CbStartAction2
+            // 
+            this.CbStartAction2.Location = new System.Drawing.Point(332, 12);
+            this.CbStartAction2.Name = "CbStartAction2";
+            this.CbStartAction2.Size = new System.Drawing.Size(150, 20);
+            this.CbStartAction2.TabIndex = 2;
+            this.CbStartAction2.SelectedIndexChanged += new System.EventHandler(this.CbStartAction2_SelectedIndexChanged);
+            // 
+            // TbCorrRH
+            // 
+            this.TbCorrRH.Location = new System.Drawing.Point(492, 12);
+            this.TbCorrRH.Name = "TbCorrRH";
+            this.TbCorrRH.Size = new System.Drawing.Size(150, 20);
+            this.TbCorrRH.TabIndex = 3;
+            this.TbCorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbCorrRH_KeyDown);
+            this.TbCorrRH.Leave += new System.EventHandler(this.TbCorrRH_Leave);
+            this.TbCorrRH.Enter += new System.EventHandler(this.TbCorrRH_Enter);
+            // 
+            // CbDecShowPlacesTemp
+            // 
+            this.CbDecShowPlacesTemp.Location = new System.Drawing.Point(652, 12);
+            this.CbDecShowPlacesTemp.Name = "CbDecShowPlacesTemp";
+            this.CbDecShowPlacesTemp.Size = new System.Drawing.Size(150, 20);
+            this.CbDecShowPlacesTemp.TabIndex = 4;
+            this.CbDecShowPlacesTemp.SelectedIndexChanged += new System.EventHandler(this.CbDecShowPlacesTemp_SelectedIndexChanged);
+            // 
+            // CbDecShowPlacesHumidity
+            // 
+            this.CbDecShowPlacesHumidity.Location = new System.Drawing.Point(12, 38);
+            this.CbDecShowPlacesHumidity.Name = "CbDecShowPlacesHumidity";
+            this.CbDecShowPlacesHumidity.Size = new System.Drawing.Size(150, 20);
+            this.CbDecShowPlacesHumidity.TabIndex = 5;
+            this.CbDecShowPlacesHumidity.SelectedIndexChanged += new System.EventHandler(this.CbDecShowPlacesHumidity_SelectedIndexChanged);
+            // 
+            // TbInitialization
+            // 
+            this.TbInitialization.Location = new System.Drawing.Point(172, 38);
+            this.TbInitialization.Name = "TbInitialization";
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
+            this.TbInitialization.TabIndex = 6;
+            // 
+            // BtMinimalize
+            // 
+            this.BtMinimalize.Location = new System.Drawing.Point(332, 38);
+            this.BtMinimalize.Name = "BtMinimalize";
+            this.BtMinimalize.Size = new System.Drawing.Size(150, 20);
+            this.BtMinimalize.TabIndex = 7;
+            this.BtMinimalize.Text = "BtMinimalize";
+            this.BtMinimalize.Click += new System.EventHandler(this.BtMinimalize_Click);
+            // 
+            // BtMaximalize
+            // 
+            this.BtMaximalize.Location = new System.Drawing.Point(492, 38);
+            this.BtMaximalize.Name = "BtMaximalize";
+            this.BtMaximalize.Size = new System.Drawing.Size(150, 20);
+            this.BtMaximalize.TabIndex = 8;
+            this.BtMaximalize.Text = "BtMaximalize";
+            this.BtMaximalize.Click += new System.EventHandler(this.BtMaximalize_Click);
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(652, 38);
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
+            this.toolStripStatusSTATUS.TabIndex = 9;
+            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.AutoSize = true;
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // toolStripProgressBar1
+            // 
+            this.toolStripProgressBar1.Location = new System.Drawing.Point(12, 64);
+            this.toolStripProgressBar1.Name = "toolStripProgressBar1";
+            this.toolStripProgressBar1.Size = new System.Drawing.Size(150, 20);
+            this.toolStripProgressBar1.TabIndex = 10;
+            // 
+            // LbModul
+            // 
+            this.LbModul.Location = new System.Drawing.Point(172, 64);
+            this.LbModul.Name = "LbModul";
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
+            this.LbModul.TabIndex = 11;
+            this.LbModul.Text = "LbModul";
+            this.LbModul.AutoSize = true;
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(332, 64);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 12;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // BtOpenInitialization
+            // 
+            this.BtOpenInitialization.Location = new System.Drawing.Point(492, 64);
+            this.BtOpenInitialization.Name = "BtOpenInitialization";
+            this.BtOpenInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtOpenInitialization.TabIndex = 13;
+            this.BtOpenInitialization.Text = "BtOpenInitialization";
+            this.BtOpenInitialization.Click += new System.EventHandler(this.BtOpenInitialization_Click);
+            // 
+            // BtCloseInitialization
+            // 
+            this.BtCloseInitialization.Location = new System.Drawing.Point(652, 64);
+            this.BtCloseInitialization.Name = "BtCloseInitialization";
+            this.BtCloseInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtCloseInitialization.TabIndex = 14;
+            this.BtCloseInitialization.Text = "BtCloseInitialization";
+            this.BtCloseInitialization.Click += new System.EventHandler(this.BtCloseInitialization_Click);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.closeInitializationToolStripMenuItem,
+            this.initializationToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.graphToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.TabIndex = 15;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // closeInitializationToolStripMenuItem
+            // 
+            this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
+            // 
+            // initializationToolStripMenuItem
+            // 
+            this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // ReadingTimer
+            // 
+            // 
+            // saveFileDialog1
+            // 
+            // 
+            // openFileDialog1
+            // 
+            // 
+            // FormUI450
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(844, 128);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.CbWaitTime);
+            this.Controls.Add(this.CbStartAction1);
+            this.Controls.Add(this.CbStartAction2);
+            this.Controls.Add(this.TbCorrRH);
+            this.Controls.Add(this.CbDecShowPlacesTemp);
+            this.Controls.Add(this.CbDecShowPlacesHumidity);
+            this.Controls.Add(this.TbInitialization);
+            this.Controls.Add(this.BtMinimalize);
+            this.Controls.Add(this.BtMaximalize);
+            this.Controls.Add(this.toolStripStatusSTATUS);
+            this.Controls.Add(this.toolStripProgressBar1);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.BtInitialization);
+            this.Controls.Add(this.BtOpenInitialization);
+            this.Controls.Add(this.BtCloseInitialization);
+            this.Name = "FormUI450";
+            this.Text = "FormUI450";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI450_KeyDown);
+            this.Load += new System.EventHandler(this.FormUI450_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI450_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.toolStripProgressBar1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ComboBox CbWaitTime;
+        private System.Windows.Forms.ComboBox CbStartAction1;
+        private System.Windows.Forms.ComboBox CbStartAction2;
+        private System.Windows.Forms.TextBox TbCorrRH;
+        private System.Windows.Forms.ComboBox CbDecShowPlacesTemp;
+        private System.Windows.Forms.ComboBox CbDecShowPlacesHumidity;
+        private System.Windows.Forms.Timer ReadingTimer;
+        private System.Windows.Forms.TextBox TbInitialization;
+        private System.Windows.Forms.Button BtMinimalize;
+        private System.Windows.Forms.Button BtMaximalize;
+        private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.Label toolStripStatusSTATUS;
+        private System.Windows.Forms.NumericUpDown toolStripProgressBar1;
+        private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.Button BtOpenInitialization;
+        private System.Windows.Forms.Button BtCloseInitialization;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+    }
+}
