@@ -1,4 +1,3 @@
-using Caldelio.ModbusTCP;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System;
 using System.Threading;

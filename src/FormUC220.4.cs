@@ -1,6 +1,5 @@
 namespace Caldelio
 {
-    using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
     using System;
     using System.Threading;
     using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using ESG.RcWare.SCADA.Runtime.Shared.Project;
 using Caldelio;
 using System;
 using System.Data;

@@ -182,5 +182,19 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
+
+        [Fact]
+        public void FormUC220_WritesProportionalBandAndEditReturnTimeByName()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC220", "5:4220:0100", "5:41=0x0007"))
+            {
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+
+                TextBox ret = w.Get<TextBox>("Tb_ControllerSettings_EditReturnTime");
+                ret.Text = "12";
+                w.Call("Tb_ControllerSettings_EditReturnTime_KeyDown", ret, Return);
+                Assert.True(w.Device.Logged("write 41..41 = 0x0C07"));
+            }
+        }
     }
 }
