@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Addressing.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using Timer = System.Windows.Forms.Timer;
@@ -238,15 +237,6 @@ namespace Caldelio
             // This runs after the write, the rejection or the parse failure alike, so reading
             // always resumes when focus leaves the field.
             ReadingTimer.Enabled = true;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

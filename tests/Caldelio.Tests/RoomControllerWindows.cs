@@ -196,5 +196,16 @@ namespace Caldelio.Tests
                 Assert.True(w.Device.Logged("write 41..41 = 0x0C07"));
             }
         }
+
+        [Fact]
+        public void FormUC150_ShowsClockAndWritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC150", "5:4150:0100", "5:49=0x5937", "5:50=0x0012"))
+            {
+                w.Read();
+                Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+            }
+        }
     }
 }
