@@ -4,7 +4,6 @@ using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
 
 using Display_V2;
 

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Consumers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Configurators;
 
 namespace Caldelio
 {

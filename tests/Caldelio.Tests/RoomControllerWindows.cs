@@ -207,5 +207,16 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
             }
         }
+
+        [Fact]
+        public void FormUC120_ShowsRoomTemperatureAndWritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC120", "5:4120:0100", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+            }
+        }
     }
 }
