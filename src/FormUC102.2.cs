@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Ports;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using System.ComponentModel;
 using System.Runtime;
 
@@ -1501,7 +1500,6 @@ namespace Caldelio
 			this.Chb_ControllerSettings_COreversed_On.TabStop = true;
 			this.Chb_ControllerSettings_COreversed_On.Text = "On";
 			this.Chb_ControllerSettings_COreversed_On.UseVisualStyleBackColor = true;
-			this.Chb_ControllerSettings_COreversed_On.CheckedChanged += new EventHandler(this.Chb_ControllerSettings_COreversed_On_CheckedChanged);
 			// 
 			// GbControllerSettingsValvePolarityUC
 			// 

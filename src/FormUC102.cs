@@ -1,9 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using GraphLib.Components;
-using ESG.Schema.Server;
-using ESG.RcWare.Runtime.Shared;
 namespace Caldelio
 {
     public partial class FormUC102 : System.Windows.Forms.Form
@@ -32,15 +29,6 @@ namespace Caldelio
 
 
         #region Functions used in display
-        private TextBox Tb_Temperature_SetDayHeatingTemp;
-        private TextBox Tb_Temperature_SetDayCoolingTemp;
-        private TextBox Tb_Temperature_SetDepressionCoolingTemp;
-        private TextBox Tb_Temperature_MaxRelativeTempCorrection;
-        private TextBox Tb_Temperature_SetDepressionHeatingTemp;
-        private TextBox Tb_Temperature_SetNightHeatingTemp;
-        private TextBox Tb_Temperature_SetNightCoolingTemp;
-        private TextBox Tb_Temperature_MinRelativeTempCorrection;
-        private TextBox Tb_Temperature_MinUserSettingsTemp;
 
         /// <summary>
         /// Records the text present when focus arrives, so a rejected entry can be put back.

@@ -218,5 +218,16 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
             }
         }
+
+        [Fact]
+        public void FormUC102_ShowsOutsideTemperatureAndWritesIntegralConstant()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102", "5:4102:0100", "5:22=0xFF38"))
+            {
+                w.Read();
+                Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "Tb_ControllerSettings_Iconst_KeyDown", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
+            }
+        }
     }
 }
