@@ -133,115 +133,384 @@ namespace Caldelio
             this.Chb_ControllerSettings_RegulationType_ONOFF = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
             this.BtInitialization = new System.Windows.Forms.Button();
+            this.tabPagePresenceMode = new System.Windows.Forms.TabPage();
+            this.tabPageEditModes = new System.Windows.Forms.TabPage();
+            this.tabPageControllerSettings = new System.Windows.Forms.TabPage();
+            this.tabPageTemperature = new System.Windows.Forms.TabPage();
+            this.tabPageInputsOutputs = new System.Windows.Forms.TabPage();
+            this.tabPageSerialPort = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             this.tabControl1.SuspendLayout();
+            this.tabPagePresenceMode.SuspendLayout();
+            this.tabPageEditModes.SuspendLayout();
+            this.tabPageControllerSettings.SuspendLayout();
+            this.tabPageTemperature.SuspendLayout();
+            this.tabPageInputsOutputs.SuspendLayout();
+            this.tabPageSerialPort.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
             // 
+            this.tabControl1.Controls.Add(this.tabPagePresenceMode);
+            this.tabControl1.Controls.Add(this.tabPageEditModes);
+            this.tabControl1.Controls.Add(this.tabPageControllerSettings);
+            this.tabControl1.Controls.Add(this.tabPageTemperature);
+            this.tabControl1.Controls.Add(this.tabPageInputsOutputs);
+            this.tabControl1.Controls.Add(this.tabPageSerialPort);
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 698);
+            this.tabControl1.Size = new System.Drawing.Size(500, 730);
             this.tabControl1.TabIndex = 0;
+            // 
+            // tabPagePresenceMode
+            // 
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.tabPagePresenceMode.Name = "tabPagePresenceMode";
+            this.tabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPagePresenceMode.Size = new System.Drawing.Size(492, 704);
+            this.tabPagePresenceMode.TabIndex = 1;
+            this.tabPagePresenceMode.Text = "PresenceMode";
+            this.tabPagePresenceMode.AutoScroll = true;
+            this.tabPagePresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabPageEditModes
+            // 
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPageEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPageEditModes.Location = new System.Drawing.Point(4, 22);
+            this.tabPageEditModes.Name = "tabPageEditModes";
+            this.tabPageEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageEditModes.Size = new System.Drawing.Size(492, 704);
+            this.tabPageEditModes.TabIndex = 2;
+            this.tabPageEditModes.Text = "EditModes";
+            this.tabPageEditModes.AutoScroll = true;
+            this.tabPageEditModes.UseVisualStyleBackColor = true;
+            // 
+            // tabPageControllerSettings
+            // 
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox10);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox9);
+            this.tabPageControllerSettings.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
+            this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPageControllerSettings.Location = new System.Drawing.Point(4, 22);
+            this.tabPageControllerSettings.Name = "tabPageControllerSettings";
+            this.tabPageControllerSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageControllerSettings.Size = new System.Drawing.Size(492, 704);
+            this.tabPageControllerSettings.TabIndex = 3;
+            this.tabPageControllerSettings.Text = "ControllerSettings";
+            this.tabPageControllerSettings.AutoScroll = true;
+            this.tabPageControllerSettings.UseVisualStyleBackColor = true;
+            // 
+            // tabPageTemperature
+            // 
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPageTemperature.Location = new System.Drawing.Point(4, 22);
+            this.tabPageTemperature.Name = "tabPageTemperature";
+            this.tabPageTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageTemperature.Size = new System.Drawing.Size(492, 704);
+            this.tabPageTemperature.TabIndex = 4;
+            this.tabPageTemperature.Text = "Temperature";
+            this.tabPageTemperature.AutoScroll = true;
+            this.tabPageTemperature.UseVisualStyleBackColor = true;
+            // 
+            // tabPageInputsOutputs
+            // 
+            this.tabPageInputsOutputs.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.tabPageInputsOutputs.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
+            this.tabPageInputsOutputs.Controls.Add(this.ChbManualOverCool);
+            this.tabPageInputsOutputs.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.tabPageInputsOutputs.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPageInputsOutputs.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPageInputsOutputs.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPageInputsOutputs.Controls.Add(this.CbInputsNormalStateDI2);
+            this.tabPageInputsOutputs.Location = new System.Drawing.Point(4, 22);
+            this.tabPageInputsOutputs.Name = "tabPageInputsOutputs";
+            this.tabPageInputsOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageInputsOutputs.Size = new System.Drawing.Size(492, 704);
+            this.tabPageInputsOutputs.TabIndex = 5;
+            this.tabPageInputsOutputs.Text = "InputsOutputs";
+            this.tabPageInputsOutputs.AutoScroll = true;
+            this.tabPageInputsOutputs.UseVisualStyleBackColor = true;
+            // 
+            // tabPageSerialPort
+            // 
+            this.tabPageSerialPort.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPageSerialPort.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.tabPageSerialPort.Location = new System.Drawing.Point(4, 22);
+            this.tabPageSerialPort.Name = "tabPageSerialPort";
+            this.tabPageSerialPort.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageSerialPort.Size = new System.Drawing.Size(492, 704);
+            this.tabPageSerialPort.TabIndex = 6;
+            this.tabPageSerialPort.Text = "SerialPort";
+            this.tabPageSerialPort.AutoScroll = true;
+            this.tabPageSerialPort.UseVisualStyleBackColor = true;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(12, 0);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 1;
+            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 7;
             this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
             this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
             this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Leave);
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(172, 0);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(166, 6);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_Pband.TabIndex = 2;
+            this.Tb_ControllerSettings_Pband.TabIndex = 8;
             this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
             this.Tb_ControllerSettings_Pband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Pband_KeyDown);
             this.Tb_ControllerSettings_Pband.Leave += new System.EventHandler(this.Tb_ControllerSettings_Pband_Leave);
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(332, 0);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(326, 6);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 3;
+            this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 9;
             this.Tb_ControllerSettings_TbLongPushTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_TbLongPushTime_Leave);
             this.Tb_ControllerSettings_TbLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_TbLongPushTime_Enter);
             this.Tb_ControllerSettings_TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TbLongPushTime_KeyDown);
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(492, 0);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_Iconst.TabIndex = 4;
+            this.Tb_ControllerSettings_Iconst.TabIndex = 10;
             this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
             this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
             this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(652, 0);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 5;
+            this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 11;
             this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
             this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(12, 26);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 32);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 6;
+            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 12;
             this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
             this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(172, 26);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_TempStep.TabIndex = 7;
+            this.Tb_ControllerSettings_TempStep.TabIndex = 13;
             this.Tb_ControllerSettings_TempStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempStep_Enter);
             this.Tb_ControllerSettings_TempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempStep_KeyDown);
             this.Tb_ControllerSettings_TempStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempStep_Leave);
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(332, 26);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(166, 58);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_TempSensCorr.TabIndex = 8;
+            this.Tb_ControllerSettings_TempSensCorr.TabIndex = 14;
             this.Tb_ControllerSettings_TempSensCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensCorr_Enter);
             this.Tb_ControllerSettings_TempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensCorr_KeyDown);
             this.Tb_ControllerSettings_TempSensCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensCorr_Leave);
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(492, 26);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(326, 58);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 9;
+            this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 15;
             this.Tb_ControllerSettings_ChangeOverPeriod.Enter += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Enter);
             this.Tb_ControllerSettings_ChangeOverPeriod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_KeyDown);
             this.Tb_ControllerSettings_ChangeOverPeriod.Leave += new System.EventHandler(this.Tb_ControllerSettings_ChangeOverPeriod_Leave);
             // 
+            // groupBox10
+            // 
+            this.groupBox10.Location = new System.Drawing.Point(6, 84);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.TabIndex = 16;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Location = new System.Drawing.Point(166, 84);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.TabIndex = 17;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // Cb_ControllerSettings_QuickEditMode
+            // 
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(326, 84);
+            this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
+            this.Cb_ControllerSettings_QuickEditMode.TabIndex = 18;
+            this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
+            // 
+            // Tb_ControllerSettings_Showtime
+            // 
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(6, 170);
+            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
+            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
+            this.Tb_ControllerSettings_Showtime.TabIndex = 19;
+            this.Tb_ControllerSettings_Showtime.Enter += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Enter);
+            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
+            this.Tb_ControllerSettings_Showtime.Leave += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Leave);
+            // 
+            // Rb_ControllerSettings_TempCorr_Absolute
+            // 
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 170);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 20;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
+            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ValveExcercise_ON
+            // 
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 170);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 21;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
+            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_ResetTempCorrection_Enable
+            // 
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 196);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 22;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Temp
+            // 
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(166, 196);
+            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 23;
+            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
+            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_OutTemp
+            // 
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(326, 196);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 24;
+            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
+            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Showmode_Time
+            // 
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(6, 222);
+            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 25;
+            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
+            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
+            // 
+            // Rb_ControllerSettings_SymbolState_MediaState
+            // 
+            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(166, 222);
+            this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
+            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 26;
+            this.Rb_ControllerSettings_SymbolState_MediaState.Text = "Rb_ControllerSettings_SymbolState_MediaState";
+            this.Rb_ControllerSettings_SymbolState_MediaState.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_SymbolState_MediaState_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_RegulationType_ONOFF
+            // 
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(326, 222);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 27;
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
+            this.Chb_ControllerSettings_RegulationType_ONOFF.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_ONOFF_CheckedChanged);
+            // 
+            // Chb_ControllerSettings_Valvepolarity_NO
+            // 
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 248);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 28;
+            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
+            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
+            // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(652, 26);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetTempCorrection.TabIndex = 10;
+            this.Tb_Temperature_SetTempCorrection.TabIndex = 29;
             this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
             this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
             this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
@@ -249,913 +518,798 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(12, 52);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 11;
+            this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 30;
             this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
             this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
             this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(172, 52);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 12;
+            this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 31;
             this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
             this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
             this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(332, 52);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 13;
+            this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 32;
             this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
             this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
             this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(492, 52);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 14;
+            this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 33;
             this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
             this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
             this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(652, 52);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 15;
+            this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 34;
             this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
             this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
             this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Leave);
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(12, 78);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 16;
+            this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 35;
             this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
             this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
             this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Leave);
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(172, 78);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 17;
+            this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 36;
             this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
             this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
             this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Leave);
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(332, 78);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 18;
+            this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 37;
             this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
             this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
             this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Leave);
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(492, 78);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 19;
+            this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 38;
             this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
             this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
             this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Leave);
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(652, 78);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 20;
+            this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 39;
             this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
             this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
             this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Leave);
             // 
             // Tb_Outputs_ManualOverheat
             // 
-            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(12, 104);
+            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.Tb_Outputs_ManualOverheat.Name = "Tb_Outputs_ManualOverheat";
             this.Tb_Outputs_ManualOverheat.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Outputs_ManualOverheat.TabIndex = 21;
+            this.Tb_Outputs_ManualOverheat.TabIndex = 40;
             this.Tb_Outputs_ManualOverheat.Text = "Tb_Outputs_ManualOverheat";
             this.Tb_Outputs_ManualOverheat.CheckedChanged += new System.EventHandler(this.Tb_Outputs_ManualOverheat_CheckedChanged);
             // 
             // Tb_Outputs_ManualOverheat_Value
             // 
-            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(172, 104);
+            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Outputs_ManualOverheat_Value.Name = "Tb_Outputs_ManualOverheat_Value";
             this.Tb_Outputs_ManualOverheat_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Outputs_ManualOverheat_Value.TabIndex = 22;
+            this.Tb_Outputs_ManualOverheat_Value.TabIndex = 41;
             this.Tb_Outputs_ManualOverheat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverheat_Value_Enter);
             this.Tb_Outputs_ManualOverheat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverheat_Value_KeyDown);
             this.Tb_Outputs_ManualOverheat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverheat_Value_Leave);
             // 
-            // CbSerialPortSettingsParity
-            // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(332, 104);
-            this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
-            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
-            this.CbSerialPortSettingsParity.TabIndex = 23;
-            this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsParity_SelectedIndexChanged);
-            // 
-            // CbSerialPortSettingsStopBits
-            // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(492, 104);
-            this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
-            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
-            this.CbSerialPortSettingsStopBits.TabIndex = 24;
-            this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsStopBits_SelectedIndexChanged);
-            // 
-            // TbOutsideTemp
-            // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(652, 104);
-            this.TbOutsideTemp.Name = "TbOutsideTemp";
-            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbOutsideTemp.TabIndex = 25;
-            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
-            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
-            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
-            // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(12, 130);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(326, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
-            this.ChbManualOverCool.TabIndex = 26;
+            this.ChbManualOverCool.TabIndex = 42;
             this.ChbManualOverCool.Text = "ChbManualOverCool";
             this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(172, 130);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Outputs_ManualOverCool_Value.TabIndex = 27;
+            this.Tb_Outputs_ManualOverCool_Value.TabIndex = 43;
             this.Tb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.TbManualovercool_Enter);
             this.Tb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
             this.Tb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.TbManualovercool_Leave);
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(332, 130);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(166, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsDI1regulationDI1.TabIndex = 28;
+            this.CbInputsDI1regulationDI1.TabIndex = 44;
             this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(492, 130);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 32);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsNormalStateDI1.TabIndex = 29;
+            this.CbInputsNormalStateDI1.TabIndex = 45;
             this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(652, 130);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsDI1regulationDI2.TabIndex = 30;
+            this.CbInputsDI1regulationDI2.TabIndex = 46;
             this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(12, 156);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(166, 58);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsNormalStateDI2.TabIndex = 31;
+            this.CbInputsNormalStateDI2.TabIndex = 47;
             this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
+            // 
+            // CbSerialPortSettingsParity
+            // 
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
+            this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
+            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
+            this.CbSerialPortSettingsParity.TabIndex = 48;
+            this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsParity_SelectedIndexChanged);
+            // 
+            // CbSerialPortSettingsStopBits
+            // 
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
+            this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
+            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
+            this.CbSerialPortSettingsStopBits.TabIndex = 49;
+            this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.CbSerialPortSettingsStopBits_SelectedIndexChanged);
+            // 
+            // TbOutsideTemp
+            // 
+            this.TbOutsideTemp.Location = new System.Drawing.Point(524, 0);
+            this.TbOutsideTemp.Name = "TbOutsideTemp";
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
+            this.TbOutsideTemp.TabIndex = 50;
+            this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
+            this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
+            this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(172, 156);
+            this.GbInitialization.Location = new System.Drawing.Point(684, 0);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 32;
+            this.GbInitialization.TabIndex = 51;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(332, 156);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(524, 86);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
-            this.TbFirmwareHex.TabIndex = 33;
+            this.TbFirmwareHex.TabIndex = 52;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(492, 156);
+            this.LbFirmware.Location = new System.Drawing.Point(684, 86);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
-            this.LbFirmware.TabIndex = 34;
+            this.LbFirmware.TabIndex = 53;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = true;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 156);
+            this.LbModul.Location = new System.Drawing.Point(524, 112);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 35;
+            this.LbModul.TabIndex = 54;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(12, 242);
+            this.TbModulHexa.Location = new System.Drawing.Point(684, 112);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
-            this.TbModulHexa.TabIndex = 36;
+            this.TbModulHexa.TabIndex = 55;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(172, 242);
+            this.TbAddress.Location = new System.Drawing.Point(524, 138);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
-            this.TbAddress.TabIndex = 37;
+            this.TbAddress.TabIndex = 56;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(332, 242);
+            this.CbNewAddress.Location = new System.Drawing.Point(684, 138);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.CbNewAddress.TabIndex = 38;
+            this.CbNewAddress.TabIndex = 57;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(492, 242);
+            this.CbBaudrate.Location = new System.Drawing.Point(524, 164);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.CbBaudrate.TabIndex = 39;
+            this.CbBaudrate.TabIndex = 58;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(652, 242);
+            this.LbBaudrate.Location = new System.Drawing.Point(684, 164);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
-            this.LbBaudrate.TabIndex = 40;
+            this.LbBaudrate.TabIndex = 59;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(12, 268);
+            this.PbMinSize.Location = new System.Drawing.Point(524, 190);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMinSize.TabIndex = 41;
+            this.PbMinSize.TabIndex = 60;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(172, 268);
+            this.PbMaxSize.Location = new System.Drawing.Point(684, 190);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
-            this.PbMaxSize.TabIndex = 42;
-            // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(332, 268);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 43;
-            this.groupBox10.Text = "groupBox10";
-            // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(492, 268);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 44;
-            this.groupBox9.Text = "groupBox9";
+            this.PbMaxSize.TabIndex = 61;
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(652, 268);
+            this.groupBox13.Location = new System.Drawing.Point(524, 216);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 45;
+            this.groupBox13.TabIndex = 62;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(12, 354);
+            this.groupBox12.Location = new System.Drawing.Point(684, 216);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 46;
+            this.groupBox12.TabIndex = 63;
             this.groupBox12.Text = "groupBox12";
-            // 
-            // Chb_PresenceMode_Allowed_Comfort
-            // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(172, 354);
-            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 47;
-            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Day
-            // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(332, 354);
-            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Day.TabIndex = 48;
-            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Night
-            // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(492, 354);
-            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Night.TabIndex = 49;
-            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Precomfort
-            // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(652, 354);
-            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 50;
-            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Depression
-            // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(12, 440);
-            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 51;
-            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Economy
-            // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(172, 440);
-            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 52;
-            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Auto
-            // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(332, 440);
-            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 53;
-            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
-            // 
-            // Chb_PresenceMode_Allowed_Party
-            // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(492, 440);
-            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
-            this.Chb_PresenceMode_Allowed_Party.TabIndex = 54;
-            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
-            // 
-            // Cb_ControllerSettings_QuickEditMode
-            // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(652, 440);
-            this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
-            this.Cb_ControllerSettings_QuickEditMode.TabIndex = 55;
-            this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
-            // 
-            // Tb_ControllerSettings_Showtime
-            // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(12, 466);
-            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
-            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
-            this.Tb_ControllerSettings_Showtime.TabIndex = 56;
-            this.Tb_ControllerSettings_Showtime.Enter += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Enter);
-            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
-            this.Tb_ControllerSettings_Showtime.Leave += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Leave);
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(172, 466);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(524, 302);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
-            this.CbSynchronizeDay.TabIndex = 57;
+            this.CbSynchronizeDay.TabIndex = 64;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(332, 466);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(684, 302);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeHour.TabIndex = 58;
+            this.TbSynchronizeHour.TabIndex = 65;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(492, 466);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(524, 328);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeDaynumber.TabIndex = 59;
+            this.TbSynchronizeDaynumber.TabIndex = 66;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(652, 466);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(684, 328);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMonth.TabIndex = 60;
+            this.TbSynchronizeMonth.TabIndex = 67;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(12, 492);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(524, 354);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeYear.TabIndex = 61;
+            this.TbSynchronizeYear.TabIndex = 68;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(172, 492);
+            this.BtSynchronize.Location = new System.Drawing.Point(684, 354);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
-            this.BtSynchronize.TabIndex = 62;
+            this.BtSynchronize.TabIndex = 69;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
             // Chb_RTC_SynchronizePCTime
             // 
-            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(332, 492);
+            this.Chb_RTC_SynchronizePCTime.Location = new System.Drawing.Point(524, 380);
             this.Chb_RTC_SynchronizePCTime.Name = "Chb_RTC_SynchronizePCTime";
             this.Chb_RTC_SynchronizePCTime.Size = new System.Drawing.Size(150, 20);
-            this.Chb_RTC_SynchronizePCTime.TabIndex = 63;
+            this.Chb_RTC_SynchronizePCTime.TabIndex = 70;
             this.Chb_RTC_SynchronizePCTime.Text = "Chb_RTC_SynchronizePCTime";
             // 
             // menuStrip1
             // 
-            this.menuStrip1.Location = new System.Drawing.Point(492, 492);
+            this.menuStrip1.Location = new System.Drawing.Point(684, 380);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(150, 20);
-            this.menuStrip1.TabIndex = 64;
+            this.menuStrip1.TabIndex = 71;
             // 
             // GbSettings
             // 
-            this.GbSettings.Location = new System.Drawing.Point(652, 492);
+            this.GbSettings.Location = new System.Drawing.Point(524, 406);
             this.GbSettings.Name = "GbSettings";
             this.GbSettings.Size = new System.Drawing.Size(150, 80);
-            this.GbSettings.TabIndex = 65;
+            this.GbSettings.TabIndex = 72;
             this.GbSettings.Text = "GbSettings";
             // 
             // LbAddress
             // 
-            this.LbAddress.Location = new System.Drawing.Point(12, 578);
+            this.LbAddress.Location = new System.Drawing.Point(684, 406);
             this.LbAddress.Name = "LbAddress";
             this.LbAddress.Size = new System.Drawing.Size(150, 20);
-            this.LbAddress.TabIndex = 66;
+            this.LbAddress.TabIndex = 73;
             this.LbAddress.Text = "LbAddress";
             this.LbAddress.AutoSize = true;
             // 
             // LbNewAddress
             // 
-            this.LbNewAddress.Location = new System.Drawing.Point(172, 578);
+            this.LbNewAddress.Location = new System.Drawing.Point(524, 492);
             this.LbNewAddress.Name = "LbNewAddress";
             this.LbNewAddress.Size = new System.Drawing.Size(150, 20);
-            this.LbNewAddress.TabIndex = 67;
+            this.LbNewAddress.TabIndex = 74;
             this.LbNewAddress.Text = "LbNewAddress";
             this.LbNewAddress.AutoSize = true;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(332, 578);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(684, 492);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
-            this.BtWriteAllToEeprom.TabIndex = 68;
+            this.BtWriteAllToEeprom.TabIndex = 75;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
             // 
             // GbRTC
             // 
-            this.GbRTC.Location = new System.Drawing.Point(492, 578);
+            this.GbRTC.Location = new System.Drawing.Point(524, 518);
             this.GbRTC.Name = "GbRTC";
             this.GbRTC.Size = new System.Drawing.Size(150, 80);
-            this.GbRTC.TabIndex = 69;
+            this.GbRTC.TabIndex = 76;
             this.GbRTC.Text = "GbRTC";
             // 
             // LbTime
             // 
-            this.LbTime.Location = new System.Drawing.Point(652, 578);
+            this.LbTime.Location = new System.Drawing.Point(684, 518);
             this.LbTime.Name = "LbTime";
             this.LbTime.Size = new System.Drawing.Size(150, 20);
-            this.LbTime.TabIndex = 70;
+            this.LbTime.TabIndex = 77;
             this.LbTime.Text = "LbTime";
             this.LbTime.AutoSize = true;
             // 
             // LbDay
             // 
-            this.LbDay.Location = new System.Drawing.Point(12, 664);
+            this.LbDay.Location = new System.Drawing.Point(524, 604);
             this.LbDay.Name = "LbDay";
             this.LbDay.Size = new System.Drawing.Size(150, 20);
-            this.LbDay.TabIndex = 71;
+            this.LbDay.TabIndex = 78;
             this.LbDay.Text = "LbDay";
             this.LbDay.AutoSize = true;
             // 
             // LbDate
             // 
-            this.LbDate.Location = new System.Drawing.Point(172, 664);
+            this.LbDate.Location = new System.Drawing.Point(684, 604);
             this.LbDate.Name = "LbDate";
             this.LbDate.Size = new System.Drawing.Size(150, 20);
-            this.LbDate.TabIndex = 72;
+            this.LbDate.TabIndex = 79;
             this.LbDate.Text = "LbDate";
             this.LbDate.AutoSize = true;
             // 
             // GbDigitalOutputs
             // 
-            this.GbDigitalOutputs.Location = new System.Drawing.Point(332, 664);
+            this.GbDigitalOutputs.Location = new System.Drawing.Point(524, 630);
             this.GbDigitalOutputs.Name = "GbDigitalOutputs";
             this.GbDigitalOutputs.Size = new System.Drawing.Size(150, 80);
-            this.GbDigitalOutputs.TabIndex = 73;
+            this.GbDigitalOutputs.TabIndex = 80;
             this.GbDigitalOutputs.Text = "GbDigitalOutputs";
             // 
             // LbDOHeat
             // 
-            this.LbDOHeat.Location = new System.Drawing.Point(492, 664);
+            this.LbDOHeat.Location = new System.Drawing.Point(684, 630);
             this.LbDOHeat.Name = "LbDOHeat";
             this.LbDOHeat.Size = new System.Drawing.Size(150, 20);
-            this.LbDOHeat.TabIndex = 74;
+            this.LbDOHeat.TabIndex = 81;
             this.LbDOHeat.Text = "LbDOHeat";
             this.LbDOHeat.AutoSize = true;
             // 
             // BtDO1CO
             // 
-            this.BtDO1CO.Location = new System.Drawing.Point(652, 664);
+            this.BtDO1CO.Location = new System.Drawing.Point(524, 716);
             this.BtDO1CO.Name = "BtDO1CO";
             this.BtDO1CO.Size = new System.Drawing.Size(150, 20);
-            this.BtDO1CO.TabIndex = 75;
+            this.BtDO1CO.TabIndex = 82;
             this.BtDO1CO.Text = "BtDO1CO";
             // 
             // LbPIDHeat
             // 
-            this.LbPIDHeat.Location = new System.Drawing.Point(12, 750);
+            this.LbPIDHeat.Location = new System.Drawing.Point(684, 716);
             this.LbPIDHeat.Name = "LbPIDHeat";
             this.LbPIDHeat.Size = new System.Drawing.Size(150, 20);
-            this.LbPIDHeat.TabIndex = 76;
+            this.LbPIDHeat.TabIndex = 83;
             this.LbPIDHeat.Text = "LbPIDHeat";
             this.LbPIDHeat.AutoSize = true;
             // 
             // LbPIDCool
             // 
-            this.LbPIDCool.Location = new System.Drawing.Point(172, 750);
+            this.LbPIDCool.Location = new System.Drawing.Point(524, 742);
             this.LbPIDCool.Name = "LbPIDCool";
             this.LbPIDCool.Size = new System.Drawing.Size(150, 20);
-            this.LbPIDCool.TabIndex = 77;
+            this.LbPIDCool.TabIndex = 84;
             this.LbPIDCool.Text = "LbPIDCool";
             this.LbPIDCool.AutoSize = true;
             // 
             // LbSetpointHeat
             // 
-            this.LbSetpointHeat.Location = new System.Drawing.Point(332, 750);
+            this.LbSetpointHeat.Location = new System.Drawing.Point(684, 742);
             this.LbSetpointHeat.Name = "LbSetpointHeat";
             this.LbSetpointHeat.Size = new System.Drawing.Size(150, 20);
-            this.LbSetpointHeat.TabIndex = 78;
+            this.LbSetpointHeat.TabIndex = 85;
             this.LbSetpointHeat.Text = "LbSetpointHeat";
             this.LbSetpointHeat.AutoSize = true;
             // 
             // LbSetpointCool
             // 
-            this.LbSetpointCool.Location = new System.Drawing.Point(492, 750);
+            this.LbSetpointCool.Location = new System.Drawing.Point(524, 768);
             this.LbSetpointCool.Name = "LbSetpointCool";
             this.LbSetpointCool.Size = new System.Drawing.Size(150, 20);
-            this.LbSetpointCool.TabIndex = 79;
+            this.LbSetpointCool.TabIndex = 86;
             this.LbSetpointCool.Text = "LbSetpointCool";
             this.LbSetpointCool.AutoSize = true;
             // 
             // LbActualTemp
             // 
-            this.LbActualTemp.Location = new System.Drawing.Point(652, 750);
+            this.LbActualTemp.Location = new System.Drawing.Point(684, 768);
             this.LbActualTemp.Name = "LbActualTemp";
             this.LbActualTemp.Size = new System.Drawing.Size(150, 20);
-            this.LbActualTemp.TabIndex = 80;
+            this.LbActualTemp.TabIndex = 87;
             this.LbActualTemp.Text = "LbActualTemp";
             this.LbActualTemp.AutoSize = true;
             // 
             // LbOutsideTemp
             // 
-            this.LbOutsideTemp.Location = new System.Drawing.Point(12, 776);
+            this.LbOutsideTemp.Location = new System.Drawing.Point(524, 794);
             this.LbOutsideTemp.Name = "LbOutsideTemp";
             this.LbOutsideTemp.Size = new System.Drawing.Size(150, 20);
-            this.LbOutsideTemp.TabIndex = 81;
+            this.LbOutsideTemp.TabIndex = 88;
             this.LbOutsideTemp.Text = "LbOutsideTemp";
             this.LbOutsideTemp.AutoSize = true;
             // 
             // LbActualMode
             // 
-            this.LbActualMode.Location = new System.Drawing.Point(172, 776);
+            this.LbActualMode.Location = new System.Drawing.Point(684, 794);
             this.LbActualMode.Name = "LbActualMode";
             this.LbActualMode.Size = new System.Drawing.Size(150, 20);
-            this.LbActualMode.TabIndex = 82;
+            this.LbActualMode.TabIndex = 89;
             this.LbActualMode.Text = "LbActualMode";
             this.LbActualMode.AutoSize = true;
             // 
             // LbTempCorrection
             // 
-            this.LbTempCorrection.Location = new System.Drawing.Point(332, 776);
+            this.LbTempCorrection.Location = new System.Drawing.Point(524, 820);
             this.LbTempCorrection.Name = "LbTempCorrection";
             this.LbTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.LbTempCorrection.TabIndex = 83;
+            this.LbTempCorrection.TabIndex = 90;
             this.LbTempCorrection.Text = "LbTempCorrection";
             this.LbTempCorrection.AutoSize = true;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(492, 776);
+            this.TbInitialization.Location = new System.Drawing.Point(684, 820);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
-            this.TbInitialization.TabIndex = 84;
+            this.TbInitialization.TabIndex = 91;
+            // 
+            // TbSynchronizeMinute
+            // 
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(524, 846);
+            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeMinute.TabIndex = 92;
+            // 
+            // TbSynchronizeSeconds
+            // 
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(684, 846);
+            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
+            this.TbSynchronizeSeconds.TabIndex = 93;
+            // 
+            // BtInitialization
+            // 
+            this.BtInitialization.Location = new System.Drawing.Point(524, 872);
+            this.BtInitialization.Name = "BtInitialization";
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
+            this.BtInitialization.TabIndex = 94;
+            this.BtInitialization.Text = "BtInitialization";
+            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
+            // 
+            // Chb_PresenceMode_Allowed_Comfort
+            // 
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 95;
+            this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Day
+            // 
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Day.TabIndex = 96;
+            this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Night
+            // 
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Night.TabIndex = 97;
+            this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Precomfort
+            // 
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 98;
+            this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Depression
+            // 
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Depression.TabIndex = 99;
+            this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Economy
+            // 
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Economy.TabIndex = 100;
+            this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Auto
+            // 
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Auto.TabIndex = 101;
+            this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
+            // 
+            // Chb_PresenceMode_Allowed_Party
+            // 
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Party.TabIndex = 102;
+            this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(652, 776);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(326, 58);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 85;
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 103;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(12, 802);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 84);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 86;
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 104;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(172, 802);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 84);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 87;
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 105;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(332, 802);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 84);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 88;
+            this.Rb_PresenceMode_SET_Day.TabIndex = 106;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDay_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(492, 802);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 110);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 89;
+            this.Rb_PresenceMode_SET_Night.TabIndex = 107;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeNight_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(652, 802);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 110);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 90;
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 108;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDepression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(12, 828);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 110);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 91;
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 109;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeAuto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(172, 828);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 136);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 92;
+            this.Rb_PresenceMode_SET_Party.TabIndex = 110;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeParty_CheckedChanged);
             // 
+            // Rb_ControllerSettings_PresenceMode_Hotel
+            // 
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 136);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 111;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
+            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
+            // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(332, 828);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_TempCorrection.TabIndex = 93;
+            this.Chb_EditModes_TempCorrection.TabIndex = 112;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(492, 828);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_DayTemp.TabIndex = 94;
+            this.Chb_EditModes_DayTemp.TabIndex = 113;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(652, 828);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_NightTemp.TabIndex = 95;
+            this.Chb_EditModes_NightTemp.TabIndex = 114;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(12, 854);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_DepressTemp.TabIndex = 96;
+            this.Chb_EditModes_DepressTemp.TabIndex = 115;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(172, 854);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_CoolingDayTemp.TabIndex = 97;
+            this.Chb_EditModes_CoolingDayTemp.TabIndex = 116;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(332, 854);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_CoolingNightTemp.TabIndex = 98;
+            this.Chb_EditModes_CoolingNightTemp.TabIndex = 117;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(492, 854);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 99;
+            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 118;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(652, 854);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_Time.TabIndex = 100;
+            this.Chb_EditModes_Time.TabIndex = 119;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(12, 880);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(326, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_TimeProgram.TabIndex = 101;
+            this.Chb_EditModes_TimeProgram.TabIndex = 120;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(172, 880);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.Chb_EditModes_PresenceMode.TabIndex = 102;
+            this.Chb_EditModes_PresenceMode.TabIndex = 121;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // Rb_ControllerSettings_PresenceMode_Hotel
-            // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(332, 880);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 103;
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
-            // 
-            // Rb_ControllerSettings_TempCorr_Absolute
-            // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(492, 880);
-            this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 104;
-            this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
-            // 
-            // Rb_ControllerSettings_ValveExcercise_ON
-            // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(652, 880);
-            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 105;
-            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
-            // 
-            // Rb_ControllerSettings_ResetTempCorrection_Enable
-            // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(12, 906);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 106;
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Temp
-            // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(172, 906);
-            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 107;
-            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
-            // 
-            // TbSynchronizeMinute
-            // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(332, 906);
-            this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
-            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeMinute.TabIndex = 108;
-            // 
-            // TbSynchronizeSeconds
-            // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 906);
-            this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
-            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
-            this.TbSynchronizeSeconds.TabIndex = 109;
-            // 
-            // Chb_ControllerSettings_Showmode_OutTemp
-            // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(652, 906);
-            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 110;
-            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Time
-            // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(12, 932);
-            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 111;
-            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
-            // 
-            // Rb_ControllerSettings_SymbolState_MediaState
-            // 
-            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(172, 932);
-            this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
-            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 112;
-            this.Rb_ControllerSettings_SymbolState_MediaState.Text = "Rb_ControllerSettings_SymbolState_MediaState";
-            this.Rb_ControllerSettings_SymbolState_MediaState.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_SymbolState_MediaState_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_RegulationType_ONOFF
-            // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(332, 932);
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 113;
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
-            this.Chb_ControllerSettings_RegulationType_ONOFF.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_ONOFF_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Valvepolarity_NO
-            // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(492, 932);
-            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 114;
-            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
-            // 
-            // BtInitialization
-            // 
-            this.BtInitialization.Location = new System.Drawing.Point(652, 932);
-            this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtInitialization.TabIndex = 115;
-            this.BtInitialization.Text = "BtInitialization";
-            this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // ReadingTimer
             // 
@@ -1165,39 +1319,9 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 728);
+            this.ClientSize = new System.Drawing.Size(864, 638);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
             this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbFirmware);
@@ -1209,20 +1333,8 @@ namespace Caldelio
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.PbMinSize);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox9);
             this.Controls.Add(this.groupBox13);
             this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
             this.Controls.Add(this.CbSynchronizeDay);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeDaynumber);
@@ -1251,36 +1363,8 @@ namespace Caldelio
             this.Controls.Add(this.LbActualMode);
             this.Controls.Add(this.LbTempCorrection);
             this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
             this.Controls.Add(this.TbSynchronizeMinute);
             this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
             this.Controls.Add(this.BtInitialization);
             this.Name = "FormUC220";
             this.Text = "FormUC220";
@@ -1288,6 +1372,18 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
             this.tabControl1.ResumeLayout(false);
+            this.tabPagePresenceMode.ResumeLayout(false);
+            this.tabPagePresenceMode.PerformLayout();
+            this.tabPageEditModes.ResumeLayout(false);
+            this.tabPageEditModes.PerformLayout();
+            this.tabPageControllerSettings.ResumeLayout(false);
+            this.tabPageControllerSettings.PerformLayout();
+            this.tabPageTemperature.ResumeLayout(false);
+            this.tabPageTemperature.PerformLayout();
+            this.tabPageInputsOutputs.ResumeLayout(false);
+            this.tabPageInputsOutputs.PerformLayout();
+            this.tabPageSerialPort.ResumeLayout(false);
+            this.tabPageSerialPort.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1412,5 +1508,11 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_ONOFF;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
         private System.Windows.Forms.Button BtInitialization;
+        private System.Windows.Forms.TabPage tabPagePresenceMode;
+        private System.Windows.Forms.TabPage tabPageEditModes;
+        private System.Windows.Forms.TabPage tabPageControllerSettings;
+        private System.Windows.Forms.TabPage tabPageTemperature;
+        private System.Windows.Forms.TabPage tabPageInputsOutputs;
+        private System.Windows.Forms.TabPage tabPageSerialPort;
     }
 }
