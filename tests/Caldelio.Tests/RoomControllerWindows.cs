@@ -182,7 +182,8 @@ namespace Caldelio.Tests
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
-            [Fact]
+
+        [Fact]
         public void FormUC200_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_0200", "5:4200:0200", "5:21=2230"))
@@ -260,6 +261,53 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+            }
+        }
+
+        [Fact]
+        public void FormUC220_WritesProportionalBandAndEditReturnTimeByName()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC220", "5:4220:0100", "5:41=0x0007"))
+            {
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+
+                TextBox ret = w.Get<TextBox>("Tb_ControllerSettings_EditReturnTime");
+                ret.Text = "12";
+                w.Call("Tb_ControllerSettings_EditReturnTime_KeyDown", ret, Return);
+                Assert.True(w.Device.Logged("write 41..41 = 0x0C07"));
+            }
+        }
+
+        [Fact]
+        public void FormUC150_ShowsClockAndWritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC150", "5:4150:0100", "5:49=0x5937", "5:50=0x0012"))
+            {
+                w.Read();
+                Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+            }
+        }
+
+        [Fact]
+        public void FormUC120_ShowsRoomTemperatureAndWritesProportionalBand()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC120", "5:4120:0100", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+            }
+        }
+
+        [Fact]
+        public void FormUC102_ShowsOutsideTemperatureAndWritesIntegralConstant()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102", "5:4102:0100", "5:22=0xFF38"))
+            {
+                w.Read();
+                Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
+                WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "Tb_ControllerSettings_Iconst_KeyDown", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
             }
         }
     }
