@@ -2,6 +2,19 @@ namespace Caldelio
 {
     partial class FormFCR010_fw_0104
     {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button BtInputsDI1;
         private System.Windows.Forms.Button BtInputsDI2;
