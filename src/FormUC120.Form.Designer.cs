@@ -35,6 +35,10 @@ namespace Caldelio
 			this.LbModul = new Label();
 			this.LbAddress = new Label();
 			this.BtDOHeat = new Button();
+			this.btoutcool = new Button();
+			this.btoutfan1 = new Button();
+			this.btoutfan2 = new Button();
+			this.btoutfan3 = new Button();
 			this.TbPIDHeat = new TextBox();
 			this.TbPIDCool = new TextBox();
 			this.TbSetptHeat = new TextBox();
@@ -520,6 +524,46 @@ namespace Caldelio
 			this.BtDOHeat.Text = "Heat";
 			this.BtDOHeat.UseVisualStyleBackColor = false;
 			this.BtDOHeat.Click += new EventHandler(this.btoutheat_Click);
+			// 
+			// btoutcool
+			// 
+			this.btoutcool.FlatStyle = FlatStyle.Flat;
+			this.btoutcool.Location = new Point(75, 37);
+			this.btoutcool.Name = "btoutcool";
+			this.btoutcool.Size = new Size(69, 21);
+			this.btoutcool.TabIndex = 2;
+			this.btoutcool.Text = "Cool";
+			this.btoutcool.Click += new EventHandler(this.btoutcool_Click);
+			// 
+			// btoutfan1
+			// 
+			this.btoutfan1.FlatStyle = FlatStyle.Flat;
+			this.btoutfan1.Location = new Point(4, 60);
+			this.btoutfan1.Name = "btoutfan1";
+			this.btoutfan1.Size = new Size(69, 21);
+			this.btoutfan1.TabIndex = 3;
+			this.btoutfan1.Text = "Fan 1";
+			this.btoutfan1.Click += new EventHandler(this.btoutfan1_Click);
+			// 
+			// btoutfan2
+			// 
+			this.btoutfan2.FlatStyle = FlatStyle.Flat;
+			this.btoutfan2.Location = new Point(75, 60);
+			this.btoutfan2.Name = "btoutfan2";
+			this.btoutfan2.Size = new Size(69, 21);
+			this.btoutfan2.TabIndex = 4;
+			this.btoutfan2.Text = "Fan 2";
+			this.btoutfan2.Click += new EventHandler(this.btoutfan2_Click);
+			// 
+			// btoutfan3
+			// 
+			this.btoutfan3.FlatStyle = FlatStyle.Flat;
+			this.btoutfan3.Location = new Point(4, 37);
+			this.btoutfan3.Name = "btoutfan3";
+			this.btoutfan3.Size = new Size(69, 21);
+			this.btoutfan3.TabIndex = 5;
+			this.btoutfan3.Text = "Fan 3";
+			this.btoutfan3.Click += new EventHandler(this.btoutfan3_Click);
 			// 
 			// TbPIDHeat
 			// 
@@ -2957,6 +3001,10 @@ namespace Caldelio
 			// GbDigitalOutputs
 			// 
 			this.GbDigitalOutputs.Controls.Add(this.BtDOHeat);
+			this.GbDigitalOutputs.Controls.Add(this.btoutcool);
+			this.GbDigitalOutputs.Controls.Add(this.btoutfan1);
+			this.GbDigitalOutputs.Controls.Add(this.btoutfan2);
+			this.GbDigitalOutputs.Controls.Add(this.btoutfan3);
 			this.GbDigitalOutputs.Controls.Add(this.LbDOHeat);
 			this.GbDigitalOutputs.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
 			this.GbDigitalOutputs.Location = new Point(159, 27);
@@ -3494,6 +3542,10 @@ namespace Caldelio
 		private Label LbModul;
 		private Label LbAddress;
 		private Button BtDOHeat;
+		private Button btoutcool;
+		private Button btoutfan1;
+		private Button btoutfan2;
+		private Button btoutfan3;
 		private TextBox TbPIDHeat;
 		private TextBox TbPIDCool;
 		private TextBox TbSetptHeat;
