@@ -990,5 +990,14 @@ namespace Caldelio
                     this.SetMaskValue(2048L, 2048L, 25);
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
