@@ -307,5 +307,24 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0004"));
             }
         }
+
+        [Fact]
+        public void FormR430_fw_0104_ShowsInputsAndWritesLatch()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8043:0104", "5:3=0x0D05", "5:6=0x0001", "5:10=0x0002", "5:15=7"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI17").BackColor);
+                Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
+                Assert.Equal("Log(0)", w.Get<ComboBox>("CbLDI2").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CBnewadress_KeyDown", address, new KeyEventArgs(Keys.Enter));
+                Assert.NotEqual("300", address.Text);
+                w.Get<ComboBox>("CbLDI1").Text = "Log(1)";
+                w.Call("CbLDI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
+            }
+        }
     }
 }
