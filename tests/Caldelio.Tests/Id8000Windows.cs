@@ -273,5 +273,24 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 9..9 = 0x0000"));
             }
         }
+
+        [Fact]
+        public void Form_id_8103_fw_0102_ShowsRangesAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:8103:0102", "5:3=0x0D05", "5:6=0x5555", "5:8=0x2222", "5:1000=100"))
+            {
+                w.Read();
+                Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
+                Assert.Contains("AI1: 0-5000 Ohm", w.Get<TextBox>("TbInfo").Text);
+                Assert.Contains("AI9: 0-10 V", w.Get<TextBox>("TbInfo").Text);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                address.Text = "300";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
     }
 }
