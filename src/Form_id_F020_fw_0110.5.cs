@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.WinControls.Graphs;
 
 
 namespace Caldelio

@@ -27,5 +27,260 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (0-255): Only number (0-255)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_F056_fw_0106_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0106", "5:3=5", "5:7=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 4..4 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F056_fw_0109_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0109", "5:1=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F056_fw_0110_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F056:0110", "5:1=5000"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F021_fw_0110_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F021:0110", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F021_fw_0113_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F021:0113", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F043_fw_0105_ShowsInputsAndWritesAddress()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F043:0105", "5:1=0x0005"))
+            {
+                w.Read();
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.NotEqual(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                w.Get<ComboBox>("CbNewAddress").Text = "7";
+                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 1002..1002 = 0x0007"));
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Equal("7", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F05F_fw_0210_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F05F:0210", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F060_fw_0210_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F060:0210", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F020_fw_0112_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F020:0112", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F020_fw_0113_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F020:0113", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F020_fw_0110_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F020:0110", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F04F_fw_0106_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F04F:0106", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
+                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F03B_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F03B:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F03A_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F03A:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F04B_fw_0134_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F04B:0134", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_F04A_fw_0134_ShowsTemperatureAndWritesPBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:F04A:0134", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
+            }
+        }
     }
 }
