@@ -4,10 +4,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 
-using ESG.RcWare.SCADA.Runtime.Shared.Driver;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Forms.Display;
-using ESG.RcWare.SCADA.Runtime.Shared.Forms.Display.PreBuiltForms;
 
 namespace Caldelio
 {

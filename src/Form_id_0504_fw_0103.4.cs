@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-using ESG.WinControls.Graphs;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;

@@ -43,6 +43,24 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_0504_fw_0103_ShowsDayHeatingTemperatureAndWritesEditMode()
+        {
+            // This firmware's window shows the set temperatures without editing them; the edit
+            // modes (bits of register 44) are written from their check boxes.
+            using (ModuleWindow w = new ModuleWindow("5:0504:0103", "5:14=2150", "5:44=0x0001"))
+            {
+                w.Read();
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 4;
+                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text);
+                w.Get<CheckBox>("Chb_EditModes_DayTemp").Checked = true;
+                w.Call("Chb_EditModes_DayTemp_CheckedChanged", w.Form, EventArgs.Empty);
+                Assert.True(Written(w, "write 44..44 = 0x0003"));
+            }
+        }
+
+        [Fact]
         public void Form_id_0504_fw_0104_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0504:0104", 4, "21.50");
