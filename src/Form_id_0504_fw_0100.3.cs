@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -2,8 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
-using ESG.Graphs.Implementation.Basic;
-using ESG.WinControls.Graphs.Implementation.Basic;
 
 namespace Caldelio
 {

@@ -6,9 +6,6 @@ using System.Threading;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Base;
-using ESG.Graphs.Interfaces;
 
 
 namespace Caldelio

@@ -1,5 +1,3 @@
-using ESG.GUI.Utils;
-using ESG.RcWare.SCADA.Runtime.Drivers.Protocols.Modbus;
 using System;
 using System.Threading;
 using System.Windows.Forms;

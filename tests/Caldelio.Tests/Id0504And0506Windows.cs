@@ -43,6 +43,12 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_0504_fw_0100_ShowsAndWritesDayHeatingTemperature()
+        {
+            DayHeatingOf("5:0504:0100", 4, "21.50");
+        }
+
+        [Fact]
         public void Form_id_0504_fw_0103_ShowsDayHeatingTemperatureAndWritesEditMode()
         {
             // This firmware's window shows the set temperatures without editing them; the edit
