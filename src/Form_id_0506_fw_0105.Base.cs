@@ -705,9 +705,9 @@ namespace Caldelio
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
             Int64 registr0 = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
-            // 1289 is the only module id accepted as matching; any other value is shown in red and
+            // 1286 is the only module id accepted as matching; any other value is shown in red and
             // LbModul keeps its previous text.
-            if (registr0 == 1289)
+            if (registr0 == 1286)
             {
                 LbModul.Text = "Module id:";
                 TbModulHexa.Text = Convert.ToString(registr0) + "(" + string.Format("{0:X}", registr0) + ")";
