@@ -9,7 +9,6 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.Graphs.Implementation.Base;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.Graphs.Implementation;
 using System.Threading;

@@ -112,6 +112,24 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void FormMiniMulti_OpensThroughOpenAsAndWritesAddress()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormMiniMulti", "5:0102:0004", "5:3=0x0D05"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                w.Call("CbNewAdress_Enter", address, EventArgs.Empty);
+                address.Text = "300";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
         public void FormMultiIO_OpensThroughOpenAsAndSwitchesRelay()
         {
             // The class names no type id: the station opens the default window, then "Open as".
