@@ -2,10 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.IO.Ports;
-using ctrls;
-using ESG.RcWare.SCADA.Runtime.Shared.Communications;
-using ESG.RcWare.SCADA.Runtime.Shared.Communications.Channels;
-using ESG.RcWare.SCADA.Runtime.Shared.Communications.Channels.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using System.Threading;
 

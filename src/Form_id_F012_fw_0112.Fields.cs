@@ -2,6 +2,19 @@ namespace Caldelio
 {
     partial class Form_id_F012_fw_0112
     {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private System.Windows.Forms.Button btdi2;
         private System.Windows.Forms.Button btdi1;
         private System.Windows.Forms.GroupBox groupBox17;

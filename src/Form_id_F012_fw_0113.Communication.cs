@@ -2286,9 +2286,9 @@ namespace Caldelio
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
             long module = m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
-            // 1289 is the module id this window expects; any other id is shown in red without
+            // 0xF012 is the module id this window expects; any other id is shown in red without
             // further action.
-            if (module == 1289)
+            if (module == 0xF012)
             {
                 string[] findvendorname = this.Text.Split('(');
 

@@ -130,6 +130,18 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void FormMCIO2_fw_0002_OpensThroughOpenAsAndSwitchesRelay()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormMCIO2_fw_0002", "5:4D43:0002", "5:16=1"))
+            {
+                w.Read("tmTick_Tick");
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
+            }
+        }
+
+        [Fact]
         public void FormMultiIO_OpensThroughOpenAsAndSwitchesRelay()
         {
             // The class names no type id: the station opens the default window, then "Open as".
