@@ -112,6 +112,36 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void FormMiniMulti_OpensThroughOpenAsAndWritesAddress()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormMiniMulti", "5:0102:0004", "5:3=0x0D05"))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                ComboBox address = w.Get<ComboBox>("CbNewAddress");
+                w.Call("CbNewAdress_Enter", address, EventArgs.Empty);
+                address.Text = "300";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.NotEqual("300", address.Text);
+                address.Text = "12";
+                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 3..3 = 0x0D0C"));
+            }
+        }
+
+        [Fact]
+        public void FormMCIO2_fw_0002_OpensThroughOpenAsAndSwitchesRelay()
+        {
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormMCIO2_fw_0002", "5:4D43:0002", "5:16=1"))
+            {
+                w.Read("tmTick_Tick");
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
+            }
+        }
+
+        [Fact]
         public void FormMultiIO_OpensThroughOpenAsAndSwitchesRelay()
         {
             // The class names no type id: the station opens the default window, then "Open as".
