@@ -102,7 +102,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormMW241_fw_0017_ShowsRelayAndSwitchesIt()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0A25:0017", "5:10=1"))
+            using (ModuleWindow w = new ModuleWindow("5:0A25:0011", "5:10=1"))
             {
                 w.Read("tmTick_Tick");
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);

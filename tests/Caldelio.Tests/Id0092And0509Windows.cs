@@ -21,12 +21,12 @@ namespace Caldelio.Tests
 
         // A 0092 window reads its settings straight from the module when it loads; the setpoint
         // of a device (0..100 %) goes to its register as hundredths.
-        static void SetpointOf0092(string firmware)
+        static void SetpointOf0092(int firmware)
         {
-            using (ModuleWindow w = new ModuleWindow("5:0092:" + firmware, "5:3=0x0005"))
+            using (ModuleWindow w = new ModuleWindow("5:0092:" + firmware.ToString("X4"), "5:3=0x0005"))
             {
                 w.Read();
-                Assert.Equal(Convert.ToInt32(firmware, 16) + " (" + firmware.TrimStart('0') + ")", w.Get<Control>("TbFirmwareHex").Text);
+                Assert.Equal(firmware + " (" + firmware.ToString("X") + ")", w.Get<Control>("TbFirmwareHex").Text);
                 Assert.Equal("5", w.Get<Control>("TbAddress").Text);
                 Control setpoint = w.Get<Control>("TbMP1Setpoint");
                 setpoint.Text = "55";
@@ -42,27 +42,28 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0092_fw_0117_ShowsFirmwareAndWritesSetpoint()
         {
-            SetpointOf0092("0117");
+            SetpointOf0092(117);
         }
 
         [Fact]
         public void Form_id_0092_fw_0120_ShowsFirmwareAndWritesSetpoint()
         {
-            SetpointOf0092("0120");
+            SetpointOf0092(120);
         }
 
         [Fact]
         public void Form_id_0092_fw_0121_ShowsFirmwareAndWritesSetpoint()
         {
-            SetpointOf0092("0121");
+            SetpointOf0092(121);
         }
 
         [Fact]
         public void Form_id_0092_fw_0124_ShowsFirmwareAndWritesSetpoint()
         {
-            SetpointOf0092("0124");
+            SetpointOf0092(0x124);
         }
-            // The room controllers 0509 and 050A show their set temperatures on a tab of their own
+
+        // The room controllers 0509 and 050A show their set temperatures on a tab of their own
         // (hundredths of a degree in register 14) and write the day heating temperature back.
         static void DayHeatingOf(string station, int tab, string shown)
         {
@@ -87,13 +88,13 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0109", 2, "21.50");
+            DayHeatingOf("5:0509:006D", 2, "21.50");
         }
 
         [Fact]
         public void Form_id_0509_fw_0110_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0110", 2, "21.50");
+            DayHeatingOf("5:0509:006E", 2, "21.50");
         }
 
         [Fact]
@@ -105,47 +106,47 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0113_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0113", 2, "21.50");
+            DayHeatingOf("5:0509:0071", 2, "21.50");
         }
 
         [Fact]
         public void Form_id_050A_fw_0107_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0107", 4, "21.50");
+            DayHeatingOf("5:050A:006B", 4, "21.50");
         }
             [Fact]
         public void Form_id_0509_fw_0105_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0105", 2, "21.50");
+            DayHeatingOf("5:0509:0069", 2, "21.50");
         }
 
         [Fact]
         public void Form_id_0509_fw_0106_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0106", 2, "21.50");
+            DayHeatingOf("5:0509:006A", 2, "21.50");
         }
 
         [Fact]
         public void Form_id_050A_fw_0102_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0102", 4, "21.50");
+            DayHeatingOf("5:050A:0066", 4, "21.50");
         }
 
         [Fact]
         public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0103", 4, "21.50");
+            DayHeatingOf("5:050A:0067", 4, "21.50");
         }
 
         [Fact]
         public void Form_id_050A_fw_0104_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:050A:0104", 4, "21.50");
+            DayHeatingOf("5:050A:0068", 4, "21.50");
         }
             [Fact]
         public void Form_id_0034_fw_0101_ShowsOfflineActionAndWritesOnTime()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0034:0101", "5:5=0x0101"))
+            using (ModuleWindow w = new ModuleWindow("5:0034:0065", "5:5=0x0101"))
             {
                 w.Read();
                 Assert.Equal("OC On", w.Get<ComboBox>("CbOfflineSSR1").Text);

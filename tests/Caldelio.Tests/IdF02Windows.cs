@@ -76,7 +76,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F021_fw_0110_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F021:0110", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F021:006E", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
@@ -92,7 +92,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F021_fw_0113_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F021:0113", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F021:0071", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
@@ -126,7 +126,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F05F_fw_0210_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F05F:0210", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F05F:00D2", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
@@ -142,7 +142,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F060_fw_0210_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F060:0210", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F060:00D2", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
@@ -158,7 +158,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F020_fw_0112_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F020:0112", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F020:0070", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
@@ -174,7 +174,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F020_fw_0113_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F020:0113", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F020:0071", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
@@ -190,7 +190,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F020_fw_0110_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F020:0110", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F020:006E", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
@@ -206,7 +206,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F04F_fw_0106_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F04F:0106", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F04F:006A", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);

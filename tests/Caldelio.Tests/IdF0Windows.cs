@@ -114,7 +114,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F010_fw_0018_ShowsRelayAndSwitchesIt()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F010:0018", "5:10=1"))
+            using (ModuleWindow w = new ModuleWindow("5:F010:0012", "5:10=1"))
             {
                 w.Read("tmTick_Tick");
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
