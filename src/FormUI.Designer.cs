@@ -90,7 +90,7 @@ namespace Caldelio
             // 
             // tabControl1
             // 
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(820, 686);
@@ -98,28 +98,28 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(12, 0);
+            this.CbBaudrate.Location = new System.Drawing.Point(12, 24);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 1;
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(172, 0);
+            this.Panel_PushButton.Location = new System.Drawing.Point(172, 24);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
             this.Panel_PushButton.TabIndex = 2;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(332, 0);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(332, 24);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchPUSH.TabIndex = 3;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(492, 0);
+            this.GbKnobSettings.Location = new System.Drawing.Point(492, 24);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
             this.GbKnobSettings.TabIndex = 4;
@@ -127,7 +127,7 @@ namespace Caldelio
             // 
             // Gb_Digital_Digitalinputs
             // 
-            this.Gb_Digital_Digitalinputs.Location = new System.Drawing.Point(652, 0);
+            this.Gb_Digital_Digitalinputs.Location = new System.Drawing.Point(652, 24);
             this.Gb_Digital_Digitalinputs.Name = "Gb_Digital_Digitalinputs";
             this.Gb_Digital_Digitalinputs.Size = new System.Drawing.Size(150, 80);
             this.Gb_Digital_Digitalinputs.TabIndex = 5;
@@ -135,7 +135,7 @@ namespace Caldelio
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(12, 86);
+            this.Gbox_Digital.Location = new System.Drawing.Point(12, 110);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
             this.Gbox_Digital.TabIndex = 6;
@@ -143,7 +143,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(172, 86);
+            this.GboxRTC.Location = new System.Drawing.Point(172, 110);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
             this.GboxRTC.TabIndex = 7;
@@ -151,7 +151,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(332, 86);
+            this.Gbox_TPO.Location = new System.Drawing.Point(332, 110);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(150, 80);
             this.Gbox_TPO.TabIndex = 8;
@@ -159,7 +159,7 @@ namespace Caldelio
             // 
             // GbHumidity
             // 
-            this.GbHumidity.Location = new System.Drawing.Point(492, 86);
+            this.GbHumidity.Location = new System.Drawing.Point(492, 110);
             this.GbHumidity.Name = "GbHumidity";
             this.GbHumidity.Size = new System.Drawing.Size(150, 80);
             this.GbHumidity.TabIndex = 9;
@@ -167,7 +167,7 @@ namespace Caldelio
             // 
             // GboxRH
             // 
-            this.GboxRH.Location = new System.Drawing.Point(652, 86);
+            this.GboxRH.Location = new System.Drawing.Point(652, 110);
             this.GboxRH.Name = "GboxRH";
             this.GboxRH.Size = new System.Drawing.Size(150, 80);
             this.GboxRH.TabIndex = 10;
@@ -175,21 +175,21 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(12, 172);
+            this.Panel_DO1.Location = new System.Drawing.Point(12, 196);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO1.TabIndex = 11;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(172, 172);
+            this.PanelDO1.Location = new System.Drawing.Point(172, 196);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
             this.PanelDO1.TabIndex = 12;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(332, 172);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(332, 196);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
             this.Gb_Digital_DigitalOutputs.TabIndex = 13;
@@ -197,84 +197,84 @@ namespace Caldelio
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(492, 172);
+            this.Panel_DO2.Location = new System.Drawing.Point(492, 196);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO2.TabIndex = 14;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(652, 172);
+            this.PanelDO2.Location = new System.Drawing.Point(652, 196);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
             this.PanelDO2.TabIndex = 15;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(12, 258);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(12, 282);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI1.TabIndex = 16;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(172, 258);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(172, 282);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI2.TabIndex = 17;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(332, 258);
+            this.Panel_DI1.Location = new System.Drawing.Point(332, 282);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI1.TabIndex = 18;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(492, 258);
+            this.Panel_DI2.Location = new System.Drawing.Point(492, 282);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI2.TabIndex = 19;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(652, 258);
+            this.Panel_DO3.Location = new System.Drawing.Point(652, 282);
             this.Panel_DO3.Name = "Panel_DO3";
             this.Panel_DO3.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO3.TabIndex = 20;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(12, 344);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(12, 368);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
             this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 80);
             this.Panel_CFFirmware.TabIndex = 21;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(172, 344);
+            this.Panel_Address.Location = new System.Drawing.Point(172, 368);
             this.Panel_Address.Name = "Panel_Address";
             this.Panel_Address.Size = new System.Drawing.Size(150, 80);
             this.Panel_Address.TabIndex = 22;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(332, 344);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(332, 368);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
             this.Panel_NewAddress.Size = new System.Drawing.Size(150, 80);
             this.Panel_NewAddress.TabIndex = 23;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(492, 344);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(492, 368);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
             this.Panel_Baudrate.Size = new System.Drawing.Size(150, 80);
             this.Panel_Baudrate.TabIndex = 24;
             // 
             // LbDI1Count
             // 
-            this.LbDI1Count.Location = new System.Drawing.Point(652, 344);
+            this.LbDI1Count.Location = new System.Drawing.Point(652, 368);
             this.LbDI1Count.Name = "LbDI1Count";
             this.LbDI1Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI1Count.TabIndex = 25;
@@ -283,7 +283,7 @@ namespace Caldelio
             // 
             // LbDI2Count
             // 
-            this.LbDI2Count.Location = new System.Drawing.Point(12, 430);
+            this.LbDI2Count.Location = new System.Drawing.Point(12, 454);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI2Count.TabIndex = 26;
@@ -292,7 +292,7 @@ namespace Caldelio
             // 
             // LbPushCount
             // 
-            this.LbPushCount.Location = new System.Drawing.Point(172, 430);
+            this.LbPushCount.Location = new System.Drawing.Point(172, 454);
             this.LbPushCount.Name = "LbPushCount";
             this.LbPushCount.Size = new System.Drawing.Size(150, 20);
             this.LbPushCount.TabIndex = 27;
@@ -301,7 +301,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(332, 430);
+            this.LbBaudrate.Location = new System.Drawing.Point(332, 454);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 28;
@@ -310,7 +310,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(492, 430);
+            this.GbInitialization.Location = new System.Drawing.Point(492, 454);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 29;
@@ -318,161 +318,161 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(652, 430);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(652, 454);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp.TabIndex = 30;
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(12, 516);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(12, 540);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayTemp.TabIndex = 31;
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(172, 516);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(172, 540);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightTemp.TabIndex = 32;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(332, 516);
+            this.PbMinSize.Location = new System.Drawing.Point(332, 540);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 33;
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
-            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(492, 516);
+            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(492, 540);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 34;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
-            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(652, 516);
+            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(652, 540);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp.TabIndex = 35;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 542);
+            this.PbMaxSize.Location = new System.Drawing.Point(12, 566);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 36;
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
-            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(172, 542);
+            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(172, 566);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetHeatingCurve.TabIndex = 37;
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(332, 542);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(332, 566);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Min.TabIndex = 38;
             // 
             // Tb_Temperature_SetTemp_Max
             // 
-            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(492, 542);
+            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(492, 566);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 39;
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
-            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(652, 542);
+            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(652, 566);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 40;
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
-            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(12, 568);
+            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(12, 592);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 41;
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
-            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(172, 568);
+            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(172, 592);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 42;
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
-            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(332, 568);
+            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(332, 592);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 43;
             // 
             // Cb_Temperature_OperationMode
             // 
-            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(492, 568);
+            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(492, 592);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Temperature_OperationMode.TabIndex = 44;
             // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(652, 568);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(652, 592);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecShowPlace.TabIndex = 45;
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(12, 594);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(12, 618);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecSetPlace.TabIndex = 46;
             // 
             // Tb_Temperature_Corr
             // 
-            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(172, 594);
+            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(172, 618);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 47;
             // 
             // Tb_Temperature_Step
             // 
-            this.Tb_Temperature_Step.Location = new System.Drawing.Point(332, 594);
+            this.Tb_Temperature_Step.Location = new System.Drawing.Point(332, 618);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 48;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(492, 594);
+            this.TbAddress.Location = new System.Drawing.Point(492, 618);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 49;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(652, 594);
+            this.CbNewAddress.Location = new System.Drawing.Point(652, 618);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 50;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(12, 620);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(12, 644);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 51;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(172, 620);
+            this.LbFirmware.Location = new System.Drawing.Point(172, 644);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 52;
@@ -481,21 +481,21 @@ namespace Caldelio
             // 
             // Tb_CFFirmware
             // 
-            this.Tb_CFFirmware.Location = new System.Drawing.Point(332, 620);
+            this.Tb_CFFirmware.Location = new System.Drawing.Point(332, 644);
             this.Tb_CFFirmware.Name = "Tb_CFFirmware";
             this.Tb_CFFirmware.Size = new System.Drawing.Size(150, 20);
             this.Tb_CFFirmware.TabIndex = 53;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(492, 620);
+            this.TbModulHexa.Location = new System.Drawing.Point(492, 644);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 54;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 620);
+            this.LbModul.Location = new System.Drawing.Point(652, 644);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 55;
@@ -526,7 +526,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 726);
+            this.ClientSize = new System.Drawing.Size(844, 772);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;

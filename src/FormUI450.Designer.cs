@@ -29,8 +29,8 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.toolStripStatusSTATUS = new System.Windows.Forms.Label();
-            this.toolStripProgressBar1 = new System.Windows.Forms.NumericUpDown();
+            this.toolStripStatusSTATUS = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.LbModul = new System.Windows.Forms.Label();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.BtInitialization = new System.Windows.Forms.Button();
@@ -40,12 +40,12 @@ namespace Caldelio
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            ((System.ComponentModel.ISupportInitialize)(this.toolStripProgressBar1)).BeginInit();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.SuspendLayout();
             // 
             // CbWaitTime
             // 
-            this.CbWaitTime.Location = new System.Drawing.Point(12, 12);
+            this.CbWaitTime.Location = new System.Drawing.Point(12, 36);
             this.CbWaitTime.Name = "CbWaitTime";
             this.CbWaitTime.Size = new System.Drawing.Size(150, 20);
             this.CbWaitTime.TabIndex = 0;
@@ -54,7 +54,7 @@ namespace Caldelio
             // 
             // CbStartAction1
             // 
-            this.CbStartAction1.Location = new System.Drawing.Point(172, 12);
+            this.CbStartAction1.Location = new System.Drawing.Point(172, 36);
             this.CbStartAction1.Name = "CbStartAction1";
             this.CbStartAction1.Size = new System.Drawing.Size(150, 20);
             this.CbStartAction1.TabIndex = 1;
@@ -62,7 +62,7 @@ namespace Caldelio
             // 
             // CbStartAction2
             // 
-            this.CbStartAction2.Location = new System.Drawing.Point(332, 12);
+            this.CbStartAction2.Location = new System.Drawing.Point(332, 36);
             this.CbStartAction2.Name = "CbStartAction2";
             this.CbStartAction2.Size = new System.Drawing.Size(150, 20);
             this.CbStartAction2.TabIndex = 2;
@@ -70,7 +70,7 @@ namespace Caldelio
             // 
             // TbCorrRH
             // 
-            this.TbCorrRH.Location = new System.Drawing.Point(492, 12);
+            this.TbCorrRH.Location = new System.Drawing.Point(492, 36);
             this.TbCorrRH.Name = "TbCorrRH";
             this.TbCorrRH.Size = new System.Drawing.Size(150, 20);
             this.TbCorrRH.TabIndex = 3;
@@ -80,7 +80,7 @@ namespace Caldelio
             // 
             // CbDecShowPlacesTemp
             // 
-            this.CbDecShowPlacesTemp.Location = new System.Drawing.Point(652, 12);
+            this.CbDecShowPlacesTemp.Location = new System.Drawing.Point(652, 36);
             this.CbDecShowPlacesTemp.Name = "CbDecShowPlacesTemp";
             this.CbDecShowPlacesTemp.Size = new System.Drawing.Size(150, 20);
             this.CbDecShowPlacesTemp.TabIndex = 4;
@@ -88,7 +88,7 @@ namespace Caldelio
             // 
             // CbDecShowPlacesHumidity
             // 
-            this.CbDecShowPlacesHumidity.Location = new System.Drawing.Point(12, 38);
+            this.CbDecShowPlacesHumidity.Location = new System.Drawing.Point(12, 62);
             this.CbDecShowPlacesHumidity.Name = "CbDecShowPlacesHumidity";
             this.CbDecShowPlacesHumidity.Size = new System.Drawing.Size(150, 20);
             this.CbDecShowPlacesHumidity.TabIndex = 5;
@@ -96,14 +96,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(172, 38);
+            this.TbInitialization.Location = new System.Drawing.Point(172, 62);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 6;
             // 
             // BtMinimalize
             // 
-            this.BtMinimalize.Location = new System.Drawing.Point(332, 38);
+            this.BtMinimalize.Location = new System.Drawing.Point(332, 62);
             this.BtMinimalize.Name = "BtMinimalize";
             this.BtMinimalize.Size = new System.Drawing.Size(150, 20);
             this.BtMinimalize.TabIndex = 7;
@@ -112,64 +112,52 @@ namespace Caldelio
             // 
             // BtMaximalize
             // 
-            this.BtMaximalize.Location = new System.Drawing.Point(492, 38);
+            this.BtMaximalize.Location = new System.Drawing.Point(492, 62);
             this.BtMaximalize.Name = "BtMaximalize";
             this.BtMaximalize.Size = new System.Drawing.Size(150, 20);
             this.BtMaximalize.TabIndex = 8;
             this.BtMaximalize.Text = "BtMaximalize";
             this.BtMaximalize.Click += new System.EventHandler(this.BtMaximalize_Click);
             // 
-            // toolStripStatusSTATUS
-            // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(652, 38);
-            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
-            this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
-            this.toolStripStatusSTATUS.TabIndex = 9;
-            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
-            this.toolStripStatusSTATUS.AutoSize = true;
-            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
-            // 
             // toolStripProgressBar1
             // 
-            this.toolStripProgressBar1.Location = new System.Drawing.Point(12, 64);
+            this.toolStripProgressBar1.Maximum = 1000;
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
-            this.toolStripProgressBar1.Size = new System.Drawing.Size(150, 20);
-            this.toolStripProgressBar1.TabIndex = 10;
+            this.toolStripProgressBar1.Visible = false;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(172, 64);
+            this.LbModul.Location = new System.Drawing.Point(12, 88);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
-            this.LbModul.TabIndex = 11;
+            this.LbModul.TabIndex = 10;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(332, 64);
+            this.BtInitialization.Location = new System.Drawing.Point(172, 88);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtInitialization.TabIndex = 12;
+            this.BtInitialization.TabIndex = 11;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // BtOpenInitialization
             // 
-            this.BtOpenInitialization.Location = new System.Drawing.Point(492, 64);
+            this.BtOpenInitialization.Location = new System.Drawing.Point(332, 88);
             this.BtOpenInitialization.Name = "BtOpenInitialization";
             this.BtOpenInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtOpenInitialization.TabIndex = 13;
+            this.BtOpenInitialization.TabIndex = 12;
             this.BtOpenInitialization.Text = "BtOpenInitialization";
             this.BtOpenInitialization.Click += new System.EventHandler(this.BtOpenInitialization_Click);
             // 
             // BtCloseInitialization
             // 
-            this.BtCloseInitialization.Location = new System.Drawing.Point(652, 64);
+            this.BtCloseInitialization.Location = new System.Drawing.Point(492, 88);
             this.BtCloseInitialization.Name = "BtCloseInitialization";
             this.BtCloseInitialization.Size = new System.Drawing.Size(150, 20);
-            this.BtCloseInitialization.TabIndex = 14;
+            this.BtCloseInitialization.TabIndex = 13;
             this.BtCloseInitialization.Text = "BtCloseInitialization";
             this.BtCloseInitialization.Click += new System.EventHandler(this.BtCloseInitialization_Click);
             // 
@@ -182,7 +170,7 @@ namespace Caldelio
             this.graphToolStripMenuItem,
             this.writeAllToEepromToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.TabIndex = 15;
+            this.menuStrip1.TabIndex = 14;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // closeInitializationToolStripMenuItem
@@ -215,6 +203,22 @@ namespace Caldelio
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusSTATUS,
+            this.toolStripProgressBar1});
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.TabIndex = 15;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusSTATUS
+            // 
+            this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
             // ReadingTimer
             // 
             // 
@@ -229,7 +233,8 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 128);
+            this.ClientSize = new System.Drawing.Size(844, 174);
+            this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Controls.Add(this.CbWaitTime);
@@ -241,8 +246,6 @@ namespace Caldelio
             this.Controls.Add(this.TbInitialization);
             this.Controls.Add(this.BtMinimalize);
             this.Controls.Add(this.BtMaximalize);
-            this.Controls.Add(this.toolStripStatusSTATUS);
-            this.Controls.Add(this.toolStripProgressBar1);
             this.Controls.Add(this.LbModul);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.BtOpenInitialization);
@@ -252,7 +255,6 @@ namespace Caldelio
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI450_KeyDown);
             this.Load += new System.EventHandler(this.FormUI450_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI450_FormClosed);
-            ((System.ComponentModel.ISupportInitialize)(this.toolStripProgressBar1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -273,8 +275,8 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        private System.Windows.Forms.Label toolStripStatusSTATUS;
-        private System.Windows.Forms.NumericUpDown toolStripProgressBar1;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusSTATUS;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         private System.Windows.Forms.Label LbModul;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.Button BtInitialization;
@@ -284,5 +286,6 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
     }
 }
