@@ -2,11 +2,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Caldelio.Grafy;
+using Grafy;
 using ESG.Graphs.Implementation.Base;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 
