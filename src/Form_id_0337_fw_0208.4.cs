@@ -1,6 +1,5 @@
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using System;
 using System.Threading;

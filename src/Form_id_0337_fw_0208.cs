@@ -4,13 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Implementation.Core;
 using ESG.Graphs.Implementation;
 using ESG.Graphs.Implementation.Base;
-using ESG.Graphs.Implementation.Shared;
 using Caldelio;
-using Caldelio.Backup_program;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 

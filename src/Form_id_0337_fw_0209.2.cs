@@ -4,17 +4,14 @@ using System;
 using System.Windows.Forms;
 using System.Resources;
 using ESG.WinControls;
-using ESG.Data.Interfaces;
 
 using ESG.Graphs.Implementation.Base;
 using Grafy;
-using ESG.WinControls.Graphs;
 using System.Threading;
 
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.EndPoints;
 
 namespace Caldelio
 {

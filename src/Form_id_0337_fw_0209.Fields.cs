@@ -1,0 +1,9 @@
+namespace Caldelio
+{
+    partial class Form_id_0337_fw_0209
+    {
+        private string cashod;
+        private string casmin;
+        private string cassec;
+    }
+}
