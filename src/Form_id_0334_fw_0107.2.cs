@@ -1,16 +1,9 @@
 using System;
 using System.Windows.Forms;
 using ESG.WinControls;
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Dom;
-using ESG.Graphs.Runtime;
 
 
 using System.Threading;
-using ESG.RcWare.SCADA.Interface;
-using ESG.RcWare.SCADA.Interface.Runtime;
-using ESG.RcWare.SCADA.Interface.Configuration;
-using ESG.Graphs.Core.Rt;
 
 namespace Caldelio
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Client;
-using ESG.WinControls.Graphs.ProcessGraphs;
-using ESG.WinControls.Graphs.ProcessGraphs.Common;
-using ESG.RcWare.SCADA.Runtime.Variables;
-using Common;
-using Module_0334_OPTIONS_FW_0107;
 
 namespace Caldelio
 {
