@@ -30,7 +30,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0337_fw_0208_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0337:0208", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0337:00D0", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
@@ -46,7 +46,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0337_fw_0209_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0337:0209", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0337:00D1", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
@@ -62,7 +62,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0334_fw_0107_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0334:0107", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0334:006B", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
