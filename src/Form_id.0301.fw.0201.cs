@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Display;
 
 //
 // FILE NAME : Form_id_0301_fw_0201.cs

@@ -6,12 +6,9 @@ using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.ApplicationIntegration;
-using ESG.RcWare.SCADA.Channels.ClientUpdate.Process;
 using System.Threading;
 
 
-using ESG.RcWare.SCADA.Runtime.Shared.Data.IO;
 
 
 

@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Module windows of type ids 0301 to 0332: each opens from the channel window for a stand-in
+    /// station of its type and firmware, shows a value the stand-in holds and writes a setting.
+    /// </summary>
+    [Collection("ui")]
+    public class Id03Windows
+    {
+        [Fact]
+        public void Form_id_0301_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0301:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+    }
+}
