@@ -1,7 +1,4 @@
-using ESG.RcWare.SCADA.Runtime.Modbus.Drivers.Base;
-using ESG.RcWare.SCADA.Runtime.Shared.Channel;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Drivers;
 using ESG.Graphs;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using System;

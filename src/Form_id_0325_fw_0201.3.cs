@@ -3,19 +3,9 @@ using System.Data;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using DmCrc;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Driver;
-using ESG.RcWare.SCADA.Runtime.Shared.Forms;
-using ESG.RcWare.SCADA.Runtime.Shared.OperatorDisplay;
-using ModCom;
-using Modbus.Drivers;
-using Modbus.IO;
-using Modbus.Properties;
-using ModbusLogViewer.Code;
 
 namespace Caldelio
 {
