@@ -1,21 +1,11 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.TextBoxNET;
-using ESG.WinControls.ButtonNET;
-using ESG.WinControls.Graphs.Process.GraphicsLib;
-using ESG.WinControls.Graphs.Process.BdDgLib;
-using ESG.WinControls.Graphs.Process.Analog;
-using ESG.WinControls.Graphs.Process.Binary;
-using ESG.WinControls.Graphs.Process.DefaultWindow;
-using ESG.WinControls.Graphs.Process.Solenoid;
 using ESG.Graphs.Implementation.Base;
 using ESG.Graphs.Implementation;
-using ESG.WinControls.Graphs;
 using Display_V2;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Configuration;
 using System.Threading;
 
 namespace Caldelio

@@ -1,20 +1,9 @@
 using System;
 using System.Windows.Forms;
-using ESG.ChartingRendering.Gdi;
-using ESG.RcWare.Charting.Implementation.Base.Common;
-using ESG.RcWare.Charting.Implementation.Base.DataUpdating;
-using ESG.RcWare.Charting.Implementation.Base.Diagrams;
-using ESG.RcWare.Charting.WinControls;
-using ESG.RcWare.SCADA.Runtime.ClientDataBuffer;
-using ESG.RcWare.SCADA.Runtime.Shared.Channels.UpdaterChannels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Data.Attributes;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ProtocolDefinition;
-using ESG.DisplayV2;
 using System.Threading;
-using ESG.RcWare.SCADA.Runtime.DriversFramework;
 
 
 using System.Data;

@@ -42,5 +42,21 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_0332_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0332:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
     }
 }
