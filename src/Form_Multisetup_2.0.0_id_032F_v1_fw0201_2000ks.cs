@@ -2,15 +2,10 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using System.Timers;
-using ESG.Graphs.Runtime;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Channels.ClientUpdates;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.RcWare.SCADA.Runtime.Shared.System;
 using ESG.WinControls;
-using ESG.WinControls.Graphs.Runtime;
-using ESG.WinControls.Input;
 using System.Linq;
 
 

@@ -58,5 +58,20 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_032F_fw_0201_TimeScheduleShowsSetpoints()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:032F:0201", "5:14=2150", "5:17=2400"))
+            {
+                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                Form program = Application.OpenForms["FormTimeprogram"];
+                Assert.NotNull(program);
+                program.Close();
+                Assert.Equal(21.5, Grafy.FormTimeprogram.daycomfortheatingtemp);
+                Assert.Equal(24.0, Grafy.FormTimeprogram.daycomfortcoolingtemp);
+                Assert.Equal(5, Grafy.FormTimeprogram.adresamodulubuffer);
+            }
+        }
     }
 }
