@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Shared.Display;
-using ESG.RcWare.SCADA.Runtime.Shared.Communication;
 
 
 namespace Caldelio

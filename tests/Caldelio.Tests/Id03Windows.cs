@@ -73,5 +73,21 @@ namespace Caldelio.Tests
                 Assert.Equal(5, Grafy.FormTimeprogram.adresamodulubuffer);
             }
         }
+
+        [Fact]
+        public void Form_id_0331_fw_0201_ShowsTemperatureAndWritesSuperLongPushTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "2.5";
+                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 43..43 = 0x1900"));
+                w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "30";
+                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Super long push time: Only number (0 -> 25,5)", w.Boxes.Texts);
+            }
+        }
     }
 }
