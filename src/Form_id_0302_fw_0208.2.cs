@@ -8,13 +8,10 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Resources;
 
-using ESG.Common.Infrastructure.CollectionUtils;
 using ESG.Graphs.Implementation;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ESG.RcWare.SCADA.Runtime.Channels.SerialPort;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
-using ESG.WinControls.DataUpdating;
 
 
 namespace Caldelio

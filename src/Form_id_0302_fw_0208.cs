@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using ExtendedSerialPort;
 using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ESG.RcWare.SCADA.Runtime.Channels.Client.Modbus;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Channels.Client.Clean;
-using ESG.RcWare.SCADA.Runtime.Shared.Specialized.Serial;
 
 namespace Caldelio
 {
