@@ -2,22 +2,15 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using ESG.WinControls.Graphs;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.DataAccess;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;
-using ModbusCommunicationArguments = ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusCommunicationArguments;
-using CommArgsCommunicatorFinderManager = ESG.RcWare.SCADA.Runtime.Shared.Data.CommunicationArgumentsCommunicatorFinderManager;
 
 
 using System.Data;
 
 
-using Forms;
-using ESG.Tools;
-using namespaceSites;
 
 namespace Caldelio
 {
