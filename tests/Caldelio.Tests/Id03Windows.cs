@@ -1,0 +1,125 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// Module windows of type ids 0301 to 0332: each opens from the channel window for a stand-in
+    /// station of its type and firmware, shows a value the stand-in holds and writes a setting.
+    /// </summary>
+    [Collection("ui")]
+    public class Id03Windows
+    {
+        [Fact]
+        public void Form_id_0301_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0301:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
+                w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
+                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_0325_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0325:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_0332_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0332:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
+                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_032F_fw_0201_TimeScheduleShowsSetpoints()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:032F:0201", "5:14=2150", "5:17=2400"))
+            {
+                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                Form program = Application.OpenForms["FormTimeprogram"];
+                Assert.NotNull(program);
+                program.Close();
+                Assert.Equal(21.5, Grafy.FormTimeprogram.daycomfortheatingtemp);
+                Assert.Equal(24.0, Grafy.FormTimeprogram.daycomfortcoolingtemp);
+                Assert.Equal(5, Grafy.FormTimeprogram.adresamodulubuffer);
+            }
+        }
+
+        [Fact]
+        public void Form_id_0331_fw_0201_ShowsTemperatureAndWritesSuperLongPushTime()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "2.5";
+                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 43..43 = 0x1900"));
+                w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "30";
+                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains("Super long push time: Only number (0 -> 25,5)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_0302_fw_0208_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0302:0208", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Form_id_0302_fw_0209_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0302:0209", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
+    }
+}
