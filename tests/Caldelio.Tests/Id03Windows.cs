@@ -93,7 +93,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0302_fw_0208_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0302:0208", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0302:00D0", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
@@ -109,7 +109,7 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0302_fw_0209_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0302:0209", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0302:00D1", "5:21=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
