@@ -14,13 +14,6 @@ using System.Threading;
     using ESG.RcWare.SCADA.Runtime.Drivers;
     using ESG.RcWare.SCADA.Runtime.Shared;
     using ESG.RcWare.SCADA.Runtime.Channels.ClientUpdateChannels;
-    using ESG.RcWare.SCADA.Runtime.Shared.Framework;
-    using ESG.RcWare.SCADA.Runtime.Shared.UserManagement;
-    using ESG.RcWare.SCADA.Runtime.Shared.General;
-    using ESG.RcWare.SCADA.Runtime.Shared.Framework.Events;
-    using ESG.RcWare.SCADA.Runtime.Shared.ExtensionMethods;
-    using ESG.RcWare.SCADA.Runtime.Shared.ExtensionMethodsForSpecificNamespaces;
-using ESG.WinControls.Graphs;
 
 namespace Caldelio
 {

@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Caldelio.Tests
+{
+    /// <summary>
+    /// The module windows of type id 0334 with firmware 208 and 209, each opened from the channel
+    /// window against the device stand-in.
+    /// </summary>
+    [Collection("ui")]
+    public class Id0334Windows
+    {
+        [Fact]
+        public void Form_id_0334_fw_0208_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0334:00D0", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
+    }
+}
