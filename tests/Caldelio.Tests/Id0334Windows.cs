@@ -26,5 +26,21 @@ namespace Caldelio.Tests
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_0334_fw_0209_ShowsTemperatureAndWritesTemperatureStep()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0334:00D1", "5:21=2150"))
+            {
+                w.Read();
+                Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
+                w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
+                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
+            }
+        }
     }
 }
