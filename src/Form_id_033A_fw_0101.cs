@@ -1,10 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ESG.WinControls.Graphs;
-using ESG.Graphs.Implementation.Base.Drawing;
-using ESG.Graphs.Implementation.Base.Animations;
-using ESG.RcWare.SCADA.Runtime.UserFunction;
-using ESG.Graphs.Implementation.Symbol;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Drivers.Modbus;

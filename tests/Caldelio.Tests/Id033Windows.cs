@@ -74,5 +74,20 @@ namespace Caldelio.Tests
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
+
+        [Fact]
+        public void Form_id_033A_fw_0101_ShowsInputAndWritesRange()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:033A:0065", "5:7=5000", "5:1002=5"))
+            {
+                w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                w.Read("tm_Tick_Tick");
+                Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
+                w.Get<ComboBox>("CbNewAddress").Text = "300";
+                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
+            }
+        }
     }
 }
