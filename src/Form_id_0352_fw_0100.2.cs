@@ -3,14 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESG.RcWare.SCADA.Runtime.Shared;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
-using ESG.RcWare.SCADA.Runtime.Shared.Composite;
-using ESG.RcWare.SCADA.Runtime.Backplane;
-using ESG.RcWare.SCADA.Runtime.Backplane.Data.Service;
-using ESG.RcWare.SCADA.Runtime.Backplane.Configuration.Service;
-using ESG.RcWare.SCADA.Runtime.Backplane.Common.Service;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Tcp;
 
 namespace Caldelio
 {

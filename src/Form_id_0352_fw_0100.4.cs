@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Rcware.Common.GlobalValues;
 
 namespace Caldelio
 {

@@ -89,5 +89,21 @@ namespace Caldelio.Tests
                 Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
+
+        [Fact]
+        public void Form_id_0352_fw_0100_ShowsClockAndWritesProportionalBand()
+        {
+            using (ModuleWindow w = new ModuleWindow("5:0352:0100", "5:49=0x5937", "5:50=0x0012"))
+            {
+                w.Read();
+                Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
+                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 6553,5)"));
+            }
+        }
     }
 }
