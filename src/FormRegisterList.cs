@@ -9,8 +9,8 @@ using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
 namespace Caldelio
 {
     /// <summary>
-    /// Register list of one module. With open false ("create register file") it reads the
-    /// module's registers and saves them to a file; with open true ("open setting file") it loads
+    /// Register list of one module. With bOpenFile false ("create register file") it reads the
+    /// module's registers and saves them to a file; with bOpenFile true ("open setting file") it loads
     /// such a file and writes its values back to the module. The file holds one
     /// "register;value" line per register, as BtSendDataOpenFile of the channel window reads it.
     /// </summary>
@@ -29,13 +29,13 @@ namespace Caldelio
         int channel;
         bool open;
 
-        public FormRegisterList(FormTransferChannel frmTransfer, string module, int address, int channel, bool open)
+        public FormRegisterList(FormTransferChannel frmTransfer, string module, int address, int channel, bool bOpenFile)
         {
             this.frmTransfer = frmTransfer;
             this.module = module;
             this.address = address;
             this.channel = channel;
-            this.open = open;
+            this.open = bOpenFile;
             InitializeComponent();
             CreateAndOpenChannelAndDriver();
         }

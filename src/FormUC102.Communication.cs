@@ -21,7 +21,6 @@ namespace Caldelio
         private int readadresamoduluUC102;
         private long longvalue;
         private short shortvalue;
-        private string translate;
         public int br;
         public int den;
         public string cassec;

@@ -312,7 +312,7 @@ namespace Caldelio
 						// result outside -32768..32767, and the catch handles that with the same
 						// message and restore as non-numeric text.
 						shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-						SetValue(shortvalue, 11);
+						SetValue((long)shortvalue, 11);
 						// After a successful write, the text becomes the new fallback value.
 						lastvalue = Tb_Temperature_SetTempCorrection.Text;
 						Monitor.Exit(this);
@@ -359,7 +359,7 @@ namespace Caldelio
 					// Same scaling and overflow handling as the Return-key path: 0.5 is written as
 					// 50 to the same register 11.
 					shortvalue = Convert.ToInt16(Convert.ToDouble(Tb_Temperature_SetTempCorrection.Text) * 100);
-					SetValue(shortvalue, 11);
+					SetValue((long)shortvalue, 11);
 					lastvalue = Tb_Temperature_SetTempCorrection.Text;
 					Monitor.Exit(this);
 				}

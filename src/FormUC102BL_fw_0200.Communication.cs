@@ -151,7 +151,7 @@ namespace Caldelio
             }
         }
 
-        private void SetValue(short setvalue, int adresa)
+        private void SetValue(long setvalue, int adresa)
         {
             this.CreateAndRegisterVariables(adresa);
             this.mDriver.UpdateItem(this.mStatusItem);

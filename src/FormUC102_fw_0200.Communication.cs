@@ -15,16 +15,13 @@ namespace Caldelio
         private Int64CommunicationVariable[] m100Variables;
         private FormTransferChannel frmTransfer;
         private ModbusUpdateDriver mDriver;
-        private RuntimeValueAttributes attributes;
         private int channel;
         private int realadresamoduluUC200;
-        private int readadresamoduluUC230;
         private long longvalue;
         private short shortvalue;
         public int br;
         public string cassec;
         public string casmin;
-        private long uptime;
 
         public FormUC102_fw_0200(FormTransferChannel frmTransfer)
         {

@@ -28,6 +28,9 @@ namespace Caldelio
             this.frmTransfer = frmTransfer;
             this.InitializeComponent();
             this.CreateAndOpenChannelAndDriver();
+            // The window reads no settings into its controls, so the user's changes are written
+            // from here on (the designer's own settings above are not).
+            allowwrite = true;
         }
 
         private void FormUC200_FormClosing(object sender, FormClosingEventArgs e)

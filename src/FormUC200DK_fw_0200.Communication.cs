@@ -28,7 +28,6 @@ namespace Caldelio
         public string lastvalue;
         public string valueminreltempcorr;
         public string valuemaxreltempcorr;
-        private ushort ushortvalue;
         private bool allowwrite;
         private long uptime;
 

@@ -281,7 +281,7 @@ namespace Caldelio
 						// "1.25" becomes 125 and "-0.5" becomes -50; an overflow from
 						// Convert.ToInt16 is handled by the catch below.
 						this.shortvalue = Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0);
-						this.SetValue(this.shortvalue, 11);
+						this.SetValue((long) this.shortvalue, 11);
 						// lastvalue is updated only after a successful write, so a later rejection
 						// reverts to the value last sent.
 						this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
@@ -312,7 +312,7 @@ namespace Caldelio
 				{
 					Monitor.Enter(this);
 					this.shortvalue = Convert.ToInt16(Convert.ToDouble(this.Tb_Temperature_SetTempCorrection.Text) * 100.0);
-					this.SetValue(this.shortvalue, 11);
+					this.SetValue((long)this.shortvalue, 11);
 					this.lastvalue = this.Tb_Temperature_SetTempCorrection.Text;
 					Monitor.Exit(this);
 				}

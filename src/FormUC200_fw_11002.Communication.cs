@@ -28,9 +28,7 @@ namespace Caldelio
         public string lastvalue;
         public string valueminreltempcorr;
         public string valuemaxreltempcorr;
-        private ushort ushortvalue;
         private bool allowwrite;
-        private long uptime;
 
         public FormUC200_fw_11002(FormTransferChannel frmTransfer)
         {

@@ -15,7 +15,7 @@ namespace Caldelio
         /// </summary>
         private void readTPRemote1()
         {
-            CreateAndRegisterVariables(remote1);
+            CreateAndRegisterVariables(Devices.remote1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
@@ -28,7 +28,7 @@ namespace Caldelio
             // -2150 / -100 = 21.50.
             double value = (Convert.ToDouble(~value_temp + 1) / -100);
 
-            CreateAndRegisterVariables(decplaces4);
+            CreateAndRegisterVariables(Devices.decplaces4);
             mDriver.UpdateItem(mStatusItem);
             long temp;
 
@@ -68,7 +68,7 @@ namespace Caldelio
             }
 
 
-            CreateAndRegisterVariables(remote1symbols0);
+            CreateAndRegisterVariables(Devices.remote1symbols0);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             // The allow mask is set with all 16 bits on before the register value is assigned, so
@@ -77,21 +77,21 @@ namespace Caldelio
             display_Remote1.SymbolRegister0 = temp;
 
 
-            CreateAndRegisterVariables(remote1symbols1);
+            CreateAndRegisterVariables(Devices.remote1symbols1);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote1.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote1.SymbolRegister1 = temp;
 
 
-            CreateAndRegisterVariables(remote1symbols2);
+            CreateAndRegisterVariables(Devices.remote1symbols2);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote1.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote1.SymbolRegister2 = temp;
 
             //Min
-            CreateAndRegisterVariables(minremote1);
+            CreateAndRegisterVariables(Devices.minremote1);
             mDriver.UpdateItem(mStatusItem);
             // Sign-extended from 16 bits and scaled by 1/100, the same way as the setpoint.
             long temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
@@ -103,7 +103,7 @@ namespace Caldelio
 
 
             //Max
-            CreateAndRegisterVariables(maxremote1);
+            CreateAndRegisterVariables(Devices.maxremote1);
             mDriver.UpdateItem(mStatusItem);
 
             temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
@@ -115,7 +115,7 @@ namespace Caldelio
 
             //Krok
 
-            CreateAndRegisterVariables(step2);
+            CreateAndRegisterVariables(Devices.step2);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -132,7 +132,7 @@ namespace Caldelio
         /// </summary>
         private void readTPRemote2()
         {
-            CreateAndRegisterVariables(remote2);
+            CreateAndRegisterVariables(Devices.remote2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
@@ -143,7 +143,7 @@ namespace Caldelio
             // example, raw 2150 gives -2149 / -100 = 21.49, plus 0.01 = 21.50.
             double value = (Convert.ToDouble(~value_temp + 2) / -100) + 0.01;
 
-            CreateAndRegisterVariables(decplaces5);
+            CreateAndRegisterVariables(Devices.decplaces5);
             mDriver.UpdateItem(mStatusItem);
             long temp;
 
@@ -177,28 +177,28 @@ namespace Caldelio
                 Tb_Rem2_Value.Text = string.Format("{0:F2}", value);
             }
 
-            CreateAndRegisterVariables(remote2symbols0);
+            CreateAndRegisterVariables(Devices.remote2symbols0);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote2.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote2.SymbolRegister0 = temp;
 
 
-            CreateAndRegisterVariables(remote2symbols1);
+            CreateAndRegisterVariables(Devices.remote2symbols1);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote2.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote2.SymbolRegister1 = temp;
 
 
-            CreateAndRegisterVariables(remote2symbols2);
+            CreateAndRegisterVariables(Devices.remote2symbols2);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote2.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote2.SymbolRegister2 = temp;
 
             //Min
-            CreateAndRegisterVariables(minremote2);
+            CreateAndRegisterVariables(Devices.minremote2);
             mDriver.UpdateItem(mStatusItem);
             long temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -209,7 +209,7 @@ namespace Caldelio
 
 
             //Max
-            CreateAndRegisterVariables(maxremote2);
+            CreateAndRegisterVariables(Devices.maxremote2);
             mDriver.UpdateItem(mStatusItem);
 
             temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
@@ -221,7 +221,7 @@ namespace Caldelio
 
             //Krok
 
-            CreateAndRegisterVariables(step3);
+            CreateAndRegisterVariables(Devices.step3);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -239,7 +239,7 @@ namespace Caldelio
         private void readTPRemote3()
         {
 
-            CreateAndRegisterVariables(remote3);
+            CreateAndRegisterVariables(Devices.remote3);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
@@ -248,7 +248,7 @@ namespace Caldelio
 
             double value = (Convert.ToDouble(~value_temp + 2) / -100) + 0.01;
 
-            CreateAndRegisterVariables(decplaces6);
+            CreateAndRegisterVariables(Devices.decplaces6);
             mDriver.UpdateItem(mStatusItem);
             long temp;
 
@@ -282,28 +282,28 @@ namespace Caldelio
                 Tb_Rem3_Value.Text = string.Format("{0:F2}", value);
             }
 
-            CreateAndRegisterVariables(remote3symbols0);
+            CreateAndRegisterVariables(Devices.remote3symbols0);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote3.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote3.SymbolRegister0 = temp;
 
 
-            CreateAndRegisterVariables(remote3symbols1);
+            CreateAndRegisterVariables(Devices.remote3symbols1);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote3.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote3.SymbolRegister1 = temp;
 
 
-            CreateAndRegisterVariables(remote3symbols2);
+            CreateAndRegisterVariables(Devices.remote3symbols2);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote3.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote3.SymbolRegister2 = temp;
 
             //Min
-            CreateAndRegisterVariables(minremote3);
+            CreateAndRegisterVariables(Devices.minremote3);
             mDriver.UpdateItem(mStatusItem);
             long temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -314,7 +314,7 @@ namespace Caldelio
 
 
             //Max
-            CreateAndRegisterVariables(maxremote3);
+            CreateAndRegisterVariables(Devices.maxremote3);
             mDriver.UpdateItem(mStatusItem);
 
             temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
@@ -326,7 +326,7 @@ namespace Caldelio
 
             //Krok
 
-            CreateAndRegisterVariables(step3);
+            CreateAndRegisterVariables(Devices.step3);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -344,7 +344,7 @@ namespace Caldelio
         private void readTPRemote4()
         {
 
-            CreateAndRegisterVariables(remote4);
+            CreateAndRegisterVariables(Devices.remote4);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
 
@@ -353,7 +353,7 @@ namespace Caldelio
 
             double value = (Convert.ToDouble(~value_temp + 2) / -100) + 0.01;
 
-            CreateAndRegisterVariables(decplaces7);
+            CreateAndRegisterVariables(Devices.decplaces7);
             mDriver.UpdateItem(mStatusItem);
             long temp;
 
@@ -387,28 +387,28 @@ namespace Caldelio
                 Tb_Rem4_Value.Text = string.Format("{0:F2}", value);
             }
 
-            CreateAndRegisterVariables(remote4symbols0);
+            CreateAndRegisterVariables(Devices.remote4symbols0);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote4.SymbolRegisterAllow0 = 0xFFFF;
             display_Remote4.SymbolRegister0 = temp;
 
 
-            CreateAndRegisterVariables(remote4symbols1);
+            CreateAndRegisterVariables(Devices.remote4symbols1);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote4.SymbolRegisterAllow1 = 0xFFFF;
             display_Remote4.SymbolRegister1 = temp;
 
 
-            CreateAndRegisterVariables(remote4symbols2);
+            CreateAndRegisterVariables(Devices.remote4symbols2);
             mDriver.UpdateItem(mStatusItem);
             temp = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             display_Remote4.SymbolRegisterAllow2 = 0xFFFF;
             display_Remote4.SymbolRegister2 = temp;
 
             //Min
-            CreateAndRegisterVariables(minremote4);
+            CreateAndRegisterVariables(Devices.minremote4);
             mDriver.UpdateItem(mStatusItem);
             long temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -419,7 +419,7 @@ namespace Caldelio
 
 
             //Max
-            CreateAndRegisterVariables(maxremote4);
+            CreateAndRegisterVariables(Devices.maxremote4);
             mDriver.UpdateItem(mStatusItem);
 
             temp_long = (short)mStatus.GetInt64(ValueSelection.Raw, out attributes);
@@ -431,7 +431,7 @@ namespace Caldelio
 
             //Krok
 
-            CreateAndRegisterVariables(step4);
+            CreateAndRegisterVariables(Devices.step4);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -448,7 +448,7 @@ namespace Caldelio
         {
 
 
-            CreateAndRegisterVariables(co2set);
+            CreateAndRegisterVariables(Devices.co2set);
             mDriver.UpdateItem(mStatusItem);
             long temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             double value = Convert.ToDouble(temp_long);
@@ -456,20 +456,20 @@ namespace Caldelio
             Tb_CO2_CO2set.Text = string.Format("{0:F0}", value);
 
 
-            CreateAndRegisterVariables(co2sensorhigh);
+            CreateAndRegisterVariables(Devices.co2sensorhigh);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             double value1 = Convert.ToDouble(temp_long);
             Tb_CO2_100percentCO2.Text = string.Format("{0:F0}", value1);
 
 
-            CreateAndRegisterVariables(co2sensorlow);
+            CreateAndRegisterVariables(Devices.co2sensorlow);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             double value2 = Convert.ToDouble(temp_long);
             Tb_CO2_0percentCO2.Text = string.Format("{0:F0}", value2);
 
-            CreateAndRegisterVariables(co2sensorbias);
+            CreateAndRegisterVariables(Devices.co2sensorbias);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -480,7 +480,7 @@ namespace Caldelio
             Tb_CO2_CO2corr.Text = Convert.ToString(temp_long);
 
 
-            CreateAndRegisterVariables(co2settingsw1low);
+            CreateAndRegisterVariables(Devices.co2settingsw1low);
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             // Bit 5 set means ppm is shown. When it is clear, percent is shown.
@@ -493,7 +493,7 @@ namespace Caldelio
                 Cb_CO2_OperationMode.Text = "%";
             }
 
-            CreateAndRegisterVariables(co2settings);
+            CreateAndRegisterVariables(Devices.co2settings);
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
             // The low byte holds the hysteresis. The high byte holds the DO1 function, read below.
@@ -529,7 +529,7 @@ namespace Caldelio
         {
 
 
-            CreateAndRegisterVariables(backlightsettings);
+            CreateAndRegisterVariables(Devices.backlightsettings);
             mDriver.UpdateItem(mStatusItem);
             longvalue = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -573,7 +573,7 @@ namespace Caldelio
             }
 
 
-            CreateAndRegisterVariables(backlightintensity);
+            CreateAndRegisterVariables(Devices.backlightintensity);
             mDriver.UpdateItem(mStatusItem);
             long temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -590,7 +590,7 @@ namespace Caldelio
             Tb_Backlight_LCDIntensityLow.Text = string.Format("{0:F0}", value);
 
 
-            CreateAndRegisterVariables(backlightknobintensity);
+            CreateAndRegisterVariables(Devices.backlightknobintensity);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -600,7 +600,7 @@ namespace Caldelio
             double value2 = Convert.ToDouble(((temp_long & 0xff00)) >> 8);
             Tb_Backlight_KNOBIntensityLow.Text = string.Format("{0:F0}", value2);
 
-            CreateAndRegisterVariables(backlightafterglow);
+            CreateAndRegisterVariables(Devices.backlightafterglow);
             mDriver.UpdateItem(mStatusItem);
             temp_long = mStatus.GetInt64(ValueSelection.Raw, out attributes);
 
@@ -619,7 +619,7 @@ namespace Caldelio
         /// </summary>
         private void serialport()
         {
-            CreateAndRegisterVariables(serialportsettings);
+            CreateAndRegisterVariables(Devices.serialportsettings);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long value_temp;

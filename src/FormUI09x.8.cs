@@ -19,7 +19,7 @@ namespace Caldelio
             if (this.allowwrite)
             {
                 this.shortvalue = 0x600;
-                this.SetMaskValue(0xff00, (long) this.shortvalue, this.quckeditmodenumber);
+                this.SetMaskValue(0xff00, (ulong) this.shortvalue, this.quckeditmodenumber);
             }
         }
 
@@ -97,7 +97,7 @@ namespace Caldelio
                         // (0x19) in the low byte. Convert.ToInt64 rounds to the nearest integer,
                         // so 1.26 becomes 12.6 and is written as 13.
                         this.shortvalue = (ushort)(Convert.ToInt64((double)(Convert.ToDouble(Tb_Settings_ShowTime.Text) * 10.0)));
-                        this.SetMaskValue(0xffL, (long)shortvalue, this.showtime);
+                        this.SetMaskValue(0xffL, (ulong)shortvalue, this.showtime);
                         this.lastvalue = Tb_Settings_ShowTime.Text;
                         Monitor.Exit(this);
                     }
@@ -131,7 +131,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     this.shortvalue = (ushort)(Convert.ToInt64((double)(Convert.ToDouble(Tb_Settings_ShowTime.Text) * 10.0)));
-                    this.SetMaskValue(0xffL, (long)shortvalue, this.showtime);
+                    this.SetMaskValue(0xffL, (ulong)shortvalue, this.showtime);
                     this.lastvalue = Tb_Settings_ShowTime.Text;
                     Monitor.Exit(this);
                 }
@@ -171,7 +171,7 @@ namespace Caldelio
                         // The value is scaled to tenths and then shifted into the high byte. For
                         // example, 2.5 becomes 25, which is 0x1900.
                         this.shortvalue = (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_Settings_EditReturnTime.Text) * 10.0) << 8);
-                        this.SetMaskValue(0xff00L, (long) shortvalue, this.editreturntime);
+                        this.SetMaskValue(0xff00L, (ulong) shortvalue, this.editreturntime);
                         this.lastvalue = Tb_Settings_EditReturnTime.Text;
                         Monitor.Exit(this);
                     }
@@ -201,7 +201,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     this.shortvalue = (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_Settings_EditReturnTime.Text) * 10.0) << 8);
-                    this.SetMaskValue(0xff00L, (long) shortvalue, this.editreturntime);
+                    this.SetMaskValue(0xff00L, (ulong) shortvalue, this.editreturntime);
                     this.lastvalue = Tb_Settings_EditReturnTime.Text;
                     Monitor.Exit(this);
                 }
@@ -238,7 +238,7 @@ namespace Caldelio
                     {
                         Monitor.Enter(this);
                         this.shortvalue = (ushort)(Convert.ToInt64(Convert.ToDouble(Tb_Settings_LongPushTime.Text) * 10.0));
-                        this.SetMaskValue(0xffL, (long)shortvalue, this.longpushtime);
+                        this.SetMaskValue(0xffL, (ulong)shortvalue, this.longpushtime);
                         this.lastvalue = Tb_Settings_LongPushTime.Text;
                         Monitor.Exit(this);
                     }
@@ -264,7 +264,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     this.shortvalue = (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_Settings_LongPushTime.Text) * 10.0));
-                    this.SetMaskValue(0xffL, (long) shortvalue, this.longpushtime);
+                    this.SetMaskValue(0xffL, (ulong) shortvalue, this.longpushtime);
                     this.lastvalue = Tb_Settings_LongPushTime.Text;
                     Monitor.Exit(this);
                 }
@@ -304,7 +304,7 @@ namespace Caldelio
                         // The value is rounded to an integer and shifted into the high byte. For
                         // example, 200 becomes 0xC800, and 12.6 is rounded to 13 before the shift.
                         this.shortvalue = (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_Settings_DelayTime.Text)) << 8);
-                        this.SetMaskValue(0xff00L, (long) this.shortvalue, 0x15);
+                        this.SetMaskValue(0xff00L, (ulong) this.shortvalue, 0x15);
                         this.lastvalue = Tb_Settings_DelayTime.Text;
                         Monitor.Exit(this);
                     }
@@ -330,7 +330,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     this.shortvalue = (ushort) (Convert.ToInt64(Convert.ToDouble(Tb_Settings_DelayTime.Text)) << 8);
-                    this.SetMaskValue(0xff00L, (long) this.shortvalue, 0x15);
+                    this.SetMaskValue(0xff00L, (ulong) this.shortvalue, 0x15);
                     this.lastvalue = Tb_Settings_DelayTime.Text;
                     Monitor.Exit(this);
                 }
@@ -494,7 +494,7 @@ namespace Caldelio
                         // 180, gives 36 steps.
                         long num = Convert.ToInt64(Cb_Settings_MBReceive_Timeout.Text) / 5L;
                         this.shortvalue = (ushort) num;
-                        this.SetMaskValue(0xffL, (long) shortvalue, this.mbtimeout);
+                        this.SetMaskValue(0xffL, (ulong) shortvalue, this.mbtimeout);
                         // Setting Text from inside the handler can raise the combo events again.
                         // The redisplayed value is already a multiple of 5, so a second pass
                         // writes the same step count.
@@ -532,7 +532,7 @@ namespace Caldelio
                     {
                         long num = Convert.ToInt64(Cb_Settings_MBReceive_Timeout.Text) / 5L;
                         this.shortvalue = (ushort) num;
-                        this.SetMaskValue(0xffL, (long) shortvalue, this.mbtimeout);
+                        this.SetMaskValue(0xffL, (ulong) shortvalue, this.mbtimeout);
                         this.Cb_Settings_MBReceive_Timeout.Text = Convert.ToString(Convert.ToInt64(num * 5L));
                     }
                     else
@@ -570,7 +570,7 @@ namespace Caldelio
                         // 0x0900.
                         long num = (Convert.ToInt64(Cb_Settings_MBReceive_AnswerDelay.Text) / 5L) << 8;
                         this.shortvalue = (ushort) num;
-                        this.SetMaskValue(0xff00L, (long) shortvalue, this.mbtimeout);
+                        this.SetMaskValue(0xff00L, (ulong) shortvalue, this.mbtimeout);
                         // Reverses the packing for display. For example, 0x0900 times 5 is 11520,
                         // and shifting that right by 8 gives 45.
                         this.Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString((num * 5L) >> 8);
@@ -601,7 +601,7 @@ namespace Caldelio
                 {
                     long num = (Convert.ToInt64(Cb_Settings_MBReceive_AnswerDelay.Text) / 5L) << 8;
                     this.shortvalue = (ushort) num;
-                    this.SetMaskValue(0xff00L, (long) shortvalue, this.mbtimeout);
+                    this.SetMaskValue(0xff00L, (ulong) shortvalue, this.mbtimeout);
                     this.Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString((num * 5L) >> 8);
                 }
                 else
@@ -627,7 +627,7 @@ namespace Caldelio
                     {
                         long num = (Convert.ToInt64(Cb_Settings_MBReceive_AnswerDelay.Text) / 5L) << 8;
                         this.shortvalue = (ushort) num;
-                        this.SetMaskValue(0xff00L, (long) shortvalue, this.mbtimeout);
+                        this.SetMaskValue(0xff00L, (ulong) shortvalue, this.mbtimeout);
                         this.Cb_Settings_MBReceive_AnswerDelay.Text = Convert.ToString((num * 5L) >> 8);
                     }
                     else

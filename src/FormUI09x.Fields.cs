@@ -16,6 +16,12 @@ namespace Caldelio
         private Int64CommunicationVariable[] m100Variables;
         private RuntimeValueAttributes attributes;
         private long longvalue;
+
+        // FormUI09x.8.cs passes the value as ulong.
+        void SetMaskValue(Int64 mask, UInt64 setvalue, int adress)
+        {
+            SetMaskValue(mask, (Int64)setvalue, adress);
+        }
         private int channel;
         private int realadresamoduluUI;
         private int br;

@@ -39,7 +39,7 @@ namespace Caldelio
           // The register holds hundredths. For example, 12.34 becomes 1234 and -5.5 becomes -550.
           // Convert.ToInt64 rounds to the nearest whole number, so 12.345 becomes 1234 or 1235
           // depending on how the double is stored.
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0), remote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0), this.remote4);
           // Only a value that was written becomes the new fallback for a later rejection.
           this.lastvalue = this.Tb_Rem4_Value.Text;
           Monitor.Exit((object) this);
@@ -75,7 +75,7 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0), remote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Value.Text) * 100.0), this.remote4);
           this.lastvalue = this.Tb_Rem4_Value.Text;
           Monitor.Exit((object) this);
         }
@@ -125,7 +125,7 @@ namespace Caldelio
           this.shortvalue = num;
           // The mask 65280 (0xFF00) limits the write to the high byte, so the low byte of the same
           // register keeps its current contents.
-          this.SetMaskValue(65280L, (long) this.shortvalue, step4);
+          this.SetMaskValue(65280L, (long) this.shortvalue, this.step4);
           this.lastvalue = this.Tb_Rem4_Step.Text;
           Monitor.Exit((object) this);
         }
@@ -157,7 +157,7 @@ namespace Caldelio
           Monitor.Enter((object) this);
           // Same high-byte packing as the Return key path, without the copy into shortvalue.
           ushort num = (ushort) (Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Step.Text) * 100.0) << 8);
-          this.SetMaskValue(65280L, (long) num, step4);
+          this.SetMaskValue(65280L, (long) num, this.step4);
           this.lastvalue = this.Tb_Rem4_Step.Text;
           Monitor.Exit((object) this);
         }
@@ -198,7 +198,7 @@ namespace Caldelio
         {
           Monitor.Enter((object) this);
           // Stored in hundredths, the same as the setpoint. For example, -10.25 becomes -1025.
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0), minremote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0), this.minremote4);
           Monitor.Exit((object) this);
         }
       }
@@ -225,7 +225,7 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0), minremote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Min.Text) * 100.0), this.minremote4);
           Monitor.Exit((object) this);
         }
       }
@@ -262,7 +262,7 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0), maxremote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0), this.maxremote4);
           Monitor.Exit((object) this);
         }
       }
@@ -289,7 +289,7 @@ namespace Caldelio
         else
         {
           Monitor.Enter((object) this);
-          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0), maxremote4);
+          this.SetValue(Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_Max.Text) * 100.0), this.maxremote4);
           Monitor.Exit((object) this);
         }
       }
@@ -334,7 +334,7 @@ namespace Caldelio
           // and ShowPlace 1 give (2 << 8) + 1 = 513. If the other box does not parse, the
           // exception falls into the catch and nothing is written.
           long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, decplaces7);
+          this.SetValue(num3, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -369,7 +369,7 @@ namespace Caldelio
           short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
           short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
           long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, decplaces7);
+          this.SetValue(num3, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_ShowPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -411,7 +411,7 @@ namespace Caldelio
           short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
           short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
           long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, decplaces7);
+          this.SetValue(num3, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
           Monitor.Exit((object) this);
         }
@@ -444,7 +444,7 @@ namespace Caldelio
           short num1 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_ShowPlace.Text));
           short num2 = (short) Convert.ToInt64(Convert.ToDouble(this.Tb_Rem4_SetPlace.Text));
           long num3 = Convert.ToInt16(num2 << 8) + Convert.ToInt16(num1);
-          this.SetValue(num3, decplaces7);
+          this.SetValue(num3, this.decplaces7);
           this.lastvalue = this.Tb_Rem4_SetPlace.Text;
           Monitor.Exit((object) this);
         }

@@ -164,37 +164,37 @@ namespace Caldelio
             // Each remote display writes its three registers to its own set of variables. The
             // handlers for remotes 0 to 4 differ only in which control and which variables they
             // use.
-            SetValue(this.display_Remote0.SymbolRegister0, remote0symbols0);
-            SetValue(this.display_Remote0.SymbolRegister1, remote0symbols1);
-            SetValue(this.display_Remote0.SymbolRegister2, remote0symbols2);
+            SetValue(this.display_Remote0.SymbolRegister0, this.remote0symbols0);
+            SetValue(this.display_Remote0.SymbolRegister1, this.remote0symbols1);
+            SetValue(this.display_Remote0.SymbolRegister2, this.remote0symbols2);
         }
 
         private void display_Remote1_SymbolRegisterChange(object sender, System.EventArgs e)
         {
-            SetValue(this.display_Remote1.SymbolRegister0, remote1symbols0);
-            SetValue(this.display_Remote1.SymbolRegister1, remote1symbols1);
-            SetValue(this.display_Remote1.SymbolRegister2, remote1symbols2);
+            SetValue(this.display_Remote1.SymbolRegister0, this.remote1symbols0);
+            SetValue(this.display_Remote1.SymbolRegister1, this.remote1symbols1);
+            SetValue(this.display_Remote1.SymbolRegister2, this.remote1symbols2);
         }
         
         private void display_Remote2_SymbolRegisterChange(object sender, System.EventArgs e)
         {
-            SetValue(this.display_Remote2.SymbolRegister0, remote2symbols0);
-            SetValue(this.display_Remote2.SymbolRegister1, remote2symbols1);
-            SetValue(this.display_Remote2.SymbolRegister2, remote2symbols2);
+            SetValue(this.display_Remote2.SymbolRegister0, this.remote2symbols0);
+            SetValue(this.display_Remote2.SymbolRegister1, this.remote2symbols1);
+            SetValue(this.display_Remote2.SymbolRegister2, this.remote2symbols2);
         }
         
        private void display_Remote3_SymbolRegisterChange(object sender, System.EventArgs e)
         {
-            SetValue(this.display_Remote3.SymbolRegister0, remote3symbols0);
-            SetValue(this.display_Remote3.SymbolRegister1, remote3symbols1);
-            SetValue(this.display_Remote3.SymbolRegister2, remote3symbols2);
+            SetValue(this.display_Remote3.SymbolRegister0, this.remote3symbols0);
+            SetValue(this.display_Remote3.SymbolRegister1, this.remote3symbols1);
+            SetValue(this.display_Remote3.SymbolRegister2, this.remote3symbols2);
         }
         
        private void display_Remote4_SymbolRegisterChange(object sender, System.EventArgs e)
         {
-            SetValue(this.display_Remote4.SymbolRegister0, remote4symbols0);
-            SetValue(this.display_Remote4.SymbolRegister1, remote4symbols1);
-            SetValue(this.display_Remote4.SymbolRegister2, remote4symbols2);
+            SetValue(this.display_Remote4.SymbolRegister0, this.remote4symbols0);
+            SetValue(this.display_Remote4.SymbolRegister1, this.remote4symbols1);
+            SetValue(this.display_Remote4.SymbolRegister2, this.remote4symbols2);
         }          
 #endregion
       
@@ -361,7 +361,7 @@ namespace Caldelio
                         // "21.5" becomes 2150 and "-3.25" becomes -325. Text that does not parse
                         // throws and lands in the catch below, which restores lastvalue.
                         Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100);
-                        SetValue(textbox2u, settemp);
+                        SetValue(textbox2u, this.settemp);
                         // lastvalue becomes the new rollback point only after the value has been
                         // sent. A later rejected entry then falls back to this value, not to the
                         // text from when the box was entered.
@@ -405,7 +405,7 @@ namespace Caldelio
                     Monitor.Enter(this);
                     // This uses hundredths, as on Return. For example, 19.99 is sent as 1999.
                     Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp.Text) * 100);
-                    SetValue(textbox2u, settemp);
+                    SetValue(textbox2u, this.settemp);
                     lastvalue = Tb_Temperature_SetTemp.Text;
                     Monitor.Exit(this);
                 }
@@ -449,7 +449,7 @@ namespace Caldelio
                         // The day temperature is sent in hundredths. For example, 22.00 becomes
                         // 2200.
                         Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) * 100);
-                        SetValue(textbox2u, setdaytemp);
+                        SetValue(textbox2u, this.setdaytemp);
                         lastvalue = Tb_Temperature_SetDayTemp.Text;
                         Monitor.Exit(this);
                     }
@@ -483,7 +483,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetDayTemp.Text) * 100);
-                    SetValue(textbox2u, setdaytemp);
+                    SetValue(textbox2u, this.setdaytemp);
                     lastvalue = Tb_Temperature_SetDayTemp.Text;
                     Monitor.Exit(this);
                 }
@@ -526,7 +526,7 @@ namespace Caldelio
                         // The night temperature is sent in hundredths. For example, 18.5 becomes
                         // 1850.
                         Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) * 100);
-                        SetValue(textbox2u, setnighttemp);
+                        SetValue(textbox2u, this.setnighttemp);
                         lastvalue = Tb_Temperature_SetNightTemp.Text;
                         Monitor.Exit(this);
                     }
@@ -560,7 +560,7 @@ namespace Caldelio
                 {
                     Monitor.Enter(this);
                     Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetNightTemp.Text) * 100);
-                    SetValue(textbox2u, setnighttemp);
+                    SetValue(textbox2u, this.setnighttemp);
                     lastvalue = Tb_Temperature_SetNightTemp.Text;
                     Monitor.Exit(this);
                 }
@@ -611,7 +611,7 @@ namespace Caldelio
                         // in the high byte and the show place count in the low byte. For example,
                         // set place 2 and show place 1 give (2 << 8) + 1 = 0x0201 = 513.
                         int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
-                        SetValue(tempdecplaces1, decplaces1);
+                        SetValue(tempdecplaces1, this.decplaces1);
                         lastvalue = Tb_Temperature_DecShowPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -648,7 +648,7 @@ namespace Caldelio
                     // This packs the same high byte and low byte as on Return: set place in the
                     // high byte, show place in the low byte.
                     int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
-                    SetValue(tempdecplaces1, decplaces1);
+                    SetValue(tempdecplaces1, this.decplaces1);
                     lastvalue = Tb_Temperature_DecShowPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -694,7 +694,7 @@ namespace Caldelio
                         // either box rewrites both counts. For example, set 1 and show 2 give
                         // 0x0102 = 258.
                         int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
-                        SetValue(tempdecplaces1, decplaces1);
+                        SetValue(tempdecplaces1, this.decplaces1);
                         lastvalue = Tb_Temperature_DecSetPlace.Text;
                         Monitor.Exit(this);
                     }
@@ -730,7 +730,7 @@ namespace Caldelio
                     short tempdecvalplace = (short)Convert.ToInt64(Convert.ToDouble(Tb_Temperature_DecSetPlace.Text));
                     // This packs the same high byte and low byte as on Return.
                     int tempdecplaces1 = Convert.ToInt16(tempdecvalplace << 8) + Convert.ToInt16(tempdecplace);
-                    SetValue(tempdecplaces1, decplaces1);
+                    SetValue(tempdecplaces1, this.decplaces1);
                     lastvalue = Tb_Temperature_DecSetPlace.Text;
                     Monitor.Exit(this);
                 }
@@ -773,7 +773,7 @@ namespace Caldelio
                         // The minimum temperature is sent in hundredths, like the others. For
                         // example, 5.5 becomes 550.
                         Int64 textbox2u = Convert.ToInt64(Convert.ToDouble(Tb_Temperature_SetTemp_Min.Text) * 100);
-                        SetValue(textbox2u, mintemp);
+                        SetValue(textbox2u, this.mintemp);
                         Monitor.Exit(this);
                     }
                     else

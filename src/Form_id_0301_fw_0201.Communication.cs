@@ -651,7 +651,7 @@ namespace Caldelio
         private int br;
         private string casmin;
         private string cassec;
-            private int channel, adress, register;
+        private int channel;
         private int den;
         private FormTransferChannel frmTransfer;
         private string lastvalue;

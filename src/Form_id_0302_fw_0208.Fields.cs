@@ -304,4 +304,19 @@ namespace Caldelio
         private System.Windows.Forms.Label label42;
         private System.ComponentModel.IContainer components = null;
     }
+
+    // form_id_0302_fw_0208.Designer.cs calls BeginInit and EndInit on its picture boxes, which
+    // the .NET Framework's PictureBox implements only through ISupportInitialize.
+    static class PictureBoxInit
+    {
+        public static void BeginInit(this System.Windows.Forms.PictureBox pictureBox)
+        {
+            ((System.ComponentModel.ISupportInitialize)pictureBox).BeginInit();
+        }
+
+        public static void EndInit(this System.Windows.Forms.PictureBox pictureBox)
+        {
+            ((System.ComponentModel.ISupportInitialize)pictureBox).EndInit();
+        }
+    }
 }

@@ -650,7 +650,7 @@ namespace Caldelio
         private int br;
         private string casmin;
         private string cassec;
-            private int channel, adress, register;
+        private int channel;
         private FormTransferChannel frmTransfer;
         private ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable[] m100Variables;
         private ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.UpdaterItem mStatusItem;

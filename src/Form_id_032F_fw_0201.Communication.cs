@@ -227,7 +227,7 @@ namespace Caldelio
         private ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.UpdaterItem mStatusItem;
         private ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable mStatus;
         private ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusUpdateDriver mDriver;
-            private int channel, adress, register;
+        private int channel;
         private FormTransferChannel frmTransfer;
         private int realadresamoduluUC200;
     }

@@ -525,7 +525,6 @@ namespace Caldelio
         }
 
         private int br;
-        private int den;
         private FormTransferChannel frmTransfer;
         private ESG.RcWare.SCADA.Runtime.Shared.Data.Int64CommunicationVariable[] m100Variables;
         private ESG.RcWare.SCADA.Runtime.Shared.DataUpdating.UpdaterItem mStatusItem;
@@ -534,13 +533,11 @@ namespace Caldelio
         private ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
         private int realadresamoduluUC200;
         private int readadresamoduluUC200;
-        private short shortvalue;
         private long uptime;
-        private ushort ushortvalue;
         private string valuemaxreltempcorr;
         private string valueminreltempcorr;
         private System.IO.Ports.SerialPort serialPort1;
-            private int channel, adress, register;
+        private int channel;
             private long longvalue;
         private string casmin;
         private string cassec;

@@ -542,7 +542,7 @@ namespace Caldelio
         private string valuemaxreltempcorr;
         private string valueminreltempcorr;
         private System.IO.Ports.SerialPort serialPort1;
-            private int channel, adress, register;
+        private int channel;
         private ESG.RcWare.SCADA.Runtime.Shared.Data.RuntimeValueAttributes attributes;
             private long longvalue;
     }

@@ -9,13 +9,13 @@ public partial class Form_id_0334_fw_0107 : Form
 {
     private void createRegisterFileToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        FormRegisterList formRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC300, channel, false);
+        FormRegisterList formRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC300, channel, bOpenFile: false);
         formRegisterList.Show();
     }
 
     private void openSettingFileToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        FormRegisterList formRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC300, channel, true);
+        FormRegisterList formRegisterList = new FormRegisterList(frmTransfer, LbModul.Text, realadresamoduluUC300, channel, bOpenFile: true);
         formRegisterList.Show();
     }
 

@@ -8,7 +8,6 @@ namespace Caldelio
         private string casmin;
         private string cassec;
         private int channel;
-        private int den;
         private FormTransferChannel frmTransfer;
         private string lastvalue;
         private long longvalue;
@@ -20,7 +19,6 @@ namespace Caldelio
         private int realadresamoduluUC200;
         private short shortvalue;
         private long uptime;
-        private ushort ushortvalue;
         private string valuemaxreltempcorr;
         private string valueminreltempcorr;
     }

@@ -28,7 +28,7 @@ namespace Caldelio
         {
             // The address in use has to be set before readsettings, because every register item is
             // built with it as station number.
-            realadresamoduluFC010 = FormTransferChannel.adress;
+            realadresamodulu = FormTransferChannel.adress;
             readusermode();
             readsettings();
             createresumedata();
@@ -40,9 +40,9 @@ namespace Caldelio
         {
             // Releases this station on the transfer window and removes its labels, so that station
             // can be opened again.
-            frmTransfer.BlockRemove(realadresamoduluFC010);
+            frmTransfer.BlockRemove(realadresamodulu);
             Popis popisky = new Popis();
-            popisky.Remove(channel, realadresamoduluFC010);
+            popisky.Remove(channel, realadresamodulu);
         }
 
         private void FormFC010_Activated(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace Caldelio
         private void ReadingTimer_Tick(object sender, EventArgs e)
         {
             //read status bits
-            var sreadstatus = new Register(channel, realadresamoduluFC010, 3);
+            var sreadstatus = new Register(channel, realadresamodulu, 3);
             var d = new Popis();
             if(sreadstatus.ErrorValue == 1) // 1-disconnected
             {
@@ -110,93 +110,93 @@ namespace Caldelio
             }
 
             //read inputs bits
-            sreadstatus.Update(channel, realadresamoduluFC010, 7);
+            sreadstatus.Update(channel, realadresamodulu, 7);
             if ((sreadstatus.LongValue & 0x0100) > 0)
             {
                 btdi1.BackColor = Color.LightGreen;
                 BtInputsDI1.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 0);
+                d.Update(channel, realadresamodulu, "1", 0);
             }
             else
             {
                 btdi1.BackColor = Color.Empty;
                 BtInputsDI1.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 0);
+                d.Update(channel, realadresamodulu, "0", 0);
             }
 
             if ((sreadstatus.LongValue & 0x0200) > 0)
             {
                 btdi2.BackColor = Color.LightGreen;
                 BtInputsDI2.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 1);
+                d.Update(channel, realadresamodulu, "1", 1);
             }
             else
             {
                 btdi2.BackColor = Color.Empty;
                 BtInputsDI2.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 1);
+                d.Update(channel, realadresamodulu, "0", 1);
             }
 
             //read outputs bits
             if ((sreadstatus.LongValue & 0x0001) > 0)
             {
                 btoutheat.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 2);
+                d.Update(channel, realadresamodulu, "1", 2);
             }
             else
             {
                 btoutheat.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 2);
+                d.Update(channel, realadresamodulu, "0", 2);
             }
 
             if ((sreadstatus.LongValue & 0x0002) > 0)
             {
                 btoutcool.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 3);
+                d.Update(channel, realadresamodulu, "1", 3);
             }
             else
             {
                 btoutcool.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 3);
+                d.Update(channel, realadresamodulu, "0", 3);
             }
 
             if ((sreadstatus.LongValue & 0x0004) > 0)
             {
                 btoutfan1.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 4);
+                d.Update(channel, realadresamodulu, "1", 4);
             }
             else
             {
                 btoutfan1.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 4);
+                d.Update(channel, realadresamodulu, "0", 4);
             }
 
             if ((sreadstatus.LongValue & 0x0008) > 0)
             {
                 btoutfan2.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 5);
+                d.Update(channel, realadresamodulu, "1", 5);
             }
             else
             {
                 btoutfan2.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 5);
+                d.Update(channel, realadresamodulu, "0", 5);
             }
 
             if ((sreadstatus.LongValue & 0x0010) > 0)
             {
                 btoutfan3.BackColor = Color.LightGreen;
-                d.Update(channel, realadresamoduluFC010, "1", 6);
+                d.Update(channel, realadresamodulu, "1", 6);
             }
             else
             {
                 btoutfan3.BackColor = Color.Empty;
-                d.Update(channel, realadresamoduluFC010, "0", 6);
+                d.Update(channel, realadresamodulu, "0", 6);
             }
            
             if (tabControl1.SelectedIndex == 3)
             {
                 //latches read bits
-                sreadstatus.Update(channel, realadresamoduluFC010, 32);
+                sreadstatus.Update(channel, realadresamodulu, 32);
                 if ((sreadstatus.LongValue & 0x0001) > 0)
                 {
                     BtLatchDI1.BackColor = Color.LightGreen;
@@ -216,7 +216,7 @@ namespace Caldelio
                 }
             }
             //read time
-            sreadstatus.Update(channel, realadresamoduluFC010, 49);
+            sreadstatus.Update(channel, realadresamodulu, 49);
             double hrs, ddayn, dmonth, dyear, dday;
 
             // Registers 49 to 52 hold the clock as packed BCD, two decimal digits per byte, low
@@ -248,7 +248,7 @@ namespace Caldelio
 
             // Register 50 is read only after register 49 has been decoded, because the same
             // Register object is reused and each Update overwrites LongValue.
-            sreadstatus.Update(channel, realadresamoduluFC010, 50);
+            sreadstatus.Update(channel, realadresamodulu, 50);
             hrs = (sreadstatus.LongValue & 0x000F) + (((sreadstatus.LongValue & 0x00F0) >> 4) * 10);
             // The clock text is built in the order hrs, casmin, cassec, so the decoded register 49
             // fields are shown after the hour.
@@ -256,14 +256,14 @@ namespace Caldelio
             // The day-of-week field is expected in the range 1 to 7, with 1 shown as Monday. Any
             // other value leaves Tb_RTC_Day with its previous text.
             dday = ((sreadstatus.LongValue & 0x0F00) >> 8) + (((sreadstatus.LongValue & 0xF000) >> 12) * 10);
-            sreadstatus.Update(channel, realadresamoduluFC010, 51);
+            sreadstatus.Update(channel, realadresamodulu, 51);
             ddayn = ((sreadstatus.LongValue & 0x000F)) + (((sreadstatus.LongValue & 0x00F0) >> 4) * 10);
             
             
             // Register 51 is still loaded here: its low byte was taken as ddayn and its high byte
             // gives dmonth.
             dmonth = ((sreadstatus.LongValue & 0x0F00) >> 8) + (((sreadstatus.LongValue & 0xF000) >> 12) * 10);
-            sreadstatus.Update(channel, realadresamoduluFC010, 52);
+            sreadstatus.Update(channel, realadresamodulu, 52);
             // The year is a two-digit BCD value. 2000 is added further down, so 0x24 is shown as
             // 2024.
             dyear = ((sreadstatus.LongValue & 0x000F)) + (((sreadstatus.LongValue & 0x00F0) >> 4) * 10);
@@ -320,7 +320,7 @@ namespace Caldelio
 
 
             //read PIDFanSpeedHeat
-            sreadstatus.Update(channel, realadresamoduluFC010, 8);
+            sreadstatus.Update(channel, realadresamodulu, 8);
             sbyte tempx;
 
             // The low byte is cast to sbyte, so raw values from 0x80 to 0xFF show as negative
@@ -329,10 +329,10 @@ namespace Caldelio
             tempx = (sbyte) renvarx;
             TbPIDHeat.Text = Convert.ToString(tempx)+ "%";
 
-            d.Update(channel, realadresamoduluFC010, Convert.ToString(tempx), 7);
+            d.Update(channel, realadresamodulu, Convert.ToString(tempx), 7);
 
             //read PIDFanSpeedCool
-            sreadstatus.Update(channel, realadresamoduluFC010, 8);
+            sreadstatus.Update(channel, realadresamodulu, 8);
             // Masking keeps bits 8-15 and the shift by 8 moves them down. Example: 0x3200 gives
             // 0x32, which is 50%.
             var renvarx1 = (long)((Int16)(sreadstatus.LongValue)) & 0xFF00;
@@ -340,24 +340,24 @@ namespace Caldelio
             sbyte tempx1 = (sbyte)renvarx1;
 
             TbPIDCool.Text = Convert.ToString(tempx1) + "%";
-            d.Update(channel, realadresamoduluFC010, Convert.ToString(tempx1), 8);
+            d.Update(channel, realadresamodulu, Convert.ToString(tempx1), 8);
 
             //read Fanspeed
-            sreadstatus.Update(channel, realadresamoduluFC010, 9);
+            sreadstatus.Update(channel, realadresamodulu, 9);
 
             var renvarx2 = (long)((Int16)(sreadstatus.LongValue)) & 0x00FF;
             sbyte tempx2 = (sbyte)renvarx2;
             TbFanspeed.Text = Convert.ToString(tempx2);
             // TbFanspeed.Text is passed on as is, so it carries the same signed value that is
             // shown.
-            d.Update(channel, realadresamoduluFC010, TbFanspeed.Text, 9);
+            d.Update(channel, realadresamodulu, TbFanspeed.Text, 9);
 
             // Masking with 0x0000 always gives 0, so this branch always sets "OK". The checks
             // below overwrite it when the high byte of register 9 is 1, 2 or 3.
             if (((sreadstatus.LongValue & 0x0000) >> 8) == 0)
              {
                  TbUCcommstate.Text = "OK";
-                 d.Update(channel, realadresamoduluFC010, "0", 10);
+                 d.Update(channel, realadresamodulu, "0", 10);
              }
             
             // High byte of register 9: 1 = Timeout, 2 = MB exception, 3 = MB error. These codes
@@ -365,21 +365,21 @@ namespace Caldelio
             if (((sreadstatus.LongValue & 0xFF00) >> 8) == 1)
             {
                 TbUCcommstate.Text = "Timeout";
-                d.Update(channel, realadresamoduluFC010, "1", 10);
+                d.Update(channel, realadresamodulu, "1", 10);
             }
             if (((sreadstatus.LongValue & 0xFF00) >> 8) == 2)
             {
                 TbUCcommstate.Text = "MB exception";
-                d.Update(channel, realadresamoduluFC010, "2", 10);
+                d.Update(channel, realadresamodulu, "2", 10);
             }
             if (((sreadstatus.LongValue & 0xFF00) >> 8) == 3)
             {
                 TbUCcommstate.Text = "MB error";
-                d.Update(channel, realadresamoduluFC010, "3", 10);
+                d.Update(channel, realadresamodulu, "3", 10);
             }
             
             //read actual temperature
-            sreadstatus.Update(channel, realadresamoduluFC010, 21);
+            sreadstatus.Update(channel, realadresamodulu, 21);
             
             //****************************
             Int16 rconvert1 = ((Int16)sreadstatus.LongValue);
@@ -387,26 +387,26 @@ namespace Caldelio
            // result is x / 100 in °C. Example: raw 0xF830 (-2000) gives -20.00.
            var rpom1 = Convert.ToDouble(~rconvert1 + 1) / -100;
             TbActTemp.Text = string.Format("{0:F2}", rpom1) + "°C";
-            d.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", rpom1), 11);
+            d.Update(channel, realadresamodulu, string.Format("{0:F2}", rpom1), 11);
             //****************************
 
             //read outsite temperature
-            sreadstatus.Update(channel, realadresamoduluFC010, 22);
+            sreadstatus.Update(channel, realadresamodulu, 22);
                     
             //****************************
             Int16 rconvert = ((Int16)sreadstatus.LongValue);
             var rpom = Convert.ToDouble(~rconvert + 1) / -100;
             TbOutsideTemp.Text = string.Format("{0:F2}", rpom) + "°C";
-            d.Update(channel, realadresamoduluFC010, string.Format("{0:F2}", rpom), 12);
+            d.Update(channel, realadresamodulu, string.Format("{0:F2}", rpom), 12);
             //****************************
             //read actual operating mode    
-            sreadstatus.Update(channel, realadresamoduluFC010, 26);
+            sreadstatus.Update(channel, realadresamodulu, 26);
             // Bit 0 of register 26 chooses how register 25 is named: when clear, bits 0-2 mean
             // Comfort, Precomfort or Economy; when set, they mean Day, Night or Depress. The
             // lowest set bit wins. If none is set, TbActMode keeps its previous text.
             if ((sreadstatus.LongValue & 0x0001) == 0)
             {
-                sreadstatus.Update(channel, realadresamoduluFC010, 25);
+                sreadstatus.Update(channel, realadresamodulu, 25);
                 if ((sreadstatus.LongValue & 0x0001) > 0)
                 {
                     TbActMode.Text = "Comfort";
@@ -425,7 +425,7 @@ namespace Caldelio
             else
                 if ((sreadstatus.LongValue & 0x0001) > 0)
                 {
-                    sreadstatus.Update(channel, realadresamoduluFC010, 25);
+                    sreadstatus.Update(channel, realadresamodulu, 25);
                     if ((sreadstatus.LongValue & 0x0001) > 0)
                     {
                         TbActMode.Text = "Day";
@@ -455,7 +455,7 @@ namespace Caldelio
             
             
             //read settemperatureheat
-            sreadstatus.Update(channel, realadresamoduluFC010, 13);
+            sreadstatus.Update(channel, realadresamodulu, 13);
             
             //****************************
             Int16 rconvert5 = ((Int16)sreadstatus.LongValue);
@@ -466,7 +466,7 @@ namespace Caldelio
 
             //read settemperaturecool
 
-            sreadstatus.Update(channel, realadresamoduluFC010, 14);
+            sreadstatus.Update(channel, realadresamodulu, 14);
             
             //****************************
             Int16 rconvert4 = ((Int16)sreadstatus.LongValue);
@@ -475,7 +475,7 @@ namespace Caldelio
 
             //read settemperaturecorrection
 
-            sreadstatus.Update(channel, realadresamoduluFC010, 12);
+            sreadstatus.Update(channel, realadresamodulu, 12);
             
             //****************************
             Int16 rconvert3 = ((Int16)sreadstatus.LongValue);
@@ -483,14 +483,14 @@ namespace Caldelio
             TbSetTempCorr.Text = string.Format("{0:F2}", rpom3) + "°C";
             //****************************
 
-            sreadstatus.Update(channel, realadresamoduluFC010, 6);
+            sreadstatus.Update(channel, realadresamodulu, 6);
             // Register 6 is shown as a plain integer in the EEPROM write indicator.
             PictureEepromWrite.Text = sreadstatus.LongValue.ToString();
 
             //read UpTime
-            sreadstatus.Update(channel, realadresamoduluFC010, 1000);
+            sreadstatus.Update(channel, realadresamodulu, 1000);
             long temp1 = sreadstatus.LongValue;
-            sreadstatus.Update(channel, realadresamoduluFC010, 1001);
+            sreadstatus.Update(channel, realadresamodulu, 1001);
             // Register 1001 is the high word and register 1000 the low word of a 32-bit uptime.
             // Example: high 1, low 5 gives 65536 + 5 = 65541.
             long temp2 = (sreadstatus.LongValue)<<16;
@@ -520,7 +520,7 @@ namespace Caldelio
                 m100Variables[i] = new Int64CommunicationVariable(i.ToString(), "", ValueAccess.ReadOnly, 0, Guid.Empty);
 
                 ModbusHWAddress addr = new ModbusHWAddress();
-                addr.StationNumber = System.Convert.ToByte(realadresamoduluFC010);
+                addr.StationNumber = System.Convert.ToByte(realadresamodulu);
                 addr.AnalogType = AnalogType.Holding;
                 addr.ReadFunctionCode = FunctionCode.ReadHoldingRegister;
                 addr.ReadStartingAddress = startadress + i;
@@ -555,7 +555,7 @@ namespace Caldelio
             UpdaterItemsList mList = new UpdaterItemsList();
 
             ModbusHWAddress addr = new ModbusHWAddress();
-            addr.StationNumber = System.Convert.ToByte(realadresamoduluFC010);
+            addr.StationNumber = System.Convert.ToByte(realadresamodulu);
             addr.AnalogType = AnalogType.Holding;
             addr.ReadFunctionCode = FunctionCode.ReadHoldingRegister;
             // Modbus register numbers here are zero-based offsets, so register 3 is the fourth
@@ -610,7 +610,6 @@ namespace Caldelio
 
       private int channel;
 
-        int realadresamoduluFC010;
 
         string cassec;
 
@@ -688,7 +687,7 @@ namespace Caldelio
             readnastaveni();
             // The initialization group can only be used while the window talks to station 1 or
             // lower.
-            if (realadresamoduluFC010 > 1)
+            if (realadresamodulu > 1)
             {
                 GbInitialization.Enabled = false;
             }
@@ -701,7 +700,7 @@ namespace Caldelio
             // names; row 2 is left empty here.
             string[,] resume = new string[3, 16];
             resume[0, 0] = channel.ToString();
-            resume[0, 1] = realadresamoduluFC010.ToString();
+            resume[0, 1] = realadresamodulu.ToString();
             resume[0, 2] = this.Text.ToString();
             resume[0, 3] = "13";
             resume[1, 0] = "DI1";
@@ -1112,7 +1111,7 @@ namespace Caldelio
 
                 // Red means the address stored in the device differs from the address this window
                 // talks to.
-                if (readadresamoduluFC010 != realadresamoduluFC010)
+                if (readadresamoduluFC010 != realadresamodulu)
                 {
                     TbAddress.BackColor = Color.Red;
                 }

@@ -2883,7 +2883,6 @@ namespace Caldelio
         private Int64CommunicationVariable mStatus;
         private UpdaterItem mStatusItem;
         private int readadresamodulu;
-        private int realadresamodulu;
         private int realadresamoduluFC015;
         private System.IO.Ports.SerialPort serialPort1;
         private ushort shortvalue;

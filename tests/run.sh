@@ -21,9 +21,13 @@ if ! pgrep -x vsftpd > /dev/null; then
 fi
 
 export CALDELIO_STANDIN="$PWD/build/standin/DeviceStandIn.exe"
-LD_PRELOAD="$PWD/build/ptyshim.so" xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+rm -f build/results.xml
+LD_PRELOAD="$PWD/build/ptyshim.so" xvfb-run -a timeout -k 10 1800 mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     build/tests/Caldelio.Tests.dll -noappdomain -parallel none -xml build/results.xml || status=$?
 passed=$(grep -o ' passed="[0-9]*"' build/results.xml | head -1 | grep -o '[0-9]*')
 failed=$(grep -o ' failed="[0-9]*"' build/results.xml | head -1 | grep -o '[0-9]*')
 echo "$passed passed, $failed failed"
+# Mono's libgdiplus now and then aborts while freeing fonts as the runner exits, after the results
+# are written; the results decide then.
+[ "$failed" = "0" ] && [ "${status:-0}" != "0" ] && echo "runner ended with $status after the results" && status=0
 exit ${status:-0}

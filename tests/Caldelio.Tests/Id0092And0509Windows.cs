@@ -133,6 +133,17 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_050A_fw_0102_ShowsInputOfItsStation()
+        {
+            // The reading timer lights DI1 from bit 8 of register 7 of the window's own station.
+            using (ModuleWindow w = new ModuleWindow("5:050A:0066", "5:7=0x0100"))
+            {
+                w.Read();
+                Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+            }
+        }
+
+        [Fact]
         public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:050A:0067", 4, "21.50");

@@ -73,6 +73,30 @@ namespace Caldelio.Tests
         }
 
         [Fact]
+        public void Form_id_0504_fw_0104_TimeScheduleWritesToItsStation()
+        {
+            // The window hands its own station to the time program, which writes the day to it.
+            using (ModuleWindow w = new ModuleWindow("5:0504:0104"))
+            {
+                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                Grafy.FormTimeprogram tp = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is Grafy.FormTimeprogram)
+                        tp = (Grafy.FormTimeprogram)f;
+                try
+                {
+                    Ui.Get<TextBox>(tp, "TbTime6").Text = "07:30";
+                    Ui.Call(tp, "button10_Click", tp, EventArgs.Empty);
+                    Assert.True(Written(w, "write 63..63 = 0x002D"));
+                }
+                finally
+                {
+                    tp.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void Form_id_0506_fw_10201_ShowsAndWritesDayHeatingTemperature()
         {
             // Firmware 10201 stands in register 1 as the decimal number 10201 (0x27D9).

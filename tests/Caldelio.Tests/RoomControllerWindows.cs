@@ -136,6 +136,10 @@ namespace Caldelio.Tests
                 w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("-12.25", cooling.Text);
+
+                // Ticking manual heating sets bit 1 of register 9.
+                w.Get<CheckBox>("ChbManualOverheat").Checked = true;
+                Assert.True(w.Device.Logged("write 9..9 = 0x0002"));
             }
         }
 
@@ -143,14 +147,24 @@ namespace Caldelio.Tests
         public void FormUS100_WritesProportionalBandInTenths()
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUS100", "5:4100:0100"))
+            {
                 WritesAndRefuses(w, "TbPband", "TbPband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                // A check box the user ticks sets its bit of register 45.
+                w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
+                Assert.True(w.Device.Logged("write 45..45 = 0x0001"));
+            }
         }
 
         [Fact]
         public void FormUC250_WritesProportionalBand()
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
+            {
                 WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "Tb_ControllerSettings_PBand_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                // Ticking manual heating sets bit 1 of register 9.
+                w.Get<CheckBox>("Chb_Outputs_ManualOverHeat").Checked = true;
+                Assert.True(w.Device.Logged("write 9..9 = 0x0002"));
+            }
         }
 
         [Fact]
