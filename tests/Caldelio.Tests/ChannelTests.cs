@@ -29,7 +29,7 @@ namespace Caldelio.Tests
             FormMain.COMCHANNEL[channel, 2] = port;
             FormTransferChannel ftc = new FormTransferChannel(channel);
             ftc.Show();
-            Ui.Call(ftc, "BtConnect_Click", ftc, EventArgs.Empty);
+            Ui.Raise(ftc, "BtConnect", "Click", EventArgs.Empty);
             return ftc;
         }
 
@@ -37,7 +37,7 @@ namespace Caldelio.Tests
         {
             Ui.Get<TextBox>(ftc, "TbStartAddress").Text = from;
             Ui.Get<TextBox>(ftc, "TbEndAddress").Text = to;
-            Ui.Call(ftc, "BtSearchModul_Click", ftc, EventArgs.Empty);
+            Ui.Raise(ftc, "BtSearchModul", "Click", EventArgs.Empty);
             return Ui.Get<ListView>(ftc, "LvModulControl");
         }
 
@@ -92,7 +92,7 @@ namespace Caldelio.Tests
                 FormTransferChannel ftc = OpenChannel(4, "TCP", "127.0.0.1", dev.TcpPort.ToString());
                 ListView lv = Search(ftc, "7", "7");
                 lv.Items[0].Selected = true;
-                Ui.Call(ftc, "LvModulControl_DoubleClick", lv, EventArgs.Empty);
+                Ui.Raise(ftc, "LvModulControl", "DoubleClick", EventArgs.Empty);
 
                 FormDefaultModule fdm = OpenForm<FormDefaultModule>();
                 Assert.NotNull(fdm);
@@ -107,7 +107,7 @@ namespace Caldelio.Tests
                 // A new address out of 1..255 is put back and not written.
                 ComboBox address = Ui.Get<ComboBox>(fdm, "CbNewAddress");
                 address.Text = "300";
-                Ui.Call(fdm, "CbNewAddress_KeyDown", address, new KeyEventArgs(Keys.Return));
+                Ui.Raise(fdm, "CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("7", address.Text);
                 Assert.False(dev.Logged("= 0x0E2C"));
 
@@ -125,7 +125,7 @@ namespace Caldelio.Tests
                 DataGridView blocks = Ui.Get<DataGridView>(ftc, "DgUserBlocks");
                 blocks.Rows.Add("5", "10", "2");
                 blocks.Rows.Add("9", "0", "1");
-                Ui.Call(ftc, "ReadingTimer_Tick", ftc, EventArgs.Empty);
+                Ui.Raise(ftc, "ReadingTimer", "Tick", EventArgs.Empty);
 
                 DataGridView view = Ui.Get<DataGridView>(ftc, "dataGridView4");
                 Assert.Equal("10", view.Rows[0].Cells[1].Value);
@@ -167,20 +167,20 @@ namespace Caldelio.Tests
             {
                 FormTransferChannel ftc = OpenChannel(7, "TCP", "127.0.0.1", dev.TcpPort.ToString());
                 Ui.Get<DataGridView>(ftc, "DgUserBlocks").Rows.Add("5", "11", "1");
-                Ui.Call(ftc, "ReadingTimer_Tick", ftc, EventArgs.Empty);
+                Ui.Raise(ftc, "ReadingTimer", "Tick", EventArgs.Empty);
                 DataGridView view = Ui.Get<DataGridView>(ftc, "dataGridView4");
                 view.CurrentCell = view.Rows[0].Cells[3];
-                Ui.Call(ftc, "dataGridView4_CellDoubleClick", view, new DataGridViewCellEventArgs(3, 0));
+                Ui.Raise(ftc, "dataGridView4", "CellDoubleClick", new DataGridViewCellEventArgs(3, 0));
 
                 FormSetRegisterdec frd = OpenForm<FormSetRegisterdec>();
                 TextBox value = Ui.Get<TextBox>(frd, "TbValue");
                 value.Text = "70000";
-                Ui.Call(frd, "BtSet_Click", frd, EventArgs.Empty);
+                Ui.Raise(frd, "BtSet", "Click", EventArgs.Empty);
                 Assert.Contains(boxes.Texts, t => t.Contains("Bad format of value"));
                 Assert.False(dev.Logged("write 11"));
 
                 value.Text = "1234";
-                Ui.Call(frd, "BtSet_Click", frd, EventArgs.Empty);
+                Ui.Raise(frd, "BtSet", "Click", EventArgs.Empty);
                 Assert.True(dev.Logged("write 11..11 = 0x04D2"));
                 Assert.True(frd.IsDisposed);
                 ftc.Close();
@@ -196,7 +196,7 @@ namespace Caldelio.Tests
                 FormRegisterList create = new FormRegisterList(ftc, "Unknown module", 5, 8, false);
                 create.Show();
                 Ui.Get<TextBox>(create, "TbRegisters").Text = "20-2";
-                Ui.Call(create, "BtRead_Click", create, EventArgs.Empty);
+                Ui.Raise(create, "BtRead", "Click", EventArgs.Empty);
                 DataGridView read = Ui.Get<DataGridView>(create, "DgRegisters");
                 Assert.Equal("42", Convert.ToString(read.Rows[0].Cells[1].Value));
                 Assert.Equal("OK", read.Rows[1].Cells[2].Value);
@@ -207,7 +207,7 @@ namespace Caldelio.Tests
                 DataGridView write = Ui.Get<DataGridView>(open, "DgRegisters");
                 write.Rows.Add((ushort)21, 7L, "");
                 write.Rows.Add((ushort)5000, 1L, "");
-                Ui.Call(open, "BtWrite_Click", open, EventArgs.Empty);
+                Ui.Raise(open, "BtWrite", "Click", EventArgs.Empty);
                 Assert.True(dev.Logged("write 21..21 = 0x0007"));
                 Assert.Equal("OK", write.Rows[0].Cells[2].Value);
                 Assert.Equal("Set error!", write.Rows[1].Cells[2].Value);

@@ -23,7 +23,7 @@ namespace Caldelio.Tests
         static void Enter(ModuleWindow w, string box, string text)
         {
             w.Get<TextBox>(box).Text = text;
-            w.Call(box + "_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+            w.Raise(box, "KeyDown", new KeyEventArgs(Keys.Enter));
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0001"))
             {
-                w.Read("timer1_Tick");
+                w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOFan1").BackColor);
                 Enter(w, "SetDayCoolingTemp", "250");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (-199,99 -> +199,99)"));

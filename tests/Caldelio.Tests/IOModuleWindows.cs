@@ -27,9 +27,9 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
-                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
-                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
+                IdF0Windows.RefusesNewAddress(w);
             }
         }
 
@@ -41,9 +41,9 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
-                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
-                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
+                IdF0Windows.RefusesNewAddress(w);
             }
         }
 
@@ -55,9 +55,9 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 w.Get<ComboBox>("CbRangeAI1").Text = "-5+5V";
-                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 4..4 = 0x000B"));
-                IdF0Windows.RefusesNewAddress(w, "CbNewAddress");
+                IdF0Windows.RefusesNewAddress(w);
             }
         }
 
@@ -68,7 +68,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOHeat").BackColor);
-                w.Call("btoutheat_Click", w.Form, EventArgs.Empty);
+                w.Raise("btoutheat", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 6..6 = 0x0001"));
             }
         }
@@ -80,9 +80,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
-                IdF0Windows.RefusesNewAddress(w, "CbNewAdress");
+                IdF0Windows.RefusesNewAddress(w);
             }
         }
 
@@ -93,9 +93,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 8..8 = 0x0001"));
-                IdF0Windows.RefusesNewAddress(w, "CbNewAdress");
+                IdF0Windows.RefusesNewAddress(w);
             }
         }
 
@@ -104,9 +104,9 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0A25:0011", "5:10=1"))
             {
-                w.Read("tmTick_Tick");
+                w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0001"));
             }
         }
@@ -119,12 +119,12 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
-                w.Call("CbNewAdress_Enter", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Enter", EventArgs.Empty);
                 address.Text = "300";
-                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -134,9 +134,9 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormMCIO2_fw_0002", "5:4D43:0002", "5:16=1"))
             {
-                w.Read("tmTick_Tick");
+                w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
-                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay3", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
             }
         }
@@ -150,7 +150,7 @@ namespace Caldelio.Tests
                 foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
                     if (f is FormDefaultModule)
                         f.Close();
-                Ui.Call(w.Transfer, "FindForOpenAs");
+                Ui.Raise(w.Transfer, "openAsToolStripMenuItem", "DropDownOpened", EventArgs.Empty);
                 ToolStripMenuItem openAs = Ui.Get<ToolStripMenuItem>(w.Transfer, "openAsToolStripMenuItem");
                 foreach (ToolStripItem item in openAs.DropDownItems)
                     if (item.Text.EndsWith("- FormMultiIO"))
@@ -160,10 +160,10 @@ namespace Caldelio.Tests
                     if (f is FormMultiIO)
                         io = f;
                 Assert.NotNull(io);
-                Ui.Call(w.Transfer, "ReadingTimer_Tick", w.Transfer, EventArgs.Empty);
-                Ui.Call(io, "tmTick_Tick", io, EventArgs.Empty);
+                Ui.Raise(w.Transfer, "ReadingTimer", "Tick", EventArgs.Empty);
+                Ui.Raise(io, "ReadingTimer", "Tick", EventArgs.Empty);
                 Assert.Equal(Color.LightGreen, Ui.Get<Button>(io, "BtDI1").BackColor);
-                Ui.Call(io, "button11_Click", io, EventArgs.Empty);
+                Ui.Raise(io, "BtRelay3", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
                 io.Close();
             }

@@ -30,10 +30,10 @@ namespace Caldelio.Tests
                 Assert.Equal("5", w.Get<Control>("TbAddress").Text);
                 Control setpoint = w.Get<Control>("TbMP1Setpoint");
                 setpoint.Text = "55";
-                w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
+                w.Raise("TbMP1Setpoint", "Leave", EventArgs.Empty);
                 Assert.True(Written(w, "write 1000..1000 = 0x157C"));
                 setpoint.Text = "150";
-                w.Call("TbMP1Setpoint_Leave", setpoint, EventArgs.Empty);
+                w.Raise("TbMP1Setpoint", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 100)"));
             }
@@ -72,14 +72,14 @@ namespace Caldelio.Tests
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = tab;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 Assert.Equal(shown, day.Text);
                 day.Text = "22.5";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Assert.True(Written(w, "write 14..14 = 0x08CA"));
                 day.Text = "250";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
             }
@@ -163,10 +163,10 @@ namespace Caldelio.Tests
                 Assert.Equal("OC On", w.Get<ComboBox>("CbOfflineSSR1").Text);
                 ComboBox onTime = w.Get<ComboBox>("CbSSROnTime3");
                 onTime.Text = "12.5";
-                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                w.Raise("CbSSROnTime3", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(Written(w, "write 11..11 = 0x007D"));
                 onTime.Text = "150";
-                w.Call("CbSSROnTime3_SelectedIndexChanged", onTime, EventArgs.Empty);
+                w.Raise("CbSSROnTime3", "SelectedIndexChanged", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number <0 - 100>"));
             }

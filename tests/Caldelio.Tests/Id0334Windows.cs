@@ -19,10 +19,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -35,10 +35,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }

@@ -19,10 +19,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -35,10 +35,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -51,10 +51,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -67,10 +67,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -82,10 +82,10 @@ namespace Caldelio.Tests
             {
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
                 w.Get<ComboBox>("CbNewAddress").Text = "300";
-                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
@@ -98,10 +98,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 6553,5)"));
             }
         }

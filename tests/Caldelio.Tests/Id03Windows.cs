@@ -19,10 +19,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -35,10 +35,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -51,10 +51,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -64,7 +64,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:032F:0201", "5:14=2150", "5:17=2400"))
             {
-                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                w.Raise("timeScheduleToolStripMenuItem", "Click", EventArgs.Empty);
                 Form program = Application.OpenForms["FormTimeprogram"];
                 Assert.NotNull(program);
                 program.Close();
@@ -82,10 +82,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "2.5";
-                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_ControllerSettings_SuperLongPushTime", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 43..43 = 0x1900"));
                 w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "30";
-                w.Call("TbSuperLongPushTime_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_ControllerSettings_SuperLongPushTime", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Super long push time: Only number (0 -> 25,5)", w.Boxes.Texts);
             }
         }
@@ -98,10 +98,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -114,10 +114,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }

@@ -29,14 +29,14 @@ namespace Caldelio.Tests
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = tab;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 Assert.Equal(shown, day.Text);
                 day.Text = "22.5";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Assert.True(Written(w, "write 14..14 = 0x08CA"));
                 day.Text = "250";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_Leave", day, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
             }
@@ -58,10 +58,10 @@ namespace Caldelio.Tests
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 4;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text);
                 w.Get<CheckBox>("Chb_EditModes_DayTemp").Checked = true;
-                w.Call("Chb_EditModes_DayTemp_CheckedChanged", w.Form, EventArgs.Empty);
+                w.Raise("Chb_EditModes_DayTemp", "CheckedChanged", EventArgs.Empty);
                 Assert.True(Written(w, "write 44..44 = 0x0003"));
             }
         }
@@ -78,7 +78,7 @@ namespace Caldelio.Tests
             // The window hands its own station to the time program, which writes the day to it.
             using (ModuleWindow w = new ModuleWindow("5:0504:0104"))
             {
-                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                w.Raise("timeScheduleToolStripMenuItem", "Click", EventArgs.Empty);
                 Grafy.FormTimeprogram tp = null;
                 foreach (Form f in Application.OpenForms)
                     if (f is Grafy.FormTimeprogram)
@@ -86,7 +86,7 @@ namespace Caldelio.Tests
                 try
                 {
                     Ui.Get<TextBox>(tp, "TbTime6").Text = "07:30";
-                    Ui.Call(tp, "button10_Click", tp, EventArgs.Empty);
+                    Ui.Raise(tp, "button10", "Click", EventArgs.Empty);
                     Assert.True(Written(w, "write 63..63 = 0x002D"));
                 }
                 finally
@@ -128,7 +128,7 @@ namespace Caldelio.Tests
             // (1 = precomfort); the five entries after it stay at 00:00 and sort before it.
             using (ModuleWindow w = new ModuleWindow("5:0506:27D9", "5:53=36", "5:54=1"))
             {
-                w.Call("timeScheduleToolStripMenuItem_Click", w.Form, EventArgs.Empty);
+                w.Raise("timeScheduleToolStripMenuItem", "Click", EventArgs.Empty);
                 Grafy.FormTimeprogram tp = null;
                 foreach (Form f in Application.OpenForms)
                     if (f is Grafy.FormTimeprogram)
@@ -139,12 +139,12 @@ namespace Caldelio.Tests
                     Assert.Equal("06:00", Ui.Get<TextBox>(tp, "TbTime6").Text);
                     Assert.Equal("Precomfort", Ui.Get<ComboBox>(tp, "CbState6").Text);
                     Ui.Get<TextBox>(tp, "TbTime6").Text = "25:00";
-                    Ui.Call(tp, "button9_Click_1", tp, EventArgs.Empty);
+                    Ui.Raise(tp, "button9", "Click", EventArgs.Empty);
                     Application.DoEvents();
                     Assert.Contains(w.Boxes.Texts, t => t.Contains("Wrong time format!"));
                     Ui.Get<TextBox>(tp, "TbTime6").Text = "07:30";
                     Ui.Get<ComboBox>(tp, "CbState6").Text = "Economy";
-                    Ui.Call(tp, "button10_Click", tp, EventArgs.Empty);
+                    Ui.Raise(tp, "button10", "Click", EventArgs.Empty);
                     Assert.True(Written(w, "write 63..63 = 0x002D"));
                     Assert.True(Written(w, "write 64..64 = 0x0002"));
                 }

@@ -21,10 +21,10 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -38,12 +38,12 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
-                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
             }
         }
@@ -57,12 +57,12 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
-                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
             }
         }
@@ -76,12 +76,12 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
-                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
             }
         }
@@ -97,10 +97,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -116,10 +116,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -135,10 +135,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -152,10 +152,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -169,10 +169,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -187,10 +187,10 @@ namespace Caldelio.Tests
                 Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI17").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "0";
-                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("0", address.Text);
                 w.Get<ComboBox>("CbLDI1").Text = "Log(0)";
-                w.Call("CbLDI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbLDI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 10..10 = 0x0001"));
             }
         }
@@ -205,10 +205,10 @@ namespace Caldelio.Tests
                 Assert.Equal("4000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "0";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("0", address.Text);
                 w.Get<ComboBox>("CbRangeAI2").Text = "-10+10V";
-                w.Call("CbRangeAI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI2", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x00AB"));
             }
         }
@@ -224,9 +224,9 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
             }
         }
@@ -242,9 +242,9 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "0";
-                w.Call("CbNewAdress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("0", address.Text);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
             }
         }
@@ -257,7 +257,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
                 Assert.Equal("Connected...", w.Get<ToolStripStatusLabel>("toolStripStatusSTATUS").Text);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 9..9 = 0x0001"));
             }
         }
@@ -269,7 +269,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 9..9 = 0x0000"));
             }
         }
@@ -285,10 +285,10 @@ namespace Caldelio.Tests
                 Assert.Contains("AI9: 0-10 V", w.Get<TextBox>("TbInfo").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }

@@ -20,10 +20,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<TextBox>("TbDIcounter").Text);
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbOWtemp").Text);
                 w.Get<TextBox>("TbDOshortpushtime").Text = "20";
-                w.Call("TbDIshortpushtime_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("TbDOshortpushtime", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 1100..1100 = 0x0014"));
                 w.Get<TextBox>("TbDOshortpushtime").Text = "300";
-                w.Call("TbDIshortpushtime_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("TbDOshortpushtime", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Only number (0-255): Only number (0-255)", w.Boxes.Texts);
             }
         }
@@ -35,10 +35,10 @@ namespace Caldelio.Tests
             {
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 4..4 = 0x0002"));
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
                 w.Get<ComboBox>("CbNewAddress").Text = "300";
-                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
@@ -50,10 +50,10 @@ namespace Caldelio.Tests
             {
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
                 w.Get<ComboBox>("CbNewAddress").Text = "300";
-                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
@@ -65,10 +65,10 @@ namespace Caldelio.Tests
             {
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
                 w.Get<ComboBox>("CbNewAddress").Text = "300";
-                w.Call("CbNewAddress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.NotEqual("300", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
@@ -81,10 +81,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -97,10 +97,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -115,10 +115,10 @@ namespace Caldelio.Tests
                 Assert.NotEqual(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
                 Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
                 w.Get<ComboBox>("CbNewAddress").Text = "7";
-                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 1002..1002 = 0x0007"));
                 w.Get<ComboBox>("CbNewAddress").Text = "300";
-                w.Call("CBnewadress_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal("7", w.Get<ComboBox>("CbNewAddress").Text);
             }
         }
@@ -131,10 +131,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -147,10 +147,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "3";
-                w.Call("Tb_ControllerSettings_TemperatureStep_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("Temperature step: Only number (0 -> 2,55)", w.Boxes.Texts);
             }
         }
@@ -163,10 +163,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -179,10 +179,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -195,10 +195,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -211,10 +211,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "7000";
-                w.Call("Tb_ControllerSettings_PBand_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -227,10 +227,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
-                w.Call("TbSetDayHeatingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -243,10 +243,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
             }
         }
@@ -259,10 +259,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }
@@ -275,10 +275,10 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "7000";
-                w.Call("Tb_ControllerSettings_Pband_KeyDown", w.Form, new KeyEventArgs(Keys.Enter));
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
             }
         }

@@ -20,9 +20,9 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("1234", w.Get<Label>("LbAOvalueHexa1").Text);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
-                w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 7..7 = 0x0002"));
-                RefusesNewAddress(w, "CbNewAdress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -34,7 +34,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("1234", w.Get<Label>("LbAOvalueHexa1").Text);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
-                w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 7..7 = 0x0002"));
             }
         }
@@ -46,9 +46,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("65541", w.Get<TextBox>("TbCNT2").Text);
-                w.Call("BtClearCNT2_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtClearCNT2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 3..3 = 0x0000"));
-                RefusesNewAddress(w, "CbNewAddress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -59,9 +59,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BToc1").BackColor);
-                w.Call("BToc2_Click", w.Form, EventArgs.Empty);
+                w.Raise("BToc2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00B"));
-                RefusesNewAddress(w, "CBnewadress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -72,9 +72,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00C"));
-                RefusesNewAddress(w, "CbNewAddress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -85,9 +85,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay2").BackColor);
-                w.Call("BtRelay1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay1", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 0..0 = 0xF00C"));
-                RefusesNewAddress(w, "CbNewAddress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -96,16 +96,16 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:F00E:0103", "5:2=0xFFFF", "5:1002=5", "5:999=103", "5:1101=0xAAAA", "5:1102=0xAAAA"))
             {
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("FFFF", w.Get<Label>("LbHexValueAI2").Text);
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
-                w.Call("CbRangeAI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(Logged(w, "write 1101..1101 = 0xAAAB"));
 
                 // A new address above 255 is put back and not written.
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_SelectedIndexChanged", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("5", address.Text);
                 Assert.False(Logged(w, "= 0x012C"));
             }
@@ -116,9 +116,9 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:F010:0012", "5:10=1"))
             {
-                w.Read("tmTick_Tick");
+                w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
-                w.Call("BtRelay2_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 9..9 = 0x0002"));
             }
         }
@@ -129,10 +129,10 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("1:F013:0205", "1:21=2150", "1:11=4550"))
             {
                 FormMain.programuser = "service";
-                w.Read("timer1_Tick");
+                w.Read("timer1");
                 Assert.Equal("21.50°C", w.Get<Label>("LbTemp").Text);
                 Assert.Equal("45.50%", w.Get<Label>("LbHumid").Text);
-                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                w.Raise("button2", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 2..2 = 0x0010"));
             }
         }
@@ -148,11 +148,11 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
-                w.Call("BtSSR1_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(Logged(w, "write 4..4 = 0x0001"));
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 Assert.False(Logged(w, "= 0x0D2C"));
             }
@@ -167,10 +167,10 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -185,7 +185,7 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
-                RefusesNewAddress(w, "CbNewAdress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
-                RefusesNewAddress(w, "CbNewAdress");
+                RefusesNewAddress(w);
             }
         }
 
@@ -213,17 +213,17 @@ namespace Caldelio.Tests
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
-                RefusesNewAddress(w, "CbNewAdress");
+                RefusesNewAddress(w);
             }
         }
 
-        internal static void RefusesNewAddress(ModuleWindow w, string handlers)
+        internal static void RefusesNewAddress(ModuleWindow w)
         {
             ComboBox address = w.Get<ComboBox>("CbNewAddress");
             string before = address.Text;
-            w.Call(handlers + "_Enter", address, EventArgs.Empty);
+            w.Raise("CbNewAddress", "Enter", EventArgs.Empty);
             address.Text = "300";
-            w.Call(handlers + "_Leave", address, EventArgs.Empty);
+            w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
             Assert.Equal(before, address.Text);
             Assert.False(Logged(w, "= 0x012C"));
         }

@@ -41,18 +41,18 @@ namespace Caldelio.Tests
             string address = station[0].Split(':')[0];
             Ui.Get<TextBox>(Transfer, "TbStartAddress").Text = address;
             Ui.Get<TextBox>(Transfer, "TbEndAddress").Text = address;
-            Ui.Call(Transfer, "BtSearchModul_Click", Transfer, EventArgs.Empty);
+            Ui.Raise(Transfer, "BtSearchModul", "Click", EventArgs.Empty);
             ListView list = Ui.Get<ListView>(Transfer, "LvModulControl");
             list.Items[0].Selected = true;
             if (openAs == null)
-                Ui.Call(Transfer, "LvModulControl_DoubleClick", list, EventArgs.Empty);
+                Ui.Raise(Transfer, "LvModulControl", "DoubleClick", EventArgs.Empty);
             else
             {
-                Ui.Call(Transfer, "FindForOpenAs");
+                Ui.Raise(Transfer, "openAsToolStripMenuItem", "DropDownOpened", EventArgs.Empty);
                 ToolStripMenuItem openAsMenu = Ui.Get<ToolStripMenuItem>(Transfer, "openAsToolStripMenuItem");
                 foreach (ToolStripItem item in openAsMenu.DropDownItems)
                     if (item.Text.EndsWith(" - " + openAs))
-                        Ui.Call(Transfer, "OpenAsItem_Click", item, EventArgs.Empty);
+                        item.PerformClick();
             }
             foreach (Form f in Application.OpenForms)
                 if (f.Owner == null && f != Transfer && f.GetType().Namespace == "Caldelio" && f.Text.EndsWith("(" + address + ")"))
@@ -63,10 +63,10 @@ namespace Caldelio.Tests
         /// One reading round: the channel window polls the module's blocks into FormMain.Blocks,
         /// then the module window's own timer shows them.
         /// </summary>
-        public void Read(string timerTick = "ReadingTimer_Tick")
+        public void Read(string timer = "ReadingTimer")
         {
-            Ui.Call(Transfer, "ReadingTimer_Tick", Transfer, EventArgs.Empty);
-            Ui.Call(Form, timerTick, Form, EventArgs.Empty);
+            Ui.Raise(Transfer, "ReadingTimer", "Tick", EventArgs.Empty);
+            Ui.Raise(Form, timer, "Tick", EventArgs.Empty);
         }
 
         public T Get<T>(string name)
@@ -77,6 +77,12 @@ namespace Caldelio.Tests
         public object Call(string name, params object[] args)
         {
             return Ui.Call(Form, name, args);
+        }
+
+        /// <summary>Raises an event on a control of the module window (see Ui.Raise).</summary>
+        public void Raise(string control, string eventName, EventArgs e)
+        {
+            Ui.Raise(Form, control, eventName, e);
         }
 
         public void Dispose()

@@ -23,10 +23,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -40,10 +40,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -53,14 +53,14 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0055:0005", "5:3=0x0D05", "5:7=0x0123"))
             {
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("123", w.Get<Label>("LbHexValueAI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -70,14 +70,14 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0056:0001", "5:3=0x0D05", "5:16=100", "5:19=7"))
             {
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -91,10 +91,10 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -110,10 +110,10 @@ namespace Caldelio.Tests
                 Assert.Equal("7", w.Get<ToolStripStatusLabel>("toolStripStatusEEPROMWRITE").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -123,14 +123,14 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:8056:0069", "5:3=0x0D05", "5:16=100", "5:19=7"))
             {
-                w.Read("tm_Tick_Tick");
+                w.Read();
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -144,10 +144,10 @@ namespace Caldelio.Tests
                 Assert.Equal("66770", w.Get<TextBox>("TbCNT1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -162,10 +162,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -180,10 +180,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -197,10 +197,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 address.Text = "12";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
             }
         }
@@ -211,7 +211,7 @@ namespace Caldelio.Tests
             // Type 8105 firmware 103 opens R220 on a search; R210 is chosen through "Open as".
             using (ModuleWindow w = new ModuleWindow("5:8105:0067", "5:3=0x0D05", "5:5=0x0004", "5:9=100"))
             {
-                Ui.Call(w.Transfer, "FindForOpenAs");
+                Ui.Raise(w.Transfer, "openAsToolStripMenuItem", "DropDownOpened", EventArgs.Empty);
                 ToolStripMenuItem openAs = Ui.Get<ToolStripMenuItem>(w.Transfer, "openAsToolStripMenuItem");
                 foreach (ToolStripItem item in openAs.DropDownItems)
                     if (item.Text == "R210 - FormR210_fw_0103")
@@ -220,12 +220,12 @@ namespace Caldelio.Tests
                 foreach (Form f in Application.OpenForms)
                     if (f is FormR210_fw_0103)
                         r210 = f;
-                Ui.Call(w.Transfer, "ReadingTimer_Tick", w.Transfer, EventArgs.Empty);
-                Ui.Call(r210, "ReadingTimer_Tick", r210, EventArgs.Empty);
+                Ui.Raise(w.Transfer, "ReadingTimer", "Tick", EventArgs.Empty);
+                Ui.Raise(r210, "ReadingTimer", "Tick", EventArgs.Empty);
                 Assert.Equal("R210 (5)", r210.Text);
                 Assert.Equal(Color.LightGreen, Ui.Get<Button>(r210, "BtRelay3").BackColor);
                 Assert.Equal("100", Ui.Get<ToolStripStatusLabel>(r210, "toolStripStatusUPTIME").Text);
-                Ui.Call(r210, "BtRelay1_Click", r210, EventArgs.Empty);
+                Ui.Raise(r210, "BtRelay1", "Click", EventArgs.Empty);
                 r210.Close();
                 Assert.True(Logged(w, "write 4..4 = 0x0001"));
             }
@@ -250,10 +250,10 @@ namespace Caldelio.Tests
                 Assert.Equal("Log(1)", w.Get<ComboBox>("CbLDI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CBnewadress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 w.Get<ComboBox>("CbLDI2").Text = "Log(0)";
-                w.Call("CbLDI2_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbLDI2", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 10..10 = 0x0003"));
             }
         }
@@ -268,10 +268,10 @@ namespace Caldelio.Tests
                 Assert.Equal("8000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CbNewAddress_Leave", address, EventArgs.Empty);
+                w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 w.Get<ComboBox>("CbRangeAI3").Text = "-10+10V";
-                w.Call("CbRangeAI3_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbRangeAI3", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0A0A"));
             }
         }
@@ -286,10 +286,10 @@ namespace Caldelio.Tests
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
                 ComboBox output = w.Get<ComboBox>("CbAO1");
                 output.Text = "12";
-                w.Call("CbAO1_Leave", output, EventArgs.Empty);
+                w.Raise("CbAO1", "Leave", EventArgs.Empty);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0-10)"));
                 w.Get<ComboBox>("CbLDIState1").Text = "Log(1)";
-                w.Call("CbLDIState1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbLDIState1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0100"));
             }
         }
@@ -303,7 +303,7 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtRelay1").BackColor);
                 Assert.Equal("100", w.Get<ToolStripStatusLabel>("toolStripStatusUPTIME").Text);
-                w.Call("BtRelay3_Click", w.Form, EventArgs.Empty);
+                w.Raise("BtRelay3", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0004"));
             }
         }
@@ -319,10 +319,10 @@ namespace Caldelio.Tests
                 Assert.Equal("Log(0)", w.Get<ComboBox>("CbLDI2").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
-                w.Call("CBnewadress_KeyDown", address, new KeyEventArgs(Keys.Enter));
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.NotEqual("300", address.Text);
                 w.Get<ComboBox>("CbLDI1").Text = "Log(1)";
-                w.Call("CbLDI1_SelectedIndexChanged", w.Form, EventArgs.Empty);
+                w.Raise("CbLDI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 8..8 = 0x0001"));
             }
         }

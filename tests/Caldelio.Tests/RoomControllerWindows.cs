@@ -17,15 +17,15 @@ namespace Caldelio.Tests
         /// Types a value into a setting box and presses Return: it reaches the stand-in. Then a
         /// value out of range: the window says so and puts the last value back.
         /// </summary>
-        static void WritesAndRefuses(ModuleWindow w, string box, string keyDown, string good, string logged, string bad, string message)
+        static void WritesAndRefuses(ModuleWindow w, string box, string good, string logged, string bad, string message)
         {
             TextBox field = w.Get<TextBox>(box);
             field.Text = good;
-            w.Call(keyDown, field, Return);
+            w.Raise(box, "KeyDown", Return);
             Assert.True(w.Device.Logged(logged));
 
             field.Text = bad;
-            w.Call(keyDown, field, Return);
+            w.Raise(box, "KeyDown", Return);
             Assert.Contains(w.Boxes.Texts, t => t.Contains(message));
             Assert.Equal(good, field.Text);
         }
@@ -40,11 +40,11 @@ namespace Caldelio.Tests
 
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 day.Text = "22.5";
-                w.Call("TbSetDayHeatingTemp_KeyDown", day, Return);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
 
                 day.Text = "250";
-                w.Call("TbSetDayHeatingTemp_KeyDown", day, Return);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("22.5", day.Text);
             }
@@ -58,10 +58,10 @@ namespace Caldelio.Tests
             FormMain.programuser = "service";
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
             {
-                w.Read("timer1_Tick");
+                w.Read("timer1");
                 Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
 
-                w.Call("button2_Click", w.Form, EventArgs.Empty);
+                w.Raise("button2", "Click", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 2..2 = 0x0010"));
                 Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
             }
@@ -76,13 +76,13 @@ namespace Caldelio.Tests
             {
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 day.Text = "21";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_Enter", day, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Enter", EventArgs.Empty);
                 day.Text = "22.5";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
 
                 day.Text = "-5";
-                w.Call("Tb_Temperature_SetDayHeatingTemp_KeyDown", day, Return);
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("22.5", day.Text);
             }
@@ -95,11 +95,11 @@ namespace Caldelio.Tests
             {
                 TextBox step = w.Get<TextBox>("Tb_ControllerSettings_TimeSchedStep");
                 step.Text = "12";
-                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                w.Raise("Tb_ControllerSettings_TimeSchedStep", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 38..38 = 0x0C05"));
 
                 step.Text = "300";
-                w.Call("Tb_ControllerSettings_TimeSchedStep_KeyDown", step, Return);
+                w.Raise("Tb_ControllerSettings_TimeSchedStep", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
             }
         }
@@ -111,11 +111,11 @@ namespace Caldelio.Tests
             {
                 TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
                 corr.Text = "-1.5";
-                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                w.Raise("Tb_ControllerSettings_TempSensorCorr", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 36..36 = 0xFF6A"));
 
                 corr.Text = "250";
-                w.Call("Tb_ControllerSettings_TempSensorCorr_KeyDown", corr, Return);
+                w.Raise("Tb_ControllerSettings_TempSensorCorr", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
             }
         }
@@ -127,13 +127,13 @@ namespace Caldelio.Tests
             {
                 TextBox cooling = w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp");
                 cooling.Text = "26";
-                w.Call("TbSetDepressionCoolingTemp_Enter", cooling, EventArgs.Empty);
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "Enter", EventArgs.Empty);
                 cooling.Text = "-12.25";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 19..19 = 0xFB37"));
 
                 cooling.Text = "abc";
-                w.Call("TbSetDepressionCoolingTemp_KeyDown", cooling, Return);
+                w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("-12.25", cooling.Text);
 
@@ -148,7 +148,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUS100", "5:4100:0100"))
             {
-                WritesAndRefuses(w, "TbPband", "TbPband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "TbPband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 // A check box the user ticks sets its bit of register 45.
                 w.Get<CheckBox>("Chb_PresenceMode_Allowed_Comfort").Checked = true;
                 Assert.True(w.Device.Logged("write 45..45 = 0x0001"));
@@ -160,7 +160,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC250", "5:4250:0100"))
             {
-                WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "Tb_ControllerSettings_PBand_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_ControllerSettings_PBand", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
                 // Ticking manual heating sets bit 1 of register 9.
                 w.Get<CheckBox>("Chb_Outputs_ManualOverHeat").Checked = true;
                 Assert.True(w.Device.Logged("write 9..9 = 0x0002"));
@@ -174,14 +174,14 @@ namespace Caldelio.Tests
             {
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 4;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("Regulation enable", w.Get<ComboBox>("CbInputsDI1regulationDI1").Text);
                 Assert.Equal("Window", w.Get<ComboBox>("CbInputsDI1meaningDI1").Text);
 
                 ComboBox normal = w.Get<ComboBox>("CbInputsNormalStateDI1");
                 Assert.Equal("Normally open", normal.Text);
                 normal.Text = "Normally close";
-                w.Call("CbInputsNormalStateDI1_SelectedIndexChanged", normal, EventArgs.Empty);
+                w.Raise("CbInputsNormalStateDI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(w.Device.Logged("write 25..25 = 0x0100"));
             }
         }
@@ -193,7 +193,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "Tb_Temperature_SetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -204,7 +204,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -215,9 +215,9 @@ namespace Caldelio.Tests
             {
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 3;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -228,7 +228,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -239,7 +239,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -250,9 +250,9 @@ namespace Caldelio.Tests
             {
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 3;
-                w.Call("tabControl1_SelectedIndexChanged", tabs, EventArgs.Empty);
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -263,7 +263,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -274,7 +274,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "TbSetDayHeatingTemp_KeyDown", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -283,11 +283,11 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC220", "5:4220:0100", "5:41=0x0007"))
             {
-                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
 
                 TextBox ret = w.Get<TextBox>("Tb_ControllerSettings_EditReturnTime");
                 ret.Text = "12";
-                w.Call("Tb_ControllerSettings_EditReturnTime_KeyDown", ret, Return);
+                w.Raise("Tb_ControllerSettings_EditReturnTime", "KeyDown", Return);
                 Assert.True(w.Device.Logged("write 41..41 = 0x0C07"));
             }
         }
@@ -299,7 +299,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
-                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
             }
         }
 
@@ -310,7 +310,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "Tb_ControllerSettings_Pband_KeyDown", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
+                WritesAndRefuses(w, "Tb_ControllerSettings_Pband", "12.5", "write 26..26 = 0x007D", "7000", "Only number (0 -> 6553,5)");
             }
         }
 
@@ -321,7 +321,7 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
-                WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "Tb_ControllerSettings_Iconst_KeyDown", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
+                WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
             }
         }
     }

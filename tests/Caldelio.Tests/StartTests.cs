@@ -20,7 +20,7 @@ namespace Caldelio.Tests
             FormPassword fp = new FormPassword();
             fp.Show();
             Ui.Get<TextBox>(fp, "TbInputCode").Text = "not-a-code";
-            Ui.Call(fp, "TbInputCode_KeyDown", fp, new KeyEventArgs(Keys.Return));
+            Ui.Raise(fp, "TbInputCode", "KeyDown", new KeyEventArgs(Keys.Return));
             Assert.Equal("user", FormMain.programuser);
             Assert.Equal("not-a-code", FormMain.SAVEDATA[7]);
             Assert.True(fp.IsDisposed);

@@ -17,10 +17,10 @@ namespace Caldelio.Tests
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "22.5";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x08CA"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "250";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x61A8"));
             }
@@ -36,10 +36,10 @@ namespace Caldelio.Tests
                 Assert.Equal("19.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("18.75°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "20";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x07D0"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "-300";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
             }
@@ -55,10 +55,10 @@ namespace Caldelio.Tests
                 Assert.Equal("24.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("25.12°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "23.5";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x092E"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "-300";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
             }
@@ -74,10 +74,10 @@ namespace Caldelio.Tests
                 Assert.Equal("20.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("21.05°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "21";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x0834"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "200";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x4E20"));
             }
@@ -93,10 +93,10 @@ namespace Caldelio.Tests
                 Assert.Equal("18.50°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("19.99°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "19.5";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x079E"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "-250";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x9E58"));
             }
@@ -112,10 +112,10 @@ namespace Caldelio.Tests
                 Assert.Equal("22.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("22.50°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "22.25";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x08B1"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "abc";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x0000"));
             }
@@ -131,10 +131,10 @@ namespace Caldelio.Tests
                 Assert.Equal("23.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbTimeActualTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "24";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 10..10 = 0x0960"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp").Text = "500";
-                w.Call("Tb_Temperature_SetTemp_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
             }
@@ -148,10 +148,10 @@ namespace Caldelio.Tests
                 Assert.Equal("20.00°C", w.Get<TextBox>("TbTimeSetTemp").Text.Replace(',', '.'));
                 Assert.Equal("21.05°C", w.Get<TextBox>("TbTimeActualTemp").Text.Replace(',', '.'));
                 w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text = "30";
-                w.Call("Tb_Temperature_SetTemp_Max_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp_Max", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 27..27 = 0x0BB8"));
                 w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text = "250";
-                w.Call("Tb_Temperature_SetTemp_Max_KeyDown", w.Form, new KeyEventArgs(Keys.Return));
+                w.Raise("Tb_Temperature_SetTemp_Max", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("30", w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text);
             }
@@ -177,10 +177,10 @@ namespace Caldelio.Tests
                 TextBox corr = w.Get<TextBox>("TbCorrRH");
                 Assert.Equal("-2.50", corr.Text.Replace(',', '.'));
                 corr.Text = "3.5";
-                w.Call("TbCorrRH_KeyDown", corr, new KeyEventArgs(Keys.Enter));
+                w.Raise("TbCorrRH", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 35..35 = 0x015E"));
                 corr.Text = "12";
-                w.Call("TbCorrRH_KeyDown", corr, new KeyEventArgs(Keys.Enter));
+                w.Raise("TbCorrRH", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-10 -> + 10)"));
                 Assert.Equal("3.5", corr.Text);
             }

@@ -28,13 +28,13 @@ namespace Caldelio.Tests
 
                 TextBox set = w.Get<TextBox>(box);
                 set.Text = "21.5";
-                w.Call(box + "_KeyDown", set, Return);
+                w.Raise(box, "KeyDown", Return);
                 for (int i = 0; i < 20 && !w.Device.Logged(write); i++)
                     System.Threading.Thread.Sleep(100);
                 Assert.True(w.Device.Logged(write));
 
                 set.Text = "250";
-                w.Call(box + "_KeyDown", set, Return);
+                w.Raise(box, "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("21.5", set.Text);
             }

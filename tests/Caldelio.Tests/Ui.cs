@@ -14,12 +14,35 @@ namespace Caldelio.Tests
 
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
+            FieldInfo field = form.GetType().GetField(name, Any);
+            if (field == null)
+                throw new MissingFieldException(form.GetType().Name, name);
+            return (T)field.GetValue(form);
         }
 
         public static object Call(object form, string name, params object[] args)
         {
             return form.GetType().GetMethod(name, Any).Invoke(form, args);
+        }
+
+        /// <summary>
+        /// Raises an event on a control, menu item or timer of a window (on the window itself where
+        /// control is null) through its own protected On&lt;Event&gt; method, as a user's action does:
+        /// only the handlers that the designer wired to it run.
+        /// </summary>
+        public static void Raise(object form, string control, string eventName, EventArgs e)
+        {
+            object target = control == null ? form : Get<object>(form, control);
+            foreach (MethodInfo m in target.GetType().GetMethods(Any))
+            {
+                ParameterInfo[] p = m.GetParameters();
+                if (m.Name == "On" + eventName && p.Length == 1 && p[0].ParameterType.IsInstanceOfType(e))
+                {
+                    m.Invoke(target, new object[] { e });
+                    return;
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, "On" + eventName);
         }
 
         /// <summary>
