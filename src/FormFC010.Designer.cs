@@ -201,7 +201,7 @@ namespace Caldelio
             this.btoutfan1 = new System.Windows.Forms.Button();
             this.btoutfan2 = new System.Windows.Forms.Button();
             this.btoutfan3 = new System.Windows.Forms.Button();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
             this.BtLatchDI1 = new System.Windows.Forms.Button();
             this.BtLatchDI2 = new System.Windows.Forms.Button();
             this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
@@ -230,14 +230,71 @@ namespace Caldelio
             this.LbBaudrate = new System.Windows.Forms.Label();
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
-            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceMode = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTempCorr = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenCooling = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsNumberFanStage = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbSettingsStatesInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerTypeFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsQuickEditMode = new System.Windows.Forms.GroupBox();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.TbEditModes.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.TpSetStates.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.GbControllerSettingsPresenceMode.SuspendLayout();
+            this.GbControllerSettingsTempCorr.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenCooling.SuspendLayout();
+            this.GbControllerSettingsNumberFanStage.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbSettingsStatesInputLevel.SuspendLayout();
+            this.GbControllerTypeFancoilType.SuspendLayout();
+            this.GbControllerSettingsQuickEditMode.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox41)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox38)).BeginInit();
@@ -275,7 +332,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(12, 12);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 0;
@@ -283,7 +340,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(172, 12);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 1;
@@ -291,7 +348,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(332, 12);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 2;
@@ -299,7 +356,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(492, 12);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 3;
@@ -307,7 +364,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(652, 12);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 4;
@@ -315,7 +372,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(12, 38);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 5;
@@ -323,7 +380,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(172, 38);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 6;
@@ -331,7 +388,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(332, 38);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 7;
@@ -339,7 +396,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(492, 38);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 8;
@@ -347,7 +404,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(652, 38);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 9;
@@ -355,7 +412,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(12, 64);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 10;
@@ -363,7 +420,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(172, 64);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 11;
@@ -371,7 +428,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(332, 64);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 12;
@@ -379,7 +436,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(492, 64);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 13;
@@ -387,7 +444,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(652, 64);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 14;
@@ -395,7 +452,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(12, 90);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 15;
@@ -403,7 +460,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(172, 90);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 16;
@@ -411,7 +468,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(332, 90);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 17;
@@ -419,7 +476,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(492, 90);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 84);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 18;
@@ -427,7 +484,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(652, 90);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 19;
@@ -435,7 +492,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(12, 116);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 20;
@@ -443,21 +500,21 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(172, 116);
+            this.pictureBox40.Location = new System.Drawing.Point(166, 58);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 21;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(332, 116);
+            this.pictureBox41.Location = new System.Drawing.Point(326, 58);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 22;
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(492, 116);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 23;
@@ -465,7 +522,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(652, 116);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 84);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 24;
@@ -473,21 +530,21 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(12, 142);
+            this.pictureBox38.Location = new System.Drawing.Point(166, 84);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 25;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(172, 142);
+            this.pictureBox36.Location = new System.Drawing.Point(326, 84);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 26;
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(332, 142);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 27;
@@ -495,7 +552,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(492, 142);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 110);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 28;
@@ -503,28 +560,28 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(652, 142);
+            this.pictureBox34.Location = new System.Drawing.Point(166, 110);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 29;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(12, 168);
+            this.pictureBox35.Location = new System.Drawing.Point(326, 110);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 30;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(172, 168);
+            this.pictureBox37.Location = new System.Drawing.Point(6, 136);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 31;
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(332, 168);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 32;
@@ -532,7 +589,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(492, 168);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 162);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 33;
@@ -540,35 +597,35 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(652, 168);
+            this.pictureBox31.Location = new System.Drawing.Point(166, 162);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 34;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(12, 194);
+            this.pictureBox32.Location = new System.Drawing.Point(326, 162);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 35;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(172, 194);
+            this.pictureBox33.Location = new System.Drawing.Point(6, 188);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 36;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(332, 194);
+            this.pictureBox39.Location = new System.Drawing.Point(166, 188);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 37;
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(492, 194);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(166, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 38;
@@ -576,7 +633,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(652, 194);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 214);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 39;
@@ -584,251 +641,283 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(12, 220);
+            this.pictureBox43.Location = new System.Drawing.Point(166, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 40;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(172, 220);
+            this.pictureBox44.Location = new System.Drawing.Point(326, 214);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 41;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(332, 220);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 240);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 42;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(492, 220);
+            this.pictureBox46.Location = new System.Drawing.Point(166, 240);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 43;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(652, 220);
+            this.pictureBox47.Location = new System.Drawing.Point(326, 240);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 44;
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(12, 246);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 45;
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(172, 246);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(166, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 46;
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(332, 246);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(326, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 47;
             this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
-            this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(492, 246);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 48;
             this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
-            this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(652, 246);
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(166, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 49;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(12, 272);
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(326, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 50;
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(172, 272);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 51;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(332, 272);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(166, 58);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 52;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(492, 272);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 53;
             this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverFan_CheckedChanged);
-            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverFan_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(652, 272);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(166, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 54;
             this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
-            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(12, 298);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(326, 6);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 55;
             this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
-            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(172, 298);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 32);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 56;
             this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
-            this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(332, 298);
+            this.Cb_Outputs_ManualOverFan_Stage.Items.AddRange(new object[] {
+            "Off",
+            "Stage 1",
+            "Stage 2",
+            "Stage 3"});
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(166, 32);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 57;
             this.Cb_Outputs_ManualOverFan_Stage.SelectedIndexChanged += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Stage_SelectedIndexChanged);
-            this.Cb_Outputs_ManualOverFan_Stage.SelectedIndexChanged += new System.EventHandler(this.Cb_Outputs_ManualOverFan_Stage_SelectedIndexChanged);
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(492, 298);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 32);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 58;
             this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
             this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
             this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
-            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
-            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
-            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(652, 298);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 58);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 59;
             this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
             this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
             this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
-            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
-            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
-            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(12, 324);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(322, 97);
             this.groupBox10.TabIndex = 60;
             this.groupBox10.Text = "groupBox10";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(172, 324);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 109);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(322, 71);
             this.groupBox9.TabIndex = 61;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(332, 324);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(482, 227);
             this.groupBox13.TabIndex = 62;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(492, 324);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(6, 239);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(482, 97);
             this.groupBox12.TabIndex = 63;
             this.groupBox12.Text = "groupBox12";
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(652, 324);
+            this.TbAddress.Location = new System.Drawing.Point(332, 56);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 64;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(12, 410);
+            this.CbNewAddress.Location = new System.Drawing.Point(492, 56);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 65;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(172, 410);
+            this.CbBaudrate.Location = new System.Drawing.Point(172, 56);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 66;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(332, 410);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(172, 30);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 67;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(492, 410);
+            this.LbFirmware.Location = new System.Drawing.Point(12, 30);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 68;
@@ -837,7 +926,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 410);
+            this.LbModul.Location = new System.Drawing.Point(332, 30);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 69;
@@ -845,19 +934,17 @@ namespace Caldelio
             this.LbModul.AutoSize = true;
             this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
             this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(12, 436);
+            this.TbModulHexa.Location = new System.Drawing.Point(492, 30);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 70;
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(172, 436);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 71;
@@ -865,7 +952,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(332, 436);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 72;
@@ -873,7 +960,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(492, 436);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 73;
@@ -881,7 +968,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(652, 436);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 74;
@@ -889,7 +976,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(12, 462);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 75;
@@ -897,7 +984,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(172, 462);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 76;
@@ -905,7 +992,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(332, 462);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 77;
@@ -913,7 +1000,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(492, 462);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 78;
@@ -921,7 +1008,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(652, 462);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 79;
@@ -929,7 +1016,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(12, 488);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 80;
@@ -937,7 +1024,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(172, 488);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 81;
@@ -945,7 +1032,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(332, 488);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 82;
@@ -953,7 +1040,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(492, 488);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 83;
@@ -961,7 +1048,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(652, 488);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 84;
@@ -969,7 +1056,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(12, 514);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 85;
@@ -977,21 +1064,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(172, 514);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 86;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(332, 514);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(166, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 87;
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(492, 514);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 88;
@@ -999,7 +1086,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(652, 514);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 89;
@@ -1007,7 +1094,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(12, 540);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 90;
@@ -1015,14 +1102,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 540);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(326, 6);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 91;
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(332, 540);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 92;
@@ -1030,7 +1117,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(492, 540);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 93;
@@ -1038,7 +1125,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(652, 540);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 94;
@@ -1046,7 +1133,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(12, 566);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 95;
@@ -1054,7 +1141,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(172, 566);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 96;
@@ -1062,7 +1149,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(332, 566);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 97;
@@ -1070,7 +1157,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(492, 566);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 98;
@@ -1078,7 +1165,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(652, 566);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
             this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 99;
@@ -1086,7 +1173,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(12, 592);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 45);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 100;
@@ -1094,7 +1181,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(172, 592);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 101;
@@ -1102,45 +1189,44 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(332, 592);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 102;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
-            this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(492, 592);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 103;
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(652, 592);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(166, 32);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 104;
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(12, 618);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(326, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 105;
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 618);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 106;
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(332, 618);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 107;
@@ -1148,7 +1234,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(492, 618);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 108;
@@ -1156,7 +1242,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(652, 618);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(326, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 109;
@@ -1164,34 +1250,31 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(12, 644);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(166, 58);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 110;
             this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
             this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
             this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
-            this.Tb_ControllerSettings_FanStartDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanStartDelay_KeyDown);
-            this.Tb_ControllerSettings_FanStartDelay.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Enter);
-            this.Tb_ControllerSettings_FanStartDelay.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanStartDelay_Leave);
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(172, 644);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(326, 58);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 111;
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(332, 644);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 112;
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(492, 644);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 113;
@@ -1199,7 +1282,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(652, 644);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 114;
@@ -1207,7 +1290,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(12, 670);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 115;
@@ -1215,42 +1298,42 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(172, 670);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(166, 84);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 116;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(332, 670);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(326, 84);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 117;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(492, 670);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 118;
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(652, 670);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(166, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 119;
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(12, 696);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(326, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 120;
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(172, 696);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 121;
@@ -1258,21 +1341,21 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(332, 696);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 122;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(492, 696);
+            this.pictureBox28.Location = new System.Drawing.Point(326, 19);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 123;
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(652, 696);
+            this.btdi1.Location = new System.Drawing.Point(12, 82);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 124;
@@ -1280,14 +1363,14 @@ namespace Caldelio
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(12, 722);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 45);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 125;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(172, 722);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 126;
@@ -1295,21 +1378,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(332, 722);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 127;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(492, 722);
+            this.pictureBox1.Location = new System.Drawing.Point(326, 19);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 128;
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(652, 722);
+            this.BtInputsDI1.Location = new System.Drawing.Point(172, 82);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 129;
@@ -1317,7 +1400,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(12, 748);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 130;
@@ -1325,28 +1408,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(172, 748);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 71);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 131;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(332, 748);
+            this.pictureBox26.Location = new System.Drawing.Point(326, 71);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 132;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(492, 748);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 97);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 133;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(652, 748);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 134;
@@ -1354,14 +1437,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(12, 774);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 45);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 135;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(172, 774);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 136;
@@ -1369,14 +1452,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(332, 774);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 137;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(492, 774);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 138;
@@ -1384,14 +1467,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(652, 774);
+            this.pictureBox2.Location = new System.Drawing.Point(166, 71);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 139;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(12, 800);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 149);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 140;
@@ -1399,14 +1482,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(172, 800);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 149);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 141;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(332, 800);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 175);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 142;
@@ -1414,28 +1497,28 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(492, 800);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 175);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 143;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(652, 800);
+            this.pictureBox6.Location = new System.Drawing.Point(326, 175);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 144;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(12, 826);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 145;
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(172, 826);
+            this.btdi2.Location = new System.Drawing.Point(332, 82);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 146;
@@ -1443,7 +1526,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(332, 826);
+            this.BtInputsDI2.Location = new System.Drawing.Point(492, 82);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 147;
@@ -1451,84 +1534,84 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(492, 826);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 148;
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(652, 826);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 149;
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(12, 852);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 150;
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(172, 852);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 151;
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(332, 852);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 152;
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(492, 852);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 153;
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(652, 852);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 154;
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(12, 878);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 155;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(172, 878);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 156;
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(332, 878);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 157;
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(492, 878);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 158;
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(652, 878);
+            this.btoutheat.Location = new System.Drawing.Point(12, 108);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 159;
@@ -1536,7 +1619,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(12, 904);
+            this.btoutcool.Location = new System.Drawing.Point(172, 108);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 160;
@@ -1544,7 +1627,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(172, 904);
+            this.btoutfan1.Location = new System.Drawing.Point(332, 108);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 161;
@@ -1552,7 +1635,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(332, 904);
+            this.btoutfan2.Location = new System.Drawing.Point(492, 108);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 162;
@@ -1560,7 +1643,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(492, 904);
+            this.btoutfan3.Location = new System.Drawing.Point(12, 134);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 163;
@@ -1568,16 +1651,379 @@ namespace Caldelio
             // 
             // tabControl1
             // 
-            this.tabControl1.Location = new System.Drawing.Point(652, 904);
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Location = new System.Drawing.Point(12, 367);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(630, 495);
             this.tabControl1.TabIndex = 164;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(622, 469);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // TbEditModes
+            // 
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Location = new System.Drawing.Point(4, 22);
+            this.TbEditModes.Name = "TbEditModes";
+            this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.TbEditModes.Size = new System.Drawing.Size(622, 469);
+            this.TbEditModes.TabIndex = 1;
+            this.TbEditModes.Text = "Edit modes";
+            this.TbEditModes.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(622, 469);
+            this.TpTemperature.TabIndex = 2;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(622, 469);
+            this.TpInputs.TabIndex = 3;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(622, 469);
+            this.TpOutputs.TabIndex = 4;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(622, 469);
+            this.TpSerialPortsSettings.TabIndex = 5;
+            this.TpSerialPortsSettings.Text = "Serial port settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.TpFanMode.Controls.Add(this.pictureBox40);
+            this.TpFanMode.Controls.Add(this.pictureBox41);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.TpFanMode.Controls.Add(this.pictureBox38);
+            this.TpFanMode.Controls.Add(this.pictureBox36);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.TpFanMode.Controls.Add(this.pictureBox34);
+            this.TpFanMode.Controls.Add(this.pictureBox35);
+            this.TpFanMode.Controls.Add(this.pictureBox37);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.TpFanMode.Controls.Add(this.pictureBox31);
+            this.TpFanMode.Controls.Add(this.pictureBox32);
+            this.TpFanMode.Controls.Add(this.pictureBox33);
+            this.TpFanMode.Controls.Add(this.pictureBox39);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.TpFanMode.Controls.Add(this.pictureBox43);
+            this.TpFanMode.Controls.Add(this.pictureBox44);
+            this.TpFanMode.Controls.Add(this.pictureBox45);
+            this.TpFanMode.Controls.Add(this.pictureBox46);
+            this.TpFanMode.Controls.Add(this.pictureBox47);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(622, 469);
+            this.TpFanMode.TabIndex = 6;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // TpSetStates
+            // 
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceMode);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTempCorr);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsNumberFanStage);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.TpSetStates.Controls.Add(this.GbSettingsStatesInputLevel);
+            this.TpSetStates.Controls.Add(this.GbControllerTypeFancoilType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsQuickEditMode);
+            this.TpSetStates.Location = new System.Drawing.Point(4, 22);
+            this.TpSetStates.Name = "TpSetStates";
+            this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetStates.Size = new System.Drawing.Size(622, 469);
+            this.TpSetStates.TabIndex = 7;
+            this.TpSetStates.Text = "Settings States";
+            this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceMode
+            // 
+            this.GbControllerSettingsPresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceMode.Location = new System.Drawing.Point(6, 32);
+            this.GbControllerSettingsPresenceMode.Name = "GbControllerSettingsPresenceMode";
+            this.GbControllerSettingsPresenceMode.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceMode.TabIndex = 0;
+            this.GbControllerSettingsPresenceMode.TabStop = false;
+            this.GbControllerSettingsPresenceMode.Text = "GbControllerSettingsPresenceMode";
+            // 
+            // GbControllerSettingsTempCorr
+            // 
+            this.GbControllerSettingsTempCorr.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTempCorr.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTempCorr.Location = new System.Drawing.Point(178, 32);
+            this.GbControllerSettingsTempCorr.Name = "GbControllerSettingsTempCorr";
+            this.GbControllerSettingsTempCorr.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTempCorr.TabIndex = 1;
+            this.GbControllerSettingsTempCorr.TabStop = false;
+            this.GbControllerSettingsTempCorr.Text = "GbControllerSettingsTempCorr";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(350, 32);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 2;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "GbControllerSettingsStopFanWhenHeating";
+            // 
+            // GbControllerSettingsStopFanWhenCooling
+            // 
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(6, 109);
+            this.GbControllerSettingsStopFanWhenCooling.Name = "GbControllerSettingsStopFanWhenCooling";
+            this.GbControllerSettingsStopFanWhenCooling.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenCooling.TabIndex = 3;
+            this.GbControllerSettingsStopFanWhenCooling.TabStop = false;
+            this.GbControllerSettingsStopFanWhenCooling.Text = "GbControllerSettingsStopFanWhenCooling";
+            // 
+            // GbControllerSettingsNumberFanStage
+            // 
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.GbControllerSettingsNumberFanStage.Location = new System.Drawing.Point(178, 109);
+            this.GbControllerSettingsNumberFanStage.Name = "GbControllerSettingsNumberFanStage";
+            this.GbControllerSettingsNumberFanStage.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsNumberFanStage.TabIndex = 4;
+            this.GbControllerSettingsNumberFanStage.TabStop = false;
+            this.GbControllerSettingsNumberFanStage.Text = "GbControllerSettingsNumberFanStage";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(350, 109);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValveExercise.TabIndex = 5;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "GbControllerSettingsValveExercise";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(6, 212);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValvePolarity.TabIndex = 6;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "GbControllerSettingsValvePolarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(178, 212);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 7;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "GbControllerSettingsAutoResetFan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(350, 212);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 8;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "GbControllerSettingsSlave";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 289);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 9;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "GbControllerSettingsDI2AlarmFunction";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(178, 289);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 10;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "GbControllerSettingsResetTempCorrection";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(350, 289);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 11;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
+            // 
+            // GbSettingsStatesInputLevel
+            // 
+            this.GbSettingsStatesInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbSettingsStatesInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbSettingsStatesInputLevel.Location = new System.Drawing.Point(6, 366);
+            this.GbSettingsStatesInputLevel.Name = "GbSettingsStatesInputLevel";
+            this.GbSettingsStatesInputLevel.Size = new System.Drawing.Size(162, 71);
+            this.GbSettingsStatesInputLevel.TabIndex = 12;
+            this.GbSettingsStatesInputLevel.TabStop = false;
+            this.GbSettingsStatesInputLevel.Text = "GbSettingsStatesInputLevel";
+            // 
+            // GbControllerTypeFancoilType
+            // 
+            this.GbControllerTypeFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerTypeFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerTypeFancoilType.Location = new System.Drawing.Point(178, 366);
+            this.GbControllerTypeFancoilType.Name = "GbControllerTypeFancoilType";
+            this.GbControllerTypeFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerTypeFancoilType.TabIndex = 13;
+            this.GbControllerTypeFancoilType.TabStop = false;
+            this.GbControllerTypeFancoilType.Text = "GbControllerTypeFancoilType";
+            // 
+            // GbControllerSettingsQuickEditMode
+            // 
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(350, 366);
+            this.GbControllerSettingsQuickEditMode.Name = "GbControllerSettingsQuickEditMode";
+            this.GbControllerSettingsQuickEditMode.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsQuickEditMode.TabIndex = 14;
+            this.GbControllerSettingsQuickEditMode.TabStop = false;
+            this.GbControllerSettingsQuickEditMode.Text = "GbControllerSettingsQuickEditMode";
+            // 
+            // TpSetValues
+            // 
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSetValues.Location = new System.Drawing.Point(4, 22);
+            this.TpSetValues.Name = "TpSetValues";
+            this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetValues.Size = new System.Drawing.Size(622, 469);
+            this.TpSetValues.TabIndex = 8;
+            this.TpSetValues.Text = "Settings Values";
+            this.TpSetValues.UseVisualStyleBackColor = true;
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(12, 930);
+            this.BtLatchDI1.Location = new System.Drawing.Point(172, 134);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 165;
@@ -1585,7 +2031,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(172, 930);
+            this.BtLatchDI2.Location = new System.Drawing.Point(332, 134);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 166;
@@ -1593,28 +2039,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(332, 930);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(492, 134);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 167;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(492, 930);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(12, 160);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 168;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(652, 930);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(172, 160);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 169;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(12, 956);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(332, 160);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 170;
@@ -1622,126 +2068,126 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(172, 956);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 160);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 171;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(332, 956);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(12, 186);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 172;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(492, 956);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(172, 186);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 173;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(652, 956);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(332, 186);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 174;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(12, 982);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(492, 186);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 175;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(172, 982);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(12, 212);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 176;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(332, 982);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(172, 212);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 177;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(492, 982);
+            this.TbPIDHeat.Location = new System.Drawing.Point(332, 212);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 178;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(652, 982);
+            this.TbPIDCool.Location = new System.Drawing.Point(492, 212);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 179;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(12, 1008);
+            this.TbFanspeed.Location = new System.Drawing.Point(12, 238);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 180;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(172, 1008);
+            this.TbUCcommstate.Location = new System.Drawing.Point(172, 238);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 181;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(332, 1008);
+            this.TbActTemp.Location = new System.Drawing.Point(332, 238);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 182;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(492, 1008);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(492, 238);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 183;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(652, 1008);
+            this.TbActMode.Location = new System.Drawing.Point(12, 264);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 184;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(12, 1034);
+            this.TbSetptHeat.Location = new System.Drawing.Point(172, 264);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 185;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(172, 1034);
+            this.TbSetptCool.Location = new System.Drawing.Point(332, 264);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 186;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(332, 1034);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(492, 264);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 187;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(492, 1034);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(12, 290);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 188;
@@ -1750,15 +2196,15 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(652, 1034);
+            this.GbInitialization.Location = new System.Drawing.Point(12, 316);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
+            this.GbInitialization.Size = new System.Drawing.Size(162, 45);
             this.GbInitialization.TabIndex = 189;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(12, 1120);
+            this.LbBaudrate.Location = new System.Drawing.Point(12, 56);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 190;
@@ -1767,36 +2213,52 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(172, 1120);
+            this.PbMinSize.Location = new System.Drawing.Point(172, 290);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 191;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(332, 1120);
+            this.PbMaxSize.Location = new System.Drawing.Point(332, 290);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 192;
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(492, 1120);
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(610, 368);
             this.tabControl2.TabIndex = 193;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
-            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
-            // Bt_Digital_DI2Clear
+            // tabPage7
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(652, 1120);
-            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 194;
-            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(602, 342);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(602, 342);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
+            this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // menuStrip1
             // 
@@ -1816,13 +2278,11 @@ namespace Caldelio
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
             this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
-            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
@@ -1830,13 +2290,11 @@ namespace Caldelio
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // timeScheduleToolStripMenuItem
@@ -1844,13 +2302,11 @@ namespace Caldelio
             this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
             this.timeScheduleToolStripMenuItem.Text = "timeScheduleToolStripMenuItem";
             this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
-            this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -1887,7 +2343,6 @@ namespace Caldelio
             // ReadingTimer
             // 
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
-            this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
             // toolTip1
             // 
@@ -1897,74 +2352,10 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(844, 896);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox12);
             this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.CbNewAddress);
             this.Controls.Add(this.CbBaudrate);
@@ -1972,94 +2363,10 @@ namespace Caldelio
             this.Controls.Add(this.LbFirmware);
             this.Controls.Add(this.LbModul);
             this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox28);
             this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox5);
             this.Controls.Add(this.btdi2);
             this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
             this.Controls.Add(this.btoutfan1);
@@ -2094,14 +2401,8 @@ namespace Caldelio
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.PbMinSize);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.Bt_Digital_DI2Clear);
             this.Name = "FormFC010";
             this.Text = "FormFC010";
-            this.Activated += new System.EventHandler(this.FormFC010_Activated);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
-            this.Load += new System.EventHandler(this.FormFC010_Load);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
@@ -2139,6 +2440,68 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.TbEditModes.ResumeLayout(false);
+            this.TbEditModes.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
+            this.TpSetStates.ResumeLayout(false);
+            this.TpSetStates.PerformLayout();
+            this.TpSetValues.ResumeLayout(false);
+            this.TpSetValues.PerformLayout();
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.GbControllerSettingsPresenceMode.ResumeLayout(false);
+            this.GbControllerSettingsPresenceMode.PerformLayout();
+            this.GbControllerSettingsTempCorr.ResumeLayout(false);
+            this.GbControllerSettingsTempCorr.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.GbControllerSettingsStopFanWhenCooling.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenCooling.PerformLayout();
+            this.GbControllerSettingsNumberFanStage.ResumeLayout(false);
+            this.GbControllerSettingsNumberFanStage.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbSettingsStatesInputLevel.ResumeLayout(false);
+            this.GbSettingsStatesInputLevel.PerformLayout();
+            this.GbControllerTypeFancoilType.ResumeLayout(false);
+            this.GbControllerTypeFancoilType.PerformLayout();
+            this.GbControllerSettingsQuickEditMode.ResumeLayout(false);
+            this.GbControllerSettingsQuickEditMode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2316,7 +2679,7 @@ namespace Caldelio
         private System.Windows.Forms.Button btoutfan1;
         private System.Windows.Forms.Button btoutfan2;
         private System.Windows.Forms.Button btoutfan3;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.Button BtLatchDI1;
         private System.Windows.Forms.Button BtLatchDI2;
         private System.Windows.Forms.TextBox Tb_RTC_Time;
@@ -2345,8 +2708,33 @@ namespace Caldelio
         private System.Windows.Forms.Label LbBaudrate;
         private System.Windows.Forms.PictureBox PbMinSize;
         private System.Windows.Forms.PictureBox PbMaxSize;
-        private System.Windows.Forms.ComboBox tabControl2;
-        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage TbEditModes;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
+        private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.TabPage TpSetValues;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTempCorr;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenCooling;
+        private System.Windows.Forms.GroupBox GbControllerSettingsNumberFanStage;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbSettingsStatesInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerTypeFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsQuickEditMode;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;

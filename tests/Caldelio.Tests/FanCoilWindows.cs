@@ -102,45 +102,85 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:0500:0013");
+            FC010ShowTime("5:0500:0013");
         }
 
         [Fact]
         public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:0500:0065");
+            FC010ShowTime("5:0500:0065");
         }
 
         [Fact]
         public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:0500:0066");
+            FC010ShowTime("5:0500:0066");
         }
 
         [Fact]
         public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:0500:044D");
+            FC010ShowTime("5:0500:044D");
         }
 
         [Fact]
         public void FormFCR010_fw_0102_OpensAsAndWritesShowTime()
         {
-            ShowTime("5:0505:0066", "FormFCR010_fw_0102");
+            FC010ShowTime("5:0505:0066", "FormFCR010_fw_0102");
         }
 
+        /// <summary>
+        /// FC010 also shows the fan start delay on the settings page: the high byte of register
+        /// 40 in tens of seconds.
+        /// </summary>
         [Fact]
         public void FormFC010_OpensAsAndWritesManualHeat()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC010", "5:0505:0010", "5:7=0x0100", "5:10=0x1200"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormFC010", "5:0505:0010", "5:7=0x0100", "5:10=0x1200", "5:36=125", "5:40=0x0300"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 8;
+                Assert.Equal("1.25", w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr").Text);
+                Assert.Equal("30", w.Get<TextBox>("Tb_ControllerSettings_FanStartDelay").Text);
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "120");
                 Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
-                Assert.True(Logged(w, "write 10..10 = 0x1228"));
+                Assert.Equal(1, Count(w, "write 10..10 = 0x1228"));
             }
+        }
+
+        /// <summary>
+        /// FC010 and FCR010 fw 0102, as ShowTime: choosing the settings page (tab 8) shows the
+        /// sensor correction of register 36 in hundredths, and one Enter writes the show time once.
+        /// </summary>
+        static void FC010ShowTime(string station, string openAs = null)
+        {
+            string[] device = { station, "5:7=0x0100", "5:41=0x0300", "5:36=125" };
+            using (ModuleWindow w = openAs == null ? new ModuleWindow(device) : ModuleWindow.OpenAs(openAs, device))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 8;
+                Assert.Equal("1.25", w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr").Text);
+                Enter(w, "Tb_ControllerSettings_ShowTime", "30");
+                Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
+                Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
+                Assert.Equal(1, Count(w, "write 41..41 = 0x030F"));
+            }
+        }
+
+        /// <summary>
+        /// How many lines of the stand-in's log contain text, once the first has arrived and a
+        /// moment more has passed. StandIn only tells whether a line came, so its log is read here.
+        /// </summary>
+        static int Count(ModuleWindow w, string text)
+        {
+            Logged(w, text);
+            System.Threading.Thread.Sleep(500);
+            System.Collections.Generic.List<string> log = Ui.Get<System.Collections.Generic.List<string>>(w.Device, "log");
+            lock (log)
+                return log.FindAll(l => l.Contains(text)).Count;
         }
 
         [Fact]
