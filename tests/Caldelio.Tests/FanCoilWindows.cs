@@ -146,7 +146,7 @@ namespace Caldelio.Tests
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "120");
                 Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
-                Assert.Equal(1, Count(w, "write 10..10 = 0x1228"));
+                Assert.Equal(1, w.Device.Count("write 10..10 = 0x1228"));
             }
         }
 
@@ -166,21 +166,8 @@ namespace Caldelio.Tests
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
-                Assert.Equal(1, Count(w, "write 41..41 = 0x030F"));
+                Assert.Equal(1, w.Device.Count("write 41..41 = 0x030F"));
             }
-        }
-
-        /// <summary>
-        /// How many lines of the stand-in's log contain text, once the first has arrived and a
-        /// moment more has passed. StandIn only tells whether a line came, so its log is read here.
-        /// </summary>
-        static int Count(ModuleWindow w, string text)
-        {
-            Logged(w, text);
-            System.Threading.Thread.Sleep(500);
-            System.Collections.Generic.List<string> log = Ui.Get<System.Collections.Generic.List<string>>(w.Device, "log");
-            lock (log)
-                return log.FindAll(l => l.Contains(text)).Count;
         }
 
         [Fact]

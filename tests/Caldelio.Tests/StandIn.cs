@@ -78,6 +78,18 @@ namespace Caldelio.Tests
             return false;
         }
 
+        /// <summary>
+        /// How many lines the stand-in has logged containing text, once the first has come and a
+        /// moment more has passed (a repeated telegram follows the first closely).
+        /// </summary>
+        public int Count(string text)
+        {
+            if (Logged(text))
+                Thread.Sleep(500);
+            lock (log)
+                return log.FindAll(l => l.Contains(text)).Count;
+        }
+
         bool Seen(string text)
         {
             lock (log)
