@@ -66,7 +66,9 @@ namespace Caldelio
             this.TbInitialization = new System.Windows.Forms.TextBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
             this.Tb_Rem4_Min = new System.Windows.Forms.TextBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
             this.Display_Display = new Display_V2.Display_V2();
             this.Display_Remote = new Display_V2.Display_V2();
             this.display_Remote0 = new Display_V2.Display_V2();
@@ -334,8 +336,6 @@ namespace Caldelio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.display_V22 = new Display_V2.Display_V2();
-            this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesDayNightWriteToEeprom = new System.Windows.Forms.Button();
@@ -360,6 +360,9 @@ namespace Caldelio
             this.TPSettings.SuspendLayout();
             this.TPModes.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
             this.TPRemote1.SuspendLayout();
@@ -390,10 +393,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.Backlight);
             this.tabControl1.Controls.Add(this.TPTPG);
             this.tabControl1.Controls.Add(this.TPBL);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 620);
+            this.tabControl1.Size = new System.Drawing.Size(844, 604);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -416,6 +420,7 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Max);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Step);
+            this.TPTemperature.AutoScroll = true;
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -435,6 +440,7 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MaxRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MinRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_SetRH);
+            this.TPHumidity.AutoScroll = true;
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
@@ -477,6 +483,7 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchDI1Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchPUSHClear);
+            this.TPDigital.AutoScroll = true;
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
@@ -553,7 +560,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbDate);
             this.TPSettings.Controls.Add(this.TbInitialization);
             this.TPSettings.Controls.Add(this.CbBaudrate);
-            this.TPSettings.Controls.Add(this.tabControl2);
             this.TPSettings.Controls.Add(this.GbInitialization);
             this.TPSettings.Controls.Add(this.PictureSerialNumber);
             this.TPSettings.Controls.Add(this.TbFirmwareHex);
@@ -583,9 +589,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.BtInitialization);
-            this.TPSettings.Controls.Add(this.display_V22);
-            this.TPSettings.Controls.Add(this.display_V21);
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
+            this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -661,6 +666,23 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.BtModesHeatCoolWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesFanWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesUserpatternWriteToEeprom);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
+            this.TPModes.Controls.Add(this.CbModesUserPatern1);
+            this.TPModes.Controls.Add(this.CbModesUserPatern2);
+            this.TPModes.Controls.Add(this.CbModesUserPatern3);
+            this.TPModes.Controls.Add(this.CbModesUserPatern4);
+            this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -671,8 +693,8 @@ namespace Caldelio
             // 
             // TPSymbolControl
             // 
-            this.TPSymbolControl.Controls.Add(this.Display_Display);
-            this.TPSymbolControl.Controls.Add(this.Display_Remote);
+            this.TPSymbolControl.Controls.Add(this.tabControl2);
+            this.TPSymbolControl.AutoScroll = true;
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
@@ -683,22 +705,12 @@ namespace Caldelio
             // 
             // TPUserPattern
             // 
-            this.TPUserPattern.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern1);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern2);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
+            this.TPUserPattern.AutoScroll = true;
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
@@ -713,10 +725,10 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Value);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Min);
-            this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Max);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
+            this.TPRemote0.AutoScroll = true;
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
@@ -728,13 +740,13 @@ namespace Caldelio
             // TPRemote1
             // 
             this.TPRemote1.Controls.Add(this.display_Remote1);
-            this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Step);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Max);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
+            this.TPRemote1.AutoScroll = true;
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
@@ -746,13 +758,13 @@ namespace Caldelio
             // TPRemote2
             // 
             this.TPRemote2.Controls.Add(this.display_Remote2);
-            this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Step);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
+            this.TPRemote2.AutoScroll = true;
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
@@ -764,13 +776,13 @@ namespace Caldelio
             // TPRemote3
             // 
             this.TPRemote3.Controls.Add(this.display_Remote3);
-            this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Min);
+            this.TPRemote3.AutoScroll = true;
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
@@ -783,12 +795,12 @@ namespace Caldelio
             // 
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Value);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
+            this.TPRemote4.AutoScroll = true;
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
@@ -809,6 +821,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Cb_CO2_DO1settings);
             this.TPCO2.Controls.Add(this.Tb_CO2_0percentCO2);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
@@ -819,6 +832,7 @@ namespace Caldelio
             // 
             // Backlight
             // 
+            this.Backlight.AutoScroll = true;
             this.Backlight.Location = new System.Drawing.Point(4, 22);
             this.Backlight.Name = "Backlight";
             this.Backlight.Padding = new System.Windows.Forms.Padding(3);
@@ -838,6 +852,7 @@ namespace Caldelio
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeStep);
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeDecPlaces);
             this.TPTPG.Controls.Add(this.TPG_Step_Minutes);
+            this.TPTPG.AutoScroll = true;
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
@@ -858,6 +873,7 @@ namespace Caldelio
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.TPBL.Controls.Add(this.Cb_Backlight_Knob);
+            this.TPBL.AutoScroll = true;
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
@@ -1189,7 +1205,7 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 56;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
@@ -1774,11 +1790,36 @@ namespace Caldelio
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(166, 404);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(320, 130);
             this.tabControl2.TabIndex = 125;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.Display_Display);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(312, 104);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Display LCD";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Display_Remote);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(312, 104);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Remote LCD";
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
@@ -2022,22 +2063,6 @@ namespace Caldelio
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // display_V22
-            // 
-            this.display_V22.Location = new System.Drawing.Point(166, 680);
-            this.display_V22.Name = "display_V22";
-            this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 155;
-            this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
-            // 
-            // display_V21
-            // 
-            this.display_V21.Location = new System.Drawing.Point(326, 680);
-            this.display_V21.Name = "display_V21";
-            this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 156;
-            this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
-            // 
             // BtTimeSchedule
             // 
             this.BtTimeSchedule.Location = new System.Drawing.Point(486, 680);
@@ -2240,7 +2265,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 179;
@@ -2302,13 +2327,15 @@ namespace Caldelio
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 185;
+            this.Display_Display.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 6);
+            this.Display_Remote.Location = new System.Drawing.Point(6, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 186;
+            this.Display_Remote.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // display_Remote0
             // 
@@ -2350,7 +2377,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 191;
@@ -2396,7 +2423,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 196;
@@ -2472,7 +2499,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 204;
@@ -2549,7 +2576,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 212;
@@ -2702,7 +2729,6 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 229;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
-            this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
             // 
             // RbModesPresenceSetStandby
@@ -2819,7 +2845,6 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 242;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
-            this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
@@ -2954,7 +2979,6 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 257;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
-            this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
             // 
             // RbModesHeatCoolSetHeatonly
@@ -3053,7 +3077,6 @@ namespace Caldelio
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 268;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
-            this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
             // 
             // RbModesFanSetOff
@@ -3191,7 +3214,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 6);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 284;
@@ -3199,17 +3222,16 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 6);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 285;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
-            this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 6);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 286;
@@ -3218,7 +3240,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 6);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 287;
@@ -3227,7 +3249,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 6);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 288;
@@ -3236,7 +3258,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 32);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 289;
@@ -3245,7 +3267,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 32);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 396);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 290;
@@ -3254,7 +3276,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 32);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 396);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 291;
@@ -3263,7 +3285,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 32);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 396);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 292;
@@ -3272,7 +3294,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 32);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 396);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 293;
@@ -3281,7 +3303,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 58);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 422);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 294;
@@ -3570,12 +3592,12 @@ namespace Caldelio
             // webSettingsToolStripMenuItem
             // 
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
-            this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
+            this.webSettingsToolStripMenuItem.Text = "Web Settings";
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -3640,6 +3662,9 @@ namespace Caldelio
             this.TPModes.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPUserPattern.PerformLayout();
             this.TPRemote0.ResumeLayout(false);
@@ -3720,7 +3745,9 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbInitialization;
         private System.Windows.Forms.ComboBox CbBaudrate;
         private System.Windows.Forms.TextBox Tb_Rem4_Min;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
         private Display_V2.Display_V2 Display_Display;
         private Display_V2.Display_V2 Display_Remote;
         private Display_V2.Display_V2 display_Remote0;
@@ -3952,8 +3979,6 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private Display_V2.Display_V2 display_V22;
-        private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;
         private System.Windows.Forms.Button BtModesDayNightWriteToEeprom;

@@ -123,7 +123,9 @@ namespace Caldelio
             this.PbMinSize = new System.Windows.Forms.PictureBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
             this.Tb_Temperature_SetTemp = new System.Windows.Forms.TextBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
             this.Tb_Temperature_SetDayTemp = new System.Windows.Forms.TextBox();
             this.Tb_Temperature_SetNightTemp = new System.Windows.Forms.TextBox();
             this.Tb_Temperature_DecShowPlace = new System.Windows.Forms.TextBox();
@@ -335,8 +337,6 @@ namespace Caldelio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.display_V22 = new Display_V2.Display_V2();
-            this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -361,6 +361,9 @@ namespace Caldelio
             this.TPSettings.SuspendLayout();
             this.TPModes.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
             this.TPRemote1.SuspendLayout();
@@ -389,10 +392,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPCO2);
             this.tabControl1.Controls.Add(this.TPBL);
             this.tabControl1.Controls.Add(this.TPTPG);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 620);
+            this.tabControl1.Size = new System.Drawing.Size(844, 604);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -415,6 +419,7 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Step);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Corr);
+            this.TPTemperature.AutoScroll = true;
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -434,6 +439,7 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecShowPlace);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
+            this.TPHumidity.AutoScroll = true;
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
@@ -476,6 +482,7 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchDI1Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchPUSHClear);
+            this.TPDigital.AutoScroll = true;
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
@@ -556,7 +563,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.PbMaxSize);
             this.TPSettings.Controls.Add(this.PbMinSize);
             this.TPSettings.Controls.Add(this.GbInitialization);
-            this.TPSettings.Controls.Add(this.tabControl2);
             this.TPSettings.Controls.Add(this.label22);
             this.TPSettings.Controls.Add(this.label23);
             this.TPSettings.Controls.Add(this.label27);
@@ -583,8 +589,7 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.BtInitialization);
-            this.TPSettings.Controls.Add(this.display_V22);
-            this.TPSettings.Controls.Add(this.display_V21);
+            this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -656,6 +661,23 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
             this.TPModes.Controls.Add(this.CbModesHeatCool);
             this.TPModes.Controls.Add(this.BtModesUserpatternWriteToEeprom);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
+            this.TPModes.Controls.Add(this.CbModesUserPatern1);
+            this.TPModes.Controls.Add(this.CbModesUserPatern2);
+            this.TPModes.Controls.Add(this.CbModesUserPatern3);
+            this.TPModes.Controls.Add(this.CbModesUserPatern4);
+            this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -666,8 +688,8 @@ namespace Caldelio
             // 
             // TPSymbolControl
             // 
-            this.TPSymbolControl.Controls.Add(this.Display_Display);
-            this.TPSymbolControl.Controls.Add(this.Display_Remote);
+            this.TPSymbolControl.Controls.Add(this.tabControl2);
+            this.TPSymbolControl.AutoScroll = true;
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
@@ -683,17 +705,7 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
+            this.TPUserPattern.AutoScroll = true;
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
@@ -711,7 +723,7 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Max);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
-            this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPRemote0.AutoScroll = true;
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
@@ -729,7 +741,7 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.display_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Step);
-            this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPRemote1.AutoScroll = true;
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
@@ -747,7 +759,7 @@ namespace Caldelio
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.display_Remote2);
-            this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPRemote2.AutoScroll = true;
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
@@ -765,7 +777,7 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
             this.TPRemote3.Controls.Add(this.display_Remote3);
-            this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPRemote3.AutoScroll = true;
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
@@ -783,7 +795,7 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPRemote4.AutoScroll = true;
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
@@ -805,6 +817,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
@@ -825,6 +838,7 @@ namespace Caldelio
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.TPBL.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.TPBL.AutoScroll = true;
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
@@ -844,6 +858,7 @@ namespace Caldelio
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeStep);
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeDecPlaces);
             this.TPTPG.Controls.Add(this.TPG_Step_Minutes);
+            this.TPTPG.AutoScroll = true;
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
@@ -922,10 +937,15 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 23;
+            this.Cb_Modes_Remote1.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote1_SelectedIndexChanged);
             // 
             // Tb_Rem2_Value
             // 
@@ -998,10 +1018,15 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 31;
+            this.Cb_Modes_Remote2.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote2_SelectedIndexChanged);
             // 
             // Tb_Rem3_Value
             // 
@@ -1073,10 +1098,15 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 39;
+            this.Cb_Modes_Remote3.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote3_SelectedIndexChanged);
             // 
             // Tb_Rem4_Value
             // 
@@ -1149,10 +1179,15 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 47;
+            this.Cb_Modes_Remote4.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote4_SelectedIndexChanged);
             // 
             // display_V2_UserPattern1
             // 
@@ -1196,7 +1231,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 92);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 396);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 53;
@@ -1205,7 +1240,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(166, 92);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 54;
@@ -1214,7 +1249,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(326, 92);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 396);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 55;
@@ -1223,7 +1258,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(486, 92);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 56;
@@ -1232,7 +1267,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(646, 92);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 422);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 57;
@@ -1241,7 +1276,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 118);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 58;
@@ -1250,7 +1285,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(166, 118);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 59;
@@ -1258,17 +1293,16 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(326, 118);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 60;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
-            this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(486, 118);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 61;
@@ -1277,7 +1311,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(646, 118);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 396);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 62;
@@ -1286,7 +1320,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(6, 144);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 396);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 63;
@@ -1775,6 +1809,9 @@ namespace Caldelio
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 118;
             this.Cb_Settings_MBReceive_Timeout.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Enter);
+            this.Cb_Settings_MBReceive_Timeout.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_Timeout_KeyDown);
+            this.Cb_Settings_MBReceive_Timeout.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_Leave);
+            this.Cb_Settings_MBReceive_Timeout.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_MBReceive_Timeout_SelectedIndexChanged);
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
@@ -1782,6 +1819,10 @@ namespace Caldelio
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 119;
+            this.Cb_Settings_MBReceive_AnswerDelay.Enter += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Enter);
+            this.Cb_Settings_MBReceive_AnswerDelay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Settings_MBReceive_AnswerDelay_KeyDown);
+            this.Cb_Settings_MBReceive_AnswerDelay.Leave += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_Leave);
+            this.Cb_Settings_MBReceive_AnswerDelay.SelectedIndexChanged += new System.EventHandler(this.Cb_Settings_MBReceive_AnswerDelay_SelectedIndexChanged);
             // 
             // Rb_Settings_QuickEditMode_None
             // 
@@ -2070,11 +2111,36 @@ namespace Caldelio
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 490);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(320, 130);
             this.tabControl2.TabIndex = 154;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.Display_Display);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(312, 104);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Display LCD";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Display_Remote);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(312, 104);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Remote LCD";
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // label22
             // 
@@ -2296,22 +2362,6 @@ namespace Caldelio
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // display_V22
-            // 
-            this.display_V22.Location = new System.Drawing.Point(326, 680);
-            this.display_V22.Name = "display_V22";
-            this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 181;
-            this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
-            // 
-            // display_V21
-            // 
-            this.display_V21.Location = new System.Drawing.Point(486, 680);
-            this.display_V21.Name = "display_V21";
-            this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 182;
-            this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
-            // 
             // Cb_Backlight_Mode
             // 
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
@@ -2476,7 +2526,6 @@ namespace Caldelio
             this.BTRelay1.TabIndex = 201;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // BtLatchDI1
             // 
@@ -2509,7 +2558,6 @@ namespace Caldelio
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 205;
             this.BtRelay2.Text = "BtRelay2";
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // Cb_Digital_LatchStateDI1Enabled
@@ -2637,7 +2685,7 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 222;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
@@ -2747,13 +2795,15 @@ namespace Caldelio
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 234;
+            this.Display_Display.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 6);
+            this.Display_Remote.Location = new System.Drawing.Point(6, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 235;
+            this.Display_Remote.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // display_Remote0
             // 
@@ -2825,10 +2875,15 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 243;
+            this.Cb_Modes_Remote0.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Remote0_SelectedIndexChanged);
             // 
             // Tb_Temperature_SetTemp
             // 
@@ -3000,87 +3055,147 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_TPG.TabIndex = 261;
+            this.Cb_Modes_TPG.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_TPG_SelectedIndexChanged);
             // 
             // Cb_Modes_Time
             // 
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Time.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Time.TabIndex = 262;
+            this.Cb_Modes_Time.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Time_SelectedIndexChanged);
             // 
             // Cb_Modes_Temp
             // 
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Temp.TabIndex = 263;
+            this.Cb_Modes_Temp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Temp_SelectedIndexChanged);
             // 
             // Cb_Modes_Humidity
             // 
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Humidity.TabIndex = 264;
+            this.Cb_Modes_Humidity.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_Humidity_SelectedIndexChanged);
             // 
             // Cb_Modes_DayTemp
             // 
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_DayTemp.TabIndex = 265;
+            this.Cb_Modes_DayTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DayTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_NightTemp
             // 
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_NightTemp.TabIndex = 266;
+            this.Cb_Modes_NightTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_NightTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_OutsideTemp
             // 
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_OutsideTemp.TabIndex = 267;
+            this.Cb_Modes_OutsideTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_OutsideTemp_SelectedIndexChanged);
             // 
             // Cb_Modes_DHWTemp
             // 
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_DHWTemp.TabIndex = 268;
+            this.Cb_Modes_DHWTemp.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_DHWTemp_SelectedIndexChanged);
             // 
             // CbModesFan
             // 
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesFan.Location = new System.Drawing.Point(486, 32);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
             this.CbModesFan.TabIndex = 269;
+            this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
             // 
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(646, 32);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_HeatingCurve.TabIndex = 270;
+            this.Cb_Modes_HeatingCurve.SelectedIndexChanged += new System.EventHandler(this.Cb_Modes_HeatingCurve_SelectedIndexChanged);
             // 
             // CbModesPresencemode
             // 
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesPresencemode.Location = new System.Drawing.Point(6, 58);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
             this.CbModesPresencemode.TabIndex = 271;
+            this.CbModesPresencemode.SelectedIndexChanged += new System.EventHandler(this.CbModesPresencemode_SelectedIndexChanged);
             // 
             // CbModesDaynightmode
             // 
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesDaynightmode.Location = new System.Drawing.Point(166, 58);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
             this.CbModesDaynightmode.TabIndex = 272;
+            this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // CbModesHeatcoolmode
             // 
@@ -3096,6 +3211,7 @@ namespace Caldelio
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceComfort.TabIndex = 274;
             this.ChbModesPresenceComfort.Text = "ChbModesPresenceComfort";
+            this.ChbModesPresenceComfort.CheckedChanged += new System.EventHandler(this.ChbModesPresenceComfort_CheckedChanged);
             // 
             // ChbModesPresenceStandby
             // 
@@ -3104,6 +3220,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceStandby.TabIndex = 275;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
+            this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
             // ChbModesPresenceOff
             // 
@@ -3112,6 +3229,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceOff.TabIndex = 276;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
+            this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
             // ChbModesPresenceParty
             // 
@@ -3120,6 +3238,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceParty.TabIndex = 277;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
+            this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
             // ChbModesPresenceAuto
             // 
@@ -3128,6 +3247,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceAuto.TabIndex = 278;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
+            this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
             // ChbModesPresenceVacation
             // 
@@ -3136,6 +3256,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceVacation.TabIndex = 279;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
+            this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
             // ChB_Modes_DayNight_DayAuto
             // 
@@ -3144,6 +3265,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 280;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
+            this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
@@ -3152,6 +3274,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 281;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
+            this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // ChB_Modes_DayNight_Nightauto
             // 
@@ -3160,6 +3283,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 282;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
+            this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
@@ -3168,6 +3292,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 283;
             this.Rb_Modes_DayNight_Nightauto.Text = "Rb_Modes_DayNight_Nightauto";
+            this.Rb_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Nightauto_CheckedChanged);
             // 
             // ChB_Modes_DayNight_DayManual
             // 
@@ -3176,6 +3301,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 284;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
+            this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
             // Rb_Modes_DayNight_DayManual
             // 
@@ -3184,6 +3310,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 285;
             this.Rb_Modes_DayNight_DayManual.Text = "Rb_Modes_DayNight_DayManual";
+            this.Rb_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayManual_CheckedChanged);
             // 
             // ChB_Modes_DayNight_NightManual
             // 
@@ -3192,6 +3319,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 286;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
+            this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
             // Rb_Modes_DayNight_NightManual
             // 
@@ -3200,6 +3328,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 287;
             this.Rb_Modes_DayNight_NightManual.Text = "Rb_Modes_DayNight_NightManual";
+            this.Rb_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_NightManual_CheckedChanged);
             // 
             // ChB_Modes_DayNight_Off
             // 
@@ -3208,6 +3337,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Off.TabIndex = 288;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
+            this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Off
             // 
@@ -3216,6 +3346,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Off.TabIndex = 289;
             this.Rb_Modes_DayNight_Off.Text = "Rb_Modes_DayNight_Off";
+            this.Rb_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Off_CheckedChanged);
             // 
             // ChB_Modes_DayNight_Automode
             // 
@@ -3224,6 +3355,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Automode.TabIndex = 290;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
+            this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Automode
             // 
@@ -3232,6 +3364,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Automode.TabIndex = 291;
             this.Rb_Modes_DayNight_Automode.Text = "Rb_Modes_DayNight_Automode";
+            this.Rb_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Automode_CheckedChanged);
             // 
             // ChB_Modes_DayNight_Holiday
             // 
@@ -3240,6 +3373,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 292;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
+            this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Holiday
             // 
@@ -3248,6 +3382,7 @@ namespace Caldelio
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 293;
             this.Rb_Modes_DayNight_Holiday.Text = "Rb_Modes_DayNight_Holiday";
+            this.Rb_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_Holiday_CheckedChanged);
             // 
             // ChbModesFanAuto
             // 
@@ -3256,6 +3391,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanAuto.TabIndex = 294;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
+            this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
             // ChbModesFanOff
             // 
@@ -3264,6 +3400,7 @@ namespace Caldelio
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanOff.TabIndex = 295;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
+            this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
             // ChbModesFanMan1
             // 
@@ -3272,6 +3409,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan1.TabIndex = 296;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
+            this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
             // ChbModesFanMan2
             // 
@@ -3280,6 +3418,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan2.TabIndex = 297;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
+            this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
             // ChbModesFanMan3
             // 
@@ -3288,6 +3427,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan3.TabIndex = 298;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
+            this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
             // ChbModesHeatCoolOff
             // 
@@ -3296,6 +3436,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolOff.TabIndex = 299;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
+            this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
             // ChbModesHeatCoolHeatonly
             // 
@@ -3304,6 +3445,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolHeatonly.TabIndex = 300;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
+            this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
             // ChbModesHeatCoolCoolonly
             // 
@@ -3312,6 +3454,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolCoolonly.TabIndex = 301;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
+            this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
             // ChbModesHeatCoolFanonly
             // 
@@ -3320,6 +3463,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolFanonly.TabIndex = 302;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
+            this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
             // ChbModesHeatCoolAuto
             // 
@@ -3328,6 +3472,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolAuto.TabIndex = 303;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
+            this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
             // RbModesPresenceSetComfort
             // 
@@ -3336,6 +3481,7 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 304;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
+            this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
             // 
             // RbModesPresenceSetStandby
             // 
@@ -3344,6 +3490,7 @@ namespace Caldelio
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetStandby.TabIndex = 305;
             this.RbModesPresenceSetStandby.Text = "RbModesPresenceSetStandby";
+            this.RbModesPresenceSetStandby.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetStandby_CheckedChanged);
             // 
             // RbModesPresenceSetOff
             // 
@@ -3352,6 +3499,7 @@ namespace Caldelio
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetOff.TabIndex = 306;
             this.RbModesPresenceSetOff.Text = "RbModesPresenceSetOff";
+            this.RbModesPresenceSetOff.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetOff_CheckedChanged);
             // 
             // RbModesPresenceSetParty
             // 
@@ -3360,6 +3508,7 @@ namespace Caldelio
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetParty.TabIndex = 307;
             this.RbModesPresenceSetParty.Text = "RbModesPresenceSetParty";
+            this.RbModesPresenceSetParty.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetParty_CheckedChanged);
             // 
             // RbModesPresenceSetAuto
             // 
@@ -3368,6 +3517,7 @@ namespace Caldelio
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetAuto.TabIndex = 308;
             this.RbModesPresenceSetAuto.Text = "RbModesPresenceSetAuto";
+            this.RbModesPresenceSetAuto.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetAuto_CheckedChanged);
             // 
             // RbModesPresenceSetVacation
             // 
@@ -3376,6 +3526,7 @@ namespace Caldelio
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetVacation.TabIndex = 309;
             this.RbModesPresenceSetVacation.Text = "RbModesPresenceSetVacation";
+            this.RbModesPresenceSetVacation.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetVacation_CheckedChanged);
             // 
             // RbModesFanSetAuto
             // 
@@ -3384,6 +3535,7 @@ namespace Caldelio
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 310;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
+            this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
             // 
             // RbModesFanSetOff
             // 
@@ -3392,6 +3544,7 @@ namespace Caldelio
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetOff.TabIndex = 311;
             this.RbModesFanSetOff.Text = "RbModesFanSetOff";
+            this.RbModesFanSetOff.CheckedChanged += new System.EventHandler(this.RbModesFanSetOff_CheckedChanged);
             // 
             // RbModesFanSetMan1
             // 
@@ -3400,6 +3553,7 @@ namespace Caldelio
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan1.TabIndex = 312;
             this.RbModesFanSetMan1.Text = "RbModesFanSetMan1";
+            this.RbModesFanSetMan1.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan1_CheckedChanged);
             // 
             // RbModesFanSetMan2
             // 
@@ -3408,6 +3562,7 @@ namespace Caldelio
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan2.TabIndex = 313;
             this.RbModesFanSetMan2.Text = "RbModesFanSetMan2";
+            this.RbModesFanSetMan2.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan2_CheckedChanged);
             // 
             // RbModesFanSetMan3
             // 
@@ -3416,6 +3571,7 @@ namespace Caldelio
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan3.TabIndex = 314;
             this.RbModesFanSetMan3.Text = "RbModesFanSetMan3";
+            this.RbModesFanSetMan3.CheckedChanged += new System.EventHandler(this.RbModesFanSetMan3_CheckedChanged);
             // 
             // RbModesHeatCoolSetOff
             // 
@@ -3424,6 +3580,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 315;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
+            this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
             // 
             // RbModesHeatCoolSetHeatonly
             // 
@@ -3432,6 +3589,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 316;
             this.RbModesHeatCoolSetHeatonly.Text = "RbModesHeatCoolSetHeatonly";
+            this.RbModesHeatCoolSetHeatonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetHeatonly_CheckedChanged);
             // 
             // RbModesHeatCoolSetCoolonly
             // 
@@ -3440,6 +3598,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 317;
             this.RbModesHeatCoolSetCoolonly.Text = "RbModesHeatCoolSetCoolonly";
+            this.RbModesHeatCoolSetCoolonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetCoolonly_CheckedChanged);
             // 
             // RbModesHeatCoolSetFanonly
             // 
@@ -3448,6 +3607,7 @@ namespace Caldelio
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetFanonly.TabIndex = 318;
             this.RbModesHeatCoolSetFanonly.Text = "RbModesHeatCoolSetFanonly";
+            this.RbModesHeatCoolSetFanonly.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetFanonly_CheckedChanged);
             // 
             // RbModesHeatCoolSetAuto
             // 
@@ -3456,13 +3616,19 @@ namespace Caldelio
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetAuto.TabIndex = 319;
             this.RbModesHeatCoolSetAuto.Text = "RbModesHeatCoolSetAuto";
+            this.RbModesHeatCoolSetAuto.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetAuto_CheckedChanged);
             // 
             // CbModesHeatCool
             // 
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesHeatCool.Location = new System.Drawing.Point(646, 292);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
             this.CbModesHeatCool.TabIndex = 320;
+            this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // BtModesUserpatternWriteToEeprom
             // 
@@ -3483,6 +3649,7 @@ namespace Caldelio
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 322;
             this.menuStrip1.Text = "menuStrip1";
@@ -3490,43 +3657,43 @@ namespace Caldelio
             // webSettingsToolStripMenuItem
             // 
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
-            this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
+            this.webSettingsToolStripMenuItem.Text = "Web Settings";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "Initialization";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "Close Initialization";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -3591,6 +3758,9 @@ namespace Caldelio
             this.TPModes.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPUserPattern.PerformLayout();
             this.TPRemote0.ResumeLayout(false);
@@ -3726,7 +3896,9 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox PbMinSize;
         private System.Windows.Forms.GroupBox GbInitialization;
         private System.Windows.Forms.TextBox Tb_Temperature_SetTemp;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TextBox Tb_Temperature_SetDayTemp;
         private System.Windows.Forms.TextBox Tb_Temperature_SetNightTemp;
         private System.Windows.Forms.TextBox Tb_Temperature_DecShowPlace;
@@ -3928,8 +4100,6 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private Display_V2.Display_V2 display_V22;
-        private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;

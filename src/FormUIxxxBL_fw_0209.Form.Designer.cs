@@ -323,7 +323,9 @@ namespace Caldelio
             this.TbDate = new System.Windows.Forms.TextBox();
             this.TbActualExternalTemp = new System.Windows.Forms.TextBox();
             this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
             this.TPTemperature = new System.Windows.Forms.TabPage();
             this.TPHumidity = new System.Windows.Forms.TabPage();
             this.TPDigital = new System.Windows.Forms.TabPage();
@@ -347,8 +349,6 @@ namespace Caldelio
             this.BtModesUserpatternWriteToEeprom = new System.Windows.Forms.Button();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.display_V22 = new Display_V2.Display_V2();
-            this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -370,6 +370,9 @@ namespace Caldelio
             this.TPSettings.SuspendLayout();
             this.TPModes.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
             this.TPRemote1.SuspendLayout();
@@ -400,10 +403,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPBL);
             this.tabControl1.Controls.Add(this.TPTPG);
             this.tabControl1.Controls.Add(this.TPAI);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 646);
+            this.tabControl1.Size = new System.Drawing.Size(844, 630);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -426,6 +430,7 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDayTemp);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetNightTemp);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetTemp_Min);
+            this.TPTemperature.AutoScroll = true;
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -445,6 +450,7 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_DecSetPlaces);
             this.TPHumidity.Controls.Add(this.TbRHSetRH);
             this.TPHumidity.Controls.Add(this.TbRHActualRH);
+            this.TPHumidity.AutoScroll = true;
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
@@ -487,6 +493,7 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchDI1Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchPUSHClear);
+            this.TPDigital.AutoScroll = true;
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
@@ -592,12 +599,10 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbDate);
             this.TPSettings.Controls.Add(this.TbActualExternalTemp);
             this.TPSettings.Controls.Add(this.TbInitialization);
-            this.TPSettings.Controls.Add(this.tabControl2);
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
-            this.TPSettings.Controls.Add(this.display_V22);
-            this.TPSettings.Controls.Add(this.display_V21);
+            this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -673,6 +678,23 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.BtModesHeatCoolWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesFanWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesUserpatternWriteToEeprom);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
+            this.TPModes.Controls.Add(this.CbModesUserPatern1);
+            this.TPModes.Controls.Add(this.CbModesUserPatern2);
+            this.TPModes.Controls.Add(this.CbModesUserPatern3);
+            this.TPModes.Controls.Add(this.CbModesUserPatern4);
+            this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -683,8 +705,8 @@ namespace Caldelio
             // 
             // TPSymbolControl
             // 
-            this.TPSymbolControl.Controls.Add(this.Display_Display);
-            this.TPSymbolControl.Controls.Add(this.Display_Remote);
+            this.TPSymbolControl.Controls.Add(this.tabControl2);
+            this.TPSymbolControl.AutoScroll = true;
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
@@ -700,17 +722,7 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
+            this.TPUserPattern.AutoScroll = true;
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
@@ -721,7 +733,6 @@ namespace Caldelio
             // 
             // TPRemote0
             // 
-            this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Value);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Min);
@@ -729,6 +740,7 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
             this.TPRemote0.Controls.Add(this.display_Remote0);
+            this.TPRemote0.AutoScroll = true;
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
@@ -746,7 +758,7 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
-            this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPRemote1.AutoScroll = true;
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
@@ -764,7 +776,7 @@ namespace Caldelio
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Step);
-            this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPRemote2.AutoScroll = true;
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
@@ -782,7 +794,7 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Min);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
-            this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPRemote3.AutoScroll = true;
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
@@ -800,7 +812,7 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
-            this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPRemote4.AutoScroll = true;
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
@@ -822,6 +834,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.GbCO2);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
+            this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
@@ -842,6 +855,7 @@ namespace Caldelio
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.TPBL.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.TPBL.AutoScroll = true;
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
@@ -861,6 +875,7 @@ namespace Caldelio
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeStep);
             this.TPTPG.Controls.Add(this.Tb_TPG_TimeDecPlaces);
             this.TPTPG.Controls.Add(this.TPG_Step_Minutes);
+            this.TPTPG.AutoScroll = true;
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
@@ -873,6 +888,7 @@ namespace Caldelio
             // 
             this.TPAI.Controls.Add(this.TbAIExternalTempCorr);
             this.TPAI.Controls.Add(this.GbAI);
+            this.TPAI.AutoScroll = true;
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
@@ -952,7 +968,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 24;
@@ -1000,7 +1016,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 92);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 30;
@@ -1009,7 +1025,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(166, 92);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 396);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 31;
@@ -1018,7 +1034,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(326, 92);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 32;
@@ -1027,7 +1043,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(486, 92);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 422);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 33;
@@ -1036,7 +1052,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(646, 92);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 34;
@@ -1045,7 +1061,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 118);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 35;
@@ -1053,17 +1069,16 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 118);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 36;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
-            this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 118);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 37;
@@ -1072,7 +1087,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(486, 118);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 396);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 38;
@@ -1081,7 +1096,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(646, 118);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 396);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 39;
@@ -1090,7 +1105,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 144);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 396);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 40;
@@ -1562,7 +1577,6 @@ namespace Caldelio
             this.BTRelay1.TabIndex = 95;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // BtLatchDI1
             // 
@@ -1596,7 +1610,6 @@ namespace Caldelio
             this.BtRelay2.TabIndex = 99;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // Bt_Digital_DI2Clear
             // 
@@ -1606,7 +1619,7 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 100;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
@@ -2455,11 +2468,36 @@ namespace Caldelio
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 680);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(320, 130);
             this.tabControl2.TabIndex = 200;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.Display_Display);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(312, 104);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Display LCD";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Display_Remote);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(312, 104);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Remote LCD";
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // BtTimeSchedule
             // 
@@ -2485,22 +2523,6 @@ namespace Caldelio
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 203;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
-            // 
-            // display_V22
-            // 
-            this.display_V22.Location = new System.Drawing.Point(646, 680);
-            this.display_V22.Name = "display_V22";
-            this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 204;
-            this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
-            // 
-            // display_V21
-            // 
-            this.display_V21.Location = new System.Drawing.Point(6, 766);
-            this.display_V21.Name = "display_V21";
-            this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 205;
-            this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // display_Remote1
             // 
@@ -2572,7 +2594,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 213;
@@ -2649,7 +2671,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 221;
@@ -2725,7 +2747,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 229;
@@ -2737,6 +2759,9 @@ namespace Caldelio
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 230;
+            this.Tb_Temperature_Corr.Enter += new System.EventHandler(this.Tb_Temperature_Corr_Enter);
+            this.Tb_Temperature_Corr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Corr_KeyDown);
+            this.Tb_Temperature_Corr.Leave += new System.EventHandler(this.Tb_Temperature_Corr_Leave);
             // 
             // Tb_Temperature_Step
             // 
@@ -2744,6 +2769,9 @@ namespace Caldelio
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 231;
+            this.Tb_Temperature_Step.Enter += new System.EventHandler(this.Tb_Temperature_Step_Enter);
+            this.Tb_Temperature_Step.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_Step_KeyDown);
+            this.Tb_Temperature_Step.Leave += new System.EventHandler(this.Tb_Temperature_Step_Leave);
             // 
             // Tb_Temperature_SetTemp_Max
             // 
@@ -2752,6 +2780,8 @@ namespace Caldelio
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 232;
             this.Tb_Temperature_SetTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Enter);
+            this.Tb_Temperature_SetTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTemp_Max_KeyDown);
+            this.Tb_Temperature_SetTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetTemp_Max_Leave);
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
@@ -2759,6 +2789,9 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 233;
+            this.Tb_Temperature_SetOutsideTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Enter);
+            this.Tb_Temperature_SetOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_KeyDown);
+            this.Tb_Temperature_SetOutsideTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Leave);
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
@@ -2766,6 +2799,9 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 234;
+            this.Tb_Temperature_SetOutsideTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Enter);
+            this.Tb_Temperature_SetOutsideTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Min_KeyDown);
+            this.Tb_Temperature_SetOutsideTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Min_Leave);
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
@@ -2773,6 +2809,9 @@ namespace Caldelio
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 235;
+            this.Tb_Temperature_SetOutsideTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Enter);
+            this.Tb_Temperature_SetOutsideTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetOutsideTemp_Max_KeyDown);
+            this.Tb_Temperature_SetOutsideTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetOutsideTemp_Max_Leave);
             // 
             // Tb_Temperature_SetDHWTemp
             // 
@@ -2780,6 +2819,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp.TabIndex = 236;
+            this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
+            this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
+            this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
@@ -2787,6 +2829,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 237;
+            this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
+            this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
+            this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
@@ -2794,6 +2839,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 238;
+            this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
+            this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
+            this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
@@ -2801,6 +2849,7 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetHeatingCurve.TabIndex = 239;
+            this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
             this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
             this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
             // 
@@ -3079,7 +3128,6 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 270;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
-            this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
             // 
             // RbModesPresenceSetStandby
@@ -3196,7 +3244,6 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 283;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
-            this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
@@ -3331,7 +3378,6 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 298;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
-            this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
             // 
             // RbModesHeatCoolSetHeatonly
@@ -3430,7 +3476,6 @@ namespace Caldelio
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 309;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
-            this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
             // 
             // RbModesFanSetOff
@@ -3532,7 +3577,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 321;
@@ -3612,13 +3657,15 @@ namespace Caldelio
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 329;
+            this.Display_Display.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 6);
+            this.Display_Remote.Location = new System.Drawing.Point(6, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 330;
+            this.Display_Remote.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // menuStrip1
             // 
@@ -3630,6 +3677,7 @@ namespace Caldelio
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 331;
             this.menuStrip1.Text = "menuStrip1";
@@ -3637,43 +3685,43 @@ namespace Caldelio
             // webSettingsToolStripMenuItem
             // 
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
-            this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
+            this.webSettingsToolStripMenuItem.Text = "Web Settings";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "Initialization";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "Close Initialization";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -3738,6 +3786,9 @@ namespace Caldelio
             this.TPModes.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPUserPattern.PerformLayout();
             this.TPRemote0.ResumeLayout(false);
@@ -4075,7 +4126,9 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbDate;
         private System.Windows.Forms.TextBox TbActualExternalTemp;
         private System.Windows.Forms.TextBox TbInitialization;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage TPTemperature;
         private System.Windows.Forms.TabPage TPHumidity;
         private System.Windows.Forms.TabPage TPDigital;
@@ -4099,8 +4152,6 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private Display_V2.Display_V2 display_V22;
-        private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;

@@ -123,7 +123,9 @@ namespace Caldelio
             this.ChbPt1000 = new System.Windows.Forms.CheckBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
             this.Tb_Rem2_Max = new System.Windows.Forms.TextBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
             this.Display_Display = new Display_V2.Display_V2();
             this.Display_Remote = new Display_V2.Display_V2();
             this.display_Remote0 = new Display_V2.Display_V2();
@@ -355,8 +357,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.display_V22 = new Display_V2.Display_V2();
-            this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -384,6 +384,9 @@ namespace Caldelio
             this.TPSettings.SuspendLayout();
             this.TPModes.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
             this.TPRemote1.SuspendLayout();
@@ -414,10 +417,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPBL);
             this.tabControl1.Controls.Add(this.TPTPG);
             this.tabControl1.Controls.Add(this.TPAI);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 646);
+            this.tabControl1.Size = new System.Drawing.Size(844, 630);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -440,6 +444,7 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Tb_Temperature_DecSetPlace);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Corr);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_Step);
+            this.TPTemperature.AutoScroll = true;
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -459,6 +464,7 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_Step1);
             this.TPHumidity.Controls.Add(this.TbRHSetRH);
             this.TPHumidity.Controls.Add(this.TbRHActualRH);
+            this.TPHumidity.AutoScroll = true;
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
@@ -515,6 +521,7 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.CbPIRSensorDelay);
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchPUSHClear);
+            this.TPDigital.AutoScroll = true;
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
@@ -595,7 +602,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbInitialization);
             this.TPSettings.Controls.Add(this.ChbPt1000);
             this.TPSettings.Controls.Add(this.CbBaudrate);
-            this.TPSettings.Controls.Add(this.tabControl2);
             this.TPSettings.Controls.Add(this.LbModul);
             this.TPSettings.Controls.Add(this.PbMaxSize);
             this.TPSettings.Controls.Add(this.PbMinSize);
@@ -624,8 +630,7 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
-            this.TPSettings.Controls.Add(this.display_V22);
-            this.TPSettings.Controls.Add(this.display_V21);
+            this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -701,6 +706,23 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.BtModesHeatCoolWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesFanWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesUserpatternWriteToEeprom);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
+            this.TPModes.Controls.Add(this.CbModesUserPatern1);
+            this.TPModes.Controls.Add(this.CbModesUserPatern2);
+            this.TPModes.Controls.Add(this.CbModesUserPatern3);
+            this.TPModes.Controls.Add(this.CbModesUserPatern4);
+            this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -711,8 +733,8 @@ namespace Caldelio
             // 
             // TPSymbolControl
             // 
-            this.TPSymbolControl.Controls.Add(this.Display_Display);
-            this.TPSymbolControl.Controls.Add(this.Display_Remote);
+            this.TPSymbolControl.Controls.Add(this.tabControl2);
+            this.TPSymbolControl.AutoScroll = true;
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
@@ -728,17 +750,7 @@ namespace Caldelio
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
+            this.TPUserPattern.AutoScroll = true;
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
@@ -750,13 +762,13 @@ namespace Caldelio
             // TPRemote0
             // 
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Value);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Step);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Min);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_Max);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
+            this.TPRemote0.AutoScroll = true;
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
@@ -768,13 +780,13 @@ namespace Caldelio
             // TPRemote1
             // 
             this.TPRemote1.Controls.Add(this.display_Remote1);
-            this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Max);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Step);
+            this.TPRemote1.AutoScroll = true;
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
@@ -787,12 +799,12 @@ namespace Caldelio
             // 
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.display_Remote2);
-            this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Step);
+            this.TPRemote2.AutoScroll = true;
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
@@ -804,13 +816,13 @@ namespace Caldelio
             // TPRemote3
             // 
             this.TPRemote3.Controls.Add(this.display_Remote3);
-            this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Step);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Min);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
+            this.TPRemote3.AutoScroll = true;
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
@@ -827,8 +839,8 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.display_Remote4);
-            this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Value);
+            this.TPRemote4.AutoScroll = true;
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
@@ -850,6 +862,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
@@ -870,6 +883,7 @@ namespace Caldelio
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
             this.TPBL.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.TPBL.AutoScroll = true;
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
@@ -889,6 +903,7 @@ namespace Caldelio
             this.TPTPG.Controls.Add(this.Rb_TPG_Presence);
             this.TPTPG.Controls.Add(this.Rb_TPG_DayNight);
             this.TPTPG.Controls.Add(this.Rb_TPG_Analog);
+            this.TPTPG.AutoScroll = true;
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
@@ -901,6 +916,7 @@ namespace Caldelio
             // 
             this.TPAI.Controls.Add(this.TbAIExternalTempCorr);
             this.TPAI.Controls.Add(this.GbAI);
+            this.TPAI.AutoScroll = true;
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
@@ -970,7 +986,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 23;
@@ -1028,7 +1044,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 92);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 30;
@@ -1036,17 +1052,16 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 92);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 31;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
-            this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 92);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 32;
@@ -1055,7 +1070,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 92);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 33;
@@ -1064,7 +1079,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 92);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 34;
@@ -1073,7 +1088,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 118);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 35;
@@ -1082,7 +1097,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 118);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 396);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 36;
@@ -1091,7 +1106,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 118);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 396);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 37;
@@ -1100,7 +1115,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 118);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 396);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 38;
@@ -1109,7 +1124,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 118);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 396);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 39;
@@ -1118,7 +1133,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 144);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 422);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 40;
@@ -1590,7 +1605,6 @@ namespace Caldelio
             this.BTRelay1.TabIndex = 93;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // BtRelay2
             // 
@@ -1599,7 +1613,6 @@ namespace Caldelio
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 94;
             this.BtRelay2.Text = "BtRelay2";
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // LbCountDI1
@@ -1765,7 +1778,7 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 115;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
@@ -2395,11 +2408,36 @@ namespace Caldelio
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 430);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(320, 130);
             this.tabControl2.TabIndex = 189;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.Display_Display);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(312, 104);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Display LCD";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Display_Remote);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(312, 104);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Remote LCD";
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // LbModul
             // 
@@ -2639,22 +2677,6 @@ namespace Caldelio
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 217;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
-            // 
-            // display_V22
-            // 
-            this.display_V22.Location = new System.Drawing.Point(646, 680);
-            this.display_V22.Name = "display_V22";
-            this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 218;
-            this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
-            // 
-            // display_V21
-            // 
-            this.display_V21.Location = new System.Drawing.Point(6, 766);
-            this.display_V21.Name = "display_V21";
-            this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 219;
-            this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // Tb_Temperature_SetTemp
             // 
@@ -2929,7 +2951,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 248;
@@ -2991,13 +3013,15 @@ namespace Caldelio
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 254;
+            this.Display_Display.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 6);
+            this.Display_Remote.Location = new System.Drawing.Point(6, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 255;
+            this.Display_Remote.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // display_Remote0
             // 
@@ -3009,7 +3033,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 257;
@@ -3085,7 +3109,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 265;
@@ -3161,7 +3185,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 273;
@@ -3332,7 +3356,6 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 291;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
-            this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
             // 
             // RbModesHeatCoolSetHeatonly
@@ -3476,7 +3499,6 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 308;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
-            this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
             // 
             // RbModesPresenceSetStandby
@@ -3593,7 +3615,6 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 321;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
-            this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
@@ -3630,7 +3651,6 @@ namespace Caldelio
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 325;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
-            this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
             // 
             // RbModesFanSetOff
@@ -3811,6 +3831,7 @@ namespace Caldelio
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 345;
             this.menuStrip1.Text = "menuStrip1";
@@ -3818,43 +3839,43 @@ namespace Caldelio
             // webSettingsToolStripMenuItem
             // 
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
-            this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
+            this.webSettingsToolStripMenuItem.Text = "Web Settings";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "Initialization";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "Close Initialization";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -3920,6 +3941,9 @@ namespace Caldelio
             this.TPModes.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPUserPattern.PerformLayout();
             this.TPRemote0.ResumeLayout(false);
@@ -4057,7 +4081,9 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox ChbPt1000;
         private System.Windows.Forms.ComboBox CbBaudrate;
         private System.Windows.Forms.TextBox Tb_Rem2_Max;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
         private Display_V2.Display_V2 Display_Display;
         private Display_V2.Display_V2 Display_Remote;
         private Display_V2.Display_V2 display_Remote0;
@@ -4274,8 +4300,6 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private Display_V2.Display_V2 display_V22;
-        private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;

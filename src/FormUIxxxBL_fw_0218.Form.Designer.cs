@@ -150,7 +150,9 @@ namespace Caldelio
             this.TbInitialization = new System.Windows.Forms.TextBox();
             this.ChbPt1000 = new System.Windows.Forms.CheckBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
             this.Display_Display = new Display_V2.Display_V2();
             this.Display_Remote = new Display_V2.Display_V2();
             this.display_Remote0 = new Display_V2.Display_V2();
@@ -357,8 +359,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.display_V22 = new Display_V2.Display_V2();
-            this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -384,6 +384,9 @@ namespace Caldelio
             this.TPSettings.SuspendLayout();
             this.TPModes.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
             this.TPRemote1.SuspendLayout();
@@ -414,10 +417,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPBL);
             this.tabControl1.Controls.Add(this.TPTPG);
             this.tabControl1.Controls.Add(this.TPAI);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 646);
+            this.tabControl1.Size = new System.Drawing.Size(844, 630);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -440,6 +444,7 @@ namespace Caldelio
             this.TPTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Min);
             this.TPTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
+            this.TPTemperature.AutoScroll = true;
             this.TPTemperature.Location = new System.Drawing.Point(4, 22);
             this.TPTemperature.Name = "TPTemperature";
             this.TPTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -459,6 +464,7 @@ namespace Caldelio
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MinRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_MaxRH);
             this.TPHumidity.Controls.Add(this.Tb_Humidity_SetRH);
+            this.TPHumidity.AutoScroll = true;
             this.TPHumidity.Location = new System.Drawing.Point(4, 22);
             this.TPHumidity.Name = "TPHumidity";
             this.TPHumidity.Padding = new System.Windows.Forms.Padding(3);
@@ -515,6 +521,7 @@ namespace Caldelio
             this.TPDigital.Controls.Add(this.GbPIR);
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchPUSHClear);
+            this.TPDigital.AutoScroll = true;
             this.TPDigital.Location = new System.Drawing.Point(4, 22);
             this.TPDigital.Name = "TPDigital";
             this.TPDigital.Padding = new System.Windows.Forms.Padding(3);
@@ -595,7 +602,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.TbInitialization);
             this.TPSettings.Controls.Add(this.ChbPt1000);
             this.TPSettings.Controls.Add(this.CbBaudrate);
-            this.TPSettings.Controls.Add(this.tabControl2);
             this.TPSettings.Controls.Add(this.LbModul);
             this.TPSettings.Controls.Add(this.PbMaxSize);
             this.TPSettings.Controls.Add(this.PbMinSize);
@@ -624,8 +630,7 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
-            this.TPSettings.Controls.Add(this.display_V22);
-            this.TPSettings.Controls.Add(this.display_V21);
+            this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -701,6 +706,23 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesDayNightWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesHeatCoolWriteToEeprom);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
+            this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
+            this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
+            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
+            this.TPModes.Controls.Add(this.CbModesUserPatern1);
+            this.TPModes.Controls.Add(this.CbModesUserPatern2);
+            this.TPModes.Controls.Add(this.CbModesUserPatern3);
+            this.TPModes.Controls.Add(this.CbModesUserPatern4);
+            this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -711,8 +733,8 @@ namespace Caldelio
             // 
             // TPSymbolControl
             // 
-            this.TPSymbolControl.Controls.Add(this.Display_Display);
-            this.TPSymbolControl.Controls.Add(this.Display_Remote);
+            this.TPSymbolControl.Controls.Add(this.tabControl2);
+            this.TPSymbolControl.AutoScroll = true;
             this.TPSymbolControl.Location = new System.Drawing.Point(4, 22);
             this.TPSymbolControl.Name = "TPSymbolControl";
             this.TPSymbolControl.Padding = new System.Windows.Forms.Padding(3);
@@ -723,22 +745,12 @@ namespace Caldelio
             // 
             // TPUserPattern
             // 
-            this.TPUserPattern.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPUserPattern.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern1);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern2);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern3);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern4);
-            this.TPUserPattern.Controls.Add(this.CbModesUserPatern5);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern2);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern3);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern4);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern5);
             this.TPUserPattern.Controls.Add(this.display_V2_UserPattern1);
+            this.TPUserPattern.AutoScroll = true;
             this.TPUserPattern.Location = new System.Drawing.Point(4, 22);
             this.TPUserPattern.Name = "TPUserPattern";
             this.TPUserPattern.Padding = new System.Windows.Forms.Padding(3);
@@ -756,7 +768,7 @@ namespace Caldelio
             this.TPRemote0.Controls.Add(this.Tb_Rem0_ShowPlace);
             this.TPRemote0.Controls.Add(this.Tb_Rem0_SetPlace);
             this.TPRemote0.Controls.Add(this.display_Remote0);
-            this.TPRemote0.Controls.Add(this.Cb_Modes_Remote0);
+            this.TPRemote0.AutoScroll = true;
             this.TPRemote0.Location = new System.Drawing.Point(4, 22);
             this.TPRemote0.Name = "TPRemote0";
             this.TPRemote0.Padding = new System.Windows.Forms.Padding(3);
@@ -767,7 +779,6 @@ namespace Caldelio
             // 
             // TPRemote1
             // 
-            this.TPRemote1.Controls.Add(this.Cb_Modes_Remote1);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Value);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_SetPlace);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_ShowPlace);
@@ -775,6 +786,7 @@ namespace Caldelio
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Max);
             this.TPRemote1.Controls.Add(this.Tb_Rem1_Min);
             this.TPRemote1.Controls.Add(this.display_Remote1);
+            this.TPRemote1.AutoScroll = true;
             this.TPRemote1.Location = new System.Drawing.Point(4, 22);
             this.TPRemote1.Name = "TPRemote1";
             this.TPRemote1.Padding = new System.Windows.Forms.Padding(3);
@@ -785,7 +797,6 @@ namespace Caldelio
             // 
             // TPRemote2
             // 
-            this.TPRemote2.Controls.Add(this.Cb_Modes_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
@@ -793,6 +804,7 @@ namespace Caldelio
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
             this.TPRemote2.Controls.Add(this.display_Remote2);
+            this.TPRemote2.AutoScroll = true;
             this.TPRemote2.Location = new System.Drawing.Point(4, 22);
             this.TPRemote2.Name = "TPRemote2";
             this.TPRemote2.Padding = new System.Windows.Forms.Padding(3);
@@ -803,7 +815,6 @@ namespace Caldelio
             // 
             // TPRemote3
             // 
-            this.TPRemote3.Controls.Add(this.Cb_Modes_Remote3);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Value);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_ShowPlace);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_SetPlace);
@@ -811,6 +822,7 @@ namespace Caldelio
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Max);
             this.TPRemote3.Controls.Add(this.Tb_Rem3_Min);
             this.TPRemote3.Controls.Add(this.display_Remote3);
+            this.TPRemote3.AutoScroll = true;
             this.TPRemote3.Location = new System.Drawing.Point(4, 22);
             this.TPRemote3.Name = "TPRemote3";
             this.TPRemote3.Padding = new System.Windows.Forms.Padding(3);
@@ -821,7 +833,6 @@ namespace Caldelio
             // 
             // TPRemote4
             // 
-            this.TPRemote4.Controls.Add(this.Cb_Modes_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Value);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
@@ -829,6 +840,7 @@ namespace Caldelio
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
             this.TPRemote4.Controls.Add(this.display_Remote4);
+            this.TPRemote4.AutoScroll = true;
             this.TPRemote4.Location = new System.Drawing.Point(4, 22);
             this.TPRemote4.Name = "TPRemote4";
             this.TPRemote4.Padding = new System.Windows.Forms.Padding(3);
@@ -850,6 +862,7 @@ namespace Caldelio
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2ppm);
             this.TPCO2.Controls.Add(this.Tb_CO2_ActualCO2percent);
             this.TPCO2.Controls.Add(this.GbCO2);
+            this.TPCO2.AutoScroll = true;
             this.TPCO2.Location = new System.Drawing.Point(4, 22);
             this.TPCO2.Name = "TPCO2";
             this.TPCO2.Padding = new System.Windows.Forms.Padding(3);
@@ -870,6 +883,7 @@ namespace Caldelio
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
             this.TPBL.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.TPBL.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.TPBL.AutoScroll = true;
             this.TPBL.Location = new System.Drawing.Point(4, 22);
             this.TPBL.Name = "TPBL";
             this.TPBL.Padding = new System.Windows.Forms.Padding(3);
@@ -889,6 +903,7 @@ namespace Caldelio
             this.TPTPG.Controls.Add(this.Rb_TPG_Presence);
             this.TPTPG.Controls.Add(this.Rb_TPG_DayNight);
             this.TPTPG.Controls.Add(this.Rb_TPG_Analog);
+            this.TPTPG.AutoScroll = true;
             this.TPTPG.Location = new System.Drawing.Point(4, 22);
             this.TPTPG.Name = "TPTPG";
             this.TPTPG.Padding = new System.Windows.Forms.Padding(3);
@@ -901,6 +916,7 @@ namespace Caldelio
             // 
             this.TPAI.Controls.Add(this.TbAIExternalTempCorr);
             this.TPAI.Controls.Add(this.GbAI);
+            this.TPAI.AutoScroll = true;
             this.TPAI.Location = new System.Drawing.Point(4, 22);
             this.TPAI.Name = "TPAI";
             this.TPAI.Padding = new System.Windows.Forms.Padding(3);
@@ -916,7 +932,6 @@ namespace Caldelio
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 17;
             this.RbModesFanSetAuto.Text = "RbModesFanSetAuto";
-            this.RbModesFanSetAuto.Click += new System.EventHandler(this.BtModesFanReset_Click);
             this.RbModesFanSetAuto.CheckedChanged += new System.EventHandler(this.RbModesFanSetAuto_CheckedChanged);
             // 
             // RbModesFanSetOff
@@ -1158,7 +1173,6 @@ namespace Caldelio
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 45;
             this.RbModesPresenceSetComfort.Text = "RbModesPresenceSetComfort";
-            this.RbModesPresenceSetComfort.Click += new System.EventHandler(this.BtModesPresenceReset_Click);
             this.RbModesPresenceSetComfort.CheckedChanged += new System.EventHandler(this.RbModesPresenceSetComfort_CheckedChanged);
             // 
             // RbModesPresenceSetStandby
@@ -1275,7 +1289,6 @@ namespace Caldelio
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 58;
             this.Rb_Modes_DayNight_DayAuto.Text = "Rb_Modes_DayNight_DayAuto";
-            this.Rb_Modes_DayNight_DayAuto.Click += new System.EventHandler(this.BtModesDayNightReset_Click);
             this.Rb_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.Rb_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
@@ -1411,7 +1424,6 @@ namespace Caldelio
             this.RbModesHeatCoolSetOff.TabIndex = 73;
             this.RbModesHeatCoolSetOff.Text = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.CheckedChanged += new System.EventHandler(this.RbModesHeatCoolSetOff_CheckedChanged);
-            this.RbModesHeatCoolSetOff.Click += new System.EventHandler(this.BtModesHeatCoolReset_Click);
             // 
             // ChbModesHeatCoolOff
             // 
@@ -1485,7 +1497,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 6);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 82;
@@ -1493,17 +1505,16 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 6);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 83;
             this.RbModesUserPaternSet1.Text = "RbModesUserPaternSet1";
-            this.RbModesUserPaternSet1.Click += new System.EventHandler(this.BtModesUserPatternReset_Click);
             this.RbModesUserPaternSet1.CheckedChanged += new System.EventHandler(this.RbModesUserPaternSet1_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 6);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 84;
@@ -1512,7 +1523,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 6);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 85;
@@ -1521,7 +1532,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 6);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 86;
@@ -1530,7 +1541,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 32);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 87;
@@ -1539,7 +1550,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 32);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(166, 396);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 88;
@@ -1548,7 +1559,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 32);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(326, 396);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 89;
@@ -1557,7 +1568,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 32);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(486, 396);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 90;
@@ -1566,7 +1577,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 32);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(646, 396);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 91;
@@ -1575,7 +1586,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 58);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 422);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 92;
@@ -1692,7 +1703,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 105;
@@ -2173,7 +2184,6 @@ namespace Caldelio
             this.BTRelay1.TabIndex = 159;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // BtRelay2
             // 
@@ -2182,7 +2192,6 @@ namespace Caldelio
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 160;
             this.BtRelay2.Text = "BtRelay2";
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // LbCountDI1
@@ -2338,7 +2347,7 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 180;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
+            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchPUSHClear
             // 
@@ -2968,11 +2977,36 @@ namespace Caldelio
             // 
             // tabControl2
             // 
-            this.tabControl2.Location = new System.Drawing.Point(6, 430);
+            this.tabControl2.Controls.Add(this.tabPage1);
+            this.tabControl2.Controls.Add(this.tabPage2);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(320, 130);
             this.tabControl2.TabIndex = 254;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged_1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.Display_Display);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(312, 104);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "Display LCD";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Display_Remote);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(312, 104);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "Remote LCD";
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // LbModul
             // 
@@ -3213,22 +3247,6 @@ namespace Caldelio
             this.pictureBox1.TabIndex = 282;
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
             // 
-            // display_V22
-            // 
-            this.display_V22.Location = new System.Drawing.Point(646, 680);
-            this.display_V22.Name = "display_V22";
-            this.display_V22.Size = new System.Drawing.Size(150, 80);
-            this.display_V22.TabIndex = 283;
-            this.display_V22.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
-            // 
-            // display_V21
-            // 
-            this.display_V21.Location = new System.Drawing.Point(6, 766);
-            this.display_V21.Name = "display_V21";
-            this.display_V21.Size = new System.Drawing.Size(150, 80);
-            this.display_V21.TabIndex = 284;
-            this.display_V21.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
-            // 
             // Tb_Temperature_SetTemp
             // 
             this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
@@ -3355,6 +3373,9 @@ namespace Caldelio
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetHeatingCurve.TabIndex = 297;
+            this.Tb_Temperature_SetHeatingCurve.Enter += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Enter);
+            this.Tb_Temperature_SetHeatingCurve.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetHeatingCurve_KeyDown);
+            this.Tb_Temperature_SetHeatingCurve.Leave += new System.EventHandler(this.Tb_Temperature_SetHeatingCurve_Leave);
             // 
             // Tb_Temperature_SetDHWTemp
             // 
@@ -3364,6 +3385,7 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp.TabIndex = 298;
             this.Tb_Temperature_SetDHWTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Enter);
             this.Tb_Temperature_SetDHWTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_KeyDown);
+            this.Tb_Temperature_SetDHWTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Leave);
             // 
             // Cb_Temperature_OperationMode
             // 
@@ -3371,6 +3393,7 @@ namespace Caldelio
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Temperature_OperationMode.TabIndex = 299;
+            this.Cb_Temperature_OperationMode.SelectedIndexChanged += new System.EventHandler(this.Cb_Temperature_OperationMode_SelectedIndexChanged);
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
@@ -3378,6 +3401,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 300;
+            this.Tb_Temperature_SetDHWTemp_Min.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Enter);
+            this.Tb_Temperature_SetDHWTemp_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Min_KeyDown);
+            this.Tb_Temperature_SetDHWTemp_Min.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Min_Leave);
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
@@ -3385,6 +3411,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 301;
+            this.Tb_Temperature_SetDHWTemp_Max.Enter += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Enter);
+            this.Tb_Temperature_SetDHWTemp_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDHWTemp_Max_KeyDown);
+            this.Tb_Temperature_SetDHWTemp_Max.Leave += new System.EventHandler(this.Tb_Temperature_SetDHWTemp_Max_Leave);
             // 
             // Tb_Humidity_Step1
             // 
@@ -3416,6 +3445,8 @@ namespace Caldelio
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_DecSetPlaces.TabIndex = 305;
+            this.Tb_Humidity_DecSetPlaces.Enter += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Enter);
+            this.Tb_Humidity_DecSetPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecSetPlaces_KeyDown);
             this.Tb_Humidity_DecSetPlaces.Leave += new System.EventHandler(this.Tb_Humidity_DecSetPlaces_Leave);
             // 
             // Tb_Humidity_DecShowPlace
@@ -3424,6 +3455,9 @@ namespace Caldelio
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_DecShowPlace.TabIndex = 306;
+            this.Tb_Humidity_DecShowPlace.Enter += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Enter);
+            this.Tb_Humidity_DecShowPlace.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_DecShowPlace_KeyDown);
+            this.Tb_Humidity_DecShowPlace.Leave += new System.EventHandler(this.Tb_Humidity_DecShowPlace_Leave);
             // 
             // Tb_Humidity_CorrRH
             // 
@@ -3431,6 +3465,9 @@ namespace Caldelio
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_CorrRH.TabIndex = 307;
+            this.Tb_Humidity_CorrRH.Enter += new System.EventHandler(this.Tb_Humidity_CorrRH_Enter);
+            this.Tb_Humidity_CorrRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_CorrRH_KeyDown);
+            this.Tb_Humidity_CorrRH.Leave += new System.EventHandler(this.Tb_Humidity_CorrRH_Leave);
             // 
             // Tb_Humidity_MinRH
             // 
@@ -3438,6 +3475,9 @@ namespace Caldelio
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_MinRH.TabIndex = 308;
+            this.Tb_Humidity_MinRH.Enter += new System.EventHandler(this.Tb_Humidity_MinRH_Enter);
+            this.Tb_Humidity_MinRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MinRH_KeyDown);
+            this.Tb_Humidity_MinRH.Leave += new System.EventHandler(this.Tb_Humidity_MinRH_Leave);
             // 
             // Tb_Humidity_MaxRH
             // 
@@ -3445,6 +3485,9 @@ namespace Caldelio
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_MaxRH.TabIndex = 309;
+            this.Tb_Humidity_MaxRH.Enter += new System.EventHandler(this.Tb_Humidity_MaxRH_Enter);
+            this.Tb_Humidity_MaxRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_MaxRH_KeyDown);
+            this.Tb_Humidity_MaxRH.Leave += new System.EventHandler(this.Tb_Humidity_MaxRH_Leave);
             // 
             // Tb_Humidity_SetRH
             // 
@@ -3452,6 +3495,9 @@ namespace Caldelio
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_SetRH.TabIndex = 310;
+            this.Tb_Humidity_SetRH.Enter += new System.EventHandler(this.Tb_Humidity_SetRH_Enter);
+            this.Tb_Humidity_SetRH.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Humidity_SetRH_KeyDown);
+            this.Tb_Humidity_SetRH.Leave += new System.EventHandler(this.Tb_Humidity_SetRH_Leave);
             // 
             // Display_Display
             // 
@@ -3459,17 +3505,19 @@ namespace Caldelio
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 311;
+            this.Display_Display.SymbolRegisterChange += new System.EventHandler(this.display_V22_SymbolRegisterChange);
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 6);
+            this.Display_Remote.Location = new System.Drawing.Point(6, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 312;
+            this.Display_Remote.SymbolRegisterChange += new System.EventHandler(this.display_V21_SymbolRegisterChange);
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 313;
@@ -3545,7 +3593,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 321;
@@ -3622,7 +3670,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 329;
@@ -3698,7 +3746,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 337;
@@ -3783,6 +3831,7 @@ namespace Caldelio
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 345;
             this.menuStrip1.Text = "menuStrip1";
@@ -3790,43 +3839,43 @@ namespace Caldelio
             // webSettingsToolStripMenuItem
             // 
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
-            this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
+            this.webSettingsToolStripMenuItem.Text = "Web Settings";
             this.webSettingsToolStripMenuItem.Click += new System.EventHandler(this.webSettingsToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "Initialization";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
             // 
             // closeInitializationToolStripMenuItem
             // 
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "Close Initialization";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -3892,6 +3941,9 @@ namespace Caldelio
             this.TPModes.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPUserPattern.PerformLayout();
             this.TPRemote0.ResumeLayout(false);
@@ -4056,7 +4108,9 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbInitialization;
         private System.Windows.Forms.CheckBox ChbPt1000;
         private System.Windows.Forms.ComboBox CbBaudrate;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
         private Display_V2.Display_V2 Display_Display;
         private Display_V2.Display_V2 Display_Remote;
         private Display_V2.Display_V2 display_Remote0;
@@ -4206,8 +4260,6 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private Display_V2.Display_V2 display_V22;
-        private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;

@@ -7,14 +7,15 @@ namespace Caldelio.Tests
     /// <summary>
     /// User interface windows UIxxxBL (display and graph) opened from the channel window against
     /// the device stand-in: the uptime in the status bar, a set temperature written with Return,
-    /// and a value out of range refused.
+    /// and a value out of range refused; where issue 25 names another box or list of the window,
+    /// that one too.
     /// </summary>
     [Collection("ui")]
     public class UIxxxBLWindows
     {
         static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
 
-        static void ShowsUptimeAndWritesTemperature(string form, string firmware, string box, string write)
+        static void ShowsUptimeAndWritesTemperature(string form, string firmware, string box, string write, Action<ModuleWindow> then = null)
         {
             using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
             {
@@ -37,7 +38,29 @@ namespace Caldelio.Tests
                 w.Raise(box, "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.Equal("21.5", set.Text);
+                if (then != null)
+                    then(w);
             }
+        }
+
+        /// <summary>
+        /// A value typed in another box of the window and Return reach the stand-in; a value out
+        /// of the box's range is refused with its message and the box shows the value before.
+        /// </summary>
+        static Action<ModuleWindow> WritesOnReturn(string box, string value, string write, string refused, string message)
+        {
+            return w =>
+            {
+                TextBox b = w.Get<TextBox>(box);
+                b.Text = value;
+                w.Raise(box, "KeyDown", Return);
+                Assert.True(w.Device.Logged(write));
+                w.Boxes.Texts.Clear();
+                b.Text = refused;
+                w.Raise(box, "KeyDown", Return);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains(message));
+                Assert.Equal(value, b.Text);
+            };
         }
 
         [Fact]
@@ -49,7 +72,8 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0205_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "00CD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0205", "00CD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
+                WritesOnReturn("Tb_Settings_ShowTime", "2.5", "write 62..62 = 0x0019", "30", "Only number (0 -> 25)"));
         }
 
         [Fact]
@@ -61,19 +85,26 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0207_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0207", "00CF", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0207", "00CF", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                // "Enabled" sets bit 2 of the allowed operation modes (register 65).
+                w.Get<ComboBox>("Cb_Modes_DayTemp").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 65..65 = 0x0004"));
+            });
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0209_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "00D1", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0209", "00D1", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
+                WritesOnReturn("Tb_Temperature_SetDHWTemp", "55.5", "write 14..14 = 0x15AE", "250", "Only number (-199,99 -> +199,99)"));
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0212_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "00D4", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "00D4", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
+                WritesOnReturn("Tb_CO2_CO2set", "800", "write 69..69 = 0x0320", "70000", "Only number (0 -> 65535)"));
         }
 
         [Fact]
@@ -91,13 +122,15 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0218_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "00DA", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0218", "00DA", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
+                WritesOnReturn("Tb_Humidity_SetRH", "55.5", "write 17..17 = 0x15AE", "150", "Only number (0 -> 100)"));
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0221_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
+                WritesOnReturn("Tb_Temperature_SetDayTemp", "22.5", "write 11..11 = 0x08CA", "250", "Only number (-199,99 -> +199,99)"));
         }
     }
 }
