@@ -46,6 +46,7 @@ namespace Caldelio
             this.Panel_DI2 = new System.Windows.Forms.Panel();
             this.Panel_DO3 = new System.Windows.Forms.Panel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
             this.Panel_CFFirmware = new System.Windows.Forms.Panel();
             this.Panel_Address = new System.Windows.Forms.Panel();
             this.Panel_NewAddress = new System.Windows.Forms.Panel();
@@ -86,40 +87,69 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             this.tabControl1.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
             // 
-            this.tabControl1.Location = new System.Drawing.Point(12, 36);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Location = new System.Drawing.Point(12, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 686);
+            this.tabControl1.Size = new System.Drawing.Size(790, 142);
             this.tabControl1.TabIndex = 0;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTemp_Min);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTemp_Max);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Max);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Min);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
+            this.TpTemperature.Controls.Add(this.Cb_Temperature_OperationMode);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_DecShowPlace);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_DecSetPlace);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_Corr);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_Step);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(782, 116);
+            this.TpTemperature.TabIndex = 0;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(12, 24);
+            this.CbBaudrate.Location = new System.Drawing.Point(12, 175);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 1;
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(172, 24);
+            this.Panel_PushButton.Location = new System.Drawing.Point(172, 175);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
             this.Panel_PushButton.TabIndex = 2;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(332, 24);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(332, 175);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchPUSH.TabIndex = 3;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(492, 24);
+            this.GbKnobSettings.Location = new System.Drawing.Point(492, 175);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
             this.GbKnobSettings.TabIndex = 4;
@@ -127,7 +157,7 @@ namespace Caldelio
             // 
             // Gb_Digital_Digitalinputs
             // 
-            this.Gb_Digital_Digitalinputs.Location = new System.Drawing.Point(652, 24);
+            this.Gb_Digital_Digitalinputs.Location = new System.Drawing.Point(652, 175);
             this.Gb_Digital_Digitalinputs.Name = "Gb_Digital_Digitalinputs";
             this.Gb_Digital_Digitalinputs.Size = new System.Drawing.Size(150, 80);
             this.Gb_Digital_Digitalinputs.TabIndex = 5;
@@ -135,7 +165,7 @@ namespace Caldelio
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(12, 110);
+            this.Gbox_Digital.Location = new System.Drawing.Point(12, 261);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
             this.Gbox_Digital.TabIndex = 6;
@@ -143,7 +173,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(172, 110);
+            this.GboxRTC.Location = new System.Drawing.Point(172, 261);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
             this.GboxRTC.TabIndex = 7;
@@ -151,7 +181,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(332, 110);
+            this.Gbox_TPO.Location = new System.Drawing.Point(332, 261);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(150, 80);
             this.Gbox_TPO.TabIndex = 8;
@@ -159,7 +189,7 @@ namespace Caldelio
             // 
             // GbHumidity
             // 
-            this.GbHumidity.Location = new System.Drawing.Point(492, 110);
+            this.GbHumidity.Location = new System.Drawing.Point(492, 261);
             this.GbHumidity.Name = "GbHumidity";
             this.GbHumidity.Size = new System.Drawing.Size(150, 80);
             this.GbHumidity.TabIndex = 9;
@@ -167,7 +197,7 @@ namespace Caldelio
             // 
             // GboxRH
             // 
-            this.GboxRH.Location = new System.Drawing.Point(652, 110);
+            this.GboxRH.Location = new System.Drawing.Point(652, 261);
             this.GboxRH.Name = "GboxRH";
             this.GboxRH.Size = new System.Drawing.Size(150, 80);
             this.GboxRH.TabIndex = 10;
@@ -175,21 +205,21 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(12, 196);
+            this.Panel_DO1.Location = new System.Drawing.Point(12, 347);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO1.TabIndex = 11;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(172, 196);
+            this.PanelDO1.Location = new System.Drawing.Point(172, 347);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
             this.PanelDO1.TabIndex = 12;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(332, 196);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(332, 347);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
             this.Gb_Digital_DigitalOutputs.TabIndex = 13;
@@ -197,84 +227,84 @@ namespace Caldelio
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(492, 196);
+            this.Panel_DO2.Location = new System.Drawing.Point(492, 347);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO2.TabIndex = 14;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(652, 196);
+            this.PanelDO2.Location = new System.Drawing.Point(652, 347);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
             this.PanelDO2.TabIndex = 15;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(12, 282);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(12, 433);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI1.TabIndex = 16;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(172, 282);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(172, 433);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI2.TabIndex = 17;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(332, 282);
+            this.Panel_DI1.Location = new System.Drawing.Point(332, 433);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI1.TabIndex = 18;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(492, 282);
+            this.Panel_DI2.Location = new System.Drawing.Point(492, 433);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI2.TabIndex = 19;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(652, 282);
+            this.Panel_DO3.Location = new System.Drawing.Point(652, 433);
             this.Panel_DO3.Name = "Panel_DO3";
             this.Panel_DO3.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO3.TabIndex = 20;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(12, 368);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(12, 519);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
             this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 80);
             this.Panel_CFFirmware.TabIndex = 21;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(172, 368);
+            this.Panel_Address.Location = new System.Drawing.Point(172, 519);
             this.Panel_Address.Name = "Panel_Address";
             this.Panel_Address.Size = new System.Drawing.Size(150, 80);
             this.Panel_Address.TabIndex = 22;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(332, 368);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(332, 519);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
             this.Panel_NewAddress.Size = new System.Drawing.Size(150, 80);
             this.Panel_NewAddress.TabIndex = 23;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(492, 368);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(492, 519);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
             this.Panel_Baudrate.Size = new System.Drawing.Size(150, 80);
             this.Panel_Baudrate.TabIndex = 24;
             // 
             // LbDI1Count
             // 
-            this.LbDI1Count.Location = new System.Drawing.Point(652, 368);
+            this.LbDI1Count.Location = new System.Drawing.Point(652, 519);
             this.LbDI1Count.Name = "LbDI1Count";
             this.LbDI1Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI1Count.TabIndex = 25;
@@ -283,7 +313,7 @@ namespace Caldelio
             // 
             // LbDI2Count
             // 
-            this.LbDI2Count.Location = new System.Drawing.Point(12, 454);
+            this.LbDI2Count.Location = new System.Drawing.Point(12, 605);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI2Count.TabIndex = 26;
@@ -292,7 +322,7 @@ namespace Caldelio
             // 
             // LbPushCount
             // 
-            this.LbPushCount.Location = new System.Drawing.Point(172, 454);
+            this.LbPushCount.Location = new System.Drawing.Point(172, 605);
             this.LbPushCount.Name = "LbPushCount";
             this.LbPushCount.Size = new System.Drawing.Size(150, 20);
             this.LbPushCount.TabIndex = 27;
@@ -301,7 +331,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(332, 454);
+            this.LbBaudrate.Location = new System.Drawing.Point(332, 605);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 28;
@@ -310,7 +340,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(492, 454);
+            this.GbInitialization.Location = new System.Drawing.Point(492, 605);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 29;
@@ -318,161 +348,161 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(652, 454);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp.TabIndex = 30;
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(12, 540);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(161, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayTemp.TabIndex = 31;
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(172, 540);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(316, 6);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightTemp.TabIndex = 32;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(332, 540);
+            this.PbMinSize.Location = new System.Drawing.Point(652, 605);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 33;
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
-            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(492, 540);
+            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(471, 6);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 34;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
-            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(652, 540);
+            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(626, 6);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp.TabIndex = 35;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 566);
+            this.PbMaxSize.Location = new System.Drawing.Point(12, 691);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 36;
             // 
             // Tb_Temperature_SetHeatingCurve
             // 
-            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(172, 566);
+            this.Tb_Temperature_SetHeatingCurve.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetHeatingCurve.Name = "Tb_Temperature_SetHeatingCurve";
             this.Tb_Temperature_SetHeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetHeatingCurve.TabIndex = 37;
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(332, 566);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(161, 32);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Min.TabIndex = 38;
             // 
             // Tb_Temperature_SetTemp_Max
             // 
-            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(492, 566);
+            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(316, 32);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 39;
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
-            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(652, 566);
+            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(471, 32);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 40;
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
-            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(12, 592);
+            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(626, 32);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 41;
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
-            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(172, 592);
+            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 42;
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
-            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(332, 592);
+            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(161, 58);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 43;
             // 
             // Cb_Temperature_OperationMode
             // 
-            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(492, 592);
+            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(316, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Temperature_OperationMode.TabIndex = 44;
             // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(652, 592);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(471, 58);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecShowPlace.TabIndex = 45;
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(12, 618);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(626, 58);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecSetPlace.TabIndex = 46;
             // 
             // Tb_Temperature_Corr
             // 
-            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(172, 618);
+            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 47;
             // 
             // Tb_Temperature_Step
             // 
-            this.Tb_Temperature_Step.Location = new System.Drawing.Point(332, 618);
+            this.Tb_Temperature_Step.Location = new System.Drawing.Point(161, 84);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 48;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(492, 618);
+            this.TbAddress.Location = new System.Drawing.Point(172, 691);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 49;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(652, 618);
+            this.CbNewAddress.Location = new System.Drawing.Point(332, 691);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 50;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(12, 644);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 691);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 51;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(172, 644);
+            this.LbFirmware.Location = new System.Drawing.Point(652, 691);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 52;
@@ -481,21 +511,21 @@ namespace Caldelio
             // 
             // Tb_CFFirmware
             // 
-            this.Tb_CFFirmware.Location = new System.Drawing.Point(332, 644);
+            this.Tb_CFFirmware.Location = new System.Drawing.Point(12, 717);
             this.Tb_CFFirmware.Name = "Tb_CFFirmware";
             this.Tb_CFFirmware.Size = new System.Drawing.Size(150, 20);
             this.Tb_CFFirmware.TabIndex = 53;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(492, 644);
+            this.TbModulHexa.Location = new System.Drawing.Point(172, 717);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 54;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 644);
+            this.LbModul.Location = new System.Drawing.Point(332, 717);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 55;
@@ -526,7 +556,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 772);
+            this.ClientSize = new System.Drawing.Size(844, 749);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -559,25 +589,8 @@ namespace Caldelio
             this.Controls.Add(this.LbPushCount);
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.Tb_Temperature_SetTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightTemp);
             this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.Tb_Temperature_SetOutsideTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDHWTemp);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.Tb_Temperature_SetHeatingCurve);
-            this.Controls.Add(this.Tb_Temperature_SetTemp_Min);
-            this.Controls.Add(this.Tb_Temperature_SetTemp_Max);
-            this.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
-            this.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Max);
-            this.Controls.Add(this.Tb_Temperature_SetDHWTemp_Min);
-            this.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
-            this.Controls.Add(this.Cb_Temperature_OperationMode);
-            this.Controls.Add(this.Tb_Temperature_DecShowPlace);
-            this.Controls.Add(this.Tb_Temperature_DecSetPlace);
-            this.Controls.Add(this.Tb_Temperature_Corr);
-            this.Controls.Add(this.Tb_Temperature_Step);
             this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.CbNewAddress);
             this.Controls.Add(this.TbFirmwareHex);
@@ -592,6 +605,8 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
             this.tabControl1.ResumeLayout(false);
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -621,6 +636,7 @@ namespace Caldelio
         private System.Windows.Forms.Panel Panel_DI2;
         private System.Windows.Forms.Panel Panel_DO3;
         private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage TpTemperature;
         private System.Windows.Forms.Panel Panel_CFFirmware;
         private System.Windows.Forms.Panel Panel_Address;
         private System.Windows.Forms.Panel Panel_NewAddress;

@@ -1928,6 +1928,7 @@ namespace Caldelio
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 147;
             this.ChbModesPresenceStandby.Text = "ChbModesPresenceStandby";
+            this.ChbModesPresenceStandby.CheckedChanged += new System.EventHandler(this.ChbModesPresenceStandby_CheckedChanged);
             // 
             // ChbModesPresenceOff
             // 
@@ -1937,6 +1938,7 @@ namespace Caldelio
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 148;
             this.ChbModesPresenceOff.Text = "ChbModesPresenceOff";
+            this.ChbModesPresenceOff.CheckedChanged += new System.EventHandler(this.ChbModesPresenceOff_CheckedChanged);
             // 
             // ChbModesPresenceParty
             // 
@@ -1946,6 +1948,7 @@ namespace Caldelio
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 149;
             this.ChbModesPresenceParty.Text = "ChbModesPresenceParty";
+            this.ChbModesPresenceParty.CheckedChanged += new System.EventHandler(this.ChbModesPresenceParty_CheckedChanged);
             // 
             // ChbModesPresenceAuto
             // 
@@ -1955,6 +1958,7 @@ namespace Caldelio
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 150;
             this.ChbModesPresenceAuto.Text = "ChbModesPresenceAuto";
+            this.ChbModesPresenceAuto.CheckedChanged += new System.EventHandler(this.ChbModesPresenceAuto_CheckedChanged);
             // 
             // ChbModesPresenceVacation
             // 
@@ -1964,6 +1968,7 @@ namespace Caldelio
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 151;
             this.ChbModesPresenceVacation.Text = "ChbModesPresenceVacation";
+            this.ChbModesPresenceVacation.CheckedChanged += new System.EventHandler(this.ChbModesPresenceVacation_CheckedChanged);
             // 
             // ChB_Modes_DayNight_DayAuto
             // 
@@ -1973,6 +1978,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 152;
             this.ChB_Modes_DayNight_DayAuto.Text = "ChB_Modes_DayNight_DayAuto";
+            this.ChB_Modes_DayNight_DayAuto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayAuto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
@@ -1992,6 +1998,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 154;
             this.ChB_Modes_DayNight_Nightauto.Text = "ChB_Modes_DayNight_Nightauto";
+            this.ChB_Modes_DayNight_Nightauto.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Nightauto_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
@@ -2011,6 +2018,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 156;
             this.ChB_Modes_DayNight_DayManual.Text = "ChB_Modes_DayNight_DayManual";
+            this.ChB_Modes_DayNight_DayManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_DayManual_CheckedChanged);
             // 
             // Rb_Modes_DayNight_DayManual
             // 
@@ -2030,6 +2038,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 158;
             this.ChB_Modes_DayNight_NightManual.Text = "ChB_Modes_DayNight_NightManual";
+            this.ChB_Modes_DayNight_NightManual.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_NightManual_CheckedChanged);
             // 
             // Rb_Modes_DayNight_NightManual
             // 
@@ -2049,6 +2058,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 160;
             this.ChB_Modes_DayNight_Off.Text = "ChB_Modes_DayNight_Off";
+            this.ChB_Modes_DayNight_Off.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Off_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Off
             // 
@@ -2068,6 +2078,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 162;
             this.ChB_Modes_DayNight_Automode.Text = "ChB_Modes_DayNight_Automode";
+            this.ChB_Modes_DayNight_Automode.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Automode_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Automode
             // 
@@ -2087,6 +2098,7 @@ namespace Caldelio
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 164;
             this.ChB_Modes_DayNight_Holiday.Text = "ChB_Modes_DayNight_Holiday";
+            this.ChB_Modes_DayNight_Holiday.CheckedChanged += new System.EventHandler(this.ChB_Modes_DayNight_Holiday_CheckedChanged);
             // 
             // Rb_Modes_DayNight_Holiday
             // 
@@ -2106,6 +2118,7 @@ namespace Caldelio
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 166;
             this.ChbModesFanAuto.Text = "ChbModesFanAuto";
+            this.ChbModesFanAuto.CheckedChanged += new System.EventHandler(this.ChbModesFanAuto_CheckedChanged);
             // 
             // ChbModesFanOff
             // 
@@ -2115,6 +2128,7 @@ namespace Caldelio
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 167;
             this.ChbModesFanOff.Text = "ChbModesFanOff";
+            this.ChbModesFanOff.CheckedChanged += new System.EventHandler(this.ChbModesFanOff_CheckedChanged);
             // 
             // ChbModesFanMan1
             // 
@@ -2124,6 +2138,7 @@ namespace Caldelio
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 168;
             this.ChbModesFanMan1.Text = "ChbModesFanMan1";
+            this.ChbModesFanMan1.CheckedChanged += new System.EventHandler(this.ChbModesFanMan1_CheckedChanged);
             // 
             // ChbModesFanMan2
             // 
@@ -2133,6 +2148,7 @@ namespace Caldelio
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 169;
             this.ChbModesFanMan2.Text = "ChbModesFanMan2";
+            this.ChbModesFanMan2.CheckedChanged += new System.EventHandler(this.ChbModesFanMan2_CheckedChanged);
             // 
             // ChbModesFanMan3
             // 
@@ -2142,6 +2158,7 @@ namespace Caldelio
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 170;
             this.ChbModesFanMan3.Text = "ChbModesFanMan3";
+            this.ChbModesFanMan3.CheckedChanged += new System.EventHandler(this.ChbModesFanMan3_CheckedChanged);
             // 
             // ChbModesHeatCoolOff
             // 
@@ -2151,6 +2168,7 @@ namespace Caldelio
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 171;
             this.ChbModesHeatCoolOff.Text = "ChbModesHeatCoolOff";
+            this.ChbModesHeatCoolOff.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolOff_CheckedChanged);
             // 
             // ChbModesHeatCoolHeatonly
             // 
@@ -2160,6 +2178,7 @@ namespace Caldelio
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 172;
             this.ChbModesHeatCoolHeatonly.Text = "ChbModesHeatCoolHeatonly";
+            this.ChbModesHeatCoolHeatonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolHeatonly_CheckedChanged);
             // 
             // ChbModesHeatCoolCoolonly
             // 
@@ -2169,6 +2188,7 @@ namespace Caldelio
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 173;
             this.ChbModesHeatCoolCoolonly.Text = "ChbModesHeatCoolCoolonly";
+            this.ChbModesHeatCoolCoolonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolCoolonly_CheckedChanged);
             // 
             // ChbModesHeatCoolFanonly
             // 
@@ -2178,6 +2198,7 @@ namespace Caldelio
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 174;
             this.ChbModesHeatCoolFanonly.Text = "ChbModesHeatCoolFanonly";
+            this.ChbModesHeatCoolFanonly.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolFanonly_CheckedChanged);
             // 
             // ChbModesHeatCoolAuto
             // 
@@ -2187,6 +2208,7 @@ namespace Caldelio
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 175;
             this.ChbModesHeatCoolAuto.Text = "ChbModesHeatCoolAuto";
+            this.ChbModesHeatCoolAuto.CheckedChanged += new System.EventHandler(this.ChbModesHeatCoolAuto_CheckedChanged);
             // 
             // RbModesPresenceSetComfort
             // 
@@ -2367,6 +2389,7 @@ namespace Caldelio
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 193;
             this.CbModesUserPatern1.Text = "CbModesUserPatern1";
+            this.CbModesUserPatern1.CheckedChanged += new System.EventHandler(this.CbModesUserPatern1_CheckedChanged);
             // 
             // RbModesUserPaternSet1
             // 
@@ -2386,6 +2409,7 @@ namespace Caldelio
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 195;
             this.CbModesUserPatern2.Text = "CbModesUserPatern2";
+            this.CbModesUserPatern2.CheckedChanged += new System.EventHandler(this.CbModesUserPatern2_CheckedChanged);
             // 
             // RbModesUserPaternSet2
             // 
@@ -2405,6 +2429,7 @@ namespace Caldelio
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 197;
             this.CbModesUserPatern3.Text = "CbModesUserPatern3";
+            this.CbModesUserPatern3.CheckedChanged += new System.EventHandler(this.CbModesUserPatern3_CheckedChanged);
             // 
             // RbModesUserPaternSet3
             // 
@@ -2424,6 +2449,7 @@ namespace Caldelio
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 199;
             this.CbModesUserPatern4.Text = "CbModesUserPatern4";
+            this.CbModesUserPatern4.CheckedChanged += new System.EventHandler(this.CbModesUserPatern4_CheckedChanged);
             // 
             // RbModesUserPaternSet4
             // 
@@ -2443,6 +2469,7 @@ namespace Caldelio
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 201;
             this.CbModesUserPatern5.Text = "CbModesUserPatern5";
+            this.CbModesUserPatern5.CheckedChanged += new System.EventHandler(this.CbModesUserPatern5_CheckedChanged);
             // 
             // Cb_Modes_Time
             // 
@@ -2475,6 +2502,7 @@ namespace Caldelio
             this.CbModesUserPaternEnable.Items.AddRange(new object[] {
             "Enabled",
             "Disabled"});
+            this.CbModesUserPaternEnable.SelectedIndexChanged += new System.EventHandler(this.CbModesUserPaternEnable_SelectedIndexChanged);
             // 
             // Display_Display
             // 
@@ -2634,6 +2662,7 @@ namespace Caldelio
             this.CbModesFan.Items.AddRange(new object[] {
             "Enabled",
             "Disabled"});
+            this.CbModesFan.SelectedIndexChanged += new System.EventHandler(this.CbModesFan_SelectedIndexChanged);
             // 
             // Cb_Modes_HeatingCurve
             // 
@@ -2668,6 +2697,7 @@ namespace Caldelio
             this.CbModesDaynightmode.Items.AddRange(new object[] {
             "Enabled",
             "Disabled"});
+            this.CbModesDaynightmode.SelectedIndexChanged += new System.EventHandler(this.CbModesDaynightmode_SelectedIndexChanged);
             // 
             // CbModesHeatcoolmode
             // 
@@ -2942,6 +2972,7 @@ namespace Caldelio
             this.CbModesHeatCool.Items.AddRange(new object[] {
             "Disabled",
             "Enabled"});
+            this.CbModesHeatCool.SelectedIndexChanged += new System.EventHandler(this.CbModesHeatCool_SelectedIndexChanged);
             // 
             // PictureSerialNumber
             // 

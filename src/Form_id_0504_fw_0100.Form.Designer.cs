@@ -278,6 +278,21 @@ namespace Caldelio
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsConvector = new System.Windows.Forms.GroupBox();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.tabPage14 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
@@ -322,6 +337,28 @@ namespace Caldelio
             this.tabPage8.SuspendLayout();
             this.tabPage9.SuspendLayout();
             this.tabPage10.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage13.SuspendLayout();
+            this.tabPage14.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsConvector.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -336,217 +373,136 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage8);
             this.tabControl1.Controls.Add(this.tabPage9);
             this.tabControl1.Controls.Add(this.tabPage10);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 230);
+            this.tabControl1.Size = new System.Drawing.Size(680, 302);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage1.Controls.Add(this.btdi1);
-            this.tabPage1.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage1.Controls.Add(this.BtInputsDI1);
-            this.tabPage1.Controls.Add(this.btdi2);
-            this.tabPage1.Controls.Add(this.BtInputsDI2);
-            this.tabPage1.Controls.Add(this.btoutheat);
-            this.tabPage1.Controls.Add(this.btoutcool);
-            this.tabPage1.Controls.Add(this.Tb_CO2_ActualCO2ppm);
-            this.tabPage1.Controls.Add(this.PbMaxSize);
-            this.tabPage1.Controls.Add(this.BtLatchDI1);
-            this.tabPage1.Controls.Add(this.PbMinSize);
-            this.tabPage1.Controls.Add(this.BtLatchDI2);
-            this.tabPage1.Controls.Add(this.Tb_RTC_Time);
-            this.tabPage1.Controls.Add(this.Tb_RTC_Day);
-            this.tabPage1.Controls.Add(this.GbInitialization);
-            this.tabPage1.Controls.Add(this.Tb_RTC_Date);
-            this.tabPage1.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage1.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage1.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage1.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage1.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage1.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 204);
+            this.tabPage1.Size = new System.Drawing.Size(672, 276);
             this.tabPage1.TabIndex = 1;
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Presence mode";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage2.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage2.Controls.Add(this.TbPIDHeat);
-            this.tabPage2.Controls.Add(this.TbPIDCool);
-            this.tabPage2.Controls.Add(this.TbVAVoutput);
-            this.tabPage2.Controls.Add(this.TbUCcommstate);
-            this.tabPage2.Controls.Add(this.TbActTemp);
-            this.tabPage2.Controls.Add(this.TbOutsideTemp);
-            this.tabPage2.Controls.Add(this.TbActMode);
-            this.tabPage2.Controls.Add(this.TbSetptHeat);
-            this.tabPage2.Controls.Add(this.TbSetptCool);
-            this.tabPage2.Controls.Add(this.Tb_rH_ActualrH);
-            this.tabPage2.Controls.Add(this.TbSetTempCorr);
-            this.tabPage2.Controls.Add(this.TbAO1Outputs);
-            this.tabPage2.Controls.Add(this.TbAO2Outputs);
-            this.tabPage2.Controls.Add(this.TbAO3Outputs);
-            this.tabPage2.Controls.Add(this.PictureEepromWrite);
-            this.tabPage2.Controls.Add(this.toolStripStatusUPTIME);
-            this.tabPage2.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage2.Controls.Add(this.CbBaudrate);
-            this.tabPage2.Controls.Add(this.TbInitialization);
-            this.tabPage2.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage2.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_FanMode);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 204);
+            this.tabPage2.Size = new System.Drawing.Size(672, 276);
             this.tabPage2.TabIndex = 2;
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Allowed operation modes";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage3.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage3.Controls.Add(this.pictureBox40);
-            this.tabPage3.Controls.Add(this.pictureBox41);
-            this.tabPage3.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage3.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage3.Controls.Add(this.pictureBox38);
-            this.tabPage3.Controls.Add(this.pictureBox36);
-            this.tabPage3.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage3.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage3.Controls.Add(this.pictureBox34);
-            this.tabPage3.Controls.Add(this.pictureBox35);
-            this.tabPage3.Controls.Add(this.pictureBox37);
-            this.tabPage3.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage3.Controls.Add(this.pictureBox31);
-            this.tabPage3.Controls.Add(this.pictureBox32);
-            this.tabPage3.Controls.Add(this.pictureBox33);
-            this.tabPage3.Controls.Add(this.pictureBox39);
-            this.tabPage3.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage3.Controls.Add(this.pictureBox43);
-            this.tabPage3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage3.Controls.Add(this.TbVAVminimum);
+            this.tabPage3.Controls.Add(this.TbAQPband);
+            this.tabPage3.Controls.Add(this.TbAQsetpoint);
+            this.tabPage3.Controls.Add(this.TbrHsensorcorr);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage3.Controls.Add(this.TbTimedelayswitch);
+            this.tabPage3.Controls.Add(this.TbCO2sensorcorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsRegulationType);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 204);
+            this.tabPage3.Size = new System.Drawing.Size(672, 276);
             this.tabPage3.TabIndex = 3;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Controller settings";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.pictureBox44);
-            this.tabPage4.Controls.Add(this.pictureBox45);
-            this.tabPage4.Controls.Add(this.pictureBox46);
-            this.tabPage4.Controls.Add(this.pictureBox47);
-            this.tabPage4.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabPage4.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage4.Controls.Add(this.groupBox9);
-            this.tabPage4.Controls.Add(this.groupBox10);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabPage4.Controls.Add(this.BtSynchronize);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Mode);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage4.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage4.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsConvector);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 204);
+            this.tabPage4.Size = new System.Drawing.Size(672, 276);
             this.tabPage4.TabIndex = 4;
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Drives settings";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Cb_Backlight_LCD);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_Knob);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 204);
+            this.tabPage5.Size = new System.Drawing.Size(672, 276);
             this.tabPage5.TabIndex = 5;
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Temperature and time parameters";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage6.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage6.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabPage6.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.tabPage6.Controls.Add(this.TbVAVminimum);
-            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Controls.Add(this.BtLatchDI1);
+            this.tabPage6.Controls.Add(this.BtLatchDI2);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage6.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage6.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage6.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 204);
+            this.tabPage6.Size = new System.Drawing.Size(672, 276);
             this.tabPage6.TabIndex = 6;
-            this.tabPage6.Text = "tabPage6";
+            this.tabPage6.Text = "Inputs";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.TbAQPband);
-            this.tabPage7.Controls.Add(this.TbAQsetpoint);
-            this.tabPage7.Controls.Add(this.TbrHsensorcorr);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
             this.tabPage7.Controls.Add(this.CbAO1Heating);
             this.tabPage7.Controls.Add(this.CbAO1Cooling);
             this.tabPage7.Controls.Add(this.CbAO1DIDHeating);
@@ -566,110 +522,271 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.CbAO3CO2);
             this.tabPage7.Controls.Add(this.CbAO3Manual);
             this.tabPage7.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
-            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage7.Controls.Add(this.ChbOutputsManualSWCO);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 204);
+            this.tabPage7.Size = new System.Drawing.Size(672, 276);
             this.tabPage7.TabIndex = 7;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Text = "Outputs";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.TbTimedelayswitch);
-            this.tabPage8.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage8.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage8.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage8.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage8.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.tabPage8.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage8.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabPage8.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage8.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabPage8.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabPage8.Controls.Add(this.ChbOutputsManualSWCO);
-            this.tabPage8.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.tabPage8.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabPage8.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.tabPage8.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabPage8.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.tabPage8.Controls.Add(this.TbFirmwareHex);
-            this.tabPage8.Controls.Add(this.LbFirmware);
-            this.tabPage8.Controls.Add(this.LbModul);
-            this.tabPage8.Controls.Add(this.TbModulHexa);
-            this.tabPage8.Controls.Add(this.TbAddress);
-            this.tabPage8.Controls.Add(this.CbNewAddress);
-            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 204);
+            this.tabPage8.Size = new System.Drawing.Size(672, 276);
             this.tabPage8.TabIndex = 8;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Text = "Serial port";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.LbBaudrate);
-            this.tabPage9.Controls.Add(this.pictureBox29);
-            this.tabPage9.Controls.Add(this.pictureBox28);
-            this.tabPage9.Controls.Add(this.pictureBox30);
-            this.tabPage9.Controls.Add(this.pictureBox4);
-            this.tabPage9.Controls.Add(this.pictureBox1);
-            this.tabPage9.Controls.Add(this.pictureBox27);
-            this.tabPage9.Controls.Add(this.pictureBox26);
-            this.tabPage9.Controls.Add(this.pictureBox20);
-            this.tabPage9.Controls.Add(this.pictureBox3);
-            this.tabPage9.Controls.Add(this.pictureBox9);
-            this.tabPage9.Controls.Add(this.pictureBox2);
-            this.tabPage9.Controls.Add(this.pictureBox8);
-            this.tabPage9.Controls.Add(this.pictureBox7);
-            this.tabPage9.Controls.Add(this.pictureBox6);
-            this.tabPage9.Controls.Add(this.pictureBox5);
-            this.tabPage9.Controls.Add(this.groupBox13);
-            this.tabPage9.Controls.Add(this.groupBox12);
-            this.tabPage9.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabPage9.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabPage9.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage9.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage9.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Controls.Add(this.tabControl3);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 204);
+            this.tabPage9.Size = new System.Drawing.Size(672, 276);
             this.tabPage9.TabIndex = 9;
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Text = "Fanmode";
             this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // tabPage10
             // 
-            this.tabPage10.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.tabPage10.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabPage10.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage10.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage10.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
-            this.tabPage10.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabPage10.Controls.Add(this.TbCO2sensorcorr);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage10.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage10.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage10.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.tabPage10.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage10.Controls.Add(this.BtWriteAllToEeprom);
-            this.tabPage10.Controls.Add(this.BtInitialization);
-            this.tabPage10.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage10.Name = "tabPage10";
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage10.Size = new System.Drawing.Size(812, 204);
+            this.tabPage10.Size = new System.Drawing.Size(672, 276);
             this.tabPage10.TabIndex = 10;
-            this.tabPage10.Text = "tabPage10";
+            this.tabPage10.Text = "Backlight";
             this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage11);
+            this.tabControl2.Controls.Add(this.tabPage12);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(660, 234);
+            this.tabControl2.TabIndex = 240;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.groupBox9);
+            this.tabPage11.Controls.Add(this.groupBox10);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(652, 208);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.groupBox13);
+            this.tabPage12.Controls.Add(this.groupBox12);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(652, 208);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage13);
+            this.tabControl3.Controls.Add(this.tabPage14);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(660, 188);
+            this.tabControl3.TabIndex = 241;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage13
+            // 
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage13.Location = new System.Drawing.Point(4, 22);
+            this.tabPage13.Name = "tabPage13";
+            this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage13.Size = new System.Drawing.Size(652, 162);
+            this.tabPage13.TabIndex = 0;
+            this.tabPage13.Text = "Allowed modes";
+            this.tabPage13.UseVisualStyleBackColor = true;
+            // 
+            // tabPage14
+            // 
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage14.Controls.Add(this.pictureBox40);
+            this.tabPage14.Controls.Add(this.pictureBox41);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage14.Controls.Add(this.pictureBox38);
+            this.tabPage14.Controls.Add(this.pictureBox36);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage14.Controls.Add(this.pictureBox34);
+            this.tabPage14.Controls.Add(this.pictureBox35);
+            this.tabPage14.Controls.Add(this.pictureBox37);
+            this.tabPage14.Controls.Add(this.pictureBox31);
+            this.tabPage14.Controls.Add(this.pictureBox32);
+            this.tabPage14.Controls.Add(this.pictureBox33);
+            this.tabPage14.Controls.Add(this.pictureBox39);
+            this.tabPage14.Controls.Add(this.pictureBox43);
+            this.tabPage14.Controls.Add(this.pictureBox44);
+            this.tabPage14.Controls.Add(this.pictureBox45);
+            this.tabPage14.Controls.Add(this.pictureBox46);
+            this.tabPage14.Controls.Add(this.pictureBox47);
+            this.tabPage14.Location = new System.Drawing.Point(4, 22);
+            this.tabPage14.Name = "tabPage14";
+            this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage14.Size = new System.Drawing.Size(652, 162);
+            this.tabPage14.TabIndex = 1;
+            this.tabPage14.Text = "Set mode";
+            this.tabPage14.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(338, 136);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 242;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(504, 136);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 243;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 6);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 64);
+            this.GbValveExcerciseFC.TabIndex = 244;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(172, 6);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 64);
+            this.ValvePolarityFC010.TabIndex = 245;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(338, 6);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 246;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(6, 162);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsSlave.TabIndex = 247;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(172, 162);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 248;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(338, 206);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 249;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(504, 206);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsRegulationType.TabIndex = 250;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(504, 6);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsFancoilType.TabIndex = 251;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbControllerSettingsConvector
+            // 
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(6, 76);
+            this.GbControllerSettingsConvector.Name = "GbControllerSettingsConvector";
+            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsConvector.TabIndex = 252;
+            this.GbControllerSettingsConvector.TabStop = false;
+            this.GbControllerSettingsConvector.Text = "Convector";
             // 
             // Rb_FanMode_Set_Man2
             // 
@@ -682,7 +799,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(166, 6);
+            this.btdi1.Location = new System.Drawing.Point(6, 335);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 12;
@@ -690,7 +807,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(326, 6);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(160, 6);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 13;
@@ -699,7 +816,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(486, 6);
+            this.BtInputsDI1.Location = new System.Drawing.Point(172, 335);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 14;
@@ -707,7 +824,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(646, 6);
+            this.btdi2.Location = new System.Drawing.Point(338, 335);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 15;
@@ -715,7 +832,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
+            this.BtInputsDI2.Location = new System.Drawing.Point(504, 335);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 16;
@@ -723,7 +840,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(166, 32);
+            this.btoutheat.Location = new System.Drawing.Point(6, 361);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 17;
@@ -731,7 +848,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(326, 32);
+            this.btoutcool.Location = new System.Drawing.Point(172, 361);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 18;
@@ -739,14 +856,14 @@ namespace Caldelio
             // 
             // Tb_CO2_ActualCO2ppm
             // 
-            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(486, 32);
+            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(338, 361);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_ActualCO2ppm.TabIndex = 19;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(646, 32);
+            this.PbMaxSize.Location = new System.Drawing.Point(504, 361);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 20;
@@ -754,7 +871,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 21;
@@ -762,7 +879,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 58);
+            this.PbMinSize.Location = new System.Drawing.Point(6, 387);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 22;
@@ -770,7 +887,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 58);
+            this.BtLatchDI2.Location = new System.Drawing.Point(160, 6);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 23;
@@ -778,36 +895,38 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(486, 58);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(172, 387);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 24;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(646, 58);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(338, 387);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 25;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 84);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(504, 387);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
+            this.GbInitialization.Size = new System.Drawing.Size(162, 64);
             this.GbInitialization.TabIndex = 26;
             this.GbInitialization.Text = "GbInitialization";
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(166, 84);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(6, 413);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 27;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(326, 84);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(172, 413);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 28;
@@ -815,91 +934,91 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(486, 84);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(338, 413);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 29;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(646, 84);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 439);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 30;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 170);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(172, 439);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 31;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 170);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(338, 439);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 32;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(326, 170);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(504, 457);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 33;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 6);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 465);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 34;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 6);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(172, 465);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 35;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(326, 6);
+            this.TbPIDHeat.Location = new System.Drawing.Point(338, 465);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 36;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(486, 6);
+            this.TbPIDCool.Location = new System.Drawing.Point(504, 483);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 37;
             // 
             // TbVAVoutput
             // 
-            this.TbVAVoutput.Location = new System.Drawing.Point(646, 6);
+            this.TbVAVoutput.Location = new System.Drawing.Point(6, 491);
             this.TbVAVoutput.Name = "TbVAVoutput";
             this.TbVAVoutput.Size = new System.Drawing.Size(150, 20);
             this.TbVAVoutput.TabIndex = 38;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(6, 32);
+            this.TbUCcommstate.Location = new System.Drawing.Point(172, 491);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 39;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(166, 32);
+            this.TbActTemp.Location = new System.Drawing.Point(338, 491);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 40;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(326, 32);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(504, 509);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 41;
@@ -909,63 +1028,63 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(486, 32);
+            this.TbActMode.Location = new System.Drawing.Point(6, 517);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 42;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(646, 32);
+            this.TbSetptHeat.Location = new System.Drawing.Point(172, 517);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 43;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(6, 58);
+            this.TbSetptCool.Location = new System.Drawing.Point(338, 517);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 44;
             // 
             // Tb_rH_ActualrH
             // 
-            this.Tb_rH_ActualrH.Location = new System.Drawing.Point(166, 58);
+            this.Tb_rH_ActualrH.Location = new System.Drawing.Point(504, 535);
             this.Tb_rH_ActualrH.Name = "Tb_rH_ActualrH";
             this.Tb_rH_ActualrH.Size = new System.Drawing.Size(150, 20);
             this.Tb_rH_ActualrH.TabIndex = 45;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(326, 58);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 543);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 46;
             // 
             // TbAO1Outputs
             // 
-            this.TbAO1Outputs.Location = new System.Drawing.Point(486, 58);
+            this.TbAO1Outputs.Location = new System.Drawing.Point(172, 543);
             this.TbAO1Outputs.Name = "TbAO1Outputs";
             this.TbAO1Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO1Outputs.TabIndex = 47;
             // 
             // TbAO2Outputs
             // 
-            this.TbAO2Outputs.Location = new System.Drawing.Point(646, 58);
+            this.TbAO2Outputs.Location = new System.Drawing.Point(338, 543);
             this.TbAO2Outputs.Name = "TbAO2Outputs";
             this.TbAO2Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO2Outputs.TabIndex = 48;
             // 
             // TbAO3Outputs
             // 
-            this.TbAO3Outputs.Location = new System.Drawing.Point(6, 84);
+            this.TbAO3Outputs.Location = new System.Drawing.Point(504, 561);
             this.TbAO3Outputs.Name = "TbAO3Outputs";
             this.TbAO3Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO3Outputs.TabIndex = 49;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(166, 84);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(6, 569);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 50;
@@ -974,7 +1093,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
-            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(326, 84);
+            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(172, 569);
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusUPTIME.TabIndex = 51;
@@ -983,7 +1102,7 @@ namespace Caldelio
             // 
             // toolStripStatusSTATUS
             // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(486, 84);
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(338, 569);
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusSTATUS.TabIndex = 52;
@@ -992,7 +1111,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(646, 84);
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
+            this.CbBaudrate.Location = new System.Drawing.Point(504, 587);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 53;
@@ -1000,14 +1128,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(6, 110);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 16);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 54;
             // 
             // toolStripStatusINIT
             // 
-            this.toolStripStatusINIT.Location = new System.Drawing.Point(166, 110);
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(6, 595);
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusINIT.TabIndex = 55;
@@ -1016,7 +1144,7 @@ namespace Caldelio
             // 
             // toolStripStatusCOMMISSIONING
             // 
-            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(326, 110);
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(172, 595);
             this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusCOMMISSIONING.TabIndex = 56;
@@ -1035,7 +1163,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(160, 6);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 58;
@@ -1045,7 +1173,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(314, 6);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 59;
@@ -1055,7 +1183,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 60;
@@ -1064,7 +1192,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(646, 6);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(314, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 61;
@@ -1073,21 +1201,21 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox40.Location = new System.Drawing.Point(468, 6);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 62;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox41.Location = new System.Drawing.Point(6, 32);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 63;
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(326, 32);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(160, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 64;
@@ -1096,7 +1224,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(486, 32);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(160, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 65;
@@ -1105,21 +1233,21 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox38.Location = new System.Drawing.Point(314, 32);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 66;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox36.Location = new System.Drawing.Point(468, 32);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 67;
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(166, 58);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(314, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 68;
@@ -1128,7 +1256,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(326, 58);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 69;
@@ -1137,28 +1265,28 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox34.Location = new System.Drawing.Point(160, 58);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 70;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox35.Location = new System.Drawing.Point(314, 58);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 71;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox37.Location = new System.Drawing.Point(468, 58);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 72;
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(166, 84);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(468, 6);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 73;
@@ -1167,35 +1295,35 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 84);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 74;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox32.Location = new System.Drawing.Point(160, 84);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 75;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox33.Location = new System.Drawing.Point(314, 84);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 76;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox39.Location = new System.Drawing.Point(468, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 77;
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(166, 110);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 78;
@@ -1204,42 +1332,46 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 110);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 79;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox44.Location = new System.Drawing.Point(160, 110);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 80;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox45.Location = new System.Drawing.Point(314, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 81;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox46.Location = new System.Drawing.Point(468, 110);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 82;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 136);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 83;
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(646, 6);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 84;
@@ -1247,7 +1379,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(6, 32);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(160, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 85;
@@ -1255,7 +1390,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 32);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 86;
@@ -1264,23 +1399,31 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(326, 32);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
             this.groupBox9.TabIndex = 87;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(486, 32);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(172, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
             this.groupBox10.TabIndex = 88;
             this.groupBox10.Text = "groupBox10";
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 89;
@@ -1289,7 +1432,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 118);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 90;
@@ -1298,7 +1441,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(166, 118);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 91;
@@ -1307,7 +1450,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(326, 118);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 92;
@@ -1316,7 +1459,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(486, 118);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 93;
@@ -1325,7 +1468,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(646, 118);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 94;
@@ -1334,7 +1477,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 144);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 95;
@@ -1343,7 +1486,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(166, 144);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(338, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 96;
@@ -1352,7 +1495,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(326, 144);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(504, 6);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 97;
@@ -1361,7 +1504,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(486, 144);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 98;
@@ -1370,7 +1513,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 144);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 99;
@@ -1379,7 +1522,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 170);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 100;
@@ -1388,7 +1531,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 170);
+            this.BtSynchronize.Location = new System.Drawing.Point(338, 595);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 101;
@@ -1397,7 +1540,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(326, 170);
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 102;
@@ -1405,7 +1551,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(160, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 103;
@@ -1413,7 +1562,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(314, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 104;
@@ -1421,7 +1573,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(468, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 105;
@@ -1429,7 +1584,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 106;
@@ -1438,7 +1593,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 107;
@@ -1457,7 +1612,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 109;
@@ -1466,7 +1621,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 110;
@@ -1475,7 +1630,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(160, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 111;
@@ -1485,7 +1640,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 112;
@@ -1494,7 +1649,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 113;
@@ -1503,7 +1658,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 114;
@@ -1512,7 +1667,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 115;
@@ -1521,7 +1676,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(314, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 116;
@@ -1531,7 +1686,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(646, 58);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 117;
@@ -1540,7 +1695,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(468, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 118;
@@ -1550,7 +1705,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 119;
@@ -1559,7 +1714,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 120;
@@ -1568,7 +1723,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 121;
@@ -1577,7 +1732,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(646, 84);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 122;
@@ -1586,7 +1741,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 110);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 123;
@@ -1595,7 +1750,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 124;
@@ -1605,7 +1760,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 110);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 82);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 125;
@@ -1614,7 +1769,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 104);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 126;
@@ -1623,7 +1778,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(160, 58);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 127;
@@ -1633,7 +1788,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 128;
@@ -1642,7 +1797,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(160, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 129;
@@ -1651,7 +1806,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(314, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 130;
@@ -1660,7 +1815,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(468, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 131;
@@ -1669,7 +1824,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 132;
@@ -1678,7 +1833,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(160, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 133;
@@ -1687,7 +1842,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(314, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 134;
@@ -1696,7 +1851,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(468, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 135;
@@ -1714,7 +1869,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(160, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 137;
@@ -1723,7 +1878,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(314, 58);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 138;
@@ -1732,7 +1887,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(486, 58);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 139;
@@ -1742,7 +1897,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(172, 32);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 140;
@@ -1752,7 +1907,11 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 84);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(338, 32);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 141;
@@ -1760,7 +1919,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(504, 32);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 142;
@@ -1770,7 +1929,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 143;
@@ -1780,7 +1939,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(486, 84);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 144;
@@ -1790,7 +1949,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(646, 84);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(338, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 145;
@@ -1800,7 +1959,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 110);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(504, 58);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 146;
@@ -1810,7 +1969,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverVAV_Value
             // 
-            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(166, 110);
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(6, 6);
             this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
             this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 147;
@@ -1820,7 +1979,7 @@ namespace Caldelio
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(326, 110);
+            this.TbVAVminimum.Location = new System.Drawing.Point(6, 84);
             this.TbVAVminimum.Name = "TbVAVminimum";
             this.TbVAVminimum.Size = new System.Drawing.Size(150, 20);
             this.TbVAVminimum.TabIndex = 148;
@@ -1830,7 +1989,7 @@ namespace Caldelio
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(6, 6);
+            this.TbAQPband.Location = new System.Drawing.Point(172, 84);
             this.TbAQPband.Name = "TbAQPband";
             this.TbAQPband.Size = new System.Drawing.Size(150, 20);
             this.TbAQPband.TabIndex = 149;
@@ -1840,7 +1999,7 @@ namespace Caldelio
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(166, 6);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(338, 84);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
             this.TbAQsetpoint.Size = new System.Drawing.Size(150, 20);
             this.TbAQsetpoint.TabIndex = 150;
@@ -1850,7 +2009,7 @@ namespace Caldelio
             // 
             // TbrHsensorcorr
             // 
-            this.TbrHsensorcorr.Location = new System.Drawing.Point(326, 6);
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(504, 84);
             this.TbrHsensorcorr.Name = "TbrHsensorcorr";
             this.TbrHsensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbrHsensorcorr.TabIndex = 151;
@@ -1860,7 +2019,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 152;
@@ -1869,7 +2028,7 @@ namespace Caldelio
             // 
             // CbAO1Heating
             // 
-            this.CbAO1Heating.Location = new System.Drawing.Point(646, 6);
+            this.CbAO1Heating.Location = new System.Drawing.Point(160, 6);
             this.CbAO1Heating.Name = "CbAO1Heating";
             this.CbAO1Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Heating.TabIndex = 153;
@@ -1878,7 +2037,7 @@ namespace Caldelio
             // 
             // CbAO1Cooling
             // 
-            this.CbAO1Cooling.Location = new System.Drawing.Point(6, 32);
+            this.CbAO1Cooling.Location = new System.Drawing.Point(314, 6);
             this.CbAO1Cooling.Name = "CbAO1Cooling";
             this.CbAO1Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Cooling.TabIndex = 154;
@@ -1887,7 +2046,7 @@ namespace Caldelio
             // 
             // CbAO1DIDHeating
             // 
-            this.CbAO1DIDHeating.Location = new System.Drawing.Point(166, 32);
+            this.CbAO1DIDHeating.Location = new System.Drawing.Point(468, 6);
             this.CbAO1DIDHeating.Name = "CbAO1DIDHeating";
             this.CbAO1DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDHeating.TabIndex = 155;
@@ -1896,7 +2055,7 @@ namespace Caldelio
             // 
             // CbAO1DIDCooling
             // 
-            this.CbAO1DIDCooling.Location = new System.Drawing.Point(326, 32);
+            this.CbAO1DIDCooling.Location = new System.Drawing.Point(6, 32);
             this.CbAO1DIDCooling.Name = "CbAO1DIDCooling";
             this.CbAO1DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDCooling.TabIndex = 156;
@@ -1905,7 +2064,7 @@ namespace Caldelio
             // 
             // CbAO1CO2
             // 
-            this.CbAO1CO2.Location = new System.Drawing.Point(486, 32);
+            this.CbAO1CO2.Location = new System.Drawing.Point(160, 32);
             this.CbAO1CO2.Name = "CbAO1CO2";
             this.CbAO1CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO1CO2.TabIndex = 157;
@@ -1914,7 +2073,7 @@ namespace Caldelio
             // 
             // CbAO1Manual
             // 
-            this.CbAO1Manual.Location = new System.Drawing.Point(646, 32);
+            this.CbAO1Manual.Location = new System.Drawing.Point(314, 32);
             this.CbAO1Manual.Name = "CbAO1Manual";
             this.CbAO1Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Manual.TabIndex = 158;
@@ -1923,7 +2082,7 @@ namespace Caldelio
             // 
             // CbAO2Heating
             // 
-            this.CbAO2Heating.Location = new System.Drawing.Point(6, 58);
+            this.CbAO2Heating.Location = new System.Drawing.Point(468, 32);
             this.CbAO2Heating.Name = "CbAO2Heating";
             this.CbAO2Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Heating.TabIndex = 159;
@@ -1932,7 +2091,7 @@ namespace Caldelio
             // 
             // CbAO2Cooling
             // 
-            this.CbAO2Cooling.Location = new System.Drawing.Point(166, 58);
+            this.CbAO2Cooling.Location = new System.Drawing.Point(6, 58);
             this.CbAO2Cooling.Name = "CbAO2Cooling";
             this.CbAO2Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Cooling.TabIndex = 160;
@@ -1941,7 +2100,7 @@ namespace Caldelio
             // 
             // CbAO2DIDHeating
             // 
-            this.CbAO2DIDHeating.Location = new System.Drawing.Point(326, 58);
+            this.CbAO2DIDHeating.Location = new System.Drawing.Point(160, 58);
             this.CbAO2DIDHeating.Name = "CbAO2DIDHeating";
             this.CbAO2DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDHeating.TabIndex = 161;
@@ -1950,7 +2109,7 @@ namespace Caldelio
             // 
             // CbAO2DIDCooling
             // 
-            this.CbAO2DIDCooling.Location = new System.Drawing.Point(486, 58);
+            this.CbAO2DIDCooling.Location = new System.Drawing.Point(314, 58);
             this.CbAO2DIDCooling.Name = "CbAO2DIDCooling";
             this.CbAO2DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDCooling.TabIndex = 162;
@@ -1959,7 +2118,7 @@ namespace Caldelio
             // 
             // CbAO2CO2
             // 
-            this.CbAO2CO2.Location = new System.Drawing.Point(646, 58);
+            this.CbAO2CO2.Location = new System.Drawing.Point(468, 58);
             this.CbAO2CO2.Name = "CbAO2CO2";
             this.CbAO2CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO2CO2.TabIndex = 163;
@@ -1977,7 +2136,7 @@ namespace Caldelio
             // 
             // CbAO3Heating
             // 
-            this.CbAO3Heating.Location = new System.Drawing.Point(166, 84);
+            this.CbAO3Heating.Location = new System.Drawing.Point(160, 84);
             this.CbAO3Heating.Name = "CbAO3Heating";
             this.CbAO3Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Heating.TabIndex = 165;
@@ -1986,7 +2145,7 @@ namespace Caldelio
             // 
             // CbAO3Cooling
             // 
-            this.CbAO3Cooling.Location = new System.Drawing.Point(326, 84);
+            this.CbAO3Cooling.Location = new System.Drawing.Point(314, 84);
             this.CbAO3Cooling.Name = "CbAO3Cooling";
             this.CbAO3Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Cooling.TabIndex = 166;
@@ -1995,7 +2154,7 @@ namespace Caldelio
             // 
             // CbAO3DIDHeating
             // 
-            this.CbAO3DIDHeating.Location = new System.Drawing.Point(486, 84);
+            this.CbAO3DIDHeating.Location = new System.Drawing.Point(468, 84);
             this.CbAO3DIDHeating.Name = "CbAO3DIDHeating";
             this.CbAO3DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDHeating.TabIndex = 167;
@@ -2004,7 +2163,7 @@ namespace Caldelio
             // 
             // CbAO3DIDCooling
             // 
-            this.CbAO3DIDCooling.Location = new System.Drawing.Point(646, 84);
+            this.CbAO3DIDCooling.Location = new System.Drawing.Point(6, 110);
             this.CbAO3DIDCooling.Name = "CbAO3DIDCooling";
             this.CbAO3DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDCooling.TabIndex = 168;
@@ -2013,7 +2172,7 @@ namespace Caldelio
             // 
             // CbAO3CO2
             // 
-            this.CbAO3CO2.Location = new System.Drawing.Point(6, 110);
+            this.CbAO3CO2.Location = new System.Drawing.Point(160, 110);
             this.CbAO3CO2.Name = "CbAO3CO2";
             this.CbAO3CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO3CO2.TabIndex = 169;
@@ -2022,7 +2181,7 @@ namespace Caldelio
             // 
             // CbAO3Manual
             // 
-            this.CbAO3Manual.Location = new System.Drawing.Point(166, 110);
+            this.CbAO3Manual.Location = new System.Drawing.Point(314, 110);
             this.CbAO3Manual.Name = "CbAO3Manual";
             this.CbAO3Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Manual.TabIndex = 170;
@@ -2031,7 +2190,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_DIDVolumeSetpoint
             // 
-            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(326, 110);
+            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(468, 110);
             this.Cb_Outputs_DIDVolumeSetpoint.Name = "Cb_Outputs_DIDVolumeSetpoint";
             this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_DIDVolumeSetpoint.TabIndex = 171;
@@ -2041,7 +2200,7 @@ namespace Caldelio
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(6, 6);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(172, 110);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
             this.TbTimedelayswitch.Size = new System.Drawing.Size(150, 20);
             this.TbTimedelayswitch.TabIndex = 172;
@@ -2050,7 +2209,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(314, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 173;
@@ -2058,7 +2220,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(468, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 174;
@@ -2066,7 +2231,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 175;
@@ -2074,7 +2242,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(160, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 176;
@@ -2082,7 +2253,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverVAV
             // 
-            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(6, 32);
+            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(6, 136);
             this.Chb_Outputs_ManualOverVAV.Name = "Chb_Outputs_ManualOverVAV";
             this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverVAV.TabIndex = 177;
@@ -2091,7 +2262,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(166, 32);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(160, 136);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 178;
@@ -2100,7 +2271,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(314, 136);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 179;
@@ -2110,7 +2281,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(486, 32);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(468, 136);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 180;
@@ -2119,7 +2290,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(646, 32);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 162);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 181;
@@ -2129,7 +2300,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 182;
@@ -2138,7 +2309,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(166, 58);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(160, 162);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 183;
@@ -2147,7 +2318,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(326, 58);
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(314, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 184;
@@ -2156,7 +2331,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(486, 58);
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(468, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 185;
@@ -2165,7 +2344,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Enable
             // 
-            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(646, 58);
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 186;
@@ -2174,7 +2353,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 84);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 187;
@@ -2184,7 +2363,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(166, 84);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(160, 58);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 188;
@@ -2192,14 +2371,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(326, 84);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(504, 613);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 189;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(486, 84);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 621);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 190;
@@ -2208,7 +2387,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(646, 84);
+            this.LbModul.Location = new System.Drawing.Point(172, 621);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 191;
@@ -2219,21 +2398,21 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 110);
+            this.TbModulHexa.Location = new System.Drawing.Point(338, 621);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 192;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(166, 110);
+            this.TbAddress.Location = new System.Drawing.Point(504, 639);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 193;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(326, 110);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 647);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 194;
@@ -2244,7 +2423,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 6);
+            this.LbBaudrate.Location = new System.Drawing.Point(172, 647);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 195;
@@ -2253,128 +2432,151 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 126);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 196;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 148);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 197;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 170);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 198;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 82);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 199;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 104);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 200;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox27.Location = new System.Drawing.Point(162, 16);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 201;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox26.Location = new System.Drawing.Point(162, 38);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 202;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox20.Location = new System.Drawing.Point(162, 60);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 203;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 126);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 204;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox9.Location = new System.Drawing.Point(162, 82);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 205;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 148);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 206;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox8.Location = new System.Drawing.Point(162, 104);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 207;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox7.Location = new System.Drawing.Point(162, 126);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 208;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox6.Location = new System.Drawing.Point(162, 148);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 209;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox5.Location = new System.Drawing.Point(162, 170);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 210;
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 84);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(318, 196);
             this.groupBox13.TabIndex = 211;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 84);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(328, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(162, 174);
             this.groupBox12.TabIndex = 212;
             this.groupBox12.Text = "groupBox12";
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 213;
@@ -2382,7 +2584,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(646, 84);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 214;
@@ -2390,7 +2592,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 170);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 215;
@@ -2398,7 +2600,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(166, 170);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 216;
@@ -2406,7 +2608,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(326, 170);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 217;
@@ -2414,7 +2616,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 218;
@@ -2422,7 +2624,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 219;
@@ -2430,7 +2632,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 220;
@@ -2438,7 +2640,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 221;
@@ -2446,7 +2648,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Disable
             // 
-            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
             this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 222;
@@ -2454,7 +2656,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 223;
@@ -2462,14 +2664,14 @@ namespace Caldelio
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(166, 32);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(338, 110);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
             this.TbCO2sensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbCO2sensorcorr.TabIndex = 224;
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(468, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 225;
@@ -2479,7 +2681,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 226;
@@ -2489,7 +2691,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(160, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 227;
@@ -2499,7 +2701,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(314, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 228;
@@ -2509,7 +2711,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(468, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 229;
@@ -2519,7 +2721,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 230;
@@ -2529,7 +2731,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(160, 58);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 231;
@@ -2539,7 +2741,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(314, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 232;
@@ -2549,7 +2751,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(504, 110);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 233;
@@ -2559,7 +2761,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 234;
@@ -2569,7 +2771,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(172, 136);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 235;
@@ -2579,7 +2781,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(486, 84);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(338, 647);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 236;
@@ -2588,7 +2790,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(646, 84);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 38);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 237;
@@ -2597,7 +2799,7 @@ namespace Caldelio
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 110);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(504, 665);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_DI2Clear.TabIndex = 238;
@@ -2658,9 +2860,60 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 270);
+            this.ClientSize = new System.Drawing.Size(692, 697);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.Tb_CO2_ActualCO2ppm);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbVAVoutput);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.Tb_rH_ActualrH);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbAO1Outputs);
+            this.Controls.Add(this.TbAO2Outputs);
+            this.Controls.Add(this.TbAO3Outputs);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.toolStripStatusUPTIME);
+            this.Controls.Add(this.toolStripStatusSTATUS);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.toolStripStatusINIT);
+            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.Bt_Digital_DI2Clear);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0504_fw_0100";
             this.Text = "Form_id_0504_fw_0100";
@@ -2722,6 +2975,48 @@ namespace Caldelio
             this.tabPage9.PerformLayout();
             this.tabPage10.ResumeLayout(false);
             this.tabPage10.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage13.ResumeLayout(false);
+            this.tabPage13.PerformLayout();
+            this.tabPage14.ResumeLayout(false);
+            this.tabPage14.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsConvector.ResumeLayout(false);
+            this.GbControllerSettingsConvector.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2967,5 +3262,20 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.TabPage tabPage10;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsConvector;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage tabPage13;
+        private System.Windows.Forms.TabPage tabPage14;
     }
 }

@@ -257,6 +257,21 @@ namespace Caldelio
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage9 = new System.Windows.Forms.TabPage();
             this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsConvector = new System.Windows.Forms.GroupBox();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
+            this.tabPage14 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
@@ -301,6 +316,27 @@ namespace Caldelio
             this.tabPage8.SuspendLayout();
             this.tabPage9.SuspendLayout();
             this.tabPage10.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage13.SuspendLayout();
+            this.tabPage14.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsConvector.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -315,62 +351,25 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage8);
             this.tabControl1.Controls.Add(this.tabPage9);
             this.tabControl1.Controls.Add(this.tabPage10);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 290);
+            this.tabControl1.Size = new System.Drawing.Size(680, 302);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.tabPage1.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabPage1.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage1.Controls.Add(this.pictureBox29);
-            this.tabPage1.Controls.Add(this.pictureBox28);
-            this.tabPage1.Controls.Add(this.pictureBox30);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage1.Controls.Add(this.pictureBox4);
-            this.tabPage1.Controls.Add(this.pictureBox1);
-            this.tabPage1.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage1.Controls.Add(this.pictureBox27);
-            this.tabPage1.Controls.Add(this.pictureBox26);
-            this.tabPage1.Controls.Add(this.pictureBox20);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage1.Controls.Add(this.pictureBox3);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage1.Controls.Add(this.pictureBox9);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage1.Controls.Add(this.pictureBox2);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage1.Controls.Add(this.pictureBox8);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 264);
+            this.tabPage1.Size = new System.Drawing.Size(672, 276);
             this.tabPage1.TabIndex = 1;
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Presence mode";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage2.Controls.Add(this.pictureBox7);
-            this.tabPage2.Controls.Add(this.pictureBox6);
-            this.tabPage2.Controls.Add(this.pictureBox5);
-            this.tabPage2.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage2.Controls.Add(this.ChbOutputsManualSWCO);
             this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
             this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
@@ -380,276 +379,399 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
             this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_FanMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 264);
+            this.tabPage2.Size = new System.Drawing.Size(672, 276);
             this.tabPage2.TabIndex = 2;
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Allowed operation modes";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.tabPage3.Controls.Add(this.groupBox10);
-            this.tabPage3.Controls.Add(this.groupBox9);
-            this.tabPage3.Controls.Add(this.groupBox13);
-            this.tabPage3.Controls.Add(this.groupBox12);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabPage3.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabPage3.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.tabPage3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.TbVAVminimum);
+            this.tabPage3.Controls.Add(this.TbAQPband);
+            this.tabPage3.Controls.Add(this.TbAQsetpoint);
+            this.tabPage3.Controls.Add(this.TbrHsensorcorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage3.Controls.Add(this.TbCO2sensorcorr);
+            this.tabPage3.Controls.Add(this.TbTimedelayswitch);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsRegulationType);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 264);
+            this.tabPage3.Size = new System.Drawing.Size(672, 276);
             this.tabPage3.TabIndex = 3;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Controller settings";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage4.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage4.Controls.Add(this.TbVAVminimum);
-            this.tabPage4.Controls.Add(this.TbAQPband);
-            this.tabPage4.Controls.Add(this.TbAQsetpoint);
-            this.tabPage4.Controls.Add(this.TbrHsensorcorr);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Mode);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_LCD);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Knob);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage4.Controls.Add(this.BtLatchDI1);
+            this.tabPage4.Controls.Add(this.BtLatchDI2);
+            this.tabPage4.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage4.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsConvector);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 264);
+            this.tabPage4.Size = new System.Drawing.Size(672, 276);
             this.tabPage4.TabIndex = 4;
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Drives settings";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabPage5.Controls.Add(this.BtSynchronize);
-            this.tabPage5.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage5.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage5.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage5.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage5.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage5.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage5.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage5.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage5.Controls.Add(this.Tb_Temperature_SetExternalTemp);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 264);
+            this.tabPage5.Size = new System.Drawing.Size(672, 276);
             this.tabPage5.TabIndex = 5;
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Temperature and time parameters";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
-            this.tabPage6.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabPage6.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage6.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage6.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage6.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 264);
+            this.tabPage6.Size = new System.Drawing.Size(672, 276);
             this.tabPage6.TabIndex = 6;
-            this.tabPage6.Text = "tabPage6";
+            this.tabPage6.Text = "Inputs";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage7.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage7.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage7.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage7.Controls.Add(this.TbFirmwareHex);
-            this.tabPage7.Controls.Add(this.LbFirmware);
-            this.tabPage7.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage7.Controls.Add(this.LbModul);
-            this.tabPage7.Controls.Add(this.TbModulHexa);
-            this.tabPage7.Controls.Add(this.TbAddress);
-            this.tabPage7.Controls.Add(this.CbNewAddress);
-            this.tabPage7.Controls.Add(this.CbBaudrate);
-            this.tabPage7.Controls.Add(this.btdi1);
-            this.tabPage7.Controls.Add(this.BtInputsDI1);
-            this.tabPage7.Controls.Add(this.btdi2);
-            this.tabPage7.Controls.Add(this.BtInputsDI2);
-            this.tabPage7.Controls.Add(this.btoutheat);
-            this.tabPage7.Controls.Add(this.btoutcool);
-            this.tabPage7.Controls.Add(this.btoutfan1);
-            this.tabPage7.Controls.Add(this.btoutfan2);
-            this.tabPage7.Controls.Add(this.btoutfan3);
-            this.tabPage7.Controls.Add(this.BtLatchDI1);
-            this.tabPage7.Controls.Add(this.BtLatchDI2);
-            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage7.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage7.Controls.Add(this.CbAO3Manual);
+            this.tabPage7.Controls.Add(this.CbAO3CO2);
+            this.tabPage7.Controls.Add(this.CbAO3DIDCooling);
+            this.tabPage7.Controls.Add(this.CbAO3DIDHeating);
+            this.tabPage7.Controls.Add(this.CbAO3Cooling);
+            this.tabPage7.Controls.Add(this.CbAO3Heating);
+            this.tabPage7.Controls.Add(this.CbAO2Manual);
+            this.tabPage7.Controls.Add(this.CbAO2CO2);
+            this.tabPage7.Controls.Add(this.CbAO2Heating);
+            this.tabPage7.Controls.Add(this.CbAO2DIDCooling);
+            this.tabPage7.Controls.Add(this.CbAO2Cooling);
+            this.tabPage7.Controls.Add(this.CbAO2DIDHeating);
+            this.tabPage7.Controls.Add(this.CbAO1Manual);
+            this.tabPage7.Controls.Add(this.CbAO1CO2);
+            this.tabPage7.Controls.Add(this.CbAO1DIDCooling);
+            this.tabPage7.Controls.Add(this.CbAO1DIDHeating);
+            this.tabPage7.Controls.Add(this.CbAO1Cooling);
+            this.tabPage7.Controls.Add(this.CbAO1Heating);
+            this.tabPage7.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
+            this.tabPage7.Controls.Add(this.TbAO3OutputsMax);
+            this.tabPage7.Controls.Add(this.TbAO3OutputsMin);
+            this.tabPage7.Controls.Add(this.TbAO2OutputsMax);
+            this.tabPage7.Controls.Add(this.TbAO2OutputsMin);
+            this.tabPage7.Controls.Add(this.TbAO1OutputsMax);
+            this.tabPage7.Controls.Add(this.TbAO1OutputsMin);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 264);
+            this.tabPage7.Size = new System.Drawing.Size(672, 276);
             this.tabPage7.TabIndex = 7;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Text = "Outputs";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Tb_RTC_Time);
-            this.tabPage8.Controls.Add(this.Tb_RTC_Day);
-            this.tabPage8.Controls.Add(this.Tb_RTC_Date);
-            this.tabPage8.Controls.Add(this.TbPIDHeat);
-            this.tabPage8.Controls.Add(this.TbPIDCool);
-            this.tabPage8.Controls.Add(this.TbFanspeed);
-            this.tabPage8.Controls.Add(this.TbUCcommstate);
-            this.tabPage8.Controls.Add(this.TbActTemp);
-            this.tabPage8.Controls.Add(this.TbOutsideTemp);
-            this.tabPage8.Controls.Add(this.TbActMode);
-            this.tabPage8.Controls.Add(this.TbSetptHeat);
-            this.tabPage8.Controls.Add(this.TbSetptCool);
-            this.tabPage8.Controls.Add(this.TbSetTempCorr);
-            this.tabPage8.Controls.Add(this.PictureEepromWrite);
-            this.tabPage8.Controls.Add(this.toolStripStatusUPTIME);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetExternalTemp);
-            this.tabPage8.Controls.Add(this.pictureBox40);
-            this.tabPage8.Controls.Add(this.pictureBox41);
-            this.tabPage8.Controls.Add(this.pictureBox38);
-            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 264);
+            this.tabPage8.Size = new System.Drawing.Size(672, 276);
             this.tabPage8.TabIndex = 8;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Text = "Serial port";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.pictureBox36);
-            this.tabPage9.Controls.Add(this.pictureBox34);
-            this.tabPage9.Controls.Add(this.pictureBox35);
-            this.tabPage9.Controls.Add(this.pictureBox37);
-            this.tabPage9.Controls.Add(this.pictureBox31);
-            this.tabPage9.Controls.Add(this.pictureBox32);
-            this.tabPage9.Controls.Add(this.pictureBox33);
-            this.tabPage9.Controls.Add(this.pictureBox39);
-            this.tabPage9.Controls.Add(this.pictureBox43);
-            this.tabPage9.Controls.Add(this.pictureBox44);
-            this.tabPage9.Controls.Add(this.pictureBox45);
-            this.tabPage9.Controls.Add(this.pictureBox46);
-            this.tabPage9.Controls.Add(this.pictureBox47);
-            this.tabPage9.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage9.Controls.Add(this.LbBaudrate);
-            this.tabPage9.Controls.Add(this.GbInitialization);
-            this.tabPage9.Controls.Add(this.PbMinSize);
-            this.tabPage9.Controls.Add(this.PbMaxSize);
-            this.tabPage9.Controls.Add(this.TbCO2sensorcorr);
-            this.tabPage9.Controls.Add(this.TbTimedelayswitch);
-            this.tabPage9.Controls.Add(this.CbAO3Manual);
-            this.tabPage9.Controls.Add(this.CbAO3CO2);
-            this.tabPage9.Controls.Add(this.CbAO3DIDCooling);
-            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Controls.Add(this.tabControl3);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 264);
+            this.tabPage9.Size = new System.Drawing.Size(672, 276);
             this.tabPage9.TabIndex = 9;
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Text = "Fanmode";
             this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // tabPage10
             // 
-            this.tabPage10.Controls.Add(this.CbAO3DIDHeating);
-            this.tabPage10.Controls.Add(this.CbAO3Cooling);
-            this.tabPage10.Controls.Add(this.CbAO3Heating);
-            this.tabPage10.Controls.Add(this.CbAO2Manual);
-            this.tabPage10.Controls.Add(this.CbAO2CO2);
-            this.tabPage10.Controls.Add(this.CbAO2Heating);
-            this.tabPage10.Controls.Add(this.CbAO2DIDCooling);
-            this.tabPage10.Controls.Add(this.CbAO2Cooling);
-            this.tabPage10.Controls.Add(this.CbAO2DIDHeating);
-            this.tabPage10.Controls.Add(this.CbAO1Manual);
-            this.tabPage10.Controls.Add(this.CbAO1CO2);
-            this.tabPage10.Controls.Add(this.CbAO1DIDCooling);
-            this.tabPage10.Controls.Add(this.CbAO1DIDHeating);
-            this.tabPage10.Controls.Add(this.CbAO1Cooling);
-            this.tabPage10.Controls.Add(this.CbAO1Heating);
-            this.tabPage10.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
-            this.tabPage10.Controls.Add(this.TbAO3OutputsMax);
-            this.tabPage10.Controls.Add(this.TbAO3OutputsMin);
-            this.tabPage10.Controls.Add(this.TbAO2OutputsMax);
-            this.tabPage10.Controls.Add(this.TbAO2OutputsMin);
-            this.tabPage10.Controls.Add(this.TbAO1OutputsMax);
-            this.tabPage10.Controls.Add(this.TbAO1OutputsMin);
-            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage10.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage10.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage10.Name = "tabPage10";
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage10.Size = new System.Drawing.Size(812, 264);
+            this.tabPage10.Size = new System.Drawing.Size(672, 276);
             this.tabPage10.TabIndex = 10;
-            this.tabPage10.Text = "tabPage10";
+            this.tabPage10.Text = "Backlight";
             this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage11);
+            this.tabControl2.Controls.Add(this.tabPage12);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(660, 234);
+            this.tabControl2.TabIndex = 241;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.groupBox10);
+            this.tabPage11.Controls.Add(this.groupBox9);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(652, 208);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.groupBox13);
+            this.tabPage12.Controls.Add(this.groupBox12);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(652, 208);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage13);
+            this.tabControl3.Controls.Add(this.tabPage14);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(660, 188);
+            this.tabControl3.TabIndex = 242;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage13
+            // 
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage13.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage13.Location = new System.Drawing.Point(4, 22);
+            this.tabPage13.Name = "tabPage13";
+            this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage13.Size = new System.Drawing.Size(652, 162);
+            this.tabPage13.TabIndex = 0;
+            this.tabPage13.Text = "Allowed modes";
+            this.tabPage13.UseVisualStyleBackColor = true;
+            // 
+            // tabPage14
+            // 
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage14.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage14.Controls.Add(this.pictureBox40);
+            this.tabPage14.Controls.Add(this.pictureBox41);
+            this.tabPage14.Controls.Add(this.pictureBox38);
+            this.tabPage14.Controls.Add(this.pictureBox36);
+            this.tabPage14.Controls.Add(this.pictureBox34);
+            this.tabPage14.Controls.Add(this.pictureBox35);
+            this.tabPage14.Controls.Add(this.pictureBox37);
+            this.tabPage14.Controls.Add(this.pictureBox31);
+            this.tabPage14.Controls.Add(this.pictureBox32);
+            this.tabPage14.Controls.Add(this.pictureBox33);
+            this.tabPage14.Controls.Add(this.pictureBox39);
+            this.tabPage14.Controls.Add(this.pictureBox43);
+            this.tabPage14.Controls.Add(this.pictureBox44);
+            this.tabPage14.Controls.Add(this.pictureBox45);
+            this.tabPage14.Controls.Add(this.pictureBox46);
+            this.tabPage14.Controls.Add(this.pictureBox47);
+            this.tabPage14.Location = new System.Drawing.Point(4, 22);
+            this.tabPage14.Name = "tabPage14";
+            this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage14.Size = new System.Drawing.Size(652, 162);
+            this.tabPage14.TabIndex = 1;
+            this.tabPage14.Text = "Set mode";
+            this.tabPage14.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(338, 136);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 243;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(504, 136);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 244;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(338, 6);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 64);
+            this.GbValveExcerciseFC.TabIndex = 245;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(504, 6);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 64);
+            this.ValvePolarityFC010.TabIndex = 246;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 32);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 247;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(6, 162);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsSlave.TabIndex = 248;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(172, 162);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 249;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(338, 206);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 250;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(504, 206);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsRegulationType.TabIndex = 251;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(172, 32);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsFancoilType.TabIndex = 252;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbControllerSettingsConvector
+            // 
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(338, 76);
+            this.GbControllerSettingsConvector.Name = "GbControllerSettingsConvector";
+            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsConvector.TabIndex = 253;
+            this.GbControllerSettingsConvector.TabStop = false;
+            this.GbControllerSettingsConvector.Text = "Convector";
             // 
             // Chb_Outputs_ManualOverVAV
             // 
@@ -662,7 +784,11 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(166, 6);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 12;
@@ -670,7 +796,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(326, 6);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(160, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 13;
@@ -678,7 +807,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 14;
@@ -687,28 +816,28 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 38);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 15;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 60);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 16;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 82);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 17;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 18;
@@ -717,21 +846,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 38);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 19;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 60);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 20;
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(160, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 21;
@@ -740,7 +869,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 58);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 104);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 22;
@@ -749,28 +878,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 126);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 23;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 148);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 24;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 170);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 25;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 82);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 26;
@@ -779,14 +908,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 104);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 27;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(162, 16);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 28;
@@ -795,14 +924,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox9.Location = new System.Drawing.Point(162, 38);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 29;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(646, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 126);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 30;
@@ -811,14 +940,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 148);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 31;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 110);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(162, 60);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 32;
@@ -827,14 +956,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox8.Location = new System.Drawing.Point(162, 82);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 33;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(162, 104);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 34;
@@ -843,28 +972,28 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox7.Location = new System.Drawing.Point(162, 126);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 35;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox6.Location = new System.Drawing.Point(162, 148);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 36;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox5.Location = new System.Drawing.Point(162, 170);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 37;
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(646, 6);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(314, 6);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 38;
@@ -873,7 +1002,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 39;
@@ -882,7 +1011,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 40;
@@ -891,7 +1020,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 41;
@@ -900,7 +1029,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 42;
@@ -909,7 +1038,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 43;
@@ -918,7 +1047,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 44;
@@ -927,7 +1056,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 45;
@@ -936,7 +1065,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 46;
@@ -945,7 +1074,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(486, 58);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(468, 6);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 47;
@@ -953,7 +1082,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 48;
@@ -962,7 +1091,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(160, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 49;
@@ -971,7 +1100,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(314, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 50;
@@ -980,7 +1109,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(326, 84);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(468, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 51;
@@ -989,7 +1118,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(486, 84);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 52;
@@ -998,7 +1127,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(646, 84);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(160, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 53;
@@ -1007,7 +1136,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 110);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(314, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 54;
@@ -1016,7 +1145,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 110);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(468, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 55;
@@ -1025,7 +1154,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 110);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 56;
@@ -1034,7 +1163,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(160, 58);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 57;
@@ -1043,7 +1172,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(314, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 58;
@@ -1052,46 +1181,80 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverVAV_Value
             // 
-            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(6, 32);
             this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
             this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 59;
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(486, 6);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
             this.groupBox10.TabIndex = 60;
             this.groupBox10.Text = "groupBox10";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(646, 6);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(172, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
             this.groupBox9.TabIndex = 61;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(6, 92);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(318, 196);
             this.groupBox13.TabIndex = 62;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(166, 92);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(328, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(162, 174);
             this.groupBox12.TabIndex = 63;
             this.groupBox12.Text = "groupBox12";
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 64;
@@ -1099,7 +1262,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(160, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 65;
@@ -1107,7 +1273,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(646, 92);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(160, 32);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 66;
@@ -1116,7 +1282,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 178);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(314, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 67;
@@ -1124,14 +1293,17 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(166, 178);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(314, 32);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 68;
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(326, 178);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(468, 6);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 69;
@@ -1139,21 +1311,21 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 178);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 70;
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(646, 178);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(160, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 71;
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 204);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(314, 32);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 72;
@@ -1161,7 +1333,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(166, 204);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(468, 32);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 73;
@@ -1169,7 +1341,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(326, 204);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 74;
@@ -1179,7 +1351,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(486, 204);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 6);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 75;
@@ -1189,7 +1361,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(646, 204);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(338, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 76;
@@ -1198,7 +1370,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 230);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(504, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 77;
@@ -1207,7 +1379,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(166, 230);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 78;
@@ -1216,7 +1388,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(326, 230);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(172, 32);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 79;
@@ -1225,7 +1397,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(338, 32);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 80;
@@ -1233,7 +1405,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(504, 32);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 81;
@@ -1243,7 +1415,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 6);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 82;
@@ -1253,7 +1425,11 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(486, 6);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(172, 58);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 83;
@@ -1261,7 +1437,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(646, 6);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(338, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 84;
@@ -1271,7 +1447,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(504, 58);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 85;
@@ -1281,105 +1457,117 @@ namespace Caldelio
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(166, 32);
+            this.TbVAVminimum.Location = new System.Drawing.Point(6, 84);
             this.TbVAVminimum.Name = "TbVAVminimum";
             this.TbVAVminimum.Size = new System.Drawing.Size(150, 20);
             this.TbVAVminimum.TabIndex = 86;
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(326, 32);
+            this.TbAQPband.Location = new System.Drawing.Point(172, 84);
             this.TbAQPband.Name = "TbAQPband";
             this.TbAQPband.Size = new System.Drawing.Size(150, 20);
             this.TbAQPband.TabIndex = 87;
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(486, 32);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(338, 84);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
             this.TbAQsetpoint.Size = new System.Drawing.Size(150, 20);
             this.TbAQsetpoint.TabIndex = 88;
             // 
             // TbrHsensorcorr
             // 
-            this.TbrHsensorcorr.Location = new System.Drawing.Point(646, 32);
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(504, 84);
             this.TbrHsensorcorr.Name = "TbrHsensorcorr";
             this.TbrHsensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbrHsensorcorr.TabIndex = 89;
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 58);
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 90;
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 58);
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(160, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 91;
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 58);
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(314, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 92;
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 58);
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(468, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 93;
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 94;
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(160, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 95;
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(314, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 96;
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(468, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 97;
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 98;
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(160, 58);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 99;
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 100;
@@ -1387,7 +1575,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 101;
@@ -1396,7 +1584,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 102;
@@ -1405,7 +1593,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 103;
@@ -1413,7 +1601,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 6);
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 335);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 104;
@@ -1421,7 +1609,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(326, 6);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(160, 335);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 105;
@@ -1429,7 +1617,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 106;
@@ -1438,7 +1626,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 107;
@@ -1446,14 +1634,14 @@ namespace Caldelio
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 32);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(314, 335);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 108;
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(166, 32);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 109;
@@ -1462,28 +1650,28 @@ namespace Caldelio
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(326, 32);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(468, 335);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 110;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(486, 32);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 361);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 111;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 32);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(160, 361);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 112;
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 113;
@@ -1491,28 +1679,28 @@ namespace Caldelio
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(166, 58);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(314, 361);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 114;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(326, 58);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(468, 361);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 115;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(486, 58);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 387);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 116;
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 117;
@@ -1522,7 +1710,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(172, 110);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 118;
@@ -1532,7 +1720,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 119;
@@ -1541,7 +1729,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 120;
@@ -1549,7 +1737,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 121;
@@ -1558,7 +1746,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(646, 84);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(338, 110);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 122;
@@ -1568,7 +1756,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 123;
@@ -1576,7 +1764,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 124;
@@ -1585,7 +1773,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 125;
@@ -1593,7 +1781,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 126;
@@ -1602,7 +1790,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 127;
@@ -1610,7 +1798,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 128;
@@ -1619,7 +1807,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 129;
@@ -1627,7 +1815,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Enable
             // 
-            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 130;
@@ -1635,7 +1823,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Disable
             // 
-            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
             this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 131;
@@ -1643,7 +1831,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(166, 32);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 132;
@@ -1651,7 +1839,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(326, 32);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 133;
@@ -1659,7 +1847,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(504, 110);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 134;
@@ -1669,7 +1857,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(646, 32);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 135;
@@ -1678,7 +1866,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 58);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(160, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 136;
@@ -1687,7 +1875,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(166, 58);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(314, 6);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 137;
@@ -1696,7 +1884,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(326, 58);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(468, 6);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 138;
@@ -1705,7 +1893,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(486, 58);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 139;
@@ -1714,7 +1902,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(646, 58);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 140;
@@ -1723,7 +1911,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 84);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(160, 6);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 141;
@@ -1732,7 +1920,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(166, 84);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(314, 6);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 142;
@@ -1741,7 +1929,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(326, 84);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(468, 6);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 143;
@@ -1750,7 +1938,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(486, 84);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 144;
@@ -1759,7 +1947,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 145;
@@ -1769,7 +1957,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(160, 6);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 146;
@@ -1779,7 +1967,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(314, 6);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 147;
@@ -1789,7 +1977,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(326, 110);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(468, 6);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 148;
@@ -1799,7 +1987,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 149;
@@ -1809,7 +1997,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(160, 32);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 150;
@@ -1819,7 +2007,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(314, 32);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 151;
@@ -1829,7 +2017,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
-            this.toolStripStatusINIT.Location = new System.Drawing.Point(486, 6);
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(160, 387);
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusINIT.TabIndex = 152;
@@ -1838,14 +2026,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(646, 6);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(314, 387);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 153;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(6, 32);
+            this.LbFirmware.Location = new System.Drawing.Point(468, 387);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 154;
@@ -1854,7 +2042,7 @@ namespace Caldelio
             // 
             // toolStripStatusCOMMISSIONING
             // 
-            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(166, 32);
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(6, 413);
             this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusCOMMISSIONING.TabIndex = 155;
@@ -1863,7 +2051,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(326, 32);
+            this.LbModul.Location = new System.Drawing.Point(160, 413);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 156;
@@ -1872,35 +2060,35 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(486, 32);
+            this.TbModulHexa.Location = new System.Drawing.Point(314, 413);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 157;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(646, 32);
+            this.TbAddress.Location = new System.Drawing.Point(468, 413);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 158;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 58);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 439);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 159;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(166, 58);
+            this.CbBaudrate.Location = new System.Drawing.Point(160, 439);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 160;
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(326, 58);
+            this.btdi1.Location = new System.Drawing.Point(314, 439);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 161;
@@ -1908,7 +2096,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(486, 58);
+            this.BtInputsDI1.Location = new System.Drawing.Point(468, 439);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 162;
@@ -1916,7 +2104,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(646, 58);
+            this.btdi2.Location = new System.Drawing.Point(6, 465);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 163;
@@ -1924,7 +2112,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(6, 84);
+            this.BtInputsDI2.Location = new System.Drawing.Point(160, 465);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 164;
@@ -1932,7 +2120,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(166, 84);
+            this.btoutheat.Location = new System.Drawing.Point(314, 465);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 165;
@@ -1941,7 +2129,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(326, 84);
+            this.btoutcool.Location = new System.Drawing.Point(468, 465);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 166;
@@ -1950,7 +2138,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(486, 84);
+            this.btoutfan1.Location = new System.Drawing.Point(6, 491);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 167;
@@ -1958,7 +2146,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(646, 84);
+            this.btoutfan2.Location = new System.Drawing.Point(160, 491);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 168;
@@ -1966,7 +2154,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(6, 110);
+            this.btoutfan3.Location = new System.Drawing.Point(314, 491);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 169;
@@ -1974,7 +2162,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(166, 110);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 170;
@@ -1982,7 +2170,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 110);
+            this.BtLatchDI2.Location = new System.Drawing.Point(172, 6);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 171;
@@ -1990,98 +2178,98 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 6);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(468, 491);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 172;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(166, 6);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(6, 517);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 173;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(326, 6);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(160, 517);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 174;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(486, 6);
+            this.TbPIDHeat.Location = new System.Drawing.Point(314, 517);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 175;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(646, 6);
+            this.TbPIDCool.Location = new System.Drawing.Point(468, 517);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 176;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(6, 32);
+            this.TbFanspeed.Location = new System.Drawing.Point(6, 543);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 177;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(166, 32);
+            this.TbUCcommstate.Location = new System.Drawing.Point(160, 543);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 178;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(326, 32);
+            this.TbActTemp.Location = new System.Drawing.Point(314, 543);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 179;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(486, 32);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(468, 543);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 180;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(646, 32);
+            this.TbActMode.Location = new System.Drawing.Point(6, 569);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 181;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(6, 58);
+            this.TbSetptHeat.Location = new System.Drawing.Point(160, 569);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 182;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(166, 58);
+            this.TbSetptCool.Location = new System.Drawing.Point(314, 569);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 183;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(326, 58);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(468, 569);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 184;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(486, 58);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(6, 595);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 185;
@@ -2090,7 +2278,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
-            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(646, 58);
+            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(160, 595);
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusUPTIME.TabIndex = 186;
@@ -2099,7 +2287,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(468, 32);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 187;
@@ -2109,7 +2297,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 188;
@@ -2119,7 +2307,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(160, 58);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 189;
@@ -2129,7 +2317,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(314, 58);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 190;
@@ -2139,126 +2327,126 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetExternalTemp
             // 
-            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(468, 58);
             this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
             this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetExternalTemp.TabIndex = 191;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox40.Location = new System.Drawing.Point(160, 32);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 192;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox41.Location = new System.Drawing.Point(314, 32);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 193;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox38.Location = new System.Drawing.Point(468, 32);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 194;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 195;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox34.Location = new System.Drawing.Point(160, 58);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 196;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox35.Location = new System.Drawing.Point(314, 58);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 197;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox37.Location = new System.Drawing.Point(468, 58);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 198;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 84);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 199;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox32.Location = new System.Drawing.Point(160, 84);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 200;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox33.Location = new System.Drawing.Point(314, 84);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 201;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox39.Location = new System.Drawing.Point(468, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 202;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 110);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 203;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox44.Location = new System.Drawing.Point(160, 110);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 204;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox45.Location = new System.Drawing.Point(314, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 205;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox46.Location = new System.Drawing.Point(468, 110);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 206;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 136);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 207;
             // 
             // toolStripStatusSTATUS
             // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(486, 58);
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(314, 595);
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusSTATUS.TabIndex = 208;
@@ -2267,7 +2455,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(646, 58);
+            this.LbBaudrate.Location = new System.Drawing.Point(468, 595);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 209;
@@ -2276,7 +2464,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 84);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 621);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 210;
@@ -2284,21 +2472,21 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 84);
+            this.PbMinSize.Location = new System.Drawing.Point(160, 621);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 211;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(326, 84);
+            this.PbMaxSize.Location = new System.Drawing.Point(314, 621);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 212;
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(486, 84);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(6, 136);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
             this.TbCO2sensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbCO2sensorcorr.TabIndex = 213;
@@ -2308,7 +2496,7 @@ namespace Caldelio
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(646, 84);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(172, 136);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
             this.TbTimedelayswitch.Size = new System.Drawing.Size(150, 20);
             this.TbTimedelayswitch.TabIndex = 214;
@@ -2318,7 +2506,7 @@ namespace Caldelio
             // 
             // CbAO3Manual
             // 
-            this.CbAO3Manual.Location = new System.Drawing.Point(6, 170);
+            this.CbAO3Manual.Location = new System.Drawing.Point(468, 32);
             this.CbAO3Manual.Name = "CbAO3Manual";
             this.CbAO3Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Manual.TabIndex = 215;
@@ -2327,7 +2515,7 @@ namespace Caldelio
             // 
             // CbAO3CO2
             // 
-            this.CbAO3CO2.Location = new System.Drawing.Point(166, 170);
+            this.CbAO3CO2.Location = new System.Drawing.Point(6, 58);
             this.CbAO3CO2.Name = "CbAO3CO2";
             this.CbAO3CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO3CO2.TabIndex = 216;
@@ -2336,7 +2524,7 @@ namespace Caldelio
             // 
             // CbAO3DIDCooling
             // 
-            this.CbAO3DIDCooling.Location = new System.Drawing.Point(326, 170);
+            this.CbAO3DIDCooling.Location = new System.Drawing.Point(160, 58);
             this.CbAO3DIDCooling.Name = "CbAO3DIDCooling";
             this.CbAO3DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDCooling.TabIndex = 217;
@@ -2345,7 +2533,7 @@ namespace Caldelio
             // 
             // CbAO3DIDHeating
             // 
-            this.CbAO3DIDHeating.Location = new System.Drawing.Point(6, 6);
+            this.CbAO3DIDHeating.Location = new System.Drawing.Point(314, 58);
             this.CbAO3DIDHeating.Name = "CbAO3DIDHeating";
             this.CbAO3DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDHeating.TabIndex = 218;
@@ -2354,7 +2542,7 @@ namespace Caldelio
             // 
             // CbAO3Cooling
             // 
-            this.CbAO3Cooling.Location = new System.Drawing.Point(166, 6);
+            this.CbAO3Cooling.Location = new System.Drawing.Point(468, 58);
             this.CbAO3Cooling.Name = "CbAO3Cooling";
             this.CbAO3Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Cooling.TabIndex = 219;
@@ -2363,7 +2551,7 @@ namespace Caldelio
             // 
             // CbAO3Heating
             // 
-            this.CbAO3Heating.Location = new System.Drawing.Point(326, 6);
+            this.CbAO3Heating.Location = new System.Drawing.Point(6, 84);
             this.CbAO3Heating.Name = "CbAO3Heating";
             this.CbAO3Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Heating.TabIndex = 220;
@@ -2372,7 +2560,7 @@ namespace Caldelio
             // 
             // CbAO2Manual
             // 
-            this.CbAO2Manual.Location = new System.Drawing.Point(486, 6);
+            this.CbAO2Manual.Location = new System.Drawing.Point(160, 84);
             this.CbAO2Manual.Name = "CbAO2Manual";
             this.CbAO2Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Manual.TabIndex = 221;
@@ -2381,7 +2569,7 @@ namespace Caldelio
             // 
             // CbAO2CO2
             // 
-            this.CbAO2CO2.Location = new System.Drawing.Point(646, 6);
+            this.CbAO2CO2.Location = new System.Drawing.Point(314, 84);
             this.CbAO2CO2.Name = "CbAO2CO2";
             this.CbAO2CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO2CO2.TabIndex = 222;
@@ -2390,7 +2578,7 @@ namespace Caldelio
             // 
             // CbAO2Heating
             // 
-            this.CbAO2Heating.Location = new System.Drawing.Point(6, 32);
+            this.CbAO2Heating.Location = new System.Drawing.Point(468, 84);
             this.CbAO2Heating.Name = "CbAO2Heating";
             this.CbAO2Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Heating.TabIndex = 223;
@@ -2399,7 +2587,7 @@ namespace Caldelio
             // 
             // CbAO2DIDCooling
             // 
-            this.CbAO2DIDCooling.Location = new System.Drawing.Point(166, 32);
+            this.CbAO2DIDCooling.Location = new System.Drawing.Point(6, 110);
             this.CbAO2DIDCooling.Name = "CbAO2DIDCooling";
             this.CbAO2DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDCooling.TabIndex = 224;
@@ -2408,7 +2596,7 @@ namespace Caldelio
             // 
             // CbAO2Cooling
             // 
-            this.CbAO2Cooling.Location = new System.Drawing.Point(326, 32);
+            this.CbAO2Cooling.Location = new System.Drawing.Point(160, 110);
             this.CbAO2Cooling.Name = "CbAO2Cooling";
             this.CbAO2Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Cooling.TabIndex = 225;
@@ -2417,7 +2605,7 @@ namespace Caldelio
             // 
             // CbAO2DIDHeating
             // 
-            this.CbAO2DIDHeating.Location = new System.Drawing.Point(486, 32);
+            this.CbAO2DIDHeating.Location = new System.Drawing.Point(314, 110);
             this.CbAO2DIDHeating.Name = "CbAO2DIDHeating";
             this.CbAO2DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDHeating.TabIndex = 226;
@@ -2426,7 +2614,7 @@ namespace Caldelio
             // 
             // CbAO1Manual
             // 
-            this.CbAO1Manual.Location = new System.Drawing.Point(646, 32);
+            this.CbAO1Manual.Location = new System.Drawing.Point(468, 110);
             this.CbAO1Manual.Name = "CbAO1Manual";
             this.CbAO1Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Manual.TabIndex = 227;
@@ -2435,7 +2623,7 @@ namespace Caldelio
             // 
             // CbAO1CO2
             // 
-            this.CbAO1CO2.Location = new System.Drawing.Point(6, 58);
+            this.CbAO1CO2.Location = new System.Drawing.Point(6, 136);
             this.CbAO1CO2.Name = "CbAO1CO2";
             this.CbAO1CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO1CO2.TabIndex = 228;
@@ -2444,7 +2632,7 @@ namespace Caldelio
             // 
             // CbAO1DIDCooling
             // 
-            this.CbAO1DIDCooling.Location = new System.Drawing.Point(166, 58);
+            this.CbAO1DIDCooling.Location = new System.Drawing.Point(160, 136);
             this.CbAO1DIDCooling.Name = "CbAO1DIDCooling";
             this.CbAO1DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDCooling.TabIndex = 229;
@@ -2453,7 +2641,7 @@ namespace Caldelio
             // 
             // CbAO1DIDHeating
             // 
-            this.CbAO1DIDHeating.Location = new System.Drawing.Point(326, 58);
+            this.CbAO1DIDHeating.Location = new System.Drawing.Point(314, 136);
             this.CbAO1DIDHeating.Name = "CbAO1DIDHeating";
             this.CbAO1DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDHeating.TabIndex = 230;
@@ -2462,7 +2650,7 @@ namespace Caldelio
             // 
             // CbAO1Cooling
             // 
-            this.CbAO1Cooling.Location = new System.Drawing.Point(486, 58);
+            this.CbAO1Cooling.Location = new System.Drawing.Point(468, 136);
             this.CbAO1Cooling.Name = "CbAO1Cooling";
             this.CbAO1Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Cooling.TabIndex = 231;
@@ -2471,7 +2659,7 @@ namespace Caldelio
             // 
             // CbAO1Heating
             // 
-            this.CbAO1Heating.Location = new System.Drawing.Point(646, 58);
+            this.CbAO1Heating.Location = new System.Drawing.Point(6, 162);
             this.CbAO1Heating.Name = "CbAO1Heating";
             this.CbAO1Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Heating.TabIndex = 232;
@@ -2480,7 +2668,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_DIDVolumeSetpoint
             // 
-            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(160, 162);
             this.Cb_Outputs_DIDVolumeSetpoint.Name = "Cb_Outputs_DIDVolumeSetpoint";
             this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_DIDVolumeSetpoint.TabIndex = 233;
@@ -2490,7 +2678,7 @@ namespace Caldelio
             // 
             // TbAO3OutputsMax
             // 
-            this.TbAO3OutputsMax.Location = new System.Drawing.Point(166, 84);
+            this.TbAO3OutputsMax.Location = new System.Drawing.Point(314, 162);
             this.TbAO3OutputsMax.Name = "TbAO3OutputsMax";
             this.TbAO3OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO3OutputsMax.TabIndex = 234;
@@ -2500,7 +2688,7 @@ namespace Caldelio
             // 
             // TbAO3OutputsMin
             // 
-            this.TbAO3OutputsMin.Location = new System.Drawing.Point(326, 84);
+            this.TbAO3OutputsMin.Location = new System.Drawing.Point(468, 162);
             this.TbAO3OutputsMin.Name = "TbAO3OutputsMin";
             this.TbAO3OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO3OutputsMin.TabIndex = 235;
@@ -2510,7 +2698,7 @@ namespace Caldelio
             // 
             // TbAO2OutputsMax
             // 
-            this.TbAO2OutputsMax.Location = new System.Drawing.Point(486, 84);
+            this.TbAO2OutputsMax.Location = new System.Drawing.Point(6, 188);
             this.TbAO2OutputsMax.Name = "TbAO2OutputsMax";
             this.TbAO2OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO2OutputsMax.TabIndex = 236;
@@ -2520,7 +2708,7 @@ namespace Caldelio
             // 
             // TbAO2OutputsMin
             // 
-            this.TbAO2OutputsMin.Location = new System.Drawing.Point(646, 84);
+            this.TbAO2OutputsMin.Location = new System.Drawing.Point(160, 188);
             this.TbAO2OutputsMin.Name = "TbAO2OutputsMin";
             this.TbAO2OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO2OutputsMin.TabIndex = 237;
@@ -2530,7 +2718,7 @@ namespace Caldelio
             // 
             // TbAO1OutputsMax
             // 
-            this.TbAO1OutputsMax.Location = new System.Drawing.Point(6, 110);
+            this.TbAO1OutputsMax.Location = new System.Drawing.Point(314, 188);
             this.TbAO1OutputsMax.Name = "TbAO1OutputsMax";
             this.TbAO1OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO1OutputsMax.TabIndex = 238;
@@ -2540,7 +2728,7 @@ namespace Caldelio
             // 
             // TbAO1OutputsMin
             // 
-            this.TbAO1OutputsMin.Location = new System.Drawing.Point(166, 110);
+            this.TbAO1OutputsMin.Location = new System.Drawing.Point(468, 188);
             this.TbAO1OutputsMin.Name = "TbAO1OutputsMin";
             this.TbAO1OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO1OutputsMin.TabIndex = 239;
@@ -2574,9 +2762,56 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 330);
+            this.ClientSize = new System.Drawing.Size(692, 713);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.toolStripStatusINIT);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.toolStripStatusUPTIME);
+            this.Controls.Add(this.toolStripStatusSTATUS);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0504_fw_0104";
             this.Text = "Form_id_0504_fw_0104";
@@ -2638,6 +2873,46 @@ namespace Caldelio
             this.tabPage9.PerformLayout();
             this.tabPage10.ResumeLayout(false);
             this.tabPage10.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage13.ResumeLayout(false);
+            this.tabPage13.PerformLayout();
+            this.tabPage14.ResumeLayout(false);
+            this.tabPage14.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsConvector.ResumeLayout(false);
+            this.GbControllerSettingsConvector.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2864,5 +3139,20 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.TabPage tabPage10;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsConvector;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage tabPage13;
+        private System.Windows.Forms.TabPage tabPage14;
     }
 }

@@ -234,6 +234,25 @@ namespace Caldelio
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
@@ -277,6 +296,31 @@ namespace Caldelio
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
             this.tabPage9.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.tabPage13.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -290,52 +334,25 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage7);
             this.tabControl1.Controls.Add(this.tabPage8);
             this.tabControl1.Controls.Add(this.tabPage9);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 290);
+            this.tabControl1.Size = new System.Drawing.Size(680, 382);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.pictureBox7);
-            this.tabPage1.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage1.Controls.Add(this.pictureBox6);
-            this.tabPage1.Controls.Add(this.pictureBox5);
-            this.tabPage1.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage1.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage1.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage1.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage1.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage1.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage1.Controls.Add(this.BtSynchronize);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 264);
+            this.tabPage1.Size = new System.Drawing.Size(672, 356);
             this.tabPage1.TabIndex = 1;
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Presence mode";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage2.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
             this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
             this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
@@ -345,301 +362,455 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
             this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage2.Controls.Add(this.pictureBox29);
             this.tabPage2.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage2.Controls.Add(this.pictureBox28);
             this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage2.Controls.Add(this.pictureBox30);
-            this.tabPage2.Controls.Add(this.groupBox10);
-            this.tabPage2.Controls.Add(this.pictureBox4);
-            this.tabPage2.Controls.Add(this.groupBox9);
-            this.tabPage2.Controls.Add(this.groupBox13);
-            this.tabPage2.Controls.Add(this.groupBox12);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 264);
+            this.tabPage2.Size = new System.Drawing.Size(672, 356);
             this.tabPage2.TabIndex = 2;
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Edit modes";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.pictureBox1);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage3.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabPage3.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabPage3.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.tabPage3.Controls.Add(this.pictureBox27);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.tabPage3.Controls.Add(this.pictureBox26);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.tabPage3.Controls.Add(this.pictureBox20);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.tabPage3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetExternalTemp);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 264);
+            this.tabPage3.Size = new System.Drawing.Size(672, 356);
             this.tabPage3.TabIndex = 3;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Temperature";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage4.Controls.Add(this.pictureBox3);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage4.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.tabPage4.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.tabPage4.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabPage4.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage4.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage4.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.tabPage4.Controls.Add(this.BtLatchDI1);
+            this.tabPage4.Controls.Add(this.BtLatchDI2);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 264);
+            this.tabPage4.Size = new System.Drawing.Size(672, 356);
             this.tabPage4.TabIndex = 4;
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Inputs";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.tabPage5.Controls.Add(this.pictureBox9);
-            this.tabPage5.Controls.Add(this.pictureBox2);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage5.Controls.Add(this.pictureBox8);
-            this.tabPage5.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage5.Controls.Add(this.ChbOutputsManualSWCO);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 264);
+            this.tabPage5.Size = new System.Drawing.Size(672, 356);
             this.tabPage5.TabIndex = 5;
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Outputs";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage6.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage6.Controls.Add(this.Rb_FanMode_Set_Man3);
             this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_Parity);
             this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.tabPage6.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.tabPage6.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage6.Controls.Add(this.CbBaudrate);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 264);
+            this.tabPage6.Size = new System.Drawing.Size(672, 356);
             this.tabPage6.TabIndex = 6;
-            this.tabPage6.Text = "tabPage6";
+            this.tabPage6.Text = "SP";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage7.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabPage7.Controls.Add(this.ChbOutputsManualSWCO);
-            this.tabPage7.Controls.Add(this.Tb_RTC_Day);
-            this.tabPage7.Controls.Add(this.Tb_RTC_Date);
-            this.tabPage7.Controls.Add(this.TbPIDHeat);
-            this.tabPage7.Controls.Add(this.TbPIDCool);
-            this.tabPage7.Controls.Add(this.TbFanspeed);
-            this.tabPage7.Controls.Add(this.TbUCcommstate);
-            this.tabPage7.Controls.Add(this.TbActTemp);
-            this.tabPage7.Controls.Add(this.TbOutsideTemp);
-            this.tabPage7.Controls.Add(this.TbActMode);
-            this.tabPage7.Controls.Add(this.TbSetptHeat);
-            this.tabPage7.Controls.Add(this.TbSetptCool);
-            this.tabPage7.Controls.Add(this.TbSetTempCorr);
-            this.tabPage7.Controls.Add(this.PictureEepromWrite);
-            this.tabPage7.Controls.Add(this.toolStripStatusUPTIME);
-            this.tabPage7.Controls.Add(this.Tb_Temperature_SetExternalTemp);
-            this.tabPage7.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.tabPage7.Controls.Add(this.CbBaudrate);
-            this.tabPage7.Controls.Add(this.pictureBox40);
-            this.tabPage7.Controls.Add(this.pictureBox41);
-            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Controls.Add(this.tabControl3);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 264);
+            this.tabPage7.Size = new System.Drawing.Size(672, 356);
             this.tabPage7.TabIndex = 7;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Text = "Fan mode";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.pictureBox38);
-            this.tabPage8.Controls.Add(this.pictureBox36);
-            this.tabPage8.Controls.Add(this.pictureBox34);
-            this.tabPage8.Controls.Add(this.pictureBox35);
-            this.tabPage8.Controls.Add(this.pictureBox37);
-            this.tabPage8.Controls.Add(this.pictureBox31);
-            this.tabPage8.Controls.Add(this.pictureBox32);
-            this.tabPage8.Controls.Add(this.pictureBox33);
-            this.tabPage8.Controls.Add(this.pictureBox39);
-            this.tabPage8.Controls.Add(this.pictureBox43);
-            this.tabPage8.Controls.Add(this.pictureBox44);
-            this.tabPage8.Controls.Add(this.pictureBox45);
-            this.tabPage8.Controls.Add(this.pictureBox46);
-            this.tabPage8.Controls.Add(this.pictureBox47);
-            this.tabPage8.Controls.Add(this.LbBaudrate);
-            this.tabPage8.Controls.Add(this.GbInitialization);
-            this.tabPage8.Controls.Add(this.PbMinSize);
-            this.tabPage8.Controls.Add(this.PbMaxSize);
-            this.tabPage8.Controls.Add(this.TbFirmwareHex);
-            this.tabPage8.Controls.Add(this.LbFirmware);
-            this.tabPage8.Controls.Add(this.LbModul);
-            this.tabPage8.Controls.Add(this.TbModulHexa);
-            this.tabPage8.Controls.Add(this.TbAddress);
-            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage8.Controls.Add(this.groupBox1);
+            this.tabPage8.Controls.Add(this.groupBox4);
+            this.tabPage8.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage8.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage8.Controls.Add(this.groupBox6);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 264);
+            this.tabPage8.Size = new System.Drawing.Size(672, 356);
             this.tabPage8.TabIndex = 8;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Text = "Settings States";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.CbNewAddress);
-            this.tabPage9.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage9.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage9.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage9.Controls.Add(this.btdi1);
-            this.tabPage9.Controls.Add(this.BtInputsDI1);
-            this.tabPage9.Controls.Add(this.btdi2);
-            this.tabPage9.Controls.Add(this.BtInputsDI2);
-            this.tabPage9.Controls.Add(this.btoutheat);
-            this.tabPage9.Controls.Add(this.btoutcool);
-            this.tabPage9.Controls.Add(this.btoutfan1);
-            this.tabPage9.Controls.Add(this.btoutfan2);
-            this.tabPage9.Controls.Add(this.btoutfan3);
-            this.tabPage9.Controls.Add(this.BtLatchDI1);
-            this.tabPage9.Controls.Add(this.BtLatchDI2);
-            this.tabPage9.Controls.Add(this.Tb_RTC_Time);
-            this.tabPage9.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 264);
+            this.tabPage9.Size = new System.Drawing.Size(672, 356);
             this.tabPage9.TabIndex = 9;
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Text = "Settings Values";
             this.tabPage9.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage10);
+            this.tabControl2.Controls.Add(this.tabPage11);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(660, 234);
+            this.tabControl2.TabIndex = 212;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.groupBox10);
+            this.tabPage10.Controls.Add(this.groupBox9);
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Size = new System.Drawing.Size(652, 208);
+            this.tabPage10.TabIndex = 0;
+            this.tabPage10.Text = "Allowed modes";
+            this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.groupBox13);
+            this.tabPage11.Controls.Add(this.groupBox12);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(652, 208);
+            this.tabPage11.TabIndex = 1;
+            this.tabPage11.Text = "Set mode";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Controls.Add(this.tabPage13);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(660, 188);
+            this.tabControl3.TabIndex = 213;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(652, 162);
+            this.tabPage12.TabIndex = 0;
+            this.tabPage12.Text = "Allowed modes";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // tabPage13
+            // 
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage13.Controls.Add(this.pictureBox40);
+            this.tabPage13.Controls.Add(this.pictureBox41);
+            this.tabPage13.Controls.Add(this.pictureBox38);
+            this.tabPage13.Controls.Add(this.pictureBox36);
+            this.tabPage13.Controls.Add(this.pictureBox34);
+            this.tabPage13.Controls.Add(this.pictureBox35);
+            this.tabPage13.Controls.Add(this.pictureBox37);
+            this.tabPage13.Controls.Add(this.pictureBox31);
+            this.tabPage13.Controls.Add(this.pictureBox32);
+            this.tabPage13.Controls.Add(this.pictureBox33);
+            this.tabPage13.Controls.Add(this.pictureBox39);
+            this.tabPage13.Controls.Add(this.pictureBox43);
+            this.tabPage13.Controls.Add(this.pictureBox44);
+            this.tabPage13.Controls.Add(this.pictureBox45);
+            this.tabPage13.Controls.Add(this.pictureBox46);
+            this.tabPage13.Controls.Add(this.pictureBox47);
+            this.tabPage13.Location = new System.Drawing.Point(4, 22);
+            this.tabPage13.Name = "tabPage13";
+            this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage13.Size = new System.Drawing.Size(652, 162);
+            this.tabPage13.TabIndex = 1;
+            this.tabPage13.Text = "Set mode";
+            this.tabPage13.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(172, 32);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 214;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(338, 32);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 215;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(504, 32);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 216;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(6, 58);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 64);
+            this.groupBox1.TabIndex = 217;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.groupBox4.Location = new System.Drawing.Point(172, 102);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(162, 86);
+            this.groupBox4.TabIndex = 218;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Number of fan stages";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(338, 102);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 64);
+            this.GbValveExcerciseFC.TabIndex = 219;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(504, 102);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 64);
+            this.ValvePolarityFC010.TabIndex = 220;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 128);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 221;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(338, 172);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsSlave.TabIndex = 222;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(504, 172);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 223;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(172, 194);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 224;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 198);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsRegulationType.TabIndex = 225;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(338, 242);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsInputLevel.TabIndex = 226;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(504, 242);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsFancoilType.TabIndex = 227;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(172, 264);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 86);
+            this.groupBox6.TabIndex = 228;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 16);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 10;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(166, 6);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 415);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 11;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 38);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 12;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 60);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 13;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(646, 6);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(160, 415);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 14;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 32);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(314, 415);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 15;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 32);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(468, 415);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 16;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 82);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 17;
@@ -648,28 +819,28 @@ namespace Caldelio
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(486, 32);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 441);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 18;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(646, 32);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(160, 441);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 19;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 58);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(314, 441);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 20;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 58);
+            this.BtSynchronize.Location = new System.Drawing.Point(468, 441);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 21;
@@ -677,7 +848,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 22;
@@ -686,7 +857,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 58);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 104);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 23;
@@ -695,7 +866,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(646, 58);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 24;
@@ -704,7 +875,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 126);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 25;
@@ -713,7 +884,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 26;
@@ -722,7 +893,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 148);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 27;
@@ -731,7 +902,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 170);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 28;
@@ -740,7 +911,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 84);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 29;
@@ -749,7 +920,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 110);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 30;
@@ -758,7 +929,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 110);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 31;
@@ -767,7 +938,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(326, 110);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 32;
@@ -776,7 +947,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 33;
@@ -785,7 +956,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 34;
@@ -794,7 +965,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 35;
@@ -803,7 +974,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 36;
@@ -812,7 +983,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 37;
@@ -821,7 +992,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(160, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 38;
@@ -830,7 +1001,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(314, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 39;
@@ -839,7 +1010,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(468, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 40;
@@ -848,7 +1019,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 41;
@@ -857,7 +1028,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(160, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 42;
@@ -866,7 +1037,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(314, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 43;
@@ -875,7 +1046,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(468, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 44;
@@ -884,7 +1055,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 45;
@@ -893,14 +1064,14 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox29.Location = new System.Drawing.Point(162, 16);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 46;
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(160, 58);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 47;
@@ -909,14 +1080,14 @@ namespace Caldelio
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox28.Location = new System.Drawing.Point(162, 38);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 48;
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(314, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 49;
@@ -925,60 +1096,94 @@ namespace Caldelio
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox30.Location = new System.Drawing.Point(162, 60);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 50;
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(486, 84);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
             this.groupBox10.TabIndex = 51;
             this.groupBox10.Text = "groupBox10";
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 82);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 52;
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(6, 170);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(172, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
             this.groupBox9.TabIndex = 53;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 170);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(318, 196);
             this.groupBox13.TabIndex = 54;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 170);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(328, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(162, 174);
             this.groupBox12.TabIndex = 55;
             this.groupBox12.Text = "groupBox12";
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 104);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 56;
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 57;
@@ -986,7 +1191,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(160, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 58;
@@ -994,7 +1202,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(314, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 59;
@@ -1002,7 +1213,10 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(468, 6);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 60;
@@ -1010,6 +1224,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1019,7 +1237,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(160, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 62;
@@ -1028,7 +1250,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(326, 32);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(314, 32);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 63;
@@ -1038,7 +1260,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(486, 32);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(468, 32);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 64;
@@ -1046,7 +1268,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 65;
@@ -1054,7 +1276,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 66;
@@ -1063,7 +1285,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 58);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 67;
@@ -1072,7 +1294,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 68;
@@ -1080,7 +1302,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 69;
@@ -1089,7 +1311,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(646, 58);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 70;
@@ -1097,14 +1319,14 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox27.Location = new System.Drawing.Point(162, 82);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 71;
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 72;
@@ -1113,7 +1335,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 73;
@@ -1121,14 +1343,14 @@ namespace Caldelio
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox26.Location = new System.Drawing.Point(162, 104);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 74;
             // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(646, 84);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 75;
@@ -1137,7 +1359,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 76;
@@ -1146,14 +1368,14 @@ namespace Caldelio
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox20.Location = new System.Drawing.Point(162, 126);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 77;
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 60);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 78;
@@ -1162,7 +1384,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 79;
@@ -1171,7 +1393,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 80;
@@ -1179,7 +1401,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 81;
@@ -1188,7 +1410,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 82;
@@ -1196,14 +1418,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 126);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 83;
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 84;
@@ -1213,7 +1435,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(166, 32);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(160, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 85;
@@ -1223,7 +1445,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(326, 32);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 86;
@@ -1232,7 +1454,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 87;
@@ -1240,7 +1462,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 88;
@@ -1249,7 +1471,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(314, 6);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 89;
@@ -1259,7 +1481,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(166, 58);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 90;
@@ -1267,7 +1489,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 91;
@@ -1276,7 +1498,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 92;
@@ -1284,7 +1506,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 58);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 93;
@@ -1293,7 +1515,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 94;
@@ -1301,7 +1523,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 95;
@@ -1310,7 +1532,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 96;
@@ -1318,7 +1540,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(486, 84);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 16);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
             this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 97;
@@ -1326,7 +1548,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(646, 84);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 38);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 98;
@@ -1335,7 +1557,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 99;
@@ -1343,7 +1565,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 100;
@@ -1352,7 +1574,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(326, 110);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(468, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 101;
@@ -1362,7 +1584,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 102;
@@ -1372,7 +1594,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(160, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 103;
@@ -1382,7 +1604,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(326, 6);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(314, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 104;
@@ -1392,7 +1614,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 105;
@@ -1401,7 +1623,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 106;
@@ -1410,7 +1632,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(338, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 107;
@@ -1419,7 +1641,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(166, 32);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(504, 6);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 108;
@@ -1428,7 +1650,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(326, 32);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 109;
@@ -1437,21 +1659,21 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox9.Location = new System.Drawing.Point(162, 148);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 110;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 148);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 111;
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(468, 32);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 112;
@@ -1461,7 +1683,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 113;
@@ -1471,7 +1693,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(160, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 114;
@@ -1481,7 +1703,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 115;
@@ -1490,7 +1712,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(646, 58);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 116;
@@ -1499,7 +1721,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 60);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 117;
@@ -1508,7 +1730,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(314, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 118;
@@ -1518,7 +1740,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(468, 58);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 119;
@@ -1528,14 +1750,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox8.Location = new System.Drawing.Point(162, 170);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 120;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(646, 84);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 467);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 121;
@@ -1543,7 +1765,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 110);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 122;
@@ -1552,7 +1774,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 110);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(160, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 123;
@@ -1561,7 +1783,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 110);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(314, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 124;
@@ -1570,7 +1792,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 6);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(468, 6);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 125;
@@ -1579,7 +1801,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(166, 6);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 126;
@@ -1588,7 +1810,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(326, 6);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 127;
@@ -1597,7 +1819,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(486, 6);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(160, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 128;
@@ -1606,7 +1828,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(646, 6);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(314, 6);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 129;
@@ -1615,7 +1837,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 32);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(468, 6);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 130;
@@ -1624,7 +1846,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(166, 32);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 131;
@@ -1633,7 +1855,11 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(326, 32);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 132;
@@ -1641,7 +1867,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(486, 32);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(160, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 133;
@@ -1649,7 +1878,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 134;
@@ -1659,7 +1888,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(160, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 135;
@@ -1669,7 +1898,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(314, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 136;
@@ -1679,7 +1908,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(468, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 137;
@@ -1689,7 +1918,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 138;
@@ -1699,7 +1928,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(160, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 139;
@@ -1709,7 +1938,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(314, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 140;
@@ -1719,7 +1948,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(468, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 141;
@@ -1729,7 +1958,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 142;
@@ -1739,7 +1968,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(160, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 143;
@@ -1749,7 +1978,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(314, 58);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 144;
@@ -1759,7 +1988,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 145;
@@ -1768,7 +1997,12 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(166, 110);
+            this.Cb_Outputs_ManualOverFan_Stage.Items.AddRange(new object[] {
+            "Off",
+            "Stage 1",
+            "Stage 2",
+            "Stage 3"});
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(160, 6);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 146;
@@ -1776,7 +2010,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(314, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 147;
@@ -1785,7 +2019,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 6);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(468, 6);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 148;
@@ -1795,7 +2029,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(166, 6);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 149;
@@ -1804,7 +2038,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(160, 32);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 150;
@@ -1814,7 +2048,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(486, 6);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(314, 32);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 151;
@@ -1823,91 +2057,91 @@ namespace Caldelio
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(646, 6);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(160, 467);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 152;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(6, 32);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(314, 467);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 153;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(166, 32);
+            this.TbPIDHeat.Location = new System.Drawing.Point(468, 467);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 154;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(326, 32);
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 493);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 155;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(486, 32);
+            this.TbFanspeed.Location = new System.Drawing.Point(160, 493);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 156;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(646, 32);
+            this.TbUCcommstate.Location = new System.Drawing.Point(314, 493);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 157;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(6, 58);
+            this.TbActTemp.Location = new System.Drawing.Point(468, 493);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 158;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 58);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(6, 519);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 159;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(326, 58);
+            this.TbActMode.Location = new System.Drawing.Point(160, 519);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 160;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(486, 58);
+            this.TbSetptHeat.Location = new System.Drawing.Point(314, 519);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 161;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(646, 58);
+            this.TbSetptCool.Location = new System.Drawing.Point(468, 519);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 162;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 84);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 545);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 163;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(166, 84);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(160, 545);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 164;
@@ -1916,7 +2150,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
-            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(326, 84);
+            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(314, 545);
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusUPTIME.TabIndex = 165;
@@ -1925,140 +2159,140 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetExternalTemp
             // 
-            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(468, 58);
             this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
             this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetExternalTemp.TabIndex = 166;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(646, 84);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(314, 6);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 167;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(6, 110);
+            this.CbBaudrate.Location = new System.Drawing.Point(468, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 168;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox40.Location = new System.Drawing.Point(160, 32);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 169;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox41.Location = new System.Drawing.Point(314, 32);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 170;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox38.Location = new System.Drawing.Point(468, 32);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 171;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 172;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox34.Location = new System.Drawing.Point(160, 58);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 173;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox35.Location = new System.Drawing.Point(314, 58);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 174;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox37.Location = new System.Drawing.Point(468, 58);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 175;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 84);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 176;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox32.Location = new System.Drawing.Point(160, 84);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 177;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox33.Location = new System.Drawing.Point(314, 84);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 178;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox39.Location = new System.Drawing.Point(468, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 179;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 110);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 180;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox44.Location = new System.Drawing.Point(160, 110);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 181;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox45.Location = new System.Drawing.Point(314, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 182;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox46.Location = new System.Drawing.Point(468, 110);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 183;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 136);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 184;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(646, 58);
+            this.LbBaudrate.Location = new System.Drawing.Point(468, 545);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 185;
@@ -2067,7 +2301,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 84);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 571);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 186;
@@ -2075,28 +2309,28 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(166, 84);
+            this.PbMinSize.Location = new System.Drawing.Point(160, 571);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 187;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(326, 84);
+            this.PbMaxSize.Location = new System.Drawing.Point(314, 571);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 188;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(486, 84);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(468, 571);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 189;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(646, 84);
+            this.LbFirmware.Location = new System.Drawing.Point(160, 597);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 190;
@@ -2105,7 +2339,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(6, 170);
+            this.LbModul.Location = new System.Drawing.Point(314, 597);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 191;
@@ -2114,28 +2348,28 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(166, 170);
+            this.TbModulHexa.Location = new System.Drawing.Point(468, 597);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 192;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(326, 170);
+            this.TbAddress.Location = new System.Drawing.Point(160, 623);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 193;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 6);
+            this.CbNewAddress.Location = new System.Drawing.Point(314, 623);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 194;
             // 
             // toolStripStatusSTATUS
             // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(166, 6);
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(468, 623);
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusSTATUS.TabIndex = 195;
@@ -2144,7 +2378,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
-            this.toolStripStatusINIT.Location = new System.Drawing.Point(326, 6);
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(160, 649);
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusINIT.TabIndex = 196;
@@ -2153,7 +2387,7 @@ namespace Caldelio
             // 
             // toolStripStatusCOMMISSIONING
             // 
-            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(486, 6);
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(314, 649);
             this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusCOMMISSIONING.TabIndex = 197;
@@ -2162,7 +2396,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(646, 6);
+            this.btdi1.Location = new System.Drawing.Point(468, 649);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 198;
@@ -2170,7 +2404,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(6, 32);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 657);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 199;
@@ -2178,7 +2412,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(166, 32);
+            this.btdi2.Location = new System.Drawing.Point(160, 675);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 200;
@@ -2186,7 +2420,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(326, 32);
+            this.BtInputsDI2.Location = new System.Drawing.Point(314, 675);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 201;
@@ -2194,7 +2428,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(486, 32);
+            this.btoutheat.Location = new System.Drawing.Point(468, 675);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 202;
@@ -2202,7 +2436,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(646, 32);
+            this.btoutcool.Location = new System.Drawing.Point(6, 683);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 203;
@@ -2210,7 +2444,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(6, 58);
+            this.btoutfan1.Location = new System.Drawing.Point(160, 701);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 204;
@@ -2218,7 +2452,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(166, 58);
+            this.btoutfan2.Location = new System.Drawing.Point(314, 701);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 205;
@@ -2226,7 +2460,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(326, 58);
+            this.btoutfan3.Location = new System.Drawing.Point(468, 701);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 206;
@@ -2234,7 +2468,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(486, 58);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 207;
@@ -2242,7 +2476,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(646, 58);
+            this.BtLatchDI2.Location = new System.Drawing.Point(160, 58);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 208;
@@ -2250,14 +2484,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 84);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 709);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 209;
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(166, 84);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(160, 727);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_DI2Clear.TabIndex = 210;
@@ -2297,9 +2531,56 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 330);
+            this.ClientSize = new System.Drawing.Size(692, 759);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.toolStripStatusUPTIME);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.toolStripStatusSTATUS);
+            this.Controls.Add(this.toolStripStatusINIT);
+            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Bt_Digital_DI2Clear);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0506_fw_0105";
             this.Text = "Form_id_0506_fw_0105";
@@ -2359,6 +2640,54 @@ namespace Caldelio
             this.tabPage8.PerformLayout();
             this.tabPage9.ResumeLayout(false);
             this.tabPage9.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage10.PerformLayout();
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.tabPage13.ResumeLayout(false);
+            this.tabPage13.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2584,5 +2913,24 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage8;
         private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.TabPage tabPage10;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage tabPage13;
     }
 }

@@ -251,6 +251,26 @@ namespace Caldelio
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarityDO2 = new System.Windows.Forms.GroupBox();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.tabPage13 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
@@ -294,6 +314,32 @@ namespace Caldelio
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
             this.tabPage9.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.tabPage13.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.GbControllerSettingsValvePolarityDO2.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -307,292 +353,161 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage7);
             this.tabControl1.Controls.Add(this.tabPage8);
             this.tabControl1.Controls.Add(this.tabPage9);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 290);
+            this.tabControl1.Size = new System.Drawing.Size(680, 386);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage1.Controls.Add(this.pictureBox29);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage1.Controls.Add(this.pictureBox28);
-            this.tabPage1.Controls.Add(this.pictureBox30);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage1.Controls.Add(this.pictureBox4);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 264);
+            this.tabPage1.Size = new System.Drawing.Size(672, 360);
             this.tabPage1.TabIndex = 1;
-            this.tabPage1.Text = "tabPage1";
+            this.tabPage1.Text = "Presence mode";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.pictureBox1);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
             this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
             this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
             this.tabPage2.Controls.Add(this.Chb_EditModes_FanMode);
             this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage2.Controls.Add(this.groupBox10);
-            this.tabPage2.Controls.Add(this.groupBox9);
-            this.tabPage2.Controls.Add(this.groupBox13);
-            this.tabPage2.Controls.Add(this.groupBox12);
-            this.tabPage2.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage2.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage2.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage2.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage2.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.tabPage2.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabPage2.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabPage2.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage2.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.tabPage2.Controls.Add(this.pictureBox27);
-            this.tabPage2.Controls.Add(this.pictureBox26);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 264);
+            this.tabPage2.Size = new System.Drawing.Size(672, 360);
             this.tabPage2.TabIndex = 2;
-            this.tabPage2.Text = "tabPage2";
+            this.tabPage2.Text = "Edit modes";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabPage3.Controls.Add(this.pictureBox20);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.tabPage3.Controls.Add(this.pictureBox3);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabPage3.Location = new System.Drawing.Point(4, 22);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetExternalTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 264);
+            this.tabPage3.Size = new System.Drawing.Size(672, 360);
             this.tabPage3.TabIndex = 3;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Text = "Temperature";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
-            this.tabPage4.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.tabPage4.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.tabPage4.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabPage4.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.tabPage4.Controls.Add(this.pictureBox9);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage4.Controls.Add(this.pictureBox2);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage4.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage4.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage4.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.tabPage4.Controls.Add(this.BtLatchDI1);
+            this.tabPage4.Controls.Add(this.BtLatchDI2);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 264);
+            this.tabPage4.Size = new System.Drawing.Size(672, 360);
             this.tabPage4.TabIndex = 4;
-            this.tabPage4.Text = "tabPage4";
+            this.tabPage4.Text = "Inputs";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
-            this.tabPage5.Controls.Add(this.pictureBox8);
-            this.tabPage5.Controls.Add(this.BtSynchronize);
-            this.tabPage5.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage5.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage5.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage5.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage5.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage5.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage5.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage5.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage5.Controls.Add(this.pictureBox7);
-            this.tabPage5.Controls.Add(this.pictureBox6);
-            this.tabPage5.Controls.Add(this.pictureBox5);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage5.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage5.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 264);
+            this.tabPage5.Size = new System.Drawing.Size(672, 360);
             this.tabPage5.TabIndex = 5;
-            this.tabPage5.Text = "tabPage5";
+            this.tabPage5.Text = "Outputs";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.LbBaudrate);
             this.tabPage6.Controls.Add(this.CbBaudrate);
-            this.tabPage6.Controls.Add(this.GbInitialization);
-            this.tabPage6.Controls.Add(this.PbMinSize);
-            this.tabPage6.Controls.Add(this.PbMaxSize);
-            this.tabPage6.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage6.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage6.Controls.Add(this.TbFirmwareHex);
-            this.tabPage6.Controls.Add(this.LbFirmware);
-            this.tabPage6.Controls.Add(this.btdi1);
-            this.tabPage6.Controls.Add(this.LbModul);
-            this.tabPage6.Controls.Add(this.TbModulHexa);
-            this.tabPage6.Controls.Add(this.BtInputsDI1);
-            this.tabPage6.Controls.Add(this.TbAddress);
-            this.tabPage6.Controls.Add(this.CbNewAddress);
-            this.tabPage6.Controls.Add(this.btdi2);
-            this.tabPage6.Controls.Add(this.BtInputsDI2);
-            this.tabPage6.Controls.Add(this.btoutheat);
-            this.tabPage6.Controls.Add(this.btoutcool);
-            this.tabPage6.Controls.Add(this.btoutfan1);
-            this.tabPage6.Controls.Add(this.btoutfan2);
-            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage6.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 264);
+            this.tabPage6.Size = new System.Drawing.Size(672, 360);
             this.tabPage6.TabIndex = 6;
-            this.tabPage6.Text = "tabPage6";
+            this.tabPage6.Text = "SP";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.btoutfan3);
-            this.tabPage7.Controls.Add(this.BtLatchDI1);
-            this.tabPage7.Controls.Add(this.BtLatchDI2);
-            this.tabPage7.Controls.Add(this.Tb_RTC_Time);
-            this.tabPage7.Controls.Add(this.Tb_RTC_Day);
-            this.tabPage7.Controls.Add(this.Tb_RTC_Date);
-            this.tabPage7.Controls.Add(this.TbPIDHeat);
-            this.tabPage7.Controls.Add(this.TbPIDCool);
-            this.tabPage7.Controls.Add(this.TbFanspeed);
-            this.tabPage7.Controls.Add(this.TbUCcommstate);
-            this.tabPage7.Controls.Add(this.TbActTemp);
-            this.tabPage7.Controls.Add(this.TbOutsideTemp);
-            this.tabPage7.Controls.Add(this.TbActMode);
-            this.tabPage7.Controls.Add(this.TbSetptHeat);
-            this.tabPage7.Controls.Add(this.TbSetptCool);
-            this.tabPage7.Controls.Add(this.TbSetTempCorr);
-            this.tabPage7.Controls.Add(this.PictureEepromWrite);
-            this.tabPage7.Controls.Add(this.toolStripStatusUPTIME);
-            this.tabPage7.Controls.Add(this.Tb_Temperature_SetExternalTemp);
-            this.tabPage7.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage7.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Controls.Add(this.tabControl3);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 264);
+            this.tabPage7.Size = new System.Drawing.Size(672, 360);
             this.tabPage7.TabIndex = 7;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Text = "Fan mode";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.ChbOutputsManualSWCO);
-            this.tabPage8.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.tabPage8.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabPage8.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabPage8.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage8.Controls.Add(this.pictureBox40);
-            this.tabPage8.Controls.Add(this.pictureBox41);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage8.Controls.Add(this.pictureBox38);
-            this.tabPage8.Controls.Add(this.pictureBox36);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage8.Controls.Add(this.pictureBox34);
-            this.tabPage8.Controls.Add(this.pictureBox35);
-            this.tabPage8.Controls.Add(this.pictureBox37);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage8.Controls.Add(this.pictureBox31);
-            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage8.Controls.Add(this.groupBox1);
+            this.tabPage8.Controls.Add(this.groupBox4);
+            this.tabPage8.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage8.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage8.Controls.Add(this.groupBox6);
+            this.tabPage8.Controls.Add(this.GbControllerSettingsValvePolarityDO2);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 264);
+            this.tabPage8.Size = new System.Drawing.Size(672, 360);
             this.tabPage8.TabIndex = 8;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Text = "Settings States";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.pictureBox32);
-            this.tabPage9.Controls.Add(this.pictureBox33);
-            this.tabPage9.Controls.Add(this.pictureBox39);
-            this.tabPage9.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage9.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage9.Controls.Add(this.pictureBox43);
-            this.tabPage9.Controls.Add(this.pictureBox44);
-            this.tabPage9.Controls.Add(this.pictureBox45);
-            this.tabPage9.Controls.Add(this.pictureBox46);
-            this.tabPage9.Controls.Add(this.pictureBox47);
-            this.tabPage9.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage9.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage9.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
@@ -602,17 +517,286 @@ namespace Caldelio
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_PBand);
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
             this.tabPage9.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 264);
+            this.tabPage9.Size = new System.Drawing.Size(672, 360);
             this.tabPage9.TabIndex = 9;
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Text = "Settings Values";
             this.tabPage9.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage10);
+            this.tabControl2.Controls.Add(this.tabPage11);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(660, 234);
+            this.tabControl2.TabIndex = 217;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.groupBox10);
+            this.tabPage10.Controls.Add(this.groupBox9);
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Size = new System.Drawing.Size(652, 208);
+            this.tabPage10.TabIndex = 0;
+            this.tabPage10.Text = "Allowed modes";
+            this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.groupBox13);
+            this.tabPage11.Controls.Add(this.groupBox12);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(652, 208);
+            this.tabPage11.TabIndex = 1;
+            this.tabPage11.Text = "Set mode";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Controls.Add(this.tabPage13);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(660, 188);
+            this.tabControl3.TabIndex = 218;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage12.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(652, 162);
+            this.tabPage12.TabIndex = 0;
+            this.tabPage12.Text = "Allowed modes";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // tabPage13
+            // 
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage13.Controls.Add(this.pictureBox40);
+            this.tabPage13.Controls.Add(this.pictureBox41);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage13.Controls.Add(this.pictureBox38);
+            this.tabPage13.Controls.Add(this.pictureBox36);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage13.Controls.Add(this.pictureBox34);
+            this.tabPage13.Controls.Add(this.pictureBox35);
+            this.tabPage13.Controls.Add(this.pictureBox37);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage13.Controls.Add(this.pictureBox31);
+            this.tabPage13.Controls.Add(this.pictureBox32);
+            this.tabPage13.Controls.Add(this.pictureBox33);
+            this.tabPage13.Controls.Add(this.pictureBox39);
+            this.tabPage13.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage13.Controls.Add(this.pictureBox43);
+            this.tabPage13.Controls.Add(this.pictureBox44);
+            this.tabPage13.Controls.Add(this.pictureBox45);
+            this.tabPage13.Controls.Add(this.pictureBox46);
+            this.tabPage13.Controls.Add(this.pictureBox47);
+            this.tabPage13.Location = new System.Drawing.Point(4, 22);
+            this.tabPage13.Name = "tabPage13";
+            this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage13.Size = new System.Drawing.Size(652, 162);
+            this.tabPage13.TabIndex = 1;
+            this.tabPage13.Text = "Set mode";
+            this.tabPage13.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 58);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 219;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(172, 58);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 220;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(338, 58);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 221;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(504, 58);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 64);
+            this.groupBox1.TabIndex = 222;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.groupBox4.Location = new System.Drawing.Point(6, 128);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(162, 86);
+            this.groupBox4.TabIndex = 223;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Number of fan stages";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(172, 128);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 64);
+            this.GbValveExcerciseFC.TabIndex = 224;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(338, 128);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 64);
+            this.ValvePolarityFC010.TabIndex = 225;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(504, 128);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 226;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(172, 198);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsSlave.TabIndex = 227;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(338, 198);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 228;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(504, 198);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 229;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 220);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsRegulationType.TabIndex = 230;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(172, 268);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsInputLevel.TabIndex = 231;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(338, 268);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsFancoilType.TabIndex = 232;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(504, 268);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 86);
+            this.groupBox6.TabIndex = 233;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsValvePolarityDO2
+            // 
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.GbControllerSettingsValvePolarityDO2.Location = new System.Drawing.Point(6, 290);
+            this.GbControllerSettingsValvePolarityDO2.Name = "GbControllerSettingsValvePolarityDO2";
+            this.GbControllerSettingsValvePolarityDO2.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsValvePolarityDO2.TabIndex = 234;
+            this.GbControllerSettingsValvePolarityDO2.TabStop = false;
+            this.GbControllerSettingsValvePolarityDO2.Text = "ValvePolarityDO2";
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 10;
@@ -621,7 +805,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 11;
@@ -630,7 +814,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 12;
@@ -639,7 +823,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 13;
@@ -648,7 +832,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 14;
@@ -657,7 +841,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 15;
@@ -666,7 +850,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 16;
@@ -675,7 +859,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 17;
@@ -684,7 +868,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 82);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 18;
@@ -693,7 +877,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 19;
@@ -702,7 +886,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 20;
@@ -711,14 +895,14 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 104);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 21;
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 22;
@@ -727,7 +911,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 23;
@@ -736,21 +920,21 @@ namespace Caldelio
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 126);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 24;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 148);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 25;
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 26;
@@ -759,7 +943,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(326, 84);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(160, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 27;
@@ -768,7 +952,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 28;
@@ -777,7 +961,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(646, 84);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(314, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 29;
@@ -786,7 +970,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 110);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(468, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 30;
@@ -795,14 +979,14 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 60);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 31;
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(326, 110);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 32;
@@ -811,14 +995,14 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 82);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 33;
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(160, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 34;
@@ -827,7 +1011,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(314, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 35;
@@ -836,7 +1020,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(486, 6);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(468, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 36;
@@ -845,7 +1029,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 37;
@@ -854,7 +1038,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(160, 58);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 38;
@@ -863,7 +1047,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(314, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 39;
@@ -872,81 +1056,112 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(326, 32);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
             this.groupBox10.TabIndex = 40;
             this.groupBox10.Text = "groupBox10";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(486, 32);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(172, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
             this.groupBox9.TabIndex = 41;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(646, 32);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(318, 196);
             this.groupBox13.TabIndex = 42;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 118);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(328, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(162, 174);
             this.groupBox12.TabIndex = 43;
             this.groupBox12.Text = "groupBox12";
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(166, 118);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 44;
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(326, 118);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(160, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 45;
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(486, 118);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(314, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 46;
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(646, 118);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(468, 6);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 47;
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 204);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 48;
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 204);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(160, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 49;
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(326, 204);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(314, 32);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 50;
@@ -954,7 +1169,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 204);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 170);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 51;
@@ -963,7 +1178,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(646, 204);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(468, 32);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 52;
@@ -971,21 +1186,21 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(6, 230);
+            this.pictureBox27.Location = new System.Drawing.Point(162, 16);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 53;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(166, 230);
+            this.pictureBox26.Location = new System.Drawing.Point(162, 38);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 54;
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(326, 230);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 55;
@@ -993,7 +1208,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 56;
@@ -1002,7 +1217,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 57;
@@ -1011,7 +1226,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 58;
@@ -1019,14 +1234,14 @@ namespace Caldelio
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox20.Location = new System.Drawing.Point(162, 60);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 59;
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 60;
@@ -1035,7 +1250,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 61;
@@ -1043,7 +1258,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(166, 32);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 62;
@@ -1052,7 +1267,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 104);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 63;
@@ -1061,7 +1276,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 64;
@@ -1069,7 +1284,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 65;
@@ -1078,7 +1293,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 66;
@@ -1087,14 +1302,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 126);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 67;
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 60);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 68;
@@ -1103,7 +1318,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 69;
@@ -1112,7 +1327,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(646, 58);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 70;
@@ -1120,7 +1335,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 71;
@@ -1129,7 +1344,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 72;
@@ -1137,7 +1352,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 73;
@@ -1146,7 +1361,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 74;
@@ -1154,7 +1369,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(646, 84);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 75;
@@ -1163,7 +1378,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 76;
@@ -1171,7 +1386,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 77;
@@ -1180,7 +1395,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 78;
@@ -1188,7 +1403,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 79;
@@ -1197,7 +1412,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 80;
@@ -1205,7 +1420,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 81;
@@ -1214,7 +1429,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 82;
@@ -1222,7 +1437,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 83;
@@ -1231,7 +1446,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 84;
@@ -1239,7 +1454,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(166, 32);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 16);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
             this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 85;
@@ -1247,7 +1462,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(326, 32);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 38);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 86;
@@ -1255,7 +1470,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 87;
@@ -1263,7 +1478,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 88;
@@ -1271,14 +1486,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 89;
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 90;
@@ -1287,7 +1502,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 91;
@@ -1296,7 +1511,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(486, 58);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(338, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 92;
@@ -1305,7 +1520,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(504, 6);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 93;
@@ -1313,7 +1528,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 84);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 94;
@@ -1321,21 +1536,21 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox9.Location = new System.Drawing.Point(162, 82);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 95;
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(160, 6);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 96;
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(486, 84);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(314, 6);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 97;
@@ -1345,14 +1560,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 148);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 98;
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 99;
@@ -1361,7 +1576,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 38);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 100;
@@ -1370,7 +1585,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 60);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 101;
@@ -1379,14 +1594,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(468, 6);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 102;
             // 
             // Chb_ControllerSettings_Regulation_SplitAO1
             // 
-            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(166, 6);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(172, 32);
             this.Chb_ControllerSettings_Regulation_SplitAO1.Name = "Chb_ControllerSettings_Regulation_SplitAO1";
             this.Chb_ControllerSettings_Regulation_SplitAO1.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_SplitAO1.TabIndex = 103;
@@ -1394,7 +1609,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Regulation_SplitAO2
             // 
-            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(338, 32);
             this.Chb_ControllerSettings_Regulation_SplitAO2.Name = "Chb_ControllerSettings_Regulation_SplitAO2";
             this.Chb_ControllerSettings_Regulation_SplitAO2.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_SplitAO2.TabIndex = 104;
@@ -1402,7 +1617,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Regulation_ExternalTemp
             // 
-            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(504, 32);
             this.Chb_ControllerSettings_Regulation_ExternalTemp.Name = "Chb_ControllerSettings_Regulation_ExternalTemp";
             this.Chb_ControllerSettings_Regulation_ExternalTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_ExternalTemp.TabIndex = 105;
@@ -1410,14 +1625,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox8.Location = new System.Drawing.Point(162, 104);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 106;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(6, 32);
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 419);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 107;
@@ -1425,7 +1640,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(166, 32);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(160, 419);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 108;
@@ -1433,77 +1648,77 @@ namespace Caldelio
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(326, 32);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(314, 419);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 109;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(486, 32);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(468, 419);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 110;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(646, 32);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 445);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 111;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 58);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(160, 445);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 112;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(166, 58);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(314, 445);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 113;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(326, 58);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(468, 445);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 114;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(486, 58);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 471);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 115;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox7.Location = new System.Drawing.Point(162, 126);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 116;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox6.Location = new System.Drawing.Point(162, 148);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 117;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox5.Location = new System.Drawing.Point(162, 170);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 118;
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 119;
@@ -1513,7 +1728,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(160, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 120;
@@ -1523,7 +1738,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(314, 6);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 121;
@@ -1533,7 +1748,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(468, 6);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 122;
@@ -1543,7 +1758,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 123;
@@ -1553,7 +1768,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(326, 110);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(160, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 124;
@@ -1563,7 +1778,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(314, 32);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 125;
@@ -1573,7 +1788,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(468, 32);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 126;
@@ -1583,7 +1798,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(326, 6);
+            this.LbBaudrate.Location = new System.Drawing.Point(160, 471);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 127;
@@ -1592,14 +1807,14 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(486, 6);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 128;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(646, 6);
+            this.GbInitialization.Location = new System.Drawing.Point(314, 471);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 129;
@@ -1607,21 +1822,21 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(6, 92);
+            this.PbMinSize.Location = new System.Drawing.Point(468, 471);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 130;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(166, 92);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 497);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 131;
             // 
             // toolStripStatusINIT
             // 
-            this.toolStripStatusINIT.Location = new System.Drawing.Point(326, 92);
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(160, 497);
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusINIT.TabIndex = 132;
@@ -1630,7 +1845,7 @@ namespace Caldelio
             // 
             // toolStripStatusCOMMISSIONING
             // 
-            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(486, 92);
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(468, 497);
             this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusCOMMISSIONING.TabIndex = 133;
@@ -1639,14 +1854,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(646, 92);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 523);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 134;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(6, 118);
+            this.LbFirmware.Location = new System.Drawing.Point(160, 523);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 135;
@@ -1655,7 +1870,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(166, 118);
+            this.btdi1.Location = new System.Drawing.Point(468, 523);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 136;
@@ -1663,7 +1878,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(326, 118);
+            this.LbModul.Location = new System.Drawing.Point(6, 549);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 137;
@@ -1672,14 +1887,14 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(486, 118);
+            this.TbModulHexa.Location = new System.Drawing.Point(160, 549);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 138;
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(646, 118);
+            this.BtInputsDI1.Location = new System.Drawing.Point(468, 549);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 139;
@@ -1687,21 +1902,21 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(6, 144);
+            this.TbAddress.Location = new System.Drawing.Point(314, 557);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 140;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(166, 144);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 575);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 141;
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(326, 144);
+            this.btdi2.Location = new System.Drawing.Point(160, 575);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 142;
@@ -1709,7 +1924,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(486, 144);
+            this.BtInputsDI2.Location = new System.Drawing.Point(468, 575);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 143;
@@ -1717,7 +1932,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(646, 144);
+            this.btoutheat.Location = new System.Drawing.Point(314, 583);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 144;
@@ -1725,7 +1940,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(6, 170);
+            this.btoutcool.Location = new System.Drawing.Point(6, 601);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 145;
@@ -1733,7 +1948,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(166, 170);
+            this.btoutfan1.Location = new System.Drawing.Point(160, 601);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 146;
@@ -1741,7 +1956,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(326, 170);
+            this.btoutfan2.Location = new System.Drawing.Point(468, 601);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 147;
@@ -1749,7 +1964,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(6, 6);
+            this.btoutfan3.Location = new System.Drawing.Point(314, 609);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 148;
@@ -1757,7 +1972,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(166, 6);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 58);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 149;
@@ -1765,7 +1980,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 6);
+            this.BtLatchDI2.Location = new System.Drawing.Point(160, 58);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 150;
@@ -1773,98 +1988,98 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(486, 6);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 627);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 151;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(646, 6);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(160, 627);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 152;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(6, 32);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(468, 627);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 153;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(166, 32);
+            this.TbPIDHeat.Location = new System.Drawing.Point(314, 635);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 154;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(326, 32);
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 653);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 155;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(486, 32);
+            this.TbFanspeed.Location = new System.Drawing.Point(160, 653);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 156;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(646, 32);
+            this.TbUCcommstate.Location = new System.Drawing.Point(468, 653);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 157;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(6, 58);
+            this.TbActTemp.Location = new System.Drawing.Point(314, 661);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 158;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 58);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(6, 679);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 159;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(326, 58);
+            this.TbActMode.Location = new System.Drawing.Point(160, 679);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 160;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(486, 58);
+            this.TbSetptHeat.Location = new System.Drawing.Point(468, 679);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 161;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(646, 58);
+            this.TbSetptCool.Location = new System.Drawing.Point(314, 687);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 162;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 84);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 705);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 163;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(166, 84);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(160, 705);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 164;
@@ -1873,7 +2088,7 @@ namespace Caldelio
             // 
             // toolStripStatusUPTIME
             // 
-            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(326, 84);
+            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(468, 705);
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusUPTIME.TabIndex = 165;
@@ -1882,21 +2097,21 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetExternalTemp
             // 
-            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetExternalTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetExternalTemp.Name = "Tb_Temperature_SetExternalTemp";
             this.Tb_Temperature_SetExternalTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetExternalTemp.TabIndex = 166;
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(160, 58);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 167;
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 168;
@@ -1904,7 +2119,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(160, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 169;
@@ -1912,7 +2127,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(326, 110);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(314, 6);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 170;
@@ -1920,7 +2135,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 6);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(468, 6);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 171;
@@ -1928,35 +2143,39 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 32);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 172;
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(160, 32);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 173;
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(314, 32);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 174;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(646, 6);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(160, 6);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 175;
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 32);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(314, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 176;
@@ -1964,7 +2183,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(166, 32);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(468, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 177;
@@ -1972,7 +2194,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 178;
@@ -1981,7 +2203,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(486, 32);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 179;
@@ -1990,21 +2212,21 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox40.Location = new System.Drawing.Point(160, 6);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 180;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox41.Location = new System.Drawing.Point(314, 6);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 181;
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 58);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(160, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 182;
@@ -2013,7 +2235,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(326, 58);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(468, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 183;
@@ -2022,21 +2244,21 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox38.Location = new System.Drawing.Point(6, 32);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 184;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox36.Location = new System.Drawing.Point(160, 32);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 185;
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 84);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(314, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 186;
@@ -2045,7 +2267,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(166, 84);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(314, 32);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 187;
@@ -2054,28 +2276,28 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox34.Location = new System.Drawing.Point(468, 32);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 188;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox35.Location = new System.Drawing.Point(6, 58);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 189;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox37.Location = new System.Drawing.Point(160, 58);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 190;
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 110);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(468, 6);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 191;
@@ -2084,7 +2306,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(166, 110);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(314, 58);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 192;
@@ -2093,35 +2315,35 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox31.Location = new System.Drawing.Point(468, 58);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 193;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox32.Location = new System.Drawing.Point(6, 84);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 194;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox33.Location = new System.Drawing.Point(160, 84);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 195;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox39.Location = new System.Drawing.Point(314, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 196;
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(486, 6);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 197;
@@ -2130,7 +2352,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(646, 6);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(468, 84);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 198;
@@ -2139,42 +2361,42 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 110);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 199;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox44.Location = new System.Drawing.Point(160, 110);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 200;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox45.Location = new System.Drawing.Point(314, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 201;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox46.Location = new System.Drawing.Point(468, 110);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 202;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 136);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 203;
             // 
             // toolStripStatusSTATUS
             // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(6, 58);
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(314, 713);
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusSTATUS.TabIndex = 204;
@@ -2183,7 +2405,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(314, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 205;
@@ -2193,7 +2415,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(468, 58);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 206;
@@ -2203,7 +2425,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(486, 58);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 207;
@@ -2213,7 +2435,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(160, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 208;
@@ -2223,7 +2445,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(314, 32);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 209;
@@ -2233,7 +2455,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(468, 32);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 210;
@@ -2243,7 +2465,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 211;
@@ -2253,7 +2475,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(486, 84);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(160, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 212;
@@ -2263,7 +2485,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(646, 84);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(314, 58);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 213;
@@ -2273,7 +2495,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 110);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(468, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 214;
@@ -2283,7 +2505,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(166, 110);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 215;
@@ -2317,9 +2539,55 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 330);
+            this.ClientSize = new System.Drawing.Size(692, 745);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.toolStripStatusINIT);
+            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.BtInputsDI1);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.BtInputsDI2);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.toolStripStatusUPTIME);
+            this.Controls.Add(this.toolStripStatusSTATUS);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0506_fw_0112";
             this.Text = "Form_id_0506_fw_0112";
@@ -2379,6 +2647,56 @@ namespace Caldelio
             this.tabPage8.PerformLayout();
             this.tabPage9.ResumeLayout(false);
             this.tabPage9.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage10.PerformLayout();
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.tabPage13.ResumeLayout(false);
+            this.tabPage13.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.GbControllerSettingsValvePolarityDO2.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityDO2.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2597,5 +2915,25 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage8;
         private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityDO2;
+        private System.Windows.Forms.TabPage tabPage10;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage tabPage13;
     }
 }

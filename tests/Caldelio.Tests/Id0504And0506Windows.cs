@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,6 +21,14 @@ namespace Caldelio.Tests
             return w.Device.Logged(text);
         }
 
+        // What a click on the middle of the first menu entry of the window lands on.
+        static Control AtMenu(ModuleWindow w)
+        {
+            MenuStrip menu = w.Get<MenuStrip>("menuStrip1");
+            Rectangle item = menu.Items[0].Bounds;
+            return w.Form.GetChildAtPoint(new Point(menu.Left + item.X + item.Width / 2, menu.Top + item.Y + item.Height / 2));
+        }
+
         // The fan-coil controllers show their set temperatures (hundredths of a degree in
         // register 14) on a tab of their own and write the day heating temperature back.
         static void DayHeatingOf(string station, int tab, string shown)
@@ -31,6 +40,9 @@ namespace Caldelio.Tests
                 tabs.SelectedIndex = tab;
                 w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                // The box sits on the tab that loads it, and the tabs leave the menu free.
+                Assert.True(tabs.SelectedTab.Contains(day));
+                Assert.Same(w.Get<MenuStrip>("menuStrip1"), AtMenu(w));
                 Assert.Equal(shown, day.Text);
                 day.Text = "22.5";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
@@ -63,6 +75,10 @@ namespace Caldelio.Tests
                 w.Get<CheckBox>("Chb_EditModes_DayTemp").Checked = true;
                 w.Raise("Chb_EditModes_DayTemp", "CheckedChanged", EventArgs.Empty);
                 Assert.True(Written(w, "write 44..44 = 0x0003"));
+                // P band in tenths to register 26: 12.5 gives 125.
+                w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
+                w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(Written(w, "write 26..26 = 0x007D"));
             }
         }
 

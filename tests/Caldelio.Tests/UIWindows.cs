@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -61,6 +62,9 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x8AD0"));
+                // Allowing the fan mode "off" sets bit 1 of the fan mode edit mask, register 67.
+                w.Get<CheckBox>("ChbModesFanOff").Checked = true;
+                Assert.True(w.Device.Logged("write 67..67 = 0x0002"));
             }
         }
 
@@ -118,6 +122,10 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0x0000"));
+                // The remote 1 step goes in hundredths to the high byte of register 57.
+                w.Get<TextBox>("Tb_Rem1_Step").Text = "1.25";
+                w.Raise("Tb_Rem1_Step", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 57..57 = 0x7D00"));
             }
         }
 
@@ -160,8 +168,17 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI_ShowsAddressBaudrateAndFirmware()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI", "5:0245:00CC", "5:3=0x0E05"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUI", "5:0245:00CC", "5:3=0x0E05", "5:10=2150"))
             {
+                // The set temperatures sit on the tab control's page below the menu, not under an
+                // empty tab control.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                TextBox setTemp = w.Get<TextBox>("Tb_Temperature_SetTemp");
+                Assert.Same(tabs.TabPages[0], setTemp.Parent);
+                MenuStrip menu = w.Get<MenuStrip>("menuStrip1");
+                Rectangle item = menu.Items[0].Bounds;
+                Assert.Same(menu, w.Form.GetChildAtPoint(new Point(menu.Left + item.X + item.Width / 2, menu.Top + item.Y + item.Height / 2)));
+                Assert.Equal("21.50", setTemp.Text);
                 Assert.Equal("5", w.Get<TextBox>("TbAddress").Text);
                 Assert.Equal("19200", w.Get<ComboBox>("CbBaudrate").Text);
                 Assert.StartsWith("204 (CC)", w.Get<TextBox>("TbFirmwareHex").Text);
