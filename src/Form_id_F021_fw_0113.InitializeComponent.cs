@@ -36,7 +36,6 @@ namespace Caldelio
             this.tabPage2_2 = new System.Windows.Forms.TabPage();
             this.tabPage3_1 = new System.Windows.Forms.TabPage();
             this.tabPage3_2 = new System.Windows.Forms.TabPage();
-            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_LatchDI2Clear = new System.Windows.Forms.Button();
             this.btdi1 = new System.Windows.Forms.Button();
@@ -66,8 +65,6 @@ namespace Caldelio
             this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.ComboBox();
             this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
             this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
-            this.Cb_Outputs_Manual_DO1_Value = new System.Windows.Forms.ComboBox();
-            this.Cb_Outputs_Manual_DO2_Value = new System.Windows.Forms.ComboBox();
             this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.ComboBox();
             this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.ComboBox();
             this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.ComboBox();
@@ -85,31 +82,16 @@ namespace Caldelio
             this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
             this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
-            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
-            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
-            this.CbNewAdress = new System.Windows.Forms.ComboBox();
-            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
-            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Regulation_ExternalTemp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Regulation_SplitAO1 = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Regulation_SplitAO2 = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Rh = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
@@ -129,11 +111,8 @@ namespace Caldelio
             this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualFan = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
@@ -142,25 +121,11 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
-            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
-            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
             this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
             this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
             this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
             this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
-            this.comboBox5 = new System.Windows.Forms.ComboBox();
             this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LbBaudrate = new System.Windows.Forms.Label();
@@ -220,7 +185,6 @@ namespace Caldelio
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
-            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
@@ -256,21 +220,17 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_FanMinimum = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_Showtime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
-            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
@@ -293,43 +253,24 @@ namespace Caldelio
             this.TbAO1 = new System.Windows.Forms.TextBox();
             this.TbAO2 = new System.Windows.Forms.TextBox();
             this.TbAO3 = new System.Windows.Forms.TextBox();
-            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
             this.TbFanMinimum = new System.Windows.Forms.TextBox();
             this.TbFanspeed = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
-            this.TbIconst = new System.Windows.Forms.TextBox();
             this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.TbLongPushTime = new System.Windows.Forms.TextBox();
-            this.TbManualovercool = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
-            this.TbPband = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
             this.TbPIDHeat = new System.Windows.Forms.TextBox();
             this.TbRHCorr = new System.Windows.Forms.TextBox();
-            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
             this.TbSetptCool = new System.Windows.Forms.TextBox();
             this.TbSetptHeat = new System.Windows.Forms.TextBox();
             this.TbSetTempCorr = new System.Windows.Forms.TextBox();
-            this.TbShowTime = new System.Windows.Forms.TextBox();
-            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
             this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
             this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
             this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
             this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
             this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
             this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
-            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
-            this.TbTempStep = new System.Windows.Forms.TextBox();
-            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
             this.TbUCcommstate = new System.Windows.Forms.TextBox();
             this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
@@ -681,15 +622,6 @@ namespace Caldelio
             this.groupBox9.TabIndex = 9;
             this.groupBox9.Text = "groupBox9";
             // 
-            // Bt_Digital_DI2Clear
-            // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(210, 254);
-            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
-            this.Bt_Digital_DI2Clear.TabIndex = 10;
-            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
-            // 
             // Bt_Digital_LatchDI1Clear
             // 
             this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(410, 254);
@@ -707,6 +639,7 @@ namespace Caldelio
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // btdi1
             // 
@@ -801,6 +734,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(610, 332);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
@@ -809,6 +745,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(10, 358);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
@@ -817,6 +756,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(210, 358);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
@@ -825,6 +767,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(410, 358);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
@@ -833,6 +778,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(610, 358);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
@@ -842,6 +791,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(10, 384);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
@@ -851,6 +804,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(210, 384);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
@@ -859,6 +815,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(410, 384);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
@@ -867,6 +826,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(610, 384);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
@@ -875,6 +837,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(10, 410);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
@@ -940,26 +905,6 @@ namespace Caldelio
             this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
             this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
             this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
-            // 
-            // Cb_Outputs_Manual_DO1_Value
-            // 
-            this.Cb_Outputs_Manual_DO1_Value.Location = new System.Drawing.Point(610, 436);
-            this.Cb_Outputs_Manual_DO1_Value.Name = "Cb_Outputs_Manual_DO1_Value";
-            this.Cb_Outputs_Manual_DO1_Value.Size = new System.Drawing.Size(190, 22);
-            this.Cb_Outputs_Manual_DO1_Value.TabIndex = 40;
-            this.Cb_Outputs_Manual_DO1_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Enter);
-            this.Cb_Outputs_Manual_DO1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO1_Value_KeyDown);
-            this.Cb_Outputs_Manual_DO1_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Leave);
-            // 
-            // Cb_Outputs_Manual_DO2_Value
-            // 
-            this.Cb_Outputs_Manual_DO2_Value.Location = new System.Drawing.Point(10, 462);
-            this.Cb_Outputs_Manual_DO2_Value.Name = "Cb_Outputs_Manual_DO2_Value";
-            this.Cb_Outputs_Manual_DO2_Value.Size = new System.Drawing.Size(190, 22);
-            this.Cb_Outputs_Manual_DO2_Value.TabIndex = 41;
-            this.Cb_Outputs_Manual_DO2_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Enter);
-            this.Cb_Outputs_Manual_DO2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO2_Value_KeyDown);
-            this.Cb_Outputs_Manual_DO2_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Leave);
             // 
             // Cb_Outputs_ManualDigitalCool_Value
             // 
@@ -1100,6 +1045,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(610, 540);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
@@ -1108,6 +1057,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(10, 566);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
@@ -1116,43 +1068,20 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(210, 566);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 58;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
-            // 
-            // CbInputsDI1regulationDI1
-            // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(410, 566);
-            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
-            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsDI1regulationDI1.TabIndex = 59;
-            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
-            // 
-            // CbInputsDI1regulationDI2
-            // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(610, 566);
-            this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
-            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsDI1regulationDI2.TabIndex = 60;
-            this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
-            // 
-            // CbInputsNormalStateDI1
-            // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(10, 592);
-            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
-            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsNormalStateDI1.TabIndex = 61;
-            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
-            // 
-            // CbInputsNormalStateDI2
-            // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(210, 592);
-            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
-            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsNormalStateDI2.TabIndex = 62;
-            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
             // 
             // CbNewAddress
             // 
@@ -1160,50 +1089,25 @@ namespace Caldelio
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 63;
-            // 
-            // CbNewAdress
-            // 
-            this.CbNewAdress.Location = new System.Drawing.Point(610, 592);
-            this.CbNewAdress.Name = "CbNewAdress";
-            this.CbNewAdress.Size = new System.Drawing.Size(190, 22);
-            this.CbNewAdress.TabIndex = 64;
-            this.CbNewAdress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
-            this.CbNewAdress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
-            this.CbNewAdress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
-            this.CbNewAdress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
-            // 
-            // CbQuickEditMode
-            // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(10, 618);
-            this.CbQuickEditMode.Name = "CbQuickEditMode";
-            this.CbQuickEditMode.Size = new System.Drawing.Size(190, 22);
-            this.CbQuickEditMode.TabIndex = 65;
-            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(210, 618);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 66;
-            // 
-            // Chb_ControllerSettings_CoolOnly_Enable
-            // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(410, 618);
-            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 67;
-            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_HeatOnly_Enable
-            // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(610, 618);
-            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 68;
-            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
             // 
             // Chb_ControllerSettings_Regulation_ExternalTemp
             // 
@@ -1232,24 +1136,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_Regulation_SplitAO2.Text = "Chb_ControllerSettings_Regulation_SplitAO2";
             this.Chb_ControllerSettings_Regulation_SplitAO2.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Regulation_SplitAO2_CheckedChanged);
             // 
-            // Chb_ControllerSettings_regulationtemp_Internal
-            // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(610, 644);
-            this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 72;
-            this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_RegulationType_PI
-            // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(10, 670);
-            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 73;
-            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
-            // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
             this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(210, 670);
@@ -1258,15 +1144,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 74;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_OutTemp
-            // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 670);
-            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 75;
-            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
@@ -1277,15 +1154,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
             // 
-            // Chb_ControllerSettings_Showmode_Rh
-            // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(10, 696);
-            this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 77;
-            this.Chb_ControllerSettings_Showmode_Rh.Text = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
-            // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
             this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(210, 696);
@@ -1294,15 +1162,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 78;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Temp
-            // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(410, 696);
-            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 79;
-            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
@@ -1321,24 +1180,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 81;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Time
-            // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(210, 722);
-            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 82;
-            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Valvepolarity_NO
-            // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(410, 722);
-            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 83;
-            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
@@ -1511,15 +1352,6 @@ namespace Caldelio
             this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
             this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
             // 
-            // Chb_Outputs_ManualFan
-            // 
-            this.Chb_Outputs_ManualFan.Location = new System.Drawing.Point(410, 852);
-            this.Chb_Outputs_ManualFan.Name = "Chb_Outputs_ManualFan";
-            this.Chb_Outputs_ManualFan.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualFan.TabIndex = 103;
-            this.Chb_Outputs_ManualFan.Text = "Chb_Outputs_ManualFan";
-            this.Chb_Outputs_ManualFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
-            // 
             // Chb_Outputs_ManualHeatDigitalOutput
             // 
             this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(610, 852);
@@ -1529,15 +1361,6 @@ namespace Caldelio
             this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
             this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
             // 
-            // Chb_Outputs_ManualOverCool
-            // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(10, 878);
-            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualOverCool.TabIndex = 105;
-            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
-            // 
             // Chb_Outputs_ManualOverFan
             // 
             this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(210, 878);
@@ -1545,15 +1368,7 @@ namespace Caldelio
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_ManualOverFan.TabIndex = 106;
             this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
-            // 
-            // Chb_Outputs_ManualOverHeat
-            // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 878);
-            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualOverHeat.TabIndex = 107;
-            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
@@ -1627,114 +1442,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(610, 930);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 116;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(10, 956);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 117;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(210, 956);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 118;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(410, 956);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 119;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(610, 956);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 120;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(10, 982);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 121;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(210, 982);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 122;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(410, 982);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 123;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(610, 982);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 124;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(10, 1008);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 125;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
-            // 
-            // ChbManualOverCool
-            // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(210, 1008);
-            this.ChbManualOverCool.Name = "ChbManualOverCool";
-            this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
-            this.ChbManualOverCool.TabIndex = 126;
-            this.ChbManualOverCool.Text = "ChbManualOverCool";
-            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
-            // 
-            // ChbManualOverheat
-            // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(410, 1008);
-            this.ChbManualOverheat.Name = "ChbManualOverheat";
-            this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
-            this.ChbManualOverheat.TabIndex = 127;
-            this.ChbManualOverheat.Text = "ChbManualOverheat";
-            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
-            // 
             // ChbOutputsManualSWCO
             // 
             this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(610, 1008);
@@ -1769,22 +1476,6 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 131;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
-            // 
-            // comboBox4
-            // 
-            this.comboBox4.Location = new System.Drawing.Point(610, 1034);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(190, 22);
-            this.comboBox4.TabIndex = 132;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
-            // 
-            // comboBox5
-            // 
-            this.comboBox5.Location = new System.Drawing.Point(10, 1060);
-            this.comboBox5.Name = "comboBox5";
-            this.comboBox5.Size = new System.Drawing.Size(190, 22);
-            this.comboBox5.TabIndex = 133;
-            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // LbBaudrate
             // 
@@ -2216,15 +1907,6 @@ namespace Caldelio
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 189;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
-            // Rb_ControllerSettings_ValveExcercise_ON
-            // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(210, 1424);
-            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 190;
-            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
-            // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
             this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(410, 1424);
@@ -2503,16 +2185,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 221;
-            // 
-            // Tb_ControllerSettings_FanMinimum
-            // 
-            this.Tb_ControllerSettings_FanMinimum.Location = new System.Drawing.Point(210, 1632);
-            this.Tb_ControllerSettings_FanMinimum.Name = "Tb_ControllerSettings_FanMinimum";
-            this.Tb_ControllerSettings_FanMinimum.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_FanMinimum.TabIndex = 222;
-            this.Tb_ControllerSettings_FanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
-            this.Tb_ControllerSettings_FanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
-            this.Tb_ControllerSettings_FanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
@@ -2550,6 +2225,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 226;
+            this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
+            this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
+            this.Tb_ControllerSettings_NumberOfSlave.Leave += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Leave);
             // 
             // Tb_ControllerSettings_PBand
             // 
@@ -2560,14 +2238,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
             this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
-            // 
-            // Tb_ControllerSettings_Pband
-            // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(610, 1658);
-            this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
-            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_Pband.TabIndex = 228;
-            this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
@@ -2589,14 +2259,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
             // 
-            // Tb_ControllerSettings_Showtime
-            // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(410, 1684);
-            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
-            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_Showtime.TabIndex = 231;
-            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
-            // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
             this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(610, 1684);
@@ -2613,6 +2275,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 233;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
@@ -2620,6 +2285,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 234;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
@@ -2629,16 +2297,7 @@ namespace Caldelio
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 235;
             this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
-            // 
-            // Tb_Outputs_ManualOverHeat_Value
-            // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(610, 1710);
-            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
-            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 236;
-            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
-            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
-            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
             // 
             // Tb_RTC_Date
             // 
@@ -2708,6 +2367,8 @@ namespace Caldelio
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 244;
             this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Leave);
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
@@ -2715,6 +2376,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 245;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
@@ -2732,6 +2396,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 247;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetExternalTemp
             // 
@@ -2759,6 +2426,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 250;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetTempCorrection
             // 
@@ -2766,6 +2436,9 @@ namespace Caldelio
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 251;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
             // 
             // TbActMode
             // 
@@ -2816,22 +2489,15 @@ namespace Caldelio
             this.TbAO3.Size = new System.Drawing.Size(190, 22);
             this.TbAO3.TabIndex = 258;
             // 
-            // TbEditReturnTime
-            // 
-            this.TbEditReturnTime.Location = new System.Drawing.Point(410, 1866);
-            this.TbEditReturnTime.Name = "TbEditReturnTime";
-            this.TbEditReturnTime.Size = new System.Drawing.Size(190, 22);
-            this.TbEditReturnTime.TabIndex = 259;
-            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
-            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
-            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
-            // 
             // TbFanMinimum
             // 
             this.TbFanMinimum.Location = new System.Drawing.Point(610, 1866);
             this.TbFanMinimum.Name = "TbFanMinimum";
             this.TbFanMinimum.Size = new System.Drawing.Size(190, 22);
             this.TbFanMinimum.TabIndex = 260;
+            this.TbFanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.TbFanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.TbFanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
             // 
             // TbFanspeed
             // 
@@ -2847,82 +2513,12 @@ namespace Caldelio
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 262;
             // 
-            // TbIconst
-            // 
-            this.TbIconst.Location = new System.Drawing.Point(410, 1892);
-            this.TbIconst.Name = "TbIconst";
-            this.TbIconst.Size = new System.Drawing.Size(190, 22);
-            this.TbIconst.TabIndex = 263;
-            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
-            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
-            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
-            // 
             // TbInitialization
             // 
             this.TbInitialization.Location = new System.Drawing.Point(610, 1892);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(190, 22);
             this.TbInitialization.TabIndex = 264;
-            // 
-            // TbLongPushTime
-            // 
-            this.TbLongPushTime.Location = new System.Drawing.Point(10, 1918);
-            this.TbLongPushTime.Name = "TbLongPushTime";
-            this.TbLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbLongPushTime.TabIndex = 265;
-            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
-            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
-            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
-            // 
-            // TbManualovercool
-            // 
-            this.TbManualovercool.Location = new System.Drawing.Point(210, 1918);
-            this.TbManualovercool.Name = "TbManualovercool";
-            this.TbManualovercool.Size = new System.Drawing.Size(190, 22);
-            this.TbManualovercool.TabIndex = 266;
-            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
-            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
-            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
-            // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(410, 1918);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxRelativeTempCorrection.TabIndex = 267;
-            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
-            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
-            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(610, 1918);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxUserSettingsTemp.TabIndex = 268;
-            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
-            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
-            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(10, 1944);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMinRelativeTempCorrection.TabIndex = 269;
-            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
-            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
-            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(210, 1944);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMinUserSettingsTemp.TabIndex = 270;
-            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
-            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
-            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
             // 
             // TbModulHexa
             // 
@@ -2940,15 +2536,6 @@ namespace Caldelio
             this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
             this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
             this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
-            // 
-            // TbPband
-            // 
-            this.TbPband.Location = new System.Drawing.Point(10, 1970);
-            this.TbPband.Name = "TbPband";
-            this.TbPband.Size = new System.Drawing.Size(190, 22);
-            this.TbPband.TabIndex = 273;
-            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
-            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
             // 
             // TbPIDCool
             // 
@@ -2974,56 +2561,6 @@ namespace Caldelio
             this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
             this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
             // 
-            // TbSetDayHeatingTemp
-            // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(10, 1996);
-            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
-            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDayHeatingTemp.TabIndex = 277;
-            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
-            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
-            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
-            // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(210, 1996);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionCoolingTemp.TabIndex = 278;
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            // 
-            // TbSetDepressionHeatingTemp
-            // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(410, 1996);
-            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
-            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionHeatingTemp.TabIndex = 279;
-            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
-            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
-            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
-            // 
-            // TbSetNightCoolingTemp
-            // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(610, 1996);
-            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
-            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightCoolingTemp.TabIndex = 280;
-            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
-            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
-            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
-            // 
-            // TbSetNightHeatingTemp
-            // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(10, 2022);
-            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
-            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightHeatingTemp.TabIndex = 281;
-            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
-            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
-            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
-            // 
             // TbSetptCool
             // 
             this.TbSetptCool.Location = new System.Drawing.Point(210, 2022);
@@ -3044,25 +2581,6 @@ namespace Caldelio
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 284;
-            // 
-            // TbShowTime
-            // 
-            this.TbShowTime.Location = new System.Drawing.Point(10, 2048);
-            this.TbShowTime.Name = "TbShowTime";
-            this.TbShowTime.Size = new System.Drawing.Size(190, 22);
-            this.TbShowTime.TabIndex = 285;
-            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
-            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
-            // 
-            // TbSuperLongPushTime
-            // 
-            this.TbSuperLongPushTime.Location = new System.Drawing.Point(210, 2048);
-            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
-            this.TbSuperLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbSuperLongPushTime.TabIndex = 286;
-            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
-            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
-            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
             // 
             // TbSynchronizeDaynumber
             // 
@@ -3106,36 +2624,6 @@ namespace Caldelio
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 292;
             // 
-            // TbTempSensCorr
-            // 
-            this.TbTempSensCorr.Location = new System.Drawing.Point(10, 2100);
-            this.TbTempSensCorr.Name = "TbTempSensCorr";
-            this.TbTempSensCorr.Size = new System.Drawing.Size(190, 22);
-            this.TbTempSensCorr.TabIndex = 293;
-            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
-            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
-            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
-            // 
-            // TbTempStep
-            // 
-            this.TbTempStep.Location = new System.Drawing.Point(210, 2100);
-            this.TbTempStep.Name = "TbTempStep";
-            this.TbTempStep.Size = new System.Drawing.Size(190, 22);
-            this.TbTempStep.TabIndex = 294;
-            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
-            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
-            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
-            // 
-            // TbTimeSchedStep
-            // 
-            this.TbTimeSchedStep.Location = new System.Drawing.Point(410, 2100);
-            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
-            this.TbTimeSchedStep.Size = new System.Drawing.Size(190, 22);
-            this.TbTimeSchedStep.TabIndex = 295;
-            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
-            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
-            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
-            // 
             // TbUCcommstate
             // 
             this.TbUCcommstate.Location = new System.Drawing.Point(610, 2100);
@@ -3168,7 +2656,6 @@ namespace Caldelio
             this.Controls.Add(this.groupBox12);
             this.Controls.Add(this.groupBox13);
             this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.Bt_Digital_DI2Clear);
             this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
             this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.Controls.Add(this.btdi1);
@@ -3198,8 +2685,6 @@ namespace Caldelio
             this.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
             this.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
             this.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_Manual_DO1_Value);
-            this.Controls.Add(this.Cb_Outputs_Manual_DO2_Value);
             this.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
             this.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
             this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
@@ -3217,31 +2702,16 @@ namespace Caldelio
             this.Controls.Add(this.Cb_SerialPortSettings_Parity);
             this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
             this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbNewAdress);
-            this.Controls.Add(this.CbQuickEditMode);
             this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
             this.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
             this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
             this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
             this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
             this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
@@ -3261,11 +2731,8 @@ namespace Caldelio
             this.Controls.Add(this.Chb_Outputs_Manual_DO1);
             this.Controls.Add(this.Chb_Outputs_Manual_DO2);
             this.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualFan);
             this.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
             this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
@@ -3274,24 +2741,10 @@ namespace Caldelio
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbManualOverheat);
             this.Controls.Add(this.ChbOutputsManualSWCO);
             this.Controls.Add(this.ChbOutputsSplitAO1);
             this.Controls.Add(this.ChbOutputsSplitAO2);
             this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.comboBox4);
-            this.Controls.Add(this.comboBox5);
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.LbFirmware);
             this.Controls.Add(this.LbModul);
@@ -3348,7 +2801,6 @@ namespace Caldelio
             this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
             this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
             this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
             this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
             this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
             this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
@@ -3380,21 +2832,17 @@ namespace Caldelio
             this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
             this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
             this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_FanMinimum);
             this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
             this.Controls.Add(this.Tb_ControllerSettings_Iconst);
             this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
             this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
             this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
             this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
             this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
             this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
             this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
             this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.Controls.Add(this.Tb_RTC_Date);
             this.Controls.Add(this.Tb_RTC_Day);
             this.Controls.Add(this.Tb_RTC_Time);
@@ -3417,43 +2865,24 @@ namespace Caldelio
             this.Controls.Add(this.TbAO1);
             this.Controls.Add(this.TbAO2);
             this.Controls.Add(this.TbAO3);
-            this.Controls.Add(this.TbEditReturnTime);
             this.Controls.Add(this.TbFanMinimum);
             this.Controls.Add(this.TbFanspeed);
             this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbIconst);
             this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbLongPushTime);
-            this.Controls.Add(this.TbManualovercool);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMinUserSettingsTemp);
             this.Controls.Add(this.TbModulHexa);
             this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPband);
             this.Controls.Add(this.TbPIDCool);
             this.Controls.Add(this.TbPIDHeat);
             this.Controls.Add(this.TbRHCorr);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
             this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbShowTime);
-            this.Controls.Add(this.TbSuperLongPushTime);
             this.Controls.Add(this.TbSynchronizeDaynumber);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeMinute);
             this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeSeconds);
             this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.TbTempSensCorr);
-            this.Controls.Add(this.TbTempStep);
-            this.Controls.Add(this.TbTimeSchedStep);
             this.Controls.Add(this.TbUCcommstate);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -3503,7 +2932,6 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage2_2;
         private System.Windows.Forms.TabPage tabPage3_1;
         private System.Windows.Forms.TabPage tabPage3_2;
-        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
         private System.Windows.Forms.Button Bt_Digital_LatchDI2Clear;
         private System.Windows.Forms.Button btdi1;
@@ -3533,8 +2961,6 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox Cb_Outputs_AO2_Min_Value;
         private System.Windows.Forms.TextBox Cb_Outputs_AO3_Max_Value;
         private System.Windows.Forms.TextBox Cb_Outputs_AO3_Min_Value;
-        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO1_Value;
-        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO2_Value;
         private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalCool_Value;
         private System.Windows.Forms.ComboBox Cb_Outputs_ManualDigitalHeat_Value;
         private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverCool_Value;
@@ -3552,31 +2978,16 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox Cb_SerialPortSettings_Parity;
         private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
         private System.Windows.Forms.ComboBox CbBaudrate;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
         private System.Windows.Forms.ComboBox CbNewAddress;
-        private System.Windows.Forms.ComboBox CbNewAdress;
-        private System.Windows.Forms.ComboBox CbQuickEditMode;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_ExternalTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO1;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Regulation_SplitAO2;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Rh;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
         private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
         private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
         private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
@@ -3596,11 +3007,8 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO1;
         private System.Windows.Forms.CheckBox Chb_Outputs_Manual_DO2;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualCoolDigitalOutput;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualFan;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualHeatDigitalOutput;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
@@ -3609,25 +3017,11 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
-        private System.Windows.Forms.CheckBox ChbManualOverCool;
-        private System.Windows.Forms.CheckBox ChbManualOverheat;
         private System.Windows.Forms.CheckBox ChbOutputsManualSWCO;
         private System.Windows.Forms.CheckBox ChbOutputsSplitAO1;
         private System.Windows.Forms.CheckBox ChbOutputsSplitAO2;
         private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
-        private System.Windows.Forms.ComboBox comboBox4;
-        private System.Windows.Forms.ComboBox comboBox5;
         private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.Label LbBaudrate;
@@ -3687,7 +3081,6 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
-        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
@@ -3723,21 +3116,17 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanMinimum;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_Showtime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
-        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
         private System.Windows.Forms.TextBox Tb_RTC_Date;
         private System.Windows.Forms.TextBox Tb_RTC_Day;
         private System.Windows.Forms.TextBox Tb_RTC_Time;
@@ -3760,43 +3149,24 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbAO1;
         private System.Windows.Forms.TextBox TbAO2;
         private System.Windows.Forms.TextBox TbAO3;
-        private System.Windows.Forms.TextBox TbEditReturnTime;
         private System.Windows.Forms.TextBox TbFanMinimum;
         private System.Windows.Forms.TextBox TbFanspeed;
         private System.Windows.Forms.TextBox TbFirmwareHex;
-        private System.Windows.Forms.TextBox TbIconst;
         private System.Windows.Forms.TextBox TbInitialization;
-        private System.Windows.Forms.TextBox TbLongPushTime;
-        private System.Windows.Forms.TextBox TbManualovercool;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
-        private System.Windows.Forms.TextBox TbPband;
         private System.Windows.Forms.TextBox TbPIDCool;
         private System.Windows.Forms.TextBox TbPIDHeat;
         private System.Windows.Forms.TextBox TbRHCorr;
-        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
         private System.Windows.Forms.TextBox TbSetptCool;
         private System.Windows.Forms.TextBox TbSetptHeat;
         private System.Windows.Forms.TextBox TbSetTempCorr;
-        private System.Windows.Forms.TextBox TbShowTime;
-        private System.Windows.Forms.TextBox TbSuperLongPushTime;
         private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
         private System.Windows.Forms.TextBox TbSynchronizeHour;
         private System.Windows.Forms.TextBox TbSynchronizeMinute;
         private System.Windows.Forms.TextBox TbSynchronizeMonth;
         private System.Windows.Forms.TextBox TbSynchronizeSeconds;
         private System.Windows.Forms.TextBox TbSynchronizeYear;
-        private System.Windows.Forms.TextBox TbTempSensCorr;
-        private System.Windows.Forms.TextBox TbTempStep;
-        private System.Windows.Forms.TextBox TbTimeSchedStep;
         private System.Windows.Forms.TextBox TbUCcommstate;
         private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;

@@ -95,16 +95,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
             this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
             this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
             this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
@@ -176,10 +166,6 @@ namespace Caldelio
             this.TbActualRH = new System.Windows.Forms.TextBox();
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
@@ -187,11 +173,6 @@ namespace Caldelio
             this.TbRTCDate = new System.Windows.Forms.TextBox();
             this.TbRTCDay = new System.Windows.Forms.TextBox();
             this.TbRTCTime = new System.Windows.Forms.TextBox();
-            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
             this.TbSetptCool = new System.Windows.Forms.TextBox();
             this.TbSetptHeat = new System.Windows.Forms.TextBox();
             this.TbSetTempCorr = new System.Windows.Forms.TextBox();
@@ -499,6 +480,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(610, 240);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
@@ -507,6 +491,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(10, 266);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
@@ -515,6 +502,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(210, 266);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
@@ -523,6 +513,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(410, 266);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
@@ -660,6 +653,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 39;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
@@ -668,6 +662,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 40;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
@@ -676,6 +671,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 41;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
@@ -684,6 +680,7 @@ namespace Caldelio
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 42;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
@@ -692,6 +689,7 @@ namespace Caldelio
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 43;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
@@ -700,6 +698,7 @@ namespace Caldelio
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 44;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
@@ -708,6 +707,7 @@ namespace Caldelio
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 45;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
@@ -716,6 +716,7 @@ namespace Caldelio
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 46;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
@@ -724,6 +725,7 @@ namespace Caldelio
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 47;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
@@ -732,6 +734,7 @@ namespace Caldelio
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 48;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
@@ -796,96 +799,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 56;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
-            // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(210, 500);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 57;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(410, 500);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 58;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(610, 500);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 59;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(10, 526);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 60;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(210, 526);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 61;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(410, 526);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 62;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(610, 526);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 63;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(10, 552);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 64;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(210, 552);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 65;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(410, 552);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 66;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // ChbManualOverCool
             // 
@@ -1292,6 +1205,9 @@ namespace Caldelio
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 120;
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
@@ -1299,6 +1215,9 @@ namespace Caldelio
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 121;
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
@@ -1306,6 +1225,9 @@ namespace Caldelio
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 122;
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
@@ -1313,6 +1235,9 @@ namespace Caldelio
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 123;
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
@@ -1320,6 +1245,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 124;
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
@@ -1327,6 +1255,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 125;
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
@@ -1334,6 +1265,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 126;
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
@@ -1341,6 +1275,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 127;
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
@@ -1348,6 +1285,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 128;
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
@@ -1355,6 +1295,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 129;
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetTempCorrection
             // 
@@ -1400,46 +1343,6 @@ namespace Caldelio
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 135;
-            // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 1020);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxRelativeTempCorrection.TabIndex = 136;
-            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
-            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
-            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(210, 1020);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxUserSettingsTemp.TabIndex = 137;
-            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
-            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
-            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(410, 1020);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMinRelativeTempCorrection.TabIndex = 138;
-            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
-            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
-            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(610, 1020);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMinUserSettingsTemp.TabIndex = 139;
-            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
-            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
-            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
             // 
             // TbModulHexa
             // 
@@ -1489,56 +1392,6 @@ namespace Caldelio
             this.TbRTCTime.Name = "TbRTCTime";
             this.TbRTCTime.Size = new System.Drawing.Size(190, 22);
             this.TbRTCTime.TabIndex = 146;
-            // 
-            // TbSetDayHeatingTemp
-            // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(610, 1072);
-            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
-            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDayHeatingTemp.TabIndex = 147;
-            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
-            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
-            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
-            // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(10, 1098);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionCoolingTemp.TabIndex = 148;
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            // 
-            // TbSetDepressionHeatingTemp
-            // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(210, 1098);
-            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
-            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionHeatingTemp.TabIndex = 149;
-            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
-            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
-            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
-            // 
-            // TbSetNightCoolingTemp
-            // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(410, 1098);
-            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
-            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightCoolingTemp.TabIndex = 150;
-            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
-            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
-            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
-            // 
-            // TbSetNightHeatingTemp
-            // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(610, 1098);
-            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
-            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightHeatingTemp.TabIndex = 151;
-            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
-            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
-            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
             // 
             // TbSetptCool
             // 
@@ -1672,16 +1525,6 @@ namespace Caldelio
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
             this.Controls.Add(this.ChbManualOverCool);
             this.Controls.Add(this.ChbManualOverheat);
             this.Controls.Add(this.ChbSynchronizePCTime);
@@ -1751,10 +1594,6 @@ namespace Caldelio
             this.Controls.Add(this.TbActualRH);
             this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMinUserSettingsTemp);
             this.Controls.Add(this.TbModulHexa);
             this.Controls.Add(this.TbOutsideTemp);
             this.Controls.Add(this.TbPIDCool);
@@ -1762,11 +1601,6 @@ namespace Caldelio
             this.Controls.Add(this.TbRTCDate);
             this.Controls.Add(this.TbRTCDay);
             this.Controls.Add(this.TbRTCTime);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
             this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbSetTempCorr);
@@ -1863,16 +1697,6 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
         private System.Windows.Forms.CheckBox ChbManualOverCool;
         private System.Windows.Forms.CheckBox ChbManualOverheat;
         private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
@@ -1944,10 +1768,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbActualRH;
         private System.Windows.Forms.TextBox TbAddress;
         private System.Windows.Forms.TextBox TbFirmwareHex;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
         private System.Windows.Forms.TextBox TbPIDCool;
@@ -1955,11 +1775,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbRTCDate;
         private System.Windows.Forms.TextBox TbRTCDay;
         private System.Windows.Forms.TextBox TbRTCTime;
-        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
         private System.Windows.Forms.TextBox TbSetptCool;
         private System.Windows.Forms.TextBox TbSetptHeat;
         private System.Windows.Forms.TextBox TbSetTempCorr;

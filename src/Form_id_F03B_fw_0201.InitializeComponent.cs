@@ -51,7 +51,6 @@ namespace Caldelio
             this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
             this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
-            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
             this.CbSerialPortSettingsParity = new System.Windows.Forms.ComboBox();
             this.CbSerialPortSettingsStopBits = new System.Windows.Forms.ComboBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
@@ -85,21 +84,9 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
             this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
             this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
             this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
-            this.comboBox5 = new System.Windows.Forms.ComboBox();
             this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LbBaudrate = new System.Windows.Forms.Label();
             this.LbFirmware = new System.Windows.Forms.Label();
@@ -173,25 +160,16 @@ namespace Caldelio
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
             this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.TbLongPushTime = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
-            this.TbPband = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
             this.TbPIDHeat = new System.Windows.Forms.TextBox();
             this.TbRTCDate = new System.Windows.Forms.TextBox();
             this.TbRTCDay = new System.Windows.Forms.TextBox();
             this.TbRTCTime = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
             this.TbSetptCool = new System.Windows.Forms.TextBox();
             this.TbSetptHeat = new System.Windows.Forms.TextBox();
             this.TbSetTempCorr = new System.Windows.Forms.TextBox();
-            this.TbShowTime = new System.Windows.Forms.TextBox();
-            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
             this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
             this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
             this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
@@ -524,13 +502,26 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(610, 240);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 19;
+            this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(10, 266);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
@@ -539,6 +530,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(210, 266);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
@@ -547,6 +541,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(410, 266);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
@@ -555,6 +552,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(610, 266);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
@@ -563,6 +563,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(10, 292);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
@@ -576,30 +579,39 @@ namespace Caldelio
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 25;
             // 
-            // CbQuickEditMode
-            // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(410, 292);
-            this.CbQuickEditMode.Name = "CbQuickEditMode";
-            this.CbQuickEditMode.Size = new System.Drawing.Size(190, 22);
-            this.CbQuickEditMode.TabIndex = 26;
-            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
-            // 
             // CbSerialPortSettingsParity
             // 
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(610, 292);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsParity.TabIndex = 27;
+            this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // CbSerialPortSettingsStopBits
             // 
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(10, 318);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsStopBits.TabIndex = 28;
+            this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(210, 318);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
@@ -717,6 +729,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 42;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
@@ -725,6 +738,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 43;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
@@ -733,6 +747,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 44;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
@@ -741,6 +756,7 @@ namespace Caldelio
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 45;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
@@ -749,6 +765,7 @@ namespace Caldelio
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 46;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
@@ -757,6 +774,7 @@ namespace Caldelio
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 47;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
@@ -765,6 +783,7 @@ namespace Caldelio
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 48;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
@@ -773,6 +792,7 @@ namespace Caldelio
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 49;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
@@ -781,6 +801,7 @@ namespace Caldelio
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 50;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
@@ -789,6 +810,7 @@ namespace Caldelio
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 51;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
@@ -862,96 +884,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(10, 526);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 60;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(210, 526);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 61;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(410, 526);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 62;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(610, 526);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 63;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(10, 552);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 64;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(210, 552);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 65;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(410, 552);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 66;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(610, 552);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 67;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(10, 578);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 68;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(210, 578);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 69;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
-            // 
             // ChbManualOverCool
             // 
             this.ChbManualOverCool.Location = new System.Drawing.Point(410, 578);
@@ -959,6 +891,7 @@ namespace Caldelio
             this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverCool.TabIndex = 70;
             this.ChbManualOverCool.Text = "ChbManualOverCool";
+            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
             // 
             // ChbManualOverheat
             // 
@@ -976,22 +909,6 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 72;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
-            // 
-            // comboBox4
-            // 
-            this.comboBox4.Location = new System.Drawing.Point(210, 604);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(190, 22);
-            this.comboBox4.TabIndex = 73;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
-            // 
-            // comboBox5
-            // 
-            this.comboBox5.Location = new System.Drawing.Point(410, 604);
-            this.comboBox5.Name = "comboBox5";
-            this.comboBox5.Size = new System.Drawing.Size(190, 22);
-            this.comboBox5.TabIndex = 74;
-            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // LbBaudrate
             // 
@@ -1311,6 +1228,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 114;
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
             // 
             // Tb_ControllerSettings_Iconst
             // 
@@ -1318,6 +1238,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 115;
+            this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
+            this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.TbIconst_Leave);
+            this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.TbIconst_Enter);
             // 
             // Tb_ControllerSettings_Pband
             // 
@@ -1326,6 +1249,8 @@ namespace Caldelio
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Pband.TabIndex = 116;
             this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
+            this.Tb_ControllerSettings_Pband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
+            this.Tb_ControllerSettings_Pband.Leave += new System.EventHandler(this.TbPband_Leave);
             // 
             // Tb_ControllerSettings_Showtime
             // 
@@ -1334,6 +1259,8 @@ namespace Caldelio
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Showtime.TabIndex = 117;
             this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
+            this.Tb_ControllerSettings_Showtime.Enter += new System.EventHandler(this.TbShowTime_Enter);
+            this.Tb_ControllerSettings_Showtime.Leave += new System.EventHandler(this.TbShowTime_Leave);
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
@@ -1341,6 +1268,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 118;
+            this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
+            this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_SuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
@@ -1348,6 +1278,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 119;
+            this.Tb_ControllerSettings_TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
+            this.Tb_ControllerSettings_TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
+            this.Tb_ControllerSettings_TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
@@ -1355,6 +1288,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 120;
+            this.Tb_ControllerSettings_TempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
+            this.Tb_ControllerSettings_TempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
             // 
             // Tb_ControllerSettings_TempStep
             // 
@@ -1362,6 +1298,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempStep.TabIndex = 121;
+            this.Tb_ControllerSettings_TempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
+            this.Tb_ControllerSettings_TempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
+            this.Tb_ControllerSettings_TempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
@@ -1369,6 +1308,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 122;
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
+            this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
@@ -1376,6 +1318,9 @@ namespace Caldelio
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 123;
+            this.Tb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.Tb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.TbManualovercool_Leave);
+            this.Tb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.TbManualovercool_Enter);
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
@@ -1393,6 +1338,9 @@ namespace Caldelio
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 125;
+            this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
@@ -1400,6 +1348,9 @@ namespace Caldelio
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 126;
+            this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
+            this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
@@ -1407,6 +1358,9 @@ namespace Caldelio
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 127;
+            this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
+            this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
@@ -1414,6 +1368,9 @@ namespace Caldelio
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 128;
+            this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
+            this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
+            this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
@@ -1421,6 +1378,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 129;
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
@@ -1428,6 +1388,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 130;
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
@@ -1435,6 +1398,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 131;
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
@@ -1442,6 +1408,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 132;
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
@@ -1449,6 +1418,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 133;
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
@@ -1456,6 +1428,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 134;
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetTempCorrection
             // 
@@ -1509,56 +1484,6 @@ namespace Caldelio
             this.TbInitialization.Size = new System.Drawing.Size(190, 22);
             this.TbInitialization.TabIndex = 141;
             // 
-            // TbLongPushTime
-            // 
-            this.TbLongPushTime.Location = new System.Drawing.Point(410, 1046);
-            this.TbLongPushTime.Name = "TbLongPushTime";
-            this.TbLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbLongPushTime.TabIndex = 142;
-            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
-            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
-            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
-            // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(610, 1046);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxRelativeTempCorrection.TabIndex = 143;
-            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
-            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
-            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(10, 1072);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxUserSettingsTemp.TabIndex = 144;
-            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
-            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
-            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(210, 1072);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMinRelativeTempCorrection.TabIndex = 145;
-            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
-            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
-            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(410, 1072);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMinUserSettingsTemp.TabIndex = 146;
-            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
-            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
-            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
-            // 
             // TbModulHexa
             // 
             this.TbModulHexa.Location = new System.Drawing.Point(610, 1072);
@@ -1575,15 +1500,6 @@ namespace Caldelio
             this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
             this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
             this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
-            // 
-            // TbPband
-            // 
-            this.TbPband.Location = new System.Drawing.Point(210, 1098);
-            this.TbPband.Name = "TbPband";
-            this.TbPband.Size = new System.Drawing.Size(190, 22);
-            this.TbPband.TabIndex = 149;
-            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
-            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
             // 
             // TbPIDCool
             // 
@@ -1620,16 +1536,6 @@ namespace Caldelio
             this.TbRTCTime.Size = new System.Drawing.Size(190, 22);
             this.TbRTCTime.TabIndex = 154;
             // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(610, 1124);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionCoolingTemp.TabIndex = 155;
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            // 
             // TbSetptCool
             // 
             this.TbSetptCool.Location = new System.Drawing.Point(10, 1150);
@@ -1650,25 +1556,6 @@ namespace Caldelio
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 158;
-            // 
-            // TbShowTime
-            // 
-            this.TbShowTime.Location = new System.Drawing.Point(610, 1150);
-            this.TbShowTime.Name = "TbShowTime";
-            this.TbShowTime.Size = new System.Drawing.Size(190, 22);
-            this.TbShowTime.TabIndex = 159;
-            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
-            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
-            // 
-            // TbSuperLongPushTime
-            // 
-            this.TbSuperLongPushTime.Location = new System.Drawing.Point(10, 1176);
-            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
-            this.TbSuperLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbSuperLongPushTime.TabIndex = 160;
-            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
-            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
-            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
             // 
             // TbSynchronizeDaynumber
             // 
@@ -1750,7 +1637,6 @@ namespace Caldelio
             this.Controls.Add(this.CbInputsNormalStateDI1);
             this.Controls.Add(this.CbInputsNormalStateDI2);
             this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbQuickEditMode);
             this.Controls.Add(this.CbSerialPortSettingsParity);
             this.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.Controls.Add(this.CbSynchronizeDay);
@@ -1784,21 +1670,9 @@ namespace Caldelio
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
             this.Controls.Add(this.ChbManualOverCool);
             this.Controls.Add(this.ChbManualOverheat);
             this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.comboBox4);
-            this.Controls.Add(this.comboBox5);
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.LbFirmware);
             this.Controls.Add(this.LbModul);
@@ -1866,25 +1740,16 @@ namespace Caldelio
             this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbLongPushTime);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMinUserSettingsTemp);
             this.Controls.Add(this.TbModulHexa);
             this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPband);
             this.Controls.Add(this.TbPIDCool);
             this.Controls.Add(this.TbPIDHeat);
             this.Controls.Add(this.TbRTCDate);
             this.Controls.Add(this.TbRTCDay);
             this.Controls.Add(this.TbRTCTime);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
             this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbShowTime);
-            this.Controls.Add(this.TbSuperLongPushTime);
             this.Controls.Add(this.TbSynchronizeDaynumber);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeMinute);
@@ -1947,7 +1812,6 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
         private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
         private System.Windows.Forms.ComboBox CbNewAddress;
-        private System.Windows.Forms.ComboBox CbQuickEditMode;
         private System.Windows.Forms.ComboBox CbSerialPortSettingsParity;
         private System.Windows.Forms.ComboBox CbSerialPortSettingsStopBits;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
@@ -1981,21 +1845,9 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
         private System.Windows.Forms.CheckBox ChbManualOverCool;
         private System.Windows.Forms.CheckBox ChbManualOverheat;
         private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
-        private System.Windows.Forms.ComboBox comboBox4;
-        private System.Windows.Forms.ComboBox comboBox5;
         private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
         private System.Windows.Forms.Label LbBaudrate;
         private System.Windows.Forms.Label LbFirmware;
@@ -2069,25 +1921,16 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbAddress;
         private System.Windows.Forms.TextBox TbFirmwareHex;
         private System.Windows.Forms.TextBox TbInitialization;
-        private System.Windows.Forms.TextBox TbLongPushTime;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
-        private System.Windows.Forms.TextBox TbPband;
         private System.Windows.Forms.TextBox TbPIDCool;
         private System.Windows.Forms.TextBox TbPIDHeat;
         private System.Windows.Forms.TextBox TbRTCDate;
         private System.Windows.Forms.TextBox TbRTCDay;
         private System.Windows.Forms.TextBox TbRTCTime;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
         private System.Windows.Forms.TextBox TbSetptCool;
         private System.Windows.Forms.TextBox TbSetptHeat;
         private System.Windows.Forms.TextBox TbSetTempCorr;
-        private System.Windows.Forms.TextBox TbShowTime;
-        private System.Windows.Forms.TextBox TbSuperLongPushTime;
         private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
         private System.Windows.Forms.TextBox TbSynchronizeHour;
         private System.Windows.Forms.TextBox TbSynchronizeMinute;

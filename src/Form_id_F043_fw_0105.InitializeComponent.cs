@@ -86,6 +86,7 @@ namespace Caldelio
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.BtZeroDI1 = new System.Windows.Forms.Button();
             this.BtZeroDI10 = new System.Windows.Forms.Button();
+            this.BtZeroDI11 = new System.Windows.Forms.Button();
             this.BtZeroDI12 = new System.Windows.Forms.Button();
             this.BtZeroDI13 = new System.Windows.Forms.Button();
             this.BtZeroDI14 = new System.Windows.Forms.Button();
@@ -97,6 +98,7 @@ namespace Caldelio
             this.BtZeroDI2 = new System.Windows.Forms.Button();
             this.BtZeroDI20 = new System.Windows.Forms.Button();
             this.BtZeroDI21 = new System.Windows.Forms.Button();
+            this.BtZeroDI22 = new System.Windows.Forms.Button();
             this.BtZeroDI23 = new System.Windows.Forms.Button();
             this.BtZeroDI24 = new System.Windows.Forms.Button();
             this.BtZeroDI25 = new System.Windows.Forms.Button();
@@ -750,7 +752,6 @@ namespace Caldelio
             this.BtZeroDI1.TabIndex = 68;
             this.BtZeroDI1.Text = "BtZeroDI1";
             this.BtZeroDI1.Click += new System.EventHandler(this.BtZeroDI1_Click);
-            this.BtZeroDI1.Click += new System.EventHandler(this.BtZeroDI11_Click);
             // 
             // BtZeroDI10
             // 
@@ -760,6 +761,15 @@ namespace Caldelio
             this.BtZeroDI10.TabIndex = 69;
             this.BtZeroDI10.Text = "BtZeroDI10";
             this.BtZeroDI10.Click += new System.EventHandler(this.BtZeroDI10_Click);
+            // 
+            // BtZeroDI11
+            // 
+            this.BtZeroDI11.Location = new System.Drawing.Point(410, 862);
+            this.BtZeroDI11.Name = "BtZeroDI11";
+            this.BtZeroDI11.Size = new System.Drawing.Size(190, 22);
+            this.BtZeroDI11.TabIndex = 132;
+            this.BtZeroDI11.Text = "BtZeroDI11";
+            this.BtZeroDI11.Click += new System.EventHandler(this.BtZeroDI11_Click);
             // 
             // BtZeroDI12
             // 
@@ -841,7 +851,6 @@ namespace Caldelio
             this.BtZeroDI2.TabIndex = 78;
             this.BtZeroDI2.Text = "BtZeroDI2";
             this.BtZeroDI2.Click += new System.EventHandler(this.BtZeroDI2_Click);
-            this.BtZeroDI2.Click += new System.EventHandler(this.BtZeroDI22_Click);
             // 
             // BtZeroDI20
             // 
@@ -860,6 +869,15 @@ namespace Caldelio
             this.BtZeroDI21.TabIndex = 80;
             this.BtZeroDI21.Text = "BtZeroDI21";
             this.BtZeroDI21.Click += new System.EventHandler(this.BtZeroDI21_Click);
+            // 
+            // BtZeroDI22
+            // 
+            this.BtZeroDI22.Location = new System.Drawing.Point(610, 862);
+            this.BtZeroDI22.Name = "BtZeroDI22";
+            this.BtZeroDI22.Size = new System.Drawing.Size(190, 22);
+            this.BtZeroDI22.TabIndex = 133;
+            this.BtZeroDI22.Text = "BtZeroDI22";
+            this.BtZeroDI22.Click += new System.EventHandler(this.BtZeroDI22_Click);
             // 
             // BtZeroDI23
             // 
@@ -1016,6 +1034,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(10, 654);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
@@ -1024,6 +1051,10 @@ namespace Caldelio
             // 
             // CbLDI1
             // 
+            this.CbLDI1.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI1.Location = new System.Drawing.Point(210, 654);
             this.CbLDI1.Name = "CbLDI1";
             this.CbLDI1.Size = new System.Drawing.Size(190, 22);
@@ -1032,6 +1063,10 @@ namespace Caldelio
             // 
             // CbLDI10
             // 
+            this.CbLDI10.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI10.Location = new System.Drawing.Point(410, 654);
             this.CbLDI10.Name = "CbLDI10";
             this.CbLDI10.Size = new System.Drawing.Size(190, 22);
@@ -1040,6 +1075,10 @@ namespace Caldelio
             // 
             // CbLDI11
             // 
+            this.CbLDI11.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI11.Location = new System.Drawing.Point(610, 654);
             this.CbLDI11.Name = "CbLDI11";
             this.CbLDI11.Size = new System.Drawing.Size(190, 22);
@@ -1048,6 +1087,10 @@ namespace Caldelio
             // 
             // CbLDI12
             // 
+            this.CbLDI12.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI12.Location = new System.Drawing.Point(10, 680);
             this.CbLDI12.Name = "CbLDI12";
             this.CbLDI12.Size = new System.Drawing.Size(190, 22);
@@ -1056,6 +1099,10 @@ namespace Caldelio
             // 
             // CbLDI13
             // 
+            this.CbLDI13.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI13.Location = new System.Drawing.Point(210, 680);
             this.CbLDI13.Name = "CbLDI13";
             this.CbLDI13.Size = new System.Drawing.Size(190, 22);
@@ -1064,6 +1111,10 @@ namespace Caldelio
             // 
             // CbLDI14
             // 
+            this.CbLDI14.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI14.Location = new System.Drawing.Point(410, 680);
             this.CbLDI14.Name = "CbLDI14";
             this.CbLDI14.Size = new System.Drawing.Size(190, 22);
@@ -1072,6 +1123,10 @@ namespace Caldelio
             // 
             // CbLDI15
             // 
+            this.CbLDI15.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI15.Location = new System.Drawing.Point(610, 680);
             this.CbLDI15.Name = "CbLDI15";
             this.CbLDI15.Size = new System.Drawing.Size(190, 22);
@@ -1080,6 +1135,10 @@ namespace Caldelio
             // 
             // CbLDI16
             // 
+            this.CbLDI16.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI16.Location = new System.Drawing.Point(10, 706);
             this.CbLDI16.Name = "CbLDI16";
             this.CbLDI16.Size = new System.Drawing.Size(190, 22);
@@ -1088,6 +1147,10 @@ namespace Caldelio
             // 
             // CbLDI17
             // 
+            this.CbLDI17.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI17.Location = new System.Drawing.Point(210, 706);
             this.CbLDI17.Name = "CbLDI17";
             this.CbLDI17.Size = new System.Drawing.Size(190, 22);
@@ -1096,6 +1159,10 @@ namespace Caldelio
             // 
             // CbLDI18
             // 
+            this.CbLDI18.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI18.Location = new System.Drawing.Point(410, 706);
             this.CbLDI18.Name = "CbLDI18";
             this.CbLDI18.Size = new System.Drawing.Size(190, 22);
@@ -1104,6 +1171,10 @@ namespace Caldelio
             // 
             // CbLDI19
             // 
+            this.CbLDI19.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI19.Location = new System.Drawing.Point(610, 706);
             this.CbLDI19.Name = "CbLDI19";
             this.CbLDI19.Size = new System.Drawing.Size(190, 22);
@@ -1112,6 +1183,10 @@ namespace Caldelio
             // 
             // CbLDI2
             // 
+            this.CbLDI2.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI2.Location = new System.Drawing.Point(10, 732);
             this.CbLDI2.Name = "CbLDI2";
             this.CbLDI2.Size = new System.Drawing.Size(190, 22);
@@ -1120,6 +1195,10 @@ namespace Caldelio
             // 
             // CbLDI20
             // 
+            this.CbLDI20.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI20.Location = new System.Drawing.Point(210, 732);
             this.CbLDI20.Name = "CbLDI20";
             this.CbLDI20.Size = new System.Drawing.Size(190, 22);
@@ -1128,6 +1207,10 @@ namespace Caldelio
             // 
             // CbLDI21
             // 
+            this.CbLDI21.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI21.Location = new System.Drawing.Point(410, 732);
             this.CbLDI21.Name = "CbLDI21";
             this.CbLDI21.Size = new System.Drawing.Size(190, 22);
@@ -1136,6 +1219,10 @@ namespace Caldelio
             // 
             // CbLDI22
             // 
+            this.CbLDI22.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI22.Location = new System.Drawing.Point(610, 732);
             this.CbLDI22.Name = "CbLDI22";
             this.CbLDI22.Size = new System.Drawing.Size(190, 22);
@@ -1144,6 +1231,10 @@ namespace Caldelio
             // 
             // CbLDI23
             // 
+            this.CbLDI23.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI23.Location = new System.Drawing.Point(10, 758);
             this.CbLDI23.Name = "CbLDI23";
             this.CbLDI23.Size = new System.Drawing.Size(190, 22);
@@ -1152,6 +1243,10 @@ namespace Caldelio
             // 
             // CbLDI24
             // 
+            this.CbLDI24.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI24.Location = new System.Drawing.Point(210, 758);
             this.CbLDI24.Name = "CbLDI24";
             this.CbLDI24.Size = new System.Drawing.Size(190, 22);
@@ -1160,6 +1255,10 @@ namespace Caldelio
             // 
             // CbLDI25
             // 
+            this.CbLDI25.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI25.Location = new System.Drawing.Point(410, 758);
             this.CbLDI25.Name = "CbLDI25";
             this.CbLDI25.Size = new System.Drawing.Size(190, 22);
@@ -1168,6 +1267,10 @@ namespace Caldelio
             // 
             // CbLDI26
             // 
+            this.CbLDI26.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI26.Location = new System.Drawing.Point(610, 758);
             this.CbLDI26.Name = "CbLDI26";
             this.CbLDI26.Size = new System.Drawing.Size(190, 22);
@@ -1176,6 +1279,10 @@ namespace Caldelio
             // 
             // CbLDI27
             // 
+            this.CbLDI27.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI27.Location = new System.Drawing.Point(10, 784);
             this.CbLDI27.Name = "CbLDI27";
             this.CbLDI27.Size = new System.Drawing.Size(190, 22);
@@ -1184,6 +1291,10 @@ namespace Caldelio
             // 
             // CbLDI28
             // 
+            this.CbLDI28.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI28.Location = new System.Drawing.Point(210, 784);
             this.CbLDI28.Name = "CbLDI28";
             this.CbLDI28.Size = new System.Drawing.Size(190, 22);
@@ -1192,6 +1303,10 @@ namespace Caldelio
             // 
             // CbLDI29
             // 
+            this.CbLDI29.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI29.Location = new System.Drawing.Point(410, 784);
             this.CbLDI29.Name = "CbLDI29";
             this.CbLDI29.Size = new System.Drawing.Size(190, 22);
@@ -1200,6 +1315,10 @@ namespace Caldelio
             // 
             // CbLDI3
             // 
+            this.CbLDI3.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI3.Location = new System.Drawing.Point(610, 784);
             this.CbLDI3.Name = "CbLDI3";
             this.CbLDI3.Size = new System.Drawing.Size(190, 22);
@@ -1208,6 +1327,10 @@ namespace Caldelio
             // 
             // CbLDI30
             // 
+            this.CbLDI30.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI30.Location = new System.Drawing.Point(10, 810);
             this.CbLDI30.Name = "CbLDI30";
             this.CbLDI30.Size = new System.Drawing.Size(190, 22);
@@ -1216,6 +1339,10 @@ namespace Caldelio
             // 
             // CbLDI31
             // 
+            this.CbLDI31.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI31.Location = new System.Drawing.Point(210, 810);
             this.CbLDI31.Name = "CbLDI31";
             this.CbLDI31.Size = new System.Drawing.Size(190, 22);
@@ -1224,6 +1351,10 @@ namespace Caldelio
             // 
             // CbLDI32
             // 
+            this.CbLDI32.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI32.Location = new System.Drawing.Point(410, 810);
             this.CbLDI32.Name = "CbLDI32";
             this.CbLDI32.Size = new System.Drawing.Size(190, 22);
@@ -1232,6 +1363,10 @@ namespace Caldelio
             // 
             // CbLDI4
             // 
+            this.CbLDI4.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI4.Location = new System.Drawing.Point(610, 810);
             this.CbLDI4.Name = "CbLDI4";
             this.CbLDI4.Size = new System.Drawing.Size(190, 22);
@@ -1240,6 +1375,10 @@ namespace Caldelio
             // 
             // CbLDI5
             // 
+            this.CbLDI5.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI5.Location = new System.Drawing.Point(10, 836);
             this.CbLDI5.Name = "CbLDI5";
             this.CbLDI5.Size = new System.Drawing.Size(190, 22);
@@ -1248,6 +1387,10 @@ namespace Caldelio
             // 
             // CbLDI6
             // 
+            this.CbLDI6.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI6.Location = new System.Drawing.Point(210, 836);
             this.CbLDI6.Name = "CbLDI6";
             this.CbLDI6.Size = new System.Drawing.Size(190, 22);
@@ -1256,6 +1399,10 @@ namespace Caldelio
             // 
             // CbLDI7
             // 
+            this.CbLDI7.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI7.Location = new System.Drawing.Point(410, 836);
             this.CbLDI7.Name = "CbLDI7";
             this.CbLDI7.Size = new System.Drawing.Size(190, 22);
@@ -1264,6 +1411,10 @@ namespace Caldelio
             // 
             // CbLDI8
             // 
+            this.CbLDI8.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI8.Location = new System.Drawing.Point(610, 836);
             this.CbLDI8.Name = "CbLDI8";
             this.CbLDI8.Size = new System.Drawing.Size(190, 22);
@@ -1272,6 +1423,10 @@ namespace Caldelio
             // 
             // CbLDI9
             // 
+            this.CbLDI9.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(0)",
+            "Log(1)"});
             this.CbLDI9.Location = new System.Drawing.Point(10, 862);
             this.CbLDI9.Name = "CbLDI9";
             this.CbLDI9.Size = new System.Drawing.Size(190, 22);
@@ -1368,6 +1523,7 @@ namespace Caldelio
             this.Controls.Add(this.BtWriteAllToEeprom);
             this.Controls.Add(this.BtZeroDI1);
             this.Controls.Add(this.BtZeroDI10);
+            this.Controls.Add(this.BtZeroDI11);
             this.Controls.Add(this.BtZeroDI12);
             this.Controls.Add(this.BtZeroDI13);
             this.Controls.Add(this.BtZeroDI14);
@@ -1379,6 +1535,7 @@ namespace Caldelio
             this.Controls.Add(this.BtZeroDI2);
             this.Controls.Add(this.BtZeroDI20);
             this.Controls.Add(this.BtZeroDI21);
+            this.Controls.Add(this.BtZeroDI22);
             this.Controls.Add(this.BtZeroDI23);
             this.Controls.Add(this.BtZeroDI24);
             this.Controls.Add(this.BtZeroDI25);
@@ -1518,6 +1675,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.Button BtZeroDI1;
         private System.Windows.Forms.Button BtZeroDI10;
+        private System.Windows.Forms.Button BtZeroDI11;
         private System.Windows.Forms.Button BtZeroDI12;
         private System.Windows.Forms.Button BtZeroDI13;
         private System.Windows.Forms.Button BtZeroDI14;
@@ -1529,6 +1687,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtZeroDI2;
         private System.Windows.Forms.Button BtZeroDI20;
         private System.Windows.Forms.Button BtZeroDI21;
+        private System.Windows.Forms.Button BtZeroDI22;
         private System.Windows.Forms.Button BtZeroDI23;
         private System.Windows.Forms.Button BtZeroDI24;
         private System.Windows.Forms.Button BtZeroDI25;

@@ -26,6 +26,10 @@ namespace Caldelio.Tests
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Get<ComboBox>("CbSSROnTime1").SelectedIndex = 5;
+                Assert.True(RWindows.Logged(w, "write 9..9 = 0x01F4"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 2..2 = 0x0001"));
             }
         }
 
@@ -45,6 +49,8 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
                 w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 2..2 = 0x0001"));
             }
         }
 
@@ -64,6 +70,8 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
                 w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 2..2 = 0x0001"));
             }
         }
 
@@ -83,6 +91,8 @@ namespace Caldelio.Tests
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
                 w.Raise("BtSSR1", "Click", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 4..4 = 0x0001"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 2..2 = 0x0001"));
             }
         }
 

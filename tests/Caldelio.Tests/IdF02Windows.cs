@@ -114,6 +114,9 @@ namespace Caldelio.Tests
                 Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
                 Assert.NotEqual(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI2").BackColor);
                 Assert.Equal(System.Drawing.Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                w.Raise("BtZeroDI1", "Click", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 6..6 = 0x0001"));
+                Assert.False(w.Device.Logged("write 6..6 = 0x0401"));
                 w.Get<ComboBox>("CbNewAddress").Text = "7";
                 w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 1002..1002 = 0x0007"));
@@ -226,12 +229,20 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
+                Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "300";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+                w.Get<TextBox>("Tb_Temperature_MinRelativeTempCorrection").Text = "-2.5";
+                w.Raise("Tb_Temperature_MinRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 32..32 = 0x00FA"));
+                w.Get<TextBox>("Tb_Temperature_MinRelativeTempCorrection").Text = "5";
+                w.Raise("Tb_Temperature_MinRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> 0): Only number (-199,99 -> 0)", w.Boxes.Texts);
             }
         }
 
@@ -242,12 +253,20 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
+                Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
                 w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "300";
                 w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains("Only number (-199,99 -> +199,99): Only number (-199,99 -> +199,99)", w.Boxes.Texts);
+                w.Get<TextBox>("Tb_Temperature_MinRelativeTempCorrection").Text = "-2.5";
+                w.Raise("Tb_Temperature_MinRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 32..32 = 0x00FA"));
+                w.Get<TextBox>("Tb_Temperature_MinRelativeTempCorrection").Text = "5";
+                w.Raise("Tb_Temperature_MinRelativeTempCorrection", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains("Only number (-199,99 -> 0): Only number (-199,99 -> 0)", w.Boxes.Texts);
             }
         }
 
@@ -258,6 +277,8 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
+                Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -274,6 +295,8 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
+                Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));

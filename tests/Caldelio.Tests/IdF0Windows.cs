@@ -155,6 +155,8 @@ namespace Caldelio.Tests
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.NotEqual("300", address.Text);
                 Assert.False(Logged(w, "= 0x0D2C"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 2..2 = 0x0001"));
             }
         }
 
@@ -172,6 +174,8 @@ namespace Caldelio.Tests
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(Logged(w, "write 3..3 = 0x0D0C"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(Logged(w, "write 2..2 = 0x0001"));
             }
         }
 

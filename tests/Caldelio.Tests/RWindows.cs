@@ -96,6 +96,8 @@ namespace Caldelio.Tests
                 address.Text = "12";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);
                 Assert.True(RWindows.Logged(w, "write 3..3 = 0x0D0C"));
+                w.Raise("writeAllToEepromToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.True(RWindows.Logged(w, "write 2..2 = 0x0001"));
             }
         }
 
