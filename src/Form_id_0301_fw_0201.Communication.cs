@@ -195,9 +195,9 @@ namespace Caldelio
             this.CreateAndRegisterVariables(1);
             this.mDriver.UpdateItem(this.mStatusItem);
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
-            // Values below 0x3E9 (1001 decimal) raise the warning and mark the field red. The
+            // Values below 0x201 (513 decimal) raise the warning and mark the field red. The
             // value is still displayed.
-            if (this.longvalue < 0x3e9L)
+            if (this.longvalue < 0x201L)
             {
                 string text1 = "Old version of firmware! Some functions may not be available.";
                 string text2 = "Old version of firmware!";
@@ -215,9 +215,9 @@ namespace Caldelio
             this.CreateAndRegisterVariables100(0, 1);
             this.mDriver.UpdateItem(this.mStatusItem);
             long int2 = this.m100Variables[0].GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
-            // Only 0x324 (804 decimal) is shown on the normal background. Any other id is still
+            // Only 0x301 (769 decimal) is shown on the normal background. Any other id is still
             // displayed, but on red.
-            if (int2 == 0x324L)
+            if (int2 == 0x301L)
             {
                 this.Text.Split(new char[] { '(' });
                 this.LbModul.Text = "Module id:";

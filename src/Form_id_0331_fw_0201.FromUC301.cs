@@ -152,8 +152,8 @@ namespace Caldelio
       //CLIENT TAB
       if (tabControl1.SelectedIndex == 4)
       {
-        // Nothing is loaded for this tab; allowwrite is just set false and then true again.
         allowwrite = false;
+        inputss();
         allowwrite = true;
       }
 

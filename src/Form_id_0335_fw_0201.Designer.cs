@@ -44,7 +44,6 @@ namespace Caldelio
             this.tabPage1_4 = new System.Windows.Forms.TabPage();
             this.tabPage1_5 = new System.Windows.Forms.TabPage();
             this.tabPage1_6 = new System.Windows.Forms.TabPage();
-            this.tabPage1_7 = new System.Windows.Forms.TabPage();
             this.tabPage2_1 = new System.Windows.Forms.TabPage();
             this.tabPage2_2 = new System.Windows.Forms.TabPage();
             this.btdi1 = new System.Windows.Forms.Button();
@@ -55,7 +54,6 @@ namespace Caldelio
             this.btoutfan3 = new System.Windows.Forms.Button();
             this.btoutheat = new System.Windows.Forms.Button();
             this.BtSynchronize = new System.Windows.Forms.Button();
-            this.Cb_ControllerSettings_QuickEditMode = new System.Windows.Forms.ComboBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
             this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
             this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
@@ -72,21 +70,7 @@ namespace Caldelio
             this.Chb_ControllerSettings_regulationtemp_External = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Rh = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_DayTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_DepressTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_NightTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_TempCorrection = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
-            this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
@@ -95,16 +79,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
             this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
             this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
             this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
@@ -149,14 +123,9 @@ namespace Caldelio
             this.RegulationTypePI = new System.Windows.Forms.CheckBox();
             this.ResetTempCorrectionDisable = new System.Windows.Forms.CheckBox();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
-            this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_Showtime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_TbLongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TempSensCorr = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_TempStep = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
             this.Tb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
             this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
@@ -176,10 +145,6 @@ namespace Caldelio
             this.TbActualRH = new System.Windows.Forms.TextBox();
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
@@ -187,11 +152,6 @@ namespace Caldelio
             this.TbRTCDate = new System.Windows.Forms.TextBox();
             this.TbRTCDay = new System.Windows.Forms.TextBox();
             this.TbRTCTime = new System.Windows.Forms.TextBox();
-            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
             this.TbSetptCool = new System.Windows.Forms.TextBox();
             this.TbSetptHeat = new System.Windows.Forms.TextBox();
             this.TbSetTempCorr = new System.Windows.Forms.TextBox();
@@ -218,7 +178,7 @@ namespace Caldelio
             this.timeScheduleToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(840, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(720, 24);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
@@ -236,9 +196,9 @@ namespace Caldelio
             this.toolStripStatusINIT,
             this.toolStripStatusSTATUS,
             this.toolStripStatusUPTIME});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 640);
+            this.statusStrip1.Location = new System.Drawing.Point(0, 753);
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(840, 22);
+            this.statusStrip1.Size = new System.Drawing.Size(720, 22);
             this.statusStrip1.TabIndex = 1;
             this.statusStrip1.Text = "statusStrip1";
             // 
@@ -274,109 +234,146 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_4);
             this.tabControl1.Controls.Add(this.tabPage1_5);
             this.tabControl1.Controls.Add(this.tabPage1_6);
-            this.tabControl1.Controls.Add(this.tabPage1_7);
             this.tabControl1.Location = new System.Drawing.Point(10, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(680, 347);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_1.TabIndex = 0;
             this.tabPage1_1.Text = "tabPage1_1";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.tabPage1_2.Controls.Add(this.RbPmResidential);
+            this.tabPage1_2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage1_2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage1_2.Controls.Add(this.RbTcRelative);
+            this.tabPage1_2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage1_2.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage1_2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage1_2.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage1_2.Controls.Add(this.RegulationTypePI);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage1_2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage1_2.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage1_2.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_2.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_2.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_2.TabIndex = 1;
             this.tabPage1_2.Text = "tabPage1_2";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_3.TabIndex = 2;
             this.tabPage1_3.Text = "tabPage1_3";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage1_4.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage1_4.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage1_4.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_4.TabIndex = 3;
             this.tabPage1_4.Text = "tabPage1_4";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.ChbManualOverheat);
+            this.tabPage1_5.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_5.Controls.Add(this.ChbManualOverCool);
+            this.tabPage1_5.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_5.TabIndex = 4;
             this.tabPage1_5.Text = "tabPage1_5";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage1_6.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(672, 321);
             this.tabPage1_6.TabIndex = 5;
             this.tabPage1_6.Text = "tabPage1_6";
             this.tabPage1_6.UseVisualStyleBackColor = true;
-            // 
-            // tabPage1_7
-            // 
-            this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
-            this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
-            this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(3, 3);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(666, 315);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(658, 289);
             this.tabPage2_1.TabIndex = 0;
             this.tabPage2_1.Text = "tabPage2_1";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(658, 289);
             this.tabPage2_2.TabIndex = 1;
             this.tabPage2_2.Text = "tabPage2_2";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Location = new System.Drawing.Point(10, 383);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(190, 22);
             this.GbInitialization.TabIndex = 4;
@@ -384,39 +381,70 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 162);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(3, 55);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(652, 75);
             this.groupBox10.TabIndex = 5;
             this.groupBox10.Text = "groupBox10";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 162);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(3, 3);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.Size = new System.Drawing.Size(652, 101);
             this.groupBox12.TabIndex = 6;
             this.groupBox12.Text = "groupBox12";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 162);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(3, 107);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.Size = new System.Drawing.Size(652, 179);
             this.groupBox13.TabIndex = 7;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(3, 3);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(652, 49);
             this.groupBox9.TabIndex = 8;
             this.groupBox9.Text = "groupBox9";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(210, 188);
+            this.btdi1.Location = new System.Drawing.Point(10, 539);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 9;
@@ -424,7 +452,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(410, 188);
+            this.btdi2.Location = new System.Drawing.Point(210, 539);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(190, 22);
             this.btdi2.TabIndex = 10;
@@ -432,7 +460,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(610, 188);
+            this.btoutcool.Location = new System.Drawing.Point(10, 565);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(190, 22);
             this.btoutcool.TabIndex = 11;
@@ -441,7 +469,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(10, 214);
+            this.btoutfan1.Location = new System.Drawing.Point(210, 565);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(190, 22);
             this.btoutfan1.TabIndex = 12;
@@ -450,7 +478,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(210, 214);
+            this.btoutfan2.Location = new System.Drawing.Point(410, 565);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(190, 22);
             this.btoutfan2.TabIndex = 13;
@@ -459,7 +487,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(410, 214);
+            this.btoutfan3.Location = new System.Drawing.Point(10, 591);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(190, 22);
             this.btoutfan3.TabIndex = 14;
@@ -468,7 +496,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(610, 214);
+            this.btoutheat.Location = new System.Drawing.Point(410, 539);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 15;
@@ -477,85 +505,78 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(10, 240);
+            this.BtSynchronize.Location = new System.Drawing.Point(10, 695);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 16;
             this.BtSynchronize.Text = "BtSynchronize";
             // 
-            // Cb_ControllerSettings_QuickEditMode
-            // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(210, 240);
-            this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
-            this.Cb_ControllerSettings_QuickEditMode.TabIndex = 17;
-            // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(410, 240);
+            this.CbBaudrate.Location = new System.Drawing.Point(410, 435);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 18;
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(610, 240);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsDI1regulationDI1.TabIndex = 19;
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(10, 266);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(206, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
             this.CbInputsDI1regulationDI2.TabIndex = 20;
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(210, 266);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(406, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
             this.CbInputsNormalStateDI1.TabIndex = 21;
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(410, 266);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(6, 32);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
             this.CbInputsNormalStateDI2.TabIndex = 22;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(610, 266);
+            this.CbNewAddress.Location = new System.Drawing.Point(10, 435);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 23;
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(10, 292);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsParity.TabIndex = 24;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(210, 292);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(206, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
             this.CbSerialPortSettingsStopBits.TabIndex = 25;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 292);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 643);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 26;
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(610, 292);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(206, 136);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 27;
@@ -563,7 +584,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(10, 318);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 136);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 28;
@@ -571,7 +592,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(210, 318);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(406, 110);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
             this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 29;
@@ -579,7 +600,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(410, 318);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(206, 110);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 30;
@@ -587,7 +608,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(610, 318);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 31;
@@ -595,7 +616,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(10, 344);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(206, 6);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 32;
@@ -603,135 +624,23 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(210, 344);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(406, 84);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 33;
             this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
             // 
-            // Chb_ControllerSettings_Showmode_OutTemp
-            // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(410, 344);
-            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 34;
-            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
-            // 
-            // Chb_ControllerSettings_Showmode_Rh
-            // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(610, 344);
-            this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 35;
-            this.Chb_ControllerSettings_Showmode_Rh.Text = "Chb_ControllerSettings_Showmode_Rh";
-            // 
-            // Chb_ControllerSettings_Showmode_Temp
-            // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(10, 370);
-            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 36;
-            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
-            // 
-            // Chb_ControllerSettings_Showmode_Time
-            // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(210, 370);
-            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 37;
-            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
-            // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(410, 370);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(406, 58);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 38;
             this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
             // 
-            // Chb_EditModes_CoolingDayTemp
-            // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(610, 370);
-            this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
-            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_CoolingDayTemp.TabIndex = 39;
-            this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
-            // 
-            // Chb_EditModes_CoolingDepressTemp
-            // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(10, 396);
-            this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
-            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_CoolingDepressTemp.TabIndex = 40;
-            this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
-            // 
-            // Chb_EditModes_CoolingNightTemp
-            // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(210, 396);
-            this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
-            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_CoolingNightTemp.TabIndex = 41;
-            this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
-            // 
-            // Chb_EditModes_DayTemp
-            // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(410, 396);
-            this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_DayTemp.TabIndex = 42;
-            this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
-            // 
-            // Chb_EditModes_DepressTemp
-            // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(610, 396);
-            this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_DepressTemp.TabIndex = 43;
-            this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
-            // 
-            // Chb_EditModes_NightTemp
-            // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(10, 422);
-            this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_NightTemp.TabIndex = 44;
-            this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
-            // 
-            // Chb_EditModes_PresenceMode
-            // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(210, 422);
-            this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_PresenceMode.TabIndex = 45;
-            this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
-            // 
-            // Chb_EditModes_TempCorrection
-            // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(410, 422);
-            this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_TempCorrection.TabIndex = 46;
-            this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
-            // 
-            // Chb_EditModes_Time
-            // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(610, 422);
-            this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_Time.TabIndex = 47;
-            this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
-            // 
-            // Chb_EditModes_TimeProgram
-            // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(10, 448);
-            this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.Chb_EditModes_TimeProgram.TabIndex = 48;
-            this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
-            // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(210, 448);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 49;
@@ -739,7 +648,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(410, 448);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 50;
@@ -747,7 +656,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(610, 448);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 51;
@@ -755,7 +664,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(10, 474);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(406, 19);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 52;
@@ -763,7 +672,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(210, 474);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(406, 19);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 53;
@@ -771,7 +680,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(410, 474);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(206, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 54;
@@ -779,7 +688,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(610, 474);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(206, 45);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 55;
@@ -787,95 +696,15 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(10, 500);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(206, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 56;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(210, 500);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 57;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(410, 500);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 58;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(610, 500);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 59;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(10, 526);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 60;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(210, 526);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 61;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(410, 526);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 62;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(610, 526);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 63;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(10, 552);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 64;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(210, 552);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 65;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(410, 552);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 66;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(610, 552);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(406, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverCool.TabIndex = 67;
@@ -883,7 +712,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(10, 578);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
             this.ChbManualOverheat.TabIndex = 68;
@@ -891,7 +720,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(210, 578);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(210, 617);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 69;
@@ -899,7 +728,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(410, 578);
+            this.LbBaudrate.Location = new System.Drawing.Point(210, 435);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 70;
@@ -908,7 +737,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(610, 578);
+            this.LbFirmware.Location = new System.Drawing.Point(10, 409);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 71;
@@ -917,7 +746,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(10, 604);
+            this.LbModul.Location = new System.Drawing.Point(210, 383);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 72;
@@ -926,7 +755,7 @@ namespace Caldelio
             // 
             // LbOutInfo
             // 
-            this.LbOutInfo.Location = new System.Drawing.Point(210, 604);
+            this.LbOutInfo.Location = new System.Drawing.Point(410, 695);
             this.LbOutInfo.Name = "LbOutInfo";
             this.LbOutInfo.Size = new System.Drawing.Size(190, 22);
             this.LbOutInfo.TabIndex = 73;
@@ -935,133 +764,133 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(410, 604);
+            this.PbMaxSize.Location = new System.Drawing.Point(210, 721);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 74;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(610, 604);
+            this.PbMinSize.Location = new System.Drawing.Point(10, 721);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 75;
             // 
             // PbOutInfo
             // 
-            this.PbOutInfo.Location = new System.Drawing.Point(10, 630);
+            this.PbOutInfo.Location = new System.Drawing.Point(210, 695);
             this.PbOutInfo.Name = "PbOutInfo";
             this.PbOutInfo.Size = new System.Drawing.Size(190, 22);
             this.PbOutInfo.TabIndex = 76;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(210, 630);
+            this.pictureBox1.Location = new System.Drawing.Point(406, 19);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(190, 22);
             this.pictureBox1.TabIndex = 77;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(410, 630);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 71);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(190, 22);
             this.pictureBox2.TabIndex = 78;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(610, 630);
+            this.pictureBox20.Location = new System.Drawing.Point(206, 71);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(190, 22);
             this.pictureBox20.TabIndex = 79;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(10, 656);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 71);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(190, 22);
             this.pictureBox26.TabIndex = 80;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(210, 656);
+            this.pictureBox27.Location = new System.Drawing.Point(406, 45);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(190, 22);
             this.pictureBox27.TabIndex = 81;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(410, 656);
+            this.pictureBox28.Location = new System.Drawing.Point(406, 19);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(190, 22);
             this.pictureBox28.TabIndex = 82;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(610, 656);
+            this.pictureBox29.Location = new System.Drawing.Point(206, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(190, 22);
             this.pictureBox29.TabIndex = 83;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(10, 682);
+            this.pictureBox3.Location = new System.Drawing.Point(206, 45);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(190, 22);
             this.pictureBox3.TabIndex = 84;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(210, 682);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 45);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(190, 22);
             this.pictureBox30.TabIndex = 85;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(410, 682);
+            this.pictureBox4.Location = new System.Drawing.Point(206, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(190, 22);
             this.pictureBox4.TabIndex = 86;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(610, 682);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 149);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(190, 22);
             this.pictureBox5.TabIndex = 87;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(10, 708);
+            this.pictureBox6.Location = new System.Drawing.Point(406, 123);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(190, 22);
             this.pictureBox6.TabIndex = 88;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(210, 708);
+            this.pictureBox7.Location = new System.Drawing.Point(206, 123);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(190, 22);
             this.pictureBox7.TabIndex = 89;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(410, 708);
+            this.pictureBox8.Location = new System.Drawing.Point(406, 97);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(190, 22);
             this.pictureBox8.TabIndex = 90;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(610, 708);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 97);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(190, 22);
             this.pictureBox9.TabIndex = 91;
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(10, 734);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 32);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 92;
@@ -1069,7 +898,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(210, 734);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 84);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 93;
@@ -1077,7 +906,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(410, 734);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(206, 32);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 94;
@@ -1085,7 +914,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(610, 734);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 58);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 95;
@@ -1093,7 +922,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(10, 760);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(206, 97);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 96;
@@ -1101,7 +930,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(210, 760);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 97;
@@ -1109,7 +938,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(410, 760);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Day.TabIndex = 98;
@@ -1117,7 +946,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(610, 760);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(406, 71);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 99;
@@ -1125,7 +954,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(10, 786);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(406, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 100;
@@ -1133,7 +962,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(210, 786);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(206, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Night.TabIndex = 101;
@@ -1141,7 +970,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(410, 786);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Party.TabIndex = 102;
@@ -1149,7 +978,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(610, 786);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 103;
@@ -1157,7 +986,7 @@ namespace Caldelio
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(10, 812);
+            this.RbPmResidential.Location = new System.Drawing.Point(406, 6);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(190, 22);
             this.RbPmResidential.TabIndex = 104;
@@ -1165,7 +994,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(210, 812);
+            this.RbTcRelative.Location = new System.Drawing.Point(406, 32);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(190, 22);
             this.RbTcRelative.TabIndex = 105;
@@ -1173,7 +1002,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(410, 812);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(206, 58);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(190, 22);
             this.RbValveExcerciseOff.TabIndex = 106;
@@ -1181,7 +1010,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(610, 812);
+            this.RegulationTypePI.Location = new System.Drawing.Point(6, 110);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(190, 22);
             this.RegulationTypePI.TabIndex = 107;
@@ -1189,162 +1018,145 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(10, 838);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(206, 84);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(190, 22);
             this.ResetTempCorrectionDisable.TabIndex = 108;
             this.ResetTempCorrectionDisable.Text = "ResetTempCorrectionDisable";
             // 
-            // Tb_ControllerSettings_EditReturnTime
-            // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(210, 838);
-            this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
-            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_EditReturnTime.TabIndex = 109;
-            // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(410, 838);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 162);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 110;
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(610, 838);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(406, 136);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_Pband.TabIndex = 111;
             // 
-            // Tb_ControllerSettings_Showtime
-            // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(10, 864);
-            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
-            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_Showtime.TabIndex = 112;
-            // 
-            // Tb_ControllerSettings_SuperLongPushTime
-            // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 864);
-            this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
-            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 113;
-            // 
-            // Tb_ControllerSettings_TbLongPushTime
-            // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(410, 864);
-            this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
-            this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 114;
-            // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(610, 864);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(406, 162);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 115;
             // 
-            // Tb_ControllerSettings_TempStep
-            // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(10, 890);
-            this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
-            this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_TempStep.TabIndex = 116;
-            // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(210, 890);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(206, 162);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 117;
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(410, 890);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 118;
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(610, 890);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(206, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 119;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 916);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(406, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 120;
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(210, 916);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(206, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 121;
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(410, 916);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(206, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 122;
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(610, 916);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 123;
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(10, 942);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(206, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 124;
+            this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
+            this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(210, 942);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 125;
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(410, 942);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 126;
+            this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(610, 942);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(406, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 127;
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(10, 968);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(406, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 128;
+            this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
+            this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
+            this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(210, 968);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(206, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 129;
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(410, 968);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 130;
@@ -1354,225 +1166,147 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(610, 968);
+            this.TbActMode.Location = new System.Drawing.Point(410, 513);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(190, 22);
             this.TbActMode.TabIndex = 131;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(10, 994);
+            this.TbActTemp.Location = new System.Drawing.Point(10, 461);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(190, 22);
             this.TbActTemp.TabIndex = 132;
             // 
             // TbActualRH
             // 
-            this.TbActualRH.Location = new System.Drawing.Point(210, 994);
+            this.TbActualRH.Location = new System.Drawing.Point(210, 513);
             this.TbActualRH.Name = "TbActualRH";
             this.TbActualRH.Size = new System.Drawing.Size(190, 22);
             this.TbActualRH.TabIndex = 133;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(410, 994);
+            this.TbAddress.Location = new System.Drawing.Point(410, 409);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 134;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(610, 994);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(210, 409);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 135;
             // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 1020);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxRelativeTempCorrection.TabIndex = 136;
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(210, 1020);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxUserSettingsTemp.TabIndex = 137;
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(410, 1020);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMinRelativeTempCorrection.TabIndex = 138;
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(610, 1020);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMinUserSettingsTemp.TabIndex = 139;
-            // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(10, 1046);
+            this.TbModulHexa.Location = new System.Drawing.Point(410, 383);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 140;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(210, 1046);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(10, 513);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.TbOutsideTemp.TabIndex = 141;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(410, 1046);
+            this.TbPIDCool.Location = new System.Drawing.Point(210, 487);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.TbPIDCool.TabIndex = 142;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(610, 1046);
+            this.TbPIDHeat.Location = new System.Drawing.Point(10, 487);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 143;
             // 
             // TbRTCDate
             // 
-            this.TbRTCDate.Location = new System.Drawing.Point(10, 1072);
+            this.TbRTCDate.Location = new System.Drawing.Point(10, 617);
             this.TbRTCDate.Name = "TbRTCDate";
             this.TbRTCDate.Size = new System.Drawing.Size(190, 22);
             this.TbRTCDate.TabIndex = 144;
             // 
             // TbRTCDay
             // 
-            this.TbRTCDay.Location = new System.Drawing.Point(210, 1072);
+            this.TbRTCDay.Location = new System.Drawing.Point(410, 591);
             this.TbRTCDay.Name = "TbRTCDay";
             this.TbRTCDay.Size = new System.Drawing.Size(190, 22);
             this.TbRTCDay.TabIndex = 145;
             // 
             // TbRTCTime
             // 
-            this.TbRTCTime.Location = new System.Drawing.Point(410, 1072);
+            this.TbRTCTime.Location = new System.Drawing.Point(210, 591);
             this.TbRTCTime.Name = "TbRTCTime";
             this.TbRTCTime.Size = new System.Drawing.Size(190, 22);
             this.TbRTCTime.TabIndex = 146;
             // 
-            // TbSetDayHeatingTemp
-            // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(610, 1072);
-            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
-            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDayHeatingTemp.TabIndex = 147;
-            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
-            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
-            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
-            // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(10, 1098);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionCoolingTemp.TabIndex = 148;
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            // 
-            // TbSetDepressionHeatingTemp
-            // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(210, 1098);
-            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
-            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionHeatingTemp.TabIndex = 149;
-            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
-            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
-            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
-            // 
-            // TbSetNightCoolingTemp
-            // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(410, 1098);
-            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
-            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightCoolingTemp.TabIndex = 150;
-            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
-            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
-            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
-            // 
-            // TbSetNightHeatingTemp
-            // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(610, 1098);
-            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
-            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightHeatingTemp.TabIndex = 151;
-            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
-            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
-            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
-            // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(10, 1124);
+            this.TbSetptCool.Location = new System.Drawing.Point(410, 461);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
             this.TbSetptCool.TabIndex = 152;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(210, 1124);
+            this.TbSetptHeat.Location = new System.Drawing.Point(210, 461);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
             this.TbSetptHeat.TabIndex = 153;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(410, 1124);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(410, 487);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 154;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(610, 1124);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(10, 669);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 155;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(10, 1150);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 617);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 156;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(210, 1150);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(10, 643);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 157;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(410, 1150);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(210, 669);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 158;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(610, 1150);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 643);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 159;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(10, 1176);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 669);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 160;
@@ -1590,166 +1324,49 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.ClientSize = new System.Drawing.Size(720, 775);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
             this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActualRH);
+            this.Controls.Add(this.TbActMode);
             this.Controls.Add(this.btdi1);
             this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
             this.Controls.Add(this.btoutfan1);
             this.Controls.Add(this.btoutfan2);
             this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbManualOverheat);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.LbOutInfo);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.PbOutInfo);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.RbPmResidential);
-            this.Controls.Add(this.RbTcRelative);
-            this.Controls.Add(this.RbValveExcerciseOff);
-            this.Controls.Add(this.RegulationTypePI);
-            this.Controls.Add(this.ResetTempCorrectionDisable);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbActualRH);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMinUserSettingsTemp);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbRTCDate);
-            this.Controls.Add(this.TbRTCDay);
             this.Controls.Add(this.TbRTCTime);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbRTCDay);
+            this.Controls.Add(this.TbRTCDate);
+            this.Controls.Add(this.ChbSynchronizePCTime);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.PbOutInfo);
+            this.Controls.Add(this.LbOutInfo);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1786,7 +1403,6 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage1_4;
         private System.Windows.Forms.TabPage tabPage1_5;
         private System.Windows.Forms.TabPage tabPage1_6;
-        private System.Windows.Forms.TabPage tabPage1_7;
         private System.Windows.Forms.TabPage tabPage2_1;
         private System.Windows.Forms.TabPage tabPage2_2;
         private System.Windows.Forms.Button btdi1;
@@ -1797,7 +1413,6 @@ namespace Caldelio
         private System.Windows.Forms.Button btoutfan3;
         private System.Windows.Forms.Button btoutheat;
         private System.Windows.Forms.Button BtSynchronize;
-        private System.Windows.Forms.ComboBox Cb_ControllerSettings_QuickEditMode;
         private System.Windows.Forms.ComboBox CbBaudrate;
         private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
         private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
@@ -1814,21 +1429,7 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_External;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Rh;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
-        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDayTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingDepressTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_CoolingNightTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_DepressTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
-        private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
-        private System.Windows.Forms.CheckBox Chb_EditModes_TempCorrection;
-        private System.Windows.Forms.CheckBox Chb_EditModes_Time;
-        private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Comfort;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Day;
@@ -1837,16 +1438,6 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Night;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
         private System.Windows.Forms.CheckBox ChbManualOverCool;
         private System.Windows.Forms.CheckBox ChbManualOverheat;
         private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
@@ -1891,14 +1482,9 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox RegulationTypePI;
         private System.Windows.Forms.CheckBox ResetTempCorrectionDisable;
         private System.IO.Ports.SerialPort serialPort1;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_Showtime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_TbLongPushTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensCorr;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_TempStep;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
         private System.Windows.Forms.TextBox Tb_Outputs_ManualOverCool_Value;
         private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
@@ -1918,10 +1504,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbActualRH;
         private System.Windows.Forms.TextBox TbAddress;
         private System.Windows.Forms.TextBox TbFirmwareHex;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
         private System.Windows.Forms.TextBox TbPIDCool;
@@ -1929,11 +1511,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbRTCDate;
         private System.Windows.Forms.TextBox TbRTCDay;
         private System.Windows.Forms.TextBox TbRTCTime;
-        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
         private System.Windows.Forms.TextBox TbSetptCool;
         private System.Windows.Forms.TextBox TbSetptHeat;
         private System.Windows.Forms.TextBox TbSetTempCorr;

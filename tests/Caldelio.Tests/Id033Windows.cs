@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,10 +15,17 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0335_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0335:0201", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0335:0201", "5:21=2150", "5:14=2150"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 2;
+                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text);
+                w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "23.5";
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 14..14 = 0x092E"));
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
                 w.Raise("Tb_Temperature_SetDepressionCoolingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 19..19 = 0x0708"));
@@ -95,6 +103,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0352:0100", "5:49=0x5937", "5:50=0x0012"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";

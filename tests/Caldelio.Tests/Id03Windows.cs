@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0301:0201", "5:21=2150"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
@@ -32,6 +35,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0325:0201", "5:21=2150"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
@@ -48,6 +53,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:0332:0201", "5:21=2150"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
@@ -77,10 +84,20 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0331_fw_0201_ShowsTemperatureAndWritesSuperLongPushTime()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0331:0201", "5:21=2150", "5:26=100"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
+                Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 2;
+                Assert.Equal("10.0", w.Get<TextBox>("Tb_ControllerSettings_Pband").Text);
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
+                w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "abc";
+                w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Contains("P band: Only number (0 -> 6553,5)", w.Boxes.Texts);
                 w.Get<TextBox>("Tb_ControllerSettings_SuperLongPushTime").Text = "2.5";
                 w.Raise("Tb_ControllerSettings_SuperLongPushTime", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 43..43 = 0x1900"));
