@@ -33,6 +33,8 @@ namespace Caldelio
             this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabPage2_1 = new System.Windows.Forms.TabPage();
+            this.tabPage2_2 = new System.Windows.Forms.TabPage();
             this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
             this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
             this.RbPmResidential = new System.Windows.Forms.RadioButton();
@@ -214,6 +216,9 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
             this.tabControl1.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
@@ -234,262 +239,218 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage6);
             this.tabControl1.Controls.Add(this.tabPage7);
             this.tabControl1.Controls.Add(this.tabPage8);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(12, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 264);
+            this.tabControl1.Size = new System.Drawing.Size(660, 269);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage1.Controls.Add(this.RbPmResidential);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage1.Controls.Add(this.RbTcRelative);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage1.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage1.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage1.Controls.Add(this.RegulationTypePI);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.tabPage1.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 238);
+            this.tabPage1.Size = new System.Drawing.Size(652, 243);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage2_1);
+            this.tabControl2.Controls.Add(this.tabPage2_2);
+            this.tabControl2.Location = new System.Drawing.Point(3, 3);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(646, 237);
+            this.tabControl2.TabIndex = 0;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage2_1
+            // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
+            this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_1.Name = "tabPage2_1";
+            this.tabPage2_1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2_1.Size = new System.Drawing.Size(638, 211);
+            this.tabPage2_1.TabIndex = 0;
+            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2_2
+            // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2_2.Name = "tabPage2_2";
+            this.tabPage2_2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2_2.Size = new System.Drawing.Size(638, 211);
+            this.tabPage2_2.TabIndex = 1;
+            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.UseVisualStyleBackColor = true;
+            // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage2.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 238);
+            this.tabPage2.Size = new System.Drawing.Size(652, 243);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.tabPage3.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.tabPage3.Controls.Add(this.CbInputsNormalStateDI1);
-            this.tabPage3.Controls.Add(this.CbInputsNormalStateDI2);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage3.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.RegulationTypePI);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 238);
+            this.tabPage3.Size = new System.Drawing.Size(652, 243);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Mode);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_LCD);
-            this.tabPage4.Controls.Add(this.Cb_Backlight_Knob);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.tabPage4.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.tabPage4.Controls.Add(this.BtSynchronize);
-            this.tabPage4.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage4.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage4.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage4.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage4.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage4.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage4.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage4.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage4.Controls.Add(this.GbInitialization);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 238);
+            this.tabPage4.Size = new System.Drawing.Size(652, 243);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.TbFirmwareHex);
-            this.tabPage5.Controls.Add(this.LbFirmware);
-            this.tabPage5.Controls.Add(this.LbModul);
-            this.tabPage5.Controls.Add(this.TbModulHexa);
-            this.tabPage5.Controls.Add(this.TbAddress);
-            this.tabPage5.Controls.Add(this.CbNewAddress);
-            this.tabPage5.Controls.Add(this.CbBaudrate);
-            this.tabPage5.Controls.Add(this.LbBaudrate);
-            this.tabPage5.Controls.Add(this.PbMinSize);
-            this.tabPage5.Controls.Add(this.PbMaxSize);
-            this.tabPage5.Controls.Add(this.TbPIDHeat);
-            this.tabPage5.Controls.Add(this.TbPIDCool);
-            this.tabPage5.Controls.Add(this.TbSetTempCorr);
-            this.tabPage5.Controls.Add(this.TbSetptHeat);
-            this.tabPage5.Controls.Add(this.TbSetptCool);
-            this.tabPage5.Controls.Add(this.TbActTemp);
-            this.tabPage5.Controls.Add(this.TbOutsideTemp);
-            this.tabPage5.Controls.Add(this.TbActMode);
-            this.tabPage5.Controls.Add(this.PbOutInfo);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 238);
+            this.tabPage5.Size = new System.Drawing.Size(652, 243);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.LbOutInfo);
-            this.tabPage6.Controls.Add(this.TbRTCTime);
-            this.tabPage6.Controls.Add(this.TbRTCDay);
-            this.tabPage6.Controls.Add(this.TbRTCDate);
-            this.tabPage6.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage6.Controls.Add(this.TbActualRH);
-            this.tabPage6.Controls.Add(this.toolStripStatusUPTIME);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage6.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage6.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage6.Controls.Add(this.toolStripStatusCOMMISSIONING);
             this.tabPage6.Controls.Add(this.ChbManualOverheat);
             this.tabPage6.Controls.Add(this.ChbManualOverCool);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 238);
+            this.tabPage6.Size = new System.Drawing.Size(652, 243);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage7.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage7.Controls.Add(this.groupBox10);
-            this.tabPage7.Controls.Add(this.groupBox9);
-            this.tabPage7.Controls.Add(this.groupBox13);
-            this.tabPage7.Controls.Add(this.groupBox12);
             this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
             this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage7.Controls.Add(this.btdi1);
-            this.tabPage7.Controls.Add(this.pictureBox29);
-            this.tabPage7.Controls.Add(this.pictureBox28);
-            this.tabPage7.Controls.Add(this.pictureBox30);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage7.Controls.Add(this.pictureBox4);
-            this.tabPage7.Controls.Add(this.pictureBox1);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage7.Controls.Add(this.pictureBox27);
-            this.tabPage7.Controls.Add(this.pictureBox26);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 238);
+            this.tabPage7.Size = new System.Drawing.Size(652, 243);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.pictureBox20);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage8.Controls.Add(this.pictureBox3);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage8.Controls.Add(this.pictureBox9);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage8.Controls.Add(this.pictureBox2);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage8.Controls.Add(this.pictureBox8);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage8.Controls.Add(this.pictureBox7);
-            this.tabPage8.Controls.Add(this.pictureBox6);
-            this.tabPage8.Controls.Add(this.pictureBox5);
-            this.tabPage8.Controls.Add(this.btdi2);
-            this.tabPage8.Controls.Add(this.btoutheat);
-            this.tabPage8.Controls.Add(this.btoutcool);
-            this.tabPage8.Controls.Add(this.btoutfan1);
-            this.tabPage8.Controls.Add(this.btoutfan2);
-            this.tabPage8.Controls.Add(this.btoutfan3);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 238);
+            this.tabPage8.Size = new System.Drawing.Size(652, 243);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(166, 188);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 9;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(326, 188);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 10;
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 11;
@@ -499,7 +460,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 12;
@@ -509,7 +470,7 @@ namespace Caldelio
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(646, 6);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 6);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 13;
@@ -517,7 +478,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 6);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 14;
@@ -525,7 +486,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 32);
+            this.RbTcRelative.Location = new System.Drawing.Point(486, 6);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 15;
@@ -533,7 +494,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 32);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 6);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 16;
@@ -541,7 +502,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(486, 32);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(166, 32);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 17;
@@ -549,7 +510,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 32);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 18;
@@ -557,7 +518,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 58);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(326, 32);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 19;
@@ -565,7 +526,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(166, 58);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 58);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 20;
@@ -573,7 +534,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 32);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 21;
@@ -581,7 +542,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(486, 58);
+            this.RegulationTypePI.Location = new System.Drawing.Point(326, 58);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 22;
@@ -589,7 +550,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(166, 58);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 23;
@@ -597,7 +558,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 24;
@@ -607,21 +568,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(486, 58);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 25;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 26;
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(486, 84);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(326, 84);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
             this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 27;
@@ -629,7 +590,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(166, 84);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 28;
@@ -637,7 +598,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 29;
@@ -647,7 +608,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 30;
@@ -655,7 +616,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(486, 84);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 31;
@@ -663,7 +624,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(326, 110);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 32;
@@ -671,7 +632,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(166, 110);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 33;
@@ -679,7 +640,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 34;
@@ -689,7 +650,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 35;
@@ -699,28 +660,28 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(486, 110);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 36;
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(646, 32);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 37;
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 136);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 38;
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(326, 136);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 39;
@@ -728,7 +689,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(486, 136);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 40;
@@ -736,7 +697,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(486, 58);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 41;
@@ -744,7 +705,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Rh
             // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(166, 162);
             this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
             this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 42;
@@ -752,28 +713,28 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(326, 162);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Showtime.TabIndex = 43;
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(486, 162);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 44;
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(326, 84);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 188);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 45;
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 46;
@@ -783,7 +744,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 47;
@@ -793,7 +754,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 48;
@@ -803,7 +764,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 49;
@@ -813,7 +774,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 50;
@@ -823,7 +784,8 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(646, 6);
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] { "Regulation enable", "Regulation disable" });
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 51;
@@ -831,7 +793,8 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 32);
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] { "Regulation enable", "Regulation disable" });
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 52;
@@ -839,7 +802,8 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(166, 32);
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] { "Normally close", "Normally open" });
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 53;
@@ -847,7 +811,8 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(326, 32);
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] { "Normally close", "Normally open" });
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 54;
@@ -855,7 +820,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 55;
@@ -864,7 +829,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 56;
@@ -873,7 +838,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 57;
@@ -882,7 +847,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 58;
@@ -891,7 +856,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 59;
@@ -900,7 +865,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 60;
@@ -909,7 +874,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 61;
@@ -918,7 +883,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(486, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 62;
@@ -927,7 +892,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 63;
@@ -936,7 +901,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(326, 84);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 64;
@@ -945,7 +910,8 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 84);
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] { "Off", "On" });
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 65;
@@ -953,6 +919,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] { "Off", "On" });
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
@@ -961,6 +928,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] { "Manual low", "Manual high" });
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
@@ -969,6 +937,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] { "Manual low", "Manual high" });
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
@@ -977,7 +946,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 69;
@@ -986,7 +955,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 70;
@@ -994,7 +963,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 71;
@@ -1002,7 +971,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 72;
@@ -1010,7 +979,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 73;
@@ -1018,7 +987,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(166, 58);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 74;
@@ -1026,7 +995,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(646, 32);
+            this.BtSynchronize.Location = new System.Drawing.Point(492, 510);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 75;
@@ -1034,7 +1003,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 58);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(492, 458);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 76;
@@ -1042,56 +1011,56 @@ namespace Caldelio
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(166, 58);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(332, 510);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 77;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(326, 58);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 484);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 78;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(486, 58);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(332, 484);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 79;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 58);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(492, 484);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 80;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 84);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(12, 484);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 81;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(166, 84);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 510);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 82;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(326, 84);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(12, 510);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 83;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(486, 84);
+            this.GbInitialization.Location = new System.Drawing.Point(12, 588);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 84;
@@ -1099,14 +1068,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 6);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 302);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 85;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(166, 6);
+            this.LbFirmware.Location = new System.Drawing.Point(332, 302);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 86;
@@ -1115,7 +1084,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(326, 6);
+            this.LbModul.Location = new System.Drawing.Point(12, 302);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 87;
@@ -1124,35 +1093,35 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(486, 6);
+            this.TbModulHexa.Location = new System.Drawing.Point(172, 302);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 88;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(646, 6);
+            this.TbAddress.Location = new System.Drawing.Point(12, 328);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 89;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 32);
+            this.CbNewAddress.Location = new System.Drawing.Point(172, 328);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 90;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(166, 32);
+            this.CbBaudrate.Location = new System.Drawing.Point(492, 328);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 91;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(326, 32);
+            this.LbBaudrate.Location = new System.Drawing.Point(332, 328);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 92;
@@ -1161,84 +1130,84 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(486, 32);
+            this.PbMinSize.Location = new System.Drawing.Point(332, 562);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 93;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(646, 32);
+            this.PbMaxSize.Location = new System.Drawing.Point(492, 562);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 94;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(6, 58);
+            this.TbPIDHeat.Location = new System.Drawing.Point(492, 354);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 95;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(166, 58);
+            this.TbPIDCool.Location = new System.Drawing.Point(12, 380);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 96;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(326, 58);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(172, 380);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 97;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(486, 58);
+            this.TbSetptHeat.Location = new System.Drawing.Point(172, 354);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 98;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(646, 58);
+            this.TbSetptCool.Location = new System.Drawing.Point(332, 354);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 99;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(6, 84);
+            this.TbActTemp.Location = new System.Drawing.Point(12, 354);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 100;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 84);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(332, 380);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 101;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(326, 84);
+            this.TbActMode.Location = new System.Drawing.Point(12, 406);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 102;
             // 
             // PbOutInfo
             // 
-            this.PbOutInfo.Location = new System.Drawing.Point(486, 84);
+            this.PbOutInfo.Location = new System.Drawing.Point(12, 562);
             this.PbOutInfo.Name = "PbOutInfo";
             this.PbOutInfo.Size = new System.Drawing.Size(150, 20);
             this.PbOutInfo.TabIndex = 103;
             // 
             // LbOutInfo
             // 
-            this.LbOutInfo.Location = new System.Drawing.Point(6, 6);
+            this.LbOutInfo.Location = new System.Drawing.Point(172, 562);
             this.LbOutInfo.Name = "LbOutInfo";
             this.LbOutInfo.Size = new System.Drawing.Size(150, 20);
             this.LbOutInfo.TabIndex = 104;
@@ -1247,28 +1216,28 @@ namespace Caldelio
             // 
             // TbRTCTime
             // 
-            this.TbRTCTime.Location = new System.Drawing.Point(166, 6);
+            this.TbRTCTime.Location = new System.Drawing.Point(12, 458);
             this.TbRTCTime.Name = "TbRTCTime";
             this.TbRTCTime.Size = new System.Drawing.Size(150, 20);
             this.TbRTCTime.TabIndex = 105;
             // 
             // TbRTCDay
             // 
-            this.TbRTCDay.Location = new System.Drawing.Point(326, 6);
+            this.TbRTCDay.Location = new System.Drawing.Point(172, 458);
             this.TbRTCDay.Name = "TbRTCDay";
             this.TbRTCDay.Size = new System.Drawing.Size(150, 20);
             this.TbRTCDay.TabIndex = 106;
             // 
             // TbRTCDate
             // 
-            this.TbRTCDate.Location = new System.Drawing.Point(486, 6);
+            this.TbRTCDate.Location = new System.Drawing.Point(332, 458);
             this.TbRTCDate.Name = "TbRTCDate";
             this.TbRTCDate.Size = new System.Drawing.Size(150, 20);
             this.TbRTCDate.TabIndex = 107;
             // 
             // toolStripStatusSTATUS
             // 
-            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(646, 6);
+            this.toolStripStatusSTATUS.Location = new System.Drawing.Point(12, 536);
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusSTATUS.TabIndex = 108;
@@ -1277,14 +1246,14 @@ namespace Caldelio
             // 
             // TbActualRH
             // 
-            this.TbActualRH.Location = new System.Drawing.Point(6, 32);
+            this.TbActualRH.Location = new System.Drawing.Point(492, 380);
             this.TbActualRH.Name = "TbActualRH";
             this.TbActualRH.Size = new System.Drawing.Size(150, 20);
             this.TbActualRH.TabIndex = 109;
             // 
             // toolStripStatusUPTIME
             // 
-            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(166, 32);
+            this.toolStripStatusUPTIME.Location = new System.Drawing.Point(172, 536);
             this.toolStripStatusUPTIME.Name = "toolStripStatusUPTIME";
             this.toolStripStatusUPTIME.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusUPTIME.TabIndex = 110;
@@ -1293,7 +1262,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 111;
@@ -1301,7 +1270,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 112;
@@ -1309,7 +1278,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(162, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 113;
@@ -1317,7 +1286,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(162, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 114;
@@ -1325,7 +1294,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(318, 19);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 115;
@@ -1333,7 +1302,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(318, 19);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 116;
@@ -1341,7 +1310,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(486, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(474, 19);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 117;
@@ -1349,7 +1318,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(646, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 118;
@@ -1357,7 +1326,7 @@ namespace Caldelio
             // 
             // toolStripStatusINIT
             // 
-            this.toolStripStatusINIT.Location = new System.Drawing.Point(6, 84);
+            this.toolStripStatusINIT.Location = new System.Drawing.Point(332, 536);
             this.toolStripStatusINIT.Name = "toolStripStatusINIT";
             this.toolStripStatusINIT.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusINIT.TabIndex = 119;
@@ -1366,7 +1335,7 @@ namespace Caldelio
             // 
             // toolStripStatusCOMMISSIONING
             // 
-            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(166, 84);
+            this.toolStripStatusCOMMISSIONING.Location = new System.Drawing.Point(492, 536);
             this.toolStripStatusCOMMISSIONING.Name = "toolStripStatusCOMMISSIONING";
             this.toolStripStatusCOMMISSIONING.Size = new System.Drawing.Size(150, 20);
             this.toolStripStatusCOMMISSIONING.TabIndex = 120;
@@ -1375,7 +1344,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(326, 84);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 121;
@@ -1383,7 +1352,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(486, 84);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(166, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 122;
@@ -1391,67 +1360,98 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 123;
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 124;
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(326, 6);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(3, 49);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(632, 69);
             this.groupBox10.TabIndex = 125;
             this.groupBox10.Text = "groupBox10";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(486, 6);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(3, 3);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(632, 43);
             this.groupBox9.TabIndex = 126;
             this.groupBox9.Text = "groupBox9";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(646, 6);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(3, 75);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(632, 121);
             this.groupBox13.TabIndex = 127;
             this.groupBox13.Text = "groupBox13";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 92);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(3, 3);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(632, 69);
             this.groupBox12.TabIndex = 128;
             this.groupBox12.Text = "groupBox12";
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(166, 92);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 129;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(326, 92);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 130;
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 92);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 131;
@@ -1459,7 +1459,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(646, 92);
+            this.btdi1.Location = new System.Drawing.Point(172, 406);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 132;
@@ -1467,28 +1467,28 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(6, 178);
+            this.pictureBox29.Location = new System.Drawing.Point(162, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 133;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(166, 178);
+            this.pictureBox28.Location = new System.Drawing.Point(318, 19);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 134;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(326, 178);
+            this.pictureBox30.Location = new System.Drawing.Point(474, 19);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 135;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(486, 178);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 136;
@@ -1496,21 +1496,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 178);
+            this.pictureBox4.Location = new System.Drawing.Point(162, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 137;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 204);
+            this.pictureBox1.Location = new System.Drawing.Point(318, 19);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 138;
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 204);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 139;
@@ -1518,28 +1518,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(326, 204);
+            this.pictureBox27.Location = new System.Drawing.Point(162, 45);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 140;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(486, 204);
+            this.pictureBox26.Location = new System.Drawing.Point(318, 45);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 141;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox20.Location = new System.Drawing.Point(474, 45);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 142;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(474, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 143;
@@ -1547,14 +1547,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 45);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 144;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 145;
@@ -1562,14 +1562,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox9.Location = new System.Drawing.Point(162, 71);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 146;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(162, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 147;
@@ -1577,14 +1577,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(318, 45);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 148;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(318, 71);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 149;
@@ -1592,14 +1592,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox8.Location = new System.Drawing.Point(474, 71);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 150;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(646, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 97);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 151;
@@ -1607,28 +1607,28 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox7.Location = new System.Drawing.Point(162, 97);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 152;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox6.Location = new System.Drawing.Point(318, 97);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 153;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox5.Location = new System.Drawing.Point(474, 97);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 154;
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(486, 58);
+            this.btdi2.Location = new System.Drawing.Point(332, 406);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 155;
@@ -1636,7 +1636,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(646, 58);
+            this.btoutheat.Location = new System.Drawing.Point(492, 406);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 156;
@@ -1645,7 +1645,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(6, 84);
+            this.btoutcool.Location = new System.Drawing.Point(12, 432);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 157;
@@ -1654,7 +1654,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(166, 84);
+            this.btoutfan1.Location = new System.Drawing.Point(172, 432);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 158;
@@ -1663,7 +1663,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(326, 84);
+            this.btoutfan2.Location = new System.Drawing.Point(332, 432);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 159;
@@ -1672,7 +1672,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(486, 84);
+            this.btoutfan3.Location = new System.Drawing.Point(492, 432);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 160;
@@ -1705,8 +1705,53 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 304);
+            this.ClientSize = new System.Drawing.Size(720, 674);
             this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbSetTempCorr);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActualRH);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.TbRTCTime);
+            this.Controls.Add(this.TbRTCDay);
+            this.Controls.Add(this.TbRTCDate);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.toolStripStatusSTATUS);
+            this.Controls.Add(this.toolStripStatusUPTIME);
+            this.Controls.Add(this.toolStripStatusINIT);
+            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.Controls.Add(this.PbOutInfo);
+            this.Controls.Add(this.LbOutInfo);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form_id_0332_fw_0201";
@@ -1732,6 +1777,9 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.tabControl1.ResumeLayout(false);
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_2.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
             this.tabPage2.ResumeLayout(false);
@@ -1759,6 +1807,8 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage2_1;
+        private System.Windows.Forms.TabPage tabPage2_2;
         private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
         private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
         private System.Windows.Forms.RadioButton RbPmResidential;

@@ -51,12 +51,14 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0332_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0332:0201", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0332:0201", "5:21=2150", "5:142=1"))
             {
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                w.Get<TabControl>("tabControl1").SelectedIndex = 7;
+                Assert.Equal("On", w.Get<ComboBox>("Cb_Backlight_Mode").Text);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 14..14 = 0x0866"));
