@@ -421,7 +421,7 @@ namespace Caldelio
             this.TabPageEditModes.Location = new System.Drawing.Point(4, 40);
             this.TabPageEditModes.Name = "TabPageEditModes";
             this.TabPageEditModes.Size = new System.Drawing.Size(392, 381);
-            this.TabPageEditModes.Text = "TabPageEditModes";
+            this.TabPageEditModes.Text = "EditModes";
             this.groupBox27.Location = new System.Drawing.Point(6, 6);
             this.groupBox27.Name = "groupBox27";
             this.groupBox27.Size = new System.Drawing.Size(362, 95);
@@ -482,7 +482,7 @@ namespace Caldelio
             this.TabPagesControllerSettings.Location = new System.Drawing.Point(4, 40);
             this.TabPagesControllerSettings.Name = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.Size = new System.Drawing.Size(392, 381);
-            this.TabPagesControllerSettings.Text = "TabPagesControllerSettings";
+            this.TabPagesControllerSettings.Text = "ControllerSettings";
             this.groupBox8.Location = new System.Drawing.Point(6, 6);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(362, 47);
@@ -720,7 +720,7 @@ namespace Caldelio
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 40);
             this.TabPageTemperature.Name = "TabPageTemperature";
             this.TabPageTemperature.Size = new System.Drawing.Size(392, 381);
-            this.TabPageTemperature.Text = "TabPageTemperature";
+            this.TabPageTemperature.Text = "Temperature";
             this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(116, 20);
@@ -845,7 +845,7 @@ namespace Caldelio
             this.TabPageInputs.Location = new System.Drawing.Point(4, 40);
             this.TabPageInputs.Name = "TabPageInputs";
             this.TabPageInputs.Size = new System.Drawing.Size(392, 381);
-            this.TabPageInputs.Text = "TabPageInputs";
+            this.TabPageInputs.Text = "Inputs";
             this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(116, 20);
@@ -869,7 +869,7 @@ namespace Caldelio
             this.TabPageOutput.Location = new System.Drawing.Point(4, 40);
             this.TabPageOutput.Name = "TabPageOutput";
             this.TabPageOutput.Size = new System.Drawing.Size(392, 381);
-            this.TabPageOutput.Text = "TabPageOutput";
+            this.TabPageOutput.Text = "Output";
             this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(116, 20);
@@ -899,7 +899,7 @@ namespace Caldelio
             this.TabPageSerialPortSettings.Location = new System.Drawing.Point(4, 40);
             this.TabPageSerialPortSettings.Name = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.Size = new System.Drawing.Size(392, 381);
-            this.TabPageSerialPortSettings.Text = "TabPageSerialPortSettings";
+            this.TabPageSerialPortSettings.Text = "SerialPortSettings";
             this.label7.Location = new System.Drawing.Point(6, 6);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(116, 20);
@@ -924,7 +924,7 @@ namespace Caldelio
             this.tabPageBacklight.Location = new System.Drawing.Point(4, 40);
             this.tabPageBacklight.Name = "tabPageBacklight";
             this.tabPageBacklight.Size = new System.Drawing.Size(392, 381);
-            this.tabPageBacklight.Text = "tabPageBacklight";
+            this.tabPageBacklight.Text = "Backlight";
             this.groupBox4.Location = new System.Drawing.Point(6, 6);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(362, 95);
