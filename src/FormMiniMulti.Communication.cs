@@ -179,8 +179,6 @@ namespace Caldelio
                 CbLDIState3.Text = "Log(0)";
             if ((value & 0x0008) == 0)
                 CbLDIState4.Text = "Log(0)";
-            if ((value & 0x0010) == 0)
-            if ((value & 0x0020) == 0)
 
             if ((value & 0x0001) > 0)
                 CbLDIState1.Text = "Log(1)";
@@ -190,8 +188,6 @@ namespace Caldelio
                 CbLDIState3.Text = "Log(1)";
             if ((value & 0x0008) > 0)
                 CbLDIState4.Text = "Log(1)";
-            if ((value & 0x0010) > 0)
-            if ((value & 0x0020) > 0)
 
 
             // Offsets 6 and 7 follow the same order as the offline pair, state first and then the
@@ -283,14 +279,6 @@ namespace Caldelio
             }
             else
                 BtZeroLDI4.Enabled = true;
-            if ((value & 0x0010) == 0)
-            {
-            }
-            else
-            if ((value & 0x0020) == 0)
-            {
-            }
-            else
 
             // Offsets 6 and 7 from 0x03 are the analog outputs. The factor is 10/4095, so a raw
             // 4095 shows as 10.00 and 2048 as 5.00.
@@ -353,9 +341,9 @@ namespace Caldelio
                 toolStripStatusINIT.Visible = true;
             }
 
-            // Register 1 carries the six digital inputs in bits 0 to 5. Log slots 0 to 5 follow
-            // the same order as DI1 to DI6.
-            reg.Update(channel, realadresamoduluMiniIO, 1);
+            // Register 12 carries the digital inputs, as the sibling FormMMIO_fw_0004 of the same
+            // module (0x0102) reads them. Log slots 0 to 5 follow the same order as DI1 to DI6.
+            reg.Update(channel, realadresamoduluMiniIO, 12);
             if ((reg.LongValue & 0x01) > 0)
             {
                 BtDI1.BackColor = Color.LightGreen;

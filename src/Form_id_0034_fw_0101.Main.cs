@@ -269,16 +269,16 @@ namespace Caldelio
 
         void readmodule()
         {
-            // Register 0 holds the module id; 51 is the only value accepted as this module type.
+            // Register 0 holds the module id; 0x34 is the only value accepted as this module type.
             CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             Int64 value = m100Variables[0].GetInt64(ValueSelection.Current, out attributes, ValueTransformation.None);
-            if (value == 51)
+            if (value == 0x34)
             {
                 string[] splitter = this.Text.Split('(');
                 LbModul.Text = "Module id:";
-                // 51 is shown as "51 (33)".
+                // 0x34 is shown as "52 (34)".
                 TbModulHexa.Text = System.Convert.ToString(value) + " (" + String.Format("{0:X}", value) + ")";
                 TbModulHexa.BackColor = System.Drawing.SystemColors.Control;
             }
@@ -921,7 +921,9 @@ namespace Caldelio
         {
             // The two tests can never both hold, so ^ acts as "or": 0 and values above 255 are
             // refused and the last accepted text is put back. Text that is not a number, or lies
-            // outside the Int16 range, throws and is restored the same way.
+            // outside the Int16 range, throws and is restored the same way. Nothing is written while
+            // the settings are read (allowwrite false), as when readaddress fills in the address.
+            if (allowwrite == true)
             try
             {
                 //control na max adresu

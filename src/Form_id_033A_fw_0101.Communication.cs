@@ -117,11 +117,10 @@ namespace Caldelio
             mbAddr.StationNumber = System.Convert.ToByte(realadresamodulu);
             mbAddr.AnalogType = AnalogType.Word;
             mbAddr.ReadFunctionCode = FunctionCode.ReadAOHoldingRegistersCode;
-            // Register numbers in this form are 1-based, and the driver gets a 0-based start. For
-            // example, register 1002 is read at start address 1001.
-            mbAddr.ReadStartingAddress = register - 1;
+            // Register numbers count from 0, as this window's own poll and calibration count them.
+            mbAddr.ReadStartingAddress = register;
             mbAddr.ReadQuantityInputs = 1;
-            mbAddr.WriteStartingAddress = register - 1;
+            mbAddr.WriteStartingAddress = register;
             mbAddr.WriteFunctionCode = FunctionCode.WriteMultipleAOHoldingRegistersCode;
             mStatus.CommunicationParameters = mbAddr;
             mStatusItem = new UpdaterItem(mStatus);
@@ -150,9 +149,9 @@ namespace Caldelio
                 mbAddr.AnalogType = AnalogType.Word;
                 mbAddr.ReadFunctionCode = FunctionCode.ReadAOHoldingRegistersCode;
                 // Variable i starts at word i of the block and covers the rest of it. For start
-                // 1102 and length 2: i = 0 reads from 1101 with quantity 2, and i = 1 reads from
-                // 1102 with quantity 1.
-                mbAddr.ReadStartingAddress = startadress + i - 1;
+                // 4 and length 2: i = 0 reads from 4 with quantity 2, and i = 1 reads from 5 with
+                // quantity 1.
+                mbAddr.ReadStartingAddress = startadress + i;
                 mbAddr.ReadQuantityInputs = length - i;
                 if (i == 0)
                 {
@@ -186,7 +185,7 @@ namespace Caldelio
         }
         private void readfirmware()
         {
-            CreateAndRegisterVariables100(1000, 1);
+            CreateAndRegisterVariables100(1, 1);
             mDriver.UpdateItem(mStatusItem);
             int firmware = (int)m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
             // Only firmware numbers listed in fwlist are marked as supported.
@@ -210,11 +209,11 @@ namespace Caldelio
         }
         private void readmodule()
         {
-            CreateAndRegisterVariables100(1001, 1);
+            CreateAndRegisterVariables100(0, 1);
             mDriver.UpdateItem(mStatusItem);
             long module = m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
             // Expected module id. Any other value is still shown, but on a red background.
-            if (module == 61526)
+            if (module == 0x033A)
             {
                 LbModul.Text = "Module id:";
                 TbModulHexa.Text = Convert.ToString(module) + " (" + (String.Format("{0:X}", module)) + ")";
@@ -231,14 +230,14 @@ namespace Caldelio
         private void readaddress()
         {
             System.Threading.Thread.Sleep(100);
-            CreateAndRegisterVariables100(1002, 2);
+            CreateAndRegisterVariables100(2, 2);
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long addr = m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
             long addr2 = m100Variables[1].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
-            readadresamodulu = Convert.ToInt32(addr2);
-            // Bit 8 (value 256) of register 1002 marks init mode. The second word, register 1003,
-            // holds the address.
+            readadresamodulu = Convert.ToInt32(addr2 & 0xff);
+            // Bit 8 (value 256) of register 2 marks init mode. The low byte of the second word,
+            // register 3, holds the address.
             if ((addr & 256) > 0)
             {
                 TbAddress.Text = Convert.ToString(readadresamodulu) + " (INIT)";
@@ -259,14 +258,14 @@ namespace Caldelio
         }
         private void readbaudrate()
         {
-            CreateAndRegisterVariables100(1004, 1);
+            CreateAndRegisterVariables100(3, 1);
             mDriver.UpdateItem(mStatusItem);
             CbBaudrate.BackColor = SystemColors.Window;
             longvalue = m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
-            // Only the low 16 bits are used. Codes 10..17 map to 1200..115200 baud in order.
+            // The code is the high byte of register 3: 10..17 map to 1200..115200 baud in order.
             // CbBaudrate_SelectedIndexChanged uses the reverse mapping, so the two must change
             // together. Any other code leaves the text as it was and turns the box red.
-            br = System.Convert.ToInt16(longvalue & 0xffff);
+            br = System.Convert.ToInt16((longvalue & 0xff00) >> 8);
             if (br == 10)
             {
                 CbBaudrate.Text = ("1200");
@@ -351,10 +350,10 @@ namespace Caldelio
             // allowwrite stays false while the combos are filled, so their SelectedIndexChanged
             // handlers do not write the values straight back to the module.
             allowwrite = false;
-            CreateAndRegisterVariables100(1102, 2);
+            CreateAndRegisterVariables100(4, 2);
             mDriver.UpdateItem(mStatusItem);
             long rangevalue = m100Variables[0].GetInt64(ValueSelection.Refresh, out attributes, ValueTransformation.AutoFormat);
-            // Registers 1102 and 1103 each hold four 4-bit range codes, one per input, with the
+            // Registers 4 and 5 each hold four 4-bit range codes, one per input, with the
             // lowest nibble for the first input. Code n (1..5) selects combo index n-1. For
             // example, 0x2143 gives AI1 = index 2 ("0-1600 Ohm"), AI2 = 3 ("0-20 mA"), AI3 = 0
             // ("Pt1000/3850") and AI4 = 1 ("0-10 V"). A nibble of 0 sets index -1, which clears
@@ -378,10 +377,10 @@ namespace Caldelio
         private void writealltoeeprom()
         {
             ReadingTimer.Enabled = false;
-            // Sets bit 0 of register 1002 without changing its other bits.
-            this.SetMaskValue(0x0001, 0X0001, 1002);
-            // A mask of 0 writes register 1003 back with its value unchanged.
-            this.SetMaskValue(0x0000, 0X0000, 1003);
+            // Sets bit 0 of register 2 without changing its other bits.
+            this.SetMaskValue(0x0001, 0X0001, 2);
+            // A mask of 0 writes register 3 back with its value unchanged.
+            this.SetMaskValue(0x0000, 0X0000, 3);
             string message = "Writing to EEPROM finished. To apply new address and baudrate, reboot the controller.";
             string caption = "Writing to EEPROM finished";
             MessageBoxButtons buttons = MessageBoxButtons.OK;
@@ -442,9 +441,9 @@ namespace Caldelio
                 else
                 {
                     UInt16 addr = System.Convert.ToUInt16(CbNewAddress.Text);
-                    // The mask 0x00FF changes only the low byte of register 1003 and keeps the
+                    // The mask 0x00FF changes only the low byte of register 3 and keeps the
                     // high byte.
-                    this.SetMaskValue(0x00ff, addr, 1003);
+                    this.SetMaskValue(0x00ff, addr, 3);
                     this.lastvalue = CbNewAddress.Text;
                 }
             }
@@ -471,7 +470,7 @@ namespace Caldelio
                     else
                     {
                         UInt16 addr = System.Convert.ToUInt16(CbNewAddress.Text);
-                        this.SetMaskValue(0x00ff, addr, 1003);
+                        this.SetMaskValue(0x00ff, addr, 3);
                         this.lastvalue = CbNewAddress.Text;
                     }
                 }
@@ -492,7 +491,7 @@ namespace Caldelio
                 else
                 {
                     UInt16 addr = System.Convert.ToUInt16(CbNewAddress.Text);
-                    this.SetMaskValue(0x00ff, addr, 1003);
+                    this.SetMaskValue(0x00ff, addr, 3);
                     this.lastvalue = CbNewAddress.Text;
                 }
             }
@@ -597,7 +596,7 @@ namespace Caldelio
             iniceprom();
             readiniceprom();
 
-            // Calibration runs only when register 1002 reports bit 0x0400 after the init-EEPROM
+            // Calibration runs only when register 2 reports bit 0x0400 after the init-EEPROM
             // command.
             if ((Convert.ToInt32(vysledek) & 0x0400) > 0)
             {
@@ -621,7 +620,7 @@ namespace Caldelio
         }
 
         /// <summary>
-        /// Writes the baud code for the selected rate to register 1004, replacing the whole word.
+        /// Writes the baud code for the selected rate to the high byte of register 3.
         /// The new rate applies only after the module reboots, as writealltoeeprom tells the user.
         /// </summary>
         private void CbBaudrate_SelectedIndexChanged(object sender, EventArgs e)
@@ -669,9 +668,9 @@ namespace Caldelio
                 }
                 // If the text matches none of the rates, br keeps its earlier value and that value
                 // is written.
-                UInt16 baudrate = (UInt16)br;
+                UInt16 baudrate = (UInt16)(br << 8);
 
-                this.SetMaskValue(0xffff, baudrate, 1004);
+                this.SetMaskValue(0xff00, baudrate, 3);
 
                 CbBaudrate.BackColor = SystemColors.Window;
             }
@@ -691,9 +690,9 @@ namespace Caldelio
             if (allowwrite)
             {
                 // The range code is the combo index plus one, placed in this input's nibble.
-                // Inputs 1-4 use register 1102 and inputs 5-8 use register 1103.
+                // Inputs 1-4 use register 4 and inputs 5-8 use register 5.
                 value = CbRangeAI1.SelectedIndex + 1;
-                this.SetMaskValue(0xf, value, 1102);
+                this.SetMaskValue(0xf, value, 4);
                 // Index 3 is "0-20 mA", which needs the current range plugged in.
                 if (CbRangeAI1.SelectedIndex == 3)
                 {
@@ -710,7 +709,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI2.SelectedIndex + 1) << 4;
-                this.SetMaskValue(0xf0, value, 1102);
+                this.SetMaskValue(0xf0, value, 4);
                 if (CbRangeAI2.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -741,7 +740,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI3.SelectedIndex + 1) << 8;
-                this.SetMaskValue(0xf00, value, 1102);
+                this.SetMaskValue(0xf00, value, 4);
                 if (CbRangeAI3.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -757,7 +756,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI4.SelectedIndex + 1) << 12;
-                this.SetMaskValue(0xf000, value, 1102);
+                this.SetMaskValue(0xf000, value, 4);
                 if (CbRangeAI4.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -773,7 +772,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = CbRangeAI5.SelectedIndex + 1;
-                this.SetMaskValue(0xf, value, 1103);
+                this.SetMaskValue(0xf, value, 5);
                 if (CbRangeAI5.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -789,7 +788,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI6.SelectedIndex + 1) << 4;
-                this.SetMaskValue(0xf0, value, 1103);
+                this.SetMaskValue(0xf0, value, 5);
                 if (CbRangeAI6.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -805,7 +804,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI7.SelectedIndex + 1) << 8;
-                this.SetMaskValue(0xf00, value, 1103);
+                this.SetMaskValue(0xf00, value, 5);
                 if (CbRangeAI7.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";
@@ -821,7 +820,7 @@ namespace Caldelio
             if (allowwrite)
             {
                 value = (CbRangeAI8.SelectedIndex + 1) << 12;
-                this.SetMaskValue(0xf000, value, 1103);
+                this.SetMaskValue(0xf000, value, 5);
                 if (CbRangeAI8.SelectedIndex == 3)
                 {
                     string message1 = "Plug current range!";

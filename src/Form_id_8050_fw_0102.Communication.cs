@@ -241,8 +241,8 @@ namespace Caldelio
             mDriver.UpdateItem(mStatusItem);
             RuntimeValueAttributes attributes;
             long modul = (long)m100Variables[0].GetInt64(ValueSelection.Value, out attributes);
-            // Module id 80 is the expected one here; any other id is still shown, but in salmon.
-            if (modul == 80)
+            // Module id 0x8050 is the expected one here; any other id is still shown, but in salmon.
+            if (modul == 0x8050)
             {
                 string[] title = this.Text.Split('(');
                 this.LbModul.Text = "Module id:";

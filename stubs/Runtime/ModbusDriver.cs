@@ -2,6 +2,7 @@
 // that reads and writes communication variables over a Modbus channel, the hardware address of a
 // variable, the driver parameters and the Modbus enums.
 using System;
+using System.Collections.Generic;
 using ESG.RcWare.SCADA.Runtime.Shared.Channels;
 using ESG.RcWare.SCADA.Runtime.Shared.Data;
 using ESG.RcWare.SCADA.Runtime.Shared.DataUpdating;
@@ -67,13 +68,17 @@ namespace ESG.RcWare.SCADA.Runtime.Drivers.Modbus
 
     /// <summary>
     /// Reads and writes communication variables over its AssociatedChannel. A read of an item
-    /// fetches ReadQuantityInputs registers from ReadStartingAddress and gives every item
-    /// registered in the same list, on the same station and read function, whose own
-    /// ReadStartingAddress lies in that span, its register. A time-out, a broken answer or an
-    /// exception response leaves the values and gives them Bad quality.
+    /// fetches the registers that it and every item registered in the same list, on the same
+    /// station and read function, ask for (ReadQuantityInputs registers from ReadStartingAddress),
+    /// in as few telegrams of at most 125 registers as they fit in, and gives each of these items
+    /// the register at its ReadStartingAddress. A time-out, a broken answer or an exception
+    /// response leaves the values of the items it leaves unread and gives them Bad quality.
     /// </summary>
     public class ModbusUpdateDriver
     {
+        /// <summary>The most registers one read telegram may ask for.</summary>
+        private const int MaxReadQuantity = 125;
+
         public IDataUpdateChannel AssociatedChannel { get; set; }
 
         public ModbusDriverParameters DriverParameters { get; private set; }
@@ -96,24 +101,45 @@ namespace ESG.RcWare.SCADA.Runtime.Drivers.Modbus
         public void UpdateItem(UpdaterItem item)
         {
             ModbusHWAddress address = item.Variable.CommunicationParameters;
-            int start = address.ReadStartingAddress;
-            int quantity = Math.Max(1, address.ReadQuantityInputs);
-            UpdaterItemsList sharing = item.RegisteredList ?? new UpdaterItemsList { item };
-
-            byte[] request = { (byte)address.ReadFunctionCode, (byte)(start >> 8), (byte)start, (byte)(quantity >> 8), (byte)quantity };
-            byte[] answer = Send(address.StationNumber, request);
-            bool good = answer != null && answer.Length == 2 + 2 * quantity && answer[1] == 2 * quantity;
-
-            foreach (UpdaterItem other in sharing)
+            UpdaterItemsList reading = new UpdaterItemsList();
+            SortedSet<int> needed = new SortedSet<int>();
+            foreach (UpdaterItem other in item.RegisteredList ?? new UpdaterItemsList { item })
             {
                 ModbusHWAddress otherAddress = other.Variable.CommunicationParameters;
                 if (other != item && (otherAddress == null || otherAddress.StationNumber != address.StationNumber
-                    || otherAddress.ReadFunctionCode != address.ReadFunctionCode
-                    || otherAddress.ReadStartingAddress < start || otherAddress.ReadStartingAddress >= start + quantity))
+                    || otherAddress.ReadFunctionCode != address.ReadFunctionCode))
                     continue;
-                int index = other == item ? 0 : otherAddress.ReadStartingAddress - start;
+                reading.Add(other);
+                for (int i = 0; i < Math.Max(1, otherAddress.ReadQuantityInputs); i++)
+                    needed.Add(otherAddress.ReadStartingAddress + i);
+            }
+
+            // Each telegram starts at the lowest register still needed and ends at the last needed
+            // one within the read limit.
+            Dictionary<int, ushort> registers = new Dictionary<int, ushort>();
+            List<int> left = new List<int>(needed);
+            while (left.Count > 0)
+            {
+                int start = left[0];
+                int count = left.FindLastIndex(r => r < start + MaxReadQuantity) + 1;
+                int quantity = left[count - 1] - start + 1;
+                left.RemoveRange(0, count);
+
+                byte[] request = { (byte)address.ReadFunctionCode, (byte)(start >> 8), (byte)start, (byte)(quantity >> 8), (byte)quantity };
+                byte[] answer = Send(address.StationNumber, request);
+                if (answer != null && answer.Length == 2 + 2 * quantity && answer[1] == 2 * quantity)
+                    for (int i = 0; i < quantity; i++)
+                        registers[start + i] = (ushort)(answer[2 + 2 * i] << 8 | answer[3 + 2 * i]);
+            }
+
+            foreach (UpdaterItem other in reading)
+            {
+                ModbusHWAddress otherAddress = other.Variable.CommunicationParameters;
+                bool good = true;
+                for (int i = 0; i < Math.Max(1, otherAddress.ReadQuantityInputs); i++)
+                    good &= registers.ContainsKey(otherAddress.ReadStartingAddress + i);
                 if (good)
-                    other.Variable.Received((ushort)(answer[2 + 2 * index] << 8 | answer[3 + 2 * index]));
+                    other.Variable.Received(registers[otherAddress.ReadStartingAddress]);
                 else
                     other.Variable.Failed();
             }

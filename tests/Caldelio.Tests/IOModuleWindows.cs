@@ -114,10 +114,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormMiniMulti_OpensThroughOpenAsAndWritesAddress()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormMiniMulti", "5:0102:0004", "5:3=0x0D05"))
+            // Firmware 4 (bit 2) in register 1 lights no input; the inputs come from register 12.
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormMiniMulti", "5:0102:0004", "5:3=0x0D05", "5:12=0x0001"))
             {
                 w.Read();
-                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
+                Assert.NotEqual(Color.LightGreen, w.Get<Button>("BtDI3").BackColor);
+                Assert.Equal("0.00", w.Get<ComboBox>("CbAO1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 w.Raise("CbNewAddress", "Enter", EventArgs.Empty);
                 address.Text = "300";

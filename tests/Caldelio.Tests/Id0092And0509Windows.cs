@@ -100,7 +100,13 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0509_fw_0112_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0509:0112", 2, "21.50");
+            DayHeatingOf("5:0509:0070", 2, "21.50");
+            // Firmware 112 (0x70) opens this window, with no firmware warning.
+            using (ModuleWindow w = new ModuleWindow("5:0509:0070"))
+            {
+                Assert.IsType<Form_id_0509_fw_0112>(w.Form);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("firmware"));
+            }
         }
 
         [Fact]
@@ -157,14 +163,17 @@ namespace Caldelio.Tests
             [Fact]
         public void Form_id_0034_fw_0101_ShowsOfflineActionAndWritesOnTime()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0034:0065", "5:5=0x0101"))
+            using (ModuleWindow w = new ModuleWindow("5:0034:0065", "5:3=5", "5:5=0x0101"))
             {
                 w.Read();
+                Assert.Equal(System.Drawing.SystemColors.Control, w.Get<Control>("TbModulHexa").BackColor);
                 Assert.Equal("OC On", w.Get<ComboBox>("CbOfflineSSR1").Text);
                 ComboBox onTime = w.Get<ComboBox>("CbSSROnTime3");
                 onTime.Text = "12.5";
                 w.Raise("CbSSROnTime3", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(Written(w, "write 11..11 = 0x007D"));
+                // The address read at open is not written back.
+                Assert.False(w.Device.Logged("write 3..3"));
                 onTime.Text = "150";
                 w.Raise("CbSSROnTime3", "SelectedIndexChanged", EventArgs.Empty);
                 Application.DoEvents();

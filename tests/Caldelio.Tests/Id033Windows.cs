@@ -78,10 +78,13 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_033A_fw_0101_ShowsInputAndWritesRange()
         {
-            using (ModuleWindow w = new ModuleWindow("5:033A:0065", "5:7=5000", "5:1002=5"))
+            using (ModuleWindow w = new ModuleWindow("5:033A:0065", "5:7=5000", "5:3=5"))
             {
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Unsupported version of firmware"));
+                w.Raise("BtInitialization", "Click", EventArgs.Empty);
+                Assert.True(IdF0Windows.Logged(w, "write 2..2 = 0x0010"));
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
-                Assert.True(w.Device.Logged("write 1101..1101 = 0x0002"));
+                Assert.True(w.Device.Logged("write 4..4 = 0x0002"));
                 w.Read();
                 Assert.Equal("5.000", w.Get<Label>("LbValueAI1").Text);
                 w.Get<ComboBox>("CbNewAddress").Text = "300";

@@ -201,6 +201,7 @@ namespace Caldelio.Tests
             using (ModuleWindow w = new ModuleWindow("5:8050:0102", "5:3=0x0D05", "5:4=0x000B", "5:7=0x4000", "5:14=0x00FF"))
             {
                 w.Read();
+                Assert.Equal(SystemColors.Control, w.Get<Control>("TbModulHexa").BackColor);
                 Assert.Equal("-5+5V", w.Get<ComboBox>("CbRangeAI1").Text);
                 Assert.Equal("4000", w.Get<Label>("LbAnalogInputsHexAI1").Text);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");

@@ -31,8 +31,11 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F056_fw_0106_ShowsInputAndWritesRange()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F056:0106", "5:3=5", "5:7=5000"))
+            // Firmware 106 (0x6A), as the window checks it, opens this window with no warning.
+            using (ModuleWindow w = new ModuleWindow("5:F056:006A", "5:3=5", "5:7=5000"))
             {
+                Assert.IsType<Form_id_F056_fw_0106>(w.Form);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("firmware"));
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
                 Assert.True(w.Device.Logged("write 4..4 = 0x0002"));
                 w.Read();

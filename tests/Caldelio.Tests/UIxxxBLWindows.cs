@@ -97,6 +97,12 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0221_ShowsUptimeAndWritesSetTemp()
         {
+            // The set temperatures are read as one list of six registers (10 to 15).
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUIxxxBL_fw_0221", "5:0900:00DD", "5:11=-250", "5:14=4550"))
+            {
+                Assert.Equal("-2.50", w.Get<TextBox>("Tb_Temperature_SetDayTemp").Text);
+                Assert.Equal("45.50", w.Get<TextBox>("Tb_Temperature_SetDHWTemp").Text);
+            }
             ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
         }
     }
