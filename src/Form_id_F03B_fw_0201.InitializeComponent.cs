@@ -21,6 +21,15 @@ namespace Caldelio
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.GbRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbHeatOnly = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox8 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsShowMode = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -54,13 +63,13 @@ namespace Caldelio
             this.CbSerialPortSettingsParity = new System.Windows.Forms.ComboBox();
             this.CbSerialPortSettingsStopBits = new System.Windows.Forms.ComboBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
-            this.Chb_ControllerSettings_CoolOnly_Disable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_HeatOnly_Disable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_regulationtemp_External = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
+            this.Chb_ControllerSettings_CoolOnly_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_HeatOnly_Disable = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_regulationtemp_External = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.RadioButton();
+            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Showmode_Rh = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
@@ -128,8 +137,8 @@ namespace Caldelio
             this.RbValveExcerciseOff = new System.Windows.Forms.RadioButton();
             this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.RegulationTypePI = new System.Windows.Forms.CheckBox();
-            this.ResetTempCorrectionDisable = new System.Windows.Forms.CheckBox();
+            this.RegulationTypePI = new System.Windows.Forms.RadioButton();
+            this.ResetTempCorrectionDisable = new System.Windows.Forms.RadioButton();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
@@ -184,6 +193,29 @@ namespace Caldelio
             this.statusStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.GbRegulationType.SuspendLayout();
+            this.GbHeatOnly.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -273,229 +305,318 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_5);
             this.tabControl1.Controls.Add(this.tabPage1_6);
             this.tabControl1.Controls.Add(this.tabPage1_7);
-            this.tabControl1.Location = new System.Drawing.Point(10, 30);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(682, 390);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPage1_3.Controls.Add(this.groupBox3);
+            this.tabPage1_3.Controls.Add(this.GbRegulationType);
+            this.tabPage1_3.Controls.Add(this.GbHeatOnly);
+            this.tabPage1_3.Controls.Add(this.groupBox1);
+            this.tabPage1_3.Controls.Add(this.groupBox8);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsShowMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage1_3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Controller settings";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Temperature";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage1_5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage1_5.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage1_5.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Inputs";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.ChbManualOverheat);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_6.Controls.Add(this.ChbManualOverCool);
+            this.tabPage1_6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "Outputs";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage1_7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(674, 364);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Serial port settings";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(662, 272);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(654, 246);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox29);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(654, 246);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 162);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 735);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.GbInitialization.Size = new System.Drawing.Size(162, 64);
             this.GbInitialization.TabIndex = 4;
-            this.GbInitialization.Text = "GbInitialization";
+            this.GbInitialization.Text = "Initialization";
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 162);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(172, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(162, 130);
             this.groupBox10.TabIndex = 5;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 162);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
+            this.groupBox12.Size = new System.Drawing.Size(162, 86);
             this.groupBox12.TabIndex = 6;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 162);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(172, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
+            this.groupBox13.Size = new System.Drawing.Size(162, 130);
             this.groupBox13.TabIndex = 7;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 188);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(162, 86);
             this.groupBox9.TabIndex = 8;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Hotel";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(210, 188);
+            this.btdi1.Location = new System.Drawing.Point(6, 527);
             this.btdi1.Name = "btdi1";
-            this.btdi1.Size = new System.Drawing.Size(190, 22);
+            this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 9;
             this.btdi1.Text = "btdi1";
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(410, 188);
+            this.btdi2.Location = new System.Drawing.Point(172, 527);
             this.btdi2.Name = "btdi2";
-            this.btdi2.Size = new System.Drawing.Size(190, 22);
+            this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 10;
             this.btdi2.Text = "btdi2";
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(610, 188);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 38);
             this.BtInitialization.Name = "BtInitialization";
-            this.BtInitialization.Size = new System.Drawing.Size(190, 22);
+            this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 11;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(10, 214);
+            this.btoutcool.Location = new System.Drawing.Point(504, 527);
             this.btoutcool.Name = "btoutcool";
-            this.btoutcool.Size = new System.Drawing.Size(190, 22);
+            this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 12;
             this.btoutcool.Text = "btoutcool";
             this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(210, 214);
+            this.btoutfan1.Location = new System.Drawing.Point(6, 553);
             this.btoutfan1.Name = "btoutfan1";
-            this.btoutfan1.Size = new System.Drawing.Size(190, 22);
+            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 13;
             this.btoutfan1.Text = "btoutfan1";
             this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(410, 214);
+            this.btoutfan2.Location = new System.Drawing.Point(172, 553);
             this.btoutfan2.Name = "btoutfan2";
-            this.btoutfan2.Size = new System.Drawing.Size(190, 22);
+            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 14;
             this.btoutfan2.Text = "btoutfan2";
             this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(610, 214);
+            this.btoutfan3.Location = new System.Drawing.Point(338, 553);
             this.btoutfan3.Name = "btoutfan3";
-            this.btoutfan3.Size = new System.Drawing.Size(190, 22);
+            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 15;
             this.btoutfan3.Text = "btoutfan3";
             this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(10, 240);
+            this.btoutheat.Location = new System.Drawing.Point(338, 527);
             this.btoutheat.Name = "btoutheat";
-            this.btoutheat.Size = new System.Drawing.Size(190, 22);
+            this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 16;
             this.btoutheat.Text = "btoutheat";
             this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(210, 240);
+            this.BtSynchronize.Location = new System.Drawing.Point(504, 709);
             this.BtSynchronize.Name = "BtSynchronize";
-            this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
+            this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 17;
             this.BtSynchronize.Text = "BtSynchronize";
             this.BtSynchronize.Click += new System.EventHandler(this.BtSynchronize_Click);
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(410, 240);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 475);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
-            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(190, 22);
+            this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 18;
             this.BtWriteAllToEeprom.Text = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Click += new System.EventHandler(this.BtWriteAllToEeprom_Click);
@@ -505,9 +626,9 @@ namespace Caldelio
             this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
             "None",
             "Presence"});
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(610, 240);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(172, 260);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 19;
             this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
             // 
@@ -522,9 +643,9 @@ namespace Caldelio
             "38400",
             "57600",
             "115200"});
-            this.CbBaudrate.Location = new System.Drawing.Point(10, 266);
+            this.CbBaudrate.Location = new System.Drawing.Point(504, 449);
             this.CbBaudrate.Name = "CbBaudrate";
-            this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 20;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
@@ -533,9 +654,9 @@ namespace Caldelio
             this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
             "Regulation enable",
             "Regulation disable"});
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(210, 266);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
-            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 21;
             this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
             // 
@@ -544,9 +665,9 @@ namespace Caldelio
             this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
             "Regulation enable",
             "Regulation disable"});
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(410, 266);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
-            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 22;
             this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
             // 
@@ -555,9 +676,9 @@ namespace Caldelio
             this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
             "Normally close",
             "Normally open"});
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(610, 266);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(172, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
-            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 23;
             this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
             // 
@@ -566,17 +687,17 @@ namespace Caldelio
             this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
             "Normally close",
             "Normally open"});
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(10, 292);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(172, 32);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
-            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
+            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 24;
             this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(210, 292);
+            this.CbNewAddress.Location = new System.Drawing.Point(172, 449);
             this.CbNewAddress.Name = "CbNewAddress";
-            this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
+            this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 25;
             // 
             // CbSerialPortSettingsParity
@@ -585,9 +706,9 @@ namespace Caldelio
             "None",
             "Even",
             "Odd"});
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(610, 292);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
-            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(190, 22);
+            this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 27;
             this.CbSerialPortSettingsParity.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
@@ -596,9 +717,9 @@ namespace Caldelio
             this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
             "One",
             "Two"});
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(10, 318);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(172, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
-            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(190, 22);
+            this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 28;
             this.CbSerialPortSettingsStopBits.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
@@ -612,621 +733,722 @@ namespace Caldelio
             "Friday",
             "Saturday",
             "Sunday"});
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(210, 318);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(504, 683);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
-            this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
+            this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 29;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.groupBox1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(338, 76);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 64);
+            this.groupBox1.TabIndex = 173;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Cool only";
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(410, 318);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(6, 38);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
-            this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 30;
             this.Chb_ControllerSettings_CoolOnly_Disable.Text = "Chb_ControllerSettings_CoolOnly_Disable";
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(610, 318);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 16);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 31;
             this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
             // 
+            // GbHeatOnly
+            // 
+            this.GbHeatOnly.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.GbHeatOnly.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.GbHeatOnly.Location = new System.Drawing.Point(172, 76);
+            this.GbHeatOnly.Name = "GbHeatOnly";
+            this.GbHeatOnly.Size = new System.Drawing.Size(162, 64);
+            this.GbHeatOnly.TabIndex = 172;
+            this.GbHeatOnly.TabStop = false;
+            this.GbHeatOnly.Text = "Heat only";
+            // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(10, 344);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(6, 38);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
-            this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 32;
             this.Chb_ControllerSettings_HeatOnly_Disable.Text = "Chb_ControllerSettings_HeatOnly_Disable";
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(210, 344);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 16);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 33;
             this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
             // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.groupBox8.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.groupBox8.Location = new System.Drawing.Point(504, 76);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(162, 64);
+            this.groupBox8.TabIndex = 174;
+            this.groupBox8.TabStop = false;
+            this.groupBox8.Text = "Regulation temp";
+            // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(410, 344);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(6, 38);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
-            this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 34;
             this.Chb_ControllerSettings_regulationtemp_External.Text = "Chb_ControllerSettings_regulationtemp_External";
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(610, 344);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(6, 16);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 35;
             this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
             // 
+            // GbRegulationType
+            // 
+            this.GbRegulationType.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.GbRegulationType.Controls.Add(this.RegulationTypePI);
+            this.GbRegulationType.Location = new System.Drawing.Point(6, 76);
+            this.GbRegulationType.Name = "GbRegulationType";
+            this.GbRegulationType.Size = new System.Drawing.Size(162, 64);
+            this.GbRegulationType.TabIndex = 171;
+            this.GbRegulationType.TabStop = false;
+            this.GbRegulationType.Text = "Regulation type";
+            // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(10, 370);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 16);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 36;
             this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
             // 
+            // GbControllerSettingsShowMode
+            // 
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
+            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(6, 146);
+            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
+            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(162, 108);
+            this.GbControllerSettingsShowMode.TabIndex = 175;
+            this.GbControllerSettingsShowMode.TabStop = false;
+            this.GbControllerSettingsShowMode.Text = "Show mode";
+            // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(210, 370);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(6, 38);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 37;
             this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_Showmode_Rh
             // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(410, 370);
+            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(6, 82);
             this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 38;
             this.Chb_ControllerSettings_Showmode_Rh.Text = "Chb_ControllerSettings_Showmode_Rh";
             this.Chb_ControllerSettings_Showmode_Rh.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(610, 370);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 16);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 39;
             this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(10, 396);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(6, 60);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 40;
             this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(210, 396);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 260);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 41;
             this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(410, 396);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
-            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 42;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(610, 396);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(338, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
-            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 43;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(10, 422);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(172, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
-            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 44;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(210, 422);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(172, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 45;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(410, 422);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(504, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 46;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(610, 422);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(338, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 47;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(10, 448);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 48;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(210, 448);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 49;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(410, 448);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(504, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 50;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(610, 448);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(172, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 51;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(10, 474);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 82);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 52;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(210, 474);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 53;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(410, 474);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 16);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 54;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(610, 474);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 55;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(10, 500);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 60);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 56;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(210, 500);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 57;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(410, 500);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 104);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 58;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(610, 500);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 59;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(410, 578);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
-            this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 70;
             this.ChbManualOverCool.Text = "ChbManualOverCool";
             this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(610, 578);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
-            this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
+            this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 71;
             this.ChbManualOverheat.Text = "ChbManualOverheat";
             this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(10, 604);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(504, 657);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
-            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
+            this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 72;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(610, 604);
+            this.LbBaudrate.Location = new System.Drawing.Point(338, 449);
             this.LbBaudrate.Name = "LbBaudrate";
-            this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
+            this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 75;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = false;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(10, 630);
+            this.LbFirmware.Location = new System.Drawing.Point(338, 423);
             this.LbFirmware.Name = "LbFirmware";
-            this.LbFirmware.Size = new System.Drawing.Size(190, 22);
+            this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 76;
             this.LbFirmware.Text = "LbFirmware";
             this.LbFirmware.AutoSize = false;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(210, 630);
+            this.LbModul.Location = new System.Drawing.Point(6, 423);
             this.LbModul.Name = "LbModul";
-            this.LbModul.Size = new System.Drawing.Size(190, 22);
+            this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 77;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = false;
             // 
             // LbOutInfo
             // 
-            this.LbOutInfo.Location = new System.Drawing.Point(410, 630);
+            this.LbOutInfo.Location = new System.Drawing.Point(504, 475);
             this.LbOutInfo.Name = "LbOutInfo";
-            this.LbOutInfo.Size = new System.Drawing.Size(190, 22);
+            this.LbOutInfo.Size = new System.Drawing.Size(150, 20);
             this.LbOutInfo.TabIndex = 78;
             this.LbOutInfo.Text = "LbOutInfo";
             this.LbOutInfo.AutoSize = false;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(610, 630);
+            this.PbMaxSize.Location = new System.Drawing.Point(338, 475);
             this.PbMaxSize.Name = "PbMaxSize";
-            this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 79;
             this.PbMaxSize.Click += new System.EventHandler(this.PbMaxSize_Click);
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(10, 656);
+            this.PbMinSize.Location = new System.Drawing.Point(172, 475);
             this.PbMinSize.Name = "PbMinSize";
-            this.PbMinSize.Size = new System.Drawing.Size(190, 22);
+            this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 80;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
             // PbOutInfo
             // 
-            this.PbOutInfo.Location = new System.Drawing.Point(210, 656);
+            this.PbOutInfo.Location = new System.Drawing.Point(6, 501);
             this.PbOutInfo.Name = "PbOutInfo";
-            this.PbOutInfo.Size = new System.Drawing.Size(190, 22);
+            this.PbOutInfo.Size = new System.Drawing.Size(150, 20);
             this.PbOutInfo.TabIndex = 81;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(410, 656);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 168);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 82;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(610, 656);
+            this.pictureBox2.Location = new System.Drawing.Point(338, 194);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 83;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(10, 682);
+            this.pictureBox20.Location = new System.Drawing.Point(504, 168);
             this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 84;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(210, 682);
+            this.pictureBox26.Location = new System.Drawing.Point(338, 168);
             this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 85;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(410, 682);
+            this.pictureBox27.Location = new System.Drawing.Point(172, 168);
             this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 86;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(610, 682);
+            this.pictureBox28.Location = new System.Drawing.Point(172, 142);
             this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 87;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(10, 708);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 142);
             this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 88;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(210, 708);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 194);
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 89;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(410, 708);
+            this.pictureBox30.Location = new System.Drawing.Point(338, 142);
             this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 90;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(610, 708);
+            this.pictureBox4.Location = new System.Drawing.Point(504, 142);
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 91;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(10, 734);
+            this.pictureBox5.Location = new System.Drawing.Point(338, 220);
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 92;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(210, 734);
+            this.pictureBox6.Location = new System.Drawing.Point(172, 220);
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 93;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(410, 734);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 220);
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 94;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(610, 734);
+            this.pictureBox8.Location = new System.Drawing.Point(504, 194);
             this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 95;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(10, 760);
+            this.pictureBox9.Location = new System.Drawing.Point(172, 194);
             this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 96;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 167;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(210, 760);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 97;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.groupBox3.Location = new System.Drawing.Point(504, 6);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(162, 64);
+            this.groupBox3.TabIndex = 170;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(410, 760);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 98;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(172, 6);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 168;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(610, 760);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 99;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.RbValveExcerciseOff);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(338, 6);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(162, 64);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 169;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(10, 786);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 16);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 100;
             this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(210, 786);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 82);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 101;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(410, 786);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 102;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(610, 786);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 16);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 103;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(10, 812);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 104;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(210, 812);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 60);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 105;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(410, 812);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 106;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(610, 812);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 104);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 107;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(10, 838);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 38);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 108;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(210, 838);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 38);
             this.RbPmResidential.Name = "RbPmResidential";
-            this.RbPmResidential.Size = new System.Drawing.Size(190, 22);
+            this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 109;
             this.RbPmResidential.Text = "RbPmResidential";
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(410, 838);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 38);
             this.RbTcRelative.Name = "RbTcRelative";
-            this.RbTcRelative.Size = new System.Drawing.Size(190, 22);
+            this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 110;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(610, 838);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(6, 38);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
-            this.RbValveExcerciseOff.Size = new System.Drawing.Size(190, 22);
+            this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 111;
             this.RbValveExcerciseOff.Text = "RbValveExcerciseOff";
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(10, 864);
+            this.RegulationTypePI.Location = new System.Drawing.Point(6, 38);
             this.RegulationTypePI.Name = "RegulationTypePI";
-            this.RegulationTypePI.Size = new System.Drawing.Size(190, 22);
+            this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 112;
             this.RegulationTypePI.Text = "RegulationTypePI";
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(210, 864);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 38);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
-            this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(190, 22);
+            this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 113;
             this.ResetTempCorrectionDisable.Text = "ResetTempCorrectionDisable";
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(410, 864);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(338, 312);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
-            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 114;
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
             this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
@@ -1234,9 +1456,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(610, 864);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(172, 286);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
-            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 115;
             this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
             this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.TbIconst_Leave);
@@ -1244,9 +1466,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(10, 890);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(6, 286);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
-            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 116;
             this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
             this.Tb_ControllerSettings_Pband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
@@ -1254,9 +1476,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(210, 890);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(172, 312);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
-            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Showtime.TabIndex = 117;
             this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             this.Tb_ControllerSettings_Showtime.Enter += new System.EventHandler(this.TbShowTime_Enter);
@@ -1264,9 +1486,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(410, 890);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 338);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
-            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 118;
             this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
             this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
@@ -1274,9 +1496,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(610, 890);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(504, 312);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
-            this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 119;
             this.Tb_ControllerSettings_TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
             this.Tb_ControllerSettings_TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
@@ -1284,9 +1506,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(10, 916);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(338, 286);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
-            this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 120;
             this.Tb_ControllerSettings_TempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
             this.Tb_ControllerSettings_TempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
@@ -1294,9 +1516,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(210, 916);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(504, 286);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
-            this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 121;
             this.Tb_ControllerSettings_TempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
             this.Tb_ControllerSettings_TempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
@@ -1304,9 +1526,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(410, 916);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 312);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
-            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 122;
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
             this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
@@ -1314,9 +1536,9 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(610, 916);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(172, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
-            this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 123;
             this.Tb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
             this.Tb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.TbManualovercool_Leave);
@@ -1324,9 +1546,9 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(10, 942);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(172, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 124;
             this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
             this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
@@ -1334,9 +1556,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(210, 942);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(172, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 125;
             this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
             this.Tb_Temperature_MaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
@@ -1344,9 +1566,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(410, 942);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(504, 58);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 126;
             this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
             this.Tb_Temperature_MaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
@@ -1354,9 +1576,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(610, 942);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 127;
             this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
             this.Tb_Temperature_MinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
@@ -1364,9 +1586,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(10, 968);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(338, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 128;
             this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
             this.Tb_Temperature_MinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
@@ -1374,9 +1596,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(210, 968);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
-            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 129;
             this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
             this.Tb_Temperature_SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
@@ -1384,9 +1606,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(410, 968);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(172, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 130;
             this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
             this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
@@ -1394,9 +1616,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(610, 968);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(338, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
-            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 131;
             this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
             this.Tb_Temperature_SetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
@@ -1404,9 +1626,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(10, 994);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(504, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 132;
             this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
             this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
@@ -1414,9 +1636,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(210, 994);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(172, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
-            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 133;
             this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
             this.Tb_Temperature_SetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
@@ -1424,9 +1646,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(410, 994);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(338, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 134;
             this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
             this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
@@ -1434,9 +1656,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(610, 994);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 135;
             this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
             this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
@@ -1444,58 +1666,58 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(10, 1020);
+            this.TbActMode.Location = new System.Drawing.Point(504, 579);
             this.TbActMode.Name = "TbActMode";
-            this.TbActMode.Size = new System.Drawing.Size(190, 22);
+            this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 136;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(210, 1020);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 579);
             this.TbActTemp.Name = "TbActTemp";
-            this.TbActTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 137;
             // 
             // TbActualRH
             // 
-            this.TbActualRH.Location = new System.Drawing.Point(410, 1020);
+            this.TbActualRH.Location = new System.Drawing.Point(172, 579);
             this.TbActualRH.Name = "TbActualRH";
-            this.TbActualRH.Size = new System.Drawing.Size(190, 22);
+            this.TbActualRH.Size = new System.Drawing.Size(150, 20);
             this.TbActualRH.TabIndex = 138;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(610, 1020);
+            this.TbAddress.Location = new System.Drawing.Point(6, 449);
             this.TbAddress.Name = "TbAddress";
-            this.TbAddress.Size = new System.Drawing.Size(190, 22);
+            this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 139;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 1046);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(504, 423);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
-            this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
+            this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 140;
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(210, 1046);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 16);
             this.TbInitialization.Name = "TbInitialization";
-            this.TbInitialization.Size = new System.Drawing.Size(190, 22);
+            this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 141;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(610, 1072);
+            this.TbModulHexa.Location = new System.Drawing.Point(172, 423);
             this.TbModulHexa.Name = "TbModulHexa";
-            this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
+            this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 147;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(10, 1098);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(338, 579);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
-            this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
+            this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 148;
             this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
             this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
@@ -1503,100 +1725,100 @@ namespace Caldelio
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(410, 1098);
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 631);
             this.TbPIDCool.Name = "TbPIDCool";
-            this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 150;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(610, 1098);
+            this.TbPIDHeat.Location = new System.Drawing.Point(504, 605);
             this.TbPIDHeat.Name = "TbPIDHeat";
-            this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 151;
             // 
             // TbRTCDate
             // 
-            this.TbRTCDate.Location = new System.Drawing.Point(10, 1124);
+            this.TbRTCDate.Location = new System.Drawing.Point(338, 657);
             this.TbRTCDate.Name = "TbRTCDate";
-            this.TbRTCDate.Size = new System.Drawing.Size(190, 22);
+            this.TbRTCDate.Size = new System.Drawing.Size(150, 20);
             this.TbRTCDate.TabIndex = 152;
             // 
             // TbRTCDay
             // 
-            this.TbRTCDay.Location = new System.Drawing.Point(210, 1124);
+            this.TbRTCDay.Location = new System.Drawing.Point(172, 657);
             this.TbRTCDay.Name = "TbRTCDay";
-            this.TbRTCDay.Size = new System.Drawing.Size(190, 22);
+            this.TbRTCDay.Size = new System.Drawing.Size(150, 20);
             this.TbRTCDay.TabIndex = 153;
             // 
             // TbRTCTime
             // 
-            this.TbRTCTime.Location = new System.Drawing.Point(410, 1124);
+            this.TbRTCTime.Location = new System.Drawing.Point(6, 657);
             this.TbRTCTime.Name = "TbRTCTime";
-            this.TbRTCTime.Size = new System.Drawing.Size(190, 22);
+            this.TbRTCTime.Size = new System.Drawing.Size(150, 20);
             this.TbRTCTime.TabIndex = 154;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(10, 1150);
+            this.TbSetptCool.Location = new System.Drawing.Point(172, 605);
             this.TbSetptCool.Name = "TbSetptCool";
-            this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 156;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(210, 1150);
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 605);
             this.TbSetptHeat.Name = "TbSetptHeat";
-            this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
+            this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 157;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(410, 1150);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(338, 605);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
-            this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
+            this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 158;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(210, 1176);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 709);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
-            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 161;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 1176);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 683);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
-            this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 162;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(610, 1176);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 683);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
-            this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 163;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(10, 1202);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 709);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
-            this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 164;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 1202);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(338, 683);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
-            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 165;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 1202);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(338, 709);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
-            this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
+            this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 166;
             // 
             // ReadingTimer
@@ -1612,150 +1834,50 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(840, 662);
+            this.ClientSize = new System.Drawing.Size(694, 827);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.LbOutInfo);
+            this.Controls.Add(this.PbOutInfo);
             this.Controls.Add(this.btdi1);
             this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInitialization);
+            this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
             this.Controls.Add(this.btoutfan1);
             this.Controls.Add(this.btoutfan2);
             this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbManualOverheat);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.LbOutInfo);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.PbOutInfo);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.RbPmResidential);
-            this.Controls.Add(this.RbTcRelative);
-            this.Controls.Add(this.RbValveExcerciseOff);
-            this.Controls.Add(this.RegulationTypePI);
-            this.Controls.Add(this.ResetTempCorrectionDisable);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActMode);
             this.Controls.Add(this.TbActTemp);
             this.Controls.Add(this.TbActualRH);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbModulHexa);
             this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbRTCDate);
-            this.Controls.Add(this.TbRTCDay);
-            this.Controls.Add(this.TbRTCTime);
-            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbActMode);
             this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbRTCTime);
+            this.Controls.Add(this.TbRTCDay);
+            this.Controls.Add(this.TbRTCDate);
+            this.Controls.Add(this.ChbSynchronizePCTime);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1770,6 +1892,52 @@ namespace Caldelio
             this.statusStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.PerformLayout();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            this.GbRegulationType.ResumeLayout(false);
+            this.GbRegulationType.PerformLayout();
+            this.GbHeatOnly.ResumeLayout(false);
+            this.GbHeatOnly.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.groupBox8.ResumeLayout(false);
+            this.groupBox8.PerformLayout();
+            this.GbControllerSettingsShowMode.ResumeLayout(false);
+            this.GbControllerSettingsShowMode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1782,6 +1950,15 @@ namespace Caldelio
         private System.Windows.Forms.GroupBox groupBox12;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox GbRegulationType;
+        private System.Windows.Forms.GroupBox GbHeatOnly;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.GroupBox GbControllerSettingsShowMode;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -1815,13 +1992,13 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox CbSerialPortSettingsParity;
         private System.Windows.Forms.ComboBox CbSerialPortSettingsStopBits;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Disable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Disable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_External;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_CoolOnly_Disable;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_CoolOnly_Enable;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_HeatOnly_Disable;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_HeatOnly_Enable;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_regulationtemp_External;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_regulationtemp_Internal;
+        private System.Windows.Forms.RadioButton Chb_ControllerSettings_RegulationType_PI;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Rh;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
@@ -1889,8 +2066,8 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton RbValveExcerciseOff;
         private System.Windows.Forms.Timer ReadingTimer;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
-        private System.Windows.Forms.CheckBox RegulationTypePI;
-        private System.Windows.Forms.CheckBox ResetTempCorrectionDisable;
+        private System.Windows.Forms.RadioButton RegulationTypePI;
+        private System.Windows.Forms.RadioButton ResetTempCorrectionDisable;
         private System.IO.Ports.SerialPort serialPort1;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;

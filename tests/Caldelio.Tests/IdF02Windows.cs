@@ -92,10 +92,16 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F021_fw_0113_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F021:0071", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F021:0071", "5:21=2150", "5:36=150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                // Choosing the settings values page (index 8) loads the sensor correction onto it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 8;
+                TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
+                Assert.Same(tabs.SelectedTab, corr.Parent);
+                Assert.Equal("1.50", corr.Text);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -225,10 +231,16 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F03B_fw_0201_ShowsTemperatureAndWritesDaySetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F03B:0201", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F03B:0201", "5:21=2150", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                // Choosing the temperature page (index 3) loads the day heating setpoint onto it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 3;
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                Assert.Same(tabs.SelectedTab, day.Parent);
+                Assert.Equal("21.50", day.Text);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
                 Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text = "21.5";
@@ -249,10 +261,16 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F03A_fw_0201_ShowsTemperatureAndWritesDepressionSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F03A:0201", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F03A:0201", "5:21=2150", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                // Choosing the temperature page (index 3) loads the day heating setpoint onto it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 3;
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                Assert.Same(tabs.SelectedTab, day.Parent);
+                Assert.Equal("21.50", day.Text);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
                 Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
                 w.Get<TextBox>("Tb_Temperature_SetDepressionCoolingTemp").Text = "18";
