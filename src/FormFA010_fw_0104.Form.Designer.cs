@@ -23,7 +23,35 @@ namespace Caldelio
             this.btoutfan1 = new System.Windows.Forms.Button();
             this.btoutfan2 = new System.Windows.Forms.Button();
             this.btoutfan3 = new System.Windows.Forms.Button();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
             this.BtLatchDI1 = new System.Windows.Forms.Button();
             this.BtLatchDI2 = new System.Windows.Forms.Button();
             this.PbMaxSize = new System.Windows.Forms.PictureBox();
@@ -125,10 +153,10 @@ namespace Caldelio
             this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
             this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
-            this.tabControl3 = new System.Windows.Forms.ComboBox();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
             this.BtSynchronize = new System.Windows.Forms.Button();
@@ -253,7 +281,6 @@ namespace Caldelio
             this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -292,11 +319,595 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            this.GbInitialization.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.TbEditModes.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.TpSetStates.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(3, 573);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 71);
+            this.GbInitialization.TabIndex = 12;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 231;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 355);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(380, 343);
+            this.tabControl2.TabIndex = 102;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(372, 317);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(162, 97);
+            this.groupBox9.TabIndex = 176;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(174, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(162, 149);
+            this.groupBox10.TabIndex = 177;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.AutoScroll = true;
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(372, 317);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
+            this.groupBox13.TabIndex = 214;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(6, 239);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
+            this.groupBox12.TabIndex = 215;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // TbEditModes
+            // 
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Contrast);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TbEditModes.Location = new System.Drawing.Point(4, 22);
+            this.TbEditModes.Name = "TbEditModes";
+            this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.TbEditModes.Size = new System.Drawing.Size(392, 355);
+            this.TbEditModes.TabIndex = 1;
+            this.TbEditModes.Text = "Edit modes";
+            this.TbEditModes.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 355);
+            this.TpTemperature.TabIndex = 2;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.BtLatchDI1);
+            this.TpInputs.Controls.Add(this.BtLatchDI2);
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 355);
+            this.TpInputs.TabIndex = 3;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 355);
+            this.TpOutputs.TabIndex = 4;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_RFSettings_Frequence);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_UASettings_Power);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_FASettings_Power);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_Key);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_WmbusKey);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaAddr);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W1Addr);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W2Addr);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W3Addr);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W4Addr);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_LearnTO);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_BkRssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaAddrHex);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaRssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaRssiRx);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W1AddrHex);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W2AddrHex);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W3AddrHex);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W4AddrHex);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W1Rssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W2Rssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W3Rssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_W4Rssi);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaBatteryVoltage);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_RFSettings_UaBattery);
+            this.TpSerialPortsSettings.AutoScroll = true;
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 355);
+            this.TpSerialPortsSettings.TabIndex = 5;
+            this.TpSerialPortsSettings.Text = "SP settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.tabControl3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(392, 355);
+            this.TpFanMode.TabIndex = 6;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(380, 343);
+            this.tabControl3.TabIndex = 105;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(372, 317);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(372, 317);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // TpSetStates
+            // 
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Rh);
+            this.TpSetStates.Controls.Add(this.groupBox6);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSetStates.Controls.Add(this.groupBox1);
+            this.TpSetStates.Controls.Add(this.groupBox4);
+            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSetStates.AutoScroll = true;
+            this.TpSetStates.Location = new System.Drawing.Point(4, 22);
+            this.TpSetStates.Name = "TpSetStates";
+            this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetStates.Size = new System.Drawing.Size(392, 355);
+            this.TpSetStates.TabIndex = 7;
+            this.TpSetStates.Text = "Settings States";
+            this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(6, 58);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 97);
+            this.groupBox6.TabIndex = 232;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(174, 58);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 233;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 161);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 234;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(174, 161);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 235;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(6, 238);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 71);
+            this.groupBox1.TabIndex = 236;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.groupBox4.Location = new System.Drawing.Point(174, 238);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(162, 97);
+            this.groupBox4.TabIndex = 237;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Number of fan stages";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 341);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 71);
+            this.GbValveExcerciseFC.TabIndex = 238;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(174, 341);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 239;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 418);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 240;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(174, 418);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 241;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 495);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 242;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(174, 495);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 243;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 572);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 244;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "DO type";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(174, 572);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsInputLevel.TabIndex = 245;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 649);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 246;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // TpSetValues
+            // 
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SetRhCorrection);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSetValues.Location = new System.Drawing.Point(4, 22);
+            this.TpSetValues.Name = "TpSetValues";
+            this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetValues.Size = new System.Drawing.Size(392, 355);
+            this.TpSetValues.TabIndex = 8;
+            this.TpSetValues.Text = "Settings Values";
+            this.TpSetValues.UseVisualStyleBackColor = true;
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(12, 12);
+            this.btoutheat.Location = new System.Drawing.Point(159, 157);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 0;
@@ -304,7 +915,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(172, 12);
+            this.btoutcool.Location = new System.Drawing.Point(3, 183);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 1;
@@ -312,7 +923,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(332, 12);
+            this.btoutfan1.Location = new System.Drawing.Point(159, 183);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 2;
@@ -320,7 +931,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(492, 12);
+            this.btoutfan2.Location = new System.Drawing.Point(3, 209);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 3;
@@ -328,23 +939,15 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(652, 12);
+            this.btoutfan3.Location = new System.Drawing.Point(159, 209);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 4;
             this.btoutfan3.Text = "btoutfan3";
             // 
-            // tabControl1
-            // 
-            this.tabControl1.Location = new System.Drawing.Point(12, 38);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
-            this.tabControl1.TabIndex = 5;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(172, 38);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 6;
@@ -352,7 +955,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(332, 38);
+            this.BtLatchDI2.Location = new System.Drawing.Point(162, 6);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 7;
@@ -360,7 +963,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(492, 38);
+            this.PbMaxSize.Location = new System.Drawing.Point(3, 365);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 8;
@@ -368,7 +971,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(652, 38);
+            this.PbMinSize.Location = new System.Drawing.Point(159, 365);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 9;
@@ -376,36 +979,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(12, 64);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(3, 391);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 10;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 64);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(159, 391);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 11;
             // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Location = new System.Drawing.Point(332, 64);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 12;
-            this.GbInitialization.Text = "GbInitialization";
-            // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(492, 64);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(3, 417);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 13;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(652, 64);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(159, 417);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 14;
@@ -413,91 +1008,91 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(12, 150);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(3, 443);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 15;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 150);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(159, 443);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 16;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(332, 150);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(3, 469);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 17;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(492, 150);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(159, 469);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 18;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(652, 150);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(3, 495);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 19;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(12, 176);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(159, 495);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 20;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(172, 176);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(3, 521);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 21;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(332, 176);
+            this.TbPIDHeat.Location = new System.Drawing.Point(3, 235);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 22;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(492, 176);
+            this.TbPIDCool.Location = new System.Drawing.Point(159, 235);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 23;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(652, 176);
+            this.TbFanspeed.Location = new System.Drawing.Point(3, 261);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 24;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(12, 202);
+            this.TbUCcommstate.Location = new System.Drawing.Point(159, 261);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 25;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(172, 202);
+            this.TbActTemp.Location = new System.Drawing.Point(3, 287);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 26;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(332, 202);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(159, 287);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 27;
@@ -507,35 +1102,35 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(492, 202);
+            this.TbActMode.Location = new System.Drawing.Point(3, 313);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 28;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(652, 202);
+            this.TbSetptHeat.Location = new System.Drawing.Point(159, 313);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 29;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(12, 228);
+            this.TbSetptCool.Location = new System.Drawing.Point(3, 339);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 30;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(172, 228);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(159, 339);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 31;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(332, 228);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(3, 547);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 32;
@@ -544,7 +1139,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(492, 228);
+            this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 33;
@@ -552,14 +1147,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(652, 228);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 19);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 34;
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(12, 254);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 35;
@@ -569,7 +1164,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(172, 254);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(162, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 36;
@@ -579,7 +1174,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(332, 254);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 37;
@@ -589,7 +1184,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(492, 254);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(162, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 38;
@@ -599,7 +1194,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(652, 254);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 39;
@@ -609,7 +1204,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(12, 280);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(162, 58);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 40;
@@ -619,7 +1214,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(172, 280);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 41;
@@ -629,7 +1224,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(332, 280);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(162, 84);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 42;
@@ -639,7 +1234,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(492, 280);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 43;
@@ -649,7 +1244,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(652, 280);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(162, 110);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 44;
@@ -659,7 +1254,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(12, 306);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 45;
@@ -669,7 +1264,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(172, 306);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 46;
@@ -678,7 +1273,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(332, 306);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 47;
@@ -687,21 +1282,21 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(492, 306);
+            this.pictureBox40.Location = new System.Drawing.Point(162, 6);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 48;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(652, 306);
+            this.pictureBox41.Location = new System.Drawing.Point(6, 32);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 49;
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(12, 332);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(162, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 50;
@@ -710,7 +1305,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(172, 332);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 51;
@@ -719,21 +1314,21 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(332, 332);
+            this.pictureBox38.Location = new System.Drawing.Point(6, 58);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 52;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(492, 332);
+            this.pictureBox36.Location = new System.Drawing.Point(162, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 53;
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(652, 332);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 54;
@@ -742,7 +1337,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(12, 358);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 84);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 55;
@@ -751,28 +1346,28 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(172, 358);
+            this.pictureBox34.Location = new System.Drawing.Point(162, 84);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 56;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(332, 358);
+            this.pictureBox35.Location = new System.Drawing.Point(6, 110);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 57;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(492, 358);
+            this.pictureBox37.Location = new System.Drawing.Point(162, 110);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 58;
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(652, 358);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(162, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 59;
@@ -781,7 +1376,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(12, 384);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 136);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 60;
@@ -790,35 +1385,35 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(172, 384);
+            this.pictureBox31.Location = new System.Drawing.Point(162, 136);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 61;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(332, 384);
+            this.pictureBox32.Location = new System.Drawing.Point(6, 162);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 62;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(492, 384);
+            this.pictureBox33.Location = new System.Drawing.Point(162, 162);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 63;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(652, 384);
+            this.pictureBox39.Location = new System.Drawing.Point(6, 188);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 64;
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(12, 410);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 65;
@@ -827,7 +1422,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(172, 410);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(162, 188);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 66;
@@ -836,42 +1431,42 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(332, 410);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 67;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(492, 410);
+            this.pictureBox44.Location = new System.Drawing.Point(162, 214);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 68;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(652, 410);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 240);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 69;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(12, 436);
+            this.pictureBox46.Location = new System.Drawing.Point(162, 240);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 70;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(172, 436);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 266);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 71;
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(332, 436);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 72;
@@ -880,7 +1475,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(492, 436);
+            this.btdi1.Location = new System.Drawing.Point(159, 131);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 73;
@@ -888,7 +1483,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(652, 436);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(162, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 74;
@@ -897,7 +1492,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(12, 462);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 32);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 75;
@@ -905,7 +1500,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(172, 462);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 76;
@@ -914,7 +1509,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(332, 462);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(162, 32);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 77;
@@ -923,7 +1518,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(492, 462);
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 58);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 78;
@@ -931,7 +1526,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(652, 462);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(162, 58);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 79;
@@ -941,7 +1536,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(12, 488);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 84);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 80;
@@ -951,7 +1546,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(172, 488);
+            this.btdi2.Location = new System.Drawing.Point(3, 157);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 81;
@@ -959,7 +1554,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(332, 488);
+            this.BtInputsDI2.Location = new System.Drawing.Point(162, 32);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 82;
@@ -967,7 +1562,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(492, 488);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 83;
@@ -977,7 +1572,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(652, 488);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(162, 6);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 84;
@@ -987,7 +1582,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(12, 514);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 85;
@@ -997,7 +1592,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 514);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(162, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 86;
@@ -1007,7 +1602,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SetRhCorrection
             // 
-            this.Tb_ControllerSettings_SetRhCorrection.Location = new System.Drawing.Point(332, 514);
+            this.Tb_ControllerSettings_SetRhCorrection.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_SetRhCorrection.Name = "Tb_ControllerSettings_SetRhCorrection";
             this.Tb_ControllerSettings_SetRhCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SetRhCorrection.TabIndex = 87;
@@ -1017,7 +1612,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(492, 514);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 88;
@@ -1026,7 +1621,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(652, 514);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(162, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 89;
@@ -1035,7 +1630,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(12, 540);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 90;
@@ -1044,7 +1639,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Rh
             // 
-            this.Chb_ControllerSettings_ShowMode_Rh.Location = new System.Drawing.Point(172, 540);
+            this.Chb_ControllerSettings_ShowMode_Rh.Location = new System.Drawing.Point(162, 32);
             this.Chb_ControllerSettings_ShowMode_Rh.Name = "Chb_ControllerSettings_ShowMode_Rh";
             this.Chb_ControllerSettings_ShowMode_Rh.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Rh.TabIndex = 91;
@@ -1053,7 +1648,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(332, 540);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(162, 58);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 92;
@@ -1063,7 +1658,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(492, 540);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 93;
@@ -1073,7 +1668,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(652, 540);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(162, 84);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 94;
@@ -1083,7 +1678,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(12, 566);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 95;
@@ -1092,7 +1687,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(172, 566);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 96;
@@ -1101,7 +1696,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(332, 566);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 97;
@@ -1110,7 +1705,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(492, 566);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 98;
@@ -1120,7 +1715,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(652, 566);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(162, 110);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 99;
@@ -1130,7 +1725,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(12, 592);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 100;
@@ -1138,24 +1733,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(172, 592);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 101;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
-            // tabControl2
-            // 
-            this.tabControl2.Location = new System.Drawing.Point(332, 592);
-            this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 102;
-            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
-            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(492, 592);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 103;
@@ -1164,23 +1751,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(652, 592);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 104;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
-            // tabControl3
-            // 
-            this.tabControl3.Location = new System.Drawing.Point(12, 618);
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.Size = new System.Drawing.Size(150, 20);
-            this.tabControl3.TabIndex = 105;
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
-            // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(172, 618);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 106;
@@ -1189,7 +1768,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(332, 618);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 107;
@@ -1197,7 +1776,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(492, 618);
+            this.BtSynchronize.Location = new System.Drawing.Point(159, 521);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 108;
@@ -1206,7 +1785,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(652, 618);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 109;
@@ -1215,7 +1794,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(12, 644);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 110;
@@ -1223,7 +1802,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(172, 644);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 111;
@@ -1232,7 +1811,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(332, 644);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 112;
@@ -1241,7 +1820,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(492, 644);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 113;
@@ -1250,7 +1829,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(652, 644);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 114;
@@ -1259,7 +1838,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(12, 670);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 115;
@@ -1267,7 +1846,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(172, 670);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 116;
@@ -1276,7 +1855,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(332, 670);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 117;
@@ -1284,7 +1863,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(492, 670);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 118;
@@ -1294,7 +1873,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(652, 670);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(162, 136);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 119;
@@ -1304,7 +1883,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(12, 696);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 120;
@@ -1313,7 +1892,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(172, 696);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 121;
@@ -1322,7 +1901,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(332, 696);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 122;
@@ -1331,7 +1910,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(492, 696);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 123;
@@ -1340,7 +1919,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(652, 696);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 124;
@@ -1349,7 +1928,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(12, 722);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 125;
@@ -1358,7 +1937,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(172, 722);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 126;
@@ -1366,7 +1945,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(332, 722);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 127;
@@ -1375,7 +1954,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(492, 722);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 97);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 128;
@@ -1384,7 +1963,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(652, 722);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 123);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 129;
@@ -1393,7 +1972,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(12, 748);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 130;
@@ -1402,7 +1981,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(172, 748);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 131;
@@ -1411,7 +1990,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(332, 748);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 132;
@@ -1420,7 +1999,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(492, 748);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 133;
@@ -1429,7 +2008,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(652, 748);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 134;
@@ -1438,7 +2017,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(12, 774);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 135;
@@ -1447,7 +2026,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 774);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 162);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 136;
@@ -1457,7 +2036,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(332, 774);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 137;
@@ -1466,7 +2045,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(492, 774);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 138;
@@ -1475,7 +2054,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(652, 774);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 139;
@@ -1484,7 +2063,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(12, 800);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 140;
@@ -1493,7 +2072,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(172, 800);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(162, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 141;
@@ -1502,7 +2081,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(332, 800);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 142;
@@ -1510,7 +2089,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(492, 800);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 143;
@@ -1519,7 +2098,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(652, 800);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(162, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 144;
@@ -1528,7 +2107,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(12, 826);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 145;
@@ -1537,7 +2116,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(172, 826);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 146;
@@ -1546,7 +2125,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(332, 826);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(162, 58);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 147;
@@ -1555,7 +2134,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(492, 826);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 148;
@@ -1563,7 +2142,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(652, 826);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 149;
@@ -1572,7 +2151,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(12, 852);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 150;
@@ -1581,7 +2160,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(172, 852);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(162, 84);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 151;
@@ -1590,7 +2169,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(332, 852);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 152;
@@ -1598,7 +2177,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(492, 852);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 153;
@@ -1607,7 +2186,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(652, 852);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 154;
@@ -1616,7 +2195,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Contrast
             // 
-            this.Chb_EditModes_Contrast.Location = new System.Drawing.Point(12, 878);
+            this.Chb_EditModes_Contrast.Location = new System.Drawing.Point(162, 110);
             this.Chb_EditModes_Contrast.Name = "Chb_EditModes_Contrast";
             this.Chb_EditModes_Contrast.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Contrast.TabIndex = 155;
@@ -1625,7 +2204,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(172, 878);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 156;
@@ -1633,7 +2212,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(332, 878);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 157;
@@ -1642,7 +2221,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(492, 878);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
             this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 158;
@@ -1650,7 +2229,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(652, 878);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 45);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 159;
@@ -1659,7 +2238,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(12, 904);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 160;
@@ -1667,7 +2246,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(172, 904);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 161;
@@ -1676,7 +2255,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(332, 904);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 162;
@@ -1684,7 +2263,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(492, 904);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 163;
@@ -1692,7 +2271,7 @@ namespace Caldelio
             // 
             // Cb_RFSettings_Frequence
             // 
-            this.Cb_RFSettings_Frequence.Location = new System.Drawing.Point(652, 904);
+            this.Cb_RFSettings_Frequence.Location = new System.Drawing.Point(6, 32);
             this.Cb_RFSettings_Frequence.Name = "Cb_RFSettings_Frequence";
             this.Cb_RFSettings_Frequence.Size = new System.Drawing.Size(150, 20);
             this.Cb_RFSettings_Frequence.TabIndex = 164;
@@ -1700,7 +2279,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(12, 930);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(162, 136);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 165;
@@ -1709,7 +2288,7 @@ namespace Caldelio
             // 
             // Cb_UASettings_Power
             // 
-            this.Cb_UASettings_Power.Location = new System.Drawing.Point(172, 930);
+            this.Cb_UASettings_Power.Location = new System.Drawing.Point(162, 32);
             this.Cb_UASettings_Power.Name = "Cb_UASettings_Power";
             this.Cb_UASettings_Power.Size = new System.Drawing.Size(150, 20);
             this.Cb_UASettings_Power.TabIndex = 166;
@@ -1717,7 +2296,7 @@ namespace Caldelio
             // 
             // Cb_FASettings_Power
             // 
-            this.Cb_FASettings_Power.Location = new System.Drawing.Point(332, 930);
+            this.Cb_FASettings_Power.Location = new System.Drawing.Point(6, 58);
             this.Cb_FASettings_Power.Name = "Cb_FASettings_Power";
             this.Cb_FASettings_Power.Size = new System.Drawing.Size(150, 20);
             this.Cb_FASettings_Power.TabIndex = 167;
@@ -1725,7 +2304,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_Key
             // 
-            this.Tb_RFSettings_Key.Location = new System.Drawing.Point(492, 930);
+            this.Tb_RFSettings_Key.Location = new System.Drawing.Point(162, 58);
             this.Tb_RFSettings_Key.Name = "Tb_RFSettings_Key";
             this.Tb_RFSettings_Key.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_Key.TabIndex = 168;
@@ -1735,7 +2314,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_WmbusKey
             // 
-            this.Tb_RFSettings_WmbusKey.Location = new System.Drawing.Point(652, 930);
+            this.Tb_RFSettings_WmbusKey.Location = new System.Drawing.Point(6, 84);
             this.Tb_RFSettings_WmbusKey.Name = "Tb_RFSettings_WmbusKey";
             this.Tb_RFSettings_WmbusKey.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_WmbusKey.TabIndex = 169;
@@ -1745,7 +2324,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_UaAddr
             // 
-            this.Tb_RFSettings_UaAddr.Location = new System.Drawing.Point(12, 956);
+            this.Tb_RFSettings_UaAddr.Location = new System.Drawing.Point(162, 84);
             this.Tb_RFSettings_UaAddr.Name = "Tb_RFSettings_UaAddr";
             this.Tb_RFSettings_UaAddr.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaAddr.TabIndex = 170;
@@ -1755,7 +2334,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_W1Addr
             // 
-            this.Tb_RFSettings_W1Addr.Location = new System.Drawing.Point(172, 956);
+            this.Tb_RFSettings_W1Addr.Location = new System.Drawing.Point(6, 110);
             this.Tb_RFSettings_W1Addr.Name = "Tb_RFSettings_W1Addr";
             this.Tb_RFSettings_W1Addr.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W1Addr.TabIndex = 171;
@@ -1765,7 +2344,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_W2Addr
             // 
-            this.Tb_RFSettings_W2Addr.Location = new System.Drawing.Point(332, 956);
+            this.Tb_RFSettings_W2Addr.Location = new System.Drawing.Point(162, 110);
             this.Tb_RFSettings_W2Addr.Name = "Tb_RFSettings_W2Addr";
             this.Tb_RFSettings_W2Addr.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W2Addr.TabIndex = 172;
@@ -1775,7 +2354,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_W3Addr
             // 
-            this.Tb_RFSettings_W3Addr.Location = new System.Drawing.Point(492, 956);
+            this.Tb_RFSettings_W3Addr.Location = new System.Drawing.Point(6, 136);
             this.Tb_RFSettings_W3Addr.Name = "Tb_RFSettings_W3Addr";
             this.Tb_RFSettings_W3Addr.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W3Addr.TabIndex = 173;
@@ -1785,7 +2364,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_W4Addr
             // 
-            this.Tb_RFSettings_W4Addr.Location = new System.Drawing.Point(652, 956);
+            this.Tb_RFSettings_W4Addr.Location = new System.Drawing.Point(162, 136);
             this.Tb_RFSettings_W4Addr.Name = "Tb_RFSettings_W4Addr";
             this.Tb_RFSettings_W4Addr.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W4Addr.TabIndex = 174;
@@ -1795,7 +2374,7 @@ namespace Caldelio
             // 
             // Tb_RFSettings_LearnTO
             // 
-            this.Tb_RFSettings_LearnTO.Location = new System.Drawing.Point(12, 982);
+            this.Tb_RFSettings_LearnTO.Location = new System.Drawing.Point(6, 162);
             this.Tb_RFSettings_LearnTO.Name = "Tb_RFSettings_LearnTO";
             this.Tb_RFSettings_LearnTO.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_LearnTO.TabIndex = 175;
@@ -1803,25 +2382,9 @@ namespace Caldelio
             this.Tb_RFSettings_LearnTO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_RFSettings_LearnTo_KeyDown);
             this.Tb_RFSettings_LearnTO.Leave += new System.EventHandler(this.Tb_RFSettings_LearnTo_Leave);
             // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(172, 982);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 176;
-            this.groupBox9.Text = "groupBox9";
-            // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(332, 982);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 177;
-            this.groupBox10.Text = "groupBox10";
-            // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(492, 982);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 178;
@@ -1829,7 +2392,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(652, 982);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 179;
@@ -1837,7 +2400,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(12, 1068);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 84);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 180;
@@ -1845,7 +2408,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(172, 1068);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 84);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 181;
@@ -1853,7 +2416,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(332, 1068);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 110);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 182;
@@ -1862,7 +2425,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(492, 1068);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(162, 110);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 183;
@@ -1872,7 +2435,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(652, 1068);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 136);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 184;
@@ -1881,248 +2444,233 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(12, 1094);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(162, 136);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 185;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Tb_RFSettings_BkRssi
             // 
-            this.Tb_RFSettings_BkRssi.Location = new System.Drawing.Point(172, 1094);
+            this.Tb_RFSettings_BkRssi.Location = new System.Drawing.Point(162, 162);
             this.Tb_RFSettings_BkRssi.Name = "Tb_RFSettings_BkRssi";
             this.Tb_RFSettings_BkRssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_BkRssi.TabIndex = 186;
             // 
             // Tb_RFSettings_UaAddrHex
             // 
-            this.Tb_RFSettings_UaAddrHex.Location = new System.Drawing.Point(332, 1094);
+            this.Tb_RFSettings_UaAddrHex.Location = new System.Drawing.Point(6, 188);
             this.Tb_RFSettings_UaAddrHex.Name = "Tb_RFSettings_UaAddrHex";
             this.Tb_RFSettings_UaAddrHex.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaAddrHex.TabIndex = 187;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(492, 1094);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(162, 188);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 188;
             // 
             // Tb_RFSettings_UaRssi
             // 
-            this.Tb_RFSettings_UaRssi.Location = new System.Drawing.Point(652, 1094);
+            this.Tb_RFSettings_UaRssi.Location = new System.Drawing.Point(6, 214);
             this.Tb_RFSettings_UaRssi.Name = "Tb_RFSettings_UaRssi";
             this.Tb_RFSettings_UaRssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaRssi.TabIndex = 189;
             // 
             // Tb_RFSettings_UaRssiRx
             // 
-            this.Tb_RFSettings_UaRssiRx.Location = new System.Drawing.Point(12, 1120);
+            this.Tb_RFSettings_UaRssiRx.Location = new System.Drawing.Point(162, 214);
             this.Tb_RFSettings_UaRssiRx.Name = "Tb_RFSettings_UaRssiRx";
             this.Tb_RFSettings_UaRssiRx.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaRssiRx.TabIndex = 190;
             // 
             // Tb_RFSettings_W1AddrHex
             // 
-            this.Tb_RFSettings_W1AddrHex.Location = new System.Drawing.Point(172, 1120);
+            this.Tb_RFSettings_W1AddrHex.Location = new System.Drawing.Point(6, 240);
             this.Tb_RFSettings_W1AddrHex.Name = "Tb_RFSettings_W1AddrHex";
             this.Tb_RFSettings_W1AddrHex.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W1AddrHex.TabIndex = 191;
             // 
             // Tb_RFSettings_W2AddrHex
             // 
-            this.Tb_RFSettings_W2AddrHex.Location = new System.Drawing.Point(332, 1120);
+            this.Tb_RFSettings_W2AddrHex.Location = new System.Drawing.Point(162, 240);
             this.Tb_RFSettings_W2AddrHex.Name = "Tb_RFSettings_W2AddrHex";
             this.Tb_RFSettings_W2AddrHex.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W2AddrHex.TabIndex = 192;
             // 
             // Tb_RFSettings_W3AddrHex
             // 
-            this.Tb_RFSettings_W3AddrHex.Location = new System.Drawing.Point(492, 1120);
+            this.Tb_RFSettings_W3AddrHex.Location = new System.Drawing.Point(6, 266);
             this.Tb_RFSettings_W3AddrHex.Name = "Tb_RFSettings_W3AddrHex";
             this.Tb_RFSettings_W3AddrHex.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W3AddrHex.TabIndex = 193;
             // 
             // Tb_RFSettings_W4AddrHex
             // 
-            this.Tb_RFSettings_W4AddrHex.Location = new System.Drawing.Point(652, 1120);
+            this.Tb_RFSettings_W4AddrHex.Location = new System.Drawing.Point(162, 266);
             this.Tb_RFSettings_W4AddrHex.Name = "Tb_RFSettings_W4AddrHex";
             this.Tb_RFSettings_W4AddrHex.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W4AddrHex.TabIndex = 194;
             // 
             // Tb_RFSettings_W1Rssi
             // 
-            this.Tb_RFSettings_W1Rssi.Location = new System.Drawing.Point(12, 1146);
+            this.Tb_RFSettings_W1Rssi.Location = new System.Drawing.Point(6, 292);
             this.Tb_RFSettings_W1Rssi.Name = "Tb_RFSettings_W1Rssi";
             this.Tb_RFSettings_W1Rssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W1Rssi.TabIndex = 195;
             // 
             // Tb_RFSettings_W2Rssi
             // 
-            this.Tb_RFSettings_W2Rssi.Location = new System.Drawing.Point(172, 1146);
+            this.Tb_RFSettings_W2Rssi.Location = new System.Drawing.Point(162, 292);
             this.Tb_RFSettings_W2Rssi.Name = "Tb_RFSettings_W2Rssi";
             this.Tb_RFSettings_W2Rssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W2Rssi.TabIndex = 196;
             // 
             // Tb_RFSettings_W3Rssi
             // 
-            this.Tb_RFSettings_W3Rssi.Location = new System.Drawing.Point(332, 1146);
+            this.Tb_RFSettings_W3Rssi.Location = new System.Drawing.Point(6, 318);
             this.Tb_RFSettings_W3Rssi.Name = "Tb_RFSettings_W3Rssi";
             this.Tb_RFSettings_W3Rssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W3Rssi.TabIndex = 197;
             // 
             // Tb_RFSettings_W4Rssi
             // 
-            this.Tb_RFSettings_W4Rssi.Location = new System.Drawing.Point(492, 1146);
+            this.Tb_RFSettings_W4Rssi.Location = new System.Drawing.Point(162, 318);
             this.Tb_RFSettings_W4Rssi.Name = "Tb_RFSettings_W4Rssi";
             this.Tb_RFSettings_W4Rssi.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_W4Rssi.TabIndex = 198;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(652, 1146);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 71);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 199;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(12, 1172);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 97);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 200;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(172, 1172);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 97);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 201;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(332, 1172);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 45);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 202;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(492, 1172);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 71);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 203;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(652, 1172);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 123);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 204;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(12, 1198);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 123);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 205;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(172, 1198);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 149);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 206;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(332, 1198);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 207;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(492, 1198);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 149);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 208;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(652, 1198);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 97);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 209;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(12, 1224);
+            this.pictureBox8.Location = new System.Drawing.Point(6, 175);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 210;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(172, 1224);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 175);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 211;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(332, 1224);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 201);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 212;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(492, 1224);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 213;
             // 
-            // groupBox13
-            // 
-            this.groupBox13.Location = new System.Drawing.Point(652, 1224);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 214;
-            this.groupBox13.Text = "groupBox13";
-            // 
-            // groupBox12
-            // 
-            this.groupBox12.Location = new System.Drawing.Point(12, 1310);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 215;
-            this.groupBox12.Text = "groupBox12";
-            // 
             // Tb_RFSettings_UaBatteryVoltage
             // 
-            this.Tb_RFSettings_UaBatteryVoltage.Location = new System.Drawing.Point(172, 1310);
+            this.Tb_RFSettings_UaBatteryVoltage.Location = new System.Drawing.Point(6, 344);
             this.Tb_RFSettings_UaBatteryVoltage.Name = "Tb_RFSettings_UaBatteryVoltage";
             this.Tb_RFSettings_UaBatteryVoltage.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaBatteryVoltage.TabIndex = 216;
             // 
             // Tb_RFSettings_UaBattery
             // 
-            this.Tb_RFSettings_UaBattery.Location = new System.Drawing.Point(332, 1310);
+            this.Tb_RFSettings_UaBattery.Location = new System.Drawing.Point(162, 344);
             this.Tb_RFSettings_UaBattery.Name = "Tb_RFSettings_UaBattery";
             this.Tb_RFSettings_UaBattery.Size = new System.Drawing.Size(150, 20);
             this.Tb_RFSettings_UaBattery.TabIndex = 217;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 1310);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(159, 27);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 218;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(652, 1310);
+            this.LbFirmware.Location = new System.Drawing.Point(3, 27);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 219;
@@ -2131,14 +2679,14 @@ namespace Caldelio
             // 
             // TbHardwareHex
             // 
-            this.TbHardwareHex.Location = new System.Drawing.Point(12, 1396);
+            this.TbHardwareHex.Location = new System.Drawing.Point(159, 547);
             this.TbHardwareHex.Name = "TbHardwareHex";
             this.TbHardwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbHardwareHex.TabIndex = 220;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(172, 1396);
+            this.LbModul.Location = new System.Drawing.Point(3, 53);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 221;
@@ -2149,21 +2697,21 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(332, 1396);
+            this.TbModulHexa.Location = new System.Drawing.Point(159, 53);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 222;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(492, 1396);
+            this.TbAddress.Location = new System.Drawing.Point(3, 79);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 223;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(652, 1396);
+            this.CbNewAddress.Location = new System.Drawing.Point(159, 79);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 224;
@@ -2174,7 +2722,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(12, 1422);
+            this.LbBaudrate.Location = new System.Drawing.Point(3, 105);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 225;
@@ -2183,7 +2731,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(172, 1422);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 226;
@@ -2192,21 +2740,12 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(332, 1422);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 45);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 227;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
-            // 
-            // Bt_Digital_DI2Clear
-            // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(492, 1422);
-            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 228;
-            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // menuStrip1
             // 
@@ -2300,32 +2839,26 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(728, 675);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
+            this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.btdi2);
             this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
             this.Controls.Add(this.btoutfan1);
             this.Controls.Add(this.btoutfan2);
             this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.BtLatchDI1);
-            this.Controls.Add(this.BtLatchDI2);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.CbSynchronizeDay);
             this.Controls.Add(this.TbPIDHeat);
             this.Controls.Add(this.TbPIDCool);
             this.Controls.Add(this.TbFanspeed);
@@ -2336,203 +2869,24 @@ namespace Caldelio
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_ControllerSettings_SetRhCorrection);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Rh);
-            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.tabControl3);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.CbSynchronizeDay);
             this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.Controls.Add(this.Chb_EditModes_Contrast);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.Cb_RFSettings_Frequence);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Cb_UASettings_Power);
-            this.Controls.Add(this.Cb_FASettings_Power);
-            this.Controls.Add(this.Tb_RFSettings_Key);
-            this.Controls.Add(this.Tb_RFSettings_WmbusKey);
-            this.Controls.Add(this.Tb_RFSettings_UaAddr);
-            this.Controls.Add(this.Tb_RFSettings_W1Addr);
-            this.Controls.Add(this.Tb_RFSettings_W2Addr);
-            this.Controls.Add(this.Tb_RFSettings_W3Addr);
-            this.Controls.Add(this.Tb_RFSettings_W4Addr);
-            this.Controls.Add(this.Tb_RFSettings_LearnTO);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.Tb_RFSettings_BkRssi);
-            this.Controls.Add(this.Tb_RFSettings_UaAddrHex);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.Tb_RFSettings_UaRssi);
-            this.Controls.Add(this.Tb_RFSettings_UaRssiRx);
-            this.Controls.Add(this.Tb_RFSettings_W1AddrHex);
-            this.Controls.Add(this.Tb_RFSettings_W2AddrHex);
-            this.Controls.Add(this.Tb_RFSettings_W3AddrHex);
-            this.Controls.Add(this.Tb_RFSettings_W4AddrHex);
-            this.Controls.Add(this.Tb_RFSettings_W1Rssi);
-            this.Controls.Add(this.Tb_RFSettings_W2Rssi);
-            this.Controls.Add(this.Tb_RFSettings_W3Rssi);
-            this.Controls.Add(this.Tb_RFSettings_W4Rssi);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.Tb_RFSettings_UaBatteryVoltage);
-            this.Controls.Add(this.Tb_RFSettings_UaBattery);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.PictureEepromWrite);
             this.Controls.Add(this.TbHardwareHex);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFA010_fw_0104";
             this.Text = "FormFA010_fw_0104";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -2572,6 +2926,75 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.TbEditModes.ResumeLayout(false);
+            this.TbEditModes.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.TpSetStates.ResumeLayout(false);
+            this.TpSetStates.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.TpSetValues.ResumeLayout(false);
+            this.TpSetValues.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2584,7 +3007,35 @@ namespace Caldelio
         private System.Windows.Forms.Button btoutfan1;
         private System.Windows.Forms.Button btoutfan2;
         private System.Windows.Forms.Button btoutfan3;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage TbEditModes;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.TabPage TpSetValues;
         private System.Windows.Forms.Button BtLatchDI1;
         private System.Windows.Forms.Button BtLatchDI2;
         private System.Windows.Forms.PictureBox PbMaxSize;
@@ -2686,10 +3137,10 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
-        private System.Windows.Forms.ComboBox tabControl2;
+        private System.Windows.Forms.TabControl tabControl2;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
-        private System.Windows.Forms.ComboBox tabControl3;
+        private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
         private System.Windows.Forms.Button BtSynchronize;
@@ -2814,7 +3265,6 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;

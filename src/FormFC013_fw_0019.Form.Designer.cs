@@ -130,7 +130,35 @@ namespace Caldelio
             this.BtInputsDI2 = new System.Windows.Forms.Button();
             this.btoutheat = new System.Windows.Forms.Button();
             this.btoutcool = new System.Windows.Forms.Button();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.TpRH = new System.Windows.Forms.TabPage();
             this.BtLatchDI1 = new System.Windows.Forms.Button();
             this.BtLatchDI2 = new System.Windows.Forms.Button();
             this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
@@ -208,8 +236,8 @@ namespace Caldelio
             this.pictureBox30 = new System.Windows.Forms.PictureBox();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
-            this.tabControl3 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
             this.BtSynchronize = new System.Windows.Forms.Button();
             this.Tb_Temperature_SetDayHeatingTemp = new System.Windows.Forms.TextBox();
             this.Tb_Temperature_SetTempCorrection = new System.Windows.Forms.TextBox();
@@ -222,7 +250,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
-            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -262,11 +289,561 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.TbEditModes.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.TpRH.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Controls.Add(this.TpRH);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 201;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 355);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(380, 343);
+            this.tabControl2.TabIndex = 184;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(372, 317);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(162, 97);
+            this.groupBox9.TabIndex = 41;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(174, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(162, 149);
+            this.groupBox10.TabIndex = 42;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.AutoScroll = true;
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(372, 317);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
+            this.groupBox13.TabIndex = 164;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Location = new System.Drawing.Point(6, 239);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
+            this.groupBox12.TabIndex = 165;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // TbEditModes
+            // 
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TbEditModes.Location = new System.Drawing.Point(4, 22);
+            this.TbEditModes.Name = "TbEditModes";
+            this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.TbEditModes.Size = new System.Drawing.Size(392, 355);
+            this.TbEditModes.TabIndex = 1;
+            this.TbEditModes.Text = "Edit modes";
+            this.TbEditModes.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 355);
+            this.TpTemperature.TabIndex = 2;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.BtLatchDI1);
+            this.TpInputs.Controls.Add(this.BtLatchDI2);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 355);
+            this.TpInputs.TabIndex = 3;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualFan);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 355);
+            this.TpOutputs.TabIndex = 4;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 355);
+            this.TpSerialPortsSettings.TabIndex = 5;
+            this.TpSerialPortsSettings.Text = "SP settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.tabControl3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(392, 355);
+            this.TpFanMode.TabIndex = 6;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(380, 343);
+            this.tabControl3.TabIndex = 185;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(372, 317);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(372, 317);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // TpSetStates
+            // 
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSetStates.Controls.Add(this.groupBox1);
+            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.TpSetStates.Controls.Add(this.groupBox6);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.TpSetStates.AutoScroll = true;
+            this.TpSetStates.Location = new System.Drawing.Point(4, 22);
+            this.TpSetStates.Name = "TpSetStates";
+            this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetStates.Size = new System.Drawing.Size(392, 355);
+            this.TpSetStates.TabIndex = 7;
+            this.TpSetStates.Text = "Settings States";
+            this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 202;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(174, 6);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 203;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(6, 83);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 204;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(174, 83);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 71);
+            this.groupBox1.TabIndex = 205;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 160);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 71);
+            this.GbValveExcerciseFC.TabIndex = 206;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(174, 160);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 207;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 237);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 208;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(174, 237);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 209;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(162, 340);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 210;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 417);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 211;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(174, 417);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 212;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "DO type";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(6, 494);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 97);
+            this.groupBox6.TabIndex = 213;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(174, 494);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 214;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(6, 597);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsInputLevel.TabIndex = 215;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // TpSetValues
+            // 
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_FanMinimum);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSetValues.Location = new System.Drawing.Point(4, 22);
+            this.TpSetValues.Name = "TpSetValues";
+            this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetValues.Size = new System.Drawing.Size(392, 355);
+            this.TpSetValues.TabIndex = 8;
+            this.TpSetValues.Text = "Settings Values";
+            this.TpSetValues.UseVisualStyleBackColor = true;
+            // 
+            // TpRH
+            // 
+            this.TpRH.Controls.Add(this.TbRHCorr);
+            this.TpRH.Location = new System.Drawing.Point(4, 22);
+            this.TpRH.Name = "TpRH";
+            this.TpRH.Padding = new System.Windows.Forms.Padding(3);
+            this.TpRH.Size = new System.Drawing.Size(392, 355);
+            this.TpRH.TabIndex = 9;
+            this.TpRH.Text = "RH";
+            this.TpRH.UseVisualStyleBackColor = true;
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(12, 12);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 0;
@@ -276,7 +853,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(172, 12);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 1;
@@ -285,7 +862,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(332, 12);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 2;
@@ -294,7 +871,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(492, 12);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 3;
@@ -303,7 +880,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(652, 12);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 4;
@@ -312,7 +889,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(12, 38);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 5;
@@ -321,7 +898,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(172, 38);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 6;
@@ -330,7 +907,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(332, 38);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 97);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 7;
@@ -339,7 +916,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(492, 38);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 123);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 8;
@@ -348,7 +925,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(652, 38);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 9;
@@ -357,7 +934,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(12, 64);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 10;
@@ -366,7 +943,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(172, 64);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 11;
@@ -375,7 +952,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(332, 64);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 12;
@@ -384,7 +961,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(492, 64);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 13;
@@ -393,7 +970,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(652, 64);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 14;
@@ -402,7 +979,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(12, 90);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 15;
@@ -411,7 +988,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(172, 90);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 16;
@@ -420,7 +997,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(332, 90);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 17;
@@ -429,7 +1006,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(492, 90);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(162, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 18;
@@ -438,7 +1015,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(652, 90);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 19;
@@ -447,7 +1024,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(12, 116);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(162, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 20;
@@ -456,7 +1033,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(172, 116);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 21;
@@ -465,7 +1042,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(332, 116);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(162, 58);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 22;
@@ -474,7 +1051,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(492, 116);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 23;
@@ -483,7 +1060,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(652, 116);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(162, 84);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 24;
@@ -492,7 +1069,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(12, 142);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 25;
@@ -501,7 +1078,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(172, 142);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(162, 110);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 26;
@@ -510,7 +1087,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(332, 142);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 27;
@@ -519,7 +1096,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(492, 142);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 28;
@@ -528,7 +1105,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(652, 142);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(162, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 29;
@@ -537,7 +1114,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(12, 168);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 30;
@@ -546,7 +1123,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(172, 168);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(162, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 31;
@@ -555,7 +1132,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(332, 168);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 32;
@@ -564,7 +1141,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(492, 168);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 33;
@@ -573,7 +1150,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(652, 168);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 34;
@@ -582,7 +1159,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(12, 194);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 35;
@@ -591,7 +1168,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(172, 194);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 36;
@@ -600,7 +1177,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(332, 194);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 37;
@@ -609,7 +1186,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(492, 194);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 38;
@@ -617,7 +1194,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(652, 194);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 39;
@@ -625,32 +1202,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(12, 220);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 40;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(172, 220);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 41;
-            this.groupBox9.Text = "groupBox9";
-            // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(332, 220);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 42;
-            this.groupBox10.Text = "groupBox10";
-            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(492, 220);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 43;
@@ -659,7 +1220,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(652, 220);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 44;
@@ -668,7 +1229,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(12, 306);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 45;
@@ -677,7 +1238,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(172, 306);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 46;
@@ -686,7 +1247,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(332, 306);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 47;
@@ -695,7 +1256,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(492, 306);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 48;
@@ -704,7 +1265,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(652, 306);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 49;
@@ -713,7 +1274,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(12, 332);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 314);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 50;
@@ -722,7 +1283,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 332);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(162, 314);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 51;
@@ -731,7 +1292,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(332, 332);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 340);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 52;
@@ -740,7 +1301,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(492, 332);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 53;
@@ -749,7 +1310,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(652, 332);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 54;
@@ -758,7 +1319,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(12, 358);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 55;
@@ -767,7 +1328,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(172, 358);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 56;
@@ -776,7 +1337,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(332, 358);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 57;
@@ -785,7 +1346,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(492, 358);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 58;
@@ -794,7 +1355,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(652, 358);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 59;
@@ -804,7 +1365,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(12, 384);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(162, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 60;
@@ -814,7 +1375,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(172, 384);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 61;
@@ -824,7 +1385,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(332, 384);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(162, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 62;
@@ -834,7 +1395,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(492, 384);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 63;
@@ -844,7 +1405,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(652, 384);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(162, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 64;
@@ -854,7 +1415,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(12, 410);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 65;
@@ -864,7 +1425,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(172, 410);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(162, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 66;
@@ -874,7 +1435,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(332, 410);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 67;
@@ -884,7 +1445,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(492, 410);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 68;
@@ -892,7 +1453,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(652, 410);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 69;
@@ -900,7 +1461,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(12, 436);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 70;
@@ -908,7 +1469,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(172, 436);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 71;
@@ -916,7 +1477,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(332, 436);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 72;
@@ -925,7 +1486,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(492, 436);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(162, 6);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 73;
@@ -935,7 +1496,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(652, 436);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 74;
@@ -944,7 +1505,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(12, 462);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(162, 32);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 75;
@@ -954,7 +1515,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(172, 462);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 76;
@@ -963,7 +1524,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(332, 462);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 58);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 77;
@@ -972,7 +1533,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(492, 462);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 78;
@@ -981,7 +1542,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(652, 462);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(162, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 79;
@@ -991,7 +1552,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(12, 488);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 80;
@@ -1000,15 +1561,16 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(172, 488);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(162, 84);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 81;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
-            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(332, 488);
+            this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(162, 6);
             this.Tb_ControllerSettings_FanStartDelay.Name = "Tb_ControllerSettings_FanStartDelay";
             this.Tb_ControllerSettings_FanStartDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanStartDelay.TabIndex = 82;
@@ -1018,7 +1580,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
-            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(492, 488);
+            this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_PresenceOffDelay.Name = "Tb_ControllerSettings_PresenceOffDelay";
             this.Tb_ControllerSettings_PresenceOffDelay.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PresenceOffDelay.TabIndex = 83;
@@ -1028,7 +1590,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(652, 488);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 84;
@@ -1037,7 +1599,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Value
             // 
-            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(12, 514);
+            this.Cb_Outputs_ManualOverFan_Value.Location = new System.Drawing.Point(162, 58);
             this.Cb_Outputs_ManualOverFan_Value.Name = "Cb_Outputs_ManualOverFan_Value";
             this.Cb_Outputs_ManualOverFan_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Value.TabIndex = 85;
@@ -1047,7 +1609,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualDigitalHeat_Value
             // 
-            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(172, 514);
+            this.Cb_Outputs_ManualDigitalHeat_Value.Location = new System.Drawing.Point(6, 84);
             this.Cb_Outputs_ManualDigitalHeat_Value.Name = "Cb_Outputs_ManualDigitalHeat_Value";
             this.Cb_Outputs_ManualDigitalHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualDigitalHeat_Value.TabIndex = 86;
@@ -1057,7 +1619,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualFan
             // 
-            this.Chb_Outputs_ManualFan.Location = new System.Drawing.Point(332, 514);
+            this.Chb_Outputs_ManualFan.Location = new System.Drawing.Point(162, 84);
             this.Chb_Outputs_ManualFan.Name = "Chb_Outputs_ManualFan";
             this.Chb_Outputs_ManualFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualFan.TabIndex = 87;
@@ -1066,7 +1628,7 @@ namespace Caldelio
             // 
             // TbRHCorr
             // 
-            this.TbRHCorr.Location = new System.Drawing.Point(492, 514);
+            this.TbRHCorr.Location = new System.Drawing.Point(6, 6);
             this.TbRHCorr.Name = "TbRHCorr";
             this.TbRHCorr.Size = new System.Drawing.Size(150, 20);
             this.TbRHCorr.TabIndex = 88;
@@ -1076,7 +1638,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(652, 514);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(174, 597);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 89;
@@ -1085,7 +1647,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
-            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(12, 540);
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(6, 674);
             this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 90;
@@ -1094,7 +1656,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualDigitalCool_Value
             // 
-            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(172, 540);
+            this.Cb_Outputs_ManualDigitalCool_Value.Location = new System.Drawing.Point(6, 110);
             this.Cb_Outputs_ManualDigitalCool_Value.Name = "Cb_Outputs_ManualDigitalCool_Value";
             this.Cb_Outputs_ManualDigitalCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualDigitalCool_Value.TabIndex = 91;
@@ -1104,7 +1666,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_FanMinimum
             // 
-            this.Tb_ControllerSettings_FanMinimum.Location = new System.Drawing.Point(332, 540);
+            this.Tb_ControllerSettings_FanMinimum.Location = new System.Drawing.Point(162, 32);
             this.Tb_ControllerSettings_FanMinimum.Name = "Tb_ControllerSettings_FanMinimum";
             this.Tb_ControllerSettings_FanMinimum.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_FanMinimum.TabIndex = 92;
@@ -1114,7 +1676,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualHeatDigitalOutput
             // 
-            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(492, 540);
+            this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(162, 110);
             this.Chb_Outputs_ManualHeatDigitalOutput.Name = "Chb_Outputs_ManualHeatDigitalOutput";
             this.Chb_Outputs_ManualHeatDigitalOutput.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualHeatDigitalOutput.TabIndex = 93;
@@ -1123,7 +1685,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualCoolDigitalOutput
             // 
-            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(652, 540);
+            this.Chb_Outputs_ManualCoolDigitalOutput.Location = new System.Drawing.Point(6, 136);
             this.Chb_Outputs_ManualCoolDigitalOutput.Name = "Chb_Outputs_ManualCoolDigitalOutput";
             this.Chb_Outputs_ManualCoolDigitalOutput.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualCoolDigitalOutput.TabIndex = 94;
@@ -1132,21 +1694,21 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(12, 566);
+            this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 95;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(172, 566);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(159, 27);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 96;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(332, 566);
+            this.LbFirmware.Location = new System.Drawing.Point(3, 27);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 97;
@@ -1155,7 +1717,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(492, 566);
+            this.LbModul.Location = new System.Drawing.Point(3, 53);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 98;
@@ -1166,14 +1728,14 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(652, 566);
+            this.TbModulHexa.Location = new System.Drawing.Point(159, 53);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 99;
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(12, 592);
+            this.btdi1.Location = new System.Drawing.Point(3, 131);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 100;
@@ -1181,7 +1743,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(172, 592);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 110);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 101;
@@ -1189,7 +1751,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(332, 592);
+            this.btdi2.Location = new System.Drawing.Point(159, 131);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 102;
@@ -1197,7 +1759,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(492, 592);
+            this.BtInputsDI2.Location = new System.Drawing.Point(162, 110);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 103;
@@ -1205,7 +1767,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(652, 592);
+            this.btoutheat.Location = new System.Drawing.Point(3, 157);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 104;
@@ -1213,23 +1775,15 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(12, 618);
+            this.btoutcool.Location = new System.Drawing.Point(159, 157);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 105;
             this.btoutcool.Text = "btoutcool";
             // 
-            // tabControl1
-            // 
-            this.tabControl1.Location = new System.Drawing.Point(172, 618);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
-            this.tabControl1.TabIndex = 106;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(332, 618);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 136);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 107;
@@ -1237,7 +1791,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(492, 618);
+            this.BtLatchDI2.Location = new System.Drawing.Point(162, 136);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 108;
@@ -1245,28 +1799,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(652, 618);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(3, 313);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 109;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(12, 644);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(159, 313);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 110;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(172, 644);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(3, 339);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 111;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(332, 644);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(159, 339);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 112;
@@ -1274,126 +1828,126 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 644);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(3, 365);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 113;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(652, 644);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(159, 365);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 114;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(12, 670);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(3, 391);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 115;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(172, 670);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(159, 391);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 116;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(332, 670);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(3, 417);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 117;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(492, 670);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(159, 417);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 118;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(652, 670);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(3, 443);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 119;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(12, 696);
+            this.TbPIDHeat.Location = new System.Drawing.Point(3, 183);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 120;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(172, 696);
+            this.TbPIDCool.Location = new System.Drawing.Point(159, 183);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 121;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(332, 696);
+            this.TbFanspeed.Location = new System.Drawing.Point(3, 209);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 122;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(492, 696);
+            this.TbUCcommstate.Location = new System.Drawing.Point(159, 209);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 123;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(652, 696);
+            this.TbActTemp.Location = new System.Drawing.Point(3, 235);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 124;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(12, 722);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(159, 235);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 125;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(172, 722);
+            this.TbActMode.Location = new System.Drawing.Point(3, 261);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 126;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(332, 722);
+            this.TbSetptHeat.Location = new System.Drawing.Point(159, 261);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 127;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(492, 722);
+            this.TbSetptCool.Location = new System.Drawing.Point(3, 287);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 128;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(652, 722);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(159, 287);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 129;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(12, 748);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(3, 495);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 130;
@@ -1402,119 +1956,119 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(172, 748);
+            this.pictureBox40.Location = new System.Drawing.Point(162, 58);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 131;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(332, 748);
+            this.pictureBox41.Location = new System.Drawing.Point(6, 84);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 132;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(492, 748);
+            this.pictureBox38.Location = new System.Drawing.Point(162, 84);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 133;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(652, 748);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 110);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 134;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(12, 774);
+            this.pictureBox34.Location = new System.Drawing.Point(162, 110);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 135;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(172, 774);
+            this.pictureBox35.Location = new System.Drawing.Point(6, 136);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 136;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(332, 774);
+            this.pictureBox37.Location = new System.Drawing.Point(162, 136);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 137;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(492, 774);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 162);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 138;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(652, 774);
+            this.pictureBox32.Location = new System.Drawing.Point(162, 162);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 139;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(12, 800);
+            this.pictureBox33.Location = new System.Drawing.Point(6, 188);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 140;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(172, 800);
+            this.pictureBox39.Location = new System.Drawing.Point(162, 188);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 141;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(332, 800);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 142;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(492, 800);
+            this.pictureBox44.Location = new System.Drawing.Point(162, 214);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 143;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(652, 800);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 240);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 144;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(12, 826);
+            this.pictureBox46.Location = new System.Drawing.Point(162, 240);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 145;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(172, 826);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 266);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 146;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(332, 826);
+            this.GbInitialization.Location = new System.Drawing.Point(159, 495);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 147;
@@ -1522,7 +2076,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(492, 826);
+            this.LbBaudrate.Location = new System.Drawing.Point(3, 105);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 148;
@@ -1531,128 +2085,112 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(652, 826);
+            this.PbMinSize.Location = new System.Drawing.Point(159, 443);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 149;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 912);
+            this.PbMaxSize.Location = new System.Drawing.Point(3, 469);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 150;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(172, 912);
+            this.TbAddress.Location = new System.Drawing.Point(3, 79);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 151;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(332, 912);
+            this.CbNewAddress.Location = new System.Drawing.Point(159, 79);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 152;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(492, 912);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 71);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 153;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(652, 912);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 97);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 154;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(12, 938);
+            this.pictureBox20.Location = new System.Drawing.Point(166, 97);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 155;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(172, 938);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 45);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 156;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(332, 938);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 157;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(492, 938);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 71);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 158;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(652, 938);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 123);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 159;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(12, 964);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 149);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 160;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(172, 964);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 149);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 161;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(332, 964);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 175);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 162;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(492, 964);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 32);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 163;
             // 
-            // groupBox13
-            // 
-            this.groupBox13.Location = new System.Drawing.Point(652, 964);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 164;
-            this.groupBox13.Text = "groupBox13";
-            // 
-            // groupBox12
-            // 
-            this.groupBox12.Location = new System.Drawing.Point(12, 1050);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 165;
-            this.groupBox12.Text = "groupBox12";
-            // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(172, 1050);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 166;
@@ -1660,7 +2198,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(332, 1050);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 167;
@@ -1668,7 +2206,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(492, 1050);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 168;
@@ -1676,7 +2214,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(652, 1050);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 169;
@@ -1684,7 +2222,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(12, 1136);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 170;
@@ -1692,7 +2230,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(172, 1136);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 171;
@@ -1700,7 +2238,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(332, 1136);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 172;
@@ -1708,7 +2246,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(492, 1136);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 173;
@@ -1716,7 +2254,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(652, 1136);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 174;
@@ -1724,7 +2262,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(12, 1162);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 175;
@@ -1732,7 +2270,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(172, 1162);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 176;
@@ -1740,7 +2278,7 @@ namespace Caldelio
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(332, 1162);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 45);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
             this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 177;
@@ -1748,7 +2286,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(492, 1162);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 178;
@@ -1756,58 +2294,42 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(652, 1162);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 175);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 179;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(12, 1188);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 201);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 180;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(172, 1188);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 201);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 181;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(332, 1188);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 71);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 182;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(492, 1188);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 97);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 183;
             // 
-            // tabControl2
-            // 
-            this.tabControl2.Location = new System.Drawing.Point(652, 1188);
-            this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 184;
-            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
-            // 
-            // tabControl3
-            // 
-            this.tabControl3.Location = new System.Drawing.Point(12, 1214);
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.Size = new System.Drawing.Size(150, 20);
-            this.tabControl3.TabIndex = 185;
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
-            // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(172, 1214);
+            this.BtSynchronize.Location = new System.Drawing.Point(159, 469);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 186;
@@ -1815,7 +2337,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(332, 1214);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(162, 110);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 187;
@@ -1825,7 +2347,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(492, 1214);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 188;
@@ -1835,7 +2357,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(652, 1214);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 189;
@@ -1845,7 +2367,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(12, 1240);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(162, 58);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 190;
@@ -1855,7 +2377,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 1240);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 191;
@@ -1865,7 +2387,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(332, 1240);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(162, 84);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 192;
@@ -1875,7 +2397,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(492, 1240);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 193;
@@ -1885,7 +2407,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(652, 1240);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(162, 110);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 194;
@@ -1895,7 +2417,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(12, 1266);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 195;
@@ -1905,7 +2427,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(172, 1266);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(162, 136);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 196;
@@ -1915,22 +2437,13 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(332, 1266);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 162);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 197;
             this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
             this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
-            // 
-            // Bt_Digital_DI2Clear
-            // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(492, 1266);
-            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 198;
-            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // menuStrip1
             // 
@@ -2024,119 +2537,32 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(728, 606);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
-            this.Controls.Add(this.Chb_Outputs_ManualFan);
-            this.Controls.Add(this.TbRHCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
-            this.Controls.Add(this.Tb_ControllerSettings_FanMinimum);
-            this.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbModul);
             this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
             this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.BtInputsDI1);
             this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInputsDI2);
             this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.BtLatchDI1);
-            this.Controls.Add(this.BtLatchDI2);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbActTemp);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
+            this.Controls.Add(this.TbSetTempCorr);
             this.Controls.Add(this.Tb_RTC_Time);
             this.Controls.Add(this.Tb_RTC_Day);
             this.Controls.Add(this.Tb_RTC_Date);
@@ -2148,85 +2574,12 @@ namespace Caldelio
             this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeYear);
             this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbUCcommstate);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.PbMinSize);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.tabControl3);
             this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFC013_fw_0019";
             this.Text = "FormFC013_fw_0019";
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
@@ -2266,6 +2619,73 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.TbEditModes.ResumeLayout(false);
+            this.TbEditModes.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.TpSetStates.ResumeLayout(false);
+            this.TpSetStates.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.TpSetValues.ResumeLayout(false);
+            this.TpSetValues.PerformLayout();
+            this.TpRH.ResumeLayout(false);
+            this.TpRH.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2385,7 +2805,35 @@ namespace Caldelio
         private System.Windows.Forms.Button BtInputsDI2;
         private System.Windows.Forms.Button btoutheat;
         private System.Windows.Forms.Button btoutcool;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage TbEditModes;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.TabPage TpSetValues;
+        private System.Windows.Forms.TabPage TpRH;
         private System.Windows.Forms.Button BtLatchDI1;
         private System.Windows.Forms.Button BtLatchDI2;
         private System.Windows.Forms.TextBox Tb_RTC_Time;
@@ -2463,10 +2911,9 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox30;
         private System.Windows.Forms.PictureBox pictureBox4;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.ComboBox tabControl2;
-        private System.Windows.Forms.ComboBox tabControl3;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.Button BtSynchronize;
-        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;

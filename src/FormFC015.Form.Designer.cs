@@ -388,7 +388,6 @@ namespace Caldelio
             this.TbAddress = new System.Windows.Forms.Label();
             this.TbFirmwareHex = new System.Windows.Forms.Label();
             this.TbModulHexa = new System.Windows.Forms.Label();
-            this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).BeginInit();
@@ -453,495 +452,526 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.groupBox17.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
             this.tabControl1.SuspendLayout();
-            this.TpTemperature.SuspendLayout();
-            this.TpOutputs.SuspendLayout();
             this.TbPresenceMode.SuspendLayout();
-            this.TbSettingsStates.SuspendLayout();
-            this.TpSerialPortSettings.SuspendLayout();
+            this.tabControl2.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
             this.tabPage8.SuspendLayout();
-            this.TpInputs.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
             this.TpEditModes.SuspendLayout();
+            this.groupBox27.SuspendLayout();
+            this.groupBox26.SuspendLayout();
+            this.groupBox25.SuspendLayout();
+            this.groupBox24.SuspendLayout();
+            this.TbSettingsStates.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.TpSettingsValues.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.PanelDI1.SuspendLayout();
+            this.PanelLatchDI2.SuspendLayout();
+            this.PanelLatchDI1.SuspendLayout();
+            this.PanelDI2.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortSettings.SuspendLayout();
             this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
             this.tabPage11.SuspendLayout();
             this.tabPage12.SuspendLayout();
-            this.TpSettingsValues.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabControl3
+            // groupBox17
             // 
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            this.groupBox17.Controls.Add(this.LbFirmware);
+            this.groupBox17.Controls.Add(this.TbFirmwareHex);
+            this.groupBox17.Controls.Add(this.LbModul);
+            this.groupBox17.Controls.Add(this.TbModulHexa);
+            this.groupBox17.Controls.Add(this.LbAddress);
+            this.groupBox17.Controls.Add(this.TbAddress);
+            this.groupBox17.Controls.Add(this.LbNewAddress);
+            this.groupBox17.Controls.Add(this.CbNewAddress);
+            this.groupBox17.Controls.Add(this.LbBaudrate);
+            this.groupBox17.Controls.Add(this.CbBaudrate);
+            this.groupBox17.Controls.Add(this.BtWriteAllToEeprom);
+            this.groupBox17.Location = new System.Drawing.Point(3, 27);
+            this.groupBox17.Name = "groupBox17";
+            this.groupBox17.Size = new System.Drawing.Size(322, 175);
+            this.groupBox17.TabIndex = 22;
+            this.groupBox17.Text = "groupBox17";
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.TbFanspeed);
+            this.groupBox2.Controls.Add(this.TbPIDHeat);
+            this.groupBox2.Controls.Add(this.TbUCcommstate);
+            this.groupBox2.Controls.Add(this.TbPIDCool);
+            this.groupBox2.Controls.Add(this.TbSetptHeat);
+            this.groupBox2.Controls.Add(this.TbSetptCool);
+            this.groupBox2.Controls.Add(this.TbActTemp);
+            this.groupBox2.Controls.Add(this.TbActMode);
+            this.groupBox2.Controls.Add(this.TbSetTempCorr);
+            this.groupBox2.Controls.Add(this.TbOutsideTemp);
+            this.groupBox2.Controls.Add(this.label6);
+            this.groupBox2.Controls.Add(this.label24);
+            this.groupBox2.Controls.Add(this.label25);
+            this.groupBox2.Controls.Add(this.label30);
+            this.groupBox2.Controls.Add(this.label31);
+            this.groupBox2.Controls.Add(this.LbAnalogInput2);
+            this.groupBox2.Controls.Add(this.label32);
+            this.groupBox2.Controls.Add(this.LbAnalogInput1);
+            this.groupBox2.Controls.Add(this.label33);
+            this.groupBox2.Controls.Add(this.label38);
+            this.groupBox2.Controls.Add(this.label63);
+            this.groupBox2.Location = new System.Drawing.Point(3, 338);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(322, 305);
+            this.groupBox2.TabIndex = 260;
+            this.groupBox2.Text = "groupBox2";
+            // 
+            // groupBox11
+            // 
+            this.groupBox11.Controls.Add(this.TbSynchronizeSeconds);
+            this.groupBox11.Controls.Add(this.TbSynchronizeMinute);
+            this.groupBox11.Controls.Add(this.TbSynchronizeHour);
+            this.groupBox11.Controls.Add(this.ChbSynchronizePCTime);
+            this.groupBox11.Controls.Add(this.CbSynchronizeDay);
+            this.groupBox11.Controls.Add(this.TbSynchronizeYear);
+            this.groupBox11.Controls.Add(this.TbSynchronizeMonth);
+            this.groupBox11.Controls.Add(this.TbSynchronizeDaynumber);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Date);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Day);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Time);
+            this.groupBox11.Controls.Add(this.BtSynchronize);
+            this.groupBox11.Controls.Add(this.label56);
+            this.groupBox11.Controls.Add(this.label58);
+            this.groupBox11.Controls.Add(this.label52);
+            this.groupBox11.Controls.Add(this.label54);
+            this.groupBox11.Controls.Add(this.label55);
+            this.groupBox11.Controls.Add(this.label53);
+            this.groupBox11.Controls.Add(this.label50);
+            this.groupBox11.Controls.Add(this.label49);
+            this.groupBox11.Controls.Add(this.PbMinSize);
+            this.groupBox11.Controls.Add(this.PbMaxSize);
+            this.groupBox11.Location = new System.Drawing.Point(3, 649);
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.Size = new System.Drawing.Size(322, 305);
+            this.groupBox11.TabIndex = 119;
+            this.groupBox11.Text = "groupBox11";
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(3, 1210);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 71);
+            this.GbInitialization.TabIndex = 247;
+            this.GbInitialization.Text = "GbInitialization";
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.TpTemperature);
-            this.tabControl1.Controls.Add(this.TpOutputs);
             this.tabControl1.Controls.Add(this.TbPresenceMode);
-            this.tabControl1.Controls.Add(this.TbSettingsStates);
-            this.tabControl1.Controls.Add(this.TpSerialPortSettings);
-            this.tabControl1.Controls.Add(this.tabPage7);
-            this.tabControl1.Controls.Add(this.tabPage8);
-            this.tabControl1.Controls.Add(this.TpInputs);
             this.tabControl1.Controls.Add(this.TpEditModes);
-            this.tabControl1.Controls.Add(this.TpFanMode);
-            this.tabControl1.Controls.Add(this.tabPage11);
-            this.tabControl1.Controls.Add(this.tabPage12);
+            this.tabControl1.Controls.Add(this.TbSettingsStates);
             this.tabControl1.Controls.Add(this.TpSettingsValues);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 256);
-            this.tabControl1.TabIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 357;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
-            // TpTemperature
-            // 
-            this.TpTemperature.Controls.Add(this.btoutfan1);
-            this.TpTemperature.Controls.Add(this.btoutfan2);
-            this.TpTemperature.Controls.Add(this.btoutfan3);
-            this.TpTemperature.Controls.Add(this.TbFanspeed);
-            this.TpTemperature.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.TpTemperature.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.TpTemperature.Controls.Add(this.btdi2);
-            this.TpTemperature.Controls.Add(this.btdi1);
-            this.TpTemperature.Controls.Add(this.groupBox17);
-            this.TpTemperature.Controls.Add(this.CbBaudrate);
-            this.TpTemperature.Controls.Add(this.CbNewAddress);
-            this.TpTemperature.Controls.Add(this.LbBaudrate);
-            this.TpTemperature.Controls.Add(this.LbNewAddress);
-            this.TpTemperature.Controls.Add(this.LbAddress);
-            this.TpTemperature.Controls.Add(this.LbFirmware);
-            this.TpTemperature.Controls.Add(this.LbModul);
-            this.TpTemperature.Controls.Add(this.btoutcool);
-            this.TpTemperature.Controls.Add(this.btoutheat);
-            this.TpTemperature.Controls.Add(this.TbPIDHeat);
-            this.TpTemperature.Controls.Add(this.TbUCcommstate);
-            this.TpTemperature.Controls.Add(this.TbVAVoutput);
-            this.TpTemperature.Controls.Add(this.TbPIDCool);
-            this.TpTemperature.Controls.Add(this.TbSetptHeat);
-            this.TpTemperature.Controls.Add(this.TbSetptCool);
-            this.TpTemperature.Controls.Add(this.TbActTemp);
-            this.TpTemperature.Controls.Add(this.label126);
-            this.TpTemperature.Controls.Add(this.label28);
-            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
-            this.TpTemperature.Name = "TpTemperature";
-            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TpTemperature.Size = new System.Drawing.Size(812, 230);
-            this.TpTemperature.TabIndex = 1;
-            this.TpTemperature.Text = "TpTemperature";
-            this.TpTemperature.UseVisualStyleBackColor = true;
-            // 
-            // TpOutputs
-            // 
-            this.TpOutputs.Controls.Add(this.label19);
-            this.TpOutputs.Controls.Add(this.label125);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.TpOutputs.Controls.Add(this.label27);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.TpOutputs.Controls.Add(this.label124);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.TpOutputs.Controls.Add(this.label12);
-            this.TpOutputs.Controls.Add(this.label130);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.TpOutputs.Controls.Add(this.label37);
-            this.TpOutputs.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.TpOutputs.Controls.Add(this.label123);
-            this.TpOutputs.Controls.Add(this.label23);
-            this.TpOutputs.Controls.Add(this.label34);
-            this.TpOutputs.Controls.Add(this.label129);
-            this.TpOutputs.Controls.Add(this.label127);
-            this.TpOutputs.Controls.Add(this.label36);
-            this.TpOutputs.Controls.Add(this.label18);
-            this.TpOutputs.Controls.Add(this.label22);
-            this.TpOutputs.Controls.Add(this.label121);
-            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
-            this.TpOutputs.Name = "TpOutputs";
-            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpOutputs.Size = new System.Drawing.Size(812, 230);
-            this.TpOutputs.TabIndex = 2;
-            this.TpOutputs.Text = "TpOutputs";
-            this.TpOutputs.UseVisualStyleBackColor = true;
             // 
             // TbPresenceMode
             // 
-            this.TbPresenceMode.Controls.Add(this.label35);
-            this.TbPresenceMode.Controls.Add(this.label122);
-            this.TbPresenceMode.Controls.Add(this.label128);
-            this.TbPresenceMode.Controls.Add(this.label13);
-            this.TbPresenceMode.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.TbPresenceMode.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.TbPresenceMode.Controls.Add(this.label2);
-            this.TbPresenceMode.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.TbPresenceMode.Controls.Add(this.label3);
-            this.TbPresenceMode.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.TbPresenceMode.Controls.Add(this.label7);
-            this.TbPresenceMode.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.TbPresenceMode.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.TbPresenceMode.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.TbPresenceMode.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.TbPresenceMode.Controls.Add(this.label29);
-            this.TbPresenceMode.Controls.Add(this.label9);
-            this.TbPresenceMode.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.TbPresenceMode.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.TbPresenceMode.Controls.Add(this.TbActMode);
-            this.TbPresenceMode.Controls.Add(this.GbValveExcerciseFC);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.TbPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.TbPresenceMode.Controls.Add(this.tabControl2);
             this.TbPresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TbPresenceMode.Name = "TbPresenceMode";
             this.TbPresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TbPresenceMode.Size = new System.Drawing.Size(812, 230);
-            this.TbPresenceMode.TabIndex = 3;
-            this.TbPresenceMode.Text = "TbPresenceMode";
+            this.TbPresenceMode.Size = new System.Drawing.Size(392, 355);
+            this.TbPresenceMode.TabIndex = 0;
+            this.TbPresenceMode.Text = "Presence mode";
             this.TbPresenceMode.UseVisualStyleBackColor = true;
             // 
-            // TbSettingsStates
+            // tabControl2
             // 
-            this.TbSettingsStates.Controls.Add(this.groupBox10);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.TbSettingsStates.Controls.Add(this.pictureBox15);
-            this.TbSettingsStates.Controls.Add(this.pictureBox13);
-            this.TbSettingsStates.Controls.Add(this.pictureBox14);
-            this.TbSettingsStates.Controls.Add(this.groupBox9);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.TbSettingsStates.Controls.Add(this.pictureBox10);
-            this.TbSettingsStates.Controls.Add(this.pictureBox11);
-            this.TbSettingsStates.Controls.Add(this.pictureBox18);
-            this.TbSettingsStates.Controls.Add(this.pictureBox12);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.TbSettingsStates.Controls.Add(this.pictureBox16);
-            this.TbSettingsStates.Controls.Add(this.pictureBox17);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.TbSettingsStates.Controls.Add(this.pictureBox19);
-            this.TbSettingsStates.Controls.Add(this.pictureBox22);
-            this.TbSettingsStates.Controls.Add(this.pictureBox23);
-            this.TbSettingsStates.Controls.Add(this.pictureBox24);
-            this.TbSettingsStates.Controls.Add(this.pictureBox21);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.TbSettingsStates.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.TbSettingsStates.Controls.Add(this.groupBox11);
-            this.TbSettingsStates.Controls.Add(this.label56);
-            this.TbSettingsStates.Controls.Add(this.label58);
-            this.TbSettingsStates.Location = new System.Drawing.Point(4, 22);
-            this.TbSettingsStates.Name = "TbSettingsStates";
-            this.TbSettingsStates.Padding = new System.Windows.Forms.Padding(3);
-            this.TbSettingsStates.Size = new System.Drawing.Size(812, 230);
-            this.TbSettingsStates.TabIndex = 4;
-            this.TbSettingsStates.Text = "TbSettingsStates";
-            this.TbSettingsStates.UseVisualStyleBackColor = true;
-            // 
-            // TpSerialPortSettings
-            // 
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeSeconds);
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeMinute);
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeHour);
-            this.TpSerialPortSettings.Controls.Add(this.ChbSynchronizePCTime);
-            this.TpSerialPortSettings.Controls.Add(this.CbSynchronizeDay);
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeYear);
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeMonth);
-            this.TpSerialPortSettings.Controls.Add(this.TbSynchronizeDaynumber);
-            this.TpSerialPortSettings.Controls.Add(this.label52);
-            this.TpSerialPortSettings.Controls.Add(this.Tb_RTC_Date);
-            this.TpSerialPortSettings.Controls.Add(this.label54);
-            this.TpSerialPortSettings.Controls.Add(this.Tb_RTC_Day);
-            this.TpSerialPortSettings.Controls.Add(this.label55);
-            this.TpSerialPortSettings.Controls.Add(this.Tb_RTC_Time);
-            this.TpSerialPortSettings.Controls.Add(this.BtSynchronize);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox25);
-            this.TpSerialPortSettings.Controls.Add(this.groupBox12);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox1);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox2);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox3);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox4);
-            this.TpSerialPortSettings.Controls.Add(this.groupBox13);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox5);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox6);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox7);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox8);
-            this.TpSerialPortSettings.Controls.Add(this.pictureBox9);
-            this.TpSerialPortSettings.Location = new System.Drawing.Point(4, 22);
-            this.TpSerialPortSettings.Name = "TpSerialPortSettings";
-            this.TpSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSerialPortSettings.Size = new System.Drawing.Size(812, 230);
-            this.TpSerialPortSettings.TabIndex = 5;
-            this.TpSerialPortSettings.Text = "TpSerialPortSettings";
-            this.TpSerialPortSettings.UseVisualStyleBackColor = true;
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(380, 343);
+            this.tabControl2.TabIndex = 358;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.pictureBox20);
-            this.tabPage7.Controls.Add(this.pictureBox26);
-            this.tabPage7.Controls.Add(this.pictureBox27);
-            this.tabPage7.Controls.Add(this.pictureBox28);
-            this.tabPage7.Controls.Add(this.pictureBox29);
-            this.tabPage7.Controls.Add(this.pictureBox30);
-            this.tabPage7.Controls.Add(this.GbControllerSettingsShowMode);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage7.Controls.Add(this.TbSetTempCorr);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.AutoScroll = true;
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 230);
-            this.tabPage7.TabIndex = 6;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Size = new System.Drawing.Size(372, 317);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
             this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.pictureBox15);
+            this.groupBox10.Controls.Add(this.pictureBox13);
+            this.groupBox10.Controls.Add(this.pictureBox14);
+            this.groupBox10.Controls.Add(this.pictureBox18);
+            this.groupBox10.Controls.Add(this.pictureBox12);
+            this.groupBox10.Controls.Add(this.pictureBox16);
+            this.groupBox10.Controls.Add(this.pictureBox17);
+            this.groupBox10.Controls.Add(this.pictureBox22);
+            this.groupBox10.Controls.Add(this.pictureBox23);
+            this.groupBox10.Controls.Add(this.pictureBox24);
+            this.groupBox10.Controls.Add(this.pictureBox21);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(322, 227);
+            this.groupBox10.TabIndex = 95;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Controls.Add(this.pictureBox10);
+            this.groupBox9.Controls.Add(this.pictureBox11);
+            this.groupBox9.Controls.Add(this.pictureBox19);
+            this.groupBox9.Controls.Add(this.pictureBox25);
+            this.groupBox9.Location = new System.Drawing.Point(6, 239);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(322, 123);
+            this.groupBox9.TabIndex = 100;
+            this.groupBox9.Text = "groupBox9";
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage8.Controls.Add(this.pictureBox42);
-            this.tabPage8.Controls.Add(this.pictureBox48);
-            this.tabPage8.Controls.Add(this.pictureBox49);
-            this.tabPage8.Controls.Add(this.pictureBox50);
-            this.tabPage8.Controls.Add(this.pictureBox59);
-            this.tabPage8.Controls.Add(this.pictureBox61);
-            this.tabPage8.Controls.Add(this.pictureBox62);
-            this.tabPage8.Controls.Add(this.pictureBox47);
-            this.tabPage8.Controls.Add(this.pictureBox46);
-            this.tabPage8.Controls.Add(this.pictureBox39);
-            this.tabPage8.Controls.Add(this.pictureBox45);
-            this.tabPage8.Controls.Add(this.pictureBox40);
-            this.tabPage8.Controls.Add(this.pictureBox33);
-            this.tabPage8.Controls.Add(this.pictureBox38);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.AutoScroll = true;
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 230);
-            this.tabPage8.TabIndex = 7;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Size = new System.Drawing.Size(372, 317);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
-            // TpInputs
+            // groupBox12
             // 
-            this.TpInputs.Controls.Add(this.pictureBox34);
-            this.TpInputs.Controls.Add(this.pictureBox35);
-            this.TpInputs.Controls.Add(this.pictureBox44);
-            this.TpInputs.Controls.Add(this.pictureBox31);
-            this.TpInputs.Controls.Add(this.pictureBox32);
-            this.TpInputs.Controls.Add(this.pictureBox43);
-            this.TpInputs.Controls.Add(this.pictureBox37);
-            this.TpInputs.Controls.Add(this.pictureBox41);
-            this.TpInputs.Controls.Add(this.pictureBox36);
-            this.TpInputs.Controls.Add(this.TbOutsideTemp);
-            this.TpInputs.Controls.Add(this.BtWriteAllToEeprom);
-            this.TpInputs.Controls.Add(this.pictureBox54);
-            this.TpInputs.Controls.Add(this.pictureBox52);
-            this.TpInputs.Controls.Add(this.pictureBox57);
-            this.TpInputs.Controls.Add(this.pictureBox55);
-            this.TpInputs.Controls.Add(this.pictureBox53);
-            this.TpInputs.Controls.Add(this.pictureBox51);
-            this.TpInputs.Controls.Add(this.pictureBox60);
-            this.TpInputs.Controls.Add(this.pictureBox58);
-            this.TpInputs.Controls.Add(this.pictureBox56);
-            this.TpInputs.Controls.Add(this.groupBox5);
-            this.TpInputs.Controls.Add(this.groupBox15);
-            this.TpInputs.Controls.Add(this.GbControllerSettingsSlave);
-            this.TpInputs.Controls.Add(this.ValvePolarityFC010);
-            this.TpInputs.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.TpInputs.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.TpInputs.Controls.Add(this.GbControllerSettingsAutoResetFan);
-            this.TpInputs.Location = new System.Drawing.Point(4, 22);
-            this.TpInputs.Name = "TpInputs";
-            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TpInputs.Size = new System.Drawing.Size(812, 230);
-            this.TpInputs.TabIndex = 8;
-            this.TpInputs.Text = "TpInputs";
-            this.TpInputs.UseVisualStyleBackColor = true;
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
+            this.groupBox12.TabIndex = 138;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Location = new System.Drawing.Point(6, 135);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
+            this.groupBox13.TabIndex = 143;
+            this.groupBox13.Text = "groupBox13";
             // 
             // TpEditModes
             // 
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
             this.TpEditModes.Controls.Add(this.groupBox27);
             this.TpEditModes.Controls.Add(this.groupBox26);
             this.TpEditModes.Controls.Add(this.groupBox25);
             this.TpEditModes.Controls.Add(this.groupBox24);
-            this.TpEditModes.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.TpEditModes.Controls.Add(this.GbControllerSettingsRegulationType);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.TpEditModes.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.TpEditModes.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.TpEditModes.Controls.Add(this.GbInitialization);
-            this.TpEditModes.Controls.Add(this.BtInitialization);
-            this.TpEditModes.Controls.Add(this.TbInitialization);
-            this.TpEditModes.Controls.Add(this.label6);
-            this.TpEditModes.Controls.Add(this.label24);
-            this.TpEditModes.Controls.Add(this.label25);
-            this.TpEditModes.Controls.Add(this.label30);
-            this.TpEditModes.Controls.Add(this.label31);
-            this.TpEditModes.Controls.Add(this.LbAnalogInput2);
-            this.TpEditModes.Controls.Add(this.label32);
             this.TpEditModes.Location = new System.Drawing.Point(4, 22);
             this.TpEditModes.Name = "TpEditModes";
             this.TpEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TpEditModes.Size = new System.Drawing.Size(812, 230);
-            this.TpEditModes.TabIndex = 9;
-            this.TpEditModes.Text = "TpEditModes";
+            this.TpEditModes.Size = new System.Drawing.Size(392, 355);
+            this.TpEditModes.TabIndex = 1;
+            this.TpEditModes.Text = "Edit modes";
             this.TpEditModes.UseVisualStyleBackColor = true;
             // 
-            // TpFanMode
+            // groupBox27
             // 
-            this.TpFanMode.Controls.Add(this.LbAnalogInput1);
-            this.TpFanMode.Controls.Add(this.label33);
-            this.TpFanMode.Controls.Add(this.label38);
-            this.TpFanMode.Controls.Add(this.groupBox2);
-            this.TpFanMode.Controls.Add(this.PbMinSize);
-            this.TpFanMode.Controls.Add(this.PbMaxSize);
-            this.TpFanMode.Controls.Add(this.label45);
-            this.TpFanMode.Controls.Add(this.label44);
-            this.TpFanMode.Controls.Add(this.label53);
-            this.TpFanMode.Controls.Add(this.label50);
-            this.TpFanMode.Controls.Add(this.label49);
-            this.TpFanMode.Controls.Add(this.GbControllerSettingsFancoilType);
-            this.TpFanMode.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.TpFanMode.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.TpFanMode.Controls.Add(this.ChbOutputsManualSWCO);
-            this.TpFanMode.Controls.Add(this.PanelDI1);
-            this.TpFanMode.Controls.Add(this.LbDI2Count);
-            this.TpFanMode.Controls.Add(this.PanelLatchDI2);
-            this.TpFanMode.Controls.Add(this.BtLatchDI2);
-            this.TpFanMode.Controls.Add(this.LbLatchStateDI2);
-            this.TpFanMode.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.TpFanMode.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.TpFanMode.Controls.Add(this.PanelLatchDI1);
-            this.TpFanMode.Controls.Add(this.LbDI1Count);
-            this.TpFanMode.Controls.Add(this.BtLatchDI1);
-            this.TpFanMode.Controls.Add(this.LbLatchStateDI1);
-            this.TpFanMode.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
-            this.TpFanMode.Name = "TpFanMode";
-            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TpFanMode.Size = new System.Drawing.Size(812, 230);
-            this.TpFanMode.TabIndex = 10;
-            this.TpFanMode.Text = "TpFanMode";
-            this.TpFanMode.UseVisualStyleBackColor = true;
+            this.groupBox27.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_Time);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.groupBox27.Location = new System.Drawing.Point(6, 6);
+            this.groupBox27.Name = "groupBox27";
+            this.groupBox27.Size = new System.Drawing.Size(322, 123);
+            this.groupBox27.TabIndex = 234;
+            this.groupBox27.Text = "groupBox27";
             // 
-            // tabPage11
+            // groupBox26
             // 
-            this.tabPage11.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabPage11.Controls.Add(this.PanelDI2);
-            this.tabPage11.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage11.Controls.Add(this.BtInputsDI2);
-            this.tabPage11.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage11.Controls.Add(this.BtInputsDI1);
-            this.tabPage11.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage11.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage11.Controls.Add(this.label40);
-            this.tabPage11.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.tabPage11.Controls.Add(this.groupBox3);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.tabPage11.Controls.Add(this.groupBox1);
-            this.tabPage11.Controls.Add(this.Tb_CO2_ActualCO2ppm);
-            this.tabPage11.Controls.Add(this.label41);
-            this.tabPage11.Controls.Add(this.label65);
-            this.tabPage11.Controls.Add(this.label66);
-            this.tabPage11.Controls.Add(this.TbCO2sensorcorr);
-            this.tabPage11.Controls.Add(this.TbTimedelayswitch);
-            this.tabPage11.Controls.Add(this.TbAQsetpoint);
-            this.tabPage11.Controls.Add(this.TbAQPband);
-            this.tabPage11.Controls.Add(this.TbVAVminimum);
-            this.tabPage11.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage11.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabPage11.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.tabPage11.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage11.Location = new System.Drawing.Point(4, 22);
-            this.tabPage11.Name = "tabPage11";
-            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage11.Size = new System.Drawing.Size(812, 230);
-            this.tabPage11.TabIndex = 11;
-            this.tabPage11.Text = "tabPage11";
-            this.tabPage11.UseVisualStyleBackColor = true;
+            this.groupBox26.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.groupBox26.Location = new System.Drawing.Point(6, 135);
+            this.groupBox26.Name = "groupBox26";
+            this.groupBox26.Size = new System.Drawing.Size(162, 45);
+            this.groupBox26.TabIndex = 235;
+            this.groupBox26.Text = "groupBox26";
             // 
-            // tabPage12
+            // groupBox25
             // 
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage12.Controls.Add(this.label63);
-            this.tabPage12.Controls.Add(this.label64);
-            this.tabPage12.Controls.Add(this.label61);
-            this.tabPage12.Controls.Add(this.label62);
-            this.tabPage12.Controls.Add(this.label59);
-            this.tabPage12.Controls.Add(this.label60);
-            this.tabPage12.Controls.Add(this.label42);
-            this.tabPage12.Controls.Add(this.label57);
-            this.tabPage12.Controls.Add(this.label47);
-            this.tabPage12.Controls.Add(this.label46);
-            this.tabPage12.Controls.Add(this.label51);
-            this.tabPage12.Controls.Add(this.label48);
-            this.tabPage12.Controls.Add(this.label10);
-            this.tabPage12.Controls.Add(this.label73);
-            this.tabPage12.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage12.Controls.Add(this.label71);
-            this.tabPage12.Controls.Add(this.label20);
-            this.tabPage12.Controls.Add(this.label26);
-            this.tabPage12.Controls.Add(this.label16);
-            this.tabPage12.Controls.Add(this.label15);
-            this.tabPage12.Controls.Add(this.label14);
-            this.tabPage12.Location = new System.Drawing.Point(4, 22);
-            this.tabPage12.Name = "tabPage12";
-            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage12.Size = new System.Drawing.Size(812, 230);
-            this.tabPage12.TabIndex = 12;
-            this.tabPage12.Text = "tabPage12";
-            this.tabPage12.UseVisualStyleBackColor = true;
+            this.groupBox25.Controls.Add(this.Chb_EditModes_FanMode);
+            this.groupBox25.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.groupBox25.Location = new System.Drawing.Point(174, 135);
+            this.groupBox25.Name = "groupBox25";
+            this.groupBox25.Size = new System.Drawing.Size(162, 71);
+            this.groupBox25.TabIndex = 236;
+            this.groupBox25.Text = "groupBox25";
+            // 
+            // groupBox24
+            // 
+            this.groupBox24.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.groupBox24.Location = new System.Drawing.Point(6, 212);
+            this.groupBox24.Name = "groupBox24";
+            this.groupBox24.Size = new System.Drawing.Size(162, 45);
+            this.groupBox24.TabIndex = 237;
+            this.groupBox24.Text = "groupBox24";
+            // 
+            // TbSettingsStates
+            // 
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TbSettingsStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsShowMode);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TbSettingsStates.Controls.Add(this.ValvePolarityFC010);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TbSettingsStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TbSettingsStates.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.TbSettingsStates.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.TbSettingsStates.Controls.Add(this.groupBox1);
+            this.TbSettingsStates.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.TbSettingsStates.Controls.Add(this.groupBox6);
+            this.TbSettingsStates.AutoScroll = true;
+            this.TbSettingsStates.Location = new System.Drawing.Point(4, 22);
+            this.TbSettingsStates.Name = "TbSettingsStates";
+            this.TbSettingsStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TbSettingsStates.Size = new System.Drawing.Size(392, 355);
+            this.TbSettingsStates.TabIndex = 2;
+            this.TbSettingsStates.Text = "Settings States";
+            this.TbSettingsStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 6);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 72;
+            this.GbControllerSettingsTemperatureCorrection.Text = "GbControllerSettingsTemperatureCorrection";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(174, 6);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 75;
+            this.GbControllerSettingsPresenceModeType.Text = "GbControllerSettingsPresenceModeType";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 83);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 71);
+            this.GbValveExcerciseFC.TabIndex = 92;
+            this.GbValveExcerciseFC.Text = "GbValveExcerciseFC";
+            // 
+            // GbControllerSettingsShowMode
+            // 
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(174, 83);
+            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
+            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(162, 123);
+            this.GbControllerSettingsShowMode.TabIndex = 155;
+            this.GbControllerSettingsShowMode.Text = "GbControllerSettingsShowMode";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(6, 212);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 225;
+            this.GbControllerSettingsSlave.Text = "GbControllerSettingsSlave";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(174, 212);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 226;
+            this.ValvePolarityFC010.Text = "ValvePolarityFC010";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 289);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 229;
+            this.GbControllerSettingsAutoResetFan.Text = "GbControllerSettingsAutoResetFan";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(174, 289);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 238;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "GbControllerSettingsDI2AlarmFunction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 366);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 241;
+            this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(174, 366);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 244;
+            this.GbControllerSettingsResetTempCorrection.Text = "GbControllerSettingsResetTempCorrection";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 443);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 268;
+            this.GbControllerSettingsFancoilType.Text = "GbControllerSettingsFancoilType";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Location = new System.Drawing.Point(162, 606);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 97);
+            this.groupBox6.TabIndex = 346;
+            this.groupBox6.Text = "groupBox6";
             // 
             // TpSettingsValues
             // 
+            this.TpSettingsValues.Controls.Add(this.TbCO2sensorcorr);
+            this.TpSettingsValues.Controls.Add(this.TbTimedelayswitch);
+            this.TpSettingsValues.Controls.Add(this.TbAQsetpoint);
+            this.TpSettingsValues.Controls.Add(this.TbAQPband);
+            this.TpSettingsValues.Controls.Add(this.TbVAVminimum);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSettingsValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSettingsValues.Controls.Add(this.label61);
+            this.TpSettingsValues.Controls.Add(this.label62);
+            this.TpSettingsValues.Controls.Add(this.label59);
+            this.TpSettingsValues.Controls.Add(this.label60);
+            this.TpSettingsValues.Controls.Add(this.label57);
+            this.TpSettingsValues.Controls.Add(this.label47);
+            this.TpSettingsValues.Controls.Add(this.label46);
+            this.TpSettingsValues.Controls.Add(this.label51);
+            this.TpSettingsValues.Controls.Add(this.label48);
+            this.TpSettingsValues.Controls.Add(this.label10);
+            this.TpSettingsValues.Controls.Add(this.label73);
+            this.TpSettingsValues.Controls.Add(this.label71);
+            this.TpSettingsValues.Controls.Add(this.label20);
+            this.TpSettingsValues.Controls.Add(this.label26);
+            this.TpSettingsValues.Controls.Add(this.label16);
+            this.TpSettingsValues.Controls.Add(this.label15);
+            this.TpSettingsValues.Controls.Add(this.label14);
             this.TpSettingsValues.Controls.Add(this.label5);
             this.TpSettingsValues.Controls.Add(this.label17);
             this.TpSettingsValues.Controls.Add(this.label21);
@@ -950,26 +980,242 @@ namespace Caldelio
             this.TpSettingsValues.Controls.Add(this.label1);
             this.TpSettingsValues.Controls.Add(this.label11);
             this.TpSettingsValues.Controls.Add(this.label8);
-            this.TpSettingsValues.Controls.Add(this.groupBox6);
-            this.TpSettingsValues.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.TpSettingsValues.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.TpSettingsValues.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.TpSettingsValues.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.TpSettingsValues.Controls.Add(this.TbAddress);
-            this.TpSettingsValues.Controls.Add(this.TbFirmwareHex);
-            this.TpSettingsValues.Controls.Add(this.TbModulHexa);
-            this.TpSettingsValues.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.TpSettingsValues.AutoScroll = true;
             this.TpSettingsValues.Location = new System.Drawing.Point(4, 22);
             this.TpSettingsValues.Name = "TpSettingsValues";
             this.TpSettingsValues.Padding = new System.Windows.Forms.Padding(3);
-            this.TpSettingsValues.Size = new System.Drawing.Size(812, 230);
-            this.TpSettingsValues.TabIndex = 13;
-            this.TpSettingsValues.Text = "TpSettingsValues";
+            this.TpSettingsValues.Size = new System.Drawing.Size(392, 355);
+            this.TpSettingsValues.TabIndex = 3;
+            this.TpSettingsValues.Text = "Settings Values";
             this.TpSettingsValues.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.label126);
+            this.TpTemperature.Controls.Add(this.label28);
+            this.TpTemperature.Controls.Add(this.label19);
+            this.TpTemperature.Controls.Add(this.label125);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.label27);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.label124);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.label12);
+            this.TpTemperature.Controls.Add(this.label130);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.label37);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.label123);
+            this.TpTemperature.Controls.Add(this.label23);
+            this.TpTemperature.Controls.Add(this.label34);
+            this.TpTemperature.Controls.Add(this.label129);
+            this.TpTemperature.Controls.Add(this.label127);
+            this.TpTemperature.Controls.Add(this.label36);
+            this.TpTemperature.Controls.Add(this.label18);
+            this.TpTemperature.Controls.Add(this.label22);
+            this.TpTemperature.Controls.Add(this.label121);
+            this.TpTemperature.Controls.Add(this.label35);
+            this.TpTemperature.Controls.Add(this.label122);
+            this.TpTemperature.Controls.Add(this.label128);
+            this.TpTemperature.Controls.Add(this.label13);
+            this.TpTemperature.AutoScroll = true;
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 355);
+            this.TpTemperature.TabIndex = 4;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.PanelDI1);
+            this.TpInputs.Controls.Add(this.LbDI2Count);
+            this.TpInputs.Controls.Add(this.PanelLatchDI2);
+            this.TpInputs.Controls.Add(this.PanelLatchDI1);
+            this.TpInputs.Controls.Add(this.PanelDI2);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 355);
+            this.TpInputs.TabIndex = 5;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // PanelDI1
+            // 
+            this.PanelDI1.Controls.Add(this.BtInputsDI1);
+            this.PanelDI1.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.PanelDI1.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.PanelDI1.Location = new System.Drawing.Point(6, 6);
+            this.PanelDI1.Name = "PanelDI1";
+            this.PanelDI1.Size = new System.Drawing.Size(162, 84);
+            this.PanelDI1.TabIndex = 272;
+            // 
+            // PanelLatchDI2
+            // 
+            this.PanelLatchDI2.Controls.Add(this.BtLatchDI2);
+            this.PanelLatchDI2.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.PanelLatchDI2.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.PanelLatchDI2.Controls.Add(this.LbLatchStateDI2);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(6, 96);
+            this.PanelLatchDI2.Name = "PanelLatchDI2";
+            this.PanelLatchDI2.Size = new System.Drawing.Size(162, 110);
+            this.PanelLatchDI2.TabIndex = 274;
+            // 
+            // PanelLatchDI1
+            // 
+            this.PanelLatchDI1.Controls.Add(this.BtLatchDI1);
+            this.PanelLatchDI1.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.PanelLatchDI1.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.PanelLatchDI1.Controls.Add(this.LbDI1Count);
+            this.PanelLatchDI1.Controls.Add(this.LbLatchStateDI1);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(174, 96);
+            this.PanelLatchDI1.Name = "PanelLatchDI1";
+            this.PanelLatchDI1.Size = new System.Drawing.Size(162, 136);
+            this.PanelLatchDI1.TabIndex = 279;
+            // 
+            // PanelDI2
+            // 
+            this.PanelDI2.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.PanelDI2.Controls.Add(this.BtInputsDI2);
+            this.PanelDI2.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.PanelDI2.Location = new System.Drawing.Point(6, 238);
+            this.PanelDI2.Name = "PanelDI2";
+            this.PanelDI2.Size = new System.Drawing.Size(162, 84);
+            this.PanelDI2.TabIndex = 285;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.TpOutputs.Controls.Add(this.label29);
+            this.TpOutputs.Controls.Add(this.label9);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.label40);
+            this.TpOutputs.Controls.Add(this.label41);
+            this.TpOutputs.Controls.Add(this.label42);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 355);
+            this.TpOutputs.TabIndex = 6;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortSettings
+            // 
+            this.TpSerialPortSettings.Controls.Add(this.label2);
+            this.TpSerialPortSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortSettings.Controls.Add(this.label3);
+            this.TpSerialPortSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortSettings.Controls.Add(this.label7);
+            this.TpSerialPortSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortSettings.Name = "TpSerialPortSettings";
+            this.TpSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortSettings.Size = new System.Drawing.Size(392, 355);
+            this.TpSerialPortSettings.TabIndex = 7;
+            this.TpSerialPortSettings.Text = "SP settings";
+            this.TpSerialPortSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.tabControl3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(392, 355);
+            this.TpFanMode.TabIndex = 8;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(380, 343);
+            this.tabControl3.TabIndex = 359;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.pictureBox42);
+            this.tabPage11.Controls.Add(this.pictureBox48);
+            this.tabPage11.Controls.Add(this.pictureBox49);
+            this.tabPage11.Controls.Add(this.pictureBox50);
+            this.tabPage11.Controls.Add(this.pictureBox59);
+            this.tabPage11.Controls.Add(this.pictureBox61);
+            this.tabPage11.Controls.Add(this.pictureBox62);
+            this.tabPage11.Controls.Add(this.pictureBox54);
+            this.tabPage11.Controls.Add(this.pictureBox52);
+            this.tabPage11.Controls.Add(this.pictureBox57);
+            this.tabPage11.Controls.Add(this.pictureBox55);
+            this.tabPage11.Controls.Add(this.pictureBox53);
+            this.tabPage11.Controls.Add(this.pictureBox51);
+            this.tabPage11.Controls.Add(this.pictureBox60);
+            this.tabPage11.Controls.Add(this.pictureBox58);
+            this.tabPage11.Controls.Add(this.pictureBox56);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(372, 317);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(372, 317);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(6, 6);
+            this.btoutfan1.Location = new System.Drawing.Point(3, 260);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 14;
@@ -977,7 +1223,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(166, 6);
+            this.btoutfan2.Location = new System.Drawing.Point(159, 260);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 15;
@@ -985,7 +1231,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(326, 6);
+            this.btoutfan3.Location = new System.Drawing.Point(3, 286);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 16;
@@ -993,14 +1239,14 @@ namespace Caldelio
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(486, 6);
+            this.TbFanspeed.Location = new System.Drawing.Point(6, 19);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 17;
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(646, 6);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 18;
@@ -1009,14 +1255,14 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(162, 6);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 19;
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(166, 32);
+            this.btdi2.Location = new System.Drawing.Point(3, 208);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 20;
@@ -1024,30 +1270,22 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(326, 32);
+            this.btdi1.Location = new System.Drawing.Point(159, 208);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 21;
             this.btdi1.Text = "btdi1";
             // 
-            // groupBox17
-            // 
-            this.groupBox17.Location = new System.Drawing.Point(486, 32);
-            this.groupBox17.Name = "groupBox17";
-            this.groupBox17.Size = new System.Drawing.Size(150, 80);
-            this.groupBox17.TabIndex = 22;
-            this.groupBox17.Text = "groupBox17";
-            // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(646, 32);
+            this.CbBaudrate.Location = new System.Drawing.Point(166, 123);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 23;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 118);
+            this.CbNewAddress.Location = new System.Drawing.Point(166, 97);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 24;
@@ -1058,7 +1296,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(166, 118);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 123);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 25;
@@ -1067,7 +1305,7 @@ namespace Caldelio
             // 
             // LbNewAddress
             // 
-            this.LbNewAddress.Location = new System.Drawing.Point(326, 118);
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 97);
             this.LbNewAddress.Name = "LbNewAddress";
             this.LbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.LbNewAddress.TabIndex = 26;
@@ -1076,7 +1314,7 @@ namespace Caldelio
             // 
             // LbAddress
             // 
-            this.LbAddress.Location = new System.Drawing.Point(486, 118);
+            this.LbAddress.Location = new System.Drawing.Point(6, 71);
             this.LbAddress.Name = "LbAddress";
             this.LbAddress.Size = new System.Drawing.Size(150, 20);
             this.LbAddress.TabIndex = 27;
@@ -1085,7 +1323,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(646, 118);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 19);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 28;
@@ -1094,7 +1332,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(6, 144);
+            this.LbModul.Location = new System.Drawing.Point(6, 45);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 29;
@@ -1103,7 +1341,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(166, 144);
+            this.btoutcool.Location = new System.Drawing.Point(159, 286);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 30;
@@ -1112,7 +1350,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(326, 144);
+            this.btoutheat.Location = new System.Drawing.Point(3, 312);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 31;
@@ -1121,56 +1359,56 @@ namespace Caldelio
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(486, 144);
+            this.TbPIDHeat.Location = new System.Drawing.Point(166, 19);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 32;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(646, 144);
+            this.TbUCcommstate.Location = new System.Drawing.Point(6, 45);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 33;
             // 
             // TbVAVoutput
             // 
-            this.TbVAVoutput.Location = new System.Drawing.Point(6, 170);
+            this.TbVAVoutput.Location = new System.Drawing.Point(3, 960);
             this.TbVAVoutput.Name = "TbVAVoutput";
             this.TbVAVoutput.Size = new System.Drawing.Size(150, 20);
             this.TbVAVoutput.TabIndex = 34;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(166, 170);
+            this.TbPIDCool.Location = new System.Drawing.Point(166, 45);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 35;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(326, 170);
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 71);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 36;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(486, 170);
+            this.TbSetptCool.Location = new System.Drawing.Point(166, 71);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 37;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(646, 170);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 97);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 38;
             // 
             // label126
             // 
-            this.label126.Location = new System.Drawing.Point(6, 196);
+            this.label126.Location = new System.Drawing.Point(6, 6);
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(150, 20);
             this.label126.TabIndex = 39;
@@ -1179,7 +1417,7 @@ namespace Caldelio
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(166, 196);
+            this.label28.Location = new System.Drawing.Point(162, 6);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
             this.label28.TabIndex = 40;
@@ -1188,7 +1426,7 @@ namespace Caldelio
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(6, 6);
+            this.label19.Location = new System.Drawing.Point(6, 32);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(150, 20);
             this.label19.TabIndex = 41;
@@ -1197,7 +1435,7 @@ namespace Caldelio
             // 
             // label125
             // 
-            this.label125.Location = new System.Drawing.Point(166, 6);
+            this.label125.Location = new System.Drawing.Point(162, 32);
             this.label125.Name = "label125";
             this.label125.Size = new System.Drawing.Size(150, 20);
             this.label125.TabIndex = 42;
@@ -1206,7 +1444,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 43;
@@ -1216,7 +1454,7 @@ namespace Caldelio
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(486, 6);
+            this.label27.Location = new System.Drawing.Point(162, 58);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
             this.label27.TabIndex = 44;
@@ -1225,7 +1463,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 45;
@@ -1235,7 +1473,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(162, 84);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 46;
@@ -1245,7 +1483,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 47;
@@ -1255,7 +1493,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(162, 110);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 48;
@@ -1265,7 +1503,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 49;
@@ -1275,7 +1513,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(162, 136);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 50;
@@ -1285,7 +1523,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 162);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 51;
@@ -1295,7 +1533,7 @@ namespace Caldelio
             // 
             // label124
             // 
-            this.label124.Location = new System.Drawing.Point(166, 58);
+            this.label124.Location = new System.Drawing.Point(162, 162);
             this.label124.Name = "label124";
             this.label124.Size = new System.Drawing.Size(150, 20);
             this.label124.TabIndex = 52;
@@ -1304,7 +1542,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 188);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 53;
@@ -1314,7 +1552,7 @@ namespace Caldelio
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(486, 58);
+            this.label12.Location = new System.Drawing.Point(162, 188);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(150, 20);
             this.label12.TabIndex = 54;
@@ -1323,7 +1561,7 @@ namespace Caldelio
             // 
             // label130
             // 
-            this.label130.Location = new System.Drawing.Point(646, 58);
+            this.label130.Location = new System.Drawing.Point(6, 214);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(150, 20);
             this.label130.TabIndex = 55;
@@ -1332,7 +1570,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(162, 214);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 56;
@@ -1342,7 +1580,7 @@ namespace Caldelio
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(166, 84);
+            this.label37.Location = new System.Drawing.Point(6, 240);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
             this.label37.TabIndex = 57;
@@ -1351,7 +1589,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(162, 240);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 58;
@@ -1361,7 +1599,7 @@ namespace Caldelio
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(486, 84);
+            this.label123.Location = new System.Drawing.Point(6, 266);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(150, 20);
             this.label123.TabIndex = 59;
@@ -1370,7 +1608,7 @@ namespace Caldelio
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(646, 84);
+            this.label23.Location = new System.Drawing.Point(162, 266);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
             this.label23.TabIndex = 60;
@@ -1379,7 +1617,7 @@ namespace Caldelio
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(6, 110);
+            this.label34.Location = new System.Drawing.Point(6, 292);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(150, 20);
             this.label34.TabIndex = 61;
@@ -1388,7 +1626,7 @@ namespace Caldelio
             // 
             // label129
             // 
-            this.label129.Location = new System.Drawing.Point(166, 110);
+            this.label129.Location = new System.Drawing.Point(162, 292);
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(150, 20);
             this.label129.TabIndex = 62;
@@ -1397,7 +1635,7 @@ namespace Caldelio
             // 
             // label127
             // 
-            this.label127.Location = new System.Drawing.Point(326, 110);
+            this.label127.Location = new System.Drawing.Point(6, 318);
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(150, 20);
             this.label127.TabIndex = 63;
@@ -1406,7 +1644,7 @@ namespace Caldelio
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(486, 110);
+            this.label36.Location = new System.Drawing.Point(162, 318);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
             this.label36.TabIndex = 64;
@@ -1415,7 +1653,7 @@ namespace Caldelio
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(646, 110);
+            this.label18.Location = new System.Drawing.Point(6, 344);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(150, 20);
             this.label18.TabIndex = 65;
@@ -1424,7 +1662,7 @@ namespace Caldelio
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(6, 136);
+            this.label22.Location = new System.Drawing.Point(162, 344);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
             this.label22.TabIndex = 66;
@@ -1433,7 +1671,7 @@ namespace Caldelio
             // 
             // label121
             // 
-            this.label121.Location = new System.Drawing.Point(166, 136);
+            this.label121.Location = new System.Drawing.Point(6, 370);
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(150, 20);
             this.label121.TabIndex = 67;
@@ -1442,7 +1680,7 @@ namespace Caldelio
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(6, 6);
+            this.label35.Location = new System.Drawing.Point(162, 370);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(150, 20);
             this.label35.TabIndex = 68;
@@ -1451,7 +1689,7 @@ namespace Caldelio
             // 
             // label122
             // 
-            this.label122.Location = new System.Drawing.Point(166, 6);
+            this.label122.Location = new System.Drawing.Point(6, 396);
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(150, 20);
             this.label122.TabIndex = 69;
@@ -1460,7 +1698,7 @@ namespace Caldelio
             // 
             // label128
             // 
-            this.label128.Location = new System.Drawing.Point(326, 6);
+            this.label128.Location = new System.Drawing.Point(162, 396);
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(150, 20);
             this.label128.TabIndex = 70;
@@ -1469,24 +1707,16 @@ namespace Caldelio
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(486, 6);
+            this.label13.Location = new System.Drawing.Point(6, 422);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(150, 20);
             this.label13.TabIndex = 71;
             this.label13.Text = "label13";
             this.label13.AutoSize = true;
             // 
-            // GbControllerSettingsTemperatureCorrection
-            // 
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(646, 6);
-            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
-            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsTemperatureCorrection.TabIndex = 72;
-            this.GbControllerSettingsTemperatureCorrection.Text = "GbControllerSettingsTemperatureCorrection";
-            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 92);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 73;
@@ -1495,23 +1725,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(166, 92);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 74;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
-            // GbControllerSettingsPresenceModeType
-            // 
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(326, 92);
-            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
-            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsPresenceModeType.TabIndex = 75;
-            this.GbControllerSettingsPresenceModeType.Text = "GbControllerSettingsPresenceModeType";
-            // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(486, 92);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 76;
@@ -1519,7 +1741,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(646, 92);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 77;
@@ -1528,7 +1750,7 @@ namespace Caldelio
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(6, 178);
+            this.label2.Location = new System.Drawing.Point(6, 6);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(150, 20);
             this.label2.TabIndex = 78;
@@ -1537,7 +1759,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(166, 178);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 79;
@@ -1545,7 +1767,7 @@ namespace Caldelio
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(326, 178);
+            this.label3.Location = new System.Drawing.Point(6, 32);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(150, 20);
             this.label3.TabIndex = 80;
@@ -1554,7 +1776,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(486, 178);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(162, 32);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 81;
@@ -1562,7 +1784,7 @@ namespace Caldelio
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(646, 178);
+            this.label7.Location = new System.Drawing.Point(6, 58);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(150, 20);
             this.label7.TabIndex = 82;
@@ -1571,14 +1793,14 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 204);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(162, 58);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 83;
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(166, 204);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 84;
@@ -1587,7 +1809,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(326, 204);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(162, 32);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 85;
@@ -1596,7 +1818,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverVAV
             // 
-            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(486, 204);
+            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(159, 960);
             this.Chb_Outputs_ManualOverVAV.Name = "Chb_Outputs_ManualOverVAV";
             this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverVAV.TabIndex = 86;
@@ -1604,7 +1826,7 @@ namespace Caldelio
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(646, 204);
+            this.label29.Location = new System.Drawing.Point(6, 58);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
             this.label29.TabIndex = 87;
@@ -1613,7 +1835,7 @@ namespace Caldelio
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(6, 230);
+            this.label9.Location = new System.Drawing.Point(162, 58);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(150, 20);
             this.label9.TabIndex = 88;
@@ -1622,7 +1844,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(166, 230);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 84);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 89;
@@ -1632,7 +1854,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 230);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(162, 84);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 90;
@@ -1642,22 +1864,14 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(486, 230);
+            this.TbActMode.Location = new System.Drawing.Point(166, 97);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 91;
             // 
-            // GbValveExcerciseFC
-            // 
-            this.GbValveExcerciseFC.Location = new System.Drawing.Point(646, 230);
-            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
-            this.GbValveExcerciseFC.Size = new System.Drawing.Size(150, 80);
-            this.GbValveExcerciseFC.TabIndex = 92;
-            this.GbValveExcerciseFC.Text = "GbValveExcerciseFC";
-            // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 316);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 93;
@@ -1666,23 +1880,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(166, 316);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 94;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(6, 6);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 95;
-            this.groupBox10.Text = "groupBox10";
-            // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 96;
@@ -1691,36 +1897,28 @@ namespace Caldelio
             // 
             // pictureBox15
             // 
-            this.pictureBox15.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox15.Location = new System.Drawing.Point(166, 71);
             this.pictureBox15.Name = "pictureBox15";
             this.pictureBox15.Size = new System.Drawing.Size(150, 20);
             this.pictureBox15.TabIndex = 97;
             // 
             // pictureBox13
             // 
-            this.pictureBox13.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox13.Location = new System.Drawing.Point(6, 97);
             this.pictureBox13.Name = "pictureBox13";
             this.pictureBox13.Size = new System.Drawing.Size(150, 20);
             this.pictureBox13.TabIndex = 98;
             // 
             // pictureBox14
             // 
-            this.pictureBox14.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox14.Location = new System.Drawing.Point(166, 97);
             this.pictureBox14.Name = "pictureBox14";
             this.pictureBox14.Size = new System.Drawing.Size(150, 20);
             this.pictureBox14.TabIndex = 99;
             // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(6, 92);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 100;
-            this.groupBox9.Text = "groupBox9";
-            // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 92);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 101;
@@ -1729,35 +1927,35 @@ namespace Caldelio
             // 
             // pictureBox10
             // 
-            this.pictureBox10.Location = new System.Drawing.Point(326, 92);
+            this.pictureBox10.Location = new System.Drawing.Point(166, 45);
             this.pictureBox10.Name = "pictureBox10";
             this.pictureBox10.Size = new System.Drawing.Size(150, 20);
             this.pictureBox10.TabIndex = 102;
             // 
             // pictureBox11
             // 
-            this.pictureBox11.Location = new System.Drawing.Point(486, 92);
+            this.pictureBox11.Location = new System.Drawing.Point(6, 71);
             this.pictureBox11.Name = "pictureBox11";
             this.pictureBox11.Size = new System.Drawing.Size(150, 20);
             this.pictureBox11.TabIndex = 103;
             // 
             // pictureBox18
             // 
-            this.pictureBox18.Location = new System.Drawing.Point(646, 92);
+            this.pictureBox18.Location = new System.Drawing.Point(6, 123);
             this.pictureBox18.Name = "pictureBox18";
             this.pictureBox18.Size = new System.Drawing.Size(150, 20);
             this.pictureBox18.TabIndex = 104;
             // 
             // pictureBox12
             // 
-            this.pictureBox12.Location = new System.Drawing.Point(6, 178);
+            this.pictureBox12.Location = new System.Drawing.Point(166, 123);
             this.pictureBox12.Name = "pictureBox12";
             this.pictureBox12.Size = new System.Drawing.Size(150, 20);
             this.pictureBox12.TabIndex = 105;
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 178);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 106;
@@ -1766,21 +1964,21 @@ namespace Caldelio
             // 
             // pictureBox16
             // 
-            this.pictureBox16.Location = new System.Drawing.Point(326, 178);
+            this.pictureBox16.Location = new System.Drawing.Point(6, 149);
             this.pictureBox16.Name = "pictureBox16";
             this.pictureBox16.Size = new System.Drawing.Size(150, 20);
             this.pictureBox16.TabIndex = 107;
             // 
             // pictureBox17
             // 
-            this.pictureBox17.Location = new System.Drawing.Point(486, 178);
+            this.pictureBox17.Location = new System.Drawing.Point(166, 149);
             this.pictureBox17.Name = "pictureBox17";
             this.pictureBox17.Size = new System.Drawing.Size(150, 20);
             this.pictureBox17.TabIndex = 108;
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(646, 178);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 109;
@@ -1789,42 +1987,42 @@ namespace Caldelio
             // 
             // pictureBox19
             // 
-            this.pictureBox19.Location = new System.Drawing.Point(6, 204);
+            this.pictureBox19.Location = new System.Drawing.Point(166, 71);
             this.pictureBox19.Name = "pictureBox19";
             this.pictureBox19.Size = new System.Drawing.Size(150, 20);
             this.pictureBox19.TabIndex = 110;
             // 
             // pictureBox22
             // 
-            this.pictureBox22.Location = new System.Drawing.Point(166, 204);
+            this.pictureBox22.Location = new System.Drawing.Point(6, 175);
             this.pictureBox22.Name = "pictureBox22";
             this.pictureBox22.Size = new System.Drawing.Size(150, 20);
             this.pictureBox22.TabIndex = 111;
             // 
             // pictureBox23
             // 
-            this.pictureBox23.Location = new System.Drawing.Point(326, 204);
+            this.pictureBox23.Location = new System.Drawing.Point(166, 175);
             this.pictureBox23.Name = "pictureBox23";
             this.pictureBox23.Size = new System.Drawing.Size(150, 20);
             this.pictureBox23.TabIndex = 112;
             // 
             // pictureBox24
             // 
-            this.pictureBox24.Location = new System.Drawing.Point(486, 204);
+            this.pictureBox24.Location = new System.Drawing.Point(6, 201);
             this.pictureBox24.Name = "pictureBox24";
             this.pictureBox24.Size = new System.Drawing.Size(150, 20);
             this.pictureBox24.TabIndex = 113;
             // 
             // pictureBox21
             // 
-            this.pictureBox21.Location = new System.Drawing.Point(646, 204);
+            this.pictureBox21.Location = new System.Drawing.Point(166, 201);
             this.pictureBox21.Name = "pictureBox21";
             this.pictureBox21.Size = new System.Drawing.Size(150, 20);
             this.pictureBox21.TabIndex = 114;
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 230);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 115;
@@ -1833,7 +2031,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 230);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 116;
@@ -1842,7 +2040,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(326, 230);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 117;
@@ -1851,24 +2049,16 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(486, 230);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 118;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
-            // groupBox11
-            // 
-            this.groupBox11.Location = new System.Drawing.Point(646, 230);
-            this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(150, 80);
-            this.groupBox11.TabIndex = 119;
-            this.groupBox11.Text = "groupBox11";
-            // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(6, 316);
+            this.label56.Location = new System.Drawing.Point(6, 175);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(150, 20);
             this.label56.TabIndex = 120;
@@ -1877,7 +2067,7 @@ namespace Caldelio
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(166, 316);
+            this.label58.Location = new System.Drawing.Point(166, 175);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(150, 20);
             this.label58.TabIndex = 121;
@@ -1886,28 +2076,28 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 6);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 19);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 122;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(166, 6);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(166, 19);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 123;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(326, 6);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 45);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 124;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(486, 6);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(166, 45);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 125;
@@ -1915,35 +2105,35 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 6);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 71);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 126;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 32);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(166, 71);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 127;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(166, 32);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 97);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 128;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(326, 32);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 97);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 129;
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(486, 32);
+            this.label52.Location = new System.Drawing.Point(6, 201);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(150, 20);
             this.label52.TabIndex = 130;
@@ -1952,14 +2142,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(646, 32);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(6, 123);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 131;
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(6, 58);
+            this.label54.Location = new System.Drawing.Point(166, 201);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(150, 20);
             this.label54.TabIndex = 132;
@@ -1968,14 +2158,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(166, 58);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(166, 123);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 133;
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(326, 58);
+            this.label55.Location = new System.Drawing.Point(6, 227);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(150, 20);
             this.label55.TabIndex = 134;
@@ -1984,14 +2174,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(486, 58);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 149);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 135;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(646, 58);
+            this.BtSynchronize.Location = new System.Drawing.Point(166, 149);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 136;
@@ -1999,143 +2189,119 @@ namespace Caldelio
             // 
             // pictureBox25
             // 
-            this.pictureBox25.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox25.Location = new System.Drawing.Point(6, 97);
             this.pictureBox25.Name = "pictureBox25";
             this.pictureBox25.Size = new System.Drawing.Size(150, 20);
             this.pictureBox25.TabIndex = 137;
             // 
-            // groupBox12
-            // 
-            this.groupBox12.Location = new System.Drawing.Point(166, 84);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 138;
-            this.groupBox12.Text = "groupBox12";
-            // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox1.Location = new System.Drawing.Point(166, 45);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 139;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 71);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 140;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 141;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(6, 170);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 97);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 142;
             // 
-            // groupBox13
-            // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 170);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 143;
-            this.groupBox13.Text = "groupBox13";
-            // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(326, 170);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 71);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 144;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(486, 170);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 97);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 145;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(646, 170);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 97);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 146;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(6, 256);
+            this.pictureBox8.Location = new System.Drawing.Point(6, 123);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 147;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(166, 256);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 148;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 149);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 149;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 149);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 150;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 175);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 151;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 175);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 152;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 201);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 153;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 201);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 154;
             // 
-            // GbControllerSettingsShowMode
-            // 
-            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(166, 32);
-            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
-            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsShowMode.TabIndex = 155;
-            this.GbControllerSettingsShowMode.Text = "GbControllerSettingsShowMode";
-            // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(326, 32);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 156;
@@ -2144,7 +2310,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 45);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 157;
@@ -2153,7 +2319,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 71);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 158;
@@ -2162,7 +2328,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 118);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 159;
@@ -2171,7 +2337,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(166, 118);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 160;
@@ -2180,7 +2346,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(326, 118);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 161;
@@ -2189,7 +2355,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(486, 118);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 45);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 162;
@@ -2198,7 +2364,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(646, 118);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 163;
@@ -2207,7 +2373,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(6, 144);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 19);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 164;
@@ -2216,7 +2382,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(166, 144);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 45);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 165;
@@ -2225,7 +2391,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(326, 144);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(166, 45);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 166;
@@ -2234,7 +2400,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 144);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 71);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 167;
@@ -2243,7 +2409,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(646, 144);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 71);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 168;
@@ -2252,7 +2418,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 170);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 97);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 169;
@@ -2261,14 +2427,14 @@ namespace Caldelio
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(166, 170);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 123);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 170;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 170);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 171;
@@ -2277,7 +2443,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 170);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 172;
@@ -2286,7 +2452,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(646, 170);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 173;
@@ -2295,7 +2461,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 196);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 174;
@@ -2304,7 +2470,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 196);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 175;
@@ -2313,7 +2479,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 176;
@@ -2322,7 +2488,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 177;
@@ -2331,7 +2497,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 178;
@@ -2340,7 +2506,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 179;
@@ -2349,7 +2515,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(646, 6);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(162, 6);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 180;
@@ -2367,7 +2533,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 32);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(162, 32);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 182;
@@ -2376,7 +2542,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 32);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 183;
@@ -2385,7 +2551,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(486, 32);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 184;
@@ -2394,7 +2560,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(646, 32);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(162, 6);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 185;
@@ -2403,7 +2569,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 58);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 186;
@@ -2412,7 +2578,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(166, 58);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 187;
@@ -2421,7 +2587,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(326, 58);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 188;
@@ -2430,84 +2596,84 @@ namespace Caldelio
             // 
             // pictureBox42
             // 
-            this.pictureBox42.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox42.Location = new System.Drawing.Point(162, 58);
             this.pictureBox42.Name = "pictureBox42";
             this.pictureBox42.Size = new System.Drawing.Size(150, 20);
             this.pictureBox42.TabIndex = 189;
             // 
             // pictureBox48
             // 
-            this.pictureBox48.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox48.Location = new System.Drawing.Point(6, 84);
             this.pictureBox48.Name = "pictureBox48";
             this.pictureBox48.Size = new System.Drawing.Size(150, 20);
             this.pictureBox48.TabIndex = 190;
             // 
             // pictureBox49
             // 
-            this.pictureBox49.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox49.Location = new System.Drawing.Point(162, 84);
             this.pictureBox49.Name = "pictureBox49";
             this.pictureBox49.Size = new System.Drawing.Size(150, 20);
             this.pictureBox49.TabIndex = 191;
             // 
             // pictureBox50
             // 
-            this.pictureBox50.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox50.Location = new System.Drawing.Point(6, 110);
             this.pictureBox50.Name = "pictureBox50";
             this.pictureBox50.Size = new System.Drawing.Size(150, 20);
             this.pictureBox50.TabIndex = 192;
             // 
             // pictureBox59
             // 
-            this.pictureBox59.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox59.Location = new System.Drawing.Point(162, 110);
             this.pictureBox59.Name = "pictureBox59";
             this.pictureBox59.Size = new System.Drawing.Size(150, 20);
             this.pictureBox59.TabIndex = 193;
             // 
             // pictureBox61
             // 
-            this.pictureBox61.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox61.Location = new System.Drawing.Point(6, 136);
             this.pictureBox61.Name = "pictureBox61";
             this.pictureBox61.Size = new System.Drawing.Size(150, 20);
             this.pictureBox61.TabIndex = 194;
             // 
             // pictureBox62
             // 
-            this.pictureBox62.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox62.Location = new System.Drawing.Point(162, 136);
             this.pictureBox62.Name = "pictureBox62";
             this.pictureBox62.Size = new System.Drawing.Size(150, 20);
             this.pictureBox62.TabIndex = 195;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox47.Location = new System.Drawing.Point(162, 58);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 196;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox46.Location = new System.Drawing.Point(6, 84);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 197;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox39.Location = new System.Drawing.Point(162, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 198;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(486, 110);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 199;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(646, 110);
+            this.pictureBox40.Location = new System.Drawing.Point(162, 110);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 200;
@@ -2521,84 +2687,84 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(166, 136);
+            this.pictureBox38.Location = new System.Drawing.Point(162, 136);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 202;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox34.Location = new System.Drawing.Point(6, 162);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 203;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox35.Location = new System.Drawing.Point(162, 162);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 204;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox44.Location = new System.Drawing.Point(6, 188);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 205;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox31.Location = new System.Drawing.Point(162, 188);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 206;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox32.Location = new System.Drawing.Point(6, 214);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 207;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox43.Location = new System.Drawing.Point(162, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 208;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox37.Location = new System.Drawing.Point(6, 240);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 209;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox41.Location = new System.Drawing.Point(162, 240);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 210;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 266);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 211;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(646, 32);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 123);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 212;
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 58);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 149);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 213;
@@ -2606,70 +2772,70 @@ namespace Caldelio
             // 
             // pictureBox54
             // 
-            this.pictureBox54.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox54.Location = new System.Drawing.Point(6, 162);
             this.pictureBox54.Name = "pictureBox54";
             this.pictureBox54.Size = new System.Drawing.Size(150, 20);
             this.pictureBox54.TabIndex = 214;
             // 
             // pictureBox52
             // 
-            this.pictureBox52.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox52.Location = new System.Drawing.Point(162, 162);
             this.pictureBox52.Name = "pictureBox52";
             this.pictureBox52.Size = new System.Drawing.Size(150, 20);
             this.pictureBox52.TabIndex = 215;
             // 
             // pictureBox57
             // 
-            this.pictureBox57.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox57.Location = new System.Drawing.Point(6, 188);
             this.pictureBox57.Name = "pictureBox57";
             this.pictureBox57.Size = new System.Drawing.Size(150, 20);
             this.pictureBox57.TabIndex = 216;
             // 
             // pictureBox55
             // 
-            this.pictureBox55.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox55.Location = new System.Drawing.Point(162, 188);
             this.pictureBox55.Name = "pictureBox55";
             this.pictureBox55.Size = new System.Drawing.Size(150, 20);
             this.pictureBox55.TabIndex = 217;
             // 
             // pictureBox53
             // 
-            this.pictureBox53.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox53.Location = new System.Drawing.Point(6, 214);
             this.pictureBox53.Name = "pictureBox53";
             this.pictureBox53.Size = new System.Drawing.Size(150, 20);
             this.pictureBox53.TabIndex = 218;
             // 
             // pictureBox51
             // 
-            this.pictureBox51.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox51.Location = new System.Drawing.Point(162, 214);
             this.pictureBox51.Name = "pictureBox51";
             this.pictureBox51.Size = new System.Drawing.Size(150, 20);
             this.pictureBox51.TabIndex = 219;
             // 
             // pictureBox60
             // 
-            this.pictureBox60.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox60.Location = new System.Drawing.Point(6, 240);
             this.pictureBox60.Name = "pictureBox60";
             this.pictureBox60.Size = new System.Drawing.Size(150, 20);
             this.pictureBox60.TabIndex = 220;
             // 
             // pictureBox58
             // 
-            this.pictureBox58.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox58.Location = new System.Drawing.Point(162, 240);
             this.pictureBox58.Name = "pictureBox58";
             this.pictureBox58.Size = new System.Drawing.Size(150, 20);
             this.pictureBox58.TabIndex = 221;
             // 
             // pictureBox56
             // 
-            this.pictureBox56.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox56.Location = new System.Drawing.Point(6, 266);
             this.pictureBox56.Name = "pictureBox56";
             this.pictureBox56.Size = new System.Drawing.Size(150, 20);
             this.pictureBox56.TabIndex = 222;
             // 
             // groupBox5
             // 
-            this.groupBox5.Location = new System.Drawing.Point(6, 110);
+            this.groupBox5.Location = new System.Drawing.Point(3, 986);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(150, 80);
             this.groupBox5.TabIndex = 223;
@@ -2677,31 +2843,15 @@ namespace Caldelio
             // 
             // groupBox15
             // 
-            this.groupBox15.Location = new System.Drawing.Point(166, 110);
+            this.groupBox15.Location = new System.Drawing.Point(159, 986);
             this.groupBox15.Name = "groupBox15";
             this.groupBox15.Size = new System.Drawing.Size(150, 80);
             this.groupBox15.TabIndex = 224;
             this.groupBox15.Text = "groupBox15";
             // 
-            // GbControllerSettingsSlave
-            // 
-            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(326, 110);
-            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
-            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsSlave.TabIndex = 225;
-            this.GbControllerSettingsSlave.Text = "GbControllerSettingsSlave";
-            // 
-            // ValvePolarityFC010
-            // 
-            this.ValvePolarityFC010.Location = new System.Drawing.Point(486, 110);
-            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
-            this.ValvePolarityFC010.Size = new System.Drawing.Size(150, 80);
-            this.ValvePolarityFC010.TabIndex = 226;
-            this.ValvePolarityFC010.Text = "ValvePolarityFC010";
-            // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(646, 110);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 227;
@@ -2709,24 +2859,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 196);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 228;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
-            // GbControllerSettingsAutoResetFan
-            // 
-            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(166, 196);
-            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
-            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsAutoResetFan.TabIndex = 229;
-            this.GbControllerSettingsAutoResetFan.Text = "GbControllerSettingsAutoResetFan";
-            // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 230;
@@ -2734,7 +2876,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 231;
@@ -2743,7 +2885,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 232;
@@ -2751,56 +2893,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 233;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
             // 
-            // groupBox27
-            // 
-            this.groupBox27.Location = new System.Drawing.Point(646, 6);
-            this.groupBox27.Name = "groupBox27";
-            this.groupBox27.Size = new System.Drawing.Size(150, 80);
-            this.groupBox27.TabIndex = 234;
-            this.groupBox27.Text = "groupBox27";
-            // 
-            // groupBox26
-            // 
-            this.groupBox26.Location = new System.Drawing.Point(6, 92);
-            this.groupBox26.Name = "groupBox26";
-            this.groupBox26.Size = new System.Drawing.Size(150, 80);
-            this.groupBox26.TabIndex = 235;
-            this.groupBox26.Text = "groupBox26";
-            // 
-            // groupBox25
-            // 
-            this.groupBox25.Location = new System.Drawing.Point(166, 92);
-            this.groupBox25.Name = "groupBox25";
-            this.groupBox25.Size = new System.Drawing.Size(150, 80);
-            this.groupBox25.TabIndex = 236;
-            this.groupBox25.Text = "groupBox25";
-            // 
-            // groupBox24
-            // 
-            this.groupBox24.Location = new System.Drawing.Point(326, 92);
-            this.groupBox24.Name = "groupBox24";
-            this.groupBox24.Size = new System.Drawing.Size(150, 80);
-            this.groupBox24.TabIndex = 237;
-            this.groupBox24.Text = "groupBox24";
-            // 
-            // GbControllerSettingsDI2AlarmFunction
-            // 
-            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(486, 92);
-            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
-            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 238;
-            this.GbControllerSettingsDI2AlarmFunction.Text = "GbControllerSettingsDI2AlarmFunction";
-            // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(646, 92);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 239;
@@ -2808,24 +2910,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 178);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 240;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
-            // GbControllerSettingsRegulationType
-            // 
-            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(166, 178);
-            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
-            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsRegulationType.TabIndex = 241;
-            this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
-            // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(326, 178);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 242;
@@ -2834,23 +2928,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 178);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 243;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
-            // GbControllerSettingsResetTempCorrection
-            // 
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(646, 178);
-            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
-            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsResetTempCorrection.TabIndex = 244;
-            this.GbControllerSettingsResetTempCorrection.Text = "GbControllerSettingsResetTempCorrection";
-            // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 264);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 245;
@@ -2858,24 +2944,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 264);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 246;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Location = new System.Drawing.Point(326, 264);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 247;
-            this.GbInitialization.Text = "GbInitialization";
-            // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(486, 264);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 248;
@@ -2883,14 +2961,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(646, 264);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 45);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 249;
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(6, 350);
+            this.label6.Location = new System.Drawing.Point(6, 149);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(150, 20);
             this.label6.TabIndex = 250;
@@ -2899,7 +2977,7 @@ namespace Caldelio
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(166, 350);
+            this.label24.Location = new System.Drawing.Point(166, 149);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(150, 20);
             this.label24.TabIndex = 251;
@@ -2908,7 +2986,7 @@ namespace Caldelio
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(326, 350);
+            this.label25.Location = new System.Drawing.Point(6, 175);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(150, 20);
             this.label25.TabIndex = 252;
@@ -2917,7 +2995,7 @@ namespace Caldelio
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(486, 350);
+            this.label30.Location = new System.Drawing.Point(166, 175);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(150, 20);
             this.label30.TabIndex = 253;
@@ -2926,7 +3004,7 @@ namespace Caldelio
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(646, 350);
+            this.label31.Location = new System.Drawing.Point(6, 201);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(150, 20);
             this.label31.TabIndex = 254;
@@ -2935,7 +3013,7 @@ namespace Caldelio
             // 
             // LbAnalogInput2
             // 
-            this.LbAnalogInput2.Location = new System.Drawing.Point(6, 376);
+            this.LbAnalogInput2.Location = new System.Drawing.Point(166, 201);
             this.LbAnalogInput2.Name = "LbAnalogInput2";
             this.LbAnalogInput2.Size = new System.Drawing.Size(150, 20);
             this.LbAnalogInput2.TabIndex = 255;
@@ -2944,7 +3022,7 @@ namespace Caldelio
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(166, 376);
+            this.label32.Location = new System.Drawing.Point(6, 227);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(150, 20);
             this.label32.TabIndex = 256;
@@ -2953,7 +3031,7 @@ namespace Caldelio
             // 
             // LbAnalogInput1
             // 
-            this.LbAnalogInput1.Location = new System.Drawing.Point(6, 6);
+            this.LbAnalogInput1.Location = new System.Drawing.Point(166, 227);
             this.LbAnalogInput1.Name = "LbAnalogInput1";
             this.LbAnalogInput1.Size = new System.Drawing.Size(150, 20);
             this.LbAnalogInput1.TabIndex = 257;
@@ -2962,7 +3040,7 @@ namespace Caldelio
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(166, 6);
+            this.label33.Location = new System.Drawing.Point(6, 253);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(150, 20);
             this.label33.TabIndex = 258;
@@ -2971,38 +3049,30 @@ namespace Caldelio
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(326, 6);
+            this.label38.Location = new System.Drawing.Point(166, 253);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(150, 20);
             this.label38.TabIndex = 259;
             this.label38.Text = "label38";
             this.label38.AutoSize = true;
             // 
-            // groupBox2
-            // 
-            this.groupBox2.Location = new System.Drawing.Point(486, 6);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(150, 80);
-            this.groupBox2.TabIndex = 260;
-            this.groupBox2.Text = "groupBox2";
-            // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(646, 6);
+            this.PbMinSize.Location = new System.Drawing.Point(6, 279);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 261;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 92);
+            this.PbMaxSize.Location = new System.Drawing.Point(166, 279);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 262;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(166, 92);
+            this.label45.Location = new System.Drawing.Point(3, 234);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
             this.label45.TabIndex = 263;
@@ -3011,7 +3081,7 @@ namespace Caldelio
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(326, 92);
+            this.label44.Location = new System.Drawing.Point(159, 234);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
             this.label44.TabIndex = 264;
@@ -3020,7 +3090,7 @@ namespace Caldelio
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(486, 92);
+            this.label53.Location = new System.Drawing.Point(166, 227);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(150, 20);
             this.label53.TabIndex = 265;
@@ -3029,7 +3099,7 @@ namespace Caldelio
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(646, 92);
+            this.label50.Location = new System.Drawing.Point(6, 253);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(150, 20);
             this.label50.TabIndex = 266;
@@ -3038,24 +3108,16 @@ namespace Caldelio
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(6, 118);
+            this.label49.Location = new System.Drawing.Point(166, 253);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(150, 20);
             this.label49.TabIndex = 267;
             this.label49.Text = "label49";
             this.label49.AutoSize = true;
             // 
-            // GbControllerSettingsFancoilType
-            // 
-            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(166, 118);
-            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
-            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsFancoilType.TabIndex = 268;
-            this.GbControllerSettingsFancoilType.Text = "GbControllerSettingsFancoilType";
-            // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(326, 118);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 269;
@@ -3064,7 +3126,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(486, 118);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 270;
@@ -3072,39 +3134,25 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(646, 118);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 110);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 271;
             this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
             // 
-            // PanelDI1
-            // 
-            this.PanelDI1.Location = new System.Drawing.Point(6, 204);
-            this.PanelDI1.Name = "PanelDI1";
-            this.PanelDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelDI1.TabIndex = 272;
-            // 
             // LbDI2Count
             // 
-            this.LbDI2Count.Location = new System.Drawing.Point(166, 204);
+            this.LbDI2Count.Location = new System.Drawing.Point(174, 6);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI2Count.TabIndex = 273;
             this.LbDI2Count.Text = "LbDI2Count";
             this.LbDI2Count.AutoSize = true;
             // 
-            // PanelLatchDI2
-            // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(326, 204);
-            this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI2.TabIndex = 274;
-            // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(486, 204);
+            this.BtLatchDI2.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 275;
@@ -3112,7 +3160,7 @@ namespace Caldelio
             // 
             // LbLatchStateDI2
             // 
-            this.LbLatchStateDI2.Location = new System.Drawing.Point(646, 204);
+            this.LbLatchStateDI2.Location = new System.Drawing.Point(6, 84);
             this.LbLatchStateDI2.Name = "LbLatchStateDI2";
             this.LbLatchStateDI2.Size = new System.Drawing.Size(150, 20);
             this.LbLatchStateDI2.TabIndex = 276;
@@ -3121,7 +3169,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 290);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 277;
@@ -3130,22 +3178,16 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(166, 290);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(6, 58);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 278;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
-            // 
-            // PanelLatchDI1
-            // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(326, 290);
-            this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
-            this.PanelLatchDI1.TabIndex = 279;
+            this.Bt_Digital_LatchDI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // LbDI1Count
             // 
-            this.LbDI1Count.Location = new System.Drawing.Point(486, 290);
+            this.LbDI1Count.Location = new System.Drawing.Point(6, 84);
             this.LbDI1Count.Name = "LbDI1Count";
             this.LbDI1Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI1Count.TabIndex = 280;
@@ -3154,7 +3196,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(646, 290);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 281;
@@ -3162,7 +3204,7 @@ namespace Caldelio
             // 
             // LbLatchStateDI1
             // 
-            this.LbLatchStateDI1.Location = new System.Drawing.Point(6, 376);
+            this.LbLatchStateDI1.Location = new System.Drawing.Point(6, 110);
             this.LbLatchStateDI1.Name = "LbLatchStateDI1";
             this.LbLatchStateDI1.Size = new System.Drawing.Size(150, 20);
             this.LbLatchStateDI1.TabIndex = 282;
@@ -3171,7 +3213,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(166, 376);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 283;
@@ -3180,7 +3222,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 6);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 284;
@@ -3188,16 +3230,9 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
-            // PanelDI2
-            // 
-            this.PanelDI2.Location = new System.Drawing.Point(166, 6);
-            this.PanelDI2.Name = "PanelDI2";
-            this.PanelDI2.Size = new System.Drawing.Size(150, 80);
-            this.PanelDI2.TabIndex = 285;
-            // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 286;
@@ -3205,7 +3240,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(486, 6);
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 287;
@@ -3213,7 +3248,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 288;
@@ -3221,7 +3256,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(6, 92);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 289;
@@ -3229,7 +3264,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 92);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 290;
@@ -3237,7 +3272,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(326, 92);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 291;
@@ -3245,7 +3280,7 @@ namespace Caldelio
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(486, 92);
+            this.label40.Location = new System.Drawing.Point(162, 110);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
             this.label40.TabIndex = 292;
@@ -3254,7 +3289,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverVAV_Value
             // 
-            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(646, 92);
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(3, 1072);
             this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
             this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 293;
@@ -3264,7 +3299,7 @@ namespace Caldelio
             // 
             // groupBox3
             // 
-            this.groupBox3.Location = new System.Drawing.Point(6, 118);
+            this.groupBox3.Location = new System.Drawing.Point(159, 1072);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(150, 80);
             this.groupBox3.TabIndex = 294;
@@ -3272,7 +3307,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Disable
             // 
-            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(166, 118);
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(174, 443);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
             this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 295;
@@ -3280,7 +3315,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Enable
             // 
-            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(326, 118);
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 520);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 296;
@@ -3289,7 +3324,7 @@ namespace Caldelio
             // 
             // groupBox1
             // 
-            this.groupBox1.Location = new System.Drawing.Point(486, 118);
+            this.groupBox1.Location = new System.Drawing.Point(162, 520);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(150, 80);
             this.groupBox1.TabIndex = 297;
@@ -3297,14 +3332,14 @@ namespace Caldelio
             // 
             // Tb_CO2_ActualCO2ppm
             // 
-            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(646, 118);
+            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(3, 1158);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_ActualCO2ppm.TabIndex = 298;
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(6, 204);
+            this.label41.Location = new System.Drawing.Point(6, 136);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
             this.label41.TabIndex = 299;
@@ -3313,7 +3348,7 @@ namespace Caldelio
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(166, 204);
+            this.label65.Location = new System.Drawing.Point(159, 1158);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(150, 20);
             this.label65.TabIndex = 300;
@@ -3322,7 +3357,7 @@ namespace Caldelio
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(326, 204);
+            this.label66.Location = new System.Drawing.Point(3, 1184);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(150, 20);
             this.label66.TabIndex = 301;
@@ -3331,7 +3366,7 @@ namespace Caldelio
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(486, 204);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(6, 6);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
             this.TbCO2sensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbCO2sensorcorr.TabIndex = 302;
@@ -3341,7 +3376,7 @@ namespace Caldelio
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(646, 204);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(162, 6);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
             this.TbTimedelayswitch.Size = new System.Drawing.Size(150, 20);
             this.TbTimedelayswitch.TabIndex = 303;
@@ -3351,7 +3386,7 @@ namespace Caldelio
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(6, 230);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(6, 32);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
             this.TbAQsetpoint.Size = new System.Drawing.Size(150, 20);
             this.TbAQsetpoint.TabIndex = 304;
@@ -3361,7 +3396,7 @@ namespace Caldelio
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(166, 230);
+            this.TbAQPband.Location = new System.Drawing.Point(162, 32);
             this.TbAQPband.Name = "TbAQPband";
             this.TbAQPband.Size = new System.Drawing.Size(150, 20);
             this.TbAQPband.TabIndex = 305;
@@ -3371,7 +3406,7 @@ namespace Caldelio
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(326, 230);
+            this.TbVAVminimum.Location = new System.Drawing.Point(6, 58);
             this.TbVAVminimum.Name = "TbVAVminimum";
             this.TbVAVminimum.Size = new System.Drawing.Size(150, 20);
             this.TbVAVminimum.TabIndex = 306;
@@ -3381,7 +3416,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(486, 230);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(162, 58);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 307;
@@ -3391,7 +3426,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(646, 230);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 308;
@@ -3401,7 +3436,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 256);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(162, 84);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 309;
@@ -3411,7 +3446,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 256);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 310;
@@ -3421,7 +3456,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(162, 110);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 311;
@@ -3431,7 +3466,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 312;
@@ -3441,7 +3476,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(326, 6);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(162, 136);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 313;
@@ -3451,7 +3486,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(486, 6);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 162);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 314;
@@ -3461,7 +3496,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(646, 6);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(162, 162);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 315;
@@ -3471,7 +3506,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 188);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 316;
@@ -3481,7 +3516,7 @@ namespace Caldelio
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(166, 32);
+            this.label63.Location = new System.Drawing.Point(6, 279);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(150, 20);
             this.label63.TabIndex = 317;
@@ -3490,7 +3525,7 @@ namespace Caldelio
             // 
             // label64
             // 
-            this.label64.Location = new System.Drawing.Point(326, 32);
+            this.label64.Location = new System.Drawing.Point(159, 1184);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(150, 20);
             this.label64.TabIndex = 318;
@@ -3499,7 +3534,7 @@ namespace Caldelio
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(486, 32);
+            this.label61.Location = new System.Drawing.Point(162, 188);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(150, 20);
             this.label61.TabIndex = 319;
@@ -3508,7 +3543,7 @@ namespace Caldelio
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(646, 32);
+            this.label62.Location = new System.Drawing.Point(6, 214);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(150, 20);
             this.label62.TabIndex = 320;
@@ -3517,7 +3552,7 @@ namespace Caldelio
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(6, 58);
+            this.label59.Location = new System.Drawing.Point(162, 214);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(150, 20);
             this.label59.TabIndex = 321;
@@ -3526,7 +3561,7 @@ namespace Caldelio
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(166, 58);
+            this.label60.Location = new System.Drawing.Point(6, 240);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(150, 20);
             this.label60.TabIndex = 322;
@@ -3535,7 +3570,7 @@ namespace Caldelio
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(326, 58);
+            this.label42.Location = new System.Drawing.Point(162, 136);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(150, 20);
             this.label42.TabIndex = 323;
@@ -3544,7 +3579,7 @@ namespace Caldelio
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(486, 58);
+            this.label57.Location = new System.Drawing.Point(162, 240);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(150, 20);
             this.label57.TabIndex = 324;
@@ -3553,7 +3588,7 @@ namespace Caldelio
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(646, 58);
+            this.label47.Location = new System.Drawing.Point(6, 266);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
             this.label47.TabIndex = 325;
@@ -3562,7 +3597,7 @@ namespace Caldelio
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(6, 84);
+            this.label46.Location = new System.Drawing.Point(162, 266);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(150, 20);
             this.label46.TabIndex = 326;
@@ -3571,7 +3606,7 @@ namespace Caldelio
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(166, 84);
+            this.label51.Location = new System.Drawing.Point(6, 292);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
             this.label51.TabIndex = 327;
@@ -3580,7 +3615,7 @@ namespace Caldelio
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(326, 84);
+            this.label48.Location = new System.Drawing.Point(162, 292);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(150, 20);
             this.label48.TabIndex = 328;
@@ -3589,7 +3624,7 @@ namespace Caldelio
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(486, 84);
+            this.label10.Location = new System.Drawing.Point(6, 318);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(150, 20);
             this.label10.TabIndex = 329;
@@ -3598,7 +3633,7 @@ namespace Caldelio
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(646, 84);
+            this.label73.Location = new System.Drawing.Point(162, 318);
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(150, 20);
             this.label73.TabIndex = 330;
@@ -3607,7 +3642,7 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 110);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 606);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 331;
@@ -3615,7 +3650,7 @@ namespace Caldelio
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(166, 110);
+            this.label71.Location = new System.Drawing.Point(6, 344);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(150, 20);
             this.label71.TabIndex = 332;
@@ -3624,7 +3659,7 @@ namespace Caldelio
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(326, 110);
+            this.label20.Location = new System.Drawing.Point(162, 344);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(150, 20);
             this.label20.TabIndex = 333;
@@ -3633,7 +3668,7 @@ namespace Caldelio
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(486, 110);
+            this.label26.Location = new System.Drawing.Point(6, 370);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(150, 20);
             this.label26.TabIndex = 334;
@@ -3642,7 +3677,7 @@ namespace Caldelio
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(646, 110);
+            this.label16.Location = new System.Drawing.Point(162, 370);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(150, 20);
             this.label16.TabIndex = 335;
@@ -3651,7 +3686,7 @@ namespace Caldelio
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(6, 136);
+            this.label15.Location = new System.Drawing.Point(6, 396);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(150, 20);
             this.label15.TabIndex = 336;
@@ -3660,7 +3695,7 @@ namespace Caldelio
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(166, 136);
+            this.label14.Location = new System.Drawing.Point(162, 396);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(150, 20);
             this.label14.TabIndex = 337;
@@ -3669,7 +3704,7 @@ namespace Caldelio
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(6, 6);
+            this.label5.Location = new System.Drawing.Point(6, 422);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(150, 20);
             this.label5.TabIndex = 338;
@@ -3678,7 +3713,7 @@ namespace Caldelio
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(166, 6);
+            this.label17.Location = new System.Drawing.Point(162, 422);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(150, 20);
             this.label17.TabIndex = 339;
@@ -3687,7 +3722,7 @@ namespace Caldelio
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(326, 6);
+            this.label21.Location = new System.Drawing.Point(6, 448);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(150, 20);
             this.label21.TabIndex = 340;
@@ -3696,7 +3731,7 @@ namespace Caldelio
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(486, 6);
+            this.label4.Location = new System.Drawing.Point(162, 448);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(150, 20);
             this.label4.TabIndex = 341;
@@ -3705,7 +3740,7 @@ namespace Caldelio
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(646, 6);
+            this.label72.Location = new System.Drawing.Point(6, 474);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(150, 20);
             this.label72.TabIndex = 342;
@@ -3714,7 +3749,7 @@ namespace Caldelio
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(6, 32);
+            this.label1.Location = new System.Drawing.Point(162, 474);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(150, 20);
             this.label1.TabIndex = 343;
@@ -3723,7 +3758,7 @@ namespace Caldelio
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(166, 32);
+            this.label11.Location = new System.Drawing.Point(6, 500);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(150, 20);
             this.label11.TabIndex = 344;
@@ -3732,24 +3767,16 @@ namespace Caldelio
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(326, 32);
+            this.label8.Location = new System.Drawing.Point(162, 500);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(150, 20);
             this.label8.TabIndex = 345;
             this.label8.Text = "label8";
             this.label8.AutoSize = true;
             // 
-            // groupBox6
-            // 
-            this.groupBox6.Location = new System.Drawing.Point(486, 32);
-            this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(150, 80);
-            this.groupBox6.TabIndex = 346;
-            this.groupBox6.Text = "groupBox6";
-            // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 347;
@@ -3757,7 +3784,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 118);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 348;
@@ -3765,7 +3792,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(166, 118);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 349;
@@ -3773,7 +3800,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(326, 118);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 97);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 350;
@@ -3782,7 +3809,7 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(486, 118);
+            this.TbAddress.Location = new System.Drawing.Point(166, 71);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 351;
@@ -3791,7 +3818,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(646, 118);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 19);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 352;
@@ -3800,21 +3827,12 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 144);
+            this.TbModulHexa.Location = new System.Drawing.Point(166, 45);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 353;
             this.TbModulHexa.Text = "TbModulHexa";
             this.TbModulHexa.AutoSize = true;
-            // 
-            // Bt_Digital_DI2Clear
-            // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(166, 144);
-            this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
-            this.Bt_Digital_DI2Clear.TabIndex = 354;
-            this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // menuStrip1
             // 
@@ -3946,11 +3964,34 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 286);
-            this.Controls.Add(this.tabControl1);
+            this.ClientSize = new System.Drawing.Size(728, 1312);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.groupBox17);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.label45);
+            this.Controls.Add(this.label44);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox11);
+            this.Controls.Add(this.TbVAVoutput);
+            this.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.Controls.Add(this.groupBox5);
+            this.Controls.Add(this.groupBox15);
+            this.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.Tb_CO2_ActualCO2ppm);
+            this.Controls.Add(this.label65);
+            this.Controls.Add(this.label66);
+            this.Controls.Add(this.label64);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFC015";
             this.Text = "FormFC015";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -4021,33 +4062,91 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            this.groupBox17.ResumeLayout(false);
+            this.groupBox17.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.groupBox11.ResumeLayout(false);
+            this.groupBox11.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
             this.tabControl1.ResumeLayout(false);
-            this.TpTemperature.ResumeLayout(false);
-            this.TpTemperature.PerformLayout();
-            this.TpOutputs.ResumeLayout(false);
-            this.TpOutputs.PerformLayout();
             this.TbPresenceMode.ResumeLayout(false);
             this.TbPresenceMode.PerformLayout();
-            this.TbSettingsStates.ResumeLayout(false);
-            this.TbSettingsStates.PerformLayout();
-            this.TpSerialPortSettings.ResumeLayout(false);
-            this.TpSerialPortSettings.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
-            this.TpInputs.ResumeLayout(false);
-            this.TpInputs.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
             this.TpEditModes.ResumeLayout(false);
             this.TpEditModes.PerformLayout();
+            this.groupBox27.ResumeLayout(false);
+            this.groupBox27.PerformLayout();
+            this.groupBox26.ResumeLayout(false);
+            this.groupBox26.PerformLayout();
+            this.groupBox25.ResumeLayout(false);
+            this.groupBox25.PerformLayout();
+            this.groupBox24.ResumeLayout(false);
+            this.groupBox24.PerformLayout();
+            this.TbSettingsStates.ResumeLayout(false);
+            this.TbSettingsStates.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.GbControllerSettingsShowMode.ResumeLayout(false);
+            this.GbControllerSettingsShowMode.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.TpSettingsValues.ResumeLayout(false);
+            this.TpSettingsValues.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.PanelDI1.ResumeLayout(false);
+            this.PanelDI1.PerformLayout();
+            this.PanelLatchDI2.ResumeLayout(false);
+            this.PanelLatchDI2.PerformLayout();
+            this.PanelLatchDI1.ResumeLayout(false);
+            this.PanelLatchDI1.PerformLayout();
+            this.PanelDI2.ResumeLayout(false);
+            this.PanelDI2.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortSettings.ResumeLayout(false);
+            this.TpSerialPortSettings.PerformLayout();
             this.TpFanMode.ResumeLayout(false);
             this.TpFanMode.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
             this.tabPage11.ResumeLayout(false);
             this.tabPage11.PerformLayout();
             this.tabPage12.ResumeLayout(false);
             this.tabPage12.PerformLayout();
-            this.TpSettingsValues.ResumeLayout(false);
-            this.TpSettingsValues.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -4061,6 +4160,5 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbFanspeed;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
         private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverFan_Stage;
-        private System.Windows.Forms.Button Bt_Digital_DI2Clear;
     }
 }

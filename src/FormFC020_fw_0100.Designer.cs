@@ -123,7 +123,25 @@ namespace Caldelio
             this.Rb_ControllerSettings_PresenceMode_Residential = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute = new System.Windows.Forms.RadioButton();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.TpSettings = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsNumberOfFanStage = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExcercise = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsLimitation = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRoomUnit = new System.Windows.Forms.GroupBox();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
             this.Rb_ControllerSettings_TemperatureCorrection_Relative = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable = new System.Windows.Forms.RadioButton();
@@ -166,21 +184,329 @@ namespace Caldelio
             this.CbSerialPortSettingsBaudrate = new System.Windows.Forms.ComboBox();
             this.LbBaudrate = new System.Windows.Forms.Label();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.btoutheat = new System.Windows.Forms.Button();
-            this.btoutcool = new System.Windows.Forms.Button();
-            this.btoutfan1 = new System.Windows.Forms.Button();
-            this.btoutfan2 = new System.Windows.Forms.Button();
-            this.btoutfan3 = new System.Windows.Forms.Button();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            this.GbInitialization.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.TpSettings.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbControllerSettingsNumberOfFanStage.SuspendLayout();
+            this.GbControllerSettingsValveExcercise.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsLimitation.SuspendLayout();
+            this.GbControllerSettingsRoomUnit.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(159, 781);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 45);
+            this.GbInitialization.TabIndex = 137;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TpSettings);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 155;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeComfortDay);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeDepressNight);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeEconomyDepression);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeAuto);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeParty);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 377);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // TpSettings
+            // 
+            this.TpSettings.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_PotCorrrection);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_MinPotCorr);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_MaxPotCorr);
+            this.TpSettings.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSettings.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSettings.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSettings.Controls.Add(this.groupBox1);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsNumberOfFanStage);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsValveExcercise);
+            this.TpSettings.Controls.Add(this.ValvePolarityFC010);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSettings.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsLimitation);
+            this.TpSettings.Controls.Add(this.GbControllerSettingsRoomUnit);
+            this.TpSettings.AutoScroll = true;
+            this.TpSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSettings.Name = "TpSettings";
+            this.TpSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSettings.Size = new System.Drawing.Size(392, 377);
+            this.TpSettings.TabIndex = 1;
+            this.TpSettings.Text = "Settings";
+            this.TpSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 6);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 156;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 213);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 157;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(174, 213);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 158;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(6, 290);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 159;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(174, 290);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 71);
+            this.groupBox1.TabIndex = 160;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // GbControllerSettingsNumberOfFanStage
+            // 
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_3);
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_2);
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_1);
+            this.GbControllerSettingsNumberOfFanStage.Location = new System.Drawing.Point(6, 367);
+            this.GbControllerSettingsNumberOfFanStage.Name = "GbControllerSettingsNumberOfFanStage";
+            this.GbControllerSettingsNumberOfFanStage.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsNumberOfFanStage.TabIndex = 161;
+            this.GbControllerSettingsNumberOfFanStage.TabStop = false;
+            this.GbControllerSettingsNumberOfFanStage.Text = "Number of fan stage";
+            // 
+            // GbControllerSettingsValveExcercise
+            // 
+            this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
+            this.GbControllerSettingsValveExcercise.Location = new System.Drawing.Point(174, 367);
+            this.GbControllerSettingsValveExcercise.Name = "GbControllerSettingsValveExcercise";
+            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsValveExcercise.TabIndex = 162;
+            this.GbControllerSettingsValveExcercise.TabStop = false;
+            this.GbControllerSettingsValveExcercise.Text = "Valve excercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(6, 470);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 163;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(162, 547);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 164;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsLimitation
+            // 
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_Limitation);
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_AI1);
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_Average);
+            this.GbControllerSettingsLimitation.Location = new System.Drawing.Point(162, 624);
+            this.GbControllerSettingsLimitation.Name = "GbControllerSettingsLimitation";
+            this.GbControllerSettingsLimitation.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsLimitation.TabIndex = 165;
+            this.GbControllerSettingsLimitation.TabStop = false;
+            this.GbControllerSettingsLimitation.Text = "Limitation";
+            // 
+            // GbControllerSettingsRoomUnit
+            // 
+            this.GbControllerSettingsRoomUnit.Controls.Add(this.Rb_ControllerSettings_RoomUnit_UC010);
+            this.GbControllerSettingsRoomUnit.Controls.Add(this.Rb_ControllerSettings_AnalogUnit);
+            this.GbControllerSettingsRoomUnit.Location = new System.Drawing.Point(6, 727);
+            this.GbControllerSettingsRoomUnit.Name = "GbControllerSettingsRoomUnit";
+            this.GbControllerSettingsRoomUnit.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRoomUnit.TabIndex = 166;
+            this.GbControllerSettingsRoomUnit.TabStop = false;
+            this.GbControllerSettingsRoomUnit.Text = "Room unit";
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.TbSetTempCorrection);
+            this.TpTemperature.Controls.Add(this.TbSetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 377);
+            this.TpTemperature.TabIndex = 2;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.TpInputs.Controls.Add(this.CbInputsDI2regulationDI2);
+            this.TpInputs.Controls.Add(this.CbInputsDI3regulationDI3);
+            this.TpInputs.Controls.Add(this.CbInputsDI4regulationDI4);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI1);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI2);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI3);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI4);
+            this.TpInputs.Controls.Add(this.CbAI1Range);
+            this.TpInputs.Controls.Add(this.CbAI2Range);
+            this.TpInputs.Controls.Add(this.CbAI3Range);
+            this.TpInputs.Controls.Add(this.CbAI4Range);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 377);
+            this.TpInputs.TabIndex = 3;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.ChbManualoverfan);
+            this.TpOutputs.Controls.Add(this.ChbManualOverheat);
+            this.TpOutputs.Controls.Add(this.ChbManualOverCool);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualDO4);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualDO5);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.CbManualoverfan);
+            this.TpOutputs.Controls.Add(this.TbManualoverheat);
+            this.TpOutputs.Controls.Add(this.TbManualovercool);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 377);
+            this.TpOutputs.TabIndex = 4;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.CbSerialPortSettingsParity);
+            this.TpSerialPortsSettings.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 377);
+            this.TpSerialPortsSettings.TabIndex = 5;
+            this.TpSerialPortsSettings.Text = "SP settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.TpFanMode.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.TpFanMode.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(392, 377);
+            this.TpFanMode.TabIndex = 6;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
             // 
             // BtDO4
             // 
-            this.BtDO4.Location = new System.Drawing.Point(12, 12);
+            this.BtDO4.Location = new System.Drawing.Point(159, 417);
             this.BtDO4.Name = "BtDO4";
             this.BtDO4.Size = new System.Drawing.Size(150, 20);
             this.BtDO4.TabIndex = 0;
@@ -188,7 +514,7 @@ namespace Caldelio
             // 
             // BtDO5
             // 
-            this.BtDO5.Location = new System.Drawing.Point(172, 12);
+            this.BtDO5.Location = new System.Drawing.Point(3, 443);
             this.BtDO5.Name = "BtDO5";
             this.BtDO5.Size = new System.Drawing.Size(150, 20);
             this.BtDO5.TabIndex = 1;
@@ -196,23 +522,25 @@ namespace Caldelio
             // 
             // BtDOHeat
             // 
-            this.BtDOHeat.Location = new System.Drawing.Point(332, 12);
+            this.BtDOHeat.Location = new System.Drawing.Point(159, 443);
             this.BtDOHeat.Name = "BtDOHeat";
             this.BtDOHeat.Size = new System.Drawing.Size(150, 20);
             this.BtDOHeat.TabIndex = 2;
             this.BtDOHeat.Text = "BtDOHeat";
+            this.BtDOHeat.Click += new System.EventHandler(this.btoutheat_Click);
             // 
             // BtDOCool
             // 
-            this.BtDOCool.Location = new System.Drawing.Point(492, 12);
+            this.BtDOCool.Location = new System.Drawing.Point(3, 469);
             this.BtDOCool.Name = "BtDOCool";
             this.BtDOCool.Size = new System.Drawing.Size(150, 20);
             this.BtDOCool.TabIndex = 3;
             this.BtDOCool.Text = "BtDOCool";
+            this.BtDOCool.Click += new System.EventHandler(this.btoutcool_Click);
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(652, 12);
+            this.BtDI1.Location = new System.Drawing.Point(159, 469);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
             this.BtDI1.TabIndex = 4;
@@ -220,7 +548,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(12, 38);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 5;
@@ -228,7 +556,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(172, 38);
+            this.BtDI2.Location = new System.Drawing.Point(3, 495);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
             this.BtDI2.TabIndex = 6;
@@ -236,7 +564,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(332, 38);
+            this.BtInputsDI2.Location = new System.Drawing.Point(162, 6);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 7;
@@ -244,7 +572,7 @@ namespace Caldelio
             // 
             // BtChangeOver
             // 
-            this.BtChangeOver.Location = new System.Drawing.Point(492, 38);
+            this.BtChangeOver.Location = new System.Drawing.Point(159, 495);
             this.BtChangeOver.Name = "BtChangeOver";
             this.BtChangeOver.Size = new System.Drawing.Size(150, 20);
             this.BtChangeOver.TabIndex = 8;
@@ -252,7 +580,7 @@ namespace Caldelio
             // 
             // BtInputsDI3
             // 
-            this.BtInputsDI3.Location = new System.Drawing.Point(652, 38);
+            this.BtInputsDI3.Location = new System.Drawing.Point(3, 521);
             this.BtInputsDI3.Name = "BtInputsDI3";
             this.BtInputsDI3.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI3.TabIndex = 9;
@@ -260,7 +588,7 @@ namespace Caldelio
             // 
             // BtParty
             // 
-            this.BtParty.Location = new System.Drawing.Point(12, 64);
+            this.BtParty.Location = new System.Drawing.Point(159, 521);
             this.BtParty.Name = "BtParty";
             this.BtParty.Size = new System.Drawing.Size(150, 20);
             this.BtParty.TabIndex = 10;
@@ -268,7 +596,7 @@ namespace Caldelio
             // 
             // BtInputsDI4
             // 
-            this.BtInputsDI4.Location = new System.Drawing.Point(172, 64);
+            this.BtInputsDI4.Location = new System.Drawing.Point(3, 547);
             this.BtInputsDI4.Name = "BtInputsDI4";
             this.BtInputsDI4.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI4.TabIndex = 11;
@@ -276,7 +604,7 @@ namespace Caldelio
             // 
             // BtHeatReq
             // 
-            this.BtHeatReq.Location = new System.Drawing.Point(332, 64);
+            this.BtHeatReq.Location = new System.Drawing.Point(159, 547);
             this.BtHeatReq.Name = "BtHeatReq";
             this.BtHeatReq.Size = new System.Drawing.Size(150, 20);
             this.BtHeatReq.TabIndex = 12;
@@ -284,7 +612,7 @@ namespace Caldelio
             // 
             // BtCoolReq
             // 
-            this.BtCoolReq.Location = new System.Drawing.Point(492, 64);
+            this.BtCoolReq.Location = new System.Drawing.Point(3, 573);
             this.BtCoolReq.Name = "BtCoolReq";
             this.BtCoolReq.Size = new System.Drawing.Size(150, 20);
             this.BtCoolReq.TabIndex = 13;
@@ -292,7 +620,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 64);
+            this.LbModul.Location = new System.Drawing.Point(3, 53);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 14;
@@ -303,28 +631,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(12, 90);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(159, 235);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 15;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 90);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(3, 261);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 16;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(332, 90);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(159, 261);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 17;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(492, 90);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(3, 287);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 18;
@@ -332,175 +660,175 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(652, 90);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(159, 287);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 19;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(12, 116);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(3, 313);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 20;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(172, 116);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(159, 313);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 21;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(332, 116);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(3, 339);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 22;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(492, 116);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(159, 339);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 23;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(652, 116);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(3, 365);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 24;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(12, 142);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(159, 365);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 25;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(172, 142);
+            this.TbPIDHeat.Location = new System.Drawing.Point(159, 131);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 26;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(332, 142);
+            this.TbPIDCool.Location = new System.Drawing.Point(3, 157);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 27;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(492, 142);
+            this.TbFanspeed.Location = new System.Drawing.Point(159, 157);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 28;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(652, 142);
+            this.TbUCcommstate.Location = new System.Drawing.Point(3, 183);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 29;
             // 
             // TbActTempUC010
             // 
-            this.TbActTempUC010.Location = new System.Drawing.Point(12, 168);
+            this.TbActTempUC010.Location = new System.Drawing.Point(159, 573);
             this.TbActTempUC010.Name = "TbActTempUC010";
             this.TbActTempUC010.Size = new System.Drawing.Size(150, 20);
             this.TbActTempUC010.TabIndex = 30;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(172, 168);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(159, 183);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 31;
             // 
             // TbActTempFC020
             // 
-            this.TbActTempFC020.Location = new System.Drawing.Point(332, 168);
+            this.TbActTempFC020.Location = new System.Drawing.Point(3, 599);
             this.TbActTempFC020.Name = "TbActTempFC020";
             this.TbActTempFC020.Size = new System.Drawing.Size(150, 20);
             this.TbActTempFC020.TabIndex = 32;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(492, 168);
+            this.TbActMode.Location = new System.Drawing.Point(3, 209);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 33;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(652, 168);
+            this.TbSetptHeat.Location = new System.Drawing.Point(159, 209);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 34;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(12, 194);
+            this.TbSetptCool.Location = new System.Drawing.Point(3, 235);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 35;
             // 
             // TbAnalogOutput1
             // 
-            this.TbAnalogOutput1.Location = new System.Drawing.Point(172, 194);
+            this.TbAnalogOutput1.Location = new System.Drawing.Point(159, 599);
             this.TbAnalogOutput1.Name = "TbAnalogOutput1";
             this.TbAnalogOutput1.Size = new System.Drawing.Size(150, 20);
             this.TbAnalogOutput1.TabIndex = 36;
             // 
             // TbAnalogOutput2
             // 
-            this.TbAnalogOutput2.Location = new System.Drawing.Point(332, 194);
+            this.TbAnalogOutput2.Location = new System.Drawing.Point(3, 625);
             this.TbAnalogOutput2.Name = "TbAnalogOutput2";
             this.TbAnalogOutput2.Size = new System.Drawing.Size(150, 20);
             this.TbAnalogOutput2.TabIndex = 37;
             // 
             // TbInputsAI1Value
             // 
-            this.TbInputsAI1Value.Location = new System.Drawing.Point(492, 194);
+            this.TbInputsAI1Value.Location = new System.Drawing.Point(159, 625);
             this.TbInputsAI1Value.Name = "TbInputsAI1Value";
             this.TbInputsAI1Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI1Value.TabIndex = 38;
             // 
             // TbInputsAI2Value
             // 
-            this.TbInputsAI2Value.Location = new System.Drawing.Point(652, 194);
+            this.TbInputsAI2Value.Location = new System.Drawing.Point(3, 651);
             this.TbInputsAI2Value.Name = "TbInputsAI2Value";
             this.TbInputsAI2Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI2Value.TabIndex = 39;
             // 
             // TbInputsAI3Value
             // 
-            this.TbInputsAI3Value.Location = new System.Drawing.Point(12, 220);
+            this.TbInputsAI3Value.Location = new System.Drawing.Point(159, 651);
             this.TbInputsAI3Value.Name = "TbInputsAI3Value";
             this.TbInputsAI3Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI3Value.TabIndex = 40;
             // 
             // TbInputsAI4Value
             // 
-            this.TbInputsAI4Value.Location = new System.Drawing.Point(172, 220);
+            this.TbInputsAI4Value.Location = new System.Drawing.Point(3, 677);
             this.TbInputsAI4Value.Name = "TbInputsAI4Value";
             this.TbInputsAI4Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI4Value.TabIndex = 41;
             // 
             // TbSetTempCorrection
             // 
-            this.TbSetTempCorrection.Location = new System.Drawing.Point(332, 220);
+            this.TbSetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.TbSetTempCorrection.Name = "TbSetTempCorrection";
             this.TbSetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorrection.TabIndex = 42;
             // 
             // TbSetDayHeatingTemp
             // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(492, 220);
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(162, 6);
             this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
             this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDayHeatingTemp.TabIndex = 43;
@@ -510,7 +838,7 @@ namespace Caldelio
             // 
             // TbSetNightHeatingTemp
             // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(652, 220);
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
             this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetNightHeatingTemp.TabIndex = 44;
@@ -520,7 +848,7 @@ namespace Caldelio
             // 
             // TbSetDepressionHeatingTemp
             // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(12, 246);
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(162, 32);
             this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
             this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDepressionHeatingTemp.TabIndex = 45;
@@ -530,7 +858,7 @@ namespace Caldelio
             // 
             // SetDayCoolingTemp
             // 
-            this.SetDayCoolingTemp.Location = new System.Drawing.Point(172, 246);
+            this.SetDayCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
             this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.SetDayCoolingTemp.TabIndex = 46;
@@ -540,7 +868,7 @@ namespace Caldelio
             // 
             // TbSetNightCoolingTemp
             // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(332, 246);
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(162, 58);
             this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
             this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetNightCoolingTemp.TabIndex = 47;
@@ -550,7 +878,7 @@ namespace Caldelio
             // 
             // TbSetDepressionCoolingTemp
             // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(492, 246);
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 84);
             this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
             this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDepressionCoolingTemp.TabIndex = 48;
@@ -560,7 +888,7 @@ namespace Caldelio
             // 
             // TbMinRelativeTempCorrection
             // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(652, 246);
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(162, 84);
             this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
             this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbMinRelativeTempCorrection.TabIndex = 49;
@@ -570,7 +898,7 @@ namespace Caldelio
             // 
             // TbMaxRelativeTempCorrection
             // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(12, 272);
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 110);
             this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
             this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbMaxRelativeTempCorrection.TabIndex = 50;
@@ -580,7 +908,7 @@ namespace Caldelio
             // 
             // ChbManualoverfan
             // 
-            this.ChbManualoverfan.Location = new System.Drawing.Point(172, 272);
+            this.ChbManualoverfan.Location = new System.Drawing.Point(6, 6);
             this.ChbManualoverfan.Name = "ChbManualoverfan";
             this.ChbManualoverfan.Size = new System.Drawing.Size(150, 20);
             this.ChbManualoverfan.TabIndex = 51;
@@ -589,7 +917,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(332, 272);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(162, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 52;
@@ -598,7 +926,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(492, 272);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 53;
@@ -607,7 +935,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualDO4
             // 
-            this.ChbOutputsManualDO4.Location = new System.Drawing.Point(652, 272);
+            this.ChbOutputsManualDO4.Location = new System.Drawing.Point(162, 32);
             this.ChbOutputsManualDO4.Name = "ChbOutputsManualDO4";
             this.ChbOutputsManualDO4.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualDO4.TabIndex = 54;
@@ -616,7 +944,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualDO5
             // 
-            this.ChbOutputsManualDO5.Location = new System.Drawing.Point(12, 298);
+            this.ChbOutputsManualDO5.Location = new System.Drawing.Point(6, 58);
             this.ChbOutputsManualDO5.Name = "ChbOutputsManualDO5";
             this.ChbOutputsManualDO5.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualDO5.TabIndex = 55;
@@ -625,7 +953,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(172, 298);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(162, 58);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 56;
@@ -634,7 +962,7 @@ namespace Caldelio
             // 
             // CbManualoverfan
             // 
-            this.CbManualoverfan.Location = new System.Drawing.Point(332, 298);
+            this.CbManualoverfan.Location = new System.Drawing.Point(6, 84);
             this.CbManualoverfan.Name = "CbManualoverfan";
             this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
             this.CbManualoverfan.TabIndex = 57;
@@ -642,7 +970,7 @@ namespace Caldelio
             // 
             // TbManualoverheat
             // 
-            this.TbManualoverheat.Location = new System.Drawing.Point(492, 298);
+            this.TbManualoverheat.Location = new System.Drawing.Point(162, 84);
             this.TbManualoverheat.Name = "TbManualoverheat";
             this.TbManualoverheat.Size = new System.Drawing.Size(150, 20);
             this.TbManualoverheat.TabIndex = 58;
@@ -652,7 +980,7 @@ namespace Caldelio
             // 
             // TbManualovercool
             // 
-            this.TbManualovercool.Location = new System.Drawing.Point(652, 298);
+            this.TbManualovercool.Location = new System.Drawing.Point(6, 110);
             this.TbManualovercool.Name = "TbManualovercool";
             this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
             this.TbManualovercool.TabIndex = 59;
@@ -662,7 +990,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(12, 324);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 60;
@@ -670,7 +998,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(172, 324);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(162, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 61;
@@ -678,7 +1006,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(332, 324);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 62;
@@ -686,7 +1014,7 @@ namespace Caldelio
             // 
             // CbInputsDI2regulationDI2
             // 
-            this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(492, 324);
+            this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(162, 32);
             this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
             this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI2regulationDI2.TabIndex = 63;
@@ -694,7 +1022,7 @@ namespace Caldelio
             // 
             // CbInputsDI3regulationDI3
             // 
-            this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(652, 324);
+            this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
             this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI3regulationDI3.TabIndex = 64;
@@ -702,7 +1030,7 @@ namespace Caldelio
             // 
             // CbInputsDI4regulationDI4
             // 
-            this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(12, 350);
+            this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(162, 58);
             this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
             this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI4regulationDI4.TabIndex = 65;
@@ -710,7 +1038,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(172, 350);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 84);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 66;
@@ -718,7 +1046,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(332, 350);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(162, 84);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 67;
@@ -726,7 +1054,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI3
             // 
-            this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(492, 350);
+            this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(6, 110);
             this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
             this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI3.TabIndex = 68;
@@ -734,7 +1062,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI4
             // 
-            this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(652, 350);
+            this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(162, 110);
             this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
             this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI4.TabIndex = 69;
@@ -742,15 +1070,16 @@ namespace Caldelio
             // 
             // BtDOFan1
             // 
-            this.BtDOFan1.Location = new System.Drawing.Point(12, 376);
+            this.BtDOFan1.Location = new System.Drawing.Point(159, 677);
             this.BtDOFan1.Name = "BtDOFan1";
             this.BtDOFan1.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan1.TabIndex = 70;
             this.BtDOFan1.Text = "BtDOFan1";
+            this.BtDOFan1.Click += new System.EventHandler(this.btoutfan1_Click);
             // 
             // CbAI1Range
             // 
-            this.CbAI1Range.Location = new System.Drawing.Point(172, 376);
+            this.CbAI1Range.Location = new System.Drawing.Point(6, 136);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI1Range.TabIndex = 71;
@@ -758,7 +1087,7 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
-            this.CbAI2Range.Location = new System.Drawing.Point(332, 376);
+            this.CbAI2Range.Location = new System.Drawing.Point(162, 136);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI2Range.TabIndex = 72;
@@ -766,7 +1095,7 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
-            this.CbAI3Range.Location = new System.Drawing.Point(492, 376);
+            this.CbAI3Range.Location = new System.Drawing.Point(6, 162);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI3Range.TabIndex = 73;
@@ -774,7 +1103,7 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
-            this.CbAI4Range.Location = new System.Drawing.Point(652, 376);
+            this.CbAI4Range.Location = new System.Drawing.Point(162, 162);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI4Range.TabIndex = 74;
@@ -782,23 +1111,25 @@ namespace Caldelio
             // 
             // BtDOFan2
             // 
-            this.BtDOFan2.Location = new System.Drawing.Point(12, 402);
+            this.BtDOFan2.Location = new System.Drawing.Point(3, 703);
             this.BtDOFan2.Name = "BtDOFan2";
             this.BtDOFan2.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan2.TabIndex = 75;
             this.BtDOFan2.Text = "BtDOFan2";
+            this.BtDOFan2.Click += new System.EventHandler(this.btoutfan2_Click);
             // 
             // BtDOFan3
             // 
-            this.BtDOFan3.Location = new System.Drawing.Point(172, 402);
+            this.BtDOFan3.Location = new System.Drawing.Point(159, 703);
             this.BtDOFan3.Name = "BtDOFan3";
             this.BtDOFan3.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan3.TabIndex = 76;
             this.BtDOFan3.Text = "BtDOFan3";
+            this.BtDOFan3.Click += new System.EventHandler(this.btoutfan3_Click);
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(332, 402);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 77;
@@ -807,7 +1138,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PotCorrrection
             // 
-            this.Tb_ControllerSettings_PotCorrrection.Location = new System.Drawing.Point(492, 402);
+            this.Tb_ControllerSettings_PotCorrrection.Location = new System.Drawing.Point(174, 6);
             this.Tb_ControllerSettings_PotCorrrection.Name = "Tb_ControllerSettings_PotCorrrection";
             this.Tb_ControllerSettings_PotCorrrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PotCorrrection.TabIndex = 78;
@@ -817,7 +1148,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(652, 402);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 83);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 79;
@@ -827,7 +1158,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_OutTempSensorCorr
             // 
-            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(12, 428);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(162, 83);
             this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
             this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 80;
@@ -837,7 +1168,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_MinPotCorr
             // 
-            this.Tb_ControllerSettings_MinPotCorr.Location = new System.Drawing.Point(172, 428);
+            this.Tb_ControllerSettings_MinPotCorr.Location = new System.Drawing.Point(6, 109);
             this.Tb_ControllerSettings_MinPotCorr.Name = "Tb_ControllerSettings_MinPotCorr";
             this.Tb_ControllerSettings_MinPotCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_MinPotCorr.TabIndex = 81;
@@ -847,7 +1178,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(332, 428);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(162, 109);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 82;
@@ -857,7 +1188,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(492, 428);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 135);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 83;
@@ -867,7 +1198,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_MaxPotCorr
             // 
-            this.Tb_ControllerSettings_MaxPotCorr.Location = new System.Drawing.Point(652, 428);
+            this.Tb_ControllerSettings_MaxPotCorr.Location = new System.Drawing.Point(162, 135);
             this.Tb_ControllerSettings_MaxPotCorr.Name = "Tb_ControllerSettings_MaxPotCorr";
             this.Tb_ControllerSettings_MaxPotCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_MaxPotCorr.TabIndex = 84;
@@ -877,7 +1208,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(12, 454);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 161);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 85;
@@ -886,7 +1217,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 454);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(162, 161);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 86;
@@ -895,7 +1226,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(332, 454);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 187);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 87;
@@ -904,7 +1235,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(492, 454);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(162, 187);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 88;
@@ -914,7 +1245,7 @@ namespace Caldelio
             // 
             // RbPresenceModeComfortDay
             // 
-            this.RbPresenceModeComfortDay.Location = new System.Drawing.Point(652, 454);
+            this.RbPresenceModeComfortDay.Location = new System.Drawing.Point(6, 6);
             this.RbPresenceModeComfortDay.Name = "RbPresenceModeComfortDay";
             this.RbPresenceModeComfortDay.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeComfortDay.TabIndex = 89;
@@ -923,7 +1254,7 @@ namespace Caldelio
             // 
             // RbPresenceModeDepressNight
             // 
-            this.RbPresenceModeDepressNight.Location = new System.Drawing.Point(12, 480);
+            this.RbPresenceModeDepressNight.Location = new System.Drawing.Point(162, 6);
             this.RbPresenceModeDepressNight.Name = "RbPresenceModeDepressNight";
             this.RbPresenceModeDepressNight.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeDepressNight.TabIndex = 90;
@@ -932,7 +1263,7 @@ namespace Caldelio
             // 
             // RbPresenceModeEconomyDepression
             // 
-            this.RbPresenceModeEconomyDepression.Location = new System.Drawing.Point(172, 480);
+            this.RbPresenceModeEconomyDepression.Location = new System.Drawing.Point(6, 32);
             this.RbPresenceModeEconomyDepression.Name = "RbPresenceModeEconomyDepression";
             this.RbPresenceModeEconomyDepression.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeEconomyDepression.TabIndex = 91;
@@ -941,7 +1272,7 @@ namespace Caldelio
             // 
             // RbPresenceModeAuto
             // 
-            this.RbPresenceModeAuto.Location = new System.Drawing.Point(332, 480);
+            this.RbPresenceModeAuto.Location = new System.Drawing.Point(162, 32);
             this.RbPresenceModeAuto.Name = "RbPresenceModeAuto";
             this.RbPresenceModeAuto.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeAuto.TabIndex = 92;
@@ -950,7 +1281,7 @@ namespace Caldelio
             // 
             // RbPresenceModeParty
             // 
-            this.RbPresenceModeParty.Location = new System.Drawing.Point(492, 480);
+            this.RbPresenceModeParty.Location = new System.Drawing.Point(6, 58);
             this.RbPresenceModeParty.Name = "RbPresenceModeParty";
             this.RbPresenceModeParty.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeParty.TabIndex = 93;
@@ -959,7 +1290,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(652, 480);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 94;
@@ -968,7 +1299,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(12, 506);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(162, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 95;
@@ -977,7 +1308,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(172, 506);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 96;
@@ -986,7 +1317,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(332, 506);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 97;
@@ -995,7 +1326,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(492, 506);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 98;
@@ -1004,7 +1335,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(652, 506);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(162, 58);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 99;
@@ -1013,7 +1344,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(12, 532);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 84);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 100;
@@ -1022,7 +1353,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(172, 532);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(162, 84);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 101;
@@ -1031,7 +1362,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(332, 532);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 110);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 102;
@@ -1040,7 +1371,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(492, 532);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(162, 110);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 103;
@@ -1049,7 +1380,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(652, 532);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 104;
@@ -1057,7 +1388,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(12, 558);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 105;
@@ -1066,24 +1397,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TemperatureCorrection_Absolute
             // 
-            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Location = new System.Drawing.Point(172, 558);
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Name = "Rb_ControllerSettings_TemperatureCorrection_Absolute";
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.TabIndex = 106;
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Text = "Rb_ControllerSettings_TemperatureCorrection_Absolute";
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TemperatureCorrection_Absolute_CheckedChanged);
             // 
-            // tabControl1
-            // 
-            this.tabControl1.Location = new System.Drawing.Point(332, 558);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
-            this.tabControl1.TabIndex = 107;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
             // Rb_ControllerSettings_TemperatureCorrection_Relative
             // 
-            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Location = new System.Drawing.Point(492, 558);
+            this.Rb_ControllerSettings_TemperatureCorrection_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TemperatureCorrection_Relative.Name = "Rb_ControllerSettings_TemperatureCorrection_Relative";
             this.Rb_ControllerSettings_TemperatureCorrection_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TemperatureCorrection_Relative.TabIndex = 108;
@@ -1091,7 +1414,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(652, 558);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 109;
@@ -1100,7 +1423,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(12, 584);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 110;
@@ -1108,7 +1431,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(172, 584);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 111;
@@ -1117,7 +1440,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(332, 584);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 112;
@@ -1125,7 +1448,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_3.Location = new System.Drawing.Point(492, 584);
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberOfFanStage_3.Name = "Rb_ControllerSettings_NumberOfFanStage_3";
             this.Rb_ControllerSettings_NumberOfFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_3.TabIndex = 113;
@@ -1134,7 +1457,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_2.Location = new System.Drawing.Point(652, 584);
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_NumberOfFanStage_2.Name = "Rb_ControllerSettings_NumberOfFanStage_2";
             this.Rb_ControllerSettings_NumberOfFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_2.TabIndex = 114;
@@ -1143,7 +1466,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_1.Location = new System.Drawing.Point(12, 610);
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_NumberOfFanStage_1.Name = "Rb_ControllerSettings_NumberOfFanStage_1";
             this.Rb_ControllerSettings_NumberOfFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_1.TabIndex = 115;
@@ -1152,7 +1475,7 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(172, 610);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 19);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 116;
@@ -1160,7 +1483,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_On
             // 
-            this.Rb_ControllerSettings_ValveExcercise_On.Location = new System.Drawing.Point(332, 610);
+            this.Rb_ControllerSettings_ValveExcercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_On.Name = "Rb_ControllerSettings_ValveExcercise_On";
             this.Rb_ControllerSettings_ValveExcercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_On.TabIndex = 117;
@@ -1169,7 +1492,7 @@ namespace Caldelio
             // 
             // Chb1600Ohm
             // 
-            this.Chb1600Ohm.Location = new System.Drawing.Point(492, 610);
+            this.Chb1600Ohm.Location = new System.Drawing.Point(3, 729);
             this.Chb1600Ohm.Name = "Chb1600Ohm";
             this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb1600Ohm.TabIndex = 118;
@@ -1177,7 +1500,7 @@ namespace Caldelio
             // 
             // Chb5000Ohm
             // 
-            this.Chb5000Ohm.Location = new System.Drawing.Point(652, 610);
+            this.Chb5000Ohm.Location = new System.Drawing.Point(159, 729);
             this.Chb5000Ohm.Name = "Chb5000Ohm";
             this.Chb5000Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb5000Ohm.TabIndex = 119;
@@ -1185,7 +1508,7 @@ namespace Caldelio
             // 
             // Chb10V
             // 
-            this.Chb10V.Location = new System.Drawing.Point(12, 636);
+            this.Chb10V.Location = new System.Drawing.Point(3, 755);
             this.Chb10V.Name = "Chb10V";
             this.Chb10V.Size = new System.Drawing.Size(150, 20);
             this.Chb10V.TabIndex = 120;
@@ -1193,7 +1516,7 @@ namespace Caldelio
             // 
             // Chb20mA
             // 
-            this.Chb20mA.Location = new System.Drawing.Point(172, 636);
+            this.Chb20mA.Location = new System.Drawing.Point(159, 755);
             this.Chb20mA.Name = "Chb20mA";
             this.Chb20mA.Size = new System.Drawing.Size(150, 20);
             this.Chb20mA.TabIndex = 121;
@@ -1201,7 +1524,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(332, 636);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 122;
@@ -1210,7 +1533,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(492, 636);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 123;
@@ -1218,7 +1541,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(652, 636);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(174, 470);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 124;
@@ -1228,7 +1551,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(12, 662);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 547);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 125;
@@ -1238,7 +1561,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(172, 662);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 126;
@@ -1247,7 +1570,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(332, 662);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 624);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 127;
@@ -1257,7 +1580,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(492, 662);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 128;
@@ -1265,7 +1588,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_Limitation
             // 
-            this.Rb_ControllerSettings_Limitation_Limitation.Location = new System.Drawing.Point(652, 662);
+            this.Rb_ControllerSettings_Limitation_Limitation.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Limitation_Limitation.Name = "Rb_ControllerSettings_Limitation_Limitation";
             this.Rb_ControllerSettings_Limitation_Limitation.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_Limitation.TabIndex = 129;
@@ -1274,7 +1597,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_AI1
             // 
-            this.Rb_ControllerSettings_Limitation_AI1.Location = new System.Drawing.Point(12, 688);
+            this.Rb_ControllerSettings_Limitation_AI1.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Limitation_AI1.Name = "Rb_ControllerSettings_Limitation_AI1";
             this.Rb_ControllerSettings_Limitation_AI1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_AI1.TabIndex = 130;
@@ -1283,7 +1606,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_Average
             // 
-            this.Rb_ControllerSettings_Limitation_Average.Location = new System.Drawing.Point(172, 688);
+            this.Rb_ControllerSettings_Limitation_Average.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_Limitation_Average.Name = "Rb_ControllerSettings_Limitation_Average";
             this.Rb_ControllerSettings_Limitation_Average.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_Average.TabIndex = 131;
@@ -1292,7 +1615,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RoomUnit_UC010
             // 
-            this.Rb_ControllerSettings_RoomUnit_UC010.Location = new System.Drawing.Point(332, 688);
+            this.Rb_ControllerSettings_RoomUnit_UC010.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RoomUnit_UC010.Name = "Rb_ControllerSettings_RoomUnit_UC010";
             this.Rb_ControllerSettings_RoomUnit_UC010.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RoomUnit_UC010.TabIndex = 132;
@@ -1301,7 +1624,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AnalogUnit
             // 
-            this.Rb_ControllerSettings_AnalogUnit.Location = new System.Drawing.Point(492, 688);
+            this.Rb_ControllerSettings_AnalogUnit.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AnalogUnit.Name = "Rb_ControllerSettings_AnalogUnit";
             this.Rb_ControllerSettings_AnalogUnit.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AnalogUnit.TabIndex = 133;
@@ -1309,7 +1632,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(652, 688);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 134;
@@ -1317,7 +1640,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 714);
+            this.PbMaxSize.Location = new System.Drawing.Point(3, 391);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 135;
@@ -1325,23 +1648,15 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(172, 714);
+            this.PbMinSize.Location = new System.Drawing.Point(159, 391);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 136;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Location = new System.Drawing.Point(332, 714);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 137;
-            this.GbInitialization.Text = "GbInitialization";
-            // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(492, 714);
+            this.BtSynchronize.Location = new System.Drawing.Point(3, 417);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 138;
@@ -1350,7 +1665,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(652, 714);
+            this.CbNewAddress.Location = new System.Drawing.Point(159, 79);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 139;
@@ -1361,7 +1676,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(12, 800);
+            this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 140;
@@ -1369,14 +1684,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(172, 800);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(159, 27);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 141;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(332, 800);
+            this.LbFirmware.Location = new System.Drawing.Point(3, 27);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 142;
@@ -1385,82 +1700,37 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(492, 800);
+            this.TbModulHexa.Location = new System.Drawing.Point(159, 53);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 143;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(652, 800);
+            this.TbAddress.Location = new System.Drawing.Point(3, 79);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 144;
             // 
             // CbSerialPortSettingsBaudrate
             // 
-            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(12, 826);
+            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(3, 781);
             this.CbSerialPortSettingsBaudrate.Name = "CbSerialPortSettingsBaudrate";
             this.CbSerialPortSettingsBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsBaudrate.TabIndex = 145;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(172, 826);
+            this.LbBaudrate.Location = new System.Drawing.Point(3, 105);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 146;
             this.LbBaudrate.Text = "LbBaudrate";
             this.LbBaudrate.AutoSize = true;
             // 
-            // btoutheat
-            // 
-            this.btoutheat.Location = new System.Drawing.Point(332, 826);
-            this.btoutheat.Name = "btoutheat";
-            this.btoutheat.Size = new System.Drawing.Size(150, 20);
-            this.btoutheat.TabIndex = 147;
-            this.btoutheat.Text = "btoutheat";
-            this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
-            // 
-            // btoutcool
-            // 
-            this.btoutcool.Location = new System.Drawing.Point(492, 826);
-            this.btoutcool.Name = "btoutcool";
-            this.btoutcool.Size = new System.Drawing.Size(150, 20);
-            this.btoutcool.TabIndex = 148;
-            this.btoutcool.Text = "btoutcool";
-            this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
-            // 
-            // btoutfan1
-            // 
-            this.btoutfan1.Location = new System.Drawing.Point(652, 826);
-            this.btoutfan1.Name = "btoutfan1";
-            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan1.TabIndex = 149;
-            this.btoutfan1.Text = "btoutfan1";
-            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
-            // 
-            // btoutfan2
-            // 
-            this.btoutfan2.Location = new System.Drawing.Point(12, 852);
-            this.btoutfan2.Name = "btoutfan2";
-            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan2.TabIndex = 150;
-            this.btoutfan2.Text = "btoutfan2";
-            this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
-            // 
-            // btoutfan3
-            // 
-            this.btoutfan3.Location = new System.Drawing.Point(172, 852);
-            this.btoutfan3.Name = "btoutfan3";
-            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan3.TabIndex = 151;
-            this.btoutfan3.Text = "btoutfan3";
-            this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
-            // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(332, 852);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 152;
@@ -1532,25 +1802,27 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(728, 857);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.BtDO4);
-            this.Controls.Add(this.BtDO5);
-            this.Controls.Add(this.BtDOHeat);
-            this.Controls.Add(this.BtDOCool);
-            this.Controls.Add(this.BtDI1);
-            this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.BtDI2);
-            this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.BtChangeOver);
-            this.Controls.Add(this.BtInputsDI3);
-            this.Controls.Add(this.BtParty);
-            this.Controls.Add(this.BtInputsDI4);
-            this.Controls.Add(this.BtHeatReq);
-            this.Controls.Add(this.BtCoolReq);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbModul);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.Tb_RTC_Time);
             this.Controls.Add(this.Tb_RTC_Day);
             this.Controls.Add(this.Tb_RTC_Date);
@@ -1562,133 +1834,39 @@ namespace Caldelio
             this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeYear);
             this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.BtDO4);
+            this.Controls.Add(this.BtDO5);
+            this.Controls.Add(this.BtDOHeat);
+            this.Controls.Add(this.BtDOCool);
+            this.Controls.Add(this.BtDI1);
+            this.Controls.Add(this.BtDI2);
+            this.Controls.Add(this.BtChangeOver);
+            this.Controls.Add(this.BtInputsDI3);
+            this.Controls.Add(this.BtParty);
+            this.Controls.Add(this.BtInputsDI4);
+            this.Controls.Add(this.BtHeatReq);
+            this.Controls.Add(this.BtCoolReq);
             this.Controls.Add(this.TbActTempUC010);
-            this.Controls.Add(this.TbOutsideTemp);
             this.Controls.Add(this.TbActTempFC020);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbAnalogOutput1);
             this.Controls.Add(this.TbAnalogOutput2);
             this.Controls.Add(this.TbInputsAI1Value);
             this.Controls.Add(this.TbInputsAI2Value);
             this.Controls.Add(this.TbInputsAI3Value);
             this.Controls.Add(this.TbInputsAI4Value);
-            this.Controls.Add(this.TbSetTempCorrection);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.SetDayCoolingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.ChbManualoverfan);
-            this.Controls.Add(this.ChbManualOverheat);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbOutputsManualDO4);
-            this.Controls.Add(this.ChbOutputsManualDO5);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.CbManualoverfan);
-            this.Controls.Add(this.TbManualoverheat);
-            this.Controls.Add(this.TbManualovercool);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI2regulationDI2);
-            this.Controls.Add(this.CbInputsDI3regulationDI3);
-            this.Controls.Add(this.CbInputsDI4regulationDI4);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI3);
-            this.Controls.Add(this.CbInputsNormalStateDI4);
             this.Controls.Add(this.BtDOFan1);
-            this.Controls.Add(this.CbAI1Range);
-            this.Controls.Add(this.CbAI2Range);
-            this.Controls.Add(this.CbAI3Range);
-            this.Controls.Add(this.CbAI4Range);
             this.Controls.Add(this.BtDOFan2);
             this.Controls.Add(this.BtDOFan3);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Tb_ControllerSettings_PotCorrrection);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_MinPotCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_ControllerSettings_MaxPotCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.Controls.Add(this.RbPresenceModeComfortDay);
-            this.Controls.Add(this.RbPresenceModeDepressNight);
-            this.Controls.Add(this.RbPresenceModeEconomyDepression);
-            this.Controls.Add(this.RbPresenceModeAuto);
-            this.Controls.Add(this.RbPresenceModeParty);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Absolute);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_3);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_2);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_1);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
             this.Controls.Add(this.Chb1600Ohm);
             this.Controls.Add(this.Chb5000Ohm);
             this.Controls.Add(this.Chb10V);
             this.Controls.Add(this.Chb20mA);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Limitation);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_AI1);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Average);
-            this.Controls.Add(this.Rb_ControllerSettings_RoomUnit_UC010);
-            this.Controls.Add(this.Rb_ControllerSettings_AnalogUnit);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.CbSerialPortSettingsBaudrate);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFC020_fw_0100";
             this.Text = "FormFC020_fw_0100";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -1697,6 +1875,45 @@ namespace Caldelio
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.TpSettings.ResumeLayout(false);
+            this.TpSettings.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbControllerSettingsNumberOfFanStage.ResumeLayout(false);
+            this.GbControllerSettingsNumberOfFanStage.PerformLayout();
+            this.GbControllerSettingsValveExcercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExcercise.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsLimitation.ResumeLayout(false);
+            this.GbControllerSettingsLimitation.PerformLayout();
+            this.GbControllerSettingsRoomUnit.ResumeLayout(false);
+            this.GbControllerSettingsRoomUnit.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1814,7 +2031,25 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Residential;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TemperatureCorrection_Absolute;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage TpSettings;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsNumberOfFanStage;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExcercise;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsLimitation;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRoomUnit;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TemperatureCorrection_Relative;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Disable;
@@ -1857,11 +2092,6 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox CbSerialPortSettingsBaudrate;
         private System.Windows.Forms.Label LbBaudrate;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
-        private System.Windows.Forms.Button btoutheat;
-        private System.Windows.Forms.Button btoutcool;
-        private System.Windows.Forms.Button btoutfan1;
-        private System.Windows.Forms.Button btoutfan2;
-        private System.Windows.Forms.Button btoutfan3;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;

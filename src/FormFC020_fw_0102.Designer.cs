@@ -173,7 +173,25 @@ namespace Caldelio
             this.Rb_ControllerSettings_QuickEditMode_Presence = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_QuickEditMode_Fan = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_Slave_Enable = new System.Windows.Forms.RadioButton();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsNumberOfFanStage = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExcercise = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsLimitation = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRoomUnit = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbFanModeSet = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.LbFirmware = new System.Windows.Forms.Label();
@@ -188,11 +206,306 @@ namespace Caldelio
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbControllerSettingsNumberOfFanStage.SuspendLayout();
+            this.GbControllerSettingsValveExcercise.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsLimitation.SuspendLayout();
+            this.GbControllerSettingsRoomUnit.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbFanModeSet.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(3, 781);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 167;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(3, 832);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 168;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(3, 883);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 169;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Location = new System.Drawing.Point(3, 934);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 45);
+            this.groupBox1.TabIndex = 170;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // GbControllerSettingsNumberOfFanStage
+            // 
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_1);
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_2);
+            this.GbControllerSettingsNumberOfFanStage.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_3);
+            this.GbControllerSettingsNumberOfFanStage.Location = new System.Drawing.Point(3, 985);
+            this.GbControllerSettingsNumberOfFanStage.Name = "GbControllerSettingsNumberOfFanStage";
+            this.GbControllerSettingsNumberOfFanStage.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsNumberOfFanStage.TabIndex = 171;
+            this.GbControllerSettingsNumberOfFanStage.TabStop = false;
+            this.GbControllerSettingsNumberOfFanStage.Text = "Number of fan stage";
+            // 
+            // GbControllerSettingsValveExcercise
+            // 
+            this.GbControllerSettingsValveExcercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
+            this.GbControllerSettingsValveExcercise.Location = new System.Drawing.Point(3, 1088);
+            this.GbControllerSettingsValveExcercise.Name = "GbControllerSettingsValveExcercise";
+            this.GbControllerSettingsValveExcercise.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsValveExcercise.TabIndex = 172;
+            this.GbControllerSettingsValveExcercise.TabStop = false;
+            this.GbControllerSettingsValveExcercise.Text = "Valve excercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(3, 1139);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 45);
+            this.ValvePolarityFC010.TabIndex = 173;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsLimitation
+            // 
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_Limitation);
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_AI1);
+            this.GbControllerSettingsLimitation.Controls.Add(this.Rb_ControllerSettings_Limitation_Average);
+            this.GbControllerSettingsLimitation.Location = new System.Drawing.Point(3, 1190);
+            this.GbControllerSettingsLimitation.Name = "GbControllerSettingsLimitation";
+            this.GbControllerSettingsLimitation.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsLimitation.TabIndex = 174;
+            this.GbControllerSettingsLimitation.TabStop = false;
+            this.GbControllerSettingsLimitation.Text = "Limitation";
+            // 
+            // GbControllerSettingsRoomUnit
+            // 
+            this.GbControllerSettingsRoomUnit.Controls.Add(this.Rb_ControllerSettings_RoomUnit_UC010);
+            this.GbControllerSettingsRoomUnit.Location = new System.Drawing.Point(3, 1293);
+            this.GbControllerSettingsRoomUnit.Name = "GbControllerSettingsRoomUnit";
+            this.GbControllerSettingsRoomUnit.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsRoomUnit.TabIndex = 175;
+            this.GbControllerSettingsRoomUnit.TabStop = false;
+            this.GbControllerSettingsRoomUnit.Text = "Room unit";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(3, 1500);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 45);
+            this.GbControllerSettingsFancoilType.TabIndex = 176;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbFanModeSet
+            // 
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.GbFanModeSet.Location = new System.Drawing.Point(3, 1551);
+            this.GbFanModeSet.Name = "GbFanModeSet";
+            this.GbFanModeSet.Size = new System.Drawing.Size(162, 149);
+            this.GbFanModeSet.TabIndex = 177;
+            this.GbFanModeSet.TabStop = false;
+            this.GbFanModeSet.Text = "Fan mode set";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(159, 1758);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(162, 97);
+            this.groupBox6.TabIndex = 178;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(3, 1861);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 179;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(3, 1938);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 45);
+            this.GbInitialization.TabIndex = 89;
+            this.GbInitialization.Text = "GbInitialization";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 180;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeComfortDay);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeDepressNight);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeEconomyDepression);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeAuto);
+            this.TpPresenceMode.Controls.Add(this.RbPresenceModeParty);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_Time);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TpPresenceMode.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 377);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.TbSetTempCorrection);
+            this.TpTemperature.Controls.Add(this.TbSetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbSetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.TbMinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.TbMaxRelativeTempCorrection);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 377);
+            this.TpTemperature.TabIndex = 1;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.TpInputs.Controls.Add(this.CbInputsDI2regulationDI2);
+            this.TpInputs.Controls.Add(this.CbInputsDI3regulationDI3);
+            this.TpInputs.Controls.Add(this.CbInputsDI4regulationDI4);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI1);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI2);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI3);
+            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI4);
+            this.TpInputs.Controls.Add(this.CbAI1Range);
+            this.TpInputs.Controls.Add(this.CbAI2Range);
+            this.TpInputs.Controls.Add(this.CbAI3Range);
+            this.TpInputs.Controls.Add(this.CbAI4Range);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 377);
+            this.TpInputs.TabIndex = 2;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.ChbManualoverfan);
+            this.TpOutputs.Controls.Add(this.ChbManualOverheat);
+            this.TpOutputs.Controls.Add(this.ChbManualOverCool);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualDO4);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualDO5);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.CbManualoverfan);
+            this.TpOutputs.Controls.Add(this.TbManualoverheat);
+            this.TpOutputs.Controls.Add(this.TbManualovercool);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 377);
+            this.TpOutputs.TabIndex = 3;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.CbSerialPortSettingsParity);
+            this.TpSerialPortsSettings.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_Backlight_Mode);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_Backlight_LCD);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_Backlight_Knob);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.TpSerialPortsSettings.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 377);
+            this.TpSerialPortsSettings.TabIndex = 4;
+            this.TpSerialPortsSettings.Text = "SP settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
             // 
             // BtDO5
             // 
-            this.BtDO5.Location = new System.Drawing.Point(12, 12);
+            this.BtDO5.Location = new System.Drawing.Point(159, 417);
             this.BtDO5.Name = "BtDO5";
             this.BtDO5.Size = new System.Drawing.Size(150, 20);
             this.BtDO5.TabIndex = 0;
@@ -200,7 +513,7 @@ namespace Caldelio
             // 
             // BtDOHeat
             // 
-            this.BtDOHeat.Location = new System.Drawing.Point(172, 12);
+            this.BtDOHeat.Location = new System.Drawing.Point(3, 443);
             this.BtDOHeat.Name = "BtDOHeat";
             this.BtDOHeat.Size = new System.Drawing.Size(150, 20);
             this.BtDOHeat.TabIndex = 1;
@@ -208,7 +521,7 @@ namespace Caldelio
             // 
             // BtDOCool
             // 
-            this.BtDOCool.Location = new System.Drawing.Point(332, 12);
+            this.BtDOCool.Location = new System.Drawing.Point(159, 443);
             this.BtDOCool.Name = "BtDOCool";
             this.BtDOCool.Size = new System.Drawing.Size(150, 20);
             this.BtDOCool.TabIndex = 2;
@@ -216,7 +529,7 @@ namespace Caldelio
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(492, 12);
+            this.BtDI1.Location = new System.Drawing.Point(3, 469);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
             this.BtDI1.TabIndex = 3;
@@ -224,7 +537,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(652, 12);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 4;
@@ -232,7 +545,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(12, 38);
+            this.BtDI2.Location = new System.Drawing.Point(159, 469);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
             this.BtDI2.TabIndex = 5;
@@ -240,7 +553,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(172, 38);
+            this.BtInputsDI2.Location = new System.Drawing.Point(162, 6);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 6;
@@ -248,7 +561,7 @@ namespace Caldelio
             // 
             // BtChangeOver
             // 
-            this.BtChangeOver.Location = new System.Drawing.Point(332, 38);
+            this.BtChangeOver.Location = new System.Drawing.Point(3, 495);
             this.BtChangeOver.Name = "BtChangeOver";
             this.BtChangeOver.Size = new System.Drawing.Size(150, 20);
             this.BtChangeOver.TabIndex = 7;
@@ -256,7 +569,7 @@ namespace Caldelio
             // 
             // BtInputsDI3
             // 
-            this.BtInputsDI3.Location = new System.Drawing.Point(492, 38);
+            this.BtInputsDI3.Location = new System.Drawing.Point(159, 495);
             this.BtInputsDI3.Name = "BtInputsDI3";
             this.BtInputsDI3.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI3.TabIndex = 8;
@@ -264,7 +577,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 38);
+            this.LbModul.Location = new System.Drawing.Point(3, 53);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 9;
@@ -275,7 +588,7 @@ namespace Caldelio
             // 
             // BtParty
             // 
-            this.BtParty.Location = new System.Drawing.Point(12, 64);
+            this.BtParty.Location = new System.Drawing.Point(3, 521);
             this.BtParty.Name = "BtParty";
             this.BtParty.Size = new System.Drawing.Size(150, 20);
             this.BtParty.TabIndex = 10;
@@ -283,7 +596,7 @@ namespace Caldelio
             // 
             // BtInputsDI4
             // 
-            this.BtInputsDI4.Location = new System.Drawing.Point(172, 64);
+            this.BtInputsDI4.Location = new System.Drawing.Point(159, 521);
             this.BtInputsDI4.Name = "BtInputsDI4";
             this.BtInputsDI4.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI4.TabIndex = 11;
@@ -291,7 +604,7 @@ namespace Caldelio
             // 
             // BtHeatReq
             // 
-            this.BtHeatReq.Location = new System.Drawing.Point(332, 64);
+            this.BtHeatReq.Location = new System.Drawing.Point(3, 547);
             this.BtHeatReq.Name = "BtHeatReq";
             this.BtHeatReq.Size = new System.Drawing.Size(150, 20);
             this.BtHeatReq.TabIndex = 12;
@@ -299,7 +612,7 @@ namespace Caldelio
             // 
             // BtCoolReq
             // 
-            this.BtCoolReq.Location = new System.Drawing.Point(492, 64);
+            this.BtCoolReq.Location = new System.Drawing.Point(159, 547);
             this.BtCoolReq.Name = "BtCoolReq";
             this.BtCoolReq.Size = new System.Drawing.Size(150, 20);
             this.BtCoolReq.TabIndex = 13;
@@ -307,28 +620,28 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(652, 64);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(159, 235);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 14;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(12, 90);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(3, 261);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 15;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(172, 90);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(159, 261);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 16;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(332, 90);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(3, 287);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 17;
@@ -336,175 +649,175 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 90);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(159, 287);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 18;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(652, 90);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(3, 313);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 19;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(12, 116);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(159, 313);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 20;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(172, 116);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(3, 339);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 21;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(332, 116);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(159, 339);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 22;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(492, 116);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(3, 365);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 23;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(652, 116);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(159, 365);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 24;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(12, 142);
+            this.TbPIDHeat.Location = new System.Drawing.Point(159, 131);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 25;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(172, 142);
+            this.TbPIDCool.Location = new System.Drawing.Point(3, 157);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 26;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(332, 142);
+            this.TbFanspeed.Location = new System.Drawing.Point(159, 157);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 27;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(492, 142);
+            this.TbUCcommstate.Location = new System.Drawing.Point(3, 183);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 28;
             // 
             // TbActTempUC010
             // 
-            this.TbActTempUC010.Location = new System.Drawing.Point(652, 142);
+            this.TbActTempUC010.Location = new System.Drawing.Point(3, 573);
             this.TbActTempUC010.Name = "TbActTempUC010";
             this.TbActTempUC010.Size = new System.Drawing.Size(150, 20);
             this.TbActTempUC010.TabIndex = 29;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(12, 168);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(159, 183);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 30;
             // 
             // TbActTempFC020
             // 
-            this.TbActTempFC020.Location = new System.Drawing.Point(172, 168);
+            this.TbActTempFC020.Location = new System.Drawing.Point(159, 573);
             this.TbActTempFC020.Name = "TbActTempFC020";
             this.TbActTempFC020.Size = new System.Drawing.Size(150, 20);
             this.TbActTempFC020.TabIndex = 31;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(332, 168);
+            this.TbActMode.Location = new System.Drawing.Point(3, 209);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 32;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(492, 168);
+            this.TbSetptHeat.Location = new System.Drawing.Point(159, 209);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 33;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(652, 168);
+            this.TbSetptCool.Location = new System.Drawing.Point(3, 235);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 34;
             // 
             // TbAnalogOutput1
             // 
-            this.TbAnalogOutput1.Location = new System.Drawing.Point(12, 194);
+            this.TbAnalogOutput1.Location = new System.Drawing.Point(3, 599);
             this.TbAnalogOutput1.Name = "TbAnalogOutput1";
             this.TbAnalogOutput1.Size = new System.Drawing.Size(150, 20);
             this.TbAnalogOutput1.TabIndex = 35;
             // 
             // TbAnalogOutput2
             // 
-            this.TbAnalogOutput2.Location = new System.Drawing.Point(172, 194);
+            this.TbAnalogOutput2.Location = new System.Drawing.Point(159, 599);
             this.TbAnalogOutput2.Name = "TbAnalogOutput2";
             this.TbAnalogOutput2.Size = new System.Drawing.Size(150, 20);
             this.TbAnalogOutput2.TabIndex = 36;
             // 
             // TbInputsAI1Value
             // 
-            this.TbInputsAI1Value.Location = new System.Drawing.Point(332, 194);
+            this.TbInputsAI1Value.Location = new System.Drawing.Point(3, 625);
             this.TbInputsAI1Value.Name = "TbInputsAI1Value";
             this.TbInputsAI1Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI1Value.TabIndex = 37;
             // 
             // TbInputsAI2Value
             // 
-            this.TbInputsAI2Value.Location = new System.Drawing.Point(492, 194);
+            this.TbInputsAI2Value.Location = new System.Drawing.Point(159, 625);
             this.TbInputsAI2Value.Name = "TbInputsAI2Value";
             this.TbInputsAI2Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI2Value.TabIndex = 38;
             // 
             // TbInputsAI3Value
             // 
-            this.TbInputsAI3Value.Location = new System.Drawing.Point(652, 194);
+            this.TbInputsAI3Value.Location = new System.Drawing.Point(3, 651);
             this.TbInputsAI3Value.Name = "TbInputsAI3Value";
             this.TbInputsAI3Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI3Value.TabIndex = 39;
             // 
             // TbInputsAI4Value
             // 
-            this.TbInputsAI4Value.Location = new System.Drawing.Point(12, 220);
+            this.TbInputsAI4Value.Location = new System.Drawing.Point(159, 651);
             this.TbInputsAI4Value.Name = "TbInputsAI4Value";
             this.TbInputsAI4Value.Size = new System.Drawing.Size(150, 20);
             this.TbInputsAI4Value.TabIndex = 40;
             // 
             // TbSetTempCorrection
             // 
-            this.TbSetTempCorrection.Location = new System.Drawing.Point(172, 220);
+            this.TbSetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.TbSetTempCorrection.Name = "TbSetTempCorrection";
             this.TbSetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorrection.TabIndex = 41;
             // 
             // TbSetDayHeatingTemp
             // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(332, 220);
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(162, 6);
             this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
             this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDayHeatingTemp.TabIndex = 42;
@@ -514,7 +827,7 @@ namespace Caldelio
             // 
             // TbSetNightHeatingTemp
             // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(492, 220);
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
             this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetNightHeatingTemp.TabIndex = 43;
@@ -524,7 +837,7 @@ namespace Caldelio
             // 
             // TbSetDepressionHeatingTemp
             // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(652, 220);
+            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(162, 32);
             this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
             this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDepressionHeatingTemp.TabIndex = 44;
@@ -534,7 +847,7 @@ namespace Caldelio
             // 
             // SetDayCoolingTemp
             // 
-            this.SetDayCoolingTemp.Location = new System.Drawing.Point(12, 246);
+            this.SetDayCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
             this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.SetDayCoolingTemp.TabIndex = 45;
@@ -544,7 +857,7 @@ namespace Caldelio
             // 
             // TbSetNightCoolingTemp
             // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(172, 246);
+            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(162, 58);
             this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
             this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetNightCoolingTemp.TabIndex = 46;
@@ -554,7 +867,7 @@ namespace Caldelio
             // 
             // TbSetDepressionCoolingTemp
             // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(332, 246);
+            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 84);
             this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
             this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDepressionCoolingTemp.TabIndex = 47;
@@ -564,7 +877,7 @@ namespace Caldelio
             // 
             // TbMinRelativeTempCorrection
             // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(492, 246);
+            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(162, 84);
             this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
             this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbMinRelativeTempCorrection.TabIndex = 48;
@@ -574,7 +887,7 @@ namespace Caldelio
             // 
             // TbMaxRelativeTempCorrection
             // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(652, 246);
+            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 110);
             this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
             this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbMaxRelativeTempCorrection.TabIndex = 49;
@@ -584,7 +897,7 @@ namespace Caldelio
             // 
             // ChbManualoverfan
             // 
-            this.ChbManualoverfan.Location = new System.Drawing.Point(12, 272);
+            this.ChbManualoverfan.Location = new System.Drawing.Point(6, 6);
             this.ChbManualoverfan.Name = "ChbManualoverfan";
             this.ChbManualoverfan.Size = new System.Drawing.Size(150, 20);
             this.ChbManualoverfan.TabIndex = 50;
@@ -593,7 +906,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(172, 272);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(162, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 51;
@@ -602,7 +915,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(332, 272);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 52;
@@ -611,7 +924,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualDO4
             // 
-            this.ChbOutputsManualDO4.Location = new System.Drawing.Point(492, 272);
+            this.ChbOutputsManualDO4.Location = new System.Drawing.Point(162, 32);
             this.ChbOutputsManualDO4.Name = "ChbOutputsManualDO4";
             this.ChbOutputsManualDO4.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualDO4.TabIndex = 53;
@@ -620,7 +933,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualDO5
             // 
-            this.ChbOutputsManualDO5.Location = new System.Drawing.Point(652, 272);
+            this.ChbOutputsManualDO5.Location = new System.Drawing.Point(6, 58);
             this.ChbOutputsManualDO5.Name = "ChbOutputsManualDO5";
             this.ChbOutputsManualDO5.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualDO5.TabIndex = 54;
@@ -629,7 +942,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(12, 298);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(162, 58);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 55;
@@ -638,7 +951,7 @@ namespace Caldelio
             // 
             // CbManualoverfan
             // 
-            this.CbManualoverfan.Location = new System.Drawing.Point(172, 298);
+            this.CbManualoverfan.Location = new System.Drawing.Point(6, 84);
             this.CbManualoverfan.Name = "CbManualoverfan";
             this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
             this.CbManualoverfan.TabIndex = 56;
@@ -646,7 +959,7 @@ namespace Caldelio
             // 
             // TbManualoverheat
             // 
-            this.TbManualoverheat.Location = new System.Drawing.Point(332, 298);
+            this.TbManualoverheat.Location = new System.Drawing.Point(162, 84);
             this.TbManualoverheat.Name = "TbManualoverheat";
             this.TbManualoverheat.Size = new System.Drawing.Size(150, 20);
             this.TbManualoverheat.TabIndex = 57;
@@ -656,7 +969,7 @@ namespace Caldelio
             // 
             // TbManualovercool
             // 
-            this.TbManualovercool.Location = new System.Drawing.Point(492, 298);
+            this.TbManualovercool.Location = new System.Drawing.Point(6, 110);
             this.TbManualovercool.Name = "TbManualovercool";
             this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
             this.TbManualovercool.TabIndex = 58;
@@ -666,7 +979,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(652, 298);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 59;
@@ -674,7 +987,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(12, 324);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(162, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 60;
@@ -682,7 +995,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(172, 324);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 32);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 61;
@@ -690,7 +1003,7 @@ namespace Caldelio
             // 
             // CbInputsDI2regulationDI2
             // 
-            this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(332, 324);
+            this.CbInputsDI2regulationDI2.Location = new System.Drawing.Point(162, 32);
             this.CbInputsDI2regulationDI2.Name = "CbInputsDI2regulationDI2";
             this.CbInputsDI2regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI2regulationDI2.TabIndex = 62;
@@ -698,7 +1011,7 @@ namespace Caldelio
             // 
             // CbInputsDI3regulationDI3
             // 
-            this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(492, 324);
+            this.CbInputsDI3regulationDI3.Location = new System.Drawing.Point(6, 58);
             this.CbInputsDI3regulationDI3.Name = "CbInputsDI3regulationDI3";
             this.CbInputsDI3regulationDI3.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI3regulationDI3.TabIndex = 63;
@@ -706,7 +1019,7 @@ namespace Caldelio
             // 
             // CbInputsDI4regulationDI4
             // 
-            this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(652, 324);
+            this.CbInputsDI4regulationDI4.Location = new System.Drawing.Point(162, 58);
             this.CbInputsDI4regulationDI4.Name = "CbInputsDI4regulationDI4";
             this.CbInputsDI4regulationDI4.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI4regulationDI4.TabIndex = 64;
@@ -714,7 +1027,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(12, 350);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 84);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 65;
@@ -722,7 +1035,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(172, 350);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(162, 84);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 66;
@@ -730,7 +1043,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI3
             // 
-            this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(332, 350);
+            this.CbInputsNormalStateDI3.Location = new System.Drawing.Point(6, 110);
             this.CbInputsNormalStateDI3.Name = "CbInputsNormalStateDI3";
             this.CbInputsNormalStateDI3.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI3.TabIndex = 67;
@@ -738,7 +1051,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI4
             // 
-            this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(492, 350);
+            this.CbInputsNormalStateDI4.Location = new System.Drawing.Point(162, 110);
             this.CbInputsNormalStateDI4.Name = "CbInputsNormalStateDI4";
             this.CbInputsNormalStateDI4.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI4.TabIndex = 68;
@@ -746,7 +1059,7 @@ namespace Caldelio
             // 
             // CbAI1Range
             // 
-            this.CbAI1Range.Location = new System.Drawing.Point(652, 350);
+            this.CbAI1Range.Location = new System.Drawing.Point(6, 136);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI1Range.TabIndex = 69;
@@ -754,7 +1067,7 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
-            this.CbAI2Range.Location = new System.Drawing.Point(12, 376);
+            this.CbAI2Range.Location = new System.Drawing.Point(162, 136);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI2Range.TabIndex = 70;
@@ -762,7 +1075,7 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
-            this.CbAI3Range.Location = new System.Drawing.Point(172, 376);
+            this.CbAI3Range.Location = new System.Drawing.Point(6, 162);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI3Range.TabIndex = 71;
@@ -770,7 +1083,7 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
-            this.CbAI4Range.Location = new System.Drawing.Point(332, 376);
+            this.CbAI4Range.Location = new System.Drawing.Point(162, 162);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
             this.CbAI4Range.TabIndex = 72;
@@ -778,7 +1091,7 @@ namespace Caldelio
             // 
             // BtDOFan1
             // 
-            this.BtDOFan1.Location = new System.Drawing.Point(492, 376);
+            this.BtDOFan1.Location = new System.Drawing.Point(3, 677);
             this.BtDOFan1.Name = "BtDOFan1";
             this.BtDOFan1.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan1.TabIndex = 73;
@@ -786,7 +1099,7 @@ namespace Caldelio
             // 
             // BtDOFan2
             // 
-            this.BtDOFan2.Location = new System.Drawing.Point(652, 376);
+            this.BtDOFan2.Location = new System.Drawing.Point(159, 677);
             this.BtDOFan2.Name = "BtDOFan2";
             this.BtDOFan2.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan2.TabIndex = 74;
@@ -794,7 +1107,7 @@ namespace Caldelio
             // 
             // BtDOFan3
             // 
-            this.BtDOFan3.Location = new System.Drawing.Point(12, 402);
+            this.BtDOFan3.Location = new System.Drawing.Point(3, 703);
             this.BtDOFan3.Name = "BtDOFan3";
             this.BtDOFan3.Size = new System.Drawing.Size(150, 20);
             this.BtDOFan3.TabIndex = 75;
@@ -802,7 +1115,7 @@ namespace Caldelio
             // 
             // BtDO4
             // 
-            this.BtDO4.Location = new System.Drawing.Point(172, 402);
+            this.BtDO4.Location = new System.Drawing.Point(159, 703);
             this.BtDO4.Name = "BtDO4";
             this.BtDO4.Size = new System.Drawing.Size(150, 20);
             this.BtDO4.TabIndex = 76;
@@ -810,7 +1123,7 @@ namespace Caldelio
             // 
             // Chb5000Ohm
             // 
-            this.Chb5000Ohm.Location = new System.Drawing.Point(332, 402);
+            this.Chb5000Ohm.Location = new System.Drawing.Point(3, 729);
             this.Chb5000Ohm.Name = "Chb5000Ohm";
             this.Chb5000Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb5000Ohm.TabIndex = 77;
@@ -818,7 +1131,7 @@ namespace Caldelio
             // 
             // Chb1600Ohm
             // 
-            this.Chb1600Ohm.Location = new System.Drawing.Point(492, 402);
+            this.Chb1600Ohm.Location = new System.Drawing.Point(159, 729);
             this.Chb1600Ohm.Name = "Chb1600Ohm";
             this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb1600Ohm.TabIndex = 78;
@@ -826,14 +1139,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(652, 402);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 19);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 79;
             // 
             // Chb20mA
             // 
-            this.Chb20mA.Location = new System.Drawing.Point(12, 428);
+            this.Chb20mA.Location = new System.Drawing.Point(3, 755);
             this.Chb20mA.Name = "Chb20mA";
             this.Chb20mA.Size = new System.Drawing.Size(150, 20);
             this.Chb20mA.TabIndex = 80;
@@ -841,7 +1154,7 @@ namespace Caldelio
             // 
             // Chb10V
             // 
-            this.Chb10V.Location = new System.Drawing.Point(172, 428);
+            this.Chb10V.Location = new System.Drawing.Point(159, 755);
             this.Chb10V.Name = "Chb10V";
             this.Chb10V.Size = new System.Drawing.Size(150, 20);
             this.Chb10V.TabIndex = 81;
@@ -849,7 +1162,7 @@ namespace Caldelio
             // 
             // RbPresenceModeComfortDay
             // 
-            this.RbPresenceModeComfortDay.Location = new System.Drawing.Point(332, 428);
+            this.RbPresenceModeComfortDay.Location = new System.Drawing.Point(6, 6);
             this.RbPresenceModeComfortDay.Name = "RbPresenceModeComfortDay";
             this.RbPresenceModeComfortDay.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeComfortDay.TabIndex = 82;
@@ -858,7 +1171,7 @@ namespace Caldelio
             // 
             // RbPresenceModeDepressNight
             // 
-            this.RbPresenceModeDepressNight.Location = new System.Drawing.Point(492, 428);
+            this.RbPresenceModeDepressNight.Location = new System.Drawing.Point(162, 6);
             this.RbPresenceModeDepressNight.Name = "RbPresenceModeDepressNight";
             this.RbPresenceModeDepressNight.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeDepressNight.TabIndex = 83;
@@ -867,7 +1180,7 @@ namespace Caldelio
             // 
             // RbPresenceModeEconomyDepression
             // 
-            this.RbPresenceModeEconomyDepression.Location = new System.Drawing.Point(652, 428);
+            this.RbPresenceModeEconomyDepression.Location = new System.Drawing.Point(6, 32);
             this.RbPresenceModeEconomyDepression.Name = "RbPresenceModeEconomyDepression";
             this.RbPresenceModeEconomyDepression.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeEconomyDepression.TabIndex = 84;
@@ -876,7 +1189,7 @@ namespace Caldelio
             // 
             // RbPresenceModeAuto
             // 
-            this.RbPresenceModeAuto.Location = new System.Drawing.Point(12, 454);
+            this.RbPresenceModeAuto.Location = new System.Drawing.Point(162, 32);
             this.RbPresenceModeAuto.Name = "RbPresenceModeAuto";
             this.RbPresenceModeAuto.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeAuto.TabIndex = 85;
@@ -885,7 +1198,7 @@ namespace Caldelio
             // 
             // RbPresenceModeParty
             // 
-            this.RbPresenceModeParty.Location = new System.Drawing.Point(172, 454);
+            this.RbPresenceModeParty.Location = new System.Drawing.Point(6, 58);
             this.RbPresenceModeParty.Name = "RbPresenceModeParty";
             this.RbPresenceModeParty.Size = new System.Drawing.Size(150, 20);
             this.RbPresenceModeParty.TabIndex = 86;
@@ -894,7 +1207,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(332, 454);
+            this.PbMaxSize.Location = new System.Drawing.Point(3, 391);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 87;
@@ -902,23 +1215,15 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(492, 454);
+            this.PbMinSize.Location = new System.Drawing.Point(159, 391);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 88;
             this.PbMinSize.Click += new System.EventHandler(this.PbMinSize_Click);
             // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Location = new System.Drawing.Point(652, 454);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 89;
-            this.GbInitialization.Text = "GbInitialization";
-            // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(12, 540);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 90;
@@ -927,7 +1232,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TemperatureCorrection_Absolute
             // 
-            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Location = new System.Drawing.Point(172, 540);
+            this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Name = "Rb_ControllerSettings_TemperatureCorrection_Absolute";
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TemperatureCorrection_Absolute.TabIndex = 91;
@@ -936,7 +1241,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(332, 540);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 92;
@@ -945,7 +1250,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(492, 540);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 93;
@@ -954,7 +1259,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_1.Location = new System.Drawing.Point(652, 540);
+            this.Rb_ControllerSettings_NumberOfFanStage_1.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberOfFanStage_1.Name = "Rb_ControllerSettings_NumberOfFanStage_1";
             this.Rb_ControllerSettings_NumberOfFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_1.TabIndex = 94;
@@ -963,7 +1268,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_2.Location = new System.Drawing.Point(12, 566);
+            this.Rb_ControllerSettings_NumberOfFanStage_2.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_NumberOfFanStage_2.Name = "Rb_ControllerSettings_NumberOfFanStage_2";
             this.Rb_ControllerSettings_NumberOfFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_2.TabIndex = 95;
@@ -972,7 +1277,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberOfFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberOfFanStage_3.Location = new System.Drawing.Point(172, 566);
+            this.Rb_ControllerSettings_NumberOfFanStage_3.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_NumberOfFanStage_3.Name = "Rb_ControllerSettings_NumberOfFanStage_3";
             this.Rb_ControllerSettings_NumberOfFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberOfFanStage_3.TabIndex = 96;
@@ -981,7 +1286,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_On
             // 
-            this.Rb_ControllerSettings_ValveExcercise_On.Location = new System.Drawing.Point(332, 566);
+            this.Rb_ControllerSettings_ValveExcercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_On.Name = "Rb_ControllerSettings_ValveExcercise_On";
             this.Rb_ControllerSettings_ValveExcercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_On.TabIndex = 97;
@@ -990,7 +1295,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(492, 566);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 98;
@@ -999,7 +1304,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_Limitation
             // 
-            this.Rb_ControllerSettings_Limitation_Limitation.Location = new System.Drawing.Point(652, 566);
+            this.Rb_ControllerSettings_Limitation_Limitation.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Limitation_Limitation.Name = "Rb_ControllerSettings_Limitation_Limitation";
             this.Rb_ControllerSettings_Limitation_Limitation.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_Limitation.TabIndex = 99;
@@ -1008,7 +1313,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_AI1
             // 
-            this.Rb_ControllerSettings_Limitation_AI1.Location = new System.Drawing.Point(12, 592);
+            this.Rb_ControllerSettings_Limitation_AI1.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Limitation_AI1.Name = "Rb_ControllerSettings_Limitation_AI1";
             this.Rb_ControllerSettings_Limitation_AI1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_AI1.TabIndex = 100;
@@ -1017,7 +1322,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Limitation_Average
             // 
-            this.Rb_ControllerSettings_Limitation_Average.Location = new System.Drawing.Point(172, 592);
+            this.Rb_ControllerSettings_Limitation_Average.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_Limitation_Average.Name = "Rb_ControllerSettings_Limitation_Average";
             this.Rb_ControllerSettings_Limitation_Average.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Limitation_Average.TabIndex = 101;
@@ -1026,7 +1331,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RoomUnit_UC010
             // 
-            this.Rb_ControllerSettings_RoomUnit_UC010.Location = new System.Drawing.Point(332, 592);
+            this.Rb_ControllerSettings_RoomUnit_UC010.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RoomUnit_UC010.Name = "Rb_ControllerSettings_RoomUnit_UC010";
             this.Rb_ControllerSettings_RoomUnit_UC010.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RoomUnit_UC010.TabIndex = 102;
@@ -1035,7 +1340,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(492, 592);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(171, 1293);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 103;
@@ -1045,7 +1350,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(652, 592);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(3, 1344);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 104;
@@ -1055,7 +1360,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(12, 618);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(159, 1344);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 105;
@@ -1065,7 +1370,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_OutTempSensorCorr
             // 
-            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(172, 618);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Location = new System.Drawing.Point(3, 1370);
             this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
             this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 106;
@@ -1075,7 +1380,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
-            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(332, 618);
+            this.Tb_ControllerSettings_ChangeOverPeriod.Location = new System.Drawing.Point(159, 1370);
             this.Tb_ControllerSettings_ChangeOverPeriod.Name = "Tb_ControllerSettings_ChangeOverPeriod";
             this.Tb_ControllerSettings_ChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ChangeOverPeriod.TabIndex = 107;
@@ -1085,7 +1390,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PotCorrrection
             // 
-            this.Tb_ControllerSettings_PotCorrrection.Location = new System.Drawing.Point(492, 618);
+            this.Tb_ControllerSettings_PotCorrrection.Location = new System.Drawing.Point(3, 1396);
             this.Tb_ControllerSettings_PotCorrrection.Name = "Tb_ControllerSettings_PotCorrrection";
             this.Tb_ControllerSettings_PotCorrrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PotCorrrection.TabIndex = 108;
@@ -1095,7 +1400,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_MinPotCorr
             // 
-            this.Tb_ControllerSettings_MinPotCorr.Location = new System.Drawing.Point(652, 618);
+            this.Tb_ControllerSettings_MinPotCorr.Location = new System.Drawing.Point(159, 1396);
             this.Tb_ControllerSettings_MinPotCorr.Name = "Tb_ControllerSettings_MinPotCorr";
             this.Tb_ControllerSettings_MinPotCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_MinPotCorr.TabIndex = 109;
@@ -1105,7 +1410,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_MaxPotCorr
             // 
-            this.Tb_ControllerSettings_MaxPotCorr.Location = new System.Drawing.Point(12, 644);
+            this.Tb_ControllerSettings_MaxPotCorr.Location = new System.Drawing.Point(3, 1422);
             this.Tb_ControllerSettings_MaxPotCorr.Name = "Tb_ControllerSettings_MaxPotCorr";
             this.Tb_ControllerSettings_MaxPotCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_MaxPotCorr.TabIndex = 110;
@@ -1115,7 +1420,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(172, 644);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(159, 1422);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 111;
@@ -1125,7 +1430,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(332, 644);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(3, 1448);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 112;
@@ -1135,7 +1440,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(492, 644);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(159, 1448);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 113;
@@ -1144,7 +1449,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(652, 644);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(3, 1474);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 114;
@@ -1153,7 +1458,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(12, 670);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(159, 1474);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 115;
@@ -1162,7 +1467,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(172, 670);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 116;
@@ -1171,7 +1476,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(332, 670);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 19);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 117;
@@ -1180,7 +1485,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(492, 670);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 45);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 118;
@@ -1189,7 +1494,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(652, 670);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 71);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 119;
@@ -1198,7 +1503,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(12, 696);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(171, 1551);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 120;
@@ -1207,7 +1512,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(172, 696);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 97);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 121;
@@ -1216,7 +1521,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(332, 696);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(3, 1706);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 122;
@@ -1225,7 +1530,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(492, 696);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 123);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 123;
@@ -1234,7 +1539,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(652, 696);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(159, 1706);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 124;
@@ -1243,7 +1548,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(12, 722);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(3, 1732);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 125;
@@ -1252,7 +1557,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(172, 722);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(159, 1732);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 126;
@@ -1261,7 +1566,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(332, 722);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(162, 58);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 127;
@@ -1270,7 +1575,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(492, 722);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 128;
@@ -1279,7 +1584,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(652, 722);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(162, 84);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 129;
@@ -1288,7 +1593,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(12, 748);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 130;
@@ -1297,7 +1602,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(172, 748);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(162, 110);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 131;
@@ -1306,7 +1611,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(332, 748);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 132;
@@ -1315,7 +1620,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(492, 748);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(162, 136);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 133;
@@ -1324,7 +1629,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(652, 748);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 162);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 134;
@@ -1333,7 +1638,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(12, 774);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(162, 162);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 135;
@@ -1342,7 +1647,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(172, 774);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 188);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 136;
@@ -1351,7 +1656,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(332, 774);
+            this.BtSynchronize.Location = new System.Drawing.Point(3, 417);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 137;
@@ -1360,7 +1665,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(492, 774);
+            this.CbNewAddress.Location = new System.Drawing.Point(159, 79);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 138;
@@ -1371,7 +1676,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(652, 774);
+            this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 139;
@@ -1379,7 +1684,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(12, 800);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 140;
@@ -1387,7 +1692,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(172, 800);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(162, 32);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 141;
@@ -1395,7 +1700,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(332, 800);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(6, 58);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 142;
@@ -1403,7 +1708,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(492, 800);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(162, 58);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 143;
@@ -1411,7 +1716,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(652, 800);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 144;
@@ -1421,7 +1726,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(12, 826);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(162, 84);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 145;
@@ -1431,7 +1736,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(172, 826);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 110);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 146;
@@ -1441,7 +1746,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(332, 826);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(162, 110);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 147;
@@ -1451,7 +1756,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(492, 826);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(6, 136);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 148;
@@ -1461,7 +1766,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(652, 826);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(162, 136);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 149;
@@ -1471,7 +1776,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(12, 852);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(162, 188);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 150;
@@ -1480,7 +1785,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(172, 852);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(3, 1758);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 151;
@@ -1490,7 +1795,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(332, 852);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 152;
@@ -1499,7 +1804,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(492, 852);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 153;
@@ -1508,7 +1813,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(652, 852);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 154;
@@ -1517,31 +1822,23 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(12, 878);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 155;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
             // 
-            // tabControl1
-            // 
-            this.tabControl1.Location = new System.Drawing.Point(172, 878);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
-            this.tabControl1.TabIndex = 156;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(332, 878);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(159, 27);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 157;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(492, 878);
+            this.LbFirmware.Location = new System.Drawing.Point(3, 27);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 158;
@@ -1550,28 +1847,28 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(652, 878);
+            this.TbModulHexa.Location = new System.Drawing.Point(159, 53);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 159;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(12, 904);
+            this.TbAddress.Location = new System.Drawing.Point(3, 79);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 160;
             // 
             // CbSerialPortSettingsBaudrate
             // 
-            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(172, 904);
+            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(171, 1861);
             this.CbSerialPortSettingsBaudrate.Name = "CbSerialPortSettingsBaudrate";
             this.CbSerialPortSettingsBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsBaudrate.TabIndex = 161;
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(332, 904);
+            this.LbBaudrate.Location = new System.Drawing.Point(3, 105);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 162;
@@ -1580,7 +1877,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(492, 904);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(3, 131);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 163;
@@ -1589,7 +1886,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(652, 904);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 164;
@@ -1661,24 +1958,27 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(728, 2014);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.BtDO5);
-            this.Controls.Add(this.BtDOHeat);
-            this.Controls.Add(this.BtDOCool);
-            this.Controls.Add(this.BtDI1);
-            this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.BtDI2);
-            this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.BtChangeOver);
-            this.Controls.Add(this.BtInputsDI3);
+            this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.BtParty);
-            this.Controls.Add(this.BtInputsDI4);
-            this.Controls.Add(this.BtHeatReq);
-            this.Controls.Add(this.BtCoolReq);
+            this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
+            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.TbPIDHeat);
+            this.Controls.Add(this.TbPIDCool);
+            this.Controls.Add(this.TbFanspeed);
+            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.TbOutsideTemp);
+            this.Controls.Add(this.TbActMode);
+            this.Controls.Add(this.TbSetptHeat);
+            this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.Tb_RTC_Time);
             this.Controls.Add(this.Tb_RTC_Day);
             this.Controls.Add(this.Tb_RTC_Date);
@@ -1690,84 +1990,45 @@ namespace Caldelio
             this.Controls.Add(this.TbSynchronizeMonth);
             this.Controls.Add(this.TbSynchronizeYear);
             this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbUCcommstate);
+            this.Controls.Add(this.PbMaxSize);
+            this.Controls.Add(this.PbMinSize);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.BtDO5);
+            this.Controls.Add(this.BtDOHeat);
+            this.Controls.Add(this.BtDOCool);
+            this.Controls.Add(this.BtDI1);
+            this.Controls.Add(this.BtDI2);
+            this.Controls.Add(this.BtChangeOver);
+            this.Controls.Add(this.BtInputsDI3);
+            this.Controls.Add(this.BtParty);
+            this.Controls.Add(this.BtInputsDI4);
+            this.Controls.Add(this.BtHeatReq);
+            this.Controls.Add(this.BtCoolReq);
             this.Controls.Add(this.TbActTempUC010);
-            this.Controls.Add(this.TbOutsideTemp);
             this.Controls.Add(this.TbActTempFC020);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbAnalogOutput1);
             this.Controls.Add(this.TbAnalogOutput2);
             this.Controls.Add(this.TbInputsAI1Value);
             this.Controls.Add(this.TbInputsAI2Value);
             this.Controls.Add(this.TbInputsAI3Value);
             this.Controls.Add(this.TbInputsAI4Value);
-            this.Controls.Add(this.TbSetTempCorrection);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.SetDayCoolingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.ChbManualoverfan);
-            this.Controls.Add(this.ChbManualOverheat);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbOutputsManualDO4);
-            this.Controls.Add(this.ChbOutputsManualDO5);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.CbManualoverfan);
-            this.Controls.Add(this.TbManualoverheat);
-            this.Controls.Add(this.TbManualovercool);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI2regulationDI2);
-            this.Controls.Add(this.CbInputsDI3regulationDI3);
-            this.Controls.Add(this.CbInputsDI4regulationDI4);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI3);
-            this.Controls.Add(this.CbInputsNormalStateDI4);
-            this.Controls.Add(this.CbAI1Range);
-            this.Controls.Add(this.CbAI2Range);
-            this.Controls.Add(this.CbAI3Range);
-            this.Controls.Add(this.CbAI4Range);
             this.Controls.Add(this.BtDOFan1);
             this.Controls.Add(this.BtDOFan2);
             this.Controls.Add(this.BtDOFan3);
             this.Controls.Add(this.BtDO4);
             this.Controls.Add(this.Chb5000Ohm);
             this.Controls.Add(this.Chb1600Ohm);
-            this.Controls.Add(this.TbInitialization);
             this.Controls.Add(this.Chb20mA);
             this.Controls.Add(this.Chb10V);
-            this.Controls.Add(this.RbPresenceModeComfortDay);
-            this.Controls.Add(this.RbPresenceModeDepressNight);
-            this.Controls.Add(this.RbPresenceModeEconomyDepression);
-            this.Controls.Add(this.RbPresenceModeAuto);
-            this.Controls.Add(this.RbPresenceModeParty);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_TemperatureCorrection_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_1);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_2);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberOfFanStage_3);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Limitation);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_AI1);
-            this.Controls.Add(this.Rb_ControllerSettings_Limitation_Average);
-            this.Controls.Add(this.Rb_ControllerSettings_RoomUnit_UC010);
+            this.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.GbControllerSettingsNumberOfFanStage);
+            this.Controls.Add(this.GbControllerSettingsValveExcercise);
+            this.Controls.Add(this.ValvePolarityFC010);
+            this.Controls.Add(this.GbControllerSettingsLimitation);
+            this.Controls.Add(this.GbControllerSettingsRoomUnit);
             this.Controls.Add(this.Tb_ControllerSettings_Pband);
             this.Controls.Add(this.Tb_ControllerSettings_Iconst);
             this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
@@ -1781,55 +2042,19 @@ namespace Caldelio
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.Controls.Add(this.GbFanModeSet);
             this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
             this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
             this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
             this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
             this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.Cb_Backlight_Mode);
-            this.Controls.Add(this.Cb_Backlight_LCD);
-            this.Controls.Add(this.Cb_Backlight_Knob);
-            this.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
             this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.groupBox6);
+            this.Controls.Add(this.GbControllerSettingsSlave);
             this.Controls.Add(this.CbSerialPortSettingsBaudrate);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFC020_fw_0102";
             this.Text = "FormFC020_fw_0102";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -1838,6 +2063,45 @@ namespace Caldelio
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbControllerSettingsNumberOfFanStage.ResumeLayout(false);
+            this.GbControllerSettingsNumberOfFanStage.PerformLayout();
+            this.GbControllerSettingsValveExcercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExcercise.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsLimitation.ResumeLayout(false);
+            this.GbControllerSettingsLimitation.PerformLayout();
+            this.GbControllerSettingsRoomUnit.ResumeLayout(false);
+            this.GbControllerSettingsRoomUnit.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbFanModeSet.ResumeLayout(false);
+            this.GbFanModeSet.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2005,7 +2269,25 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Presence;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_QuickEditMode_Fan;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_Slave_Enable;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsNumberOfFanStage;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExcercise;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsLimitation;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRoomUnit;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbFanModeSet;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
         private System.Windows.Forms.TextBox TbFirmwareHex;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label LbFirmware;

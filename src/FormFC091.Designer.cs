@@ -454,536 +454,751 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.groupBox17.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.GbInitialization.SuspendLayout();
             this.tabControl1.SuspendLayout();
-            this.tabPage1.SuspendLayout();
-            this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            this.tabPage4.SuspendLayout();
-            this.tabPage5.SuspendLayout();
+            this.tabControl2.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
             this.tabPage8.SuspendLayout();
-            this.tabPage6.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
             this.tabPage9.SuspendLayout();
+            this.groupBox27.SuspendLayout();
+            this.groupBox26.SuspendLayout();
+            this.groupBox25.SuspendLayout();
+            this.groupBox24.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbControllerSettingsShowMode.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.tabPage5.SuspendLayout();
             this.tabPage10.SuspendLayout();
+            this.tabControl3.SuspendLayout();
             this.tabPage11.SuspendLayout();
             this.tabPage12.SuspendLayout();
             this.tabPage13.SuspendLayout();
             this.tabPage14.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabControl3
+            // groupBox17
             // 
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            this.groupBox17.Controls.Add(this.LbFirmware);
+            this.groupBox17.Controls.Add(this.TbFirmwareHex);
+            this.groupBox17.Controls.Add(this.LbModul);
+            this.groupBox17.Controls.Add(this.TbModulHexa);
+            this.groupBox17.Controls.Add(this.LbAddress);
+            this.groupBox17.Controls.Add(this.TbAddress);
+            this.groupBox17.Controls.Add(this.LbNewAddress);
+            this.groupBox17.Controls.Add(this.CbNewAddress);
+            this.groupBox17.Controls.Add(this.LbBaudrate);
+            this.groupBox17.Controls.Add(this.CbBaudrate);
+            this.groupBox17.Controls.Add(this.BtWriteAllToEeprom);
+            this.groupBox17.Location = new System.Drawing.Point(3, 27);
+            this.groupBox17.Name = "groupBox17";
+            this.groupBox17.Size = new System.Drawing.Size(322, 175);
+            this.groupBox17.TabIndex = 17;
+            this.groupBox17.Text = "groupBox17";
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.TbPIDHeat);
+            this.groupBox2.Controls.Add(this.TbUCcommstate);
+            this.groupBox2.Controls.Add(this.TbFanspeed);
+            this.groupBox2.Controls.Add(this.TbPIDCool);
+            this.groupBox2.Controls.Add(this.TbSetptHeat);
+            this.groupBox2.Controls.Add(this.TbSetptCool);
+            this.groupBox2.Controls.Add(this.TbActTemp);
+            this.groupBox2.Controls.Add(this.TbOutsideTemp);
+            this.groupBox2.Controls.Add(this.label6);
+            this.groupBox2.Controls.Add(this.label24);
+            this.groupBox2.Controls.Add(this.label25);
+            this.groupBox2.Controls.Add(this.label30);
+            this.groupBox2.Controls.Add(this.label31);
+            this.groupBox2.Controls.Add(this.LbAnalogInput2);
+            this.groupBox2.Controls.Add(this.label32);
+            this.groupBox2.Controls.Add(this.LbAnalogInput1);
+            this.groupBox2.Controls.Add(this.label33);
+            this.groupBox2.Controls.Add(this.label63);
+            this.groupBox2.Controls.Add(this.label38);
+            this.groupBox2.Location = new System.Drawing.Point(3, 364);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(322, 279);
+            this.groupBox2.TabIndex = 233;
+            this.groupBox2.Text = "groupBox2";
+            // 
+            // groupBox11
+            // 
+            this.groupBox11.Controls.Add(this.TbSynchronizeSeconds);
+            this.groupBox11.Controls.Add(this.TbSynchronizeMinute);
+            this.groupBox11.Controls.Add(this.TbSynchronizeHour);
+            this.groupBox11.Controls.Add(this.ChbSynchronizePCTime);
+            this.groupBox11.Controls.Add(this.CbSynchronizeDay);
+            this.groupBox11.Controls.Add(this.TbSynchronizeYear);
+            this.groupBox11.Controls.Add(this.TbSynchronizeMonth);
+            this.groupBox11.Controls.Add(this.TbSynchronizeDaynumber);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Date);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Day);
+            this.groupBox11.Controls.Add(this.Tb_RTC_Time);
+            this.groupBox11.Controls.Add(this.BtSynchronize);
+            this.groupBox11.Controls.Add(this.label56);
+            this.groupBox11.Controls.Add(this.label58);
+            this.groupBox11.Controls.Add(this.label52);
+            this.groupBox11.Controls.Add(this.label54);
+            this.groupBox11.Controls.Add(this.label55);
+            this.groupBox11.Controls.Add(this.label53);
+            this.groupBox11.Controls.Add(this.label50);
+            this.groupBox11.Controls.Add(this.label49);
+            this.groupBox11.Controls.Add(this.PbMinSize);
+            this.groupBox11.Controls.Add(this.PbMaxSize);
+            this.groupBox11.Location = new System.Drawing.Point(3, 649);
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.Size = new System.Drawing.Size(322, 305);
+            this.groupBox11.TabIndex = 106;
+            this.groupBox11.Text = "groupBox11";
+            // 
+            // GbInitialization
+            // 
+            this.GbInitialization.Controls.Add(this.BtInitialization);
+            this.GbInitialization.Controls.Add(this.TbInitialization);
+            this.GbInitialization.Location = new System.Drawing.Point(159, 1348);
+            this.GbInitialization.Name = "GbInitialization";
+            this.GbInitialization.Size = new System.Drawing.Size(162, 71);
+            this.GbInitialization.TabIndex = 218;
+            this.GbInitialization.Text = "GbInitialization";
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPage1);
-            this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Controls.Add(this.tabPage3);
-            this.tabControl1.Controls.Add(this.tabPage4);
-            this.tabControl1.Controls.Add(this.tabPage5);
-            this.tabControl1.Controls.Add(this.tabPage7);
-            this.tabControl1.Controls.Add(this.tabPage8);
-            this.tabControl1.Controls.Add(this.tabPage6);
             this.tabControl1.Controls.Add(this.tabPage9);
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage5);
             this.tabControl1.Controls.Add(this.tabPage10);
-            this.tabControl1.Controls.Add(this.tabPage11);
-            this.tabControl1.Controls.Add(this.tabPage12);
             this.tabControl1.Controls.Add(this.tabPage13);
             this.tabControl1.Controls.Add(this.tabPage14);
-            this.tabControl1.Location = new System.Drawing.Point(12, 12);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 230);
-            this.tabControl1.TabIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 359;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
-            // tabPage1
-            // 
-            this.tabPage1.Controls.Add(this.btdi2);
-            this.tabPage1.Controls.Add(this.btdi1);
-            this.tabPage1.Controls.Add(this.groupBox17);
-            this.tabPage1.Controls.Add(this.CbBaudrate);
-            this.tabPage1.Controls.Add(this.CbNewAddress);
-            this.tabPage1.Controls.Add(this.LbBaudrate);
-            this.tabPage1.Controls.Add(this.LbNewAddress);
-            this.tabPage1.Controls.Add(this.LbAddress);
-            this.tabPage1.Controls.Add(this.LbFirmware);
-            this.tabPage1.Controls.Add(this.LbModul);
-            this.tabPage1.Controls.Add(this.btoutfan3);
-            this.tabPage1.Controls.Add(this.btoutfan1);
-            this.tabPage1.Controls.Add(this.btoutfan2);
-            this.tabPage1.Controls.Add(this.btoutcool);
-            this.tabPage1.Controls.Add(this.btoutheat);
-            this.tabPage1.Controls.Add(this.TbPIDHeat);
-            this.tabPage1.Controls.Add(this.TbUCcommstate);
-            this.tabPage1.Controls.Add(this.TbFanspeed);
-            this.tabPage1.Controls.Add(this.TbPIDCool);
-            this.tabPage1.Controls.Add(this.TbSetptHeat);
-            this.tabPage1.Controls.Add(this.TbSetptCool);
-            this.tabPage1.Controls.Add(this.TbActTemp);
-            this.tabPage1.Controls.Add(this.label126);
-            this.tabPage1.Controls.Add(this.label28);
-            this.tabPage1.Controls.Add(this.label19);
-            this.tabPage1.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 204);
-            this.tabPage1.TabIndex = 1;
-            this.tabPage1.Text = "tabPage1";
-            this.tabPage1.UseVisualStyleBackColor = true;
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.Controls.Add(this.label125);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage2.Controls.Add(this.label27);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage2.Controls.Add(this.label124);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage2.Controls.Add(this.label12);
-            this.tabPage2.Controls.Add(this.label130);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage2.Controls.Add(this.label123);
-            this.tabPage2.Controls.Add(this.label23);
-            this.tabPage2.Controls.Add(this.label34);
-            this.tabPage2.Controls.Add(this.label129);
-            this.tabPage2.Controls.Add(this.label127);
-            this.tabPage2.Controls.Add(this.label36);
-            this.tabPage2.Controls.Add(this.label18);
-            this.tabPage2.Controls.Add(this.label22);
-            this.tabPage2.Controls.Add(this.label121);
-            this.tabPage2.Controls.Add(this.label122);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 204);
-            this.tabPage2.TabIndex = 2;
-            this.tabPage2.Text = "tabPage2";
-            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.label128);
-            this.tabPage3.Controls.Add(this.label13);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.tabPage3.Controls.Add(this.label2);
-            this.tabPage3.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage3.Controls.Add(this.label3);
-            this.tabPage3.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabPage3.Controls.Add(this.label7);
-            this.tabPage3.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.tabPage3.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage3.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage3.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.tabPage3.Controls.Add(this.label29);
-            this.tabPage3.Controls.Add(this.label9);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabPage3.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Tb_Act_Output);
-            this.tabPage3.Controls.Add(this.groupBox10);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage3.Controls.Add(this.pictureBox15);
-            this.tabPage3.Controls.Add(this.pictureBox13);
-            this.tabPage3.Controls.Add(this.pictureBox14);
-            this.tabPage3.Controls.Add(this.groupBox9);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage3.Controls.Add(this.pictureBox10);
+            this.tabPage3.Controls.Add(this.tabControl2);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 204);
-            this.tabPage3.TabIndex = 3;
-            this.tabPage3.Text = "tabPage3";
+            this.tabPage3.Size = new System.Drawing.Size(392, 377);
+            this.tabPage3.TabIndex = 0;
+            this.tabPage3.Text = "Presence mode";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
-            // tabPage4
+            // tabControl2
             // 
-            this.tabPage4.Controls.Add(this.pictureBox11);
-            this.tabPage4.Controls.Add(this.pictureBox18);
-            this.tabPage4.Controls.Add(this.pictureBox12);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage4.Controls.Add(this.pictureBox16);
-            this.tabPage4.Controls.Add(this.pictureBox17);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage4.Controls.Add(this.pictureBox19);
-            this.tabPage4.Controls.Add(this.pictureBox22);
-            this.tabPage4.Controls.Add(this.pictureBox23);
-            this.tabPage4.Controls.Add(this.pictureBox24);
-            this.tabPage4.Controls.Add(this.pictureBox21);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage4.Controls.Add(this.groupBox11);
-            this.tabPage4.Controls.Add(this.label56);
-            this.tabPage4.Controls.Add(this.label58);
-            this.tabPage4.Controls.Add(this.TbSynchronizeSeconds);
-            this.tabPage4.Controls.Add(this.TbSynchronizeMinute);
-            this.tabPage4.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage4.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage4.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage4.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage4.Location = new System.Drawing.Point(4, 22);
-            this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 204);
-            this.tabPage4.TabIndex = 4;
-            this.tabPage4.Text = "tabPage4";
-            this.tabPage4.UseVisualStyleBackColor = true;
-            // 
-            // tabPage5
-            // 
-            this.tabPage5.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage5.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage5.Controls.Add(this.label52);
-            this.tabPage5.Controls.Add(this.Tb_RTC_Date);
-            this.tabPage5.Controls.Add(this.label54);
-            this.tabPage5.Controls.Add(this.Tb_RTC_Day);
-            this.tabPage5.Controls.Add(this.label55);
-            this.tabPage5.Controls.Add(this.Tb_RTC_Time);
-            this.tabPage5.Controls.Add(this.BtSynchronize);
-            this.tabPage5.Controls.Add(this.pictureBox25);
-            this.tabPage5.Controls.Add(this.groupBox12);
-            this.tabPage5.Controls.Add(this.pictureBox1);
-            this.tabPage5.Controls.Add(this.pictureBox2);
-            this.tabPage5.Controls.Add(this.pictureBox3);
-            this.tabPage5.Controls.Add(this.pictureBox4);
-            this.tabPage5.Controls.Add(this.groupBox13);
-            this.tabPage5.Controls.Add(this.pictureBox5);
-            this.tabPage5.Controls.Add(this.pictureBox6);
-            this.tabPage5.Controls.Add(this.pictureBox7);
-            this.tabPage5.Controls.Add(this.pictureBox8);
-            this.tabPage5.Controls.Add(this.pictureBox9);
-            this.tabPage5.Controls.Add(this.pictureBox20);
-            this.tabPage5.Controls.Add(this.pictureBox26);
-            this.tabPage5.Controls.Add(this.pictureBox27);
-            this.tabPage5.Controls.Add(this.pictureBox28);
-            this.tabPage5.Location = new System.Drawing.Point(4, 22);
-            this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 204);
-            this.tabPage5.TabIndex = 5;
-            this.tabPage5.Text = "tabPage5";
-            this.tabPage5.UseVisualStyleBackColor = true;
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(380, 365);
+            this.tabControl2.TabIndex = 360;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.pictureBox29);
-            this.tabPage7.Controls.Add(this.pictureBox30);
-            this.tabPage7.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage7.Controls.Add(this.BtInputsDI1);
-            this.tabPage7.Controls.Add(this.BtInputsDI2);
-            this.tabPage7.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabPage7.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage7.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.AutoScroll = true;
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 204);
-            this.tabPage7.TabIndex = 6;
-            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.Size = new System.Drawing.Size(372, 339);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
             this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.pictureBox15);
+            this.groupBox10.Controls.Add(this.pictureBox13);
+            this.groupBox10.Controls.Add(this.pictureBox14);
+            this.groupBox10.Controls.Add(this.pictureBox18);
+            this.groupBox10.Controls.Add(this.pictureBox12);
+            this.groupBox10.Controls.Add(this.pictureBox16);
+            this.groupBox10.Controls.Add(this.pictureBox17);
+            this.groupBox10.Controls.Add(this.pictureBox22);
+            this.groupBox10.Controls.Add(this.pictureBox23);
+            this.groupBox10.Controls.Add(this.pictureBox24);
+            this.groupBox10.Controls.Add(this.pictureBox21);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(322, 227);
+            this.groupBox10.TabIndex = 82;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Controls.Add(this.pictureBox10);
+            this.groupBox9.Controls.Add(this.pictureBox11);
+            this.groupBox9.Controls.Add(this.pictureBox19);
+            this.groupBox9.Controls.Add(this.pictureBox25);
+            this.groupBox9.Location = new System.Drawing.Point(6, 239);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(322, 123);
+            this.groupBox9.TabIndex = 87;
+            this.groupBox9.Text = "groupBox9";
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage8.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage8.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage8.Controls.Add(this.pictureBox42);
-            this.tabPage8.Controls.Add(this.pictureBox48);
-            this.tabPage8.Controls.Add(this.pictureBox49);
-            this.tabPage8.Controls.Add(this.pictureBox50);
-            this.tabPage8.Controls.Add(this.pictureBox59);
-            this.tabPage8.Controls.Add(this.pictureBox61);
-            this.tabPage8.Controls.Add(this.pictureBox62);
-            this.tabPage8.Controls.Add(this.pictureBox47);
-            this.tabPage8.Controls.Add(this.pictureBox46);
-            this.tabPage8.Controls.Add(this.pictureBox39);
-            this.tabPage8.Controls.Add(this.pictureBox45);
-            this.tabPage8.Controls.Add(this.pictureBox40);
-            this.tabPage8.Controls.Add(this.pictureBox33);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.AutoScroll = true;
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 204);
-            this.tabPage8.TabIndex = 7;
-            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.Size = new System.Drawing.Size(372, 339);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
-            // tabPage6
+            // groupBox12
             // 
-            this.tabPage6.Controls.Add(this.pictureBox38);
-            this.tabPage6.Controls.Add(this.pictureBox34);
-            this.tabPage6.Controls.Add(this.pictureBox35);
-            this.tabPage6.Controls.Add(this.pictureBox44);
-            this.tabPage6.Controls.Add(this.pictureBox31);
-            this.tabPage6.Controls.Add(this.pictureBox32);
-            this.tabPage6.Controls.Add(this.pictureBox43);
-            this.tabPage6.Controls.Add(this.pictureBox37);
-            this.tabPage6.Controls.Add(this.pictureBox41);
-            this.tabPage6.Controls.Add(this.pictureBox36);
-            this.tabPage6.Controls.Add(this.TbOutsideTemp);
-            this.tabPage6.Controls.Add(this.BtWriteAllToEeprom);
-            this.tabPage6.Controls.Add(this.pictureBox54);
-            this.tabPage6.Controls.Add(this.pictureBox52);
-            this.tabPage6.Controls.Add(this.pictureBox57);
-            this.tabPage6.Controls.Add(this.pictureBox55);
-            this.tabPage6.Controls.Add(this.pictureBox53);
-            this.tabPage6.Controls.Add(this.pictureBox51);
-            this.tabPage6.Controls.Add(this.pictureBox60);
-            this.tabPage6.Controls.Add(this.pictureBox58);
-            this.tabPage6.Controls.Add(this.pictureBox56);
-            this.tabPage6.Controls.Add(this.groupBox5);
-            this.tabPage6.Controls.Add(this.groupBox15);
-            this.tabPage6.Controls.Add(this.groupBox21);
-            this.tabPage6.Controls.Add(this.groupBox27);
-            this.tabPage6.Location = new System.Drawing.Point(4, 22);
-            this.tabPage6.Name = "tabPage6";
-            this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 204);
-            this.tabPage6.TabIndex = 8;
-            this.tabPage6.Text = "tabPage6";
-            this.tabPage6.UseVisualStyleBackColor = true;
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
+            this.groupBox12.TabIndex = 125;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Location = new System.Drawing.Point(6, 135);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
+            this.groupBox13.TabIndex = 130;
+            this.groupBox13.Text = "groupBox13";
             // 
             // tabPage9
             // 
+            this.tabPage9.Controls.Add(this.groupBox27);
             this.tabPage9.Controls.Add(this.groupBox26);
             this.tabPage9.Controls.Add(this.groupBox25);
             this.tabPage9.Controls.Add(this.groupBox24);
-            this.tabPage9.Controls.Add(this.GbInitialization);
-            this.tabPage9.Controls.Add(this.BtInitialization);
-            this.tabPage9.Controls.Add(this.TbInitialization);
-            this.tabPage9.Controls.Add(this.label47);
-            this.tabPage9.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage9.Controls.Add(this.label46);
-            this.tabPage9.Controls.Add(this.label6);
-            this.tabPage9.Controls.Add(this.label24);
-            this.tabPage9.Controls.Add(this.label25);
-            this.tabPage9.Controls.Add(this.label30);
-            this.tabPage9.Controls.Add(this.label31);
-            this.tabPage9.Controls.Add(this.LbAnalogInput2);
-            this.tabPage9.Controls.Add(this.label32);
-            this.tabPage9.Controls.Add(this.LbAnalogInput1);
-            this.tabPage9.Controls.Add(this.label33);
-            this.tabPage9.Controls.Add(this.groupBox2);
-            this.tabPage9.Controls.Add(this.PbMinSize);
-            this.tabPage9.Controls.Add(this.PbMaxSize);
-            this.tabPage9.Controls.Add(this.label45);
-            this.tabPage9.Controls.Add(this.label44);
-            this.tabPage9.Controls.Add(this.label43);
-            this.tabPage9.Controls.Add(this.label39);
+            this.tabPage9.Controls.Add(this.ChBox_Fan_regulation_mode_3);
+            this.tabPage9.Controls.Add(this.ChBox_Fan_regulation_mode_2);
+            this.tabPage9.Controls.Add(this.ChBox_Fan_regulation_mode_1);
+            this.tabPage9.Controls.Add(this.Chb_EditModes_FanControlMode);
             this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 204);
-            this.tabPage9.TabIndex = 9;
-            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.Size = new System.Drawing.Size(392, 377);
+            this.tabPage9.TabIndex = 1;
+            this.tabPage9.Text = "Edit modes";
             this.tabPage9.UseVisualStyleBackColor = true;
+            // 
+            // groupBox27
+            // 
+            this.groupBox27.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_Time);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.groupBox27.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.groupBox27.Location = new System.Drawing.Point(6, 6);
+            this.groupBox27.Name = "groupBox27";
+            this.groupBox27.Size = new System.Drawing.Size(322, 123);
+            this.groupBox27.TabIndex = 214;
+            this.groupBox27.Text = "groupBox27";
+            // 
+            // groupBox26
+            // 
+            this.groupBox26.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.groupBox26.Location = new System.Drawing.Point(6, 135);
+            this.groupBox26.Name = "groupBox26";
+            this.groupBox26.Size = new System.Drawing.Size(162, 45);
+            this.groupBox26.TabIndex = 215;
+            this.groupBox26.Text = "groupBox26";
+            // 
+            // groupBox25
+            // 
+            this.groupBox25.Controls.Add(this.Chb_EditModes_FanMode);
+            this.groupBox25.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.groupBox25.Location = new System.Drawing.Point(174, 135);
+            this.groupBox25.Name = "groupBox25";
+            this.groupBox25.Size = new System.Drawing.Size(162, 71);
+            this.groupBox25.TabIndex = 216;
+            this.groupBox25.Text = "groupBox25";
+            // 
+            // groupBox24
+            // 
+            this.groupBox24.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.groupBox24.Location = new System.Drawing.Point(6, 212);
+            this.groupBox24.Name = "groupBox24";
+            this.groupBox24.Size = new System.Drawing.Size(162, 45);
+            this.groupBox24.TabIndex = 217;
+            this.groupBox24.Text = "groupBox24";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Controls.Add(this.label47);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage4.Controls.Add(this.label46);
+            this.tabPage4.Controls.Add(this.label60);
+            this.tabPage4.Controls.Add(this.label61);
+            this.tabPage4.Controls.Add(this.label62);
+            this.tabPage4.Controls.Add(this.label57);
+            this.tabPage4.Controls.Add(this.label59);
+            this.tabPage4.Controls.Add(this.label10);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage4.Controls.Add(this.ValvePolarityFC010);
+            this.tabPage4.Controls.Add(this.label51);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage4.Controls.Add(this.label48);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage4.Controls.Add(this.GbValveExcerciseFC);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsShowMode);
+            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_ShowMode_CO2);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage4.Controls.Add(this.groupBox4);
+            this.tabPage4.Controls.Add(this.groupBox1);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.tabPage4.Controls.Add(this.label73);
+            this.tabPage4.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage4.Controls.Add(this.label71);
+            this.tabPage4.Controls.Add(this.label20);
+            this.tabPage4.Controls.Add(this.label26);
+            this.tabPage4.Controls.Add(this.label16);
+            this.tabPage4.Controls.Add(this.label15);
+            this.tabPage4.Controls.Add(this.label14);
+            this.tabPage4.Controls.Add(this.label5);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage4.Controls.Add(this.label17);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage4.Controls.Add(this.label21);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage4.Controls.Add(this.label4);
+            this.tabPage4.Controls.Add(this.label72);
+            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage4.Controls.Add(this.label1);
+            this.tabPage4.Controls.Add(this.label11);
+            this.tabPage4.Controls.Add(this.label8);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage4.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage4.Controls.Add(this.TbSecRHsensnumber);
+            this.tabPage4.Controls.Add(this.TbSecCO2sensnumber);
+            this.tabPage4.AutoScroll = true;
+            this.tabPage4.Location = new System.Drawing.Point(4, 22);
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage4.Size = new System.Drawing.Size(392, 377);
+            this.tabPage4.TabIndex = 2;
+            this.tabPage4.Text = "Settings";
+            this.tabPage4.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(162, 110);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 273;
+            this.GbControllerSettingsAutoResetFan.Text = "GbControllerSettingsAutoResetFan";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(6, 187);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 276;
+            this.ValvePolarityFC010.Text = "ValvePolarityFC010";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 290);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 282;
+            this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(174, 290);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 71);
+            this.GbValveExcerciseFC.TabIndex = 285;
+            this.GbValveExcerciseFC.Text = "GbValveExcerciseFC";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 367);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 286;
+            this.GbControllerSettingsFancoilType.Text = "GbControllerSettingsFancoilType";
+            // 
+            // GbControllerSettingsShowMode
+            // 
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.GbControllerSettingsShowMode.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(174, 367);
+            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
+            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(162, 97);
+            this.GbControllerSettingsShowMode.TabIndex = 291;
+            this.GbControllerSettingsShowMode.Text = "GbControllerSettingsShowMode";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(162, 470);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 296;
+            this.GbControllerSettingsResetTempCorrection.Text = "GbControllerSettingsResetTempCorrection";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 547);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 299;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "GbControllerSettingsDI2AlarmFunction";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.groupBox4.Location = new System.Drawing.Point(174, 547);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(162, 97);
+            this.groupBox4.TabIndex = 302;
+            this.groupBox4.Text = "groupBox4";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Location = new System.Drawing.Point(6, 650);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(162, 71);
+            this.groupBox1.TabIndex = 306;
+            this.groupBox1.Text = "groupBox1";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(174, 650);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 309;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "GbControllerSettingsStopFanWhenHeating";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(162, 1013);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 335;
+            this.GbControllerSettingsTemperatureCorrection.Text = "GbControllerSettingsTemperatureCorrection";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 1090);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 338;
+            this.GbControllerSettingsPresenceModeType.Text = "GbControllerSettingsPresenceModeType";
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.label126);
+            this.tabPage1.Controls.Add(this.label28);
+            this.tabPage1.Controls.Add(this.label19);
+            this.tabPage1.Controls.Add(this.label125);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1.Controls.Add(this.label27);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage1.Controls.Add(this.label124);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1.Controls.Add(this.label12);
+            this.tabPage1.Controls.Add(this.label130);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1.Controls.Add(this.label123);
+            this.tabPage1.Controls.Add(this.label23);
+            this.tabPage1.Controls.Add(this.label34);
+            this.tabPage1.Controls.Add(this.label129);
+            this.tabPage1.Controls.Add(this.label127);
+            this.tabPage1.Controls.Add(this.label36);
+            this.tabPage1.Controls.Add(this.label18);
+            this.tabPage1.Controls.Add(this.label22);
+            this.tabPage1.Controls.Add(this.label121);
+            this.tabPage1.Controls.Add(this.label122);
+            this.tabPage1.Controls.Add(this.label128);
+            this.tabPage1.Controls.Add(this.label13);
+            this.tabPage1.Controls.Add(this.label37);
+            this.tabPage1.Controls.Add(this.label35);
+            this.tabPage1.AutoScroll = true;
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(392, 377);
+            this.tabPage1.TabIndex = 3;
+            this.tabPage1.Text = "Temperature";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // tabPage6
+            // 
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage6.Controls.Add(this.BtInputsDI1);
+            this.tabPage6.Controls.Add(this.BtInputsDI2);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage6.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage6.Location = new System.Drawing.Point(4, 22);
+            this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage6.Size = new System.Drawing.Size(392, 377);
+            this.tabPage6.TabIndex = 4;
+            this.tabPage6.Text = "Inputs";
+            this.tabPage6.UseVisualStyleBackColor = true;
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.tabPage2.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage2.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage2.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage2.Controls.Add(this.label29);
+            this.tabPage2.Controls.Add(this.label9);
+            this.tabPage2.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage2.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage2.Controls.Add(this.label42);
+            this.tabPage2.Controls.Add(this.label40);
+            this.tabPage2.Controls.Add(this.label41);
+            this.tabPage2.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(392, 377);
+            this.tabPage2.TabIndex = 5;
+            this.tabPage2.Text = "Outputs";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Controls.Add(this.label2);
+            this.tabPage5.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.tabPage5.Controls.Add(this.label3);
+            this.tabPage5.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage5.Controls.Add(this.label7);
+            this.tabPage5.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.tabPage5.Location = new System.Drawing.Point(4, 22);
+            this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage5.Size = new System.Drawing.Size(392, 377);
+            this.tabPage5.TabIndex = 6;
+            this.tabPage5.Text = "SP settings";
+            this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage10
             // 
-            this.tabPage10.Controls.Add(this.label42);
-            this.tabPage10.Controls.Add(this.label40);
-            this.tabPage10.Controls.Add(this.label41);
-            this.tabPage10.Controls.Add(this.label53);
-            this.tabPage10.Controls.Add(this.label50);
-            this.tabPage10.Controls.Add(this.label49);
-            this.tabPage10.Controls.Add(this.ChbOutputsManualSWCO);
-            this.tabPage10.Controls.Add(this.Tb_CO2_speed3);
-            this.tabPage10.Controls.Add(this.Tb_CO2_speed2);
-            this.tabPage10.Controls.Add(this.Tb_CO2_speed1);
-            this.tabPage10.Controls.Add(this.label60);
-            this.tabPage10.Controls.Add(this.Tb_CO2_0percentCO2);
-            this.tabPage10.Controls.Add(this.label61);
-            this.tabPage10.Controls.Add(this.Tb_CO2_100percentCO2);
-            this.tabPage10.Controls.Add(this.label148);
-            this.tabPage10.Controls.Add(this.label62);
-            this.tabPage10.Controls.Add(this.label142);
-            this.tabPage10.Controls.Add(this.label63);
-            this.tabPage10.Controls.Add(this.label81);
-            this.tabPage10.Controls.Add(this.label147);
-            this.tabPage10.Controls.Add(this.label141);
-            this.tabPage10.Controls.Add(this.label65);
-            this.tabPage10.Controls.Add(this.Tb_sec_CO2);
-            this.tabPage10.Controls.Add(this.label57);
-            this.tabPage10.Controls.Add(this.Tb_prim_CO2);
+            this.tabPage10.Controls.Add(this.tabControl3);
             this.tabPage10.Location = new System.Drawing.Point(4, 22);
             this.tabPage10.Name = "tabPage10";
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage10.Size = new System.Drawing.Size(812, 204);
-            this.tabPage10.TabIndex = 10;
-            this.tabPage10.Text = "tabPage10";
+            this.tabPage10.Size = new System.Drawing.Size(392, 377);
+            this.tabPage10.TabIndex = 7;
+            this.tabPage10.Text = "Fan mode";
             this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(380, 365);
+            this.tabControl3.TabIndex = 361;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
             // 
             // tabPage11
             // 
-            this.tabPage11.Controls.Add(this.label59);
-            this.tabPage11.Controls.Add(this.groupBox3);
-            this.tabPage11.Controls.Add(this.ChBox_Fan_regulation_mode_3);
-            this.tabPage11.Controls.Add(this.ChBox_Fan_regulation_mode_2);
-            this.tabPage11.Controls.Add(this.ChBox_Fan_regulation_mode_1);
-            this.tabPage11.Controls.Add(this.Chb_EditModes_FanControlMode);
-            this.tabPage11.Controls.Add(this.TbRH);
-            this.tabPage11.Controls.Add(this.label10);
-            this.tabPage11.Controls.Add(this.GbControllerSettingsAutoResetFan);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage11.Controls.Add(this.ValvePolarityFC010);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage11.Controls.Add(this.label51);
-            this.tabPage11.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabPage11.Controls.Add(this.label48);
-            this.tabPage11.Controls.Add(this.GbControllerSettingsRegulationType);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage11.Controls.Add(this.GbValveExcerciseFC);
-            this.tabPage11.Controls.Add(this.GbControllerSettingsFancoilType);
-            this.tabPage11.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabPage11.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabPage11.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.pictureBox42);
+            this.tabPage11.Controls.Add(this.pictureBox48);
+            this.tabPage11.Controls.Add(this.pictureBox49);
+            this.tabPage11.Controls.Add(this.pictureBox50);
+            this.tabPage11.Controls.Add(this.pictureBox59);
+            this.tabPage11.Controls.Add(this.pictureBox61);
+            this.tabPage11.Controls.Add(this.pictureBox62);
+            this.tabPage11.Controls.Add(this.pictureBox54);
+            this.tabPage11.Controls.Add(this.pictureBox52);
+            this.tabPage11.Controls.Add(this.pictureBox57);
+            this.tabPage11.Controls.Add(this.pictureBox55);
+            this.tabPage11.Controls.Add(this.pictureBox53);
+            this.tabPage11.Controls.Add(this.pictureBox51);
+            this.tabPage11.Controls.Add(this.pictureBox60);
+            this.tabPage11.Controls.Add(this.pictureBox58);
+            this.tabPage11.Controls.Add(this.pictureBox56);
             this.tabPage11.Location = new System.Drawing.Point(4, 22);
             this.tabPage11.Name = "tabPage11";
             this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage11.Size = new System.Drawing.Size(812, 204);
-            this.tabPage11.TabIndex = 11;
-            this.tabPage11.Text = "tabPage11";
+            this.tabPage11.Size = new System.Drawing.Size(372, 339);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
             this.tabPage11.UseVisualStyleBackColor = true;
             // 
             // tabPage12
             // 
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage12.Controls.Add(this.GbControllerSettingsShowMode);
-            this.tabPage12.Controls.Add(this.Chb_ControllerSettings_ShowMode_CO2);
-            this.tabPage12.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage12.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage12.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage12.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage12.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabPage12.Controls.Add(this.groupBox4);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.tabPage12.Controls.Add(this.groupBox1);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.tabPage12.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.tabPage12.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.tabPage12.Controls.Add(this.label73);
-            this.tabPage12.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage12.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.pictureBox36);
             this.tabPage12.Location = new System.Drawing.Point(4, 22);
             this.tabPage12.Name = "tabPage12";
             this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage12.Size = new System.Drawing.Size(812, 204);
-            this.tabPage12.TabIndex = 12;
-            this.tabPage12.Text = "tabPage12";
+            this.tabPage12.Size = new System.Drawing.Size(372, 339);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
             this.tabPage12.UseVisualStyleBackColor = true;
             // 
             // tabPage13
             // 
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage13.Controls.Add(this.label71);
-            this.tabPage13.Controls.Add(this.label20);
-            this.tabPage13.Controls.Add(this.label26);
-            this.tabPage13.Controls.Add(this.label16);
-            this.tabPage13.Controls.Add(this.label15);
-            this.tabPage13.Controls.Add(this.label14);
-            this.tabPage13.Controls.Add(this.label5);
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage13.Controls.Add(this.label17);
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage13.Controls.Add(this.label21);
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage13.Controls.Add(this.label4);
-            this.tabPage13.Controls.Add(this.label72);
-            this.tabPage13.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage13.Controls.Add(this.label1);
-            this.tabPage13.Controls.Add(this.label11);
-            this.tabPage13.Controls.Add(this.label8);
-            this.tabPage13.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.tabPage13.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage13.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabPage13.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.tabPage13.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.tabPage13.Controls.Add(this.Tb_CO2_speed3);
+            this.tabPage13.Controls.Add(this.Tb_CO2_speed2);
+            this.tabPage13.Controls.Add(this.Tb_CO2_speed1);
+            this.tabPage13.Controls.Add(this.Tb_CO2_0percentCO2);
+            this.tabPage13.Controls.Add(this.Tb_CO2_100percentCO2);
             this.tabPage13.Location = new System.Drawing.Point(4, 22);
             this.tabPage13.Name = "tabPage13";
             this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage13.Size = new System.Drawing.Size(812, 204);
-            this.tabPage13.TabIndex = 13;
-            this.tabPage13.Text = "tabPage13";
+            this.tabPage13.Size = new System.Drawing.Size(392, 377);
+            this.tabPage13.TabIndex = 8;
+            this.tabPage13.Text = "CO2";
             this.tabPage13.UseVisualStyleBackColor = true;
             // 
             // tabPage14
             // 
-            this.tabPage14.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage14.Controls.Add(this.label37);
-            this.tabPage14.Controls.Add(this.label35);
-            this.tabPage14.Controls.Add(this.TbSecRHsensnumber);
-            this.tabPage14.Controls.Add(this.TbSecCO2sensnumber);
+            this.tabPage14.Controls.Add(this.label65);
             this.tabPage14.Controls.Add(this.Tb_RH_speed3);
             this.tabPage14.Controls.Add(this.Tb_RH_speed2);
             this.tabPage14.Controls.Add(this.Tb_RH_speed1);
-            this.tabPage14.Controls.Add(this.label38);
             this.tabPage14.Controls.Add(this.label64);
-            this.tabPage14.Controls.Add(this.label66);
-            this.tabPage14.Controls.Add(this.label67);
-            this.tabPage14.Controls.Add(this.label68);
-            this.tabPage14.Controls.Add(this.label69);
-            this.tabPage14.Controls.Add(this.TbAddress);
-            this.tabPage14.Controls.Add(this.TbFirmwareHex);
-            this.tabPage14.Controls.Add(this.TbModulHexa);
             this.tabPage14.Location = new System.Drawing.Point(4, 22);
             this.tabPage14.Name = "tabPage14";
             this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage14.Size = new System.Drawing.Size(812, 204);
-            this.tabPage14.TabIndex = 14;
-            this.tabPage14.Text = "tabPage14";
+            this.tabPage14.Size = new System.Drawing.Size(392, 377);
+            this.tabPage14.TabIndex = 9;
+            this.tabPage14.Text = "RH";
             this.tabPage14.UseVisualStyleBackColor = true;
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(6, 6);
+            this.btdi2.Location = new System.Drawing.Point(3, 208);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 15;
@@ -991,23 +1206,15 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(166, 6);
+            this.btdi1.Location = new System.Drawing.Point(159, 208);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 16;
             this.btdi1.Text = "btdi1";
             // 
-            // groupBox17
-            // 
-            this.groupBox17.Location = new System.Drawing.Point(326, 6);
-            this.groupBox17.Name = "groupBox17";
-            this.groupBox17.Size = new System.Drawing.Size(150, 80);
-            this.groupBox17.TabIndex = 17;
-            this.groupBox17.Text = "groupBox17";
-            // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(486, 6);
+            this.CbBaudrate.Location = new System.Drawing.Point(166, 123);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 18;
@@ -1015,7 +1222,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(646, 6);
+            this.CbNewAddress.Location = new System.Drawing.Point(166, 97);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 19;
@@ -1026,7 +1233,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 92);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 123);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 20;
@@ -1035,7 +1242,7 @@ namespace Caldelio
             // 
             // LbNewAddress
             // 
-            this.LbNewAddress.Location = new System.Drawing.Point(166, 92);
+            this.LbNewAddress.Location = new System.Drawing.Point(6, 97);
             this.LbNewAddress.Name = "LbNewAddress";
             this.LbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.LbNewAddress.TabIndex = 21;
@@ -1044,7 +1251,7 @@ namespace Caldelio
             // 
             // LbAddress
             // 
-            this.LbAddress.Location = new System.Drawing.Point(326, 92);
+            this.LbAddress.Location = new System.Drawing.Point(6, 71);
             this.LbAddress.Name = "LbAddress";
             this.LbAddress.Size = new System.Drawing.Size(150, 20);
             this.LbAddress.TabIndex = 22;
@@ -1053,7 +1260,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(486, 92);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 19);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 23;
@@ -1062,7 +1269,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(646, 92);
+            this.LbModul.Location = new System.Drawing.Point(6, 45);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 24;
@@ -1071,7 +1278,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(6, 118);
+            this.btoutfan3.Location = new System.Drawing.Point(3, 260);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 25;
@@ -1079,7 +1286,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(166, 118);
+            this.btoutfan1.Location = new System.Drawing.Point(159, 260);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 26;
@@ -1087,7 +1294,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(326, 118);
+            this.btoutfan2.Location = new System.Drawing.Point(3, 286);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 27;
@@ -1095,7 +1302,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(486, 118);
+            this.btoutcool.Location = new System.Drawing.Point(159, 286);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 28;
@@ -1103,7 +1310,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(646, 118);
+            this.btoutheat.Location = new System.Drawing.Point(3, 312);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 29;
@@ -1111,56 +1318,56 @@ namespace Caldelio
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(6, 144);
+            this.TbPIDHeat.Location = new System.Drawing.Point(6, 19);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 30;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(166, 144);
+            this.TbUCcommstate.Location = new System.Drawing.Point(166, 19);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 31;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(326, 144);
+            this.TbFanspeed.Location = new System.Drawing.Point(6, 45);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 32;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(486, 144);
+            this.TbPIDCool.Location = new System.Drawing.Point(166, 45);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 33;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(646, 144);
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 71);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 34;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(6, 170);
+            this.TbSetptCool.Location = new System.Drawing.Point(166, 71);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 35;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(166, 170);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 97);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 36;
             // 
             // label126
             // 
-            this.label126.Location = new System.Drawing.Point(326, 170);
+            this.label126.Location = new System.Drawing.Point(6, 6);
             this.label126.Name = "label126";
             this.label126.Size = new System.Drawing.Size(150, 20);
             this.label126.TabIndex = 37;
@@ -1169,7 +1376,7 @@ namespace Caldelio
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(486, 170);
+            this.label28.Location = new System.Drawing.Point(162, 6);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
             this.label28.TabIndex = 38;
@@ -1178,7 +1385,7 @@ namespace Caldelio
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(646, 170);
+            this.label19.Location = new System.Drawing.Point(6, 32);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(150, 20);
             this.label19.TabIndex = 39;
@@ -1187,7 +1394,7 @@ namespace Caldelio
             // 
             // label125
             // 
-            this.label125.Location = new System.Drawing.Point(6, 6);
+            this.label125.Location = new System.Drawing.Point(162, 32);
             this.label125.Name = "label125";
             this.label125.Size = new System.Drawing.Size(150, 20);
             this.label125.TabIndex = 40;
@@ -1196,7 +1403,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 41;
@@ -1206,7 +1413,7 @@ namespace Caldelio
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(326, 6);
+            this.label27.Location = new System.Drawing.Point(162, 58);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
             this.label27.TabIndex = 42;
@@ -1215,7 +1422,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 43;
@@ -1225,7 +1432,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(162, 84);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 44;
@@ -1235,7 +1442,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 45;
@@ -1245,7 +1452,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(162, 110);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 46;
@@ -1255,7 +1462,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 47;
@@ -1265,14 +1472,14 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(162, 136);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 48;
             // 
             // label124
             // 
-            this.label124.Location = new System.Drawing.Point(646, 32);
+            this.label124.Location = new System.Drawing.Point(6, 162);
             this.label124.Name = "label124";
             this.label124.Size = new System.Drawing.Size(150, 20);
             this.label124.TabIndex = 49;
@@ -1281,7 +1488,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(162, 162);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 50;
@@ -1291,7 +1498,7 @@ namespace Caldelio
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(166, 58);
+            this.label12.Location = new System.Drawing.Point(6, 188);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(150, 20);
             this.label12.TabIndex = 51;
@@ -1300,7 +1507,7 @@ namespace Caldelio
             // 
             // label130
             // 
-            this.label130.Location = new System.Drawing.Point(326, 58);
+            this.label130.Location = new System.Drawing.Point(162, 188);
             this.label130.Name = "label130";
             this.label130.Size = new System.Drawing.Size(150, 20);
             this.label130.TabIndex = 52;
@@ -1309,7 +1516,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 214);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 53;
@@ -1319,7 +1526,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(162, 214);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 54;
@@ -1329,7 +1536,7 @@ namespace Caldelio
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(6, 84);
+            this.label123.Location = new System.Drawing.Point(6, 240);
             this.label123.Name = "label123";
             this.label123.Size = new System.Drawing.Size(150, 20);
             this.label123.TabIndex = 55;
@@ -1338,7 +1545,7 @@ namespace Caldelio
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(166, 84);
+            this.label23.Location = new System.Drawing.Point(162, 240);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
             this.label23.TabIndex = 56;
@@ -1347,7 +1554,7 @@ namespace Caldelio
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(326, 84);
+            this.label34.Location = new System.Drawing.Point(6, 266);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(150, 20);
             this.label34.TabIndex = 57;
@@ -1356,7 +1563,7 @@ namespace Caldelio
             // 
             // label129
             // 
-            this.label129.Location = new System.Drawing.Point(486, 84);
+            this.label129.Location = new System.Drawing.Point(162, 266);
             this.label129.Name = "label129";
             this.label129.Size = new System.Drawing.Size(150, 20);
             this.label129.TabIndex = 58;
@@ -1365,7 +1572,7 @@ namespace Caldelio
             // 
             // label127
             // 
-            this.label127.Location = new System.Drawing.Point(646, 84);
+            this.label127.Location = new System.Drawing.Point(6, 292);
             this.label127.Name = "label127";
             this.label127.Size = new System.Drawing.Size(150, 20);
             this.label127.TabIndex = 59;
@@ -1374,7 +1581,7 @@ namespace Caldelio
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(6, 110);
+            this.label36.Location = new System.Drawing.Point(162, 292);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
             this.label36.TabIndex = 60;
@@ -1383,7 +1590,7 @@ namespace Caldelio
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(166, 110);
+            this.label18.Location = new System.Drawing.Point(6, 318);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(150, 20);
             this.label18.TabIndex = 61;
@@ -1392,7 +1599,7 @@ namespace Caldelio
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(326, 110);
+            this.label22.Location = new System.Drawing.Point(162, 318);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
             this.label22.TabIndex = 62;
@@ -1401,7 +1608,7 @@ namespace Caldelio
             // 
             // label121
             // 
-            this.label121.Location = new System.Drawing.Point(486, 110);
+            this.label121.Location = new System.Drawing.Point(6, 344);
             this.label121.Name = "label121";
             this.label121.Size = new System.Drawing.Size(150, 20);
             this.label121.TabIndex = 63;
@@ -1410,7 +1617,7 @@ namespace Caldelio
             // 
             // label122
             // 
-            this.label122.Location = new System.Drawing.Point(646, 110);
+            this.label122.Location = new System.Drawing.Point(162, 344);
             this.label122.Name = "label122";
             this.label122.Size = new System.Drawing.Size(150, 20);
             this.label122.TabIndex = 64;
@@ -1419,7 +1626,7 @@ namespace Caldelio
             // 
             // label128
             // 
-            this.label128.Location = new System.Drawing.Point(6, 6);
+            this.label128.Location = new System.Drawing.Point(6, 370);
             this.label128.Name = "label128";
             this.label128.Size = new System.Drawing.Size(150, 20);
             this.label128.TabIndex = 65;
@@ -1428,7 +1635,7 @@ namespace Caldelio
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(166, 6);
+            this.label13.Location = new System.Drawing.Point(162, 370);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(150, 20);
             this.label13.TabIndex = 66;
@@ -1437,7 +1644,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 6);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 67;
@@ -1445,7 +1652,7 @@ namespace Caldelio
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(486, 6);
+            this.label2.Location = new System.Drawing.Point(6, 6);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(150, 20);
             this.label2.TabIndex = 68;
@@ -1454,7 +1661,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(646, 6);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 69;
@@ -1471,7 +1678,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(166, 32);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(162, 32);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 71;
@@ -1479,7 +1686,7 @@ namespace Caldelio
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(326, 32);
+            this.label7.Location = new System.Drawing.Point(6, 58);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(150, 20);
             this.label7.TabIndex = 72;
@@ -1488,14 +1695,14 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(486, 32);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(162, 58);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 73;
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(646, 32);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(162, 6);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 74;
@@ -1504,7 +1711,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 58);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 75;
@@ -1513,7 +1720,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(166, 58);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(162, 32);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 76;
@@ -1522,7 +1729,7 @@ namespace Caldelio
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(326, 58);
+            this.label29.Location = new System.Drawing.Point(6, 58);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
             this.label29.TabIndex = 77;
@@ -1531,7 +1738,7 @@ namespace Caldelio
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(486, 58);
+            this.label9.Location = new System.Drawing.Point(162, 58);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(150, 20);
             this.label9.TabIndex = 78;
@@ -1540,7 +1747,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 84);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 79;
@@ -1550,7 +1757,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(162, 84);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 80;
@@ -1560,22 +1767,14 @@ namespace Caldelio
             // 
             // Tb_Act_Output
             // 
-            this.Tb_Act_Output.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Act_Output.Location = new System.Drawing.Point(3, 960);
             this.Tb_Act_Output.Name = "Tb_Act_Output";
             this.Tb_Act_Output.Size = new System.Drawing.Size(150, 20);
             this.Tb_Act_Output.TabIndex = 81;
             // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(326, 84);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 82;
-            this.groupBox10.Text = "groupBox10";
-            // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 84);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 83;
@@ -1584,36 +1783,28 @@ namespace Caldelio
             // 
             // pictureBox15
             // 
-            this.pictureBox15.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox15.Location = new System.Drawing.Point(166, 71);
             this.pictureBox15.Name = "pictureBox15";
             this.pictureBox15.Size = new System.Drawing.Size(150, 20);
             this.pictureBox15.TabIndex = 84;
             // 
             // pictureBox13
             // 
-            this.pictureBox13.Location = new System.Drawing.Point(6, 170);
+            this.pictureBox13.Location = new System.Drawing.Point(6, 97);
             this.pictureBox13.Name = "pictureBox13";
             this.pictureBox13.Size = new System.Drawing.Size(150, 20);
             this.pictureBox13.TabIndex = 85;
             // 
             // pictureBox14
             // 
-            this.pictureBox14.Location = new System.Drawing.Point(166, 170);
+            this.pictureBox14.Location = new System.Drawing.Point(166, 97);
             this.pictureBox14.Name = "pictureBox14";
             this.pictureBox14.Size = new System.Drawing.Size(150, 20);
             this.pictureBox14.TabIndex = 86;
             // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(326, 170);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 87;
-            this.groupBox9.Text = "groupBox9";
-            // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(486, 170);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 88;
@@ -1622,35 +1813,35 @@ namespace Caldelio
             // 
             // pictureBox10
             // 
-            this.pictureBox10.Location = new System.Drawing.Point(646, 170);
+            this.pictureBox10.Location = new System.Drawing.Point(166, 45);
             this.pictureBox10.Name = "pictureBox10";
             this.pictureBox10.Size = new System.Drawing.Size(150, 20);
             this.pictureBox10.TabIndex = 89;
             // 
             // pictureBox11
             // 
-            this.pictureBox11.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox11.Location = new System.Drawing.Point(6, 71);
             this.pictureBox11.Name = "pictureBox11";
             this.pictureBox11.Size = new System.Drawing.Size(150, 20);
             this.pictureBox11.TabIndex = 90;
             // 
             // pictureBox18
             // 
-            this.pictureBox18.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox18.Location = new System.Drawing.Point(6, 123);
             this.pictureBox18.Name = "pictureBox18";
             this.pictureBox18.Size = new System.Drawing.Size(150, 20);
             this.pictureBox18.TabIndex = 91;
             // 
             // pictureBox12
             // 
-            this.pictureBox12.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox12.Location = new System.Drawing.Point(166, 123);
             this.pictureBox12.Name = "pictureBox12";
             this.pictureBox12.Size = new System.Drawing.Size(150, 20);
             this.pictureBox12.TabIndex = 92;
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 93;
@@ -1659,21 +1850,21 @@ namespace Caldelio
             // 
             // pictureBox16
             // 
-            this.pictureBox16.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox16.Location = new System.Drawing.Point(6, 149);
             this.pictureBox16.Name = "pictureBox16";
             this.pictureBox16.Size = new System.Drawing.Size(150, 20);
             this.pictureBox16.TabIndex = 94;
             // 
             // pictureBox17
             // 
-            this.pictureBox17.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox17.Location = new System.Drawing.Point(166, 149);
             this.pictureBox17.Name = "pictureBox17";
             this.pictureBox17.Size = new System.Drawing.Size(150, 20);
             this.pictureBox17.TabIndex = 95;
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 96;
@@ -1682,42 +1873,42 @@ namespace Caldelio
             // 
             // pictureBox19
             // 
-            this.pictureBox19.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox19.Location = new System.Drawing.Point(166, 71);
             this.pictureBox19.Name = "pictureBox19";
             this.pictureBox19.Size = new System.Drawing.Size(150, 20);
             this.pictureBox19.TabIndex = 97;
             // 
             // pictureBox22
             // 
-            this.pictureBox22.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox22.Location = new System.Drawing.Point(6, 175);
             this.pictureBox22.Name = "pictureBox22";
             this.pictureBox22.Size = new System.Drawing.Size(150, 20);
             this.pictureBox22.TabIndex = 98;
             // 
             // pictureBox23
             // 
-            this.pictureBox23.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox23.Location = new System.Drawing.Point(166, 175);
             this.pictureBox23.Name = "pictureBox23";
             this.pictureBox23.Size = new System.Drawing.Size(150, 20);
             this.pictureBox23.TabIndex = 99;
             // 
             // pictureBox24
             // 
-            this.pictureBox24.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox24.Location = new System.Drawing.Point(6, 201);
             this.pictureBox24.Name = "pictureBox24";
             this.pictureBox24.Size = new System.Drawing.Size(150, 20);
             this.pictureBox24.TabIndex = 100;
             // 
             // pictureBox21
             // 
-            this.pictureBox21.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox21.Location = new System.Drawing.Point(166, 201);
             this.pictureBox21.Name = "pictureBox21";
             this.pictureBox21.Size = new System.Drawing.Size(150, 20);
             this.pictureBox21.TabIndex = 101;
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 102;
@@ -1726,7 +1917,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(486, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 103;
@@ -1735,7 +1926,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(646, 58);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 104;
@@ -1744,24 +1935,16 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 84);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 105;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
-            // groupBox11
-            // 
-            this.groupBox11.Location = new System.Drawing.Point(166, 84);
-            this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(150, 80);
-            this.groupBox11.TabIndex = 106;
-            this.groupBox11.Text = "groupBox11";
-            // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(326, 84);
+            this.label56.Location = new System.Drawing.Point(6, 175);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(150, 20);
             this.label56.TabIndex = 107;
@@ -1770,7 +1953,7 @@ namespace Caldelio
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(486, 84);
+            this.label58.Location = new System.Drawing.Point(166, 175);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(150, 20);
             this.label58.TabIndex = 108;
@@ -1779,28 +1962,28 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(646, 84);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 19);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 109;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 170);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(166, 19);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 110;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(166, 170);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 45);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 111;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(326, 170);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(166, 45);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 112;
@@ -1808,35 +1991,35 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(486, 170);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 71);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 113;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(646, 170);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(166, 71);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 114;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 6);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 97);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 115;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 6);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 97);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 116;
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(326, 6);
+            this.label52.Location = new System.Drawing.Point(6, 201);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(150, 20);
             this.label52.TabIndex = 117;
@@ -1845,14 +2028,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(486, 6);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(6, 123);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 118;
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(646, 6);
+            this.label54.Location = new System.Drawing.Point(166, 201);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(150, 20);
             this.label54.TabIndex = 119;
@@ -1861,14 +2044,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(6, 32);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(166, 123);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 120;
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(166, 32);
+            this.label55.Location = new System.Drawing.Point(6, 227);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(150, 20);
             this.label55.TabIndex = 121;
@@ -1877,14 +2060,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(326, 32);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 149);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 122;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(486, 32);
+            this.BtSynchronize.Location = new System.Drawing.Point(166, 149);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 123;
@@ -1893,135 +2076,119 @@ namespace Caldelio
             // 
             // pictureBox25
             // 
-            this.pictureBox25.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox25.Location = new System.Drawing.Point(6, 97);
             this.pictureBox25.Name = "pictureBox25";
             this.pictureBox25.Size = new System.Drawing.Size(150, 20);
             this.pictureBox25.TabIndex = 124;
             // 
-            // groupBox12
-            // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 58);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 125;
-            this.groupBox12.Text = "groupBox12";
-            // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox1.Location = new System.Drawing.Point(166, 45);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 126;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 71);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 127;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 128;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 97);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 129;
             // 
-            // groupBox13
-            // 
-            this.groupBox13.Location = new System.Drawing.Point(6, 144);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 130;
-            this.groupBox13.Text = "groupBox13";
-            // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(166, 144);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 71);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 131;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 144);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 97);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 132;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 144);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 97);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 133;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(646, 144);
+            this.pictureBox8.Location = new System.Drawing.Point(6, 123);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 134;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 230);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 135;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(166, 230);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 149);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 136;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 230);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 149);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 137;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 230);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 175);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 138;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(646, 230);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 175);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 139;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 201);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 140;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 201);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 141;
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 142;
@@ -2029,7 +2196,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(486, 6);
+            this.BtInputsDI1.Location = new System.Drawing.Point(162, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 143;
@@ -2037,7 +2204,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(646, 6);
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 144;
@@ -2045,7 +2212,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 145;
@@ -2053,7 +2220,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 146;
@@ -2061,7 +2228,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 147;
@@ -2069,7 +2236,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 148;
@@ -2078,7 +2245,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 149;
@@ -2087,7 +2254,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 150;
@@ -2096,7 +2263,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 45);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 151;
@@ -2105,7 +2272,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 19);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 152;
@@ -2114,7 +2281,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 19);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 153;
@@ -2123,7 +2290,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 45);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 154;
@@ -2132,7 +2299,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(166, 45);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 155;
@@ -2141,7 +2308,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 71);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 156;
@@ -2150,7 +2317,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 84);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 71);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 157;
@@ -2159,7 +2326,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(486, 84);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 97);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 158;
@@ -2168,7 +2335,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(646, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 159;
@@ -2177,7 +2344,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 110);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 160;
@@ -2186,7 +2353,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 110);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 161;
@@ -2195,7 +2362,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 110);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 162;
@@ -2204,7 +2371,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 110);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 163;
@@ -2213,7 +2380,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(646, 110);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 164;
@@ -2222,7 +2389,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 165;
@@ -2231,7 +2398,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 166;
@@ -2240,7 +2407,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(326, 6);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 167;
@@ -2249,7 +2416,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(486, 6);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(162, 6);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 168;
@@ -2258,7 +2425,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(646, 6);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 169;
@@ -2267,7 +2434,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(6, 32);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(162, 32);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 170;
@@ -2276,7 +2443,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(166, 32);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 171;
@@ -2285,7 +2452,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(326, 32);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 172;
@@ -2294,7 +2461,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(486, 32);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(162, 6);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 173;
@@ -2303,7 +2470,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(646, 32);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 174;
@@ -2312,7 +2479,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 58);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 175;
@@ -2321,7 +2488,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(166, 58);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 176;
@@ -2330,168 +2497,168 @@ namespace Caldelio
             // 
             // pictureBox42
             // 
-            this.pictureBox42.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox42.Location = new System.Drawing.Point(162, 58);
             this.pictureBox42.Name = "pictureBox42";
             this.pictureBox42.Size = new System.Drawing.Size(150, 20);
             this.pictureBox42.TabIndex = 177;
             // 
             // pictureBox48
             // 
-            this.pictureBox48.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox48.Location = new System.Drawing.Point(6, 84);
             this.pictureBox48.Name = "pictureBox48";
             this.pictureBox48.Size = new System.Drawing.Size(150, 20);
             this.pictureBox48.TabIndex = 178;
             // 
             // pictureBox49
             // 
-            this.pictureBox49.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox49.Location = new System.Drawing.Point(162, 84);
             this.pictureBox49.Name = "pictureBox49";
             this.pictureBox49.Size = new System.Drawing.Size(150, 20);
             this.pictureBox49.TabIndex = 179;
             // 
             // pictureBox50
             // 
-            this.pictureBox50.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox50.Location = new System.Drawing.Point(6, 110);
             this.pictureBox50.Name = "pictureBox50";
             this.pictureBox50.Size = new System.Drawing.Size(150, 20);
             this.pictureBox50.TabIndex = 180;
             // 
             // pictureBox59
             // 
-            this.pictureBox59.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox59.Location = new System.Drawing.Point(162, 110);
             this.pictureBox59.Name = "pictureBox59";
             this.pictureBox59.Size = new System.Drawing.Size(150, 20);
             this.pictureBox59.TabIndex = 181;
             // 
             // pictureBox61
             // 
-            this.pictureBox61.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox61.Location = new System.Drawing.Point(6, 136);
             this.pictureBox61.Name = "pictureBox61";
             this.pictureBox61.Size = new System.Drawing.Size(150, 20);
             this.pictureBox61.TabIndex = 182;
             // 
             // pictureBox62
             // 
-            this.pictureBox62.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox62.Location = new System.Drawing.Point(162, 136);
             this.pictureBox62.Name = "pictureBox62";
             this.pictureBox62.Size = new System.Drawing.Size(150, 20);
             this.pictureBox62.TabIndex = 183;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox47.Location = new System.Drawing.Point(162, 58);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 184;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox46.Location = new System.Drawing.Point(6, 84);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 185;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox39.Location = new System.Drawing.Point(162, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 186;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 187;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(486, 110);
+            this.pictureBox40.Location = new System.Drawing.Point(162, 110);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 188;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(646, 110);
+            this.pictureBox33.Location = new System.Drawing.Point(6, 136);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 189;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox38.Location = new System.Drawing.Point(162, 136);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 190;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox34.Location = new System.Drawing.Point(6, 162);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 191;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox35.Location = new System.Drawing.Point(162, 162);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 192;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox44.Location = new System.Drawing.Point(6, 188);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 193;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox31.Location = new System.Drawing.Point(162, 188);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 194;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox32.Location = new System.Drawing.Point(6, 214);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 195;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox43.Location = new System.Drawing.Point(162, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 196;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox37.Location = new System.Drawing.Point(6, 240);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 197;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox41.Location = new System.Drawing.Point(162, 240);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 198;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 266);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 199;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(6, 58);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 97);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 200;
@@ -2501,7 +2668,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(166, 58);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 149);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 201;
@@ -2510,70 +2677,70 @@ namespace Caldelio
             // 
             // pictureBox54
             // 
-            this.pictureBox54.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox54.Location = new System.Drawing.Point(6, 162);
             this.pictureBox54.Name = "pictureBox54";
             this.pictureBox54.Size = new System.Drawing.Size(150, 20);
             this.pictureBox54.TabIndex = 202;
             // 
             // pictureBox52
             // 
-            this.pictureBox52.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox52.Location = new System.Drawing.Point(162, 162);
             this.pictureBox52.Name = "pictureBox52";
             this.pictureBox52.Size = new System.Drawing.Size(150, 20);
             this.pictureBox52.TabIndex = 203;
             // 
             // pictureBox57
             // 
-            this.pictureBox57.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox57.Location = new System.Drawing.Point(6, 188);
             this.pictureBox57.Name = "pictureBox57";
             this.pictureBox57.Size = new System.Drawing.Size(150, 20);
             this.pictureBox57.TabIndex = 204;
             // 
             // pictureBox55
             // 
-            this.pictureBox55.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox55.Location = new System.Drawing.Point(162, 188);
             this.pictureBox55.Name = "pictureBox55";
             this.pictureBox55.Size = new System.Drawing.Size(150, 20);
             this.pictureBox55.TabIndex = 205;
             // 
             // pictureBox53
             // 
-            this.pictureBox53.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox53.Location = new System.Drawing.Point(6, 214);
             this.pictureBox53.Name = "pictureBox53";
             this.pictureBox53.Size = new System.Drawing.Size(150, 20);
             this.pictureBox53.TabIndex = 206;
             // 
             // pictureBox51
             // 
-            this.pictureBox51.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox51.Location = new System.Drawing.Point(162, 214);
             this.pictureBox51.Name = "pictureBox51";
             this.pictureBox51.Size = new System.Drawing.Size(150, 20);
             this.pictureBox51.TabIndex = 207;
             // 
             // pictureBox60
             // 
-            this.pictureBox60.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox60.Location = new System.Drawing.Point(6, 240);
             this.pictureBox60.Name = "pictureBox60";
             this.pictureBox60.Size = new System.Drawing.Size(150, 20);
             this.pictureBox60.TabIndex = 208;
             // 
             // pictureBox58
             // 
-            this.pictureBox58.Location = new System.Drawing.Point(646, 84);
+            this.pictureBox58.Location = new System.Drawing.Point(162, 240);
             this.pictureBox58.Name = "pictureBox58";
             this.pictureBox58.Size = new System.Drawing.Size(150, 20);
             this.pictureBox58.TabIndex = 209;
             // 
             // pictureBox56
             // 
-            this.pictureBox56.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox56.Location = new System.Drawing.Point(6, 266);
             this.pictureBox56.Name = "pictureBox56";
             this.pictureBox56.Size = new System.Drawing.Size(150, 20);
             this.pictureBox56.TabIndex = 210;
             // 
             // groupBox5
             // 
-            this.groupBox5.Location = new System.Drawing.Point(166, 110);
+            this.groupBox5.Location = new System.Drawing.Point(159, 960);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(150, 80);
             this.groupBox5.TabIndex = 211;
@@ -2581,7 +2748,7 @@ namespace Caldelio
             // 
             // groupBox15
             // 
-            this.groupBox15.Location = new System.Drawing.Point(326, 110);
+            this.groupBox15.Location = new System.Drawing.Point(3, 1046);
             this.groupBox15.Name = "groupBox15";
             this.groupBox15.Size = new System.Drawing.Size(150, 80);
             this.groupBox15.TabIndex = 212;
@@ -2589,55 +2756,15 @@ namespace Caldelio
             // 
             // groupBox21
             // 
-            this.groupBox21.Location = new System.Drawing.Point(486, 110);
+            this.groupBox21.Location = new System.Drawing.Point(159, 1046);
             this.groupBox21.Name = "groupBox21";
             this.groupBox21.Size = new System.Drawing.Size(150, 80);
             this.groupBox21.TabIndex = 213;
             this.groupBox21.Text = "groupBox21";
             // 
-            // groupBox27
-            // 
-            this.groupBox27.Location = new System.Drawing.Point(646, 110);
-            this.groupBox27.Name = "groupBox27";
-            this.groupBox27.Size = new System.Drawing.Size(150, 80);
-            this.groupBox27.TabIndex = 214;
-            this.groupBox27.Text = "groupBox27";
-            // 
-            // groupBox26
-            // 
-            this.groupBox26.Location = new System.Drawing.Point(6, 6);
-            this.groupBox26.Name = "groupBox26";
-            this.groupBox26.Size = new System.Drawing.Size(150, 80);
-            this.groupBox26.TabIndex = 215;
-            this.groupBox26.Text = "groupBox26";
-            // 
-            // groupBox25
-            // 
-            this.groupBox25.Location = new System.Drawing.Point(166, 6);
-            this.groupBox25.Name = "groupBox25";
-            this.groupBox25.Size = new System.Drawing.Size(150, 80);
-            this.groupBox25.TabIndex = 216;
-            this.groupBox25.Text = "groupBox25";
-            // 
-            // groupBox24
-            // 
-            this.groupBox24.Location = new System.Drawing.Point(326, 6);
-            this.groupBox24.Name = "groupBox24";
-            this.groupBox24.Size = new System.Drawing.Size(150, 80);
-            this.groupBox24.TabIndex = 217;
-            this.groupBox24.Text = "groupBox24";
-            // 
-            // GbInitialization
-            // 
-            this.GbInitialization.Location = new System.Drawing.Point(486, 6);
-            this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 80);
-            this.GbInitialization.TabIndex = 218;
-            this.GbInitialization.Text = "GbInitialization";
-            // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(646, 6);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 19);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 219;
@@ -2646,14 +2773,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(6, 92);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 45);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 220;
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(166, 92);
+            this.label47.Location = new System.Drawing.Point(6, 6);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
             this.label47.TabIndex = 221;
@@ -2662,7 +2789,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(326, 92);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(162, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 222;
@@ -2672,7 +2799,7 @@ namespace Caldelio
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(486, 92);
+            this.label46.Location = new System.Drawing.Point(6, 32);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(150, 20);
             this.label46.TabIndex = 223;
@@ -2681,7 +2808,7 @@ namespace Caldelio
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(646, 92);
+            this.label6.Location = new System.Drawing.Point(6, 123);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(150, 20);
             this.label6.TabIndex = 224;
@@ -2690,7 +2817,7 @@ namespace Caldelio
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(6, 118);
+            this.label24.Location = new System.Drawing.Point(166, 123);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(150, 20);
             this.label24.TabIndex = 225;
@@ -2699,7 +2826,7 @@ namespace Caldelio
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(166, 118);
+            this.label25.Location = new System.Drawing.Point(6, 149);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(150, 20);
             this.label25.TabIndex = 226;
@@ -2708,7 +2835,7 @@ namespace Caldelio
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(326, 118);
+            this.label30.Location = new System.Drawing.Point(166, 149);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(150, 20);
             this.label30.TabIndex = 227;
@@ -2717,7 +2844,7 @@ namespace Caldelio
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(486, 118);
+            this.label31.Location = new System.Drawing.Point(6, 175);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(150, 20);
             this.label31.TabIndex = 228;
@@ -2726,7 +2853,7 @@ namespace Caldelio
             // 
             // LbAnalogInput2
             // 
-            this.LbAnalogInput2.Location = new System.Drawing.Point(646, 118);
+            this.LbAnalogInput2.Location = new System.Drawing.Point(166, 175);
             this.LbAnalogInput2.Name = "LbAnalogInput2";
             this.LbAnalogInput2.Size = new System.Drawing.Size(150, 20);
             this.LbAnalogInput2.TabIndex = 229;
@@ -2735,7 +2862,7 @@ namespace Caldelio
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(6, 144);
+            this.label32.Location = new System.Drawing.Point(6, 201);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(150, 20);
             this.label32.TabIndex = 230;
@@ -2744,7 +2871,7 @@ namespace Caldelio
             // 
             // LbAnalogInput1
             // 
-            this.LbAnalogInput1.Location = new System.Drawing.Point(166, 144);
+            this.LbAnalogInput1.Location = new System.Drawing.Point(166, 201);
             this.LbAnalogInput1.Name = "LbAnalogInput1";
             this.LbAnalogInput1.Size = new System.Drawing.Size(150, 20);
             this.LbAnalogInput1.TabIndex = 231;
@@ -2753,38 +2880,30 @@ namespace Caldelio
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(326, 144);
+            this.label33.Location = new System.Drawing.Point(6, 227);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(150, 20);
             this.label33.TabIndex = 232;
             this.label33.Text = "label33";
             this.label33.AutoSize = true;
             // 
-            // groupBox2
-            // 
-            this.groupBox2.Location = new System.Drawing.Point(486, 144);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(150, 80);
-            this.groupBox2.TabIndex = 233;
-            this.groupBox2.Text = "groupBox2";
-            // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(646, 144);
+            this.PbMinSize.Location = new System.Drawing.Point(6, 279);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 234;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 230);
+            this.PbMaxSize.Location = new System.Drawing.Point(166, 279);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 235;
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(166, 230);
+            this.label45.Location = new System.Drawing.Point(3, 234);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
             this.label45.TabIndex = 236;
@@ -2793,7 +2912,7 @@ namespace Caldelio
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(326, 230);
+            this.label44.Location = new System.Drawing.Point(159, 234);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
             this.label44.TabIndex = 237;
@@ -2802,7 +2921,7 @@ namespace Caldelio
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(486, 230);
+            this.label43.Location = new System.Drawing.Point(159, 312);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(150, 20);
             this.label43.TabIndex = 238;
@@ -2811,7 +2930,7 @@ namespace Caldelio
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(646, 230);
+            this.label39.Location = new System.Drawing.Point(3, 338);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(150, 20);
             this.label39.TabIndex = 239;
@@ -2820,7 +2939,7 @@ namespace Caldelio
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(6, 6);
+            this.label42.Location = new System.Drawing.Point(6, 110);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(150, 20);
             this.label42.TabIndex = 240;
@@ -2829,7 +2948,7 @@ namespace Caldelio
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(166, 6);
+            this.label40.Location = new System.Drawing.Point(162, 110);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
             this.label40.TabIndex = 241;
@@ -2838,7 +2957,7 @@ namespace Caldelio
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(326, 6);
+            this.label41.Location = new System.Drawing.Point(6, 136);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
             this.label41.TabIndex = 242;
@@ -2847,7 +2966,7 @@ namespace Caldelio
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(486, 6);
+            this.label53.Location = new System.Drawing.Point(166, 227);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(150, 20);
             this.label53.TabIndex = 243;
@@ -2856,7 +2975,7 @@ namespace Caldelio
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(646, 6);
+            this.label50.Location = new System.Drawing.Point(6, 253);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(150, 20);
             this.label50.TabIndex = 244;
@@ -2865,7 +2984,7 @@ namespace Caldelio
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(6, 32);
+            this.label49.Location = new System.Drawing.Point(166, 253);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(150, 20);
             this.label49.TabIndex = 245;
@@ -2874,7 +2993,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(166, 32);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(162, 136);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 246;
@@ -2883,7 +3002,7 @@ namespace Caldelio
             // 
             // Tb_CO2_speed3
             // 
-            this.Tb_CO2_speed3.Location = new System.Drawing.Point(326, 32);
+            this.Tb_CO2_speed3.Location = new System.Drawing.Point(6, 6);
             this.Tb_CO2_speed3.Name = "Tb_CO2_speed3";
             this.Tb_CO2_speed3.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_speed3.TabIndex = 247;
@@ -2893,7 +3012,7 @@ namespace Caldelio
             // 
             // Tb_CO2_speed2
             // 
-            this.Tb_CO2_speed2.Location = new System.Drawing.Point(486, 32);
+            this.Tb_CO2_speed2.Location = new System.Drawing.Point(162, 6);
             this.Tb_CO2_speed2.Name = "Tb_CO2_speed2";
             this.Tb_CO2_speed2.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_speed2.TabIndex = 248;
@@ -2903,7 +3022,7 @@ namespace Caldelio
             // 
             // Tb_CO2_speed1
             // 
-            this.Tb_CO2_speed1.Location = new System.Drawing.Point(646, 32);
+            this.Tb_CO2_speed1.Location = new System.Drawing.Point(6, 32);
             this.Tb_CO2_speed1.Name = "Tb_CO2_speed1";
             this.Tb_CO2_speed1.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_speed1.TabIndex = 249;
@@ -2913,7 +3032,7 @@ namespace Caldelio
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(6, 58);
+            this.label60.Location = new System.Drawing.Point(162, 32);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(150, 20);
             this.label60.TabIndex = 250;
@@ -2922,7 +3041,7 @@ namespace Caldelio
             // 
             // Tb_CO2_0percentCO2
             // 
-            this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(166, 58);
+            this.Tb_CO2_0percentCO2.Location = new System.Drawing.Point(162, 32);
             this.Tb_CO2_0percentCO2.Name = "Tb_CO2_0percentCO2";
             this.Tb_CO2_0percentCO2.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_0percentCO2.TabIndex = 251;
@@ -2932,7 +3051,7 @@ namespace Caldelio
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(326, 58);
+            this.label61.Location = new System.Drawing.Point(6, 58);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(150, 20);
             this.label61.TabIndex = 252;
@@ -2941,7 +3060,7 @@ namespace Caldelio
             // 
             // Tb_CO2_100percentCO2
             // 
-            this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(486, 58);
+            this.Tb_CO2_100percentCO2.Location = new System.Drawing.Point(6, 58);
             this.Tb_CO2_100percentCO2.Name = "Tb_CO2_100percentCO2";
             this.Tb_CO2_100percentCO2.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_100percentCO2.TabIndex = 253;
@@ -2951,7 +3070,7 @@ namespace Caldelio
             // 
             // label148
             // 
-            this.label148.Location = new System.Drawing.Point(646, 58);
+            this.label148.Location = new System.Drawing.Point(3, 1132);
             this.label148.Name = "label148";
             this.label148.Size = new System.Drawing.Size(150, 20);
             this.label148.TabIndex = 254;
@@ -2960,7 +3079,7 @@ namespace Caldelio
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(6, 84);
+            this.label62.Location = new System.Drawing.Point(162, 58);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(150, 20);
             this.label62.TabIndex = 255;
@@ -2969,7 +3088,7 @@ namespace Caldelio
             // 
             // label142
             // 
-            this.label142.Location = new System.Drawing.Point(166, 84);
+            this.label142.Location = new System.Drawing.Point(159, 1132);
             this.label142.Name = "label142";
             this.label142.Size = new System.Drawing.Size(150, 20);
             this.label142.TabIndex = 256;
@@ -2978,7 +3097,7 @@ namespace Caldelio
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(326, 84);
+            this.label63.Location = new System.Drawing.Point(166, 227);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(150, 20);
             this.label63.TabIndex = 257;
@@ -2987,7 +3106,7 @@ namespace Caldelio
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(486, 84);
+            this.label81.Location = new System.Drawing.Point(3, 1158);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(150, 20);
             this.label81.TabIndex = 258;
@@ -2996,7 +3115,7 @@ namespace Caldelio
             // 
             // label147
             // 
-            this.label147.Location = new System.Drawing.Point(646, 84);
+            this.label147.Location = new System.Drawing.Point(159, 1158);
             this.label147.Name = "label147";
             this.label147.Size = new System.Drawing.Size(150, 20);
             this.label147.TabIndex = 259;
@@ -3005,7 +3124,7 @@ namespace Caldelio
             // 
             // label141
             // 
-            this.label141.Location = new System.Drawing.Point(6, 110);
+            this.label141.Location = new System.Drawing.Point(3, 1184);
             this.label141.Name = "label141";
             this.label141.Size = new System.Drawing.Size(150, 20);
             this.label141.TabIndex = 260;
@@ -3014,7 +3133,7 @@ namespace Caldelio
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(166, 110);
+            this.label65.Location = new System.Drawing.Point(6, 6);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(150, 20);
             this.label65.TabIndex = 261;
@@ -3023,14 +3142,14 @@ namespace Caldelio
             // 
             // Tb_sec_CO2
             // 
-            this.Tb_sec_CO2.Location = new System.Drawing.Point(326, 110);
+            this.Tb_sec_CO2.Location = new System.Drawing.Point(159, 1184);
             this.Tb_sec_CO2.Name = "Tb_sec_CO2";
             this.Tb_sec_CO2.Size = new System.Drawing.Size(150, 20);
             this.Tb_sec_CO2.TabIndex = 262;
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(486, 110);
+            this.label57.Location = new System.Drawing.Point(6, 84);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(150, 20);
             this.label57.TabIndex = 263;
@@ -3039,14 +3158,14 @@ namespace Caldelio
             // 
             // Tb_prim_CO2
             // 
-            this.Tb_prim_CO2.Location = new System.Drawing.Point(646, 110);
+            this.Tb_prim_CO2.Location = new System.Drawing.Point(3, 1210);
             this.Tb_prim_CO2.Name = "Tb_prim_CO2";
             this.Tb_prim_CO2.Size = new System.Drawing.Size(150, 20);
             this.Tb_prim_CO2.TabIndex = 264;
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(6, 6);
+            this.label59.Location = new System.Drawing.Point(162, 84);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(150, 20);
             this.label59.TabIndex = 265;
@@ -3055,7 +3174,7 @@ namespace Caldelio
             // 
             // groupBox3
             // 
-            this.groupBox3.Location = new System.Drawing.Point(166, 6);
+            this.groupBox3.Location = new System.Drawing.Point(159, 1210);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(150, 80);
             this.groupBox3.TabIndex = 266;
@@ -3063,7 +3182,7 @@ namespace Caldelio
             // 
             // ChBox_Fan_regulation_mode_3
             // 
-            this.ChBox_Fan_regulation_mode_3.Location = new System.Drawing.Point(326, 6);
+            this.ChBox_Fan_regulation_mode_3.Location = new System.Drawing.Point(174, 212);
             this.ChBox_Fan_regulation_mode_3.Name = "ChBox_Fan_regulation_mode_3";
             this.ChBox_Fan_regulation_mode_3.Size = new System.Drawing.Size(150, 20);
             this.ChBox_Fan_regulation_mode_3.TabIndex = 267;
@@ -3072,7 +3191,7 @@ namespace Caldelio
             // 
             // ChBox_Fan_regulation_mode_2
             // 
-            this.ChBox_Fan_regulation_mode_2.Location = new System.Drawing.Point(486, 6);
+            this.ChBox_Fan_regulation_mode_2.Location = new System.Drawing.Point(6, 263);
             this.ChBox_Fan_regulation_mode_2.Name = "ChBox_Fan_regulation_mode_2";
             this.ChBox_Fan_regulation_mode_2.Size = new System.Drawing.Size(150, 20);
             this.ChBox_Fan_regulation_mode_2.TabIndex = 268;
@@ -3081,7 +3200,7 @@ namespace Caldelio
             // 
             // ChBox_Fan_regulation_mode_1
             // 
-            this.ChBox_Fan_regulation_mode_1.Location = new System.Drawing.Point(646, 6);
+            this.ChBox_Fan_regulation_mode_1.Location = new System.Drawing.Point(162, 263);
             this.ChBox_Fan_regulation_mode_1.Name = "ChBox_Fan_regulation_mode_1";
             this.ChBox_Fan_regulation_mode_1.Size = new System.Drawing.Size(150, 20);
             this.ChBox_Fan_regulation_mode_1.TabIndex = 269;
@@ -3090,7 +3209,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanControlMode
             // 
-            this.Chb_EditModes_FanControlMode.Location = new System.Drawing.Point(6, 92);
+            this.Chb_EditModes_FanControlMode.Location = new System.Drawing.Point(6, 289);
             this.Chb_EditModes_FanControlMode.Name = "Chb_EditModes_FanControlMode";
             this.Chb_EditModes_FanControlMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanControlMode.TabIndex = 270;
@@ -3099,31 +3218,23 @@ namespace Caldelio
             // 
             // TbRH
             // 
-            this.TbRH.Location = new System.Drawing.Point(166, 92);
+            this.TbRH.Location = new System.Drawing.Point(3, 1296);
             this.TbRH.Name = "TbRH";
             this.TbRH.Size = new System.Drawing.Size(150, 20);
             this.TbRH.TabIndex = 271;
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(326, 92);
+            this.label10.Location = new System.Drawing.Point(6, 110);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(150, 20);
             this.label10.TabIndex = 272;
             this.label10.Text = "label10";
             this.label10.AutoSize = true;
             // 
-            // GbControllerSettingsAutoResetFan
-            // 
-            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(486, 92);
-            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
-            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsAutoResetFan.TabIndex = 273;
-            this.GbControllerSettingsAutoResetFan.Text = "GbControllerSettingsAutoResetFan";
-            // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(646, 92);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 274;
@@ -3131,24 +3242,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 178);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 275;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
             // 
-            // ValvePolarityFC010
-            // 
-            this.ValvePolarityFC010.Location = new System.Drawing.Point(166, 178);
-            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
-            this.ValvePolarityFC010.Size = new System.Drawing.Size(150, 80);
-            this.ValvePolarityFC010.TabIndex = 276;
-            this.ValvePolarityFC010.Text = "ValvePolarityFC010";
-            // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(326, 178);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 277;
@@ -3156,7 +3259,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(486, 178);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 278;
@@ -3165,7 +3268,7 @@ namespace Caldelio
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(646, 178);
+            this.label51.Location = new System.Drawing.Point(174, 187);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
             this.label51.TabIndex = 279;
@@ -3184,24 +3287,16 @@ namespace Caldelio
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(166, 264);
+            this.label48.Location = new System.Drawing.Point(162, 264);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(150, 20);
             this.label48.TabIndex = 281;
             this.label48.Text = "label48";
             this.label48.AutoSize = true;
             // 
-            // GbControllerSettingsRegulationType
-            // 
-            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(326, 264);
-            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
-            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsRegulationType.TabIndex = 282;
-            this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
-            // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(486, 264);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 283;
@@ -3210,31 +3305,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 264);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 284;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
-            // GbValveExcerciseFC
-            // 
-            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 350);
-            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
-            this.GbValveExcerciseFC.Size = new System.Drawing.Size(150, 80);
-            this.GbValveExcerciseFC.TabIndex = 285;
-            this.GbValveExcerciseFC.Text = "GbValveExcerciseFC";
-            // 
-            // GbControllerSettingsFancoilType
-            // 
-            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(166, 350);
-            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
-            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsFancoilType.TabIndex = 286;
-            this.GbControllerSettingsFancoilType.Text = "GbControllerSettingsFancoilType";
-            // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(326, 350);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 287;
@@ -3243,7 +3322,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(486, 350);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 288;
@@ -3251,7 +3330,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(646, 350);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 289;
@@ -3260,23 +3339,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 290;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
-            // GbControllerSettingsShowMode
-            // 
-            this.GbControllerSettingsShowMode.Location = new System.Drawing.Point(166, 6);
-            this.GbControllerSettingsShowMode.Name = "GbControllerSettingsShowMode";
-            this.GbControllerSettingsShowMode.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsShowMode.TabIndex = 291;
-            this.GbControllerSettingsShowMode.Text = "GbControllerSettingsShowMode";
-            // 
             // Chb_ControllerSettings_ShowMode_CO2
             // 
-            this.Chb_ControllerSettings_ShowMode_CO2.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_ShowMode_CO2.Location = new System.Drawing.Point(6, 470);
             this.Chb_ControllerSettings_ShowMode_CO2.Name = "Chb_ControllerSettings_ShowMode_CO2";
             this.Chb_ControllerSettings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_CO2.TabIndex = 292;
@@ -3285,7 +3356,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 293;
@@ -3294,7 +3365,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 45);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 294;
@@ -3303,24 +3374,16 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 92);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 71);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 295;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
-            // GbControllerSettingsResetTempCorrection
-            // 
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(166, 92);
-            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
-            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsResetTempCorrection.TabIndex = 296;
-            this.GbControllerSettingsResetTempCorrection.Text = "GbControllerSettingsResetTempCorrection";
-            // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(326, 92);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 297;
@@ -3328,24 +3391,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 92);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 298;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
-            // GbControllerSettingsDI2AlarmFunction
-            // 
-            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(646, 92);
-            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
-            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 299;
-            this.GbControllerSettingsDI2AlarmFunction.Text = "GbControllerSettingsDI2AlarmFunction";
-            // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 178);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 300;
@@ -3353,24 +3408,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(166, 178);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 301;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
-            // groupBox4
-            // 
-            this.groupBox4.Location = new System.Drawing.Point(326, 178);
-            this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(150, 80);
-            this.groupBox4.TabIndex = 302;
-            this.groupBox4.Text = "groupBox4";
-            // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(486, 178);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 303;
@@ -3379,7 +3426,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(646, 178);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 304;
@@ -3388,24 +3435,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 264);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 305;
             this.Rb_ControllerSettings_NumberFanStage_1.Text = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_1_CheckedChanged);
             // 
-            // groupBox1
-            // 
-            this.groupBox1.Location = new System.Drawing.Point(166, 264);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(150, 80);
-            this.groupBox1.TabIndex = 306;
-            this.groupBox1.Text = "groupBox1";
-            // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(326, 264);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 307;
@@ -3413,24 +3452,16 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(486, 264);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 308;
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
             // 
-            // GbControllerSettingsStopFanWhenHeating
-            // 
-            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(646, 264);
-            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
-            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 309;
-            this.GbControllerSettingsStopFanWhenHeating.Text = "GbControllerSettingsStopFanWhenHeating";
-            // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 350);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 310;
@@ -3438,7 +3469,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(166, 350);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 311;
@@ -3447,7 +3478,7 @@ namespace Caldelio
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(326, 350);
+            this.label73.Location = new System.Drawing.Point(6, 727);
             this.label73.Name = "label73";
             this.label73.Size = new System.Drawing.Size(150, 20);
             this.label73.TabIndex = 312;
@@ -3456,7 +3487,7 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(486, 350);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(162, 727);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 313;
@@ -3464,7 +3495,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(646, 350);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 753);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 314;
@@ -3474,7 +3505,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(162, 753);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 315;
@@ -3484,7 +3515,7 @@ namespace Caldelio
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(166, 6);
+            this.label71.Location = new System.Drawing.Point(6, 779);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(150, 20);
             this.label71.TabIndex = 316;
@@ -3493,7 +3524,7 @@ namespace Caldelio
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(326, 6);
+            this.label20.Location = new System.Drawing.Point(162, 779);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(150, 20);
             this.label20.TabIndex = 317;
@@ -3502,7 +3533,7 @@ namespace Caldelio
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(486, 6);
+            this.label26.Location = new System.Drawing.Point(6, 805);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(150, 20);
             this.label26.TabIndex = 318;
@@ -3511,7 +3542,7 @@ namespace Caldelio
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(646, 6);
+            this.label16.Location = new System.Drawing.Point(162, 805);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(150, 20);
             this.label16.TabIndex = 319;
@@ -3520,7 +3551,7 @@ namespace Caldelio
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(6, 32);
+            this.label15.Location = new System.Drawing.Point(6, 831);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(150, 20);
             this.label15.TabIndex = 320;
@@ -3529,7 +3560,7 @@ namespace Caldelio
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(166, 32);
+            this.label14.Location = new System.Drawing.Point(162, 831);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(150, 20);
             this.label14.TabIndex = 321;
@@ -3538,7 +3569,7 @@ namespace Caldelio
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(326, 32);
+            this.label5.Location = new System.Drawing.Point(6, 857);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(150, 20);
             this.label5.TabIndex = 322;
@@ -3547,7 +3578,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(162, 857);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 323;
@@ -3557,7 +3588,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(646, 32);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 883);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 324;
@@ -3567,7 +3598,7 @@ namespace Caldelio
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(6, 58);
+            this.label17.Location = new System.Drawing.Point(162, 883);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(150, 20);
             this.label17.TabIndex = 325;
@@ -3576,7 +3607,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 909);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 326;
@@ -3586,7 +3617,7 @@ namespace Caldelio
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(326, 58);
+            this.label21.Location = new System.Drawing.Point(162, 909);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(150, 20);
             this.label21.TabIndex = 327;
@@ -3595,7 +3626,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(486, 58);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 935);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 328;
@@ -3605,7 +3636,7 @@ namespace Caldelio
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(646, 58);
+            this.label4.Location = new System.Drawing.Point(162, 935);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(150, 20);
             this.label4.TabIndex = 329;
@@ -3614,7 +3645,7 @@ namespace Caldelio
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(6, 84);
+            this.label72.Location = new System.Drawing.Point(6, 961);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(150, 20);
             this.label72.TabIndex = 330;
@@ -3623,7 +3654,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(162, 961);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 331;
@@ -3633,7 +3664,7 @@ namespace Caldelio
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(326, 84);
+            this.label1.Location = new System.Drawing.Point(6, 987);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(150, 20);
             this.label1.TabIndex = 332;
@@ -3642,7 +3673,7 @@ namespace Caldelio
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(486, 84);
+            this.label11.Location = new System.Drawing.Point(162, 987);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(150, 20);
             this.label11.TabIndex = 333;
@@ -3651,24 +3682,16 @@ namespace Caldelio
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(646, 84);
+            this.label8.Location = new System.Drawing.Point(6, 1013);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(150, 20);
             this.label8.TabIndex = 334;
             this.label8.Text = "label8";
             this.label8.AutoSize = true;
             // 
-            // GbControllerSettingsTemperatureCorrection
-            // 
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 110);
-            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
-            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsTemperatureCorrection.TabIndex = 335;
-            this.GbControllerSettingsTemperatureCorrection.Text = "GbControllerSettingsTemperatureCorrection";
-            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 336;
@@ -3677,23 +3700,15 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 337;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
-            // GbControllerSettingsPresenceModeType
-            // 
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(486, 110);
-            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
-            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(150, 80);
-            this.GbControllerSettingsPresenceModeType.TabIndex = 338;
-            this.GbControllerSettingsPresenceModeType.Text = "GbControllerSettingsPresenceModeType";
-            // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(646, 110);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 339;
@@ -3701,7 +3716,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 340;
@@ -3710,7 +3725,7 @@ namespace Caldelio
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(166, 6);
+            this.label37.Location = new System.Drawing.Point(6, 396);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
             this.label37.TabIndex = 341;
@@ -3719,7 +3734,7 @@ namespace Caldelio
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(326, 6);
+            this.label35.Location = new System.Drawing.Point(162, 396);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(150, 20);
             this.label35.TabIndex = 342;
@@ -3728,7 +3743,7 @@ namespace Caldelio
             // 
             // TbSecRHsensnumber
             // 
-            this.TbSecRHsensnumber.Location = new System.Drawing.Point(486, 6);
+            this.TbSecRHsensnumber.Location = new System.Drawing.Point(174, 1090);
             this.TbSecRHsensnumber.Name = "TbSecRHsensnumber";
             this.TbSecRHsensnumber.Size = new System.Drawing.Size(150, 20);
             this.TbSecRHsensnumber.TabIndex = 343;
@@ -3738,7 +3753,7 @@ namespace Caldelio
             // 
             // TbSecCO2sensnumber
             // 
-            this.TbSecCO2sensnumber.Location = new System.Drawing.Point(646, 6);
+            this.TbSecCO2sensnumber.Location = new System.Drawing.Point(6, 1167);
             this.TbSecCO2sensnumber.Name = "TbSecCO2sensnumber";
             this.TbSecCO2sensnumber.Size = new System.Drawing.Size(150, 20);
             this.TbSecCO2sensnumber.TabIndex = 344;
@@ -3748,7 +3763,7 @@ namespace Caldelio
             // 
             // Tb_RH_speed3
             // 
-            this.Tb_RH_speed3.Location = new System.Drawing.Point(6, 32);
+            this.Tb_RH_speed3.Location = new System.Drawing.Point(162, 6);
             this.Tb_RH_speed3.Name = "Tb_RH_speed3";
             this.Tb_RH_speed3.Size = new System.Drawing.Size(150, 20);
             this.Tb_RH_speed3.TabIndex = 345;
@@ -3758,7 +3773,7 @@ namespace Caldelio
             // 
             // Tb_RH_speed2
             // 
-            this.Tb_RH_speed2.Location = new System.Drawing.Point(166, 32);
+            this.Tb_RH_speed2.Location = new System.Drawing.Point(6, 32);
             this.Tb_RH_speed2.Name = "Tb_RH_speed2";
             this.Tb_RH_speed2.Size = new System.Drawing.Size(150, 20);
             this.Tb_RH_speed2.TabIndex = 346;
@@ -3768,7 +3783,7 @@ namespace Caldelio
             // 
             // Tb_RH_speed1
             // 
-            this.Tb_RH_speed1.Location = new System.Drawing.Point(326, 32);
+            this.Tb_RH_speed1.Location = new System.Drawing.Point(162, 32);
             this.Tb_RH_speed1.Name = "Tb_RH_speed1";
             this.Tb_RH_speed1.Size = new System.Drawing.Size(150, 20);
             this.Tb_RH_speed1.TabIndex = 347;
@@ -3778,7 +3793,7 @@ namespace Caldelio
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(486, 32);
+            this.label38.Location = new System.Drawing.Point(6, 253);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(150, 20);
             this.label38.TabIndex = 348;
@@ -3787,7 +3802,7 @@ namespace Caldelio
             // 
             // label64
             // 
-            this.label64.Location = new System.Drawing.Point(646, 32);
+            this.label64.Location = new System.Drawing.Point(6, 58);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(150, 20);
             this.label64.TabIndex = 349;
@@ -3796,7 +3811,7 @@ namespace Caldelio
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(6, 58);
+            this.label66.Location = new System.Drawing.Point(159, 1296);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(150, 20);
             this.label66.TabIndex = 350;
@@ -3805,7 +3820,7 @@ namespace Caldelio
             // 
             // label67
             // 
-            this.label67.Location = new System.Drawing.Point(166, 58);
+            this.label67.Location = new System.Drawing.Point(3, 1322);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(150, 20);
             this.label67.TabIndex = 351;
@@ -3814,7 +3829,7 @@ namespace Caldelio
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(326, 58);
+            this.label68.Location = new System.Drawing.Point(159, 1322);
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(150, 20);
             this.label68.TabIndex = 352;
@@ -3823,7 +3838,7 @@ namespace Caldelio
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(486, 58);
+            this.label69.Location = new System.Drawing.Point(3, 1348);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(150, 20);
             this.label69.TabIndex = 353;
@@ -3832,7 +3847,7 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(646, 58);
+            this.TbAddress.Location = new System.Drawing.Point(166, 71);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 354;
@@ -3841,7 +3856,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 84);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 19);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 355;
@@ -3850,7 +3865,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(166, 84);
+            this.TbModulHexa.Location = new System.Drawing.Point(166, 45);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 356;
@@ -3979,11 +3994,43 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 260);
-            this.Controls.Add(this.tabControl1);
+            this.ClientSize = new System.Drawing.Size(728, 1450);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
+            this.Controls.Add(this.groupBox17);
+            this.Controls.Add(this.btdi2);
+            this.Controls.Add(this.btdi1);
+            this.Controls.Add(this.label45);
+            this.Controls.Add(this.label44);
+            this.Controls.Add(this.btoutfan3);
+            this.Controls.Add(this.btoutfan1);
+            this.Controls.Add(this.btoutfan2);
+            this.Controls.Add(this.btoutcool);
+            this.Controls.Add(this.btoutheat);
+            this.Controls.Add(this.label43);
+            this.Controls.Add(this.label39);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox11);
+            this.Controls.Add(this.Tb_Act_Output);
+            this.Controls.Add(this.groupBox5);
+            this.Controls.Add(this.groupBox15);
+            this.Controls.Add(this.groupBox21);
+            this.Controls.Add(this.label148);
+            this.Controls.Add(this.label142);
+            this.Controls.Add(this.label81);
+            this.Controls.Add(this.label147);
+            this.Controls.Add(this.label141);
+            this.Controls.Add(this.Tb_sec_CO2);
+            this.Controls.Add(this.Tb_prim_CO2);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.TbRH);
+            this.Controls.Add(this.label66);
+            this.Controls.Add(this.label67);
+            this.Controls.Add(this.label68);
+            this.Controls.Add(this.label69);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFC091";
             this.Text = "FormFC091";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -4054,27 +4101,79 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox56)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            this.groupBox17.ResumeLayout(false);
+            this.groupBox17.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.groupBox11.ResumeLayout(false);
+            this.groupBox11.PerformLayout();
+            this.GbInitialization.ResumeLayout(false);
+            this.GbInitialization.PerformLayout();
             this.tabControl1.ResumeLayout(false);
-            this.tabPage1.ResumeLayout(false);
-            this.tabPage1.PerformLayout();
-            this.tabPage2.ResumeLayout(false);
-            this.tabPage2.PerformLayout();
             this.tabPage3.ResumeLayout(false);
             this.tabPage3.PerformLayout();
-            this.tabPage4.ResumeLayout(false);
-            this.tabPage4.PerformLayout();
-            this.tabPage5.ResumeLayout(false);
-            this.tabPage5.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
-            this.tabPage6.ResumeLayout(false);
-            this.tabPage6.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
             this.tabPage9.ResumeLayout(false);
             this.tabPage9.PerformLayout();
+            this.groupBox27.ResumeLayout(false);
+            this.groupBox27.PerformLayout();
+            this.groupBox26.ResumeLayout(false);
+            this.groupBox26.PerformLayout();
+            this.groupBox25.ResumeLayout(false);
+            this.groupBox25.PerformLayout();
+            this.groupBox24.ResumeLayout(false);
+            this.groupBox24.PerformLayout();
+            this.tabPage4.ResumeLayout(false);
+            this.tabPage4.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbControllerSettingsShowMode.ResumeLayout(false);
+            this.GbControllerSettingsShowMode.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage1.PerformLayout();
+            this.tabPage6.ResumeLayout(false);
+            this.tabPage6.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage2.PerformLayout();
+            this.tabPage5.ResumeLayout(false);
+            this.tabPage5.PerformLayout();
             this.tabPage10.ResumeLayout(false);
             this.tabPage10.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
             this.tabPage11.ResumeLayout(false);
             this.tabPage11.PerformLayout();
             this.tabPage12.ResumeLayout(false);

@@ -125,10 +125,35 @@ namespace Caldelio
             this.Tb_Backlight_KNOBIntensityLow = new System.Windows.Forms.TextBox();
             this.Tb_Backlight_LCDAfterglow = new System.Windows.Forms.TextBox();
             this.Tb_Backlight_KNOBAfterglow = new System.Windows.Forms.TextBox();
-            this.tabControl1 = new System.Windows.Forms.ComboBox();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.TpPresenceMode = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.TbEditModes = new System.Windows.Forms.TabPage();
+            this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsConvector = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.TpSetValues = new System.Windows.Forms.TabPage();
+            this.TpTemperature = new System.Windows.Forms.TabPage();
+            this.TpInputs = new System.Windows.Forms.TabPage();
+            this.TpOutputs = new System.Windows.Forms.TabPage();
+            this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
+            this.TpFanMode = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.TpBacklight = new System.Windows.Forms.TabPage();
             this.pictureBox8 = new System.Windows.Forms.PictureBox();
-            this.tabControl2 = new System.Windows.Forms.ComboBox();
-            this.tabControl3 = new System.Windows.Forms.ComboBox();
+            this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.tabControl3 = new System.Windows.Forms.TabControl();
             this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
             this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
@@ -266,25 +291,544 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            this.TpPresenceMode.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.TbEditModes.SuspendLayout();
+            this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsConvector.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.TpSetValues.SuspendLayout();
+            this.TpTemperature.SuspendLayout();
+            this.TpInputs.SuspendLayout();
+            this.TpOutputs.SuspendLayout();
+            this.TpSerialPortsSettings.SuspendLayout();
+            this.TpFanMode.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.TpBacklight.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.TpPresenceMode);
+            this.tabControl1.Controls.Add(this.TbEditModes);
+            this.tabControl1.Controls.Add(this.TpSetStates);
+            this.tabControl1.Controls.Add(this.TpSetValues);
+            this.tabControl1.Controls.Add(this.TpTemperature);
+            this.tabControl1.Controls.Add(this.TpInputs);
+            this.tabControl1.Controls.Add(this.TpOutputs);
+            this.tabControl1.Controls.Add(this.TpSerialPortsSettings);
+            this.tabControl1.Controls.Add(this.TpFanMode);
+            this.tabControl1.Controls.Add(this.TpBacklight);
+            this.tabControl1.Location = new System.Drawing.Point(328, 27);
+            this.tabControl1.Multiline = true;
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(400, 425);
+            this.tabControl1.TabIndex = 205;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // TpPresenceMode
+            // 
+            this.TpPresenceMode.Controls.Add(this.tabControl2);
+            this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
+            this.TpPresenceMode.Name = "TpPresenceMode";
+            this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpPresenceMode.Size = new System.Drawing.Size(392, 355);
+            this.TpPresenceMode.TabIndex = 0;
+            this.TpPresenceMode.Text = "Presence mode";
+            this.TpPresenceMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(380, 343);
+            this.tabControl2.TabIndex = 109;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(372, 317);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "Allowed modes";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // groupBox10
+            // 
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
+            this.groupBox10.Name = "groupBox10";
+            this.groupBox10.Size = new System.Drawing.Size(162, 149);
+            this.groupBox10.TabIndex = 34;
+            this.groupBox10.Text = "groupBox10";
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(174, 6);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(162, 97);
+            this.groupBox9.TabIndex = 35;
+            this.groupBox9.Text = "groupBox9";
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
+            this.tabPage8.AutoScroll = true;
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(372, 317);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "Set mode";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // groupBox13
+            // 
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
+            this.groupBox13.Name = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
+            this.groupBox13.TabIndex = 36;
+            this.groupBox13.Text = "groupBox13";
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(6, 239);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
+            this.groupBox12.TabIndex = 37;
+            this.groupBox12.Text = "groupBox12";
+            // 
+            // TbEditModes
+            // 
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_FanMode);
+            this.TbEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TbEditModes.Location = new System.Drawing.Point(4, 22);
+            this.TbEditModes.Name = "TbEditModes";
+            this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
+            this.TbEditModes.Size = new System.Drawing.Size(392, 355);
+            this.TbEditModes.TabIndex = 1;
+            this.TbEditModes.Text = "Edit modes";
+            this.TbEditModes.UseVisualStyleBackColor = true;
+            // 
+            // TpSetStates
+            // 
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsConvector);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.TpSetStates.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.TpSetStates.AutoScroll = true;
+            this.TpSetStates.Location = new System.Drawing.Point(4, 22);
+            this.TpSetStates.Name = "TpSetStates";
+            this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetStates.Size = new System.Drawing.Size(392, 355);
+            this.TpSetStates.TabIndex = 2;
+            this.TpSetStates.Text = "Settings States";
+            this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 206;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(174, 6);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 207;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(6, 83);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(162, 71);
+            this.GbValveExcerciseFC.TabIndex = 208;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(174, 83);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(162, 71);
+            this.ValvePolarityFC010.TabIndex = 209;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 160);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 210;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(174, 160);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSlave.TabIndex = 211;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 237);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 212;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(174, 237);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 213;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 314);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 214;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "DO type";
+            // 
+            // GbControllerSettingsConvector
+            // 
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(174, 314);
+            this.GbControllerSettingsConvector.Name = "GbControllerSettingsConvector";
+            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsConvector.TabIndex = 215;
+            this.GbControllerSettingsConvector.TabStop = false;
+            this.GbControllerSettingsConvector.Text = "Convector";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 391);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 216;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // TpSetValues
+            // 
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TpSetValues.Controls.Add(this.TbCO2sensorcorr);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TpSetValues.Controls.Add(this.TbTimedelayswitch);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.TpSetValues.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TpSetValues.Controls.Add(this.TbVAVminimum);
+            this.TpSetValues.Controls.Add(this.TbAQPband);
+            this.TpSetValues.Controls.Add(this.TbAQsetpoint);
+            this.TpSetValues.Controls.Add(this.TbrHsensorcorr);
+            this.TpSetValues.Location = new System.Drawing.Point(4, 22);
+            this.TpSetValues.Name = "TpSetValues";
+            this.TpSetValues.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSetValues.Size = new System.Drawing.Size(392, 355);
+            this.TpSetValues.TabIndex = 3;
+            this.TpSetValues.Text = "Settings Values";
+            this.TpSetValues.UseVisualStyleBackColor = true;
+            // 
+            // TpTemperature
+            // 
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TpTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.TpTemperature.Location = new System.Drawing.Point(4, 22);
+            this.TpTemperature.Name = "TpTemperature";
+            this.TpTemperature.Padding = new System.Windows.Forms.Padding(3);
+            this.TpTemperature.Size = new System.Drawing.Size(392, 355);
+            this.TpTemperature.TabIndex = 4;
+            this.TpTemperature.Text = "Temperature";
+            this.TpTemperature.UseVisualStyleBackColor = true;
+            // 
+            // TpInputs
+            // 
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.TpInputs.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.TpInputs.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.TpInputs.Controls.Add(this.BtInputsDI1);
+            this.TpInputs.Controls.Add(this.BtInputsDI2);
+            this.TpInputs.Controls.Add(this.BtLatchDI1);
+            this.TpInputs.Controls.Add(this.BtLatchDI2);
+            this.TpInputs.Location = new System.Drawing.Point(4, 22);
+            this.TpInputs.Name = "TpInputs";
+            this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpInputs.Size = new System.Drawing.Size(392, 355);
+            this.TpInputs.TabIndex = 5;
+            this.TpInputs.Text = "Inputs";
+            this.TpInputs.UseVisualStyleBackColor = true;
+            // 
+            // TpOutputs
+            // 
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.TpOutputs.Controls.Add(this.ChbOutputsManualSWCO);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.TpOutputs.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.TpOutputs.Location = new System.Drawing.Point(4, 22);
+            this.TpOutputs.Name = "TpOutputs";
+            this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
+            this.TpOutputs.Size = new System.Drawing.Size(392, 355);
+            this.TpOutputs.TabIndex = 6;
+            this.TpOutputs.Text = "Outputs";
+            this.TpOutputs.UseVisualStyleBackColor = true;
+            // 
+            // TpSerialPortsSettings
+            // 
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.TpSerialPortsSettings.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.TpSerialPortsSettings.Location = new System.Drawing.Point(4, 22);
+            this.TpSerialPortsSettings.Name = "TpSerialPortsSettings";
+            this.TpSerialPortsSettings.Padding = new System.Windows.Forms.Padding(3);
+            this.TpSerialPortsSettings.Size = new System.Drawing.Size(392, 355);
+            this.TpSerialPortsSettings.TabIndex = 7;
+            this.TpSerialPortsSettings.Text = "SP settings";
+            this.TpSerialPortsSettings.UseVisualStyleBackColor = true;
+            // 
+            // TpFanMode
+            // 
+            this.TpFanMode.Controls.Add(this.tabControl3);
+            this.TpFanMode.Location = new System.Drawing.Point(4, 22);
+            this.TpFanMode.Name = "TpFanMode";
+            this.TpFanMode.Padding = new System.Windows.Forms.Padding(3);
+            this.TpFanMode.Size = new System.Drawing.Size(392, 355);
+            this.TpFanMode.TabIndex = 8;
+            this.TpFanMode.Text = "Fan mode";
+            this.TpFanMode.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(380, 343);
+            this.tabControl3.TabIndex = 110;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(372, 317);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "Allowed modes";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(372, 317);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "Set mode";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // TpBacklight
+            // 
+            this.TpBacklight.Controls.Add(this.Cb_Backlight_Mode);
+            this.TpBacklight.Controls.Add(this.Cb_Backlight_LCD);
+            this.TpBacklight.Controls.Add(this.Cb_Backlight_Knob);
+            this.TpBacklight.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.TpBacklight.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.TpBacklight.Location = new System.Drawing.Point(4, 22);
+            this.TpBacklight.Name = "TpBacklight";
+            this.TpBacklight.Padding = new System.Windows.Forms.Padding(3);
+            this.TpBacklight.Size = new System.Drawing.Size(392, 355);
+            this.TpBacklight.TabIndex = 9;
+            this.TpBacklight.Text = "Backlight";
+            this.TpBacklight.UseVisualStyleBackColor = true;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(12, 12);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 71);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 0;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(172, 12);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 97);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 1;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(332, 12);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 2;
@@ -293,14 +837,14 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(492, 12);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 97);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 3;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(652, 12);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 4;
@@ -309,7 +853,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(12, 38);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 5;
@@ -318,7 +862,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(172, 38);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 6;
@@ -327,7 +871,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(332, 38);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 7;
@@ -336,7 +880,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(492, 38);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 8;
@@ -345,7 +889,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(652, 38);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 9;
@@ -354,7 +898,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(12, 64);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 10;
@@ -363,7 +907,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(172, 64);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 11;
@@ -372,7 +916,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(332, 64);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 12;
@@ -381,7 +925,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(492, 64);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 13;
@@ -390,7 +934,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(652, 64);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 14;
@@ -399,7 +943,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(12, 90);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 15;
@@ -408,7 +952,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(172, 90);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 16;
@@ -417,7 +961,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(332, 90);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 97);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 17;
@@ -426,7 +970,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(492, 90);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 123);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 18;
@@ -435,7 +979,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(652, 90);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 19;
@@ -444,7 +988,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(12, 116);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(162, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 20;
@@ -453,7 +997,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(172, 116);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 21;
@@ -462,7 +1006,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(332, 116);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(162, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 22;
@@ -471,7 +1015,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(492, 116);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 23;
@@ -480,7 +1024,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(652, 116);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(162, 58);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 24;
@@ -489,7 +1033,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(12, 142);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 25;
@@ -498,7 +1042,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(172, 142);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(162, 84);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 26;
@@ -507,7 +1051,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(332, 142);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 27;
@@ -516,14 +1060,14 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(492, 142);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 123);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 28;
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(652, 142);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(162, 110);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 29;
@@ -532,14 +1076,14 @@ namespace Caldelio
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(12, 168);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 123);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 30;
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(172, 168);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 31;
@@ -548,102 +1092,70 @@ namespace Caldelio
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(332, 168);
+            this.pictureBox30.Location = new System.Drawing.Point(6, 149);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 32;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(492, 168);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 45);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 33;
             // 
-            // groupBox10
-            // 
-            this.groupBox10.Location = new System.Drawing.Point(652, 168);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
-            this.groupBox10.TabIndex = 34;
-            this.groupBox10.Text = "groupBox10";
-            // 
-            // groupBox9
-            // 
-            this.groupBox9.Location = new System.Drawing.Point(12, 254);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
-            this.groupBox9.TabIndex = 35;
-            this.groupBox9.Text = "groupBox9";
-            // 
-            // groupBox13
-            // 
-            this.groupBox13.Location = new System.Drawing.Point(172, 254);
-            this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 36;
-            this.groupBox13.Text = "groupBox13";
-            // 
-            // groupBox12
-            // 
-            this.groupBox12.Location = new System.Drawing.Point(332, 254);
-            this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 37;
-            this.groupBox12.Text = "groupBox12";
-            // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(492, 254);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 71);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 38;
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(652, 254);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 39;
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(12, 340);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 40;
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(172, 340);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 41;
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(332, 340);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 42;
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(492, 340);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 43;
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(652, 340);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(162, 58);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 44;
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(12, 366);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(6, 84);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 45;
@@ -651,7 +1163,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(172, 366);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(162, 84);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 46;
@@ -659,7 +1171,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(332, 366);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
             this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 47;
@@ -667,7 +1179,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(492, 366);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 48;
@@ -676,7 +1188,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(652, 366);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 49;
@@ -685,7 +1197,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(12, 392);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
             this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 50;
@@ -693,7 +1205,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(172, 392);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 51;
@@ -702,7 +1214,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(332, 392);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 52;
@@ -710,7 +1222,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(492, 392);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 53;
@@ -719,7 +1231,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(652, 392);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
             this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 54;
@@ -727,7 +1239,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(12, 418);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 55;
@@ -737,7 +1249,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(172, 418);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(162, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 56;
@@ -747,14 +1259,14 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(332, 418);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 149);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 57;
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(492, 418);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 58;
@@ -763,7 +1275,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(652, 418);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
             this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 59;
@@ -771,14 +1283,14 @@ namespace Caldelio
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(12, 444);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 175);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 60;
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(172, 444);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 61;
@@ -787,7 +1299,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(332, 444);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 62;
@@ -797,14 +1309,14 @@ namespace Caldelio
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(492, 444);
+            this.pictureBox20.Location = new System.Drawing.Point(166, 175);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 63;
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(652, 444);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
             this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 64;
@@ -812,7 +1324,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(12, 470);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 65;
@@ -821,7 +1333,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(172, 470);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 66;
@@ -829,7 +1341,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(332, 470);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 67;
@@ -838,14 +1350,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(492, 470);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 68;
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(652, 470);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 69;
@@ -853,7 +1365,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(12, 496);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 70;
@@ -862,7 +1374,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(172, 496);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 71;
@@ -870,7 +1382,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Enable
             // 
-            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(332, 496);
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 72;
@@ -878,7 +1390,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Disable
             // 
-            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(492, 496);
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
             this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 73;
@@ -886,7 +1398,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(652, 496);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
             this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 74;
@@ -894,7 +1406,7 @@ namespace Caldelio
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(12, 522);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 75;
@@ -902,7 +1414,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(172, 522);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(162, 32);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 76;
@@ -912,7 +1424,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(332, 522);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 77;
@@ -922,7 +1434,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(492, 522);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(162, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 78;
@@ -932,7 +1444,7 @@ namespace Caldelio
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(652, 522);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(6, 84);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
             this.TbCO2sensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbCO2sensorcorr.TabIndex = 79;
@@ -942,7 +1454,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(12, 548);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(174, 391);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 80;
@@ -951,7 +1463,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(172, 548);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 468);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 81;
@@ -960,7 +1472,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(332, 548);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(162, 468);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 82;
@@ -969,7 +1481,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(492, 548);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 494);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 83;
@@ -978,7 +1490,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(652, 548);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(162, 494);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 84;
@@ -987,7 +1499,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(12, 574);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(162, 84);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 85;
@@ -997,7 +1509,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(172, 574);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 86;
@@ -1007,7 +1519,7 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(332, 574);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 520);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 87;
@@ -1015,7 +1527,7 @@ namespace Caldelio
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(492, 574);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(162, 110);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
             this.TbTimedelayswitch.Size = new System.Drawing.Size(150, 20);
             this.TbTimedelayswitch.TabIndex = 88;
@@ -1025,7 +1537,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(652, 574);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 89;
@@ -1035,7 +1547,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(12, 600);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(162, 136);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 90;
@@ -1045,7 +1557,7 @@ namespace Caldelio
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(172, 600);
+            this.TbVAVminimum.Location = new System.Drawing.Point(6, 162);
             this.TbVAVminimum.Name = "TbVAVminimum";
             this.TbVAVminimum.Size = new System.Drawing.Size(150, 20);
             this.TbVAVminimum.TabIndex = 91;
@@ -1055,7 +1567,7 @@ namespace Caldelio
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(332, 600);
+            this.TbAQPband.Location = new System.Drawing.Point(162, 162);
             this.TbAQPband.Name = "TbAQPband";
             this.TbAQPband.Size = new System.Drawing.Size(150, 20);
             this.TbAQPband.TabIndex = 92;
@@ -1065,14 +1577,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(492, 600);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 201);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 93;
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(652, 600);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(6, 188);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
             this.TbAQsetpoint.Size = new System.Drawing.Size(150, 20);
             this.TbAQsetpoint.TabIndex = 94;
@@ -1082,7 +1594,7 @@ namespace Caldelio
             // 
             // TbrHsensorcorr
             // 
-            this.TbrHsensorcorr.Location = new System.Drawing.Point(12, 626);
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(162, 188);
             this.TbrHsensorcorr.Name = "TbrHsensorcorr";
             this.TbrHsensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbrHsensorcorr.TabIndex = 95;
@@ -1092,14 +1604,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(172, 626);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 97);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 96;
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(332, 626);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 97;
@@ -1107,7 +1619,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(492, 626);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(162, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 98;
@@ -1115,7 +1627,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(652, 626);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 99;
@@ -1123,7 +1635,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(12, 652);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(162, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 100;
@@ -1131,7 +1643,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(172, 652);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 101;
@@ -1141,7 +1653,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(332, 652);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(162, 58);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 102;
@@ -1151,7 +1663,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(492, 652);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 103;
@@ -1161,7 +1673,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(652, 652);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(162, 84);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 104;
@@ -1171,7 +1683,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(12, 678);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 110);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 105;
@@ -1181,7 +1693,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(172, 678);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(162, 110);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 106;
@@ -1189,82 +1701,58 @@ namespace Caldelio
             this.Tb_Backlight_KNOBAfterglow.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Backlight_KNOBAfterglow_KeyDown);
             this.Tb_Backlight_KNOBAfterglow.Leave += new System.EventHandler(this.Tb_Backlight_KNOBAfterglow_Leave);
             // 
-            // tabControl1
-            // 
-            this.tabControl1.Location = new System.Drawing.Point(332, 678);
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(150, 20);
-            this.tabControl1.TabIndex = 107;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(492, 678);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 201);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 108;
             // 
-            // tabControl2
-            // 
-            this.tabControl2.Location = new System.Drawing.Point(652, 678);
-            this.tabControl2.Name = "tabControl2";
-            this.tabControl2.Size = new System.Drawing.Size(150, 20);
-            this.tabControl2.TabIndex = 109;
-            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
-            // 
-            // tabControl3
-            // 
-            this.tabControl3.Location = new System.Drawing.Point(12, 704);
-            this.tabControl3.Name = "tabControl3";
-            this.tabControl3.Size = new System.Drawing.Size(150, 20);
-            this.tabControl3.TabIndex = 110;
-            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
-            // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(172, 704);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(159, 339);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 111;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(332, 704);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(3, 365);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 112;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(492, 704);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(159, 365);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 113;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(652, 704);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(3, 391);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 114;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(12, 730);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(159, 391);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 115;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(172, 730);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(3, 417);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 116;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(332, 730);
+            this.BtSynchronize.Location = new System.Drawing.Point(159, 417);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 117;
@@ -1272,7 +1760,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(492, 730);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(3, 443);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 118;
@@ -1280,7 +1768,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(652, 730);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 119;
@@ -1289,7 +1777,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(12, 756);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(162, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 120;
@@ -1298,7 +1786,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(172, 756);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 121;
@@ -1307,7 +1795,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(332, 756);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(162, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 122;
@@ -1316,7 +1804,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(492, 756);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 123;
@@ -1325,7 +1813,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(652, 756);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 124;
@@ -1334,7 +1822,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(12, 782);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(162, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 125;
@@ -1343,7 +1831,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(172, 782);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 126;
@@ -1352,7 +1840,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(332, 782);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(162, 32);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 127;
@@ -1361,7 +1849,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(492, 782);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 58);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 128;
@@ -1370,7 +1858,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(652, 782);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 129;
@@ -1378,7 +1866,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(12, 808);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 130;
@@ -1386,14 +1874,14 @@ namespace Caldelio
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 808);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(159, 443);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 131;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(332, 808);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 132;
@@ -1402,7 +1890,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(492, 808);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(162, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 133;
@@ -1412,7 +1900,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(652, 808);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 134;
@@ -1422,7 +1910,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(12, 834);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(162, 32);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 135;
@@ -1432,7 +1920,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(172, 834);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 136;
@@ -1442,7 +1930,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(332, 834);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(162, 58);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 137;
@@ -1452,7 +1940,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(492, 834);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 138;
@@ -1462,7 +1950,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(652, 834);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(162, 84);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 139;
@@ -1472,7 +1960,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(12, 860);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 140;
@@ -1482,28 +1970,28 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(172, 860);
+            this.CbNewAddress.Location = new System.Drawing.Point(159, 79);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 141;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(332, 860);
+            this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 142;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(492, 860);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(159, 27);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 143;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(652, 860);
+            this.LbFirmware.Location = new System.Drawing.Point(3, 27);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 144;
@@ -1512,7 +2000,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(12, 886);
+            this.LbModul.Location = new System.Drawing.Point(3, 53);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 145;
@@ -1523,14 +2011,14 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(172, 886);
+            this.TbModulHexa.Location = new System.Drawing.Point(159, 53);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 146;
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(332, 886);
+            this.btdi1.Location = new System.Drawing.Point(3, 131);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 147;
@@ -1538,7 +2026,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(492, 886);
+            this.BtInputsDI1.Location = new System.Drawing.Point(6, 110);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 148;
@@ -1546,7 +2034,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(652, 886);
+            this.btdi2.Location = new System.Drawing.Point(159, 131);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 149;
@@ -1554,7 +2042,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(12, 912);
+            this.BtInputsDI2.Location = new System.Drawing.Point(162, 110);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 150;
@@ -1562,7 +2050,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(172, 912);
+            this.btoutheat.Location = new System.Drawing.Point(3, 157);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 151;
@@ -1571,7 +2059,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(332, 912);
+            this.btoutcool.Location = new System.Drawing.Point(159, 157);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 152;
@@ -1580,7 +2068,7 @@ namespace Caldelio
             // 
             // btoutfan1
             // 
-            this.btoutfan1.Location = new System.Drawing.Point(492, 912);
+            this.btoutfan1.Location = new System.Drawing.Point(3, 183);
             this.btoutfan1.Name = "btoutfan1";
             this.btoutfan1.Size = new System.Drawing.Size(150, 20);
             this.btoutfan1.TabIndex = 153;
@@ -1588,7 +2076,7 @@ namespace Caldelio
             // 
             // btoutfan2
             // 
-            this.btoutfan2.Location = new System.Drawing.Point(652, 912);
+            this.btoutfan2.Location = new System.Drawing.Point(159, 183);
             this.btoutfan2.Name = "btoutfan2";
             this.btoutfan2.Size = new System.Drawing.Size(150, 20);
             this.btoutfan2.TabIndex = 154;
@@ -1596,7 +2084,7 @@ namespace Caldelio
             // 
             // btoutfan3
             // 
-            this.btoutfan3.Location = new System.Drawing.Point(12, 938);
+            this.btoutfan3.Location = new System.Drawing.Point(3, 209);
             this.btoutfan3.Name = "btoutfan3";
             this.btoutfan3.Size = new System.Drawing.Size(150, 20);
             this.btoutfan3.TabIndex = 155;
@@ -1604,7 +2092,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(172, 938);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 136);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 156;
@@ -1612,7 +2100,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(332, 938);
+            this.BtLatchDI2.Location = new System.Drawing.Point(162, 136);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 157;
@@ -1620,98 +2108,98 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(492, 938);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(3, 469);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 158;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(652, 938);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(159, 469);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 159;
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(12, 964);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(3, 495);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 160;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(172, 964);
+            this.TbPIDHeat.Location = new System.Drawing.Point(159, 209);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 161;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(332, 964);
+            this.TbPIDCool.Location = new System.Drawing.Point(3, 235);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 162;
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(492, 964);
+            this.TbFanspeed.Location = new System.Drawing.Point(159, 235);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 163;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(652, 964);
+            this.TbUCcommstate.Location = new System.Drawing.Point(3, 261);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 164;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(12, 990);
+            this.TbActTemp.Location = new System.Drawing.Point(159, 261);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 165;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(172, 990);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(3, 287);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 166;
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(332, 990);
+            this.TbActMode.Location = new System.Drawing.Point(159, 287);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 167;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(492, 990);
+            this.TbSetptHeat.Location = new System.Drawing.Point(3, 313);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 168;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(652, 990);
+            this.TbSetptCool.Location = new System.Drawing.Point(159, 313);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 169;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(12, 1016);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(3, 339);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 170;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(172, 1016);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(159, 521);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 171;
@@ -1720,119 +2208,119 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(332, 1016);
+            this.pictureBox40.Location = new System.Drawing.Point(162, 58);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 172;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(492, 1016);
+            this.pictureBox41.Location = new System.Drawing.Point(6, 84);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 173;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(652, 1016);
+            this.pictureBox38.Location = new System.Drawing.Point(162, 84);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 174;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(12, 1042);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 110);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 175;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(172, 1042);
+            this.pictureBox34.Location = new System.Drawing.Point(162, 110);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 176;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(332, 1042);
+            this.pictureBox35.Location = new System.Drawing.Point(6, 136);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 177;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(492, 1042);
+            this.pictureBox37.Location = new System.Drawing.Point(162, 136);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 178;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(652, 1042);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 162);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 179;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(12, 1068);
+            this.pictureBox32.Location = new System.Drawing.Point(162, 162);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 180;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(172, 1068);
+            this.pictureBox33.Location = new System.Drawing.Point(6, 188);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 181;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(332, 1068);
+            this.pictureBox39.Location = new System.Drawing.Point(162, 188);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 182;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(492, 1068);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 214);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 183;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(652, 1068);
+            this.pictureBox44.Location = new System.Drawing.Point(162, 214);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 184;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(12, 1094);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 240);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 185;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(172, 1094);
+            this.pictureBox46.Location = new System.Drawing.Point(162, 240);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 186;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(332, 1094);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 266);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 187;
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(492, 1094);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 188;
@@ -1840,7 +2328,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(652, 1094);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(162, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 189;
@@ -1848,7 +2336,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(12, 1120);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 190;
@@ -1856,7 +2344,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(172, 1120);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(162, 32);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 191;
@@ -1864,49 +2352,49 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
-            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(332, 1120);
+            this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 58);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverFan_Stage.TabIndex = 192;
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(492, 1120);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(162, 58);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 193;
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(652, 1120);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 84);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 194;
             // 
             // Cb_SerialPortSettings_Baudrate
             // 
-            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(12, 1146);
+            this.Cb_SerialPortSettings_Baudrate.Location = new System.Drawing.Point(6, 32);
             this.Cb_SerialPortSettings_Baudrate.Name = "Cb_SerialPortSettings_Baudrate";
             this.Cb_SerialPortSettings_Baudrate.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Baudrate.TabIndex = 195;
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(172, 1146);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(162, 110);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 196;
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(332, 1146);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 197;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(492, 1146);
+            this.GbInitialization.Location = new System.Drawing.Point(3, 547);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 198;
@@ -1914,7 +2402,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(652, 1146);
+            this.LbBaudrate.Location = new System.Drawing.Point(3, 105);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 199;
@@ -1923,21 +2411,21 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(12, 1232);
+            this.PbMinSize.Location = new System.Drawing.Point(159, 495);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 200;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(172, 1232);
+            this.PbMaxSize.Location = new System.Drawing.Point(3, 521);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 201;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(332, 1232);
+            this.TbAddress.Location = new System.Drawing.Point(3, 79);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 202;
@@ -2034,171 +2522,25 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(728, 658);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.TbCO2sensorcorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.TbTimedelayswitch);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.TbVAVminimum);
-            this.Controls.Add(this.TbAQPband);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.TbAQsetpoint);
-            this.Controls.Add(this.TbrHsensorcorr);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.Cb_Backlight_Mode);
-            this.Controls.Add(this.Cb_Backlight_LCD);
-            this.Controls.Add(this.Cb_Backlight_Knob);
-            this.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.tabControl3);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbFirmware);
+            this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.LbModul);
             this.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.CbNewAddress);
+            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.CbBaudrate);
             this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.BtInputsDI1);
             this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInputsDI2);
             this.Controls.Add(this.btoutheat);
             this.Controls.Add(this.btoutcool);
             this.Controls.Add(this.btoutfan1);
             this.Controls.Add(this.btoutfan2);
             this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.BtLatchDI1);
-            this.Controls.Add(this.BtLatchDI2);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Date);
             this.Controls.Add(this.TbPIDHeat);
             this.Controls.Add(this.TbPIDCool);
             this.Controls.Add(this.TbFanspeed);
@@ -2209,38 +2551,23 @@ namespace Caldelio
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbSetptCool);
             this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Stage);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.LbBaudrate);
+            this.Controls.Add(this.TbSynchronizeSeconds);
+            this.Controls.Add(this.CbSynchronizeDay);
+            this.Controls.Add(this.TbSynchronizeHour);
+            this.Controls.Add(this.TbSynchronizeMonth);
+            this.Controls.Add(this.TbSynchronizeDaynumber);
+            this.Controls.Add(this.TbSynchronizeYear);
+            this.Controls.Add(this.BtSynchronize);
+            this.Controls.Add(this.ChbSynchronizePCTime);
+            this.Controls.Add(this.TbSynchronizeMinute);
+            this.Controls.Add(this.Tb_RTC_Time);
+            this.Controls.Add(this.Tb_RTC_Day);
+            this.Controls.Add(this.Tb_RTC_Date);
             this.Controls.Add(this.PbMinSize);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.TbAddress);
+            this.Controls.Add(this.PictureEepromWrite);
+            this.Controls.Add(this.GbInitialization);
+            this.Controls.Add(this.tabControl1);
             this.Name = "FormFCR015_fw_0101";
             this.Text = "FormFCR015_fw_0101";
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
@@ -2280,6 +2607,67 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox47)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();
+            this.tabControl1.ResumeLayout(false);
+            this.TpPresenceMode.ResumeLayout(false);
+            this.TpPresenceMode.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.TbEditModes.ResumeLayout(false);
+            this.TbEditModes.PerformLayout();
+            this.TpSetStates.ResumeLayout(false);
+            this.TpSetStates.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsConvector.ResumeLayout(false);
+            this.GbControllerSettingsConvector.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.TpSetValues.ResumeLayout(false);
+            this.TpSetValues.PerformLayout();
+            this.TpTemperature.ResumeLayout(false);
+            this.TpTemperature.PerformLayout();
+            this.TpInputs.ResumeLayout(false);
+            this.TpInputs.PerformLayout();
+            this.TpOutputs.ResumeLayout(false);
+            this.TpOutputs.PerformLayout();
+            this.TpSerialPortsSettings.ResumeLayout(false);
+            this.TpSerialPortsSettings.PerformLayout();
+            this.TpFanMode.ResumeLayout(false);
+            this.TpFanMode.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
+            this.TpBacklight.ResumeLayout(false);
+            this.TpBacklight.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2394,10 +2782,35 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Backlight_KNOBIntensityLow;
         private System.Windows.Forms.TextBox Tb_Backlight_LCDAfterglow;
         private System.Windows.Forms.TextBox Tb_Backlight_KNOBAfterglow;
-        private System.Windows.Forms.ComboBox tabControl1;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage TpPresenceMode;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage TbEditModes;
+        private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsConvector;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.TabPage TpSetValues;
+        private System.Windows.Forms.TabPage TpTemperature;
+        private System.Windows.Forms.TabPage TpInputs;
+        private System.Windows.Forms.TabPage TpOutputs;
+        private System.Windows.Forms.TabPage TpSerialPortsSettings;
+        private System.Windows.Forms.TabPage TpFanMode;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.TabPage TpBacklight;
         private System.Windows.Forms.PictureBox pictureBox8;
-        private System.Windows.Forms.ComboBox tabControl2;
-        private System.Windows.Forms.ComboBox tabControl3;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabControl tabControl3;
         private System.Windows.Forms.TextBox TbSynchronizeSeconds;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
         private System.Windows.Forms.TextBox TbSynchronizeHour;

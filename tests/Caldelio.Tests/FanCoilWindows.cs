@@ -29,11 +29,15 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC091_ShowsInputsAndWritesRHSpeed()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:143=0x1200"))
+            using (ModuleWindow w = new ModuleWindow("5:0502:0012", "5:7=0x0101", "5:142=0x3C28", "5:143=0x1200"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btoutheat").BackColor);
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 9;
+                Assert.True(tabs.SelectedTab.Contains(w.Get<TextBox>("Tb_RH_speed2")));
+                Assert.Equal("60", w.Get<TextBox>("Tb_RH_speed2").Text);
                 Enter(w, "Tb_RH_speed3", "300");
                 Assert.Contains("Only number (0 -> 255): Only number (0 -> 255)", w.Boxes.Texts);
                 Enter(w, "Tb_RH_speed3", "120");
@@ -42,15 +46,20 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FC020: register 7 bit 0 lights fan output 1; the day cooling temperature is refused
-        /// outside -199.99..199.99 and written to register 17 in hundredths.
+        /// FC020: register 7 bit 0 lights fan output 1; the temperature tab, once chosen, shows
+        /// the day cooling temperature of register 17 in hundredths; it is refused outside
+        /// -199.99..199.99 and written to register 17 in hundredths.
         /// </summary>
-        static void FC020(string station)
+        static void FC020(string station, int temperatureTab)
         {
-            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0001"))
+            using (ModuleWindow w = new ModuleWindow(station, "5:7=0x0001", "5:17=2250"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOFan1").BackColor);
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = temperatureTab;
+                Assert.True(tabs.SelectedTab.Contains(w.Get<TextBox>("SetDayCoolingTemp")));
+                Assert.Equal("22.50", w.Get<TextBox>("SetDayCoolingTemp").Text);
                 Enter(w, "SetDayCoolingTemp", "250");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (-199,99 -> +199,99)"));
                 Enter(w, "SetDayCoolingTemp", "21.5");
@@ -61,25 +70,25 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC020_ShowsOutputsAndWritesCoolingTemp()
         {
-            FC020("5:0501:000B");
+            FC020("5:0501:000B", 2);
         }
 
         [Fact]
         public void FormFC020_fw_0012_ShowsOutputsAndWritesCoolingTemp()
         {
-            FC020("5:0501:000C");
+            FC020("5:0501:000C", 2);
         }
 
         [Fact]
         public void FormFC020_fw_0100_ShowsOutputsAndWritesCoolingTemp()
         {
-            FC020("5:0501:0064");
+            FC020("5:0501:0064", 2);
         }
 
         [Fact]
         public void FormFC020_fw_0102_ShowsOutputsAndWritesCoolingTemp()
         {
-            FC020("5:0501:0066");
+            FC020("5:0501:0066", 1);
         }
 
         /// <summary>
@@ -92,6 +101,29 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                Enter(w, "Tb_ControllerSettings_ShowTime", "30");
+                Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
+                Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
+                Assert.True(Logged(w, "write 41..41 = 0x030F"));
+            }
+        }
+
+        /// <summary>
+        /// FA010, FC013, FC015 and FCR: as ShowTime, and the settings values tab, once chosen,
+        /// shows the sensor correction of register 36 in hundredths (125 shows 1.25).
+        /// </summary>
+        static void SensorCorrectionAndShowTime(string station, string openAs, int valuesTab)
+        {
+            string[] regs = { station, "5:7=0x0100", "5:41=0x0300", "5:36=125" };
+            using (ModuleWindow w = openAs == null ? new ModuleWindow(regs) : ModuleWindow.OpenAs(openAs, regs))
+            {
+                w.Read();
+                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = valuesTab;
+                TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
+                Assert.True(tabs.SelectedTab.Contains(corr));
+                Assert.Equal("1.25", corr.Text);
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
@@ -146,13 +178,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC013_OpensAsAndWritesShowTime()
         {
-            ShowTime("5:0505:0010", "FormFC013");
+            SensorCorrectionAndShowTime("5:0505:0010", "FormFC013", 8);
         }
 
         [Fact]
         public void FormFC013_fw_0019_OpensAsAndWritesShowTime()
         {
-            ShowTime("5:0505:0013", "FormFC013_fw_0019");
+            SensorCorrectionAndShowTime("5:0505:0013", "FormFC013_fw_0019", 8);
         }
 
         [Fact]
@@ -164,7 +196,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFCR013_fw_0104_OpensAsAndWritesShowTime()
         {
-            ShowTime("5:0505:0068", "FormFCR013_fw_0104");
+            SensorCorrectionAndShowTime("5:0505:0068", "FormFCR013_fw_0104", 8);
         }
 
         [Fact]
@@ -176,19 +208,19 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC015_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:0504:0010");
+            SensorCorrectionAndShowTime("5:0504:0010", null, 3);
         }
 
         [Fact]
         public void FormFCR015_fw_0101_OpensAsAndWritesShowTime()
         {
-            ShowTime("5:0505:0065", "FormFCR015_fw_0101");
+            SensorCorrectionAndShowTime("5:0505:0065", "FormFCR015_fw_0101", 3);
         }
 
         [Fact]
         public void FormFA010_fw_0104_ShowsInputsAndWritesShowTime()
         {
-            ShowTime("5:050C:0068");
+            SensorCorrectionAndShowTime("5:050C:0068", null, 8);
         }
     }
 }
