@@ -1050,6 +1050,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(3, 521);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -1139,6 +1147,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -1518,6 +1535,11 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverFan_Stage
             // 
+            this.Cb_Outputs_ManualOverFan_Stage.Items.AddRange(new object[] {
+            "Off",
+            "Stage 1",
+            "Stage 2",
+            "Stage 3"});
             this.Cb_Outputs_ManualOverFan_Stage.Location = new System.Drawing.Point(6, 58);
             this.Cb_Outputs_ManualOverFan_Stage.Name = "Cb_Outputs_ManualOverFan_Stage";
             this.Cb_Outputs_ManualOverFan_Stage.Size = new System.Drawing.Size(150, 20);
@@ -2255,6 +2277,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
@@ -2263,6 +2289,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
@@ -2271,6 +2300,11 @@ namespace Caldelio
             // 
             // Cb_RFSettings_Frequence
             // 
+            this.Cb_RFSettings_Frequence.Items.AddRange(new object[] {
+            "868.95 MHz (T)",
+            "868.3 MHz (S)",
+            "868.1 MHz (R)",
+            "869.525 MHz (C)"});
             this.Cb_RFSettings_Frequence.Location = new System.Drawing.Point(6, 32);
             this.Cb_RFSettings_Frequence.Name = "Cb_RFSettings_Frequence";
             this.Cb_RFSettings_Frequence.Size = new System.Drawing.Size(150, 20);
@@ -2288,6 +2322,16 @@ namespace Caldelio
             // 
             // Cb_UASettings_Power
             // 
+            this.Cb_UASettings_Power.Items.AddRange(new object[] {
+            "+20 dBm",
+            "+15 dBm",
+            "+10 dBm",
+            "+5 dBm",
+            "0 dBm",
+            "-5 dBm",
+            "-10 dBm",
+            "-15 dBm",
+            "-20 dBm"});
             this.Cb_UASettings_Power.Location = new System.Drawing.Point(162, 32);
             this.Cb_UASettings_Power.Name = "Cb_UASettings_Power";
             this.Cb_UASettings_Power.Size = new System.Drawing.Size(150, 20);
@@ -2296,6 +2340,16 @@ namespace Caldelio
             // 
             // Cb_FASettings_Power
             // 
+            this.Cb_FASettings_Power.Items.AddRange(new object[] {
+            "+20 dBm",
+            "+15 dBm",
+            "+10 dBm",
+            "+5 dBm",
+            "0 dBm",
+            "-5 dBm",
+            "-10 dBm",
+            "-15 dBm",
+            "-20 dBm"});
             this.Cb_FASettings_Power.Location = new System.Drawing.Point(6, 58);
             this.Cb_FASettings_Power.Name = "Cb_FASettings_Power";
             this.Cb_FASettings_Power.Size = new System.Drawing.Size(150, 20);
@@ -2384,6 +2438,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -2392,6 +2449,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
@@ -2400,6 +2460,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 84);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -2408,6 +2471,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 84);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -2416,6 +2482,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 110);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -2435,6 +2505,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 136);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);

@@ -846,6 +846,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
@@ -981,6 +984,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(159, 469);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -1070,6 +1081,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -1524,6 +1544,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 32);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
@@ -1817,6 +1841,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -1832,6 +1859,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
@@ -1847,6 +1877,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 84);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -1855,6 +1888,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 84);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -1863,6 +1899,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 110);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1872,6 +1912,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(162, 110);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);

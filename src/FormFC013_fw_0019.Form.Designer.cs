@@ -1186,6 +1186,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
@@ -1194,6 +1198,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
@@ -1445,6 +1452,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -1453,6 +1463,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(162, 6);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
@@ -1461,6 +1474,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -1469,6 +1485,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(162, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -1533,6 +1552,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1552,6 +1575,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1870,6 +1897,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(3, 443);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);

@@ -1759,6 +1759,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(162, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
@@ -1776,6 +1779,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(162, 32);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
@@ -3169,6 +3176,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
@@ -3213,6 +3224,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -3232,6 +3247,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_NormalState
             // 
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -3248,6 +3266,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI2_regulation
             // 
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
@@ -3264,6 +3285,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
@@ -3272,6 +3296,9 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -3642,6 +3669,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 606);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);

@@ -682,6 +682,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(159, 365);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -953,6 +961,11 @@ namespace Caldelio
             // 
             // CbManualoverfan
             // 
+            this.CbManualoverfan.Items.AddRange(new object[] {
+            "Off",
+            "Stage 1",
+            "Stage 2",
+            "Stage 3"});
             this.CbManualoverfan.Location = new System.Drawing.Point(6, 84);
             this.CbManualoverfan.Name = "CbManualoverfan";
             this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
@@ -981,6 +994,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
@@ -989,6 +1006,9 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(162, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
@@ -1615,6 +1635,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(159, 105);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);

@@ -112,9 +112,9 @@ namespace Caldelio.Tests
         /// FA010, FC013, FC015 and FCR: as ShowTime, and the settings values tab, once chosen,
         /// shows the sensor correction of register 36 in hundredths (125 shows 1.25).
         /// </summary>
-        static void SensorCorrectionAndShowTime(string station, string openAs, int valuesTab)
+        static void SensorCorrectionAndShowTime(string station, string openAs, int valuesTab, Action<ModuleWindow> more = null)
         {
-            string[] regs = { station, "5:7=0x0100", "5:41=0x0300", "5:36=125" };
+            string[] regs = { station, "5:7=0x0100", "5:41=0x0300", "5:36=125", "5:10=0x1200" };
             using (ModuleWindow w = openAs == null ? new ModuleWindow(regs) : ModuleWindow.OpenAs(openAs, regs))
             {
                 w.Read();
@@ -128,6 +128,8 @@ namespace Caldelio.Tests
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
                 Assert.True(Logged(w, "write 41..41 = 0x030F"));
+                if (more != null)
+                    more(w);
             }
         }
 
@@ -196,7 +198,16 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFCR013_fw_0104_OpensAsAndWritesShowTime()
         {
-            SensorCorrectionAndShowTime("5:0505:0068", "FormFCR013_fw_0104", 8);
+            // The manual heat value: one Enter refuses 120 once and writes nothing, 40 goes to
+            // the low byte of register 10.
+            SensorCorrectionAndShowTime("5:0505:0068", "FormFCR013_fw_0104", 8, w =>
+            {
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "120");
+                Assert.Single(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 100)"));
+                Assert.False(w.Device.Logged("write 10..10"));
+                Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
+                Assert.True(Logged(w, "write 10..10 = 0x1228"));
+            });
         }
 
         [Fact]
