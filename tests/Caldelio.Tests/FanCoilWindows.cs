@@ -109,8 +109,9 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FA010, FC013, FC015 and FCR: as ShowTime, and the settings values tab, once chosen,
-        /// shows the sensor correction of register 36 in hundredths (125 shows 1.25).
+        /// FA010, FC010, FC013, FC015 and FCR: as ShowTime, and the settings values tab, once chosen,
+        /// shows the sensor correction of register 36 in hundredths (125 shows 1.25); one Enter
+        /// writes once.
         /// </summary>
         static void SensorCorrectionAndShowTime(string station, string openAs, int valuesTab, Action<ModuleWindow> more = null)
         {
@@ -127,7 +128,7 @@ namespace Caldelio.Tests
                 Enter(w, "Tb_ControllerSettings_ShowTime", "30");
                 Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
                 Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
-                Assert.True(Logged(w, "write 41..41 = 0x030F"));
+                Assert.Equal(1, w.Device.Count("write 41..41 = 0x030F"));
                 if (more != null)
                     more(w);
             }
@@ -136,31 +137,31 @@ namespace Caldelio.Tests
         [Fact]
         public void FormFC010_fw_0019_ShowsInputsAndWritesShowTime()
         {
-            FC010ShowTime("5:0500:0013");
+            SensorCorrectionAndShowTime("5:0500:0013", null, 8);
         }
 
         [Fact]
         public void FormFC010_fw_0101_ShowsInputsAndWritesShowTime()
         {
-            FC010ShowTime("5:0500:0065");
+            SensorCorrectionAndShowTime("5:0500:0065", null, 8);
         }
 
         [Fact]
         public void FormFC010_fw_0102_ShowsInputsAndWritesShowTime()
         {
-            FC010ShowTime("5:0500:0066");
+            SensorCorrectionAndShowTime("5:0500:0066", null, 8);
         }
 
         [Fact]
         public void FormFC010_fw_1101_ShowsInputsAndWritesShowTime()
         {
-            FC010ShowTime("5:0500:044D");
+            SensorCorrectionAndShowTime("5:0500:044D", null, 8);
         }
 
         [Fact]
         public void FormFCR010_fw_0102_OpensAsAndWritesShowTime()
         {
-            FC010ShowTime("5:0505:0066", "FormFCR010_fw_0102");
+            SensorCorrectionAndShowTime("5:0505:0066", "FormFCR010_fw_0102", 8);
         }
 
         /// <summary>
@@ -181,26 +182,6 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
                 Assert.Equal(1, w.Device.Count("write 10..10 = 0x1228"));
-            }
-        }
-
-        /// <summary>
-        /// FC010 and FCR010 fw 0102, as ShowTime: choosing the settings page (tab 8) shows the
-        /// sensor correction of register 36 in hundredths, and one Enter writes the show time once.
-        /// </summary>
-        static void FC010ShowTime(string station, string openAs = null)
-        {
-            string[] device = { station, "5:7=0x0100", "5:41=0x0300", "5:36=125" };
-            using (ModuleWindow w = openAs == null ? new ModuleWindow(device) : ModuleWindow.OpenAs(openAs, device))
-            {
-                w.Read();
-                Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
-                w.Get<TabControl>("tabControl1").SelectedIndex = 8;
-                Assert.Equal("1.25", w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr").Text);
-                Enter(w, "Tb_ControllerSettings_ShowTime", "30");
-                Assert.Contains(w.Boxes.Texts, t => t.EndsWith("Only number (0 -> 25.5)"));
-                Enter(w, "Tb_ControllerSettings_ShowTime", "1.5");
-                Assert.Equal(1, w.Device.Count("write 41..41 = 0x030F"));
             }
         }
 
