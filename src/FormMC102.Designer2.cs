@@ -146,13 +146,6 @@ namespace Caldelio
             this.TbAddress = new System.Windows.Forms.Label();
             this.TbFirmwareHex = new System.Windows.Forms.Label();
             this.TbModulHexa = new System.Windows.Forms.Label();
-            this.btoutheat = new System.Windows.Forms.Button();
-            this.btoutcool = new System.Windows.Forms.Button();
-            this.btoutfan1 = new System.Windows.Forms.Button();
-            this.RbPresenceModeHotelSetModeComfort = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModePrecomfort = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeEconomy = new System.Windows.Forms.RadioButton();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
@@ -268,7 +261,7 @@ namespace Caldelio
             this.toolStripStatusINIT,
             this.toolStripStatusCOMMISSIONING,
             this.toolStripStatusEEPROMWRITE});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 678);
+            this.statusStrip1.Location = new System.Drawing.Point(0, 694);
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.Size = new System.Drawing.Size(800, 22);
             this.statusStrip1.TabIndex = 1;
@@ -436,7 +429,7 @@ namespace Caldelio
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(8, 80);
+            this.label28.Location = new System.Drawing.Point(266, 6);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(124, 20);
             this.label28.TabIndex = 14;
@@ -444,7 +437,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(138, 80);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(136, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 15;
@@ -454,7 +447,7 @@ namespace Caldelio
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(268, 80);
+            this.label27.Location = new System.Drawing.Point(6, 32);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(124, 20);
             this.label27.TabIndex = 16;
@@ -462,7 +455,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(398, 80);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(266, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 17;
@@ -472,7 +465,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(528, 80);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(526, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 18;
@@ -482,7 +475,7 @@ namespace Caldelio
             // 
             // LbTemperatureSetDepressionHeatingTemp
             // 
-            this.LbTemperatureSetDepressionHeatingTemp.Location = new System.Drawing.Point(658, 80);
+            this.LbTemperatureSetDepressionHeatingTemp.Location = new System.Drawing.Point(136, 32);
             this.LbTemperatureSetDepressionHeatingTemp.Name = "LbTemperatureSetDepressionHeatingTemp";
             this.LbTemperatureSetDepressionHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.LbTemperatureSetDepressionHeatingTemp.TabIndex = 19;
@@ -490,7 +483,7 @@ namespace Caldelio
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(8, 106);
+            this.label23.Location = new System.Drawing.Point(396, 32);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(124, 20);
             this.label23.TabIndex = 20;
@@ -498,7 +491,7 @@ namespace Caldelio
             // 
             // LbTemperatureSetDayHeatingTemp
             // 
-            this.LbTemperatureSetDayHeatingTemp.Location = new System.Drawing.Point(138, 106);
+            this.LbTemperatureSetDayHeatingTemp.Location = new System.Drawing.Point(6, 6);
             this.LbTemperatureSetDayHeatingTemp.Name = "LbTemperatureSetDayHeatingTemp";
             this.LbTemperatureSetDayHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.LbTemperatureSetDayHeatingTemp.TabIndex = 21;
@@ -506,7 +499,7 @@ namespace Caldelio
             // 
             // LbTemperatureSetNightHeatingTemp
             // 
-            this.LbTemperatureSetNightHeatingTemp.Location = new System.Drawing.Point(268, 106);
+            this.LbTemperatureSetNightHeatingTemp.Location = new System.Drawing.Point(396, 6);
             this.LbTemperatureSetNightHeatingTemp.Name = "LbTemperatureSetNightHeatingTemp";
             this.LbTemperatureSetNightHeatingTemp.Size = new System.Drawing.Size(124, 20);
             this.LbTemperatureSetNightHeatingTemp.TabIndex = 22;
@@ -514,7 +507,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(398, 106);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(526, 106);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(124, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 23;
@@ -524,7 +517,7 @@ namespace Caldelio
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(528, 106);
+            this.label5.Location = new System.Drawing.Point(6, 109);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(124, 20);
             this.label5.TabIndex = 24;
@@ -532,7 +525,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(658, 106);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(136, 83);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(124, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 25;
@@ -542,7 +535,7 @@ namespace Caldelio
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(8, 132);
+            this.label1.Location = new System.Drawing.Point(266, 83);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(124, 20);
             this.label1.TabIndex = 26;
@@ -550,7 +543,7 @@ namespace Caldelio
             // 
             // LbIConst
             // 
-            this.LbIConst.Location = new System.Drawing.Point(138, 132);
+            this.LbIConst.Location = new System.Drawing.Point(396, 83);
             this.LbIConst.Name = "LbIConst";
             this.LbIConst.Size = new System.Drawing.Size(124, 20);
             this.LbIConst.TabIndex = 27;
@@ -558,7 +551,7 @@ namespace Caldelio
             // 
             // LbPBand
             // 
-            this.LbPBand.Location = new System.Drawing.Point(268, 132);
+            this.LbPBand.Location = new System.Drawing.Point(6, 83);
             this.LbPBand.Name = "LbPBand";
             this.LbPBand.Size = new System.Drawing.Size(124, 20);
             this.LbPBand.TabIndex = 28;
@@ -566,7 +559,7 @@ namespace Caldelio
             // 
             // LbSerialPortSettingsStopBits
             // 
-            this.LbSerialPortSettingsStopBits.Location = new System.Drawing.Point(398, 132);
+            this.LbSerialPortSettingsStopBits.Location = new System.Drawing.Point(526, 6);
             this.LbSerialPortSettingsStopBits.Name = "LbSerialPortSettingsStopBits";
             this.LbSerialPortSettingsStopBits.Size = new System.Drawing.Size(124, 20);
             this.LbSerialPortSettingsStopBits.TabIndex = 29;
@@ -574,7 +567,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(528, 132);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(6, 32);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(124, 21);
             this.CbSerialPortSettingsStopBits.TabIndex = 30;
@@ -586,7 +579,7 @@ namespace Caldelio
             // 
             // LbSerialPortSettingsParity
             // 
-            this.LbSerialPortSettingsParity.Location = new System.Drawing.Point(658, 132);
+            this.LbSerialPortSettingsParity.Location = new System.Drawing.Point(266, 6);
             this.LbSerialPortSettingsParity.Name = "LbSerialPortSettingsParity";
             this.LbSerialPortSettingsParity.Size = new System.Drawing.Size(124, 20);
             this.LbSerialPortSettingsParity.TabIndex = 31;
@@ -594,7 +587,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(8, 158);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(396, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(124, 21);
             this.CbSerialPortSettingsParity.TabIndex = 32;
@@ -607,7 +600,7 @@ namespace Caldelio
             // 
             // LbSerialPortSettingsBaudrate
             // 
-            this.LbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(138, 158);
+            this.LbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(6, 6);
             this.LbSerialPortSettingsBaudrate.Name = "LbSerialPortSettingsBaudrate";
             this.LbSerialPortSettingsBaudrate.Size = new System.Drawing.Size(124, 20);
             this.LbSerialPortSettingsBaudrate.TabIndex = 33;
@@ -615,7 +608,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsBaudrate
             // 
-            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(268, 158);
+            this.CbSerialPortSettingsBaudrate.Location = new System.Drawing.Point(136, 6);
             this.CbSerialPortSettingsBaudrate.Name = "CbSerialPortSettingsBaudrate";
             this.CbSerialPortSettingsBaudrate.Size = new System.Drawing.Size(124, 21);
             this.CbSerialPortSettingsBaudrate.TabIndex = 34;
@@ -632,7 +625,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverheat
             // 
-            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(398, 158);
+            this.Tb_Outputs_ManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.Tb_Outputs_ManualOverheat.Name = "Tb_Outputs_ManualOverheat";
             this.Tb_Outputs_ManualOverheat.Size = new System.Drawing.Size(124, 20);
             this.Tb_Outputs_ManualOverheat.TabIndex = 35;
@@ -642,7 +635,7 @@ namespace Caldelio
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(528, 158);
+            this.label9.Location = new System.Drawing.Point(266, 6);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(124, 20);
             this.label9.TabIndex = 36;
@@ -650,7 +643,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverheat_Value
             // 
-            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(658, 158);
+            this.Tb_Outputs_ManualOverheat_Value.Location = new System.Drawing.Point(136, 6);
             this.Tb_Outputs_ManualOverheat_Value.Name = "Tb_Outputs_ManualOverheat_Value";
             this.Tb_Outputs_ManualOverheat_Value.Size = new System.Drawing.Size(124, 20);
             this.Tb_Outputs_ManualOverheat_Value.TabIndex = 37;
@@ -746,7 +739,7 @@ namespace Caldelio
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(658, 210);
+            this.label47.Location = new System.Drawing.Point(396, 109);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(124, 20);
             this.label47.TabIndex = 49;
@@ -754,7 +747,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(8, 236);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(266, 109);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(124, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 50;
@@ -764,7 +757,7 @@ namespace Caldelio
             // 
             // LbTempSensorCorr
             // 
-            this.LbTempSensorCorr.Location = new System.Drawing.Point(138, 236);
+            this.LbTempSensorCorr.Location = new System.Drawing.Point(136, 109);
             this.LbTempSensorCorr.Name = "LbTempSensorCorr";
             this.LbTempSensorCorr.Size = new System.Drawing.Size(124, 20);
             this.LbTempSensorCorr.TabIndex = 51;
@@ -790,26 +783,28 @@ namespace Caldelio
             // 
             // GbControllerSettingsValvePolarityUC
             // 
-            this.GbControllerSettingsValvePolarityUC.Location = new System.Drawing.Point(528, 236);
+            this.GbControllerSettingsValvePolarityUC.Controls.Add(this.Chb_ControllerSettings_NC);
+            this.GbControllerSettingsValvePolarityUC.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.GbControllerSettingsValvePolarityUC.Location = new System.Drawing.Point(136, 6);
             this.GbControllerSettingsValvePolarityUC.Name = "GbControllerSettingsValvePolarityUC";
-            this.GbControllerSettingsValvePolarityUC.Size = new System.Drawing.Size(124, 23);
+            this.GbControllerSettingsValvePolarityUC.Size = new System.Drawing.Size(124, 71);
             this.GbControllerSettingsValvePolarityUC.TabIndex = 54;
             this.GbControllerSettingsValvePolarityUC.Text = "GbControllerSettingsValvePolarityUC";
             // 
             // Chb_ControllerSettings_NC
             // 
-            this.Chb_ControllerSettings_NC.Location = new System.Drawing.Point(658, 236);
+            this.Chb_ControllerSettings_NC.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_NC.Name = "Chb_ControllerSettings_NC";
-            this.Chb_ControllerSettings_NC.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_NC.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_NC.TabIndex = 55;
             this.Chb_ControllerSettings_NC.Text = "Chb_ControllerSettings_NC";
             this.Chb_ControllerSettings_NC.UseVisualStyleBackColor = true;
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(8, 262);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 42);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 56;
             this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.UseVisualStyleBackColor = true;
@@ -817,17 +812,19 @@ namespace Caldelio
             // 
             // GbControllerSettingsRegulationType
             // 
-            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(138, 262);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 6);
             this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
-            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(124, 23);
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(124, 71);
             this.GbControllerSettingsRegulationType.TabIndex = 57;
             this.GbControllerSettingsRegulationType.Text = "GbControllerSettingsRegulationType";
             // 
             // Chb_ControllerSettings_RegulationType_ONOFF
             // 
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(268, 262);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_RegulationType_ONOFF.Name = "Chb_ControllerSettings_RegulationType_ONOFF";
-            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_RegulationType_ONOFF.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_RegulationType_ONOFF.TabIndex = 58;
             this.Chb_ControllerSettings_RegulationType_ONOFF.Text = "Chb_ControllerSettings_RegulationType_ONOFF";
             this.Chb_ControllerSettings_RegulationType_ONOFF.UseVisualStyleBackColor = true;
@@ -835,9 +832,9 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(398, 262);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 42);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 59;
             this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.UseVisualStyleBackColor = true;
@@ -869,17 +866,19 @@ namespace Caldelio
             // 
             // GbControllerSettingsValveExerciseUC
             // 
-            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(138, 288);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.ValveExcerciseOFFproUC);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(396, 6);
             this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
-            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(124, 23);
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(124, 71);
             this.GbControllerSettingsValveExerciseUC.TabIndex = 63;
             this.GbControllerSettingsValveExerciseUC.Text = "GbControllerSettingsValveExerciseUC";
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(268, 288);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(124, 20);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(112, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 64;
             this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.UseVisualStyleBackColor = true;
@@ -887,9 +886,9 @@ namespace Caldelio
             // 
             // ValveExcerciseOFFproUC
             // 
-            this.ValveExcerciseOFFproUC.Location = new System.Drawing.Point(398, 288);
+            this.ValveExcerciseOFFproUC.Location = new System.Drawing.Point(6, 42);
             this.ValveExcerciseOFFproUC.Name = "ValveExcerciseOFFproUC";
-            this.ValveExcerciseOFFproUC.Size = new System.Drawing.Size(124, 20);
+            this.ValveExcerciseOFFproUC.Size = new System.Drawing.Size(112, 20);
             this.ValveExcerciseOFFproUC.TabIndex = 65;
             this.ValveExcerciseOFFproUC.Text = "ValveExcerciseOFFproUC";
             this.ValveExcerciseOFFproUC.UseVisualStyleBackColor = true;
@@ -1010,26 +1009,28 @@ namespace Caldelio
             // 
             // groupBox4
             // 
-            this.groupBox4.Location = new System.Drawing.Point(8, 366);
+            this.groupBox4.Controls.Add(this.Chb_ControllerSettings_Shutdownoutput_OFF);
+            this.groupBox4.Controls.Add(this.Chb_ControllerSettings_Shutdownoutput_ON);
+            this.groupBox4.Location = new System.Drawing.Point(266, 6);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(124, 23);
+            this.groupBox4.Size = new System.Drawing.Size(124, 71);
             this.groupBox4.TabIndex = 80;
             this.groupBox4.Text = "groupBox4";
             // 
             // Chb_ControllerSettings_Shutdownoutput_OFF
             // 
-            this.Chb_ControllerSettings_Shutdownoutput_OFF.Location = new System.Drawing.Point(138, 366);
+            this.Chb_ControllerSettings_Shutdownoutput_OFF.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_Shutdownoutput_OFF.Name = "Chb_ControllerSettings_Shutdownoutput_OFF";
-            this.Chb_ControllerSettings_Shutdownoutput_OFF.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_Shutdownoutput_OFF.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_Shutdownoutput_OFF.TabIndex = 81;
             this.Chb_ControllerSettings_Shutdownoutput_OFF.Text = "Chb_ControllerSettings_Shutdownoutput_OFF";
             this.Chb_ControllerSettings_Shutdownoutput_OFF.UseVisualStyleBackColor = true;
             // 
             // Chb_ControllerSettings_Shutdownoutput_ON
             // 
-            this.Chb_ControllerSettings_Shutdownoutput_ON.Location = new System.Drawing.Point(268, 366);
+            this.Chb_ControllerSettings_Shutdownoutput_ON.Location = new System.Drawing.Point(6, 42);
             this.Chb_ControllerSettings_Shutdownoutput_ON.Name = "Chb_ControllerSettings_Shutdownoutput_ON";
-            this.Chb_ControllerSettings_Shutdownoutput_ON.Size = new System.Drawing.Size(124, 20);
+            this.Chb_ControllerSettings_Shutdownoutput_ON.Size = new System.Drawing.Size(112, 20);
             this.Chb_ControllerSettings_Shutdownoutput_ON.TabIndex = 82;
             this.Chb_ControllerSettings_Shutdownoutput_ON.Text = "Chb_ControllerSettings_Shutdownoutput_ON";
             this.Chb_ControllerSettings_Shutdownoutput_ON.UseVisualStyleBackColor = true;
@@ -1037,30 +1038,33 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(398, 366);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(266, 6);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(124, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 83;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.UseVisualStyleBackColor = true;
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(528, 366);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(136, 6);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(124, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 84;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.UseVisualStyleBackColor = true;
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(658, 366);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(124, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 85;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.UseVisualStyleBackColor = true;
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
             // 
             // pictureBox4
             // 
@@ -1141,17 +1145,20 @@ namespace Caldelio
             // 
             // groupBox2
             // 
-            this.groupBox2.Location = new System.Drawing.Point(528, 418);
+            this.groupBox2.Controls.Add(this.RbValvePowerCorr_Off);
+            this.groupBox2.Controls.Add(this.RbValvePowerCorr_2);
+            this.groupBox2.Controls.Add(this.RbValvePowerCorr_1);
+            this.groupBox2.Location = new System.Drawing.Point(526, 6);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(124, 23);
+            this.groupBox2.Size = new System.Drawing.Size(124, 94);
             this.groupBox2.TabIndex = 96;
             this.groupBox2.Text = "groupBox2";
             // 
             // RbValvePowerCorr_Off
             // 
-            this.RbValvePowerCorr_Off.Location = new System.Drawing.Point(658, 418);
+            this.RbValvePowerCorr_Off.Location = new System.Drawing.Point(6, 19);
             this.RbValvePowerCorr_Off.Name = "RbValvePowerCorr_Off";
-            this.RbValvePowerCorr_Off.Size = new System.Drawing.Size(124, 20);
+            this.RbValvePowerCorr_Off.Size = new System.Drawing.Size(112, 20);
             this.RbValvePowerCorr_Off.TabIndex = 97;
             this.RbValvePowerCorr_Off.Text = "RbValvePowerCorr_Off";
             this.RbValvePowerCorr_Off.UseVisualStyleBackColor = true;
@@ -1159,9 +1166,9 @@ namespace Caldelio
             // 
             // RbValvePowerCorr_2
             // 
-            this.RbValvePowerCorr_2.Location = new System.Drawing.Point(8, 444);
+            this.RbValvePowerCorr_2.Location = new System.Drawing.Point(6, 42);
             this.RbValvePowerCorr_2.Name = "RbValvePowerCorr_2";
-            this.RbValvePowerCorr_2.Size = new System.Drawing.Size(124, 20);
+            this.RbValvePowerCorr_2.Size = new System.Drawing.Size(112, 20);
             this.RbValvePowerCorr_2.TabIndex = 98;
             this.RbValvePowerCorr_2.Text = "RbValvePowerCorr_2";
             this.RbValvePowerCorr_2.UseVisualStyleBackColor = true;
@@ -1169,9 +1176,9 @@ namespace Caldelio
             // 
             // RbValvePowerCorr_1
             // 
-            this.RbValvePowerCorr_1.Location = new System.Drawing.Point(138, 444);
+            this.RbValvePowerCorr_1.Location = new System.Drawing.Point(6, 65);
             this.RbValvePowerCorr_1.Name = "RbValvePowerCorr_1";
-            this.RbValvePowerCorr_1.Size = new System.Drawing.Size(124, 20);
+            this.RbValvePowerCorr_1.Size = new System.Drawing.Size(112, 20);
             this.RbValvePowerCorr_1.TabIndex = 99;
             this.RbValvePowerCorr_1.Text = "RbValvePowerCorr_1";
             this.RbValvePowerCorr_1.UseVisualStyleBackColor = true;
@@ -1246,133 +1253,95 @@ namespace Caldelio
             this.TbModulHexa.TabIndex = 108;
             this.TbModulHexa.Text = "TbModulHexa";
             // 
-            // btoutheat
-            // 
-            this.btoutheat.Location = new System.Drawing.Point(658, 470);
-            this.btoutheat.Name = "btoutheat";
-            this.btoutheat.Size = new System.Drawing.Size(124, 23);
-            this.btoutheat.TabIndex = 109;
-            this.btoutheat.Text = "btoutheat";
-            this.btoutheat.UseVisualStyleBackColor = true;
-            this.btoutheat.Click += new System.EventHandler(this.btoutheat_Click);
-            // 
-            // btoutcool
-            // 
-            this.btoutcool.Location = new System.Drawing.Point(8, 496);
-            this.btoutcool.Name = "btoutcool";
-            this.btoutcool.Size = new System.Drawing.Size(124, 23);
-            this.btoutcool.TabIndex = 110;
-            this.btoutcool.Text = "btoutcool";
-            this.btoutcool.UseVisualStyleBackColor = true;
-            this.btoutcool.Click += new System.EventHandler(this.btoutcool_Click);
-            // 
-            // btoutfan1
-            // 
-            this.btoutfan1.Location = new System.Drawing.Point(138, 496);
-            this.btoutfan1.Name = "btoutfan1";
-            this.btoutfan1.Size = new System.Drawing.Size(124, 23);
-            this.btoutfan1.TabIndex = 111;
-            this.btoutfan1.Text = "btoutfan1";
-            this.btoutfan1.UseVisualStyleBackColor = true;
-            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
-            this.btoutfan1.Click += new System.EventHandler(this.btoutfan2_Click);
-            this.btoutfan1.Click += new System.EventHandler(this.btoutfan3_Click);
-            // 
-            // RbPresenceModeHotelSetModeComfort
-            // 
-            this.RbPresenceModeHotelSetModeComfort.Location = new System.Drawing.Point(268, 496);
-            this.RbPresenceModeHotelSetModeComfort.Name = "RbPresenceModeHotelSetModeComfort";
-            this.RbPresenceModeHotelSetModeComfort.Size = new System.Drawing.Size(124, 20);
-            this.RbPresenceModeHotelSetModeComfort.TabIndex = 112;
-            this.RbPresenceModeHotelSetModeComfort.Text = "RbPresenceModeHotelSetModeComfort";
-            this.RbPresenceModeHotelSetModeComfort.UseVisualStyleBackColor = true;
-            this.RbPresenceModeHotelSetModeComfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModePrecomfort
-            // 
-            this.RbPresenceModeHotelSetModePrecomfort.Location = new System.Drawing.Point(398, 496);
-            this.RbPresenceModeHotelSetModePrecomfort.Name = "RbPresenceModeHotelSetModePrecomfort";
-            this.RbPresenceModeHotelSetModePrecomfort.Size = new System.Drawing.Size(124, 20);
-            this.RbPresenceModeHotelSetModePrecomfort.TabIndex = 113;
-            this.RbPresenceModeHotelSetModePrecomfort.Text = "RbPresenceModeHotelSetModePrecomfort";
-            this.RbPresenceModeHotelSetModePrecomfort.UseVisualStyleBackColor = true;
-            this.RbPresenceModeHotelSetModePrecomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeEconomy
-            // 
-            this.RbPresenceModeHotelSetModeEconomy.Location = new System.Drawing.Point(528, 496);
-            this.RbPresenceModeHotelSetModeEconomy.Name = "RbPresenceModeHotelSetModeEconomy";
-            this.RbPresenceModeHotelSetModeEconomy.Size = new System.Drawing.Size(124, 20);
-            this.RbPresenceModeHotelSetModeEconomy.TabIndex = 114;
-            this.RbPresenceModeHotelSetModeEconomy.Text = "RbPresenceModeHotelSetModeEconomy";
-            this.RbPresenceModeHotelSetModeEconomy.UseVisualStyleBackColor = true;
-            this.RbPresenceModeHotelSetModeEconomy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
-            // 
-            // radioButton1
-            // 
-            this.radioButton1.Location = new System.Drawing.Point(658, 496);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.Size = new System.Drawing.Size(124, 20);
-            this.radioButton1.TabIndex = 115;
-            this.radioButton1.Text = "radioButton1";
-            this.radioButton1.UseVisualStyleBackColor = true;
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
-            // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.tabPageTemperature);
-            this.tabControl1.Controls.Add(this.tabPageOutputs);
             this.tabControl1.Controls.Add(this.tabPagePresenceMode);
             this.tabControl1.Controls.Add(this.tabPageControllerSettings);
+            this.tabControl1.Controls.Add(this.tabPageTemperature);
+            this.tabControl1.Controls.Add(this.tabPageOutputs);
             this.tabControl1.Controls.Add(this.tabPageSerialPortSettings);
             this.tabControl1.Location = new System.Drawing.Point(8, 530);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(770, 150);
+            this.tabControl1.Size = new System.Drawing.Size(770, 161);
             this.tabControl1.TabIndex = 116;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPageTemperature
             // 
+            this.tabPageTemperature.Controls.Add(this.LbTemperatureSetDayHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.label28);
+            this.tabPageTemperature.Controls.Add(this.LbTemperatureSetNightHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.label27);
+            this.tabPageTemperature.Controls.Add(this.LbTemperatureSetDepressionHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPageTemperature.Controls.Add(this.label23);
             this.tabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.tabPageTemperature.Name = "tabPageTemperature";
-            this.tabPageTemperature.Size = new System.Drawing.Size(762, 124);
+            this.tabPageTemperature.Size = new System.Drawing.Size(762, 135);
             this.tabPageTemperature.TabIndex = 0;
             this.tabPageTemperature.Text = "tabPageTemperature";
             this.tabPageTemperature.UseVisualStyleBackColor = true;
             // 
             // tabPageOutputs
             // 
+            this.tabPageOutputs.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.tabPageOutputs.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
+            this.tabPageOutputs.Controls.Add(this.label9);
             this.tabPageOutputs.Location = new System.Drawing.Point(4, 22);
             this.tabPageOutputs.Name = "tabPageOutputs";
-            this.tabPageOutputs.Size = new System.Drawing.Size(762, 124);
+            this.tabPageOutputs.Size = new System.Drawing.Size(762, 135);
             this.tabPageOutputs.TabIndex = 1;
             this.tabPageOutputs.Text = "tabPageOutputs";
             this.tabPageOutputs.UseVisualStyleBackColor = true;
             // 
             // tabPagePresenceMode
             // 
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Economy);
             this.tabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.tabPagePresenceMode.Name = "tabPagePresenceMode";
-            this.tabPagePresenceMode.Size = new System.Drawing.Size(762, 124);
+            this.tabPagePresenceMode.Size = new System.Drawing.Size(762, 135);
             this.tabPagePresenceMode.TabIndex = 2;
             this.tabPagePresenceMode.Text = "tabPagePresenceMode";
             this.tabPagePresenceMode.UseVisualStyleBackColor = true;
             // 
             // tabPageControllerSettings
             // 
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsValvePolarityUC);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox4);
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox2);
+            this.tabPageControllerSettings.Controls.Add(this.LbPBand);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPageControllerSettings.Controls.Add(this.label1);
+            this.tabPageControllerSettings.Controls.Add(this.LbIConst);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPageControllerSettings.Controls.Add(this.label5);
+            this.tabPageControllerSettings.Controls.Add(this.LbTempSensorCorr);
+            this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPageControllerSettings.Controls.Add(this.label47);
             this.tabPageControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.tabPageControllerSettings.Name = "tabPageControllerSettings";
-            this.tabPageControllerSettings.Size = new System.Drawing.Size(762, 124);
+            this.tabPageControllerSettings.Size = new System.Drawing.Size(762, 135);
             this.tabPageControllerSettings.TabIndex = 3;
             this.tabPageControllerSettings.Text = "tabPageControllerSettings";
             this.tabPageControllerSettings.UseVisualStyleBackColor = true;
             // 
             // tabPageSerialPortSettings
             // 
+            this.tabPageSerialPortSettings.Controls.Add(this.LbSerialPortSettingsBaudrate);
+            this.tabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsBaudrate);
+            this.tabPageSerialPortSettings.Controls.Add(this.LbSerialPortSettingsParity);
+            this.tabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPageSerialPortSettings.Controls.Add(this.LbSerialPortSettingsStopBits);
+            this.tabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPageSerialPortSettings.Location = new System.Drawing.Point(4, 22);
             this.tabPageSerialPortSettings.Name = "tabPageSerialPortSettings";
-            this.tabPageSerialPortSettings.Size = new System.Drawing.Size(762, 124);
+            this.tabPageSerialPortSettings.Size = new System.Drawing.Size(762, 135);
             this.tabPageSerialPortSettings.TabIndex = 4;
             this.tabPageSerialPortSettings.Text = "tabPageSerialPortSettings";
             this.tabPageSerialPortSettings.UseVisualStyleBackColor = true;
@@ -1382,7 +1351,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(800, 700);
+            this.ClientSize = new System.Drawing.Size(800, 716);
             this.Controls.Add(this.GbSettings);
             this.Controls.Add(this.CbBaudrate);
             this.Controls.Add(this.CbNewAddress);
@@ -1396,30 +1365,6 @@ namespace Caldelio
             this.Controls.Add(this.TbSetptHeat);
             this.Controls.Add(this.TbActTemp);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.label28);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.label27);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.LbTemperatureSetDepressionHeatingTemp);
-            this.Controls.Add(this.label23);
-            this.Controls.Add(this.LbTemperatureSetDayHeatingTemp);
-            this.Controls.Add(this.LbTemperatureSetNightHeatingTemp);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.label5);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.LbIConst);
-            this.Controls.Add(this.LbPBand);
-            this.Controls.Add(this.LbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.LbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.LbSerialPortSettingsBaudrate);
-            this.Controls.Add(this.CbSerialPortSettingsBaudrate);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat);
-            this.Controls.Add(this.label9);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
             this.Controls.Add(this.TbActMode);
             this.Controls.Add(this.GbRTC);
             this.Controls.Add(this.label56);
@@ -1431,23 +1376,11 @@ namespace Caldelio
             this.Controls.Add(this.LbTime);
             this.Controls.Add(this.Tb_RTC_Time);
             this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.label47);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.Controls.Add(this.LbTempSensorCorr);
             this.Controls.Add(this.BtWriteAllToEeprom);
             this.Controls.Add(this.GbDigitalOutputs);
-            this.Controls.Add(this.GbControllerSettingsValvePolarityUC);
-            this.Controls.Add(this.Chb_ControllerSettings_NC);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.Controls.Add(this.GbControllerSettingsRegulationType);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.Controls.Add(this.GbInitialization);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.GbControllerSettingsValveExerciseUC);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.ValveExcerciseOFFproUC);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.LbSetpointHeat);
             this.Controls.Add(this.LbPIDHeat);
@@ -1462,12 +1395,6 @@ namespace Caldelio
             this.Controls.Add(this.LbDIWindow);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.TbValve);
-            this.Controls.Add(this.groupBox4);
-            this.Controls.Add(this.Chb_ControllerSettings_Shutdownoutput_OFF);
-            this.Controls.Add(this.Chb_ControllerSettings_Shutdownoutput_ON);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.Controls.Add(this.pictureBox4);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.pictureBox3);
@@ -1478,10 +1405,6 @@ namespace Caldelio
             this.Controls.Add(this.label3);
             this.Controls.Add(this.TbValvepref);
             this.Controls.Add(this.label7);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.RbValvePowerCorr_Off);
-            this.Controls.Add(this.RbValvePowerCorr_2);
-            this.Controls.Add(this.RbValvePowerCorr_1);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.TbPIDIntegrated);
             this.Controls.Add(this.TbLoadCurrent);
@@ -1491,13 +1414,6 @@ namespace Caldelio
             this.Controls.Add(this.TbAddress);
             this.Controls.Add(this.TbFirmwareHex);
             this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeComfort);
-            this.Controls.Add(this.RbPresenceModeHotelSetModePrecomfort);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeEconomy);
-            this.Controls.Add(this.radioButton1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1558,12 +1474,5 @@ namespace Caldelio
 
         #endregion
 
-        private System.Windows.Forms.Button btoutheat;
-        private System.Windows.Forms.Button btoutcool;
-        private System.Windows.Forms.Button btoutfan1;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeComfort;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModePrecomfort;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeEconomy;
-        private System.Windows.Forms.RadioButton radioButton1;
     }
 }

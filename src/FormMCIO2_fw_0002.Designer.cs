@@ -799,6 +799,17 @@ namespace Caldelio
             // 
             // CbAI1Range
             // 
+            this.CbAI1Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI1Range.Location = new System.Drawing.Point(652, 402);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
@@ -813,6 +824,17 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
+            this.CbAI2Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI2Range.Location = new System.Drawing.Point(172, 428);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
@@ -820,6 +842,17 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
+            this.CbAI3Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI3Range.Location = new System.Drawing.Point(332, 428);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
@@ -827,6 +860,17 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
+            this.CbAI4Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI4Range.Location = new System.Drawing.Point(492, 428);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
@@ -834,6 +878,17 @@ namespace Caldelio
             // 
             // CbAI5Range
             // 
+            this.CbAI5Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI5Range.Location = new System.Drawing.Point(652, 428);
             this.CbAI5Range.Name = "CbAI5Range";
             this.CbAI5Range.Size = new System.Drawing.Size(150, 20);
@@ -841,6 +896,17 @@ namespace Caldelio
             // 
             // CbAI6Range
             // 
+            this.CbAI6Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI6Range.Location = new System.Drawing.Point(12, 454);
             this.CbAI6Range.Name = "CbAI6Range";
             this.CbAI6Range.Size = new System.Drawing.Size(150, 20);
@@ -848,6 +914,17 @@ namespace Caldelio
             // 
             // CbAI7Range
             // 
+            this.CbAI7Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI7Range.Location = new System.Drawing.Point(172, 454);
             this.CbAI7Range.Name = "CbAI7Range";
             this.CbAI7Range.Size = new System.Drawing.Size(150, 20);
@@ -855,6 +932,17 @@ namespace Caldelio
             // 
             // CbAI8Range
             // 
+            this.CbAI8Range.Items.AddRange(new object[] {
+            "0-20mA",
+            "20-200Ohm",
+            "0-10V",
+            "20-1600Ohm",
+            "20-5000Ohm",
+            "Ni1000/5000",
+            "Ni1000/6180",
+            "Pt100/3850",
+            "Pt500/3850",
+            "Pt1000/3850"});
             this.CbAI8Range.Location = new System.Drawing.Point(332, 454);
             this.CbAI8Range.Name = "CbAI8Range";
             this.CbAI8Range.Size = new System.Drawing.Size(150, 20);
@@ -1088,6 +1176,10 @@ namespace Caldelio
             // 
             // comboxoffline1
             // 
+            this.comboxoffline1.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline1.Location = new System.Drawing.Point(12, 670);
             this.comboxoffline1.Name = "comboxoffline1";
             this.comboxoffline1.Size = new System.Drawing.Size(150, 20);
@@ -1096,6 +1188,10 @@ namespace Caldelio
             // 
             // comboxoffline2
             // 
+            this.comboxoffline2.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline2.Location = new System.Drawing.Point(172, 670);
             this.comboxoffline2.Name = "comboxoffline2";
             this.comboxoffline2.Size = new System.Drawing.Size(150, 20);
@@ -1104,6 +1200,10 @@ namespace Caldelio
             // 
             // comboxoffline3
             // 
+            this.comboxoffline3.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline3.Location = new System.Drawing.Point(332, 670);
             this.comboxoffline3.Name = "comboxoffline3";
             this.comboxoffline3.Size = new System.Drawing.Size(150, 20);
@@ -1112,6 +1212,10 @@ namespace Caldelio
             // 
             // comboxoffline4
             // 
+            this.comboxoffline4.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline4.Location = new System.Drawing.Point(492, 670);
             this.comboxoffline4.Name = "comboxoffline4";
             this.comboxoffline4.Size = new System.Drawing.Size(150, 20);
@@ -1120,6 +1224,10 @@ namespace Caldelio
             // 
             // comboxoffline5
             // 
+            this.comboxoffline5.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline5.Location = new System.Drawing.Point(652, 670);
             this.comboxoffline5.Name = "comboxoffline5";
             this.comboxoffline5.Size = new System.Drawing.Size(150, 20);
@@ -1128,6 +1236,10 @@ namespace Caldelio
             // 
             // comboxoffline6
             // 
+            this.comboxoffline6.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline6.Location = new System.Drawing.Point(12, 696);
             this.comboxoffline6.Name = "comboxoffline6";
             this.comboxoffline6.Size = new System.Drawing.Size(150, 20);
@@ -1136,6 +1248,10 @@ namespace Caldelio
             // 
             // comboxoffline7
             // 
+            this.comboxoffline7.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline7.Location = new System.Drawing.Point(172, 696);
             this.comboxoffline7.Name = "comboxoffline7";
             this.comboxoffline7.Size = new System.Drawing.Size(150, 20);
@@ -1144,6 +1260,10 @@ namespace Caldelio
             // 
             // comboxoffline8
             // 
+            this.comboxoffline8.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxoffline8.Location = new System.Drawing.Point(332, 696);
             this.comboxoffline8.Name = "comboxoffline8";
             this.comboxoffline8.Size = new System.Drawing.Size(150, 20);
@@ -1152,6 +1272,10 @@ namespace Caldelio
             // 
             // comboxstart1
             // 
+            this.comboxstart1.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart1.Location = new System.Drawing.Point(492, 696);
             this.comboxstart1.Name = "comboxstart1";
             this.comboxstart1.Size = new System.Drawing.Size(150, 20);
@@ -1160,6 +1284,10 @@ namespace Caldelio
             // 
             // comboxstart2
             // 
+            this.comboxstart2.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart2.Location = new System.Drawing.Point(652, 696);
             this.comboxstart2.Name = "comboxstart2";
             this.comboxstart2.Size = new System.Drawing.Size(150, 20);
@@ -1168,6 +1296,10 @@ namespace Caldelio
             // 
             // comboxstart3
             // 
+            this.comboxstart3.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart3.Location = new System.Drawing.Point(12, 722);
             this.comboxstart3.Name = "comboxstart3";
             this.comboxstart3.Size = new System.Drawing.Size(150, 20);
@@ -1176,6 +1308,10 @@ namespace Caldelio
             // 
             // comboxstart4
             // 
+            this.comboxstart4.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart4.Location = new System.Drawing.Point(172, 722);
             this.comboxstart4.Name = "comboxstart4";
             this.comboxstart4.Size = new System.Drawing.Size(150, 20);
@@ -1184,6 +1320,10 @@ namespace Caldelio
             // 
             // comboxstart5
             // 
+            this.comboxstart5.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart5.Location = new System.Drawing.Point(332, 722);
             this.comboxstart5.Name = "comboxstart5";
             this.comboxstart5.Size = new System.Drawing.Size(150, 20);
@@ -1192,6 +1332,10 @@ namespace Caldelio
             // 
             // comboxstart6
             // 
+            this.comboxstart6.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart6.Location = new System.Drawing.Point(492, 722);
             this.comboxstart6.Name = "comboxstart6";
             this.comboxstart6.Size = new System.Drawing.Size(150, 20);
@@ -1200,6 +1344,10 @@ namespace Caldelio
             // 
             // comboxstart7
             // 
+            this.comboxstart7.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart7.Location = new System.Drawing.Point(652, 722);
             this.comboxstart7.Name = "comboxstart7";
             this.comboxstart7.Size = new System.Drawing.Size(150, 20);
@@ -1208,6 +1356,10 @@ namespace Caldelio
             // 
             // comboxstart8
             // 
+            this.comboxstart8.Items.AddRange(new object[] {
+            "None",
+            "Relay On",
+            "Relay Off"});
             this.comboxstart8.Location = new System.Drawing.Point(12, 748);
             this.comboxstart8.Name = "comboxstart8";
             this.comboxstart8.Size = new System.Drawing.Size(150, 20);

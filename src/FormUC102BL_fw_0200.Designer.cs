@@ -182,6 +182,8 @@ namespace Caldelio
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbOutInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -209,6 +211,9 @@ namespace Caldelio
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage9.SuspendLayout();
+            this.tabPage10.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -224,7 +229,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 204);
+            this.tabControl1.Size = new System.Drawing.Size(820, 416);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -249,10 +254,15 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.TbRTCDay);
             this.tabPage1.Controls.Add(this.TbRTCDate);
             this.tabPage1.Controls.Add(this.ChbSynchronizePCTime);
+            this.tabPage1.Controls.Add(this.tabControl2);
+            this.tabPage1.Controls.Add(this.groupBox10);
+            this.tabPage1.Controls.Add(this.groupBox9);
+            this.tabPage1.Controls.Add(this.groupBox13);
+            this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 178);
+            this.tabPage1.Size = new System.Drawing.Size(812, 390);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -274,14 +284,20 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.GbInitialization);
             this.tabPage2.Controls.Add(this.toolStripStatusSTATUS);
             this.tabPage2.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 178);
+            this.tabPage2.Size = new System.Drawing.Size(812, 390);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -299,47 +315,51 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage3.Controls.Add(this.RbPmResidential);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
             this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
             this.tabPage3.Controls.Add(this.RbTcRelative);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
             this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
             this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.RegulationTypePI);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 178);
+            this.tabPage3.Size = new System.Drawing.Size(812, 390);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage4.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage4.Controls.Add(this.ResetTempCorrectionDisable);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.tabPage4.Controls.Add(this.RegulationTypePI);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage4.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage4.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 178);
+            this.tabPage4.Size = new System.Drawing.Size(812, 390);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -350,98 +370,43 @@ namespace Caldelio
             this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
             this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
             this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_Mode);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_LCD);
-            this.tabPage5.Controls.Add(this.Cb_Backlight_Knob);
-            this.tabPage5.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 178);
+            this.tabPage5.Size = new System.Drawing.Size(812, 390);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.tabPage6.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.tabPage6.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.tabPage6.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.tabPage6.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage6.Controls.Add(this.ChbManualOverheat);
             this.tabPage6.Controls.Add(this.ChbManualOverCool);
             this.tabPage6.Controls.Add(this.ChbManualChangeOver);
             this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage6.Controls.Add(this.CbSerialPortSettingsParity);
-            this.tabPage6.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage6.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage6.Controls.Add(this.pictureBox7);
-            this.tabPage6.Controls.Add(this.pictureBox6);
-            this.tabPage6.Controls.Add(this.pictureBox5);
-            this.tabPage6.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage6.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage6.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 178);
+            this.tabPage6.Size = new System.Drawing.Size(812, 390);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage7.Controls.Add(this.pictureBox29);
-            this.tabPage7.Controls.Add(this.pictureBox28);
-            this.tabPage7.Controls.Add(this.pictureBox30);
-            this.tabPage7.Controls.Add(this.pictureBox4);
-            this.tabPage7.Controls.Add(this.pictureBox1);
-            this.tabPage7.Controls.Add(this.pictureBox27);
-            this.tabPage7.Controls.Add(this.pictureBox26);
-            this.tabPage7.Controls.Add(this.pictureBox20);
-            this.tabPage7.Controls.Add(this.pictureBox3);
-            this.tabPage7.Controls.Add(this.pictureBox9);
-            this.tabPage7.Controls.Add(this.pictureBox2);
-            this.tabPage7.Controls.Add(this.pictureBox8);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 178);
+            this.tabPage7.Size = new System.Drawing.Size(812, 390);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage8.Controls.Add(this.groupBox10);
-            this.tabPage8.Controls.Add(this.groupBox9);
-            this.tabPage8.Controls.Add(this.groupBox13);
-            this.tabPage8.Controls.Add(this.groupBox12);
             this.tabPage8.Controls.Add(this.TbFirmwareHex);
             this.tabPage8.Controls.Add(this.LbFirmware);
             this.tabPage8.Controls.Add(this.TbModulHexa);
@@ -452,13 +417,85 @@ namespace Caldelio
             this.tabPage8.Controls.Add(this.btoutfan1);
             this.tabPage8.Controls.Add(this.btoutfan2);
             this.tabPage8.Controls.Add(this.btoutfan3);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabPage8.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabPage8.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 178);
+            this.tabPage8.Size = new System.Drawing.Size(812, 390);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Controls.Add(this.tabPage10);
+            this.tabControl2.Location = new System.Drawing.Point(6, 110);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 162;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 0;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage10.Controls.Add(this.pictureBox7);
+            this.tabPage10.Controls.Add(this.pictureBox6);
+            this.tabPage10.Controls.Add(this.pictureBox5);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage10.Controls.Add(this.pictureBox29);
+            this.tabPage10.Controls.Add(this.pictureBox28);
+            this.tabPage10.Controls.Add(this.pictureBox30);
+            this.tabPage10.Controls.Add(this.pictureBox4);
+            this.tabPage10.Controls.Add(this.pictureBox1);
+            this.tabPage10.Controls.Add(this.pictureBox27);
+            this.tabPage10.Controls.Add(this.pictureBox26);
+            this.tabPage10.Controls.Add(this.pictureBox20);
+            this.tabPage10.Controls.Add(this.pictureBox3);
+            this.tabPage10.Controls.Add(this.pictureBox9);
+            this.tabPage10.Controls.Add(this.pictureBox2);
+            this.tabPage10.Controls.Add(this.pictureBox8);
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Size = new System.Drawing.Size(792, 162);
+            this.tabPage10.TabIndex = 1;
+            this.tabPage10.Text = "tabPage10";
+            this.tabPage10.UseVisualStyleBackColor = true;
             // 
             // toolStripStatusCOMMISSIONING
             // 
@@ -723,7 +760,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(6, 144);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(166, 58);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 43;
@@ -731,7 +768,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(166, 144);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(6, 84);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 44;
@@ -739,14 +776,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(326, 144);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(486, 84);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 45;
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(486, 144);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(646, 84);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 46;
@@ -835,7 +872,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 58;
@@ -869,7 +906,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 62;
@@ -895,7 +932,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 65;
@@ -905,7 +942,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 66;
@@ -923,7 +960,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 110);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 68;
@@ -931,7 +968,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(486, 6);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(326, 110);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 69;
@@ -949,7 +986,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 110);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 71;
@@ -957,7 +994,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(166, 32);
+            this.RegulationTypePI.Location = new System.Drawing.Point(646, 110);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 72;
@@ -975,21 +1012,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 74;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(646, 32);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(166, 136);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 75;
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 58);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(326, 136);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 76;
@@ -997,7 +1034,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(486, 136);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
             this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 77;
@@ -1005,7 +1042,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(326, 58);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(646, 136);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 78;
@@ -1013,7 +1050,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(486, 58);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 79;
@@ -1103,7 +1140,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 89;
@@ -1112,7 +1149,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 84);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 90;
@@ -1121,7 +1158,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(486, 84);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 91;
@@ -1130,7 +1167,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(646, 84);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 92;
@@ -1139,7 +1176,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 93;
@@ -1148,7 +1185,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 110);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 94;
@@ -1157,7 +1194,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(486, 110);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 95;
@@ -1166,7 +1203,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 110);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 96;
@@ -1175,7 +1212,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 97;
@@ -1184,7 +1221,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 136);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 98;
@@ -1193,7 +1230,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 99;
@@ -1201,7 +1238,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 84);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 100;
@@ -1209,7 +1246,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 84);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 101;
@@ -1217,7 +1254,7 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 84);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(486, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 102;
@@ -1225,7 +1262,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(646, 6);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 103;
@@ -1235,7 +1272,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 32);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 104;
@@ -1245,7 +1282,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(166, 32);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 105;
@@ -1256,7 +1293,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 106;
@@ -1267,7 +1304,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(486, 32);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 107;
@@ -1278,7 +1315,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 108;
@@ -1327,21 +1364,21 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 114;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 58);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 115;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 116;
@@ -1349,28 +1386,28 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 6);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 117;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox6.Location = new System.Drawing.Point(326, 6);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 118;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox5.Location = new System.Drawing.Point(486, 6);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 119;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 120;
@@ -1378,7 +1415,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 32);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 121;
@@ -1386,7 +1423,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(326, 32);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 122;
@@ -1394,7 +1431,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 123;
@@ -1402,7 +1439,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 58);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 124;
@@ -1410,7 +1447,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 58);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 125;
@@ -1418,7 +1455,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 58);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 126;
@@ -1426,91 +1463,91 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(486, 58);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 127;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 84);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 128;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 84);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 129;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox4.Location = new System.Drawing.Point(326, 84);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 130;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox1.Location = new System.Drawing.Point(486, 84);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 131;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 110);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 132;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 110);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 133;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox20.Location = new System.Drawing.Point(326, 110);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 134;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox3.Location = new System.Drawing.Point(486, 110);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 135;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 136);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 136;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox2.Location = new System.Drawing.Point(166, 136);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 137;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox8.Location = new System.Drawing.Point(326, 136);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 138;
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 84);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 139;
@@ -1518,7 +1555,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 84);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 140;
@@ -1526,7 +1563,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(486, 84);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 141;
@@ -1534,7 +1571,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 142;
@@ -1542,7 +1579,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 143;
@@ -1550,7 +1587,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 144;
@@ -1558,7 +1595,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 145;
@@ -1566,7 +1603,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 146;
@@ -1574,7 +1611,7 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(6, 32);
+            this.groupBox10.Location = new System.Drawing.Point(6, 304);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(150, 80);
             this.groupBox10.TabIndex = 147;
@@ -1582,7 +1619,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(166, 32);
+            this.groupBox9.Location = new System.Drawing.Point(166, 304);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 148;
@@ -1590,7 +1627,7 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(326, 32);
+            this.groupBox13.Location = new System.Drawing.Point(326, 304);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 149;
@@ -1598,7 +1635,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(486, 32);
+            this.groupBox12.Location = new System.Drawing.Point(486, 304);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 150;
@@ -1718,7 +1755,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 280);
+            this.ClientSize = new System.Drawing.Size(844, 492);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1760,6 +1797,11 @@ namespace Caldelio
             this.tabPage7.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage10.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1817,6 +1859,8 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage9;
+        private System.Windows.Forms.TabPage tabPage10;
         private System.Windows.Forms.RadioButton RbPmResidential;
         private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;

@@ -152,6 +152,8 @@ namespace Caldelio
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox30)).BeginInit();
@@ -175,6 +177,9 @@ namespace Caldelio
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -189,58 +194,41 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 204);
+            this.tabControl1.Size = new System.Drawing.Size(820, 312);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage1.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1.Controls.Add(this.tabControl2);
+            this.tabPage1.Controls.Add(this.groupBox10);
+            this.tabPage1.Controls.Add(this.groupBox9);
+            this.tabPage1.Controls.Add(this.groupBox13);
+            this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 178);
+            this.tabPage1.Size = new System.Drawing.Size(812, 286);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage2.Controls.Add(this.RbPmResidential);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage2.Controls.Add(this.RbTcRelative);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage2.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage2.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 178);
+            this.tabPage2.Size = new System.Drawing.Size(812, 286);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -252,82 +240,77 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.tabPage3.Controls.Add(this.ChbManualOverheat);
-            this.tabPage3.Controls.Add(this.ChbManualOverCool);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage3.Controls.Add(this.groupBox10);
-            this.tabPage3.Controls.Add(this.groupBox9);
-            this.tabPage3.Controls.Add(this.groupBox13);
-            this.tabPage3.Controls.Add(this.groupBox12);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 178);
+            this.tabPage3.Size = new System.Drawing.Size(812, 286);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage4.Controls.Add(this.pictureBox29);
-            this.tabPage4.Controls.Add(this.pictureBox28);
-            this.tabPage4.Controls.Add(this.pictureBox30);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage4.Controls.Add(this.pictureBox4);
-            this.tabPage4.Controls.Add(this.pictureBox1);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage4.Controls.Add(this.pictureBox27);
-            this.tabPage4.Controls.Add(this.pictureBox26);
-            this.tabPage4.Controls.Add(this.pictureBox20);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 178);
+            this.tabPage4.Size = new System.Drawing.Size(812, 286);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage5.Controls.Add(this.pictureBox3);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage5.Controls.Add(this.pictureBox9);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage5.Controls.Add(this.pictureBox2);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage5.Controls.Add(this.pictureBox8);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage5.Controls.Add(this.pictureBox7);
-            this.tabPage5.Controls.Add(this.pictureBox6);
-            this.tabPage5.Controls.Add(this.pictureBox5);
-            this.tabPage5.Controls.Add(this.CbSerialPortSettingsParity);
-            this.tabPage5.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage5.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 178);
+            this.tabPage5.Size = new System.Drawing.Size(812, 286);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage6.Controls.Add(this.TbSynchronizeSeconds);
             this.tabPage6.Controls.Add(this.TbSynchronizeMinute);
             this.tabPage6.Controls.Add(this.TbSynchronizeHour);
@@ -337,46 +320,100 @@ namespace Caldelio
             this.tabPage6.Controls.Add(this.TbSynchronizeMonth);
             this.tabPage6.Controls.Add(this.TbSynchronizeDaynumber);
             this.tabPage6.Controls.Add(this.BtSynchronize);
-            this.tabPage6.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.tabPage6.Controls.Add(this.CbInputsNormalStateDI2);
-            this.tabPage6.Controls.Add(this.CbInputsNormalStateDI1);
-            this.tabPage6.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage6.Controls.Add(this.ChbManualOverheat);
+            this.tabPage6.Controls.Add(this.ChbManualOverCool);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 178);
+            this.tabPage6.Size = new System.Drawing.Size(812, 286);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.tabPage7.Controls.Add(this.btoutheat);
             this.tabPage7.Controls.Add(this.btoutcool);
             this.tabPage7.Controls.Add(this.btoutfan1);
             this.tabPage7.Controls.Add(this.btoutfan2);
             this.tabPage7.Controls.Add(this.btoutfan3);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 178);
+            this.tabPage7.Size = new System.Drawing.Size(812, 286);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 120;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(792, 162);
+            this.tabPage8.TabIndex = 0;
+            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage9.Controls.Add(this.pictureBox29);
+            this.tabPage9.Controls.Add(this.pictureBox28);
+            this.tabPage9.Controls.Add(this.pictureBox30);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage9.Controls.Add(this.pictureBox4);
+            this.tabPage9.Controls.Add(this.pictureBox1);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage9.Controls.Add(this.pictureBox27);
+            this.tabPage9.Controls.Add(this.pictureBox26);
+            this.tabPage9.Controls.Add(this.pictureBox20);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage9.Controls.Add(this.pictureBox3);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage9.Controls.Add(this.pictureBox9);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage9.Controls.Add(this.pictureBox2);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage9.Controls.Add(this.pictureBox8);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage9.Controls.Add(this.pictureBox7);
+            this.tabPage9.Controls.Add(this.pictureBox6);
+            this.tabPage9.Controls.Add(this.pictureBox5);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 1;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
+            // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 8;
@@ -384,7 +421,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(166, 32);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 9;
@@ -392,7 +429,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(326, 32);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 10;
@@ -400,7 +437,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(486, 32);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 11;
@@ -408,28 +445,28 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(646, 6);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(646, 32);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 12;
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 13;
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 32);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 14;
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(326, 58);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 15;
@@ -437,7 +474,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(486, 58);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 16;
@@ -445,7 +482,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(646, 32);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(646, 58);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 17;
@@ -453,7 +490,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Rh
             // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(6, 58);
+            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(6, 84);
             this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
             this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 18;
@@ -461,35 +498,35 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(166, 84);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Showtime.TabIndex = 19;
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 58);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 84);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 20;
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(486, 58);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(486, 84);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 21;
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(646, 84);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 22;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(6, 110);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 23;
@@ -516,7 +553,7 @@ namespace Caldelio
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(326, 6);
+            this.RbPmResidential.Location = new System.Drawing.Point(166, 110);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 26;
@@ -524,7 +561,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(326, 110);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 27;
@@ -532,7 +569,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 28;
@@ -542,7 +579,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(486, 110);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 29;
@@ -550,7 +587,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 32);
+            this.RbTcRelative.Location = new System.Drawing.Point(646, 110);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 30;
@@ -558,7 +595,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 31;
@@ -568,7 +605,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 136);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 32;
@@ -576,7 +613,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(646, 32);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(166, 136);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 33;
@@ -584,7 +621,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 34;
@@ -594,7 +631,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(326, 136);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 35;
@@ -602,7 +639,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 136);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 36;
@@ -610,7 +647,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 37;
@@ -620,7 +657,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 58);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 136);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 38;
@@ -628,7 +665,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 84);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 39;
@@ -674,7 +711,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 32);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 45;
@@ -682,7 +719,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(166, 32);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(166, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 46;
@@ -690,21 +727,21 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 47;
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 58);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 48;
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(646, 32);
+            this.groupBox10.Location = new System.Drawing.Point(6, 200);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(150, 80);
             this.groupBox10.TabIndex = 49;
@@ -712,7 +749,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(6, 118);
+            this.groupBox9.Location = new System.Drawing.Point(166, 200);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 50;
@@ -720,7 +757,7 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 118);
+            this.groupBox13.Location = new System.Drawing.Point(326, 200);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 51;
@@ -728,7 +765,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 118);
+            this.groupBox12.Location = new System.Drawing.Point(486, 200);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 52;
@@ -736,7 +773,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(486, 118);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 53;
@@ -744,7 +781,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(646, 118);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 54;
@@ -752,7 +789,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 204);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 55;
@@ -760,7 +797,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 56;
@@ -768,7 +805,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 57;
@@ -776,7 +813,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 58;
@@ -784,7 +821,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 59;
@@ -792,7 +829,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 60;
@@ -800,7 +837,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 61;
@@ -808,28 +845,28 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 6);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 62;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 63;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox30.Location = new System.Drawing.Point(486, 6);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 64;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(646, 32);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 65;
@@ -837,21 +874,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 32);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 66;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox1.Location = new System.Drawing.Point(326, 32);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 67;
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 68;
@@ -859,28 +896,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 58);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 69;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 58);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 70;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox20.Location = new System.Drawing.Point(326, 58);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 71;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 58);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 72;
@@ -888,14 +925,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 84);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 73;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 84);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 74;
@@ -903,14 +940,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox9.Location = new System.Drawing.Point(326, 84);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 75;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(646, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 84);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 76;
@@ -918,14 +955,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 110);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 77;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 110);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 78;
@@ -933,14 +970,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox8.Location = new System.Drawing.Point(326, 110);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 79;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 110);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 80;
@@ -948,42 +985,42 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 81;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 82;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 83;
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(326, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 84;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(486, 58);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 85;
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 86;
@@ -993,7 +1030,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 87;
@@ -1003,7 +1040,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 88;
@@ -1013,7 +1050,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 89;
@@ -1023,7 +1060,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 90;
@@ -1098,7 +1135,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(326, 58);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 100;
@@ -1106,7 +1143,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 58);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 101;
@@ -1114,7 +1151,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(646, 58);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 102;
@@ -1122,7 +1159,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 84);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 103;
@@ -1285,7 +1322,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 280);
+            this.ClientSize = new System.Drawing.Size(844, 388);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1322,6 +1359,11 @@ namespace Caldelio
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1347,6 +1389,8 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
         private System.Windows.Forms.TextBox Tb_Temperature_SetDayHeatingTemp;
         private System.Windows.Forms.RadioButton RbPmResidential;

@@ -149,6 +149,8 @@ namespace Caldelio
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
+            this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbOutInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -159,6 +161,9 @@ namespace Caldelio
             this.tabPage4.SuspendLayout();
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage8.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -172,7 +177,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 204);
+            this.tabControl1.Size = new System.Drawing.Size(820, 312);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -196,10 +201,15 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.PbOutInfo);
             this.tabPage1.Controls.Add(this.LbOutInfo);
             this.tabPage1.Controls.Add(this.TbRTCTime);
+            this.tabPage1.Controls.Add(this.groupBox10);
+            this.tabPage1.Controls.Add(this.groupBox9);
+            this.tabPage1.Controls.Add(this.groupBox13);
+            this.tabPage1.Controls.Add(this.groupBox12);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 178);
+            this.tabPage1.Size = new System.Drawing.Size(812, 286);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -222,12 +232,31 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.toolStripStatusUPTIME);
             this.tabPage2.Controls.Add(this.CbBaudrate);
             this.tabPage2.Controls.Add(this.GbInitialization);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage2.Controls.Add(this.RbPmResidential);
+            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage2.Controls.Add(this.RbTcRelative);
+            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage2.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage2.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage2.Controls.Add(this.RegulationTypePI);
+            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 178);
+            this.tabPage2.Size = new System.Drawing.Size(812, 286);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -243,47 +272,27 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
             this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.ChbManualOverheat);
-            this.tabPage3.Controls.Add(this.ChbManualOverCool);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage3.Controls.Add(this.CbSerialPortSettingsParity);
-            this.tabPage3.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 178);
+            this.tabPage3.Size = new System.Drawing.Size(812, 286);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Party);
             this.tabPage4.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage4.Controls.Add(this.groupBox10);
-            this.tabPage4.Controls.Add(this.groupBox9);
-            this.tabPage4.Controls.Add(this.groupBox13);
-            this.tabPage4.Controls.Add(this.groupBox12);
+            this.tabPage4.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage4.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage4.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage4.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 178);
+            this.tabPage4.Size = new System.Drawing.Size(812, 286);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -291,42 +300,21 @@ namespace Caldelio
             // tabPage5
             // 
             this.tabPage5.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
-            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage5.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage5.Controls.Add(this.RbPmResidential);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage5.Controls.Add(this.RbTcRelative);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage5.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage5.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage5.Controls.Add(this.ChbManualOverheat);
+            this.tabPage5.Controls.Add(this.ChbManualOverCool);
+            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 178);
+            this.tabPage5.Size = new System.Drawing.Size(812, 286);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.RegulationTypePI);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
             this.tabPage6.Controls.Add(this.TbFirmwareHex);
             this.tabPage6.Controls.Add(this.LbFirmware);
             this.tabPage6.Controls.Add(this.TbModulHexa);
@@ -336,13 +324,62 @@ namespace Caldelio
             this.tabPage6.Controls.Add(this.btoutfan1);
             this.tabPage6.Controls.Add(this.btoutfan2);
             this.tabPage6.Controls.Add(this.btoutfan3);
+            this.tabPage6.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage6.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 178);
+            this.tabPage6.Size = new System.Drawing.Size(812, 286);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 196);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 84);
+            this.tabControl2.TabIndex = 116;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(792, 58);
+            this.tabPage7.TabIndex = 0;
+            this.tabPage7.Text = "tabPage7";
+            this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(792, 58);
+            this.tabPage8.TabIndex = 1;
+            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // btdi1
             // 
@@ -605,7 +642,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 41;
@@ -615,7 +652,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 42;
@@ -703,7 +740,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(646, 32);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(166, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 52;
@@ -711,7 +748,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 58);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(326, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 53;
@@ -719,35 +756,35 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 54;
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(646, 6);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 55;
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(486, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 56;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(646, 58);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 57;
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 58;
@@ -755,7 +792,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 6);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 59;
@@ -763,7 +800,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 6);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 60;
@@ -771,7 +808,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 61;
@@ -779,7 +816,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 62;
@@ -787,7 +824,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 32);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 63;
@@ -795,7 +832,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 64;
@@ -803,7 +840,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(646, 6);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 65;
@@ -820,7 +857,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 67;
@@ -828,7 +865,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 68;
@@ -836,7 +873,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 69;
@@ -844,7 +881,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 70;
@@ -852,7 +889,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 71;
@@ -860,7 +897,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 72;
@@ -868,7 +905,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 73;
@@ -876,7 +913,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 58);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 74;
@@ -884,7 +921,7 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(646, 58);
+            this.groupBox10.Location = new System.Drawing.Point(486, 84);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(150, 80);
             this.groupBox10.TabIndex = 75;
@@ -892,7 +929,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(6, 144);
+            this.groupBox9.Location = new System.Drawing.Point(646, 84);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 76;
@@ -900,7 +937,7 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 144);
+            this.groupBox13.Location = new System.Drawing.Point(6, 110);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 77;
@@ -908,7 +945,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 144);
+            this.groupBox12.Location = new System.Drawing.Point(166, 110);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 78;
@@ -925,28 +962,28 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(166, 6);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 80;
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(326, 6);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 81;
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(486, 6);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 82;
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(646, 6);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 83;
@@ -962,21 +999,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(166, 32);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(166, 84);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 85;
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(326, 32);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(326, 84);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 86;
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(486, 32);
+            this.RbPmResidential.Location = new System.Drawing.Point(486, 84);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 87;
@@ -984,7 +1021,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(646, 84);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 88;
@@ -992,7 +1029,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 110);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 89;
@@ -1000,7 +1037,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 58);
+            this.RbTcRelative.Location = new System.Drawing.Point(326, 110);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 90;
@@ -1008,7 +1045,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 110);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 91;
@@ -1016,7 +1053,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(486, 58);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(646, 110);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 92;
@@ -1024,7 +1061,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(166, 136);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 93;
@@ -1032,7 +1069,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(326, 136);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 94;
@@ -1040,7 +1077,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(166, 84);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(486, 136);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 95;
@@ -1048,7 +1085,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 84);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 136);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 96;
@@ -1056,7 +1093,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(6, 6);
+            this.RegulationTypePI.Location = new System.Drawing.Point(166, 162);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 97;
@@ -1064,21 +1101,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(326, 162);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 98;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 6);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(486, 162);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 99;
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(646, 162);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 100;
@@ -1086,7 +1123,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(6, 170);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
             this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 101;
@@ -1094,7 +1131,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(166, 188);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 102;
@@ -1102,7 +1139,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(166, 32);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(326, 188);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 103;
@@ -1110,7 +1147,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(326, 32);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(486, 188);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 104;
@@ -1118,7 +1155,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(486, 32);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(646, 188);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 105;
@@ -1229,7 +1266,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 280);
+            this.ClientSize = new System.Drawing.Size(844, 388);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1252,6 +1289,11 @@ namespace Caldelio
             this.tabPage5.PerformLayout();
             this.tabPage6.ResumeLayout(false);
             this.tabPage6.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1342,6 +1384,8 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage7;
+        private System.Windows.Forms.TabPage tabPage8;
         private System.Windows.Forms.RadioButton RbPmResidential;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;

@@ -184,6 +184,8 @@ namespace Caldelio
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbOutInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -210,6 +212,9 @@ namespace Caldelio
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -224,7 +229,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 230);
+            this.tabControl1.Size = new System.Drawing.Size(820, 416);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -234,11 +239,7 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.groupBox10);
             this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Controls.Add(this.groupBox13);
-            this.tabPage1.Controls.Add(this.CbInputsDI1regulationDI1);
             this.tabPage1.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.tabPage1.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.tabPage1.Controls.Add(this.CbInputsNormalStateDI1);
-            this.tabPage1.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage1.Controls.Add(this.btdi1);
             this.tabPage1.Controls.Add(this.btdi2);
             this.tabPage1.Controls.Add(this.btoutheat);
@@ -251,10 +252,11 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.TbSetptCool);
             this.tabPage1.Controls.Add(this.TbActTemp);
             this.tabPage1.Controls.Add(this.TbOutsideTemp);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 204);
+            this.tabPage1.Size = new System.Drawing.Size(812, 390);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -278,150 +280,121 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.TbActualRH);
             this.tabPage2.Controls.Add(this.toolStripStatusUPTIME);
             this.tabPage2.Controls.Add(this.CbBaudrate);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 204);
+            this.tabPage2.Size = new System.Drawing.Size(812, 390);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
             this.tabPage3.Controls.Add(this.PbMaxSize);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.tabPage3.Controls.Add(this.PbMinSize);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.ChbManualOverheat);
-            this.tabPage3.Controls.Add(this.ChbManualOverCool);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage3.Controls.Add(this.GbInitialization);
-            this.tabPage3.Controls.Add(this.CbSerialPortSettingsParity);
-            this.tabPage3.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage3.Controls.Add(this.pictureBox29);
-            this.tabPage3.Controls.Add(this.pictureBox28);
-            this.tabPage3.Controls.Add(this.pictureBox30);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.RegulationTypePI);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 204);
+            this.tabPage3.Size = new System.Drawing.Size(812, 390);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.pictureBox4);
-            this.tabPage4.Controls.Add(this.pictureBox1);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage4.Controls.Add(this.pictureBox27);
-            this.tabPage4.Controls.Add(this.pictureBox26);
-            this.tabPage4.Controls.Add(this.pictureBox20);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage4.Controls.Add(this.pictureBox3);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage4.Controls.Add(this.pictureBox9);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage4.Controls.Add(this.pictureBox2);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage4.Controls.Add(this.pictureBox8);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage4.Controls.Add(this.pictureBox7);
-            this.tabPage4.Controls.Add(this.pictureBox6);
-            this.tabPage4.Controls.Add(this.pictureBox5);
             this.tabPage4.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 204);
+            this.tabPage4.Size = new System.Drawing.Size(812, 390);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_TempCorrection);
             this.tabPage5.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage5.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.tabPage5.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage5.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 204);
+            this.tabPage5.Size = new System.Drawing.Size(812, 390);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage6.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage6.Controls.Add(this.RbPmResidential);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage6.Controls.Add(this.RbTcRelative);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage6.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage6.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage6.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage6.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.tabPage6.Controls.Add(this.RegulationTypePI);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage6.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage6.Controls.Add(this.ChbManualOverheat);
+            this.tabPage6.Controls.Add(this.ChbManualOverCool);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 204);
+            this.tabPage6.Size = new System.Drawing.Size(812, 390);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
-            this.tabPage7.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
             this.tabPage7.Controls.Add(this.BtSynchronize);
             this.tabPage7.Controls.Add(this.TbFirmwareHex);
             this.tabPage7.Controls.Add(this.LbFirmware);
@@ -432,13 +405,77 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.btoutfan1);
             this.tabPage7.Controls.Add(this.btoutfan2);
             this.tabPage7.Controls.Add(this.btoutfan3);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 204);
+            this.tabPage7.Size = new System.Drawing.Size(812, 390);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Location = new System.Drawing.Point(6, 196);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 151;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(792, 162);
+            this.tabPage8.TabIndex = 0;
+            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage9.Controls.Add(this.pictureBox29);
+            this.tabPage9.Controls.Add(this.pictureBox28);
+            this.tabPage9.Controls.Add(this.pictureBox30);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage9.Controls.Add(this.pictureBox4);
+            this.tabPage9.Controls.Add(this.pictureBox1);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage9.Controls.Add(this.pictureBox27);
+            this.tabPage9.Controls.Add(this.pictureBox26);
+            this.tabPage9.Controls.Add(this.pictureBox20);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage9.Controls.Add(this.pictureBox3);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage9.Controls.Add(this.pictureBox9);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage9.Controls.Add(this.pictureBox2);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage9.Controls.Add(this.pictureBox8);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage9.Controls.Add(this.pictureBox7);
+            this.tabPage9.Controls.Add(this.pictureBox6);
+            this.tabPage9.Controls.Add(this.pictureBox5);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 1;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // groupBox9
             // 
@@ -474,7 +511,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(646, 6);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 12;
@@ -491,7 +528,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 92);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 14;
@@ -499,7 +536,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 92);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 15;
@@ -507,7 +544,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 92);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 16;
@@ -734,7 +771,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 46;
@@ -744,7 +781,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 47;
@@ -754,7 +791,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 48;
@@ -764,7 +801,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 6);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 49;
@@ -774,7 +811,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 6);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 50;
@@ -784,7 +821,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 51;
@@ -794,7 +831,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 52;
@@ -812,7 +849,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 54;
@@ -830,7 +867,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 56;
@@ -840,7 +877,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 57;
@@ -850,7 +887,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 58;
@@ -860,7 +897,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(646, 32);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 59;
@@ -868,7 +905,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 58);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(166, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 60;
@@ -876,14 +913,14 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(326, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 61;
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 6);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 62;
@@ -898,21 +935,21 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(646, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 64;
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(6, 144);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 65;
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 144);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 66;
@@ -920,28 +957,28 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(326, 144);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 6);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 67;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(486, 144);
+            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 68;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(646, 144);
+            this.pictureBox30.Location = new System.Drawing.Point(486, 6);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 69;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 170);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 70;
@@ -949,21 +986,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 32);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 71;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(326, 32);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 72;
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 73;
@@ -971,28 +1008,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 58);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 74;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox26.Location = new System.Drawing.Point(166, 58);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 75;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox20.Location = new System.Drawing.Point(326, 58);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 76;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 58);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 77;
@@ -1000,14 +1037,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 84);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 78;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 84);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 79;
@@ -1015,14 +1052,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox9.Location = new System.Drawing.Point(326, 84);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 80;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 58);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 84);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 81;
@@ -1030,14 +1067,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 110);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 82;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 110);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 83;
@@ -1045,14 +1082,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox8.Location = new System.Drawing.Point(326, 110);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 84;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(646, 58);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 110);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 85;
@@ -1060,21 +1097,21 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 86;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 87;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 88;
@@ -1090,7 +1127,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 84);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 90;
@@ -1098,7 +1135,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 110);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 91;
@@ -1106,7 +1143,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 92;
@@ -1114,7 +1151,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 93;
@@ -1122,7 +1159,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 94;
@@ -1130,7 +1167,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 95;
@@ -1138,7 +1175,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 96;
@@ -1146,7 +1183,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 97;
@@ -1154,7 +1191,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(326, 84);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 98;
@@ -1172,7 +1209,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(486, 84);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 100;
@@ -1181,7 +1218,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(646, 84);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 101;
@@ -1190,7 +1227,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 102;
@@ -1199,7 +1236,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 110);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 103;
@@ -1208,7 +1245,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(326, 110);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 104;
@@ -1217,7 +1254,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(486, 110);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 105;
@@ -1226,7 +1263,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 110);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 106;
@@ -1235,7 +1272,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 136);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 107;
@@ -1244,7 +1281,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 136);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 108;
@@ -1253,28 +1290,28 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 109;
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(486, 84);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(166, 6);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 110;
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(646, 84);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(326, 6);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 111;
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 110);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(646, 6);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 112;
@@ -1282,7 +1319,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 113;
@@ -1290,7 +1327,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(166, 6);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(326, 32);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 114;
@@ -1298,7 +1335,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Rh
             // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(486, 32);
             this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
             this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 115;
@@ -1306,42 +1343,42 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(486, 6);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(646, 32);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Showtime.TabIndex = 116;
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(646, 6);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 117;
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 32);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(166, 58);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 118;
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(166, 32);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(326, 58);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 119;
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(326, 32);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(646, 58);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 120;
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(486, 32);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 84);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 121;
@@ -1349,7 +1386,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 84);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 122;
@@ -1357,7 +1394,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 84);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 123;
@@ -1365,7 +1402,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 58);
+            this.RbTcRelative.Location = new System.Drawing.Point(646, 84);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 124;
@@ -1373,7 +1410,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 58);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 110);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 125;
@@ -1381,7 +1418,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(486, 58);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(166, 110);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 126;
@@ -1389,7 +1426,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(326, 110);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 127;
@@ -1397,7 +1434,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 110);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 128;
@@ -1405,7 +1442,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(166, 84);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 136);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 129;
@@ -1413,7 +1450,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 84);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(166, 136);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 130;
@@ -1421,7 +1458,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(486, 84);
+            this.RegulationTypePI.Location = new System.Drawing.Point(326, 136);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 131;
@@ -1429,21 +1466,21 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(646, 84);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(646, 136);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 132;
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 110);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(486, 144);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 133;
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 162);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 134;
@@ -1451,7 +1488,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Chb_ControllerSettings_HeatOnly_Disable.Location = new System.Drawing.Point(166, 162);
             this.Chb_ControllerSettings_HeatOnly_Disable.Name = "Chb_ControllerSettings_HeatOnly_Disable";
             this.Chb_ControllerSettings_HeatOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Disable.TabIndex = 135;
@@ -1459,7 +1496,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(326, 6);
+            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(326, 162);
             this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
             this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 136;
@@ -1467,7 +1504,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_CoolOnly_Disable
             // 
-            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(486, 6);
+            this.Chb_ControllerSettings_CoolOnly_Disable.Location = new System.Drawing.Point(646, 162);
             this.Chb_ControllerSettings_CoolOnly_Disable.Name = "Chb_ControllerSettings_CoolOnly_Disable";
             this.Chb_ControllerSettings_CoolOnly_Disable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_CoolOnly_Disable.TabIndex = 137;
@@ -1475,7 +1512,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_External
             // 
-            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_regulationtemp_External.Location = new System.Drawing.Point(486, 170);
             this.Chb_ControllerSettings_regulationtemp_External.Name = "Chb_ControllerSettings_regulationtemp_External";
             this.Chb_ControllerSettings_regulationtemp_External.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_External.TabIndex = 138;
@@ -1483,7 +1520,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_regulationtemp_Internal
             // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(6, 32);
+            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(6, 188);
             this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
             this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 139;
@@ -1602,7 +1639,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 306);
+            this.ClientSize = new System.Drawing.Size(844, 492);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1642,6 +1679,11 @@ namespace Caldelio
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1764,6 +1806,8 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.RadioButton RbPmResidential;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;

@@ -154,6 +154,8 @@ namespace Caldelio
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
@@ -179,6 +181,9 @@ namespace Caldelio
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -193,90 +198,80 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 204);
+            this.tabControl1.Size = new System.Drawing.Size(820, 312);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.tabPage1.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage1.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.tabPage1.Controls.Add(this.RbPmResidential);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1.Controls.Add(this.tabControl2);
+            this.tabPage1.Controls.Add(this.groupBox9);
+            this.tabPage1.Controls.Add(this.groupBox10);
+            this.tabPage1.Controls.Add(this.groupBox13);
+            this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 178);
+            this.tabPage1.Size = new System.Drawing.Size(812, 286);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage2.Controls.Add(this.RbTcRelative);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage2.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage2.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.tabPage2.Controls.Add(this.RegulationTypePI);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.tabPage2.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 178);
+            this.tabPage2.Size = new System.Drawing.Size(812, 286);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage3.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.tabPage3.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.tabPage3.Controls.Add(this.CbInputsNormalStateDI1);
-            this.tabPage3.Controls.Add(this.CbInputsNormalStateDI2);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Disable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.RegulationTypePI);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 178);
+            this.tabPage3.Size = new System.Drawing.Size(812, 286);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -292,47 +287,39 @@ namespace Caldelio
             this.tabPage4.Controls.Add(this.TbSynchronizeHour);
             this.tabPage4.Controls.Add(this.TbSynchronizeMonth);
             this.tabPage4.Controls.Add(this.TbSynchronizeDaynumber);
-            this.tabPage4.Controls.Add(this.CbSerialPortSettingsParity);
             this.tabPage4.Controls.Add(this.TbOutsideTemp);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage4.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 178);
+            this.tabPage4.Size = new System.Drawing.Size(812, 286);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage5.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage5.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
             this.tabPage5.Controls.Add(this.TbInitialization);
-            this.tabPage5.Controls.Add(this.groupBox9);
-            this.tabPage5.Controls.Add(this.groupBox10);
             this.tabPage5.Controls.Add(this.Tb_Temperature_SetTempOffset);
             this.tabPage5.Controls.Add(this.ChBCO);
-            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage5.Controls.Add(this.ChbManualOverheat);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI2);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 178);
+            this.tabPage5.Size = new System.Drawing.Size(812, 286);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -351,33 +338,19 @@ namespace Caldelio
             this.tabPage6.Controls.Add(this.LbBaudrate);
             this.tabPage6.Controls.Add(this.PbMinSize);
             this.tabPage6.Controls.Add(this.PbMaxSize);
-            this.tabPage6.Controls.Add(this.groupBox13);
-            this.tabPage6.Controls.Add(this.groupBox12);
-            this.tabPage6.Controls.Add(this.pictureBox29);
-            this.tabPage6.Controls.Add(this.pictureBox28);
-            this.tabPage6.Controls.Add(this.pictureBox30);
-            this.tabPage6.Controls.Add(this.pictureBox4);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.tabPage6.Controls.Add(this.ChbManualOverheat);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 178);
+            this.tabPage6.Size = new System.Drawing.Size(812, 286);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.pictureBox1);
-            this.tabPage7.Controls.Add(this.pictureBox27);
-            this.tabPage7.Controls.Add(this.pictureBox26);
-            this.tabPage7.Controls.Add(this.pictureBox20);
-            this.tabPage7.Controls.Add(this.pictureBox3);
-            this.tabPage7.Controls.Add(this.pictureBox9);
-            this.tabPage7.Controls.Add(this.pictureBox2);
-            this.tabPage7.Controls.Add(this.pictureBox8);
-            this.tabPage7.Controls.Add(this.pictureBox7);
-            this.tabPage7.Controls.Add(this.pictureBox6);
-            this.tabPage7.Controls.Add(this.pictureBox5);
             this.tabPage7.Controls.Add(this.btoutheat);
             this.tabPage7.Controls.Add(this.btoutcool);
             this.tabPage7.Controls.Add(this.btoutfan1);
@@ -385,13 +358,77 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.btoutfan3);
             this.tabPage7.Controls.Add(this.BtInitialization);
             this.tabPage7.Controls.Add(this.BtWriteAllToEeprom);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 178);
+            this.tabPage7.Size = new System.Drawing.Size(812, 286);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 135;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(792, 162);
+            this.tabPage8.TabIndex = 0;
+            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage9.Controls.Add(this.pictureBox29);
+            this.tabPage9.Controls.Add(this.pictureBox28);
+            this.tabPage9.Controls.Add(this.pictureBox30);
+            this.tabPage9.Controls.Add(this.pictureBox4);
+            this.tabPage9.Controls.Add(this.pictureBox1);
+            this.tabPage9.Controls.Add(this.pictureBox27);
+            this.tabPage9.Controls.Add(this.pictureBox26);
+            this.tabPage9.Controls.Add(this.pictureBox20);
+            this.tabPage9.Controls.Add(this.pictureBox3);
+            this.tabPage9.Controls.Add(this.pictureBox9);
+            this.tabPage9.Controls.Add(this.pictureBox2);
+            this.tabPage9.Controls.Add(this.pictureBox8);
+            this.tabPage9.Controls.Add(this.pictureBox7);
+            this.tabPage9.Controls.Add(this.pictureBox6);
+            this.tabPage9.Controls.Add(this.pictureBox5);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 1;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // Chb_ControllerSettings_HeatOnly_Disable
             // 
@@ -552,7 +589,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(646, 32);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 25;
@@ -562,7 +599,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 84);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 26;
@@ -571,7 +608,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 6);
+            this.RbTcRelative.Location = new System.Drawing.Point(486, 84);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 27;
@@ -579,7 +616,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 28;
@@ -589,7 +626,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(646, 84);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 29;
@@ -598,7 +635,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(646, 6);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(6, 110);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 30;
@@ -606,7 +643,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 31;
@@ -616,7 +653,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(166, 32);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(166, 110);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 32;
@@ -625,7 +662,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(486, 58);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 33;
@@ -635,7 +672,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(326, 110);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 34;
@@ -644,7 +681,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 32);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(486, 110);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 35;
@@ -652,7 +689,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(646, 58);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 36;
@@ -662,7 +699,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 110);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 37;
@@ -671,7 +708,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(326, 58);
+            this.RegulationTypePI.Location = new System.Drawing.Point(6, 136);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 38;
@@ -679,7 +716,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 39;
@@ -689,7 +726,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(166, 136);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 40;
@@ -699,7 +736,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 84);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 136);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 41;
@@ -709,7 +746,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(166, 84);
+            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(486, 136);
             this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
             this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 42;
@@ -718,7 +755,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 43;
@@ -728,7 +765,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 84);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 44;
@@ -738,7 +775,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(486, 84);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 45;
@@ -748,7 +785,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(646, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 46;
@@ -758,7 +795,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 47;
@@ -768,7 +805,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(646, 6);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 48;
@@ -776,7 +813,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(6, 32);
+            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI2.TabIndex = 49;
@@ -784,7 +821,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(166, 32);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 50;
@@ -792,7 +829,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(326, 32);
+            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 51;
@@ -800,7 +837,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(486, 32);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 52;
@@ -809,7 +846,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(646, 32);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 53;
@@ -818,7 +855,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 58);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 54;
@@ -827,7 +864,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 6);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 55;
@@ -836,7 +873,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(646, 6);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 56;
@@ -845,7 +882,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 57;
@@ -854,7 +891,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 58;
@@ -863,7 +900,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 59;
@@ -872,7 +909,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(486, 32);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 60;
@@ -881,7 +918,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(326, 84);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(646, 32);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 61;
@@ -956,7 +993,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(646, 32);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 71;
@@ -974,7 +1011,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 58);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 73;
@@ -983,7 +1020,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 6);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 74;
@@ -992,7 +1029,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 58);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 6);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 75;
@@ -1001,7 +1038,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(646, 58);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 76;
@@ -1009,7 +1046,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 77;
@@ -1018,7 +1055,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 78;
@@ -1027,7 +1064,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 32);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 79;
@@ -1036,7 +1073,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 80;
@@ -1045,7 +1082,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 81;
@@ -1054,7 +1091,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 82;
@@ -1063,7 +1100,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 83;
@@ -1072,7 +1109,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 84;
@@ -1081,7 +1118,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 85;
@@ -1090,7 +1127,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 86;
@@ -1099,7 +1136,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 87;
@@ -1108,7 +1145,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 88;
@@ -1117,7 +1154,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 89;
@@ -1133,7 +1170,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(166, 58);
+            this.groupBox9.Location = new System.Drawing.Point(6, 200);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 91;
@@ -1141,7 +1178,7 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(326, 58);
+            this.groupBox10.Location = new System.Drawing.Point(166, 200);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(150, 80);
             this.groupBox10.TabIndex = 92;
@@ -1168,7 +1205,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 144);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 32);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 95;
@@ -1178,7 +1215,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(166, 144);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 32);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 96;
@@ -1188,7 +1225,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(326, 144);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(486, 32);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 97;
@@ -1290,7 +1327,7 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(326, 118);
+            this.groupBox13.Location = new System.Drawing.Point(326, 200);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 110;
@@ -1298,7 +1335,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(486, 118);
+            this.groupBox12.Location = new System.Drawing.Point(486, 200);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 111;
@@ -1306,105 +1343,105 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(646, 118);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 58);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 112;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 204);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 58);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 113;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 204);
+            this.pictureBox30.Location = new System.Drawing.Point(326, 58);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 114;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(326, 204);
+            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 115;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 84);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 116;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 84);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 117;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox26.Location = new System.Drawing.Point(326, 84);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 118;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox20.Location = new System.Drawing.Point(486, 84);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 119;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 110);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 120;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 110);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 121;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 110);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 122;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox8.Location = new System.Drawing.Point(486, 110);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 123;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 124;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 125;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 126;
@@ -1494,7 +1531,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 280);
+            this.ClientSize = new System.Drawing.Size(844, 388);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1533,6 +1570,11 @@ namespace Caldelio
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1558,6 +1600,8 @@ namespace Caldelio
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.RadioButton RbPmResidential;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
         private System.Windows.Forms.TextBox Tb_Temperature_SetTempCorrection;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;

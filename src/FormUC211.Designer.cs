@@ -204,6 +204,10 @@ namespace Caldelio
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.tabPage12 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox40)).BeginInit();
@@ -246,6 +250,12 @@ namespace Caldelio
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage9.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabControl3.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabPage12.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -261,117 +271,100 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 290);
+            this.tabControl1.Size = new System.Drawing.Size(820, 398);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
             this.tabPage1.Controls.Add(this.groupBox10);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_Time);
             this.tabPage1.Controls.Add(this.groupBox9);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.tabPage1.Controls.Add(this.groupBox13);
-            this.tabPage1.Controls.Add(this.Chb_EditModes_PresenceMode);
             this.tabPage1.Controls.Add(this.groupBox12);
-            this.tabPage1.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabPage1.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabPage1.Controls.Add(this.RbPmResidential);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage1.Controls.Add(this.RbTcRelative);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_Symbolstate_Media);
-            this.tabPage1.Controls.Add(this.RbSymbolStateValveState);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V2);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V1);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage1.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage1.Controls.Add(this.RbValvePolNCproUC);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 264);
+            this.tabPage1.Size = new System.Drawing.Size(812, 372);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_RegType_OnOff);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage2.Controls.Add(this.AutoResetFanDisable);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_DI1Function_Presence);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_DI1Function_Window);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabPage2.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabPage2.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_FanMode);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 264);
+            this.tabPage2.Size = new System.Drawing.Size(812, 372);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_NightTemp);
             this.tabPage3.Controls.Add(this.BtSynchronize);
             this.tabPage3.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.tabPage3.Controls.Add(this.TbSynchronizeYear);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.tabPage3.Controls.Add(this.TbSynchronizeSeconds);
             this.tabPage3.Controls.Add(this.TbSynchronizeMinute);
             this.tabPage3.Controls.Add(this.CbSynchronizeDay);
             this.tabPage3.Controls.Add(this.TbSynchronizeHour);
             this.tabPage3.Controls.Add(this.TbSynchronizeDaynumber);
             this.tabPage3.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage3.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage3.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_Symbolstate_Media);
+            this.tabPage3.Controls.Add(this.RbSymbolStateValveState);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V2);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V1);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.tabPage3.Controls.Add(this.RbValvePolNCproUC);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegType_OnOff);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.tabPage3.Controls.Add(this.AutoResetFanDisable);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI1Function_Presence);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI1Function_Window);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 264);
+            this.tabPage3.Size = new System.Drawing.Size(812, 372);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage4.Controls.Add(this.Rb_PresenceMode_SET_Party);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
@@ -383,44 +376,28 @@ namespace Caldelio
             this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage4.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.tabPage4.Controls.Add(this.CbManualoverfan);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 264);
+            this.tabPage4.Size = new System.Drawing.Size(812, 372);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage5.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabPage5.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage5.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabPage5.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabPage5.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabPage5.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabPage5.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabPage5.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabPage5.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabPage5.Controls.Add(this.Rb_FanMode_Set_Man3);
             this.tabPage5.Controls.Add(this.TbOutsideTemp);
             this.tabPage5.Controls.Add(this.textBox43);
             this.tabPage5.Controls.Add(this.Rb_ControllerSettings_RendarioVersion_V2);
             this.tabPage5.Controls.Add(this.GbInitialization);
             this.tabPage5.Controls.Add(this.TbFirmwareHex);
             this.tabPage5.Controls.Add(this.LbFirmware);
+            this.tabPage5.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage5.Controls.Add(this.Cb_Inputs_DI1_NormalState);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 264);
+            this.tabPage5.Size = new System.Drawing.Size(812, 372);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -449,10 +426,16 @@ namespace Caldelio
             this.tabPage6.Controls.Add(this.TbFanSpeedPercent);
             this.tabPage6.Controls.Add(this.TbActTemp);
             this.tabPage6.Controls.Add(this.TbActMode);
+            this.tabPage6.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.tabPage6.Controls.Add(this.CbManualoverfan);
+            this.tabPage6.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 264);
+            this.tabPage6.Size = new System.Drawing.Size(812, 372);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
@@ -462,62 +445,153 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.TbSetptHeat);
             this.tabPage7.Controls.Add(this.TbSetptCool);
             this.tabPage7.Controls.Add(this.TbSetTempCorr);
-            this.tabPage7.Controls.Add(this.pictureBox40);
-            this.tabPage7.Controls.Add(this.pictureBox41);
-            this.tabPage7.Controls.Add(this.pictureBox38);
-            this.tabPage7.Controls.Add(this.pictureBox36);
-            this.tabPage7.Controls.Add(this.pictureBox34);
-            this.tabPage7.Controls.Add(this.pictureBox35);
-            this.tabPage7.Controls.Add(this.pictureBox37);
-            this.tabPage7.Controls.Add(this.pictureBox31);
-            this.tabPage7.Controls.Add(this.pictureBox32);
-            this.tabPage7.Controls.Add(this.pictureBox33);
-            this.tabPage7.Controls.Add(this.pictureBox39);
-            this.tabPage7.Controls.Add(this.pictureBox43);
-            this.tabPage7.Controls.Add(this.pictureBox44);
-            this.tabPage7.Controls.Add(this.pictureBox45);
-            this.tabPage7.Controls.Add(this.pictureBox46);
-            this.tabPage7.Controls.Add(this.pictureBox47);
             this.tabPage7.Controls.Add(this.toolStripStatusSTATUS);
-            this.tabPage7.Controls.Add(this.pictureBox29);
-            this.tabPage7.Controls.Add(this.pictureBox28);
+            this.tabPage7.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage7.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 264);
+            this.tabPage7.Size = new System.Drawing.Size(812, 372);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.pictureBox30);
-            this.tabPage8.Controls.Add(this.pictureBox4);
-            this.tabPage8.Controls.Add(this.pictureBox1);
-            this.tabPage8.Controls.Add(this.pictureBox27);
-            this.tabPage8.Controls.Add(this.pictureBox26);
-            this.tabPage8.Controls.Add(this.pictureBox20);
-            this.tabPage8.Controls.Add(this.pictureBox3);
             this.tabPage8.Controls.Add(this.toolStripStatusINIT);
-            this.tabPage8.Controls.Add(this.pictureBox9);
-            this.tabPage8.Controls.Add(this.pictureBox2);
-            this.tabPage8.Controls.Add(this.pictureBox8);
-            this.tabPage8.Controls.Add(this.pictureBox7);
-            this.tabPage8.Controls.Add(this.pictureBox6);
-            this.tabPage8.Controls.Add(this.pictureBox5);
             this.tabPage8.Controls.Add(this.toolStripStatusCOMMISSIONING);
             this.tabPage8.Controls.Add(this.btoutfan1);
             this.tabPage8.Controls.Add(this.btoutfan2);
             this.tabPage8.Controls.Add(this.btoutfan3);
             this.tabPage8.Controls.Add(this.BtWriteAllToEeprom);
             this.tabPage8.Controls.Add(this.BtInitialization);
+            this.tabPage8.Controls.Add(this.tabControl3);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 264);
+            this.tabPage8.Size = new System.Drawing.Size(812, 372);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabControl3
+            // 
+            this.tabControl3.Controls.Add(this.tabPage11);
+            this.tabControl3.Controls.Add(this.tabPage12);
+            this.tabControl3.Location = new System.Drawing.Point(6, 110);
+            this.tabControl3.Name = "tabControl3";
+            this.tabControl3.SelectedIndex = 0;
+            this.tabControl3.Size = new System.Drawing.Size(800, 188);
+            this.tabControl3.TabIndex = 185;
+            this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage11.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(792, 162);
+            this.tabPage11.TabIndex = 0;
+            this.tabPage11.Text = "tabPage11";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabPage12.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabPage12.Controls.Add(this.pictureBox40);
+            this.tabPage12.Controls.Add(this.pictureBox41);
+            this.tabPage12.Controls.Add(this.pictureBox38);
+            this.tabPage12.Controls.Add(this.pictureBox36);
+            this.tabPage12.Controls.Add(this.pictureBox34);
+            this.tabPage12.Controls.Add(this.pictureBox35);
+            this.tabPage12.Controls.Add(this.pictureBox37);
+            this.tabPage12.Controls.Add(this.pictureBox31);
+            this.tabPage12.Controls.Add(this.pictureBox32);
+            this.tabPage12.Controls.Add(this.pictureBox33);
+            this.tabPage12.Controls.Add(this.pictureBox39);
+            this.tabPage12.Controls.Add(this.pictureBox43);
+            this.tabPage12.Controls.Add(this.pictureBox44);
+            this.tabPage12.Controls.Add(this.pictureBox45);
+            this.tabPage12.Controls.Add(this.pictureBox46);
+            this.tabPage12.Controls.Add(this.pictureBox47);
+            this.tabPage12.Location = new System.Drawing.Point(4, 22);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Size = new System.Drawing.Size(792, 162);
+            this.tabPage12.TabIndex = 1;
+            this.tabPage12.Text = "tabPage12";
+            this.tabPage12.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Controls.Add(this.tabPage10);
+            this.tabControl2.Location = new System.Drawing.Point(6, 178);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 184;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 0;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage10.Controls.Add(this.pictureBox29);
+            this.tabPage10.Controls.Add(this.pictureBox28);
+            this.tabPage10.Controls.Add(this.pictureBox30);
+            this.tabPage10.Controls.Add(this.pictureBox4);
+            this.tabPage10.Controls.Add(this.pictureBox1);
+            this.tabPage10.Controls.Add(this.pictureBox27);
+            this.tabPage10.Controls.Add(this.pictureBox26);
+            this.tabPage10.Controls.Add(this.pictureBox20);
+            this.tabPage10.Controls.Add(this.pictureBox3);
+            this.tabPage10.Controls.Add(this.pictureBox9);
+            this.tabPage10.Controls.Add(this.pictureBox2);
+            this.tabPage10.Controls.Add(this.pictureBox8);
+            this.tabPage10.Controls.Add(this.pictureBox7);
+            this.tabPage10.Controls.Add(this.pictureBox6);
+            this.tabPage10.Controls.Add(this.pictureBox5);
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Size = new System.Drawing.Size(792, 162);
+            this.tabPage10.TabIndex = 1;
+            this.tabPage10.Text = "tabPage10";
+            this.tabPage10.UseVisualStyleBackColor = true;
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
@@ -538,7 +612,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 11;
@@ -555,7 +629,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 13;
@@ -572,7 +646,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 92);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(486, 6);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 15;
@@ -589,7 +663,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(486, 92);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 17;
@@ -597,7 +671,7 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(646, 92);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 18;
@@ -605,7 +679,7 @@ namespace Caldelio
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(6, 178);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 6);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 19;
@@ -613,7 +687,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 178);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 6);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 20;
@@ -622,7 +696,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 178);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(646, 6);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 21;
@@ -631,7 +705,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(486, 178);
+            this.RbTcRelative.Location = new System.Drawing.Point(166, 32);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 22;
@@ -639,7 +713,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Symbolstate_Media
             // 
-            this.Rb_ControllerSettings_Symbolstate_Media.Location = new System.Drawing.Point(646, 178);
+            this.Rb_ControllerSettings_Symbolstate_Media.Location = new System.Drawing.Point(486, 58);
             this.Rb_ControllerSettings_Symbolstate_Media.Name = "Rb_ControllerSettings_Symbolstate_Media";
             this.Rb_ControllerSettings_Symbolstate_Media.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Symbolstate_Media.TabIndex = 23;
@@ -648,7 +722,7 @@ namespace Caldelio
             // 
             // RbSymbolStateValveState
             // 
-            this.RbSymbolStateValveState.Location = new System.Drawing.Point(6, 204);
+            this.RbSymbolStateValveState.Location = new System.Drawing.Point(646, 58);
             this.RbSymbolStateValveState.Name = "RbSymbolStateValveState";
             this.RbSymbolStateValveState.Size = new System.Drawing.Size(150, 20);
             this.RbSymbolStateValveState.TabIndex = 24;
@@ -656,7 +730,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_JagaVersion_V2
             // 
-            this.Rb_ControllerSettings_JagaVersion_V2.Location = new System.Drawing.Point(166, 204);
+            this.Rb_ControllerSettings_JagaVersion_V2.Location = new System.Drawing.Point(6, 84);
             this.Rb_ControllerSettings_JagaVersion_V2.Name = "Rb_ControllerSettings_JagaVersion_V2";
             this.Rb_ControllerSettings_JagaVersion_V2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_JagaVersion_V2.TabIndex = 25;
@@ -664,7 +738,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_JagaVersion_V1
             // 
-            this.Rb_ControllerSettings_JagaVersion_V1.Location = new System.Drawing.Point(326, 204);
+            this.Rb_ControllerSettings_JagaVersion_V1.Location = new System.Drawing.Point(166, 84);
             this.Rb_ControllerSettings_JagaVersion_V1.Name = "Rb_ControllerSettings_JagaVersion_V1";
             this.Rb_ControllerSettings_JagaVersion_V1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_JagaVersion_V1.TabIndex = 26;
@@ -672,7 +746,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(486, 204);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(326, 84);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 27;
@@ -681,7 +755,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(646, 204);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(486, 84);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 28;
@@ -689,7 +763,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 230);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(646, 84);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 29;
@@ -698,7 +772,7 @@ namespace Caldelio
             // 
             // RbValvePolNCproUC
             // 
-            this.RbValvePolNCproUC.Location = new System.Drawing.Point(166, 230);
+            this.RbValvePolNCproUC.Location = new System.Drawing.Point(6, 110);
             this.RbValvePolNCproUC.Name = "RbValvePolNCproUC";
             this.RbValvePolNCproUC.Size = new System.Drawing.Size(150, 20);
             this.RbValvePolNCproUC.TabIndex = 30;
@@ -706,7 +780,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 110);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 31;
@@ -715,7 +789,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(326, 110);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 32;
@@ -723,7 +797,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegType_OnOff
             // 
-            this.Rb_ControllerSettings_RegType_OnOff.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_RegType_OnOff.Location = new System.Drawing.Point(486, 110);
             this.Rb_ControllerSettings_RegType_OnOff.Name = "Rb_ControllerSettings_RegType_OnOff";
             this.Rb_ControllerSettings_RegType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegType_OnOff.TabIndex = 33;
@@ -732,7 +806,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 110);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 34;
@@ -740,7 +814,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(646, 6);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 35;
@@ -750,7 +824,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(166, 136);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 36;
@@ -760,7 +834,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(166, 32);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(326, 136);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 37;
@@ -769,7 +843,7 @@ namespace Caldelio
             // 
             // AutoResetFanDisable
             // 
-            this.AutoResetFanDisable.Location = new System.Drawing.Point(326, 32);
+            this.AutoResetFanDisable.Location = new System.Drawing.Point(486, 136);
             this.AutoResetFanDisable.Name = "AutoResetFanDisable";
             this.AutoResetFanDisable.Size = new System.Drawing.Size(150, 20);
             this.AutoResetFanDisable.TabIndex = 38;
@@ -777,7 +851,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI1Function_Presence
             // 
-            this.Rb_ControllerSettings_DI1Function_Presence.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerSettings_DI1Function_Presence.Location = new System.Drawing.Point(646, 136);
             this.Rb_ControllerSettings_DI1Function_Presence.Name = "Rb_ControllerSettings_DI1Function_Presence";
             this.Rb_ControllerSettings_DI1Function_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI1Function_Presence.TabIndex = 39;
@@ -785,7 +859,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI1Function_Window
             // 
-            this.Rb_ControllerSettings_DI1Function_Window.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerSettings_DI1Function_Window.Location = new System.Drawing.Point(6, 162);
             this.Rb_ControllerSettings_DI1Function_Window.Name = "Rb_ControllerSettings_DI1Function_Window";
             this.Rb_ControllerSettings_DI1Function_Window.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI1Function_Window.TabIndex = 40;
@@ -794,7 +868,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(6, 58);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(166, 162);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 41;
@@ -804,7 +878,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(326, 162);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 42;
@@ -814,7 +888,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(326, 58);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(486, 162);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 43;
@@ -824,7 +898,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(646, 162);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 44;
@@ -833,7 +907,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(6, 188);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 45;
@@ -842,7 +916,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 84);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(166, 188);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 46;
@@ -851,7 +925,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(166, 84);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(326, 188);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 47;
@@ -861,7 +935,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 84);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(486, 188);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 48;
@@ -871,7 +945,7 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(486, 84);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(646, 188);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 49;
@@ -888,7 +962,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 110);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 214);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 51;
@@ -898,7 +972,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 110);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 214);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 52;
@@ -908,7 +982,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(646, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 53;
@@ -917,7 +991,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 54;
@@ -943,7 +1017,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 57;
@@ -959,7 +1033,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 59;
@@ -1010,7 +1084,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(486, 58);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(486, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 66;
@@ -1019,7 +1093,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 58);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 67;
@@ -1028,7 +1102,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 84);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 68;
@@ -1037,7 +1111,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(646, 32);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 69;
@@ -1046,7 +1120,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 84);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 70;
@@ -1055,7 +1129,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 84);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 71;
@@ -1064,7 +1138,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(646, 84);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 72;
@@ -1073,7 +1147,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 110);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 73;
@@ -1082,7 +1156,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 110);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 74;
@@ -1091,7 +1165,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 75;
@@ -1100,7 +1174,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 76;
@@ -1109,7 +1183,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 6);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 77;
@@ -1118,7 +1192,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 6);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 78;
@@ -1127,7 +1201,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(646, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 79;
@@ -1282,7 +1356,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverFan
             // 
-            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(326, 110);
             this.Chb_Outputs_ManualOverFan.Name = "Chb_Outputs_ManualOverFan";
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverFan.TabIndex = 95;
@@ -1291,7 +1365,7 @@ namespace Caldelio
             // 
             // CbManualoverfan
             // 
-            this.CbManualoverfan.Location = new System.Drawing.Point(166, 110);
+            this.CbManualoverfan.Location = new System.Drawing.Point(486, 110);
             this.CbManualoverfan.Name = "CbManualoverfan";
             this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
             this.CbManualoverfan.TabIndex = 96;
@@ -1299,7 +1373,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 6);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(646, 110);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 97;
@@ -1308,7 +1382,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 136);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 98;
@@ -1318,7 +1392,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(326, 6);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(166, 136);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 99;
@@ -1327,7 +1401,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 136);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 100;
@@ -1337,7 +1411,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(646, 6);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(486, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 101;
@@ -1345,7 +1419,7 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(6, 32);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(646, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 102;
@@ -1353,7 +1427,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(166, 32);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 103;
@@ -1362,7 +1436,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(326, 32);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 104;
@@ -1371,7 +1445,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(486, 32);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 105;
@@ -1380,7 +1454,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(646, 32);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(486, 6);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 106;
@@ -1389,7 +1463,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 58);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 107;
@@ -1398,7 +1472,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(166, 58);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 108;
@@ -1407,7 +1481,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(326, 58);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(166, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 109;
@@ -1416,7 +1490,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(486, 58);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(326, 6);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 110;
@@ -1425,7 +1499,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(646, 58);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(486, 6);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 111;
@@ -1434,7 +1508,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 84);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 112;
@@ -1684,112 +1758,112 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox40.Location = new System.Drawing.Point(166, 32);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 144;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox41.Location = new System.Drawing.Point(326, 32);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 145;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox38.Location = new System.Drawing.Point(486, 32);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 146;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox36.Location = new System.Drawing.Point(6, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 147;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox34.Location = new System.Drawing.Point(166, 58);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 148;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox35.Location = new System.Drawing.Point(326, 58);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 149;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox37.Location = new System.Drawing.Point(486, 58);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 150;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 84);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 151;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox32.Location = new System.Drawing.Point(166, 84);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 152;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox33.Location = new System.Drawing.Point(326, 84);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 153;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox39.Location = new System.Drawing.Point(486, 84);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 154;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(646, 58);
+            this.pictureBox43.Location = new System.Drawing.Point(6, 110);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 155;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox44.Location = new System.Drawing.Point(166, 110);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 156;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox45.Location = new System.Drawing.Point(326, 110);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 157;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox46.Location = new System.Drawing.Point(486, 110);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 158;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 136);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 159;
@@ -1805,63 +1879,63 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 58);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 161;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 58);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 162;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(6, 6);
+            this.pictureBox30.Location = new System.Drawing.Point(326, 58);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 163;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 164;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 84);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 165;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 84);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 166;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox26.Location = new System.Drawing.Point(326, 84);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 167;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox20.Location = new System.Drawing.Point(486, 84);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 168;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 110);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 169;
@@ -1877,42 +1951,42 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 110);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 171;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(646, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 110);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 172;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox8.Location = new System.Drawing.Point(486, 110);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 173;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 174;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 175;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 176;
@@ -1996,7 +2070,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 354);
+            this.ClientSize = new System.Drawing.Size(844, 462);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2053,6 +2127,16 @@ namespace Caldelio
             this.tabPage7.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage10.PerformLayout();
+            this.tabControl3.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabPage11.PerformLayout();
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage12.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2107,7 +2191,11 @@ namespace Caldelio
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.CheckBox Chb_EditModes_DayTemp;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage9;
+        private System.Windows.Forms.TabPage tabPage10;
         private System.Windows.Forms.TabControl tabControl3;
+        private System.Windows.Forms.TabPage tabPage11;
+        private System.Windows.Forms.TabPage tabPage12;
         private System.Windows.Forms.CheckBox Chb_EditModes_NightTemp;
         private System.Windows.Forms.Button BtSynchronize;
         private System.Windows.Forms.Timer ReadingTimer;

@@ -145,6 +145,8 @@ namespace Caldelio
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
+            this.tabPage8 = new System.Windows.Forms.TabPage();
+            this.tabPage9 = new System.Windows.Forms.TabPage();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).BeginInit();
@@ -170,6 +172,9 @@ namespace Caldelio
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
+            this.tabControl2.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.tabPage9.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -184,60 +189,40 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 12);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 264);
+            this.tabControl1.Size = new System.Drawing.Size(820, 312);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage1.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage1.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage1.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage1.Controls.Add(this.groupBox9);
+            this.tabPage1.Controls.Add(this.groupBox10);
+            this.tabPage1.Controls.Add(this.groupBox13);
+            this.tabPage1.Controls.Add(this.groupBox12);
+            this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 238);
+            this.tabPage1.Size = new System.Drawing.Size(812, 286);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage2.Controls.Add(this.groupBox9);
-            this.tabPage2.Controls.Add(this.groupBox10);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.tabPage2.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
             this.tabPage2.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Average);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage2.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 238);
+            this.tabPage2.Size = new System.Drawing.Size(812, 286);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -250,28 +235,41 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.tabPage3.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.tabPage3.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.tabPage3.Controls.Add(this.ChbManualOverheat);
-            this.tabPage3.Controls.Add(this.ChbManualOverCool);
-            this.tabPage3.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.tabPage3.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Average);
+            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable);
+            this.tabPage3.Controls.Add(this.RbPmResidential);
+            this.tabPage3.Controls.Add(this.RbTcRelative);
+            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
+            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
+            this.tabPage3.Controls.Add(this.RegulationTypePI);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 238);
+            this.tabPage3.Size = new System.Drawing.Size(812, 286);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.CbInputsDI1meaningDI1);
             this.tabPage4.Controls.Add(this.GbInitialization);
             this.tabPage4.Controls.Add(this.TbFirmwareHex);
             this.tabPage4.Controls.Add(this.LbFirmware);
@@ -287,76 +285,51 @@ namespace Caldelio
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
             this.tabPage4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabPage4.Controls.Add(this.groupBox13);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 238);
+            this.tabPage4.Size = new System.Drawing.Size(812, 286);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.groupBox12);
-            this.tabPage5.Controls.Add(this.pictureBox29);
-            this.tabPage5.Controls.Add(this.pictureBox28);
-            this.tabPage5.Controls.Add(this.pictureBox30);
-            this.tabPage5.Controls.Add(this.pictureBox4);
-            this.tabPage5.Controls.Add(this.pictureBox1);
-            this.tabPage5.Controls.Add(this.pictureBox27);
-            this.tabPage5.Controls.Add(this.pictureBox26);
-            this.tabPage5.Controls.Add(this.pictureBox20);
-            this.tabPage5.Controls.Add(this.pictureBox3);
-            this.tabPage5.Controls.Add(this.pictureBox9);
-            this.tabPage5.Controls.Add(this.pictureBox2);
-            this.tabPage5.Controls.Add(this.pictureBox8);
-            this.tabPage5.Controls.Add(this.pictureBox7);
-            this.tabPage5.Controls.Add(this.pictureBox6);
-            this.tabPage5.Controls.Add(this.pictureBox5);
-            this.tabPage5.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable);
+            this.tabPage5.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.tabPage5.Controls.Add(this.CbInputsNormalStateDI1);
+            this.tabPage5.Controls.Add(this.CbInputsDI1meaningDI1);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 238);
+            this.tabPage5.Size = new System.Drawing.Size(812, 286);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.RbPmResidential);
-            this.tabPage6.Controls.Add(this.RbTcRelative);
-            this.tabPage6.Controls.Add(this.RbValveExcerciseOff);
             this.tabPage6.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabPage6.Controls.Add(this.ResetTempCorrectionDisable);
             this.tabPage6.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabPage6.Controls.Add(this.RegulationTypePI);
             this.tabPage6.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabPage6.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabPage6.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.tabPage6.Controls.Add(this.CbSerialPortSettingsParity);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage6.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.tabPage6.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.tabPage6.Controls.Add(this.ChbManualOverheat);
+            this.tabPage6.Controls.Add(this.ChbManualOverCool);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 238);
+            this.tabPage6.Size = new System.Drawing.Size(812, 286);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_NightTemp);
             this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
             this.tabPage7.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
             this.tabPage7.Controls.Add(this.TbInitialization);
@@ -368,17 +341,81 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.btoutfan1);
             this.tabPage7.Controls.Add(this.btoutfan2);
             this.tabPage7.Controls.Add(this.btoutfan3);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.tabPage7.Controls.Add(this.CbSerialPortSettingsParity);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 238);
+            this.tabPage7.Size = new System.Drawing.Size(812, 286);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Controls.Add(this.tabPage9);
+            this.tabControl2.Location = new System.Drawing.Point(6, 92);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.TabIndex = 126;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(792, 162);
+            this.tabPage8.TabIndex = 0;
+            this.tabPage8.Text = "tabPage8";
+            this.tabPage8.UseVisualStyleBackColor = true;
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage9.Controls.Add(this.pictureBox29);
+            this.tabPage9.Controls.Add(this.pictureBox28);
+            this.tabPage9.Controls.Add(this.pictureBox30);
+            this.tabPage9.Controls.Add(this.pictureBox4);
+            this.tabPage9.Controls.Add(this.pictureBox1);
+            this.tabPage9.Controls.Add(this.pictureBox27);
+            this.tabPage9.Controls.Add(this.pictureBox26);
+            this.tabPage9.Controls.Add(this.pictureBox20);
+            this.tabPage9.Controls.Add(this.pictureBox3);
+            this.tabPage9.Controls.Add(this.pictureBox9);
+            this.tabPage9.Controls.Add(this.pictureBox2);
+            this.tabPage9.Controls.Add(this.pictureBox8);
+            this.tabPage9.Controls.Add(this.pictureBox7);
+            this.tabPage9.Controls.Add(this.pictureBox6);
+            this.tabPage9.Controls.Add(this.pictureBox5);
+            this.tabPage9.Location = new System.Drawing.Point(4, 22);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.TabIndex = 1;
+            this.tabPage9.Text = "tabPage9";
+            this.tabPage9.UseVisualStyleBackColor = true;
+            // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(6, 6);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(166, 32);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 8;
@@ -388,7 +425,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 9;
@@ -398,7 +435,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 6);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 10;
@@ -407,7 +444,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 6);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 11;
@@ -416,7 +453,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(646, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 6);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 12;
@@ -425,7 +462,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 6);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 13;
@@ -434,7 +471,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 32);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 14;
@@ -443,7 +480,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 32);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 15;
@@ -452,7 +489,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 32);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 16;
@@ -461,7 +498,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 32);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 17;
@@ -470,7 +507,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 58);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 18;
@@ -479,7 +516,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 19;
@@ -488,7 +525,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 58);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 20;
@@ -497,7 +534,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(486, 58);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 21;
@@ -506,7 +543,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(646, 58);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 22;
@@ -515,7 +552,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 84);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 23;
@@ -524,7 +561,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(166, 84);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 24;
@@ -533,7 +570,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(326, 58);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 25;
@@ -542,7 +579,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(166, 6);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 26;
@@ -550,7 +587,7 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(326, 6);
+            this.groupBox10.Location = new System.Drawing.Point(166, 6);
             this.groupBox10.Name = "groupBox10";
             this.groupBox10.Size = new System.Drawing.Size(150, 80);
             this.groupBox10.TabIndex = 27;
@@ -558,7 +595,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(486, 58);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 28;
@@ -567,7 +604,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(646, 58);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 29;
@@ -576,7 +613,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 92);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 84);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 30;
@@ -585,7 +622,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 92);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 84);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 31;
@@ -594,7 +631,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_RegulationType_PI
             // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 92);
+            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 84);
             this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
             this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 32;
@@ -621,7 +658,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 118);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(486, 84);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 35;
@@ -630,7 +667,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(166, 118);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(646, 84);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 36;
@@ -639,7 +676,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(326, 118);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(6, 110);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 37;
@@ -648,7 +685,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_RegTemp
             // 
-            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(486, 118);
+            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(166, 110);
             this.Chb_ControllerSettings_Showmode_RegTemp.Name = "Chb_ControllerSettings_Showmode_RegTemp";
             this.Chb_ControllerSettings_Showmode_RegTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_RegTemp.TabIndex = 38;
@@ -657,7 +694,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_Internal
             // 
-            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(646, 118);
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(326, 110);
             this.Rb_ControllerSettings_RegulationConfig_Internal.Name = "Rb_ControllerSettings_RegulationConfig_Internal";
             this.Rb_ControllerSettings_RegulationConfig_Internal.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_Internal.TabIndex = 39;
@@ -666,7 +703,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_External
             // 
-            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(6, 144);
+            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(486, 110);
             this.Rb_ControllerSettings_RegulationConfig_External.Name = "Rb_ControllerSettings_RegulationConfig_External";
             this.Rb_ControllerSettings_RegulationConfig_External.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_External.TabIndex = 40;
@@ -675,7 +712,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_Average
             // 
-            this.Rb_ControllerSettings_RegulationConfig_Average.Location = new System.Drawing.Point(166, 144);
+            this.Rb_ControllerSettings_RegulationConfig_Average.Location = new System.Drawing.Point(646, 110);
             this.Rb_ControllerSettings_RegulationConfig_Average.Name = "Rb_ControllerSettings_RegulationConfig_Average";
             this.Rb_ControllerSettings_RegulationConfig_Average.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_Average.TabIndex = 41;
@@ -741,7 +778,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(486, 32);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 48;
@@ -790,7 +827,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(6, 6);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 53;
@@ -800,7 +837,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(166, 6);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 54;
@@ -810,7 +847,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(486, 58);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(326, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 55;
@@ -819,7 +856,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(646, 58);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(646, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 56;
@@ -828,7 +865,7 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI1
             // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 84);
+            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1regulationDI1.TabIndex = 57;
@@ -836,7 +873,7 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(166, 84);
+            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(166, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI1.TabIndex = 58;
@@ -844,7 +881,7 @@ namespace Caldelio
             // 
             // CbInputsDI1meaningDI1
             // 
-            this.CbInputsDI1meaningDI1.Location = new System.Drawing.Point(6, 6);
+            this.CbInputsDI1meaningDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsDI1meaningDI1.Name = "CbInputsDI1meaningDI1";
             this.CbInputsDI1meaningDI1.Size = new System.Drawing.Size(150, 20);
             this.CbInputsDI1meaningDI1.TabIndex = 59;
@@ -976,7 +1013,7 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(166, 144);
+            this.groupBox13.Location = new System.Drawing.Point(326, 6);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 75;
@@ -984,7 +1021,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Location = new System.Drawing.Point(486, 6);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 76;
@@ -992,112 +1029,112 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(6, 58);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 77;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox28.Location = new System.Drawing.Point(166, 58);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 78;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox30.Location = new System.Drawing.Point(326, 58);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 79;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 80;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 92);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 84);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 81;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(166, 92);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 84);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 82;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 92);
+            this.pictureBox26.Location = new System.Drawing.Point(326, 84);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 83;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(486, 92);
+            this.pictureBox20.Location = new System.Drawing.Point(486, 84);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 84;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(646, 92);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 110);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 85;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 118);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 110);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 86;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(166, 118);
+            this.pictureBox2.Location = new System.Drawing.Point(326, 110);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 87;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 118);
+            this.pictureBox8.Location = new System.Drawing.Point(486, 110);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 88;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 118);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 89;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(646, 118);
+            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 90;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(6, 144);
+            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 91;
             // 
             // Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable
             // 
-            this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable.Location = new System.Drawing.Point(166, 144);
+            this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable.Location = new System.Drawing.Point(6, 136);
             this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable.Name = "Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable";
             this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable.TabIndex = 92;
@@ -1105,7 +1142,7 @@ namespace Caldelio
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(6, 6);
+            this.RbPmResidential.Location = new System.Drawing.Point(166, 136);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 93;
@@ -1113,7 +1150,7 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 6);
+            this.RbTcRelative.Location = new System.Drawing.Point(326, 136);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 94;
@@ -1121,7 +1158,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(326, 6);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(486, 136);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 95;
@@ -1139,7 +1176,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 6);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 136);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 97;
@@ -1157,7 +1194,7 @@ namespace Caldelio
             // 
             // RegulationTypePI
             // 
-            this.RegulationTypePI.Location = new System.Drawing.Point(166, 32);
+            this.RegulationTypePI.Location = new System.Drawing.Point(6, 162);
             this.RegulationTypePI.Name = "RegulationTypePI";
             this.RegulationTypePI.Size = new System.Drawing.Size(150, 20);
             this.RegulationTypePI.TabIndex = 99;
@@ -1175,7 +1212,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 101;
@@ -1185,7 +1222,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 102;
@@ -1195,7 +1232,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 103;
@@ -1205,7 +1242,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(486, 32);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 104;
@@ -1215,7 +1252,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(326, 58);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 105;
@@ -1223,7 +1260,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(486, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 106;
@@ -1231,7 +1268,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(646, 58);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 107;
@@ -1240,7 +1277,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 84);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 108;
@@ -1249,7 +1286,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 84);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 109;
@@ -1258,7 +1295,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(486, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 110;
@@ -1267,7 +1304,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 6);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 111;
@@ -1276,7 +1313,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 112;
@@ -1294,7 +1331,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 114;
@@ -1410,7 +1447,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 304);
+            this.ClientSize = new System.Drawing.Size(844, 352);
             this.Controls.Add(this.tabControl1);
             this.Name = "FormUC230";
             this.Text = "FormUC230";
@@ -1447,6 +1484,11 @@ namespace Caldelio
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.tabPage8.PerformLayout();
+            this.tabPage9.ResumeLayout(false);
+            this.tabPage9.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1542,6 +1584,8 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_RegulationConfig_IgnoreFunction_Disable;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabPage8;
+        private System.Windows.Forms.TabPage tabPage9;
         private System.Windows.Forms.RadioButton RbPmResidential;
         private System.Windows.Forms.RadioButton RbTcRelative;
         private System.Windows.Forms.RadioButton RbValveExcerciseOff;

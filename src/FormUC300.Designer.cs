@@ -48,6 +48,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 0;
+            this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
+            this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
+            this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
@@ -55,6 +58,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 1;
+            this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
+            this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
+            this.Tb_ControllerSettings_TemperatureStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Leave);
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
@@ -62,6 +68,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 2;
+            this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
+            this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_TempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Leave);
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
@@ -69,6 +78,8 @@ namespace Caldelio
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 3;
+            this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
+            this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
             // 
             // Tb_ControllerSettings_OutTempSensorCorr
             // 
@@ -76,6 +87,9 @@ namespace Caldelio
             this.Tb_ControllerSettings_OutTempSensorCorr.Name = "Tb_ControllerSettings_OutTempSensorCorr";
             this.Tb_ControllerSettings_OutTempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_OutTempSensorCorr.TabIndex = 4;
+            this.Tb_ControllerSettings_OutTempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_Enter);
+            this.Tb_ControllerSettings_OutTempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_KeyDown);
+            this.Tb_ControllerSettings_OutTempSensorCorr.Leave += new System.EventHandler(this.Tb_ControllerSettings_OutTempSensorCorr_Leave);
             // 
             // Rb_ControllerSettings_DIFunction_Window
             // 
@@ -84,6 +98,7 @@ namespace Caldelio
             this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DIFunction_Window.TabIndex = 5;
             this.Rb_ControllerSettings_DIFunction_Window.Text = "Rb_ControllerSettings_DIFunction_Window";
+            this.Rb_ControllerSettings_DIFunction_Window.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DIFunction_Window_CheckedChanged);
             // 
             // Tb_Temperature_SetTempCorrection
             // 
@@ -91,6 +106,9 @@ namespace Caldelio
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 6;
+            this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
+            this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
+            this.Tb_Temperature_SetTempCorrection.Leave += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Leave);
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
@@ -98,6 +116,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 7;
+            this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
+            this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDayHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
@@ -105,6 +126,9 @@ namespace Caldelio
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 8;
+            this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
+            this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetNightHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Leave);
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
@@ -112,6 +136,9 @@ namespace Caldelio
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 9;
+            this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
+            this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Leave += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Leave);
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
@@ -119,6 +146,7 @@ namespace Caldelio
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 10;
+            this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
             // 
             // FormUC300
             // 

@@ -241,9 +241,6 @@ namespace Caldelio
             this.TbAddress = new System.Windows.Forms.Label();
             this.TbFirmwareHex = new System.Windows.Forms.Label();
             this.TbModulHexa = new System.Windows.Forms.Label();
-            this.btoutfan1 = new System.Windows.Forms.Button();
-            this.btoutfan2 = new System.Windows.Forms.Button();
-            this.btoutfan3 = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox14)).BeginInit();
@@ -284,25 +281,24 @@ namespace Caldelio
             this.TabPageSerialPortSettings.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
+            this.tabControl2.SuspendLayout();
             this.TabPageInputs.SuspendLayout();
             this.TabPageEditModes.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
             // 
-            this.tabControl1.Controls.Add(this.TabPageTemperature);
-            this.tabControl1.Controls.Add(this.TabPageOutput);
             this.tabControl1.Controls.Add(this.TabPagePresenceMode);
-            this.tabControl1.Controls.Add(this.TabPagesControllerSettings);
-            this.tabControl1.Controls.Add(this.TabPageSerialPortSettings);
-            this.tabControl1.Controls.Add(this.tabPage7);
-            this.tabControl1.Controls.Add(this.tabPage8);
-            this.tabControl1.Controls.Add(this.TabPageInputs);
             this.tabControl1.Controls.Add(this.TabPageEditModes);
+            this.tabControl1.Controls.Add(this.TabPagesControllerSettings);
+            this.tabControl1.Controls.Add(this.TabPageTemperature);
+            this.tabControl1.Controls.Add(this.TabPageInputs);
+            this.tabControl1.Controls.Add(this.TabPageOutput);
+            this.tabControl1.Controls.Add(this.TabPageSerialPortSettings);
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 350);
+            this.tabControl1.Size = new System.Drawing.Size(820, 648);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -331,19 +327,19 @@ namespace Caldelio
             this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.TabPageTemperature.Controls.Add(this.label12);
             this.TabPageTemperature.Controls.Add(this.label130);
+            this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.TabPageTemperature.Name = "TabPageTemperature";
             this.TabPageTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageTemperature.Size = new System.Drawing.Size(812, 324);
+            this.TabPageTemperature.Size = new System.Drawing.Size(812, 622);
             this.TabPageTemperature.TabIndex = 1;
             this.TabPageTemperature.Text = "TabPageTemperature";
             this.TabPageTemperature.UseVisualStyleBackColor = true;
             // 
             // TabPageOutput
             // 
-            this.TabPageOutput.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.TabPageOutput.Controls.Add(this.label37);
-            this.TabPageOutput.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.TabPageOutput.Controls.Add(this.label23);
             this.TabPageOutput.Controls.Add(this.label34);
             this.TabPageOutput.Controls.Add(this.label129);
@@ -355,19 +351,20 @@ namespace Caldelio
             this.TabPageOutput.Controls.Add(this.label128);
             this.TabPageOutput.Controls.Add(this.label13);
             this.TabPageOutput.Controls.Add(this.label73);
-            this.TabPageOutput.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
             this.TabPageOutput.Controls.Add(this.label71);
             this.TabPageOutput.Controls.Add(this.label20);
             this.TabPageOutput.Controls.Add(this.label26);
             this.TabPageOutput.Controls.Add(this.label16);
             this.TabPageOutput.Controls.Add(this.label15);
             this.TabPageOutput.Controls.Add(this.label14);
-            this.TabPageOutput.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.TabPageOutput.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.TabPageOutput.Controls.Add(this.ChbManualOverCool);
+            this.TabPageOutput.Controls.Add(this.ChbManualOverheat);
+            this.TabPageOutput.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.TabPageOutput.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.TabPageOutput.Location = new System.Drawing.Point(4, 22);
             this.TabPageOutput.Name = "TabPageOutput";
             this.TabPageOutput.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageOutput.Size = new System.Drawing.Size(812, 324);
+            this.TabPageOutput.Size = new System.Drawing.Size(812, 622);
             this.TabPageOutput.TabIndex = 2;
             this.TabPageOutput.Text = "TabPageOutput";
             this.TabPageOutput.UseVisualStyleBackColor = true;
@@ -375,32 +372,26 @@ namespace Caldelio
             // TabPagePresenceMode
             // 
             this.TabPagePresenceMode.Controls.Add(this.label17);
-            this.TabPagePresenceMode.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
             this.TabPagePresenceMode.Controls.Add(this.label21);
-            this.TabPagePresenceMode.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
             this.TabPagePresenceMode.Controls.Add(this.label72);
-            this.TabPagePresenceMode.Controls.Add(this.Tb_ControllerSettings_Showtime);
             this.TabPagePresenceMode.Controls.Add(this.label1);
             this.TabPagePresenceMode.Controls.Add(this.label8);
             this.TabPagePresenceMode.Controls.Add(this.label2);
-            this.TabPagePresenceMode.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.TabPagePresenceMode.Controls.Add(this.label3);
-            this.TabPagePresenceMode.Controls.Add(this.CbSerialPortSettingsParity);
             this.TabPagePresenceMode.Controls.Add(this.label7);
             this.TabPagePresenceMode.Controls.Add(this.CbSerialPortBaudrate);
-            this.TabPagePresenceMode.Controls.Add(this.ChbManualOverCool);
-            this.TabPagePresenceMode.Controls.Add(this.ChbManualOverheat);
             this.TabPagePresenceMode.Controls.Add(this.label29);
             this.TabPagePresenceMode.Controls.Add(this.label9);
-            this.TabPagePresenceMode.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.TabPagePresenceMode.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.TabPagePresenceMode.Controls.Add(this.TbActMode);
             this.TabPagePresenceMode.Controls.Add(this.groupBox10);
-            this.TabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.TabPagePresenceMode.Controls.Add(this.groupBox9);
+            this.TabPagePresenceMode.Controls.Add(this.tabControl2);
+            this.TabPagePresenceMode.Controls.Add(this.groupBox12);
+            this.TabPagePresenceMode.Controls.Add(this.groupBox13);
             this.TabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TabPagePresenceMode.Name = "TabPagePresenceMode";
             this.TabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 324);
+            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 622);
             this.TabPagePresenceMode.TabIndex = 3;
             this.TabPagePresenceMode.Text = "TabPagePresenceMode";
             this.TabPagePresenceMode.UseVisualStyleBackColor = true;
@@ -410,96 +401,80 @@ namespace Caldelio
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox15);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox13);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox14);
-            this.TabPagesControllerSettings.Controls.Add(this.groupBox9);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox10);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox11);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox18);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox12);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox16);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox17);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox19);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox22);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox23);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox24);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox21);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
             this.TabPagesControllerSettings.Controls.Add(this.pictureBox25);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.TabPagesControllerSettings.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.TabPagesControllerSettings.Controls.Add(this.ResetTempCorrectionDisable);
+            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
+            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
+            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
+            this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
+            this.TabPagesControllerSettings.Controls.Add(this.TbDO2Offset);
             this.TabPagesControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPagesControllerSettings.Name = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 324);
+            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 622);
             this.TabPagesControllerSettings.TabIndex = 4;
             this.TabPagesControllerSettings.Text = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.UseVisualStyleBackColor = true;
             // 
             // TabPageSerialPortSettings
             // 
-            this.TabPageSerialPortSettings.Controls.Add(this.groupBox12);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox1);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox2);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox3);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox4);
-            this.TabPageSerialPortSettings.Controls.Add(this.groupBox13);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox5);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox6);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox7);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox8);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox9);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox20);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox26);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox27);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox28);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox29);
-            this.TabPageSerialPortSettings.Controls.Add(this.pictureBox30);
             this.TabPageSerialPortSettings.Controls.Add(this.GbControllerSettingsShowMode);
-            this.TabPageSerialPortSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.TabPageSerialPortSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.TabPageSerialPortSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.TabPageSerialPortSettings.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.TabPageSerialPortSettings.Controls.Add(this.label4);
+            this.TabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.TabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsParity);
             this.TabPageSerialPortSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPageSerialPortSettings.Name = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 324);
+            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 622);
             this.TabPageSerialPortSettings.TabIndex = 5;
             this.TabPageSerialPortSettings.Text = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.UseVisualStyleBackColor = true;
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_Time);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabPage7.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.tabPage7.Controls.Add(this.label51);
-            this.tabPage7.Controls.Add(this.Tb_ControllerSettings_TempStep);
             this.tabPage7.Controls.Add(this.label48);
             this.tabPage7.Controls.Add(this.label47);
-            this.tabPage7.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
             this.tabPage7.Controls.Add(this.label46);
             this.tabPage7.Controls.Add(this.TbSetTempCorr);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage7.Controls.Add(this.Rb_PresenceMode_SET_Day);
             this.tabPage7.Controls.Add(this.TbOutsideTemp);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 324);
+            this.tabPage7.Size = new System.Drawing.Size(796, 394);
             this.tabPage7.TabIndex = 6;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -510,13 +485,10 @@ namespace Caldelio
             this.tabPage8.Controls.Add(this.groupBox15);
             this.tabPage8.Controls.Add(this.ValvePolarity);
             this.tabPage8.Controls.Add(this.RbValvePolNCproFC);
-            this.tabPage8.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
             this.tabPage8.Controls.Add(this.groupBox27);
             this.tabPage8.Controls.Add(this.groupBox26);
             this.tabPage8.Controls.Add(this.groupBox25);
             this.tabPage8.Controls.Add(this.groupBox24);
-            this.tabPage8.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage8.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
             this.tabPage8.Controls.Add(this.GbInitialization);
             this.tabPage8.Controls.Add(this.BtInitialization);
             this.tabPage8.Controls.Add(this.TbInitialization);
@@ -529,10 +501,33 @@ namespace Caldelio
             this.tabPage8.Controls.Add(this.PbMinSize);
             this.tabPage8.Controls.Add(this.PbMaxSize);
             this.tabPage8.Controls.Add(this.LbDOCool);
+            this.tabPage8.Controls.Add(this.pictureBox1);
+            this.tabPage8.Controls.Add(this.pictureBox2);
+            this.tabPage8.Controls.Add(this.pictureBox3);
+            this.tabPage8.Controls.Add(this.pictureBox4);
+            this.tabPage8.Controls.Add(this.pictureBox5);
+            this.tabPage8.Controls.Add(this.pictureBox6);
+            this.tabPage8.Controls.Add(this.pictureBox7);
+            this.tabPage8.Controls.Add(this.pictureBox8);
+            this.tabPage8.Controls.Add(this.pictureBox9);
+            this.tabPage8.Controls.Add(this.pictureBox20);
+            this.tabPage8.Controls.Add(this.pictureBox26);
+            this.tabPage8.Controls.Add(this.pictureBox27);
+            this.tabPage8.Controls.Add(this.pictureBox28);
+            this.tabPage8.Controls.Add(this.pictureBox29);
+            this.tabPage8.Controls.Add(this.pictureBox30);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 324);
+            this.tabPage8.Size = new System.Drawing.Size(796, 394);
             this.tabPage8.TabIndex = 7;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -542,14 +537,9 @@ namespace Caldelio
             this.TabPageInputs.Controls.Add(this.LbDOHeat);
             this.TabPageInputs.Controls.Add(this.groupBox3);
             this.TabPageInputs.Controls.Add(this.groupBox4);
-            this.TabPageInputs.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
-            this.TabPageInputs.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
-            this.TabPageInputs.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
             this.TabPageInputs.Controls.Add(this.label6);
-            this.TabPageInputs.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
             this.TabPageInputs.Controls.Add(this.label24);
             this.TabPageInputs.Controls.Add(this.ChbPt1000);
-            this.TabPageInputs.Controls.Add(this.TbDO2Offset);
             this.TabPageInputs.Controls.Add(this.label5);
             this.TabPageInputs.Controls.Add(this.label10);
             this.TabPageInputs.Controls.Add(this.groupBox11);
@@ -565,7 +555,7 @@ namespace Caldelio
             this.TabPageInputs.Location = new System.Drawing.Point(4, 22);
             this.TabPageInputs.Name = "TabPageInputs";
             this.TabPageInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageInputs.Size = new System.Drawing.Size(812, 324);
+            this.TabPageInputs.Size = new System.Drawing.Size(812, 622);
             this.TabPageInputs.TabIndex = 8;
             this.TabPageInputs.Text = "TabPageInputs";
             this.TabPageInputs.UseVisualStyleBackColor = true;
@@ -586,16 +576,31 @@ namespace Caldelio
             this.TabPageEditModes.Controls.Add(this.TbAddress);
             this.TabPageEditModes.Controls.Add(this.TbFirmwareHex);
             this.TabPageEditModes.Controls.Add(this.TbModulHexa);
-            this.TabPageEditModes.Controls.Add(this.btoutfan1);
-            this.TabPageEditModes.Controls.Add(this.btoutfan2);
-            this.TabPageEditModes.Controls.Add(this.btoutfan3);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_Time);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.TabPageEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.TabPageEditModes.Location = new System.Drawing.Point(4, 22);
             this.TabPageEditModes.Name = "TabPageEditModes";
             this.TabPageEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageEditModes.Size = new System.Drawing.Size(812, 324);
+            this.TabPageEditModes.Size = new System.Drawing.Size(812, 622);
             this.TabPageEditModes.TabIndex = 9;
             this.TabPageEditModes.Text = "TabPageEditModes";
             this.TabPageEditModes.UseVisualStyleBackColor = true;
+            // 
+            // tabControl2
+            // 
+            this.tabControl2.Controls.Add(this.tabPage7);
+            this.tabControl2.Controls.Add(this.tabPage8);
+            this.tabControl2.Location = new System.Drawing.Point(6, 196);
+            this.tabControl2.Name = "tabControl2";
+            this.tabControl2.SelectedIndex = 0;
+            this.tabControl2.Size = new System.Drawing.Size(804, 420);
+            this.tabControl2.TabIndex = 213;
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // groupBox17
             // 
@@ -808,7 +813,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 33;
@@ -827,7 +832,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 35;
@@ -936,7 +941,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(646, 58);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(486, 6);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 47;
@@ -1000,7 +1005,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TbLongPushTime
             // 
-            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(166, 110);
+            this.Tb_ControllerSettings_TbLongPushTime.Location = new System.Drawing.Point(646, 6);
             this.Tb_ControllerSettings_TbLongPushTime.Name = "Tb_ControllerSettings_TbLongPushTime";
             this.Tb_ControllerSettings_TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TbLongPushTime.TabIndex = 54;
@@ -1010,7 +1015,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Pband
             // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(326, 110);
+            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
             this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Pband.TabIndex = 55;
@@ -1029,7 +1034,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 6);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(166, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 57;
@@ -1048,7 +1053,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(486, 6);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 32);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 59;
@@ -1067,7 +1072,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Showtime
             // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(6, 32);
+            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(486, 32);
             this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
             this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Showtime.TabIndex = 61;
@@ -1104,7 +1109,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
-            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(646, 32);
+            this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsStopBits.TabIndex = 65;
@@ -1121,7 +1126,7 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
-            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(166, 58);
+            this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
             this.CbSerialPortSettingsParity.TabIndex = 67;
@@ -1145,7 +1150,7 @@ namespace Caldelio
             // 
             // ChbManualOverCool
             // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(646, 58);
+            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 6);
             this.ChbManualOverCool.Name = "ChbManualOverCool";
             this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverCool.TabIndex = 70;
@@ -1154,7 +1159,7 @@ namespace Caldelio
             // 
             // ChbManualOverheat
             // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(6, 84);
+            this.ChbManualOverheat.Location = new System.Drawing.Point(326, 6);
             this.ChbManualOverheat.Name = "ChbManualOverheat";
             this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
             this.ChbManualOverheat.TabIndex = 71;
@@ -1181,7 +1186,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverCool_Value
             // 
-            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(646, 58);
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 74;
@@ -1191,7 +1196,7 @@ namespace Caldelio
             // 
             // Tb_Outputs_ManualOverHeat_Value
             // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 110);
             this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
             this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 75;
@@ -1216,7 +1221,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(326, 110);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 6);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 78;
@@ -1246,7 +1251,7 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(486, 6);
+            this.groupBox9.Location = new System.Drawing.Point(646, 32);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(150, 80);
             this.groupBox9.TabIndex = 82;
@@ -1254,7 +1259,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 6);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 83;
@@ -1291,7 +1296,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(646, 92);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 88;
@@ -1314,7 +1319,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(326, 118);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 91;
@@ -1358,7 +1363,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 144);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 32);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 97;
@@ -1367,7 +1372,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(646, 144);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 32);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 98;
@@ -1376,7 +1381,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 170);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(486, 32);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 99;
@@ -1385,7 +1390,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 170);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 58);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 100;
@@ -1401,7 +1406,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 6);
+            this.groupBox12.Location = new System.Drawing.Point(486, 84);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 102;
@@ -1409,35 +1414,35 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 32);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 103;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox2.Location = new System.Drawing.Point(486, 32);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 104;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox3.Location = new System.Drawing.Point(6, 58);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 105;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(646, 6);
+            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 106;
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(6, 92);
+            this.groupBox13.Location = new System.Drawing.Point(326, 110);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(150, 80);
             this.groupBox13.TabIndex = 107;
@@ -1445,77 +1450,77 @@ namespace Caldelio
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(166, 92);
+            this.pictureBox5.Location = new System.Drawing.Point(6, 178);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 108;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 92);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 204);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 109;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(486, 92);
+            this.pictureBox7.Location = new System.Drawing.Point(326, 204);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 110;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(646, 92);
+            this.pictureBox8.Location = new System.Drawing.Point(486, 204);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 111;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 178);
+            this.pictureBox9.Location = new System.Drawing.Point(6, 230);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 112;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(166, 178);
+            this.pictureBox20.Location = new System.Drawing.Point(326, 230);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 113;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 178);
+            this.pictureBox26.Location = new System.Drawing.Point(486, 230);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 114;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 178);
+            this.pictureBox27.Location = new System.Drawing.Point(486, 290);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 115;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(646, 178);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 316);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 116;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(6, 204);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 316);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 117;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 204);
+            this.pictureBox30.Location = new System.Drawing.Point(326, 316);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 118;
@@ -1530,7 +1535,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Time
             // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(486, 204);
+            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(646, 32);
             this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Time.TabIndex = 120;
@@ -1539,7 +1544,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_OutTemp
             // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(646, 204);
+            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
             this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 121;
@@ -1548,7 +1553,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_Temp
             // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(6, 290);
+            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(166, 58);
             this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
             this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 122;
@@ -1557,7 +1562,7 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(166, 290);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(326, 58);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 123;
@@ -1574,7 +1579,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 6);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(326, 84);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 125;
@@ -1583,7 +1588,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(166, 6);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(486, 84);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 126;
@@ -1592,7 +1597,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(326, 6);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(646, 84);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 127;
@@ -1601,7 +1606,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(486, 6);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 128;
@@ -1610,7 +1615,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(646, 6);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(166, 110);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 129;
@@ -1619,7 +1624,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 32);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 110);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 130;
@@ -1628,7 +1633,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 32);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 110);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 131;
@@ -1646,7 +1651,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempStep
             // 
-            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(486, 32);
+            this.Tb_ControllerSettings_TempStep.Location = new System.Drawing.Point(486, 58);
             this.Tb_ControllerSettings_TempStep.Name = "Tb_ControllerSettings_TempStep";
             this.Tb_ControllerSettings_TempStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempStep.TabIndex = 133;
@@ -1674,7 +1679,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensCorr
             // 
-            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(166, 58);
+            this.Tb_ControllerSettings_TempSensCorr.Location = new System.Drawing.Point(646, 58);
             this.Tb_ControllerSettings_TempSensCorr.Name = "Tb_ControllerSettings_TempSensCorr";
             this.Tb_ControllerSettings_TempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensCorr.TabIndex = 136;
@@ -1700,7 +1705,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(646, 58);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 316);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 139;
@@ -1709,7 +1714,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 342);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 140;
@@ -1718,7 +1723,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 342);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 141;
@@ -1727,7 +1732,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 342);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 142;
@@ -1736,7 +1741,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 342);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 143;
@@ -1745,7 +1750,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(646, 84);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 368);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 144;
@@ -1754,7 +1759,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 110);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 368);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 145;
@@ -1763,7 +1768,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(166, 110);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 368);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 146;
@@ -1812,7 +1817,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(646, 6);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(646, 84);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 152;
@@ -1853,7 +1858,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(646, 92);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(326, 118);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 157;
@@ -1861,7 +1866,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 178);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 144);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 158;
@@ -1997,7 +2002,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_External
             // 
-            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(646, 144);
             this.Rb_ControllerSettings_RegulationConfig_External.Name = "Rb_ControllerSettings_RegulationConfig_External";
             this.Rb_ControllerSettings_RegulationConfig_External.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_External.TabIndex = 174;
@@ -2006,7 +2011,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_Internal
             // 
-            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(6, 170);
             this.Rb_ControllerSettings_RegulationConfig_Internal.Name = "Rb_ControllerSettings_RegulationConfig_Internal";
             this.Rb_ControllerSettings_RegulationConfig_Internal.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_Internal.TabIndex = 175;
@@ -2015,7 +2020,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Showmode_RegTemp
             // 
-            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(6, 92);
+            this.Chb_ControllerSettings_Showmode_RegTemp.Location = new System.Drawing.Point(166, 170);
             this.Chb_ControllerSettings_Showmode_RegTemp.Name = "Chb_ControllerSettings_Showmode_RegTemp";
             this.Chb_ControllerSettings_Showmode_RegTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Showmode_RegTemp.TabIndex = 176;
@@ -2033,7 +2038,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ExtSensCorr
             // 
-            this.Tb_ControllerSettings_ExtSensCorr.Location = new System.Drawing.Point(326, 92);
+            this.Tb_ControllerSettings_ExtSensCorr.Location = new System.Drawing.Point(486, 170);
             this.Tb_ControllerSettings_ExtSensCorr.Name = "Tb_ControllerSettings_ExtSensCorr";
             this.Tb_ControllerSettings_ExtSensCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ExtSensCorr.TabIndex = 178;
@@ -2060,7 +2065,7 @@ namespace Caldelio
             // 
             // TbDO2Offset
             // 
-            this.TbDO2Offset.Location = new System.Drawing.Point(6, 118);
+            this.TbDO2Offset.Location = new System.Drawing.Point(646, 170);
             this.TbDO2Offset.Name = "TbDO2Offset";
             this.TbDO2Offset.Size = new System.Drawing.Size(150, 20);
             this.TbDO2Offset.TabIndex = 181;
@@ -2280,33 +2285,6 @@ namespace Caldelio
             this.TbModulHexa.Text = "TbModulHexa";
             this.TbModulHexa.AutoSize = true;
             // 
-            // btoutfan1
-            // 
-            this.btoutfan1.Location = new System.Drawing.Point(646, 58);
-            this.btoutfan1.Name = "btoutfan1";
-            this.btoutfan1.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan1.TabIndex = 208;
-            this.btoutfan1.Text = "btoutfan1";
-            this.btoutfan1.Click += new System.EventHandler(this.btoutfan1_Click);
-            // 
-            // btoutfan2
-            // 
-            this.btoutfan2.Location = new System.Drawing.Point(6, 84);
-            this.btoutfan2.Name = "btoutfan2";
-            this.btoutfan2.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan2.TabIndex = 209;
-            this.btoutfan2.Text = "btoutfan2";
-            this.btoutfan2.Click += new System.EventHandler(this.btoutfan2_Click);
-            // 
-            // btoutfan3
-            // 
-            this.btoutfan3.Location = new System.Drawing.Point(166, 84);
-            this.btoutfan3.Name = "btoutfan3";
-            this.btoutfan3.Size = new System.Drawing.Size(150, 20);
-            this.btoutfan3.TabIndex = 210;
-            this.btoutfan3.Text = "btoutfan3";
-            this.btoutfan3.Click += new System.EventHandler(this.btoutfan3_Click);
-            // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -2438,7 +2416,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 414);
+            this.ClientSize = new System.Drawing.Size(844, 712);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -2496,6 +2474,7 @@ namespace Caldelio
             this.tabPage7.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
+            this.tabControl2.ResumeLayout(false);
             this.TabPageInputs.ResumeLayout(false);
             this.TabPageInputs.PerformLayout();
             this.TabPageEditModes.ResumeLayout(false);
@@ -2506,9 +2485,5 @@ namespace Caldelio
         }
 
         #endregion
-
-        private System.Windows.Forms.Button btoutfan1;
-        private System.Windows.Forms.Button btoutfan2;
-        private System.Windows.Forms.Button btoutfan3;
     }
 }

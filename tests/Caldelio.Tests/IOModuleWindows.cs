@@ -62,14 +62,18 @@ namespace Caldelio.Tests
         }
 
         [Fact]
-        public void FormMC102_ShowsHeatingOutputAndSwitchesIt()
+        public void FormMC102_ShowsHeatingOutputAndDaySetpointAndSetsComfort()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1"))
+            using (ModuleWindow w = new ModuleWindow("5:0322:0004", "5:7=1", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDOHeat").BackColor);
-                w.Raise("btoutheat", "Click", EventArgs.Empty);
-                Assert.True(IdF0Windows.Logged(w, "write 6..6 = 0x0001"));
+                // Choosing the page that holds the day setpoint loads it.
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)day.Parent;
+                Assert.Equal("21.50", day.Text.Replace(',', '.'));
+                w.Get<RadioButton>("Rb_PresenceMode_SET_Comfort").Checked = true;
+                Assert.True(IdF0Windows.Logged(w, "write 22..22 = 0x8001"));
             }
         }
 
@@ -138,6 +142,11 @@ namespace Caldelio.Tests
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtDI1").BackColor);
                 w.Raise("BtRelay3", "Click", EventArgs.Empty);
                 Assert.True(IdF0Windows.Logged(w, "write 9..9 = 0x0004"));
+                // Relay 2 offline: "Relay On" sets its enable bit in register 6 and its level in 7.
+                ComboBox offline = w.Get<ComboBox>("comboxoffline2");
+                offline.SelectedIndex = offline.Items.IndexOf("Relay On");
+                Assert.True(IdF0Windows.Logged(w, "write 6..6 = 0x0200"));
+                Assert.True(IdF0Windows.Logged(w, "write 7..7 = 0x0002"));
             }
         }
 

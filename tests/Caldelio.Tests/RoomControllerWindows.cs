@@ -30,13 +30,24 @@ namespace Caldelio.Tests
             Assert.Equal(good, field.Text);
         }
 
+        /// <summary>
+        /// Chooses the tab page that holds the box: the page's own loading shows the value.
+        /// </summary>
+        static void PageShows(ModuleWindow w, string box, string text)
+        {
+            TextBox field = w.Get<TextBox>(box);
+            w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)field.Parent;
+            Assert.Equal(text, field.Text.Replace(',', '.'));
+        }
+
         [Fact]
         public void FormUC301_ShowsSetpointAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbSetptHeat").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
 
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 day.Text = "22.5";
@@ -101,6 +112,17 @@ namespace Caldelio.Tests
                 step.Text = "300";
                 w.Raise("Tb_ControllerSettings_TimeSchedStep", "KeyDown", Return);
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (0 -> 255)"));
+
+                // Leaving the day heating box writes it; a value out of range is refused.
+                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Enter", EventArgs.Empty);
+                day.Text = "22.5";
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
+                day.Text = "250";
+                w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
+                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
+                Assert.Equal("22.5", day.Text);
             }
         }
 
@@ -170,8 +192,9 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC230_InputsTabShowsAndWritesNormalState()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC230", "5:4230:0100", "5:25=0x0500", "5:28=8"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC230", "5:4230:0100", "5:25=0x0500", "5:28=8", "5:14=2150"))
             {
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 4;
                 w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
@@ -189,10 +212,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC211_ShowsFanStageAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC211", "5:4211:0100", "5:9=3"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC211", "5:4211:0100", "5:9=3", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -200,10 +224,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_0200", "5:4200:0200", "5:21=2230"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_0200", "5:4200:0200", "5:21=2230", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -213,10 +238,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_11002", "5:4200:1100", "5:14=2150"))
             {
-                TabControl tabs = w.Get<TabControl>("tabControl1");
-                tabs.SelectedIndex = 3;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
-                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -224,10 +246,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -235,10 +258,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200DK_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200DK_fw_0200", "5:4200:0200", "5:21=2230"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200DK_fw_0200", "5:4200:0200", "5:21=2230", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -248,10 +272,7 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102_fw_0200", "5:4102:0200", "5:14=2150"))
             {
-                TabControl tabs = w.Get<TabControl>("tabControl1");
-                tabs.SelectedIndex = 3;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
-                Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -259,10 +280,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC102BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
@@ -270,10 +292,11 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC102DK_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102DK_fw_0200", "5:4102:0200", "5:21=2230"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102DK_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150"))
             {
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
+                PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
