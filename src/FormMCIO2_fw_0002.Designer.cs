@@ -1421,7 +1421,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 760);
+            this.ClientSize = new System.Drawing.Size(844, 856);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.CbValueAO1);
             this.Controls.Add(this.CbValueAO2);
