@@ -1473,6 +1473,5 @@ namespace Caldelio
         }
 
         #endregion
-
     }
 }
