@@ -357,9 +357,9 @@ namespace Caldelio
             this.CreateAndRegisterVariables(1);
             this.mDriver.UpdateItem(this.mStatusItem);
             this.longvalue = this.mStatus.GetInt64(ValueSelection.Value, out this.attributes, ValueTransformation.Vt01);
-            // Values below 0x3E9 (1001 decimal) raise the warning and mark the field red. The
+            // Values below 0x200 (512 decimal, the firmware of the name) raise the warning and mark the field red. The
             // value is still displayed.
-            if (this.longvalue < 0x3e9L)
+            if (this.longvalue < 0x200L)
             {
                 string text1 = "Old version of firmware! Some functions may not be available.";
                 string text2 = "Old version of firmware!";

@@ -48,16 +48,7 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbSetptHeat").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
-
-                TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
-                day.Text = "22.5";
-                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
-                Assert.True(w.Device.Logged("write 14..14 = 0x08CA"));
-
-                day.Text = "250";
-                w.Raise("Tb_Temperature_SetDayHeatingTemp", "KeyDown", Return);
-                Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
-                Assert.Equal("22.5", day.Text);
+                WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
             }
         }
 
@@ -226,6 +217,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_0200", "5:4200:0200", "5:21=2230", "5:14=2150"))
             {
+                w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
@@ -248,6 +241,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200BL_fw_0200", "5:4200:0200", "5:21=0xFF38", "5:14=2150"))
             {
+                w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
@@ -260,6 +255,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200DK_fw_0200", "5:4200:0200", "5:21=2230", "5:14=2150"))
             {
+                w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
@@ -282,6 +279,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150"))
             {
+                w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
@@ -294,6 +293,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102DK_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150"))
             {
+                w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
+                Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 w.Read();
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
