@@ -2805,7 +2805,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(306, 27);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(440, 400);
+            this.tabControl1.Size = new System.Drawing.Size(320, 360);
             this.tabControl1.TabIndex = 234;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 

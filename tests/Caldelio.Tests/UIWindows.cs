@@ -65,6 +65,9 @@ namespace Caldelio.Tests
                 // Allowing the fan mode "off" sets bit 1 of the fan mode edit mask, register 67.
                 w.Get<CheckBox>("ChbModesFanOff").Checked = true;
                 Assert.True(w.Device.Logged("write 67..67 = 0x0002"));
+                // A click on the second tab leaves the window unscrolled, its menu in view.
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
+                Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
             }
         }
 
@@ -126,6 +129,9 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Rem1_Step").Text = "1.25";
                 w.Raise("Tb_Rem1_Step", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 57..57 = 0x7D00"));
+                // A click on the second tab leaves the window unscrolled, its menu in view.
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
+                Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
             }
         }
 
