@@ -367,6 +367,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -622,7 +623,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(6, 30);
+            this.label29.Location = new System.Drawing.Point(6, 54);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 18;
@@ -631,7 +632,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(156, 30);
+            this.label28.Location = new System.Drawing.Point(156, 54);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 19;
@@ -640,7 +641,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(6, 54);
+            this.label27.Location = new System.Drawing.Point(6, 78);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 20;
@@ -649,7 +650,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(156, 54);
+            this.label23.Location = new System.Drawing.Point(156, 78);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 21;
@@ -658,7 +659,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(6, 78);
+            this.label22.Location = new System.Drawing.Point(6, 102);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 22;
@@ -679,7 +680,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(156, 78);
+            this.label37.Location = new System.Drawing.Point(156, 102);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 24;
@@ -688,7 +689,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(6, 102);
+            this.label36.Location = new System.Drawing.Point(6, 126);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 25;
@@ -697,7 +698,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(156, 102);
+            this.label45.Location = new System.Drawing.Point(156, 126);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 26;
@@ -706,7 +707,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(6, 126);
+            this.label44.Location = new System.Drawing.Point(6, 150);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 27;
@@ -735,7 +736,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(156, 126);
+            this.label41.Location = new System.Drawing.Point(156, 150);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 30;
@@ -744,7 +745,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(6, 150);
+            this.label40.Location = new System.Drawing.Point(6, 174);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 31;
@@ -763,7 +764,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(156, 150);
+            this.label47.Location = new System.Drawing.Point(156, 174);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 33;
@@ -772,7 +773,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(6, 174);
+            this.label51.Location = new System.Drawing.Point(6, 198);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 34;
@@ -2733,21 +2734,21 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(156, 174);
+            this.PictureInit.Location = new System.Drawing.Point(156, 198);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 227;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(6, 198);
+            this.PictureWriteLock.Location = new System.Drawing.Point(6, 222);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 228;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 198);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 222);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(24, 24);
             this.PictureEepromWrite.TabIndex = 229;
@@ -2762,7 +2763,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(6, 222);
+            this.BtDI2.Location = new System.Drawing.Point(6, 246);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(135, 23);
             this.BtDI2.TabIndex = 231;
@@ -2802,10 +2803,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPRemote4);
             this.tabControl1.Controls.Add(this.TPCO2);
             this.tabControl1.Controls.Add(this.TPBacklight);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(320, 360);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 234;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2845,14 +2846,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 222);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 246);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 239;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 246);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 270);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 240;
@@ -2887,14 +2888,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(156, 246);
+            this.TbInitialization.Location = new System.Drawing.Point(156, 270);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 245;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(6, 270);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 294);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 246;
@@ -2924,7 +2925,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(156, 270);
+            this.LbModul.Location = new System.Drawing.Point(156, 294);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 248;
@@ -2932,7 +2933,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 294);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 318);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 249;
@@ -2940,7 +2941,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(156, 294);
+            this.PbMinSize.Location = new System.Drawing.Point(156, 318);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 250;
@@ -2948,7 +2949,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 318);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 342);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 251;
@@ -2976,14 +2977,14 @@ namespace Caldelio
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(156, 318);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(156, 342);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(24, 24);
             this.PictureSerialNumber.TabIndex = 254;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 342);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 366);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 255;
@@ -2991,7 +2992,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(156, 342);
+            this.LbFirmware.Location = new System.Drawing.Point(156, 366);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 256;
@@ -2999,7 +3000,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 366);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 390);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 257;
@@ -3014,21 +3015,21 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(156, 366);
+            this.Panel_DO1.Location = new System.Drawing.Point(156, 390);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO1.TabIndex = 259;
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(6, 390);
+            this.Panel_DO2.Location = new System.Drawing.Point(6, 414);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO2.TabIndex = 260;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(156, 390);
+            this.Panel_DO3.Location = new System.Drawing.Point(156, 414);
             this.Panel_DO3.Name = "Panel_DO3";
             this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO3.TabIndex = 261;
@@ -3042,7 +3043,7 @@ namespace Caldelio
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(6, 414);
+            this.Panel_DI2.Location = new System.Drawing.Point(6, 438);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
             this.Panel_DI2.TabIndex = 263;
@@ -3064,7 +3065,7 @@ namespace Caldelio
             // 
             // GboxDO
             // 
-            this.GboxDO.Location = new System.Drawing.Point(156, 414);
+            this.GboxDO.Location = new System.Drawing.Point(156, 438);
             this.GboxDO.Name = "GboxDO";
             this.GboxDO.Size = new System.Drawing.Size(135, 22);
             this.GboxDO.TabIndex = 266;
@@ -3072,7 +3073,7 @@ namespace Caldelio
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(6, 438);
+            this.GboxDI.Location = new System.Drawing.Point(6, 462);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(135, 22);
             this.GboxDI.TabIndex = 267;
@@ -3087,14 +3088,14 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(156, 438);
+            this.TbAddress.Location = new System.Drawing.Point(156, 462);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 269;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 462);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 486);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 270;
@@ -3106,7 +3107,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(156, 462);
+            this.LbBaudrate.Location = new System.Drawing.Point(156, 486);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 271;
@@ -3114,7 +3115,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 486);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 510);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtWriteAllToEeprom.TabIndex = 272;
@@ -3132,7 +3133,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 486);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 510);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 274;
@@ -3140,7 +3141,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 510);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 534);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 275;
@@ -3148,7 +3149,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 510);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 534);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 276;
@@ -3173,7 +3174,7 @@ namespace Caldelio
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 534);
+            this.display_V22.Location = new System.Drawing.Point(6, 558);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 279;
@@ -3181,7 +3182,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 602);
+            this.display_V21.Location = new System.Drawing.Point(6, 626);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 280;

@@ -410,6 +410,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -592,7 +593,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(6, 30);
+            this.label29.Location = new System.Drawing.Point(6, 54);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 9;
@@ -601,7 +602,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(156, 30);
+            this.label28.Location = new System.Drawing.Point(156, 54);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 10;
@@ -610,7 +611,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(6, 54);
+            this.label27.Location = new System.Drawing.Point(6, 78);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 11;
@@ -619,7 +620,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(156, 54);
+            this.label23.Location = new System.Drawing.Point(156, 78);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 12;
@@ -628,7 +629,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(6, 78);
+            this.label22.Location = new System.Drawing.Point(6, 102);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 13;
@@ -649,7 +650,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(156, 78);
+            this.label37.Location = new System.Drawing.Point(156, 102);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 15;
@@ -658,7 +659,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(6, 102);
+            this.label36.Location = new System.Drawing.Point(6, 126);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 16;
@@ -667,7 +668,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(156, 102);
+            this.label45.Location = new System.Drawing.Point(156, 126);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 17;
@@ -676,7 +677,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(6, 126);
+            this.label44.Location = new System.Drawing.Point(6, 150);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 18;
@@ -695,7 +696,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(156, 126);
+            this.label41.Location = new System.Drawing.Point(156, 150);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 20;
@@ -704,7 +705,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(6, 150);
+            this.label40.Location = new System.Drawing.Point(6, 174);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 21;
@@ -713,7 +714,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(156, 150);
+            this.label47.Location = new System.Drawing.Point(156, 174);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 22;
@@ -722,7 +723,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(6, 174);
+            this.label51.Location = new System.Drawing.Point(6, 198);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 23;
@@ -875,7 +876,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(156, 174);
+            this.CbBaudrate.Location = new System.Drawing.Point(156, 198);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 41;
@@ -894,7 +895,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 198);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 222);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 42;
@@ -2301,28 +2302,28 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(156, 198);
+            this.PictureInit.Location = new System.Drawing.Point(156, 222);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 180;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(6, 222);
+            this.PictureWriteLock.Location = new System.Drawing.Point(6, 246);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 181;
             // 
             // TbTPO
             // 
-            this.TbTPO.Location = new System.Drawing.Point(156, 222);
+            this.TbTPO.Location = new System.Drawing.Point(156, 246);
             this.TbTPO.Name = "TbTPO";
             this.TbTPO.Size = new System.Drawing.Size(100, 20);
             this.TbTPO.TabIndex = 182;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(6, 246);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(6, 270);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(24, 24);
             this.PictureEepromWrite.TabIndex = 183;
@@ -2339,7 +2340,7 @@ namespace Caldelio
             // LbDI2Count
             // 
             this.LbDI2Count.AutoSize = true;
-            this.LbDI2Count.Location = new System.Drawing.Point(156, 246);
+            this.LbDI2Count.Location = new System.Drawing.Point(156, 270);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(100, 13);
             this.LbDI2Count.TabIndex = 185;
@@ -2364,7 +2365,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(6, 270);
+            this.BtDI2.Location = new System.Drawing.Point(6, 294);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(135, 23);
             this.BtDI2.TabIndex = 188;
@@ -2394,10 +2395,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TpTPG);
             this.tabControl1.Controls.Add(this.TpUserPattern);
             this.tabControl1.Controls.Add(this.TpSunBlind);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(320, 360);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 190;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2461,14 +2462,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 270);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 294);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 198;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 294);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 318);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 199;
@@ -2489,21 +2490,21 @@ namespace Caldelio
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(156, 294);
+            this.TbTime.Location = new System.Drawing.Point(156, 318);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(100, 20);
             this.TbTime.TabIndex = 202;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(6, 318);
+            this.TbDay.Location = new System.Drawing.Point(6, 342);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(100, 20);
             this.TbDay.TabIndex = 203;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(156, 318);
+            this.TbDate.Location = new System.Drawing.Point(156, 342);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(100, 20);
             this.TbDate.TabIndex = 204;
@@ -2511,7 +2512,7 @@ namespace Caldelio
             // ChbSynchronizePCTime
             // 
             this.ChbSynchronizePCTime.AutoSize = true;
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 342);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 366);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(135, 17);
             this.ChbSynchronizePCTime.TabIndex = 205;
@@ -2519,49 +2520,49 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(156, 342);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(156, 366);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeSeconds.TabIndex = 206;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 366);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(6, 390);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMinute.TabIndex = 207;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(156, 366);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(156, 390);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeHour.TabIndex = 208;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 390);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 414);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeDaynumber.TabIndex = 209;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(156, 390);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(156, 414);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMonth.TabIndex = 210;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 414);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 438);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeYear.TabIndex = 211;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(156, 414);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(156, 438);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(121, 21);
             this.CbSynchronizeDay.TabIndex = 212;
@@ -2571,7 +2572,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(6, 438);
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 462);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(135, 23);
             this.BtSynchronize.TabIndex = 213;
@@ -2580,7 +2581,7 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(156, 438);
+            this.TbInitialization.Location = new System.Drawing.Point(156, 462);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 214;
@@ -3052,7 +3053,7 @@ namespace Caldelio
             // 
             // display_Remote1
             // 
-            this.display_Remote1.Location = new System.Drawing.Point(6, 798);
+            this.display_Remote1.Location = new System.Drawing.Point(6, 822);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(400, 60);
             this.display_Remote1.TabIndex = 261;
@@ -3060,7 +3061,7 @@ namespace Caldelio
             // 
             // display_Remote2
             // 
-            this.display_Remote2.Location = new System.Drawing.Point(6, 866);
+            this.display_Remote2.Location = new System.Drawing.Point(6, 890);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(400, 60);
             this.display_Remote2.TabIndex = 262;
@@ -3068,7 +3069,7 @@ namespace Caldelio
             // 
             // display_Remote3
             // 
-            this.display_Remote3.Location = new System.Drawing.Point(6, 934);
+            this.display_Remote3.Location = new System.Drawing.Point(6, 958);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(400, 60);
             this.display_Remote3.TabIndex = 263;
@@ -3076,7 +3077,7 @@ namespace Caldelio
             // 
             // display_Remote4
             // 
-            this.display_Remote4.Location = new System.Drawing.Point(6, 1002);
+            this.display_Remote4.Location = new System.Drawing.Point(6, 1026);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(400, 60);
             this.display_Remote4.TabIndex = 264;
@@ -3084,7 +3085,7 @@ namespace Caldelio
             // 
             // display_Remote0
             // 
-            this.display_Remote0.Location = new System.Drawing.Point(6, 1070);
+            this.display_Remote0.Location = new System.Drawing.Point(6, 1094);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(400, 60);
             this.display_Remote0.TabIndex = 265;
@@ -3103,7 +3104,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(6, 462);
+            this.LbModul.Location = new System.Drawing.Point(6, 486);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 267;
@@ -3111,7 +3112,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(156, 462);
+            this.PbMaxSize.Location = new System.Drawing.Point(156, 486);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 268;
@@ -3119,7 +3120,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(6, 486);
+            this.PbMinSize.Location = new System.Drawing.Point(6, 510);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 269;
@@ -3127,7 +3128,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(156, 486);
+            this.GbInitialization.Location = new System.Drawing.Point(156, 510);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 270;
@@ -3146,7 +3147,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 510);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 534);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 272;
@@ -3154,7 +3155,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(156, 510);
+            this.LbFirmware.Location = new System.Drawing.Point(156, 534);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 273;
@@ -3162,7 +3163,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 534);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 558);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 274;
@@ -3207,7 +3208,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(156, 534);
+            this.Gbox_TPO.Location = new System.Drawing.Point(156, 558);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(135, 22);
             this.Gbox_TPO.TabIndex = 280;
@@ -3215,7 +3216,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(6, 558);
+            this.GboxRTC.Location = new System.Drawing.Point(6, 582);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(135, 22);
             this.GboxRTC.TabIndex = 281;
@@ -3223,7 +3224,7 @@ namespace Caldelio
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(156, 558);
+            this.PanelDO1.Location = new System.Drawing.Point(156, 582);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 24);
             this.PanelDO1.TabIndex = 282;
@@ -3238,21 +3239,21 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(6, 582);
+            this.Panel_DO1.Location = new System.Drawing.Point(6, 606);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO1.TabIndex = 284;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(156, 582);
+            this.PanelDO2.Location = new System.Drawing.Point(156, 606);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 24);
             this.PanelDO2.TabIndex = 285;
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(6, 606);
+            this.Panel_DO2.Location = new System.Drawing.Point(6, 630);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO2.TabIndex = 286;
@@ -3273,7 +3274,7 @@ namespace Caldelio
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(156, 606);
+            this.Panel_DI2.Location = new System.Drawing.Point(156, 630);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
             this.Panel_DI2.TabIndex = 289;
@@ -3287,42 +3288,42 @@ namespace Caldelio
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(6, 630);
+            this.Panel_DO3.Location = new System.Drawing.Point(6, 654);
             this.Panel_DO3.Name = "Panel_DO3";
             this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
             this.Panel_DO3.TabIndex = 291;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(156, 630);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(156, 654);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
             this.Panel_Baudrate.Size = new System.Drawing.Size(150, 24);
             this.Panel_Baudrate.TabIndex = 292;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(6, 654);
+            this.Panel_Address.Location = new System.Drawing.Point(6, 678);
             this.Panel_Address.Name = "Panel_Address";
             this.Panel_Address.Size = new System.Drawing.Size(150, 24);
             this.Panel_Address.TabIndex = 293;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 654);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 678);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
             this.Panel_NewAddress.Size = new System.Drawing.Size(150, 24);
             this.Panel_NewAddress.TabIndex = 294;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(6, 678);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(6, 702);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
             this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 24);
             this.Panel_CFFirmware.TabIndex = 295;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(156, 678);
+            this.TbAddress.Location = new System.Drawing.Point(156, 702);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 296;
@@ -3330,7 +3331,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 702);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 726);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 297;
@@ -3348,7 +3349,7 @@ namespace Caldelio
             // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 702);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 726);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(135, 23);
             this.BtTimeSchedule.TabIndex = 299;
@@ -3437,7 +3438,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 726);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 750);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtWriteAllToEeprom.TabIndex = 308;
@@ -3566,7 +3567,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 726);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 750);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 322;
@@ -3574,7 +3575,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 750);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 774);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 323;
@@ -3582,7 +3583,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 750);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 774);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 324;
@@ -3591,7 +3592,7 @@ namespace Caldelio
             // 
             // TbRemote2Max
             // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 774);
+            this.TbRemote2Max.Location = new System.Drawing.Point(6, 798);
             this.TbRemote2Max.Name = "TbRemote2Max";
             this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
             this.TbRemote2Max.TabIndex = 325;
@@ -3599,7 +3600,7 @@ namespace Caldelio
             // 
             // TbRemote4Min
             // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(156, 774);
+            this.TbRemote4Min.Location = new System.Drawing.Point(156, 798);
             this.TbRemote4Min.Name = "TbRemote4Min";
             this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
             this.TbRemote4Min.TabIndex = 326;
@@ -3607,7 +3608,7 @@ namespace Caldelio
             // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 1138);
+            this.display_V22.Location = new System.Drawing.Point(6, 1162);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 327;
@@ -3615,7 +3616,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 1206);
+            this.display_V21.Location = new System.Drawing.Point(6, 1230);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 328;

@@ -72,7 +72,6 @@ namespace Caldelio.Tests
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = tab;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 Assert.Equal(shown, day.Text);
                 day.Text = "22.5";

@@ -31,14 +31,13 @@ namespace Caldelio.Tests
 
         // The fan-coil controllers show their set temperatures (hundredths of a degree in
         // register 14) on a tab of their own and write the day heating temperature back.
-        static void DayHeatingOf(string station, int tab, string shown)
+        static void DayHeatingOf(string station, int tab, string shown, Action<ModuleWindow> then = null)
         {
             using (ModuleWindow w = new ModuleWindow(station, "5:14=2150"))
             {
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = tab;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 TextBox day = w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp");
                 // The box sits on the tab that loads it, and the tabs leave the menu free.
                 Assert.True(tabs.SelectedTab.Contains(day));
@@ -51,13 +50,16 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetDayHeatingTemp", "Leave", EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number"));
+                if (then != null)
+                    then(w);
             }
         }
 
         [Fact]
         public void Form_id_0504_fw_0100_ShowsAndWritesDayHeatingTemperature()
         {
-            DayHeatingOf("5:0504:0100", 4, "21.50");
+            // Its five menu entries fit the menu strip: the last one is shown.
+            DayHeatingOf("5:0504:0100", 4, "21.50", w => Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement));
         }
 
         [Fact]
@@ -70,10 +72,8 @@ namespace Caldelio.Tests
                 w.Read();
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 4;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("21.50", w.Get<TextBox>("Tb_Temperature_SetDayHeatingTemp").Text);
                 w.Get<CheckBox>("Chb_EditModes_DayTemp").Checked = true;
-                w.Raise("Chb_EditModes_DayTemp", "CheckedChanged", EventArgs.Empty);
                 Assert.True(Written(w, "write 44..44 = 0x0003"));
                 // P band in tenths to register 26: 12.5 gives 125.
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";

@@ -99,7 +99,6 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("FFFF", w.Get<Label>("LbHexValueAI2").Text);
                 w.Get<ComboBox>("CbRangeAI1").SelectedIndex = 1;
-                w.Raise("CbRangeAI1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.True(Logged(w, "write 1101..1101 = 0xAAAB"));
 
                 // A new address above 255 is put back and not written.

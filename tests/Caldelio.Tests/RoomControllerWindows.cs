@@ -188,7 +188,6 @@ namespace Caldelio.Tests
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 TabControl tabs = w.Get<TabControl>("tabControl1");
                 tabs.SelectedIndex = 4;
-                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("Regulation enable", w.Get<ComboBox>("CbInputsDI1regulationDI1").Text);
                 Assert.Equal("Window", w.Get<ComboBox>("CbInputsDI1meaningDI1").Text);
 

@@ -68,6 +68,8 @@ namespace Caldelio.Tests
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
+                // The menu wraps: its last entry is shown, not left out for want of room.
+                Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
             }
         }
 
@@ -132,6 +134,8 @@ namespace Caldelio.Tests
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
+                // The menu wraps: its last entry is shown, not left out for want of room.
+                Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
             }
         }
 
