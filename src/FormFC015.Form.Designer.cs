@@ -3869,75 +3869,77 @@ namespace Caldelio
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mainToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.toolsToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.createRegisterFileToolStripMenuItem,
-            this.openSettingFileToolStripMenuItem,
-            this.timeScheduleToolStripMenuItem,
-            this.refreshToolStripMenuItem,
-            this.sWResetToolStripMenuItem});
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 355;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // mainToolStripMenuItem
             // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
             this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
-            this.mainToolStripMenuItem.Text = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Text = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // createRegisterFileToolStripMenuItem
             // 
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
-            this.createRegisterFileToolStripMenuItem.Text = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create Register File";
             this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
             // 
             // openSettingFileToolStripMenuItem
             // 
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
-            this.openSettingFileToolStripMenuItem.Text = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open Setting File";
             this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // timeScheduleToolStripMenuItem
             // 
             this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
-            this.timeScheduleToolStripMenuItem.Text = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Text = "Time Schedule";
             this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // sWResetToolStripMenuItem
             // 
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "SW Reset";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // statusStrip1
