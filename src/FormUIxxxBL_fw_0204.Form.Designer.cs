@@ -292,6 +292,13 @@ namespace Caldelio
             this.PanelDO1 = new System.Windows.Forms.Panel();
             this.Gb_Digital_DigitalOutputs = new System.Windows.Forms.GroupBox();
             this.Gbox_Digital = new System.Windows.Forms.GroupBox();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.PanelLatchDI1 = new System.Windows.Forms.Panel();
             this.PanelLatchDI2 = new System.Windows.Forms.Panel();
             this.TbAddress = new System.Windows.Forms.TextBox();
@@ -352,7 +359,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -515,25 +529,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.PictureInit);
             this.TPSettings.Controls.Add(this.PictureWriteLock);
@@ -572,6 +567,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.BtInitialization);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
@@ -581,20 +578,48 @@ namespace Caldelio
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
             // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 628);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(790, 71);
+            this.GbQuickEditMode.TabIndex = 322;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 705);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(790, 97);
+            this.GbInstantEdit.TabIndex = 323;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
+            // 
             // TPModes
             // 
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
             this.TPModes.Controls.Add(this.ChbModesPresenceAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceVacation);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TPModes.Controls.Add(this.CbModesDaynightmode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.CbModesPresencemode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
@@ -603,27 +628,13 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
             this.TPModes.Controls.Add(this.CbModesHeatCool);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolOff);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TPModes.Controls.Add(this.CbModesFan);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesPresenceComfort);
@@ -654,16 +665,16 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
             this.TPModes.Controls.Add(this.CbModesUserPatern3);
             this.TPModes.Controls.Add(this.CbModesUserPatern4);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
@@ -672,6 +683,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
+            this.GbModesPresence.TabIndex = 317;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
+            this.GbModesDayNight.TabIndex = 318;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.TabIndex = 319;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.TabIndex = 320;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.TabIndex = 321;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -903,6 +987,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
@@ -931,7 +1019,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetParty
             // 
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 6);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(474, 19);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetParty.TabIndex = 24;
@@ -949,7 +1037,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetAuto
             // 
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(326, 6);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetAuto.TabIndex = 26;
@@ -967,7 +1055,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetVacation
             // 
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(646, 6);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(6, 45);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetVacation.TabIndex = 28;
@@ -976,6 +1064,10 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 32);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
@@ -984,7 +1076,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(166, 32);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 30;
@@ -993,7 +1085,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 32);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(162, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 31;
@@ -1002,7 +1094,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayManual
             // 
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(486, 32);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(318, 19);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 32;
@@ -1011,7 +1103,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_NightManual
             // 
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(646, 32);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(474, 19);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 33;
@@ -1020,7 +1112,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Off
             // 
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 58);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(630, 19);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Off.TabIndex = 34;
@@ -1029,7 +1121,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Automode
             // 
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(166, 58);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Automode.TabIndex = 35;
@@ -1047,6 +1139,10 @@ namespace Caldelio
             // 
             // CbModesPresencemode
             // 
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesPresencemode.Location = new System.Drawing.Point(486, 58);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
@@ -1109,7 +1205,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Holiday
             // 
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 110);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(162, 45);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 44;
@@ -1118,7 +1214,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetComfort
             // 
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(166, 110);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 45;
@@ -1127,7 +1223,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetStandby
             // 
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(326, 110);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(162, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetStandby.TabIndex = 46;
@@ -1136,7 +1232,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetOff
             // 
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(486, 110);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(318, 19);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetOff.TabIndex = 47;
@@ -1145,6 +1241,10 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesHeatCool.Location = new System.Drawing.Point(646, 110);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
@@ -1153,7 +1253,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetOff
             // 
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 136);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 49;
@@ -1162,7 +1262,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetHeatonly
             // 
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(166, 136);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(162, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 50;
@@ -1171,7 +1271,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetCoolonly
             // 
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(326, 136);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(318, 19);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 51;
@@ -1180,7 +1280,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetFanonly
             // 
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(486, 136);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(474, 19);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetFanonly.TabIndex = 52;
@@ -1189,7 +1289,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetAuto
             // 
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(646, 136);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetAuto.TabIndex = 53;
@@ -1243,6 +1343,10 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesFan.Location = new System.Drawing.Point(6, 188);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
@@ -1251,7 +1355,7 @@ namespace Caldelio
             // 
             // RbModesFanSetAuto
             // 
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(166, 188);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 60;
@@ -1260,7 +1364,7 @@ namespace Caldelio
             // 
             // RbModesFanSetOff
             // 
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(326, 188);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(162, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetOff.TabIndex = 61;
@@ -1269,7 +1373,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan1
             // 
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(486, 188);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(318, 19);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan1.TabIndex = 62;
@@ -1278,7 +1382,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan2
             // 
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(646, 188);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(474, 19);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan2.TabIndex = 63;
@@ -1287,7 +1391,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan3
             // 
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 214);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(630, 19);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan3.TabIndex = 64;
@@ -1377,6 +1481,10 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 266);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
@@ -1385,6 +1493,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Time
             // 
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Time.Location = new System.Drawing.Point(166, 266);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
@@ -1393,6 +1505,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(326, 266);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
@@ -1401,6 +1517,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Humidity
             // 
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(486, 266);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
@@ -1409,6 +1529,10 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(646, 266);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
@@ -1417,6 +1541,10 @@ namespace Caldelio
             // 
             // Cb_Modes_NightTemp
             // 
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 292);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
@@ -1425,6 +1553,10 @@ namespace Caldelio
             // 
             // Cb_Modes_OutsideTemp
             // 
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(166, 292);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
@@ -1433,6 +1565,10 @@ namespace Caldelio
             // 
             // Cb_Modes_DHWTemp
             // 
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(326, 292);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
@@ -1441,6 +1577,10 @@ namespace Caldelio
             // 
             // Cb_Modes_HeatingCurve
             // 
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(486, 292);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
@@ -1501,6 +1641,10 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
+            this.CbModesUserPaternEnable.FormattingEnabled = true;
+            this.CbModesUserPaternEnable.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
@@ -1509,7 +1653,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 90;
@@ -1518,7 +1662,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(162, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 91;
@@ -1527,7 +1671,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(318, 19);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 92;
@@ -1536,7 +1680,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(474, 19);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 93;
@@ -1545,7 +1689,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(630, 19);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 94;
@@ -1708,6 +1852,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
@@ -1784,6 +1932,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
@@ -1861,6 +2013,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
@@ -1909,6 +2065,10 @@ namespace Caldelio
             // 
             // Cb_CO2_OperationMode
             // 
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "%",
+            "ppm"});
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -1927,6 +2087,12 @@ namespace Caldelio
             // 
             // Cb_CO2_DO1settings
             // 
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2stat",
+            "Thermostat",
+            "Hygrostat"});
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
@@ -2045,6 +2211,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.FormattingEnabled = true;
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
@@ -2053,6 +2223,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.FormattingEnabled = true;
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
@@ -2061,6 +2235,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.FormattingEnabled = true;
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
@@ -2109,6 +2287,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.FormattingEnabled = true;
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(326, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
@@ -2145,6 +2327,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_OfflineAction
             // 
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -2153,6 +2340,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
+            this.Cb_Digital_DO2_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -2161,6 +2353,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_StartAction
             // 
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(486, 6);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -2169,6 +2366,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_StartAction
             // 
+            this.Cb_Digital_DO2_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -2243,6 +2445,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -2251,6 +2458,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
@@ -2456,6 +2667,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
@@ -2464,6 +2679,11 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Odd",
+            "None"});
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
@@ -2472,6 +2692,10 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(166, 6);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
@@ -2711,7 +2935,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(326, 136);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 225;
@@ -2720,7 +2944,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 226;
@@ -2729,7 +2953,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(646, 136);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 227;
@@ -2738,7 +2962,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 228;
@@ -2747,7 +2971,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 229;
@@ -2756,7 +2980,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 230;
@@ -2765,7 +2989,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 231;
@@ -2774,7 +2998,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 232;
@@ -2783,7 +3007,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Humidity
             // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 233;
@@ -2792,7 +3016,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 234;
@@ -2801,7 +3025,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 235;
@@ -2810,7 +3034,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 236;
@@ -2819,7 +3043,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(646, 188);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 237;
@@ -2828,7 +3052,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 214);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 238;
@@ -2837,7 +3061,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote0
             // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(166, 214);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(318, 45);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 239;
@@ -2846,7 +3070,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote1
             // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(474, 45);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 240;
@@ -2855,7 +3079,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote2
             // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(630, 45);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 241;
@@ -2864,7 +3088,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote3
             // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 71);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 242;
@@ -2873,7 +3097,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote4
             // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(162, 71);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 243;
@@ -2932,6 +3156,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(486, 326);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -3404,6 +3638,10 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 32);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -3625,8 +3863,22 @@ namespace Caldelio
             this.TPDigital.PerformLayout();
             this.TPSettings.ResumeLayout(false);
             this.TPSettings.PerformLayout();
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
             this.TPModes.PerformLayout();
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
             this.tabControl2.ResumeLayout(false);
@@ -3936,6 +4188,13 @@ namespace Caldelio
         private System.Windows.Forms.Panel PanelDO1;
         private System.Windows.Forms.GroupBox Gb_Digital_DigitalOutputs;
         private System.Windows.Forms.GroupBox Gbox_Digital;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.Panel PanelLatchDI1;
         private System.Windows.Forms.Panel PanelLatchDI2;
         private System.Windows.Forms.TextBox TbAddress;

@@ -275,6 +275,13 @@ namespace Caldelio
             this.PanelLatchDI2 = new System.Windows.Forms.Panel();
             this.Panel_DI1 = new System.Windows.Forms.Panel();
             this.GbCO2 = new System.Windows.Forms.GroupBox();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPCO2 = new System.Windows.Forms.TabPage();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.TbAddress = new System.Windows.Forms.TextBox();
@@ -358,7 +365,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -530,25 +544,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.GbKnobSettings);
             this.TPSettings.Controls.Add(this.PictureInit);
             this.TPSettings.Controls.Add(this.PictureWriteLock);
@@ -590,6 +585,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.pictureBox1);
             this.TPSettings.Controls.Add(this.BtInitialization);
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
@@ -598,6 +595,43 @@ namespace Caldelio
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 706);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(790, 71);
+            this.GbQuickEditMode.TabIndex = 333;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 783);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(790, 97);
+            this.GbInstantEdit.TabIndex = 334;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TPModes
             // 
@@ -611,25 +645,13 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_TPG);
             this.TPModes.Controls.Add(this.Cb_Modes_Time);
             this.TPModes.Controls.Add(this.CbModesPresencemode);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
             this.TPModes.Controls.Add(this.ChbModesPresenceComfort);
             this.TPModes.Controls.Add(this.ChbModesPresenceStandby);
             this.TPModes.Controls.Add(this.ChbModesPresenceOff);
             this.TPModes.Controls.Add(this.ChbModesPresenceParty);
             this.TPModes.Controls.Add(this.ChbModesPresenceAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceVacation);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TPModes.Controls.Add(this.CbModesDaynightmode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
@@ -637,24 +659,13 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.CbModesHeatCool);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolOff);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TPModes.Controls.Add(this.CbModesFan);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesFanMan1);
@@ -672,16 +683,16 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
             this.TPModes.Controls.Add(this.CbModesUserPatern3);
             this.TPModes.Controls.Add(this.CbModesUserPatern4);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
@@ -690,6 +701,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 448);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
+            this.GbModesPresence.TabIndex = 328;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 525);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
+            this.GbModesDayNight.TabIndex = 329;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 602);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.TabIndex = 330;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 653);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.TabIndex = 331;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 704);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.TabIndex = 332;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -894,6 +978,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.FormattingEnabled = true;
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
@@ -902,6 +990,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.FormattingEnabled = true;
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
@@ -910,6 +1002,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.FormattingEnabled = true;
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 6);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
@@ -968,6 +1064,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.FormattingEnabled = true;
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(646, 32);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
@@ -984,6 +1084,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_OfflineAction
             // 
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -992,6 +1097,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
+            this.Cb_Digital_DO2_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -1000,6 +1110,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_StartAction
             // 
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(486, 6);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1008,6 +1123,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_StartAction
             // 
+            this.Cb_Digital_DO2_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(646, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1082,6 +1202,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(486, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1090,6 +1215,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
@@ -1251,6 +1380,15 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.FormattingEnabled = true;
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(486, 6);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -1293,6 +1431,11 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Odd",
+            "None"});
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(646, 32);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
@@ -1301,6 +1444,10 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(6, 58);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
@@ -1540,7 +1687,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 95;
@@ -1549,7 +1696,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 96;
@@ -1558,7 +1705,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 97;
@@ -1567,7 +1714,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(646, 188);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 98;
@@ -1576,7 +1723,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 214);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 99;
@@ -1585,7 +1732,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(166, 214);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 100;
@@ -1594,7 +1741,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 101;
@@ -1603,7 +1750,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 102;
@@ -1612,7 +1759,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Humidity
             // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 103;
@@ -1621,7 +1768,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 104;
@@ -1630,7 +1777,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(166, 240);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 105;
@@ -1639,7 +1786,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(326, 240);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 106;
@@ -1648,7 +1795,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(486, 240);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 107;
@@ -1657,7 +1804,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(646, 240);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 108;
@@ -1666,7 +1813,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote0
             // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 266);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(318, 45);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 109;
@@ -1675,7 +1822,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote1
             // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(166, 266);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(474, 45);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 110;
@@ -1684,7 +1831,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote2
             // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(326, 266);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(630, 45);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 111;
@@ -1693,7 +1840,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote3
             // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(486, 266);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 71);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 112;
@@ -1702,7 +1849,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote4
             // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(646, 266);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(162, 71);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 113;
@@ -1782,6 +1929,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(6, 404);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -2202,6 +2359,10 @@ namespace Caldelio
             // 
             // Cb_CO2_OperationMode
             // 
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "%",
+            "ppm"});
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(6, 32);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -2220,6 +2381,12 @@ namespace Caldelio
             // 
             // Cb_CO2_DO1settings
             // 
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2stat",
+            "Thermostat",
+            "Hygrostat"});
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(326, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
@@ -2265,6 +2432,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
+            this.Cb_Modes_Remote4.FormattingEnabled = true;
+            this.Cb_Modes_Remote4.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 344);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
@@ -2377,6 +2548,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
+            this.Cb_Modes_Remote0.FormattingEnabled = true;
+            this.Cb_Modes_Remote0.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 344);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
@@ -2423,6 +2598,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
+            this.Cb_Modes_Remote1.FormattingEnabled = true;
+            this.Cb_Modes_Remote1.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 344);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
@@ -2499,6 +2678,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
+            this.Cb_Modes_Remote2.FormattingEnabled = true;
+            this.Cb_Modes_Remote2.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 344);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
@@ -2576,6 +2759,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
+            this.Cb_Modes_Remote3.FormattingEnabled = true;
+            this.Cb_Modes_Remote3.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 344);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
@@ -2644,6 +2831,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
+            this.Cb_Modes_Temp.FormattingEnabled = true;
+            this.Cb_Modes_Temp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Temp.Location = new System.Drawing.Point(6, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
@@ -2652,6 +2843,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Humidity
             // 
+            this.Cb_Modes_Humidity.FormattingEnabled = true;
+            this.Cb_Modes_Humidity.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Humidity.Location = new System.Drawing.Point(166, 6);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(150, 20);
@@ -2660,6 +2855,10 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
+            this.Cb_Modes_DayTemp.FormattingEnabled = true;
+            this.Cb_Modes_DayTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(326, 6);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
@@ -2668,6 +2867,10 @@ namespace Caldelio
             // 
             // Cb_Modes_NightTemp
             // 
+            this.Cb_Modes_NightTemp.FormattingEnabled = true;
+            this.Cb_Modes_NightTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(486, 6);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
@@ -2676,6 +2879,10 @@ namespace Caldelio
             // 
             // Cb_Modes_OutsideTemp
             // 
+            this.Cb_Modes_OutsideTemp.FormattingEnabled = true;
+            this.Cb_Modes_OutsideTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(646, 6);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
@@ -2684,6 +2891,10 @@ namespace Caldelio
             // 
             // Cb_Modes_DHWTemp
             // 
+            this.Cb_Modes_DHWTemp.FormattingEnabled = true;
+            this.Cb_Modes_DHWTemp.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
@@ -2692,6 +2903,10 @@ namespace Caldelio
             // 
             // Cb_Modes_HeatingCurve
             // 
+            this.Cb_Modes_HeatingCurve.FormattingEnabled = true;
+            this.Cb_Modes_HeatingCurve.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(166, 32);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
@@ -2700,6 +2915,10 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
+            this.Cb_Modes_TPG.FormattingEnabled = true;
+            this.Cb_Modes_TPG.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_TPG.Location = new System.Drawing.Point(326, 32);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
@@ -2708,6 +2927,10 @@ namespace Caldelio
             // 
             // Cb_Modes_Time
             // 
+            this.Cb_Modes_Time.FormattingEnabled = true;
+            this.Cb_Modes_Time.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.Cb_Modes_Time.Location = new System.Drawing.Point(486, 32);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
@@ -2716,6 +2939,10 @@ namespace Caldelio
             // 
             // CbModesPresencemode
             // 
+            this.CbModesPresencemode.FormattingEnabled = true;
+            this.CbModesPresencemode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesPresencemode.Location = new System.Drawing.Point(646, 32);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
@@ -2724,7 +2951,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetComfort
             // 
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 58);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 229;
@@ -2733,7 +2960,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetStandby
             // 
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(166, 58);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(162, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetStandby.TabIndex = 230;
@@ -2742,7 +2969,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetOff
             // 
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(326, 58);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(318, 19);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetOff.TabIndex = 231;
@@ -2751,7 +2978,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetParty
             // 
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(486, 58);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(474, 19);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetParty.TabIndex = 232;
@@ -2805,7 +3032,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetAuto
             // 
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(646, 84);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetAuto.TabIndex = 238;
@@ -2823,7 +3050,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetVacation
             // 
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(166, 110);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(6, 45);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetVacation.TabIndex = 240;
@@ -2832,6 +3059,10 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
+            this.CbModesDaynightmode.FormattingEnabled = true;
+            this.CbModesDaynightmode.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesDaynightmode.Location = new System.Drawing.Point(326, 110);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
@@ -2840,7 +3071,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(486, 110);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 242;
@@ -2849,7 +3080,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(646, 110);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(162, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 243;
@@ -2858,7 +3089,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayManual
             // 
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 136);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(318, 19);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 244;
@@ -2867,7 +3098,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_NightManual
             // 
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 136);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(474, 19);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 245;
@@ -2876,7 +3107,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Off
             // 
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 136);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(630, 19);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Off.TabIndex = 246;
@@ -2885,7 +3116,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Automode
             // 
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Automode.TabIndex = 247;
@@ -2957,7 +3188,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Holiday
             // 
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(162, 45);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 255;
@@ -2966,6 +3197,10 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
+            this.CbModesHeatCool.FormattingEnabled = true;
+            this.CbModesHeatCool.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesHeatCool.Location = new System.Drawing.Point(326, 188);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(150, 20);
@@ -2974,7 +3209,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetOff
             // 
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(486, 188);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 257;
@@ -2983,7 +3218,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetHeatonly
             // 
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(646, 188);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(162, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 258;
@@ -2992,7 +3227,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetCoolonly
             // 
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 214);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(318, 19);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 259;
@@ -3001,7 +3236,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetFanonly
             // 
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(166, 214);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(474, 19);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetFanonly.TabIndex = 260;
@@ -3010,7 +3245,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetAuto
             // 
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(326, 214);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetAuto.TabIndex = 261;
@@ -3064,6 +3299,10 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
+            this.CbModesFan.FormattingEnabled = true;
+            this.CbModesFan.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesFan.Location = new System.Drawing.Point(486, 240);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
@@ -3072,7 +3311,7 @@ namespace Caldelio
             // 
             // RbModesFanSetAuto
             // 
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(646, 240);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 268;
@@ -3081,7 +3320,7 @@ namespace Caldelio
             // 
             // RbModesFanSetOff
             // 
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 266);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(162, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetOff.TabIndex = 269;
@@ -3090,7 +3329,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan1
             // 
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(166, 266);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(318, 19);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan1.TabIndex = 270;
@@ -3099,7 +3338,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan2
             // 
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(326, 266);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(474, 19);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan2.TabIndex = 271;
@@ -3108,7 +3347,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan3
             // 
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 266);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(630, 19);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan3.TabIndex = 272;
@@ -3214,6 +3453,10 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
+            this.CbModesUserPaternEnable.FormattingEnabled = true;
+            this.CbModesUserPaternEnable.Items.AddRange(new object[] {
+            "Disabled",
+            "Enabled"});
             this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 370);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
@@ -3222,7 +3465,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 370);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 285;
@@ -3231,7 +3474,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 370);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(162, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 286;
@@ -3240,7 +3483,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 370);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(318, 19);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 287;
@@ -3249,7 +3492,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 370);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(474, 19);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 288;
@@ -3258,7 +3501,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 396);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(630, 19);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 289;
@@ -3526,6 +3769,10 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 58);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -3658,8 +3905,22 @@ namespace Caldelio
             this.TPDigital.PerformLayout();
             this.TPSettings.ResumeLayout(false);
             this.TPSettings.PerformLayout();
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
             this.TPModes.PerformLayout();
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
             this.tabControl2.ResumeLayout(false);
@@ -3954,6 +4215,13 @@ namespace Caldelio
         private System.Windows.Forms.Panel PanelLatchDI2;
         private System.Windows.Forms.Panel Panel_DI1;
         private System.Windows.Forms.GroupBox GbCO2;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TPCO2;
         private System.Windows.Forms.TabPage TPBL;
         private System.Windows.Forms.TextBox TbAddress;

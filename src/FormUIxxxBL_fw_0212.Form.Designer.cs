@@ -315,6 +315,13 @@ namespace Caldelio
             this.TPCO2 = new System.Windows.Forms.TabPage();
             this.TPBL = new System.Windows.Forms.TabPage();
             this.GbAI = new System.Windows.Forms.GroupBox();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPAI = new System.Windows.Forms.TabPage();
             this.Panel_PIR = new System.Windows.Forms.Panel();
             this.TbAddress = new System.Windows.Forms.TextBox();
@@ -366,7 +373,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -536,25 +550,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
             this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
@@ -604,6 +599,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.BtTimeSchedule);
             this.TPSettings.Controls.Add(this.pictureBox2);
             this.TPSettings.Controls.Add(this.pictureBox1);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.AutoScroll = true;
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
@@ -612,6 +609,43 @@ namespace Caldelio
             this.TPSettings.TabIndex = 4;
             this.TPSettings.Text = "TPSettings";
             this.TPSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 706);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(790, 71);
+            this.GbQuickEditMode.TabIndex = 336;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 783);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(790, 97);
+            this.GbInstantEdit.TabIndex = 337;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TPModes
             // 
@@ -635,19 +669,12 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChbModesPresenceAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceVacation);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesFanMan1);
@@ -658,38 +685,22 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote0);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote1);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
             this.TPModes.Controls.Add(this.CbModesUserPatern3);
             this.TPModes.Controls.Add(this.CbModesUserPatern4);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.AutoScroll = true;
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
@@ -698,6 +709,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 5;
             this.TPModes.Text = "TPModes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 422);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(790, 71);
+            this.GbModesPresence.TabIndex = 331;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 499);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(790, 71);
+            this.GbModesDayNight.TabIndex = 332;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 576);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(790, 45);
+            this.GbModesHeatCool.TabIndex = 333;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 627);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(790, 45);
+            this.GbModesFan.TabIndex = 334;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 678);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(790, 45);
+            this.GbModesUserPatern.TabIndex = 335;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -1252,7 +1336,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(166, 344);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 56;
@@ -1268,7 +1352,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(326, 344);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(162, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 58;
@@ -1284,7 +1368,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(486, 344);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(318, 19);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 60;
@@ -1300,7 +1384,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(646, 344);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(474, 19);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 62;
@@ -1316,7 +1400,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 370);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(630, 19);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 64;
@@ -1364,6 +1448,10 @@ namespace Caldelio
             // 
             // Cb_CO2_OperationMode
             // 
+            this.Cb_CO2_OperationMode.FormattingEnabled = true;
+            this.Cb_CO2_OperationMode.Items.AddRange(new object[] {
+            "%",
+            "ppm"});
             this.Cb_CO2_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_CO2_OperationMode.Name = "Cb_CO2_OperationMode";
             this.Cb_CO2_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -1382,6 +1470,12 @@ namespace Caldelio
             // 
             // Cb_CO2_DO1settings
             // 
+            this.Cb_CO2_DO1settings.FormattingEnabled = true;
+            this.Cb_CO2_DO1settings.Items.AddRange(new object[] {
+            "Remote",
+            "CO2stat",
+            "Thermostat",
+            "Hygrostat"});
             this.Cb_CO2_DO1settings.Location = new System.Drawing.Point(166, 32);
             this.Cb_CO2_DO1settings.Name = "Cb_CO2_DO1settings";
             this.Cb_CO2_DO1settings.Size = new System.Drawing.Size(150, 20);
@@ -1508,6 +1602,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.FormattingEnabled = true;
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
@@ -1516,6 +1614,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.FormattingEnabled = true;
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
@@ -1524,6 +1626,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.FormattingEnabled = true;
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
@@ -1592,6 +1698,10 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.FormattingEnabled = true;
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(646, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
@@ -1600,6 +1710,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
+            this.Cb_Digital_DO2_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(6, 6);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -1608,6 +1723,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_StartAction
             // 
+            this.Cb_Digital_DO2_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO2_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(166, 6);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1616,6 +1736,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(326, 6);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1659,6 +1784,11 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Log(0)",
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(326, 32);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
@@ -1667,6 +1797,10 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
+            this.Cb_Digital_LatchStatePUSHEnabled.FormattingEnabled = true;
+            this.Cb_Digital_LatchStatePUSHEnabled.Items.AddRange(new object[] {
+            "Log(1)",
+            "Disabled"});
             this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(486, 32);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
@@ -1675,6 +1809,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_StartAction
             // 
+            this.Cb_Digital_DO1_StartAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_StartAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(646, 32);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
@@ -1683,6 +1822,11 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_OfflineAction
             // 
+            this.Cb_Digital_DO1_OfflineAction.FormattingEnabled = true;
+            this.Cb_Digital_DO1_OfflineAction.Items.AddRange(new object[] {
+            "Relay On",
+            "Relay Off",
+            "None"});
             this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
@@ -1937,6 +2081,15 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.FormattingEnabled = true;
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 6);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -2163,7 +2316,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 163;
@@ -2172,7 +2325,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(166, 162);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 164;
@@ -2181,7 +2334,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 165;
@@ -2190,7 +2343,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(486, 162);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 166;
@@ -2199,7 +2352,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(646, 162);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 167;
@@ -2208,7 +2361,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 188);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 168;
@@ -2217,7 +2370,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(166, 188);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 169;
@@ -2226,7 +2379,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(326, 188);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 170;
@@ -2235,7 +2388,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Humidity
             // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(486, 188);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 171;
@@ -2244,7 +2397,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(646, 188);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 172;
@@ -2253,7 +2406,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 214);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 173;
@@ -2262,7 +2415,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(166, 214);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(630, 19);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 174;
@@ -2271,7 +2424,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(326, 214);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 175;
@@ -2280,7 +2433,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(486, 214);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 176;
@@ -2289,7 +2442,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote0
             // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(646, 214);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(318, 45);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 177;
@@ -2298,7 +2451,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote1
             // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 240);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(474, 45);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 178;
@@ -2307,7 +2460,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote2
             // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(166, 240);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(630, 45);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 179;
@@ -2316,7 +2469,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote3
             // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(326, 240);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 71);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 180;
@@ -2325,7 +2478,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote4
             // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(486, 240);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(162, 71);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 181;
@@ -2379,6 +2532,11 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
+            this.Cb_Settings_SerialPort_Parity.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort_Parity.Items.AddRange(new object[] {
+            "Even",
+            "Odd",
+            "None"});
             this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(646, 266);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
@@ -2387,6 +2545,10 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
+            this.Cb_Settings_SerialPort__StopBits.FormattingEnabled = true;
+            this.Cb_Settings_SerialPort__StopBits.Items.AddRange(new object[] {
+            "Two",
+            "One"});
             this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(6, 292);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
@@ -2493,6 +2655,16 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.FormattingEnabled = true;
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(646, 404);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -2813,6 +2985,10 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
+            this.Cb_Temperature_OperationMode.FormattingEnabled = true;
+            this.Cb_Temperature_OperationMode.Items.AddRange(new object[] {
+            "°C",
+            "°F"});
             this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(646, 6);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
@@ -3262,7 +3438,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 110);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 290;
@@ -3278,7 +3454,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 110);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(162, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 292;
@@ -3294,7 +3470,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayManual
             // 
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(646, 110);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(318, 19);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 294;
@@ -3310,7 +3486,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_NightManual
             // 
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 136);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(474, 19);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 296;
@@ -3326,7 +3502,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Off
             // 
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(486, 136);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(630, 19);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Off.TabIndex = 298;
@@ -3342,7 +3518,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Automode
             // 
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 162);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Automode.TabIndex = 300;
@@ -3358,7 +3534,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Holiday
             // 
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(326, 162);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(162, 45);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 302;
@@ -3446,7 +3622,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetComfort
             // 
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(486, 214);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 313;
@@ -3454,7 +3630,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetStandby
             // 
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(646, 214);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(162, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetStandby.TabIndex = 314;
@@ -3462,7 +3638,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetOff
             // 
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 240);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(318, 19);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetOff.TabIndex = 315;
@@ -3470,7 +3646,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetParty
             // 
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(166, 240);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(474, 19);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetParty.TabIndex = 316;
@@ -3478,7 +3654,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetAuto
             // 
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(326, 240);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetAuto.TabIndex = 317;
@@ -3486,7 +3662,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetVacation
             // 
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(486, 240);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(6, 45);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetVacation.TabIndex = 318;
@@ -3494,7 +3670,7 @@ namespace Caldelio
             // 
             // RbModesFanSetAuto
             // 
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(646, 240);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 319;
@@ -3502,7 +3678,7 @@ namespace Caldelio
             // 
             // RbModesFanSetOff
             // 
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 266);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(162, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetOff.TabIndex = 320;
@@ -3510,7 +3686,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan1
             // 
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(166, 266);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(318, 19);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan1.TabIndex = 321;
@@ -3518,7 +3694,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan2
             // 
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(326, 266);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(474, 19);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan2.TabIndex = 322;
@@ -3526,7 +3702,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan3
             // 
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(486, 266);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(630, 19);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan3.TabIndex = 323;
@@ -3534,7 +3710,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetOff
             // 
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(646, 266);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 324;
@@ -3542,7 +3718,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetHeatonly
             // 
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 292);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(162, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 325;
@@ -3550,7 +3726,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetCoolonly
             // 
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(166, 292);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(318, 19);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 326;
@@ -3558,7 +3734,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetFanonly
             // 
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(326, 292);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(474, 19);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetFanonly.TabIndex = 327;
@@ -3566,7 +3742,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetAuto
             // 
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(486, 292);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(630, 19);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetAuto.TabIndex = 328;
@@ -3688,8 +3864,22 @@ namespace Caldelio
             this.TPDigital.PerformLayout();
             this.TPSettings.ResumeLayout(false);
             this.TPSettings.PerformLayout();
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
             this.TPModes.PerformLayout();
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPSymbolControl.PerformLayout();
             this.tabControl2.ResumeLayout(false);
@@ -4024,6 +4214,13 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TPCO2;
         private System.Windows.Forms.TabPage TPBL;
         private System.Windows.Forms.GroupBox GbAI;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TPAI;
         private System.Windows.Forms.Panel Panel_PIR;
         private System.Windows.Forms.TextBox TbAddress;

@@ -8,16 +8,20 @@ namespace Caldelio.Tests
     /// User interface windows UIxxxBL (display and graph) opened from the channel window against
     /// the device stand-in: the uptime in the status bar, a set temperature written with Return,
     /// and a value out of range refused; where issue 25 names another box or list of the window,
-    /// that one too.
+    /// that one too; on a few, an entry chosen from a list or a radio clicked in a mode group
+    /// reaches the stand-in.
     /// </summary>
     [Collection("ui")]
     public class UIxxxBLWindows
     {
         static KeyEventArgs Return = new KeyEventArgs(Keys.Return);
 
-        static void ShowsUptimeAndWritesTemperature(string form, string firmware, string box, string write, Action<ModuleWindow> then = null)
+        static void ShowsUptimeAndWritesTemperature(string form, string firmware, string box, string write, Action<ModuleWindow> then = null, params string[] registers)
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs(form, "5:0900:" + firmware, "5:1000=1234", "5:1001=1"))
+            string[] station = new string[] { "5:0900:" + firmware, "5:1000=1234", "5:1001=1" };
+            Array.Resize(ref station, 3 + registers.Length);
+            registers.CopyTo(station, 3);
+            using (ModuleWindow w = ModuleWindow.OpenAs(form, station))
             {
                 // Up to three polling rounds, as the timers would run them (one round now and then
                 // showed no value in the whole suite).
@@ -79,7 +83,15 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0206_ShowsUptimeAndWritesOutsideTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0206", "00CE", "Tb_Temperature_SetOutsideTemp", "write 13..13 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0206", "00CE", "Tb_Temperature_SetOutsideTemp", "write 13..13 = 0x0866", w =>
+            {
+                // The backlight page selects its lists' entries by index (register 208, bit 1 set:
+                // LCD manual high); choosing "On" sets bit 0.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("Backlight");
+                Assert.Equal("Manual high", w.Get<ComboBox>("Cb_Backlight_LCD").Text);
+                w.Get<ComboBox>("Cb_Backlight_Mode").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 208..208 = 0x0003"));
+            }, "5:208=2");
         }
 
         [Fact]
@@ -103,14 +115,32 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0212_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "00D4", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
-                WritesOnReturn("Tb_CO2_CO2set", "800", "write 69..69 = 0x0320", "70000", "Only number (0 -> 65535)"));
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0212", "00D4", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                WritesOnReturn("Tb_CO2_CO2set", "800", "write 69..69 = 0x0320", "70000", "Only number (0 -> 65535)")(w);
+                // Two stop bits set bit 2 of register 4.
+                ComboBox stopBits = w.Get<ComboBox>("Cb_Settings_SerialPort__StopBits");
+                stopBits.SelectedIndex = stopBits.Items.IndexOf("Two");
+                Assert.True(w.Device.Logged("write 4..4 = 0x0004"));
+            });
         }
 
         [Fact]
         public void FormUIxxxBL_fw_0216_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0216", "00D8", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0216", "00D8", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
+            {
+                // Each mode keeps its own radio: presence comfort and day auto (register 19) and fan
+                // auto (register 20) show together, and a fan choice writes register 20 only.
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("TPModes");
+                Assert.True(w.Get<RadioButton>("RbModesPresenceSetComfort").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_Modes_DayNight_DayAuto").Checked);
+                Assert.True(w.Get<RadioButton>("RbModesFanSetAuto").Checked);
+                int presence = w.Device.Count("write 19..19");
+                w.Get<RadioButton>("RbModesFanSetOff").Checked = true;
+                Assert.True(w.Device.Logged("write 20..20 = 0x0002"));
+                Assert.Equal(presence, w.Device.Count("write 19..19"));
+            }, "5:19=0x0101", "5:20=1");
         }
 
         [Fact]
