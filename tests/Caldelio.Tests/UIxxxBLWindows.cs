@@ -160,13 +160,12 @@ namespace Caldelio.Tests
         public void FormUIxxxBL_fw_0221_ShowsUptimeAndWritesSetTemp()
         {
             // The set temperatures are read as one list of six registers (10 to 15).
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUIxxxBL_fw_0221", "5:0900:00DD", "5:11=-250", "5:14=4550"))
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866", w =>
             {
                 Assert.Equal("-2.50", w.Get<TextBox>("Tb_Temperature_SetDayTemp").Text);
                 Assert.Equal("45.50", w.Get<TextBox>("Tb_Temperature_SetDHWTemp").Text);
-            }
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0221", "00DD", "Tb_Temperature_SetTemp", "write 10..10 = 0x0866",
-                WritesOnReturn("Tb_Temperature_SetDayTemp", "22.5", "write 11..11 = 0x08CA", "250", "Only number (-199,99 -> +199,99)"));
+                WritesOnReturn("Tb_Temperature_SetDayTemp", "22.5", "write 11..11 = 0x08CA", "250", "Only number (-199,99 -> +199,99)")(w);
+            }, "5:11=-250", "5:14=4550");
         }
     }
 }
