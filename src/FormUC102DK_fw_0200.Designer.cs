@@ -104,14 +104,18 @@ namespace Caldelio
             this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
             this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
             this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.RbPmResidential = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
             this.RbTcRelative = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.RbValveExcerciseOff = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
-            this.ResetTempCorrectionDisable = new System.Windows.Forms.CheckBox();
+            this.ResetTempCorrectionDisable = new System.Windows.Forms.RadioButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
             this.RegulationTypePI = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
@@ -162,6 +166,14 @@ namespace Caldelio
             this.tabControl2.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -175,7 +187,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 312);
+            this.tabControl1.Size = new System.Drawing.Size(820, 317);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -199,15 +211,11 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.TbRTCDay);
             this.tabPage1.Controls.Add(this.TbRTCDate);
             this.tabPage1.Controls.Add(this.ChbSynchronizePCTime);
-            this.tabPage1.Controls.Add(this.groupBox10);
-            this.tabPage1.Controls.Add(this.groupBox9);
-            this.tabPage1.Controls.Add(this.groupBox13);
-            this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 286);
+            this.tabPage1.Size = new System.Drawing.Size(812, 291);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -227,15 +235,7 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.CbBaudrate);
             this.tabPage2.Controls.Add(this.PbMinSize);
             this.tabPage2.Controls.Add(this.GbInitialization);
-            this.tabPage2.Controls.Add(this.RbPmResidential);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage2.Controls.Add(this.RbTcRelative);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage2.Controls.Add(this.RbValveExcerciseOff);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
             this.tabPage2.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage2.Controls.Add(this.ResetTempCorrectionDisable);
-            this.tabPage2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
             this.tabPage2.Controls.Add(this.RegulationTypePI);
             this.tabPage2.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.tabPage2.Controls.Add(this.Tb_ControllerSettings_Pband);
@@ -248,10 +248,14 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
             this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
             this.tabPage2.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage2.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage2.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage2.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPage2.Controls.Add(this.groupBox2);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 286);
+            this.tabPage2.Size = new System.Drawing.Size(812, 291);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -272,7 +276,7 @@ namespace Caldelio
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 286);
+            this.tabPage3.Size = new System.Drawing.Size(812, 291);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -288,7 +292,7 @@ namespace Caldelio
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 286);
+            this.tabPage4.Size = new System.Drawing.Size(812, 291);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -303,7 +307,7 @@ namespace Caldelio
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 286);
+            this.tabPage5.Size = new System.Drawing.Size(812, 291);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -325,7 +329,7 @@ namespace Caldelio
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 286);
+            this.tabPage6.Size = new System.Drawing.Size(812, 291);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
@@ -334,45 +338,33 @@ namespace Caldelio
             // 
             this.tabControl2.Controls.Add(this.tabPage7);
             this.tabControl2.Controls.Add(this.tabPage8);
-            this.tabControl2.Location = new System.Drawing.Point(6, 196);
+            this.tabControl2.Location = new System.Drawing.Point(6, 110);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(800, 84);
+            this.tabControl2.Size = new System.Drawing.Size(800, 135);
             this.tabControl2.TabIndex = 114;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage7
             // 
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(792, 58);
+            this.tabPage7.Size = new System.Drawing.Size(792, 109);
             this.tabPage7.TabIndex = 0;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(792, 58);
+            this.tabPage8.Size = new System.Drawing.Size(792, 109);
             this.tabPage8.TabIndex = 1;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -558,6 +550,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 32);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -589,6 +589,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(6, 58);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -745,6 +754,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
@@ -752,6 +765,9 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
@@ -759,7 +775,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 55;
@@ -767,7 +783,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 56;
@@ -775,7 +791,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 57;
@@ -783,7 +799,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 58;
@@ -791,7 +807,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 59;
@@ -799,7 +815,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 60;
@@ -807,7 +823,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 61;
@@ -815,7 +831,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 62;
@@ -832,7 +848,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 64;
@@ -840,7 +856,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 65;
@@ -848,7 +864,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 66;
@@ -856,7 +872,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 67;
@@ -864,7 +880,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 68;
@@ -872,7 +888,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 69;
@@ -880,7 +896,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 70;
@@ -888,7 +904,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 71;
@@ -905,38 +921,61 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(486, 84);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(322, 97);
             this.groupBox10.TabIndex = 73;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(646, 84);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(338, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(322, 71);
             this.groupBox9.TabIndex = 74;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(6, 110);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(322, 97);
             this.groupBox13.TabIndex = 75;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(166, 110);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(338, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(322, 71);
             this.groupBox12.TabIndex = 76;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(166, 144);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
@@ -944,6 +983,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(326, 144);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
@@ -951,6 +993,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -958,14 +1003,28 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
             this.CbInputsNormalStateDI2.TabIndex = 80;
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 214);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 81;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(326, 58);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 19);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 81;
@@ -973,7 +1032,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 82;
@@ -981,15 +1040,26 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(646, 58);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 45);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 83;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(178, 214);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 84;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 84;
@@ -997,15 +1067,26 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(166, 84);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(6, 45);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 85;
             this.RbValveExcerciseOff.Text = "RbValveExcerciseOff";
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.RbValveExcerciseOff);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(350, 214);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 86;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 86;
@@ -1021,15 +1102,26 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 110);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 45);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 88;
             this.ResetTempCorrectionDisable.Text = "ResetTempCorrectionDisable";
             // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox2.Controls.Add(this.ResetTempCorrectionDisable);
+            this.groupBox2.Location = new System.Drawing.Point(522, 214);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(162, 71);
+            this.groupBox2.TabIndex = 89;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 89;
@@ -1278,6 +1370,14 @@ namespace Caldelio
             this.tabPage7.PerformLayout();
             this.tabPage8.ResumeLayout(false);
             this.tabPage8.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1367,7 +1467,7 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton RbValveExcerciseOff;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
-        private System.Windows.Forms.CheckBox ResetTempCorrectionDisable;
+        private System.Windows.Forms.RadioButton ResetTempCorrectionDisable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
         private System.Windows.Forms.CheckBox RegulationTypePI;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
@@ -1405,5 +1505,9 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
+        private System.Windows.Forms.GroupBox groupBox2;
     }
 }

@@ -144,15 +144,19 @@ namespace Caldelio
             this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabControl2 = new System.Windows.Forms.TabControl();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.RbPmResidential = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.RbTcRelative = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
             this.RbValveExcerciseOff = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
-            this.ResetTempCorrectionDisable = new System.Windows.Forms.CheckBox();
+            this.ResetTempCorrectionDisable = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
             this.RegulationTypePI = new System.Windows.Forms.CheckBox();
             this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
@@ -215,6 +219,14 @@ namespace Caldelio
             this.tabControl2.SuspendLayout();
             this.tabPage8.SuspendLayout();
             this.tabPage9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -229,16 +241,12 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 416);
+            this.tabControl1.Size = new System.Drawing.Size(820, 493);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.groupBox9);
-            this.tabPage1.Controls.Add(this.groupBox10);
-            this.tabPage1.Controls.Add(this.groupBox12);
-            this.tabPage1.Controls.Add(this.groupBox13);
             this.tabPage1.Controls.Add(this.toolStripStatusCOMMISSIONING);
             this.tabPage1.Controls.Add(this.btdi1);
             this.tabPage1.Controls.Add(this.btdi2);
@@ -256,7 +264,7 @@ namespace Caldelio
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 390);
+            this.tabPage1.Size = new System.Drawing.Size(812, 467);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -293,7 +301,7 @@ namespace Caldelio
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 390);
+            this.tabPage2.Size = new System.Drawing.Size(812, 467);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -315,15 +323,7 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage3.Controls.Add(this.RbPmResidential);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage3.Controls.Add(this.RbTcRelative);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPage3.Controls.Add(this.RbValveExcerciseOff);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage3.Controls.Add(this.ResetTempCorrectionDisable);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
             this.tabPage3.Controls.Add(this.RegulationTypePI);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Pband);
@@ -334,10 +334,14 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Disable);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_External);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPage3.Controls.Add(this.groupBox2);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 390);
+            this.tabPage3.Size = new System.Drawing.Size(812, 467);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -359,7 +363,7 @@ namespace Caldelio
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 390);
+            this.tabPage4.Size = new System.Drawing.Size(812, 467);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -374,7 +378,7 @@ namespace Caldelio
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 390);
+            this.tabPage5.Size = new System.Drawing.Size(812, 467);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -388,7 +392,7 @@ namespace Caldelio
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 390);
+            this.tabPage6.Size = new System.Drawing.Size(812, 467);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
@@ -410,7 +414,7 @@ namespace Caldelio
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 390);
+            this.tabPage7.Size = new System.Drawing.Size(812, 467);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -422,95 +426,106 @@ namespace Caldelio
             this.tabControl2.Location = new System.Drawing.Point(6, 196);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.Size = new System.Drawing.Size(800, 265);
             this.tabControl2.TabIndex = 151;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage8.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage8.Controls.Add(this.groupBox10);
+            this.tabPage8.Controls.Add(this.groupBox9);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(792, 162);
+            this.tabPage8.Size = new System.Drawing.Size(792, 239);
             this.tabPage8.TabIndex = 0;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage9.Controls.Add(this.pictureBox29);
-            this.tabPage9.Controls.Add(this.pictureBox28);
-            this.tabPage9.Controls.Add(this.pictureBox30);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage9.Controls.Add(this.pictureBox4);
-            this.tabPage9.Controls.Add(this.pictureBox1);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage9.Controls.Add(this.pictureBox27);
-            this.tabPage9.Controls.Add(this.pictureBox26);
-            this.tabPage9.Controls.Add(this.pictureBox20);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage9.Controls.Add(this.pictureBox3);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage9.Controls.Add(this.pictureBox9);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage9.Controls.Add(this.pictureBox2);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage9.Controls.Add(this.pictureBox8);
-            this.tabPage9.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage9.Controls.Add(this.pictureBox7);
-            this.tabPage9.Controls.Add(this.pictureBox6);
-            this.tabPage9.Controls.Add(this.pictureBox5);
+            this.tabPage9.Controls.Add(this.groupBox13);
+            this.tabPage9.Controls.Add(this.groupBox12);
             this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.Size = new System.Drawing.Size(792, 239);
             this.tabPage9.TabIndex = 1;
             this.tabPage9.Text = "tabPage9";
             this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(6, 6);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(338, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(322, 71);
             this.groupBox9.TabIndex = 8;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(166, 6);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(322, 97);
             this.groupBox10.TabIndex = 9;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 6);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(338, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
             this.groupBox12.TabIndex = 10;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(486, 6);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
             this.groupBox13.TabIndex = 11;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // CbInputsDI1regulationDI1
             // 
+            this.CbInputsDI1regulationDI1.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 6);
             this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
             this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
@@ -528,6 +543,9 @@ namespace Caldelio
             // 
             // CbInputsDI1regulationDI2
             // 
+            this.CbInputsDI1regulationDI2.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(166, 6);
             this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
             this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
@@ -536,6 +554,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI1
             // 
+            this.CbInputsNormalStateDI1.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(326, 6);
             this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
             this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -544,6 +565,9 @@ namespace Caldelio
             // 
             // CbInputsNormalStateDI2
             // 
+            this.CbInputsNormalStateDI2.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(486, 6);
             this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
             this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
@@ -740,6 +764,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(486, 58);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -763,6 +795,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(166, 84);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -935,6 +976,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
@@ -942,6 +987,9 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
@@ -949,7 +997,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 66;
@@ -957,28 +1005,28 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 6);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 67;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(326, 6);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 45);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 68;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(486, 6);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 45);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 69;
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 70;
@@ -986,21 +1034,21 @@ namespace Caldelio
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(166, 32);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 71;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(326, 32);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 45);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 72;
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 73;
@@ -1008,28 +1056,28 @@ namespace Caldelio
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 71);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 74;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 97);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 75;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox20.Location = new System.Drawing.Point(166, 97);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 76;
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(486, 58);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 77;
@@ -1037,14 +1085,14 @@ namespace Caldelio
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 78;
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 79;
@@ -1052,14 +1100,14 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 80;
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 97);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 81;
@@ -1067,14 +1115,14 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox2.Location = new System.Drawing.Point(166, 97);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 82;
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 110);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 149);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 83;
@@ -1082,14 +1130,14 @@ namespace Caldelio
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 149);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 84;
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 110);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 175);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 85;
@@ -1097,21 +1145,21 @@ namespace Caldelio
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 175);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 86;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 201);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 87;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 88;
@@ -1127,7 +1175,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 90;
@@ -1135,7 +1183,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 91;
@@ -1143,7 +1191,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 92;
@@ -1151,7 +1199,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 93;
@@ -1159,7 +1207,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 94;
@@ -1167,7 +1215,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 95;
@@ -1175,7 +1223,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 96;
@@ -1183,7 +1231,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 97;
@@ -1357,6 +1405,9 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(166, 58);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
@@ -1376,9 +1427,20 @@ namespace Caldelio
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 120;
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 214);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 121;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(6, 84);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 19);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 121;
@@ -1386,15 +1448,26 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 122;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(178, 214);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 123;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 123;
@@ -1402,15 +1475,26 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(646, 84);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 45);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 124;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.RbValveExcerciseOff);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(350, 214);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 125;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 125;
@@ -1418,7 +1502,7 @@ namespace Caldelio
             // 
             // RbValveExcerciseOff
             // 
-            this.RbValveExcerciseOff.Location = new System.Drawing.Point(166, 110);
+            this.RbValveExcerciseOff.Location = new System.Drawing.Point(6, 45);
             this.RbValveExcerciseOff.Name = "RbValveExcerciseOff";
             this.RbValveExcerciseOff.Size = new System.Drawing.Size(150, 20);
             this.RbValveExcerciseOff.TabIndex = 126;
@@ -1432,9 +1516,20 @@ namespace Caldelio
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 127;
             this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
             // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox2.Controls.Add(this.ResetTempCorrectionDisable);
+            this.groupBox2.Location = new System.Drawing.Point(522, 214);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(162, 71);
+            this.groupBox2.TabIndex = 128;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 110);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 128;
@@ -1442,7 +1537,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 136);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 45);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 129;
@@ -1639,7 +1734,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 492);
+            this.ClientSize = new System.Drawing.Size(844, 541);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1684,6 +1779,14 @@ namespace Caldelio
             this.tabPage8.PerformLayout();
             this.tabPage9.ResumeLayout(false);
             this.tabPage9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1816,7 +1919,7 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton RbValveExcerciseOff;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
-        private System.Windows.Forms.CheckBox ResetTempCorrectionDisable;
+        private System.Windows.Forms.RadioButton ResetTempCorrectionDisable;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
         private System.Windows.Forms.CheckBox RegulationTypePI;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
@@ -1848,5 +1951,9 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
+        private System.Windows.Forms.GroupBox groupBox2;
     }
 }

@@ -26,26 +26,36 @@ namespace Caldelio
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.Cb_Inputs_DI1_regulation = new System.Windows.Forms.ComboBox();
             this.Cb_Inputs_DI1_NormalState = new System.Windows.Forms.ComboBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.RbPmResidential = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.RbTcRelative = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsSymbolState = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_Symbolstate_Media = new System.Windows.Forms.RadioButton();
             this.RbSymbolStateValveState = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsVersion = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_JagaVersion_V2 = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_JagaVersion_V1 = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValvePolarityUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
             this.RbValvePolNCproUC = new System.Windows.Forms.RadioButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ResetTempCorrection_Disable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_RegType_OnOff = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.RadioButton();
             this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_AutoResetFan_Enable = new System.Windows.Forms.RadioButton();
-            this.AutoResetFanDisable = new System.Windows.Forms.CheckBox();
+            this.AutoResetFanDisable = new System.Windows.Forms.RadioButton();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_DI1Function_Presence = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_DI1Function_Window = new System.Windows.Forms.RadioButton();
             this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
@@ -256,6 +266,20 @@ namespace Caldelio
             this.tabControl3.SuspendLayout();
             this.tabPage11.SuspendLayout();
             this.tabPage12.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsSymbolState.SuspendLayout();
+            this.GbControllerSettingsVersion.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.GbControllerSettingsValvePolarityUC.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.groupBox4.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -271,21 +295,17 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 398);
+            this.tabControl1.Size = new System.Drawing.Size(820, 497);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.groupBox10);
-            this.tabPage1.Controls.Add(this.groupBox9);
-            this.tabPage1.Controls.Add(this.groupBox13);
-            this.tabPage1.Controls.Add(this.groupBox12);
             this.tabPage1.Controls.Add(this.tabControl2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 372);
+            this.tabPage1.Size = new System.Drawing.Size(812, 471);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -306,7 +326,7 @@ namespace Caldelio
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 372);
+            this.tabPage2.Size = new System.Drawing.Size(812, 471);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -322,28 +342,8 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.TbSynchronizeHour);
             this.tabPage3.Controls.Add(this.TbSynchronizeDaynumber);
             this.tabPage3.Controls.Add(this.TbSynchronizeMonth);
-            this.tabPage3.Controls.Add(this.RbPmResidential);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPage3.Controls.Add(this.RbTcRelative);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_Symbolstate_Media);
-            this.tabPage3.Controls.Add(this.RbSymbolStateValveState);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V2);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V1);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage3.Controls.Add(this.RbValvePolNCproUC);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegType_OnOff);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_PBand);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabPage3.Controls.Add(this.AutoResetFanDisable);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI1Function_Presence);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_DI1Function_Window);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
@@ -355,10 +355,20 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsSymbolState);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsVersion);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsValvePolarityUC);
+            this.tabPage3.Controls.Add(this.groupBox2);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage3.Controls.Add(this.groupBox4);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 372);
+            this.tabPage3.Size = new System.Drawing.Size(812, 471);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -379,7 +389,7 @@ namespace Caldelio
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 372);
+            this.tabPage4.Size = new System.Drawing.Size(812, 471);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -397,7 +407,7 @@ namespace Caldelio
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 372);
+            this.tabPage5.Size = new System.Drawing.Size(812, 471);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -435,7 +445,7 @@ namespace Caldelio
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 372);
+            this.tabPage6.Size = new System.Drawing.Size(812, 471);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
@@ -451,7 +461,7 @@ namespace Caldelio
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 372);
+            this.tabPage7.Size = new System.Drawing.Size(812, 471);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -469,7 +479,7 @@ namespace Caldelio
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 372);
+            this.tabPage8.Size = new System.Drawing.Size(812, 471);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -535,60 +545,33 @@ namespace Caldelio
             // 
             this.tabControl2.Controls.Add(this.tabPage9);
             this.tabControl2.Controls.Add(this.tabPage10);
-            this.tabControl2.Location = new System.Drawing.Point(6, 178);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(800, 188);
+            this.tabControl2.Size = new System.Drawing.Size(800, 265);
             this.tabControl2.TabIndex = 184;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage9.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.tabPage9.Controls.Add(this.groupBox10);
+            this.tabPage9.Controls.Add(this.groupBox9);
             this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(792, 162);
+            this.tabPage9.Size = new System.Drawing.Size(792, 239);
             this.tabPage9.TabIndex = 0;
             this.tabPage9.Text = "tabPage9";
             this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // tabPage10
             // 
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage10.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage10.Controls.Add(this.pictureBox29);
-            this.tabPage10.Controls.Add(this.pictureBox28);
-            this.tabPage10.Controls.Add(this.pictureBox30);
-            this.tabPage10.Controls.Add(this.pictureBox4);
-            this.tabPage10.Controls.Add(this.pictureBox1);
-            this.tabPage10.Controls.Add(this.pictureBox27);
-            this.tabPage10.Controls.Add(this.pictureBox26);
-            this.tabPage10.Controls.Add(this.pictureBox20);
-            this.tabPage10.Controls.Add(this.pictureBox3);
-            this.tabPage10.Controls.Add(this.pictureBox9);
-            this.tabPage10.Controls.Add(this.pictureBox2);
-            this.tabPage10.Controls.Add(this.pictureBox8);
-            this.tabPage10.Controls.Add(this.pictureBox7);
-            this.tabPage10.Controls.Add(this.pictureBox6);
-            this.tabPage10.Controls.Add(this.pictureBox5);
+            this.tabPage10.Controls.Add(this.groupBox13);
+            this.tabPage10.Controls.Add(this.groupBox12);
             this.tabPage10.Location = new System.Drawing.Point(4, 22);
             this.tabPage10.Name = "tabPage10";
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage10.Size = new System.Drawing.Size(792, 162);
+            this.tabPage10.Size = new System.Drawing.Size(792, 239);
             this.tabPage10.TabIndex = 1;
             this.tabPage10.Text = "tabPage10";
             this.tabPage10.UseVisualStyleBackColor = true;
@@ -604,11 +587,17 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(166, 6);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(322, 97);
             this.groupBox10.TabIndex = 10;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // Chb_EditModes_Time
             // 
@@ -621,11 +610,15 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(486, 6);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(338, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(322, 71);
             this.groupBox9.TabIndex = 12;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // Chb_EditModes_TimeProgram
             // 
@@ -638,11 +631,28 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(6, 92);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
             this.groupBox13.TabIndex = 14;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // Chb_EditModes_PresenceMode
             // 
@@ -655,14 +665,25 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(326, 92);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(338, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
             this.groupBox12.TabIndex = 16;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // Cb_Inputs_DI1_regulation
             // 
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
             this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
@@ -671,15 +692,29 @@ namespace Caldelio
             // 
             // Cb_Inputs_DI1_NormalState
             // 
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
             this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 18;
             this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 240);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 19;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(6, 6);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 19);
             this.RbPmResidential.Name = "RbPmResidential";
             this.RbPmResidential.Size = new System.Drawing.Size(150, 20);
             this.RbPmResidential.TabIndex = 19;
@@ -687,16 +722,27 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 20;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(178, 240);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 21;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 21;
@@ -705,15 +751,26 @@ namespace Caldelio
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(166, 32);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 45);
             this.RbTcRelative.Name = "RbTcRelative";
             this.RbTcRelative.Size = new System.Drawing.Size(150, 20);
             this.RbTcRelative.TabIndex = 22;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
+            // GbControllerSettingsSymbolState
+            // 
+            this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_Symbolstate_Media);
+            this.GbControllerSettingsSymbolState.Controls.Add(this.RbSymbolStateValveState);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(350, 240);
+            this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
+            this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsSymbolState.TabIndex = 23;
+            this.GbControllerSettingsSymbolState.TabStop = false;
+            this.GbControllerSettingsSymbolState.Text = "Symbol state";
+            // 
             // Rb_ControllerSettings_Symbolstate_Media
             // 
-            this.Rb_ControllerSettings_Symbolstate_Media.Location = new System.Drawing.Point(486, 58);
+            this.Rb_ControllerSettings_Symbolstate_Media.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Symbolstate_Media.Name = "Rb_ControllerSettings_Symbolstate_Media";
             this.Rb_ControllerSettings_Symbolstate_Media.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_Symbolstate_Media.TabIndex = 23;
@@ -722,15 +779,26 @@ namespace Caldelio
             // 
             // RbSymbolStateValveState
             // 
-            this.RbSymbolStateValveState.Location = new System.Drawing.Point(646, 58);
+            this.RbSymbolStateValveState.Location = new System.Drawing.Point(6, 45);
             this.RbSymbolStateValveState.Name = "RbSymbolStateValveState";
             this.RbSymbolStateValveState.Size = new System.Drawing.Size(150, 20);
             this.RbSymbolStateValveState.TabIndex = 24;
             this.RbSymbolStateValveState.Text = "RbSymbolStateValveState";
             // 
+            // GbControllerSettingsVersion
+            // 
+            this.GbControllerSettingsVersion.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V2);
+            this.GbControllerSettingsVersion.Controls.Add(this.Rb_ControllerSettings_JagaVersion_V1);
+            this.GbControllerSettingsVersion.Location = new System.Drawing.Point(522, 240);
+            this.GbControllerSettingsVersion.Name = "GbControllerSettingsVersion";
+            this.GbControllerSettingsVersion.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsVersion.TabIndex = 25;
+            this.GbControllerSettingsVersion.TabStop = false;
+            this.GbControllerSettingsVersion.Text = "Version";
+            // 
             // Rb_ControllerSettings_JagaVersion_V2
             // 
-            this.Rb_ControllerSettings_JagaVersion_V2.Location = new System.Drawing.Point(6, 84);
+            this.Rb_ControllerSettings_JagaVersion_V2.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_JagaVersion_V2.Name = "Rb_ControllerSettings_JagaVersion_V2";
             this.Rb_ControllerSettings_JagaVersion_V2.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_JagaVersion_V2.TabIndex = 25;
@@ -738,15 +806,26 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_JagaVersion_V1
             // 
-            this.Rb_ControllerSettings_JagaVersion_V1.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_JagaVersion_V1.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_JagaVersion_V1.Name = "Rb_ControllerSettings_JagaVersion_V1";
             this.Rb_ControllerSettings_JagaVersion_V1.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_JagaVersion_V1.TabIndex = 26;
             this.Rb_ControllerSettings_JagaVersion_V1.Text = "Rb_ControllerSettings_JagaVersion_V1";
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(6, 317);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 27;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 27;
@@ -755,15 +834,26 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
             this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 28;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
+            // GbControllerSettingsValvePolarityUC
+            // 
+            this.GbControllerSettingsValvePolarityUC.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarityUC.Controls.Add(this.RbValvePolNCproUC);
+            this.GbControllerSettingsValvePolarityUC.Location = new System.Drawing.Point(178, 317);
+            this.GbControllerSettingsValvePolarityUC.Name = "GbControllerSettingsValvePolarityUC";
+            this.GbControllerSettingsValvePolarityUC.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsValvePolarityUC.TabIndex = 29;
+            this.GbControllerSettingsValvePolarityUC.TabStop = false;
+            this.GbControllerSettingsValvePolarityUC.Text = "Valve polarity";
+            // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(646, 84);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 29;
@@ -772,15 +862,26 @@ namespace Caldelio
             // 
             // RbValvePolNCproUC
             // 
-            this.RbValvePolNCproUC.Location = new System.Drawing.Point(6, 110);
+            this.RbValvePolNCproUC.Location = new System.Drawing.Point(6, 45);
             this.RbValvePolNCproUC.Name = "RbValvePolNCproUC";
             this.RbValvePolNCproUC.Size = new System.Drawing.Size(150, 20);
             this.RbValvePolNCproUC.TabIndex = 30;
             this.RbValvePolNCproUC.Text = "RbValvePolNCproUC";
             // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.groupBox2.Location = new System.Drawing.Point(350, 317);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(162, 71);
+            this.groupBox2.TabIndex = 31;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 31;
@@ -789,15 +890,26 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 32;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(522, 317);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 33;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
             // Rb_ControllerSettings_RegType_OnOff
             // 
-            this.Rb_ControllerSettings_RegType_OnOff.Location = new System.Drawing.Point(486, 110);
+            this.Rb_ControllerSettings_RegType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegType_OnOff.Name = "Rb_ControllerSettings_RegType_OnOff";
             this.Rb_ControllerSettings_RegType_OnOff.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegType_OnOff.TabIndex = 33;
@@ -806,7 +918,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 110);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
             this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 34;
@@ -832,9 +944,20 @@ namespace Caldelio
             this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
             this.Tb_ControllerSettings_Iconst.Leave += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Leave);
             // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.AutoResetFanDisable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 394);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(162, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 37;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(326, 136);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 37;
@@ -843,15 +966,26 @@ namespace Caldelio
             // 
             // AutoResetFanDisable
             // 
-            this.AutoResetFanDisable.Location = new System.Drawing.Point(486, 136);
+            this.AutoResetFanDisable.Location = new System.Drawing.Point(6, 45);
             this.AutoResetFanDisable.Name = "AutoResetFanDisable";
             this.AutoResetFanDisable.Size = new System.Drawing.Size(150, 20);
             this.AutoResetFanDisable.TabIndex = 38;
             this.AutoResetFanDisable.Text = "AutoResetFanDisable";
             // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_DI1Function_Presence);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_DI1Function_Window);
+            this.groupBox4.Location = new System.Drawing.Point(178, 394);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(162, 71);
+            this.groupBox4.TabIndex = 39;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "DI function";
+            // 
             // Rb_ControllerSettings_DI1Function_Presence
             // 
-            this.Rb_ControllerSettings_DI1Function_Presence.Location = new System.Drawing.Point(646, 136);
+            this.Rb_ControllerSettings_DI1Function_Presence.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI1Function_Presence.Name = "Rb_ControllerSettings_DI1Function_Presence";
             this.Rb_ControllerSettings_DI1Function_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI1Function_Presence.TabIndex = 39;
@@ -859,7 +993,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_DI1Function_Window
             // 
-            this.Rb_ControllerSettings_DI1Function_Window.Location = new System.Drawing.Point(6, 162);
+            this.Rb_ControllerSettings_DI1Function_Window.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI1Function_Window.Name = "Rb_ControllerSettings_DI1Function_Window";
             this.Rb_ControllerSettings_DI1Function_Window.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_DI1Function_Window.TabIndex = 40;
@@ -945,6 +1079,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(646, 188);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
@@ -1056,6 +1194,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 32);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -1093,7 +1239,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 67;
@@ -1102,7 +1248,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 68;
@@ -1120,7 +1266,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 70;
@@ -1129,7 +1275,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 71;
@@ -1138,7 +1284,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 72;
@@ -1147,7 +1293,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 73;
@@ -1156,7 +1302,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 74;
@@ -1165,7 +1311,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 75;
@@ -1174,7 +1320,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 6);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 76;
@@ -1183,7 +1329,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 6);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 77;
@@ -1192,7 +1338,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 6);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 97);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 78;
@@ -1201,7 +1347,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 6);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 79;
@@ -1210,7 +1356,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 32);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 80;
@@ -1219,7 +1365,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 32);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 81;
@@ -1228,7 +1374,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 32);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 149);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 82;
@@ -1237,7 +1383,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(486, 32);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 175);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 83;
@@ -1365,6 +1511,11 @@ namespace Caldelio
             // 
             // CbManualoverfan
             // 
+            this.CbManualoverfan.Items.AddRange(new object[] {
+            "Off",
+            "Stage 1",
+            "Stage 2",
+            "Stage 3"});
             this.CbManualoverfan.Location = new System.Drawing.Point(486, 110);
             this.CbManualoverfan.Name = "CbManualoverfan";
             this.CbManualoverfan.Size = new System.Drawing.Size(150, 20);
@@ -1411,6 +1562,10 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(486, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
@@ -1419,6 +1574,9 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_StopBits
             // 
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(646, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
@@ -1599,6 +1757,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(646, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -1879,63 +2046,63 @@ namespace Caldelio
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 161;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(166, 58);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 45);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 162;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 45);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 163;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 164;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 84);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 45);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 165;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(166, 84);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 71);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 166;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(326, 84);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 97);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 167;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(486, 84);
+            this.pictureBox20.Location = new System.Drawing.Point(166, 97);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 168;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(6, 110);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 169;
@@ -1951,42 +2118,42 @@ namespace Caldelio
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(166, 110);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 171;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(326, 110);
+            this.pictureBox2.Location = new System.Drawing.Point(166, 97);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 172;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(486, 110);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 149);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 173;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(6, 136);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 175);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 174;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(166, 136);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 201);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 175;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(326, 136);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 176;
@@ -2070,7 +2237,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 462);
+            this.ClientSize = new System.Drawing.Size(844, 545);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2137,6 +2304,20 @@ namespace Caldelio
             this.tabPage11.PerformLayout();
             this.tabPage12.ResumeLayout(false);
             this.tabPage12.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsSymbolState.ResumeLayout(false);
+            this.GbControllerSettingsVersion.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityUC.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2173,7 +2354,7 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_AutoResetFan_Enable;
-        private System.Windows.Forms.CheckBox AutoResetFanDisable;
+        private System.Windows.Forms.RadioButton AutoResetFanDisable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI1Function_Presence;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_DI1Function_Window;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
@@ -2336,5 +2517,15 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.TabPage tabPage8;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSymbolState;
+        private System.Windows.Forms.GroupBox GbControllerSettingsVersion;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityUC;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox groupBox4;
     }
 }

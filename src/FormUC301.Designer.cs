@@ -284,6 +284,13 @@ namespace Caldelio
             this.tabControl2.SuspendLayout();
             this.TabPageInputs.SuspendLayout();
             this.TabPageEditModes.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.ValvePolarity.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.groupBox4.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -298,7 +305,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 648);
+            this.tabControl1.Size = new System.Drawing.Size(820, 743);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -332,7 +339,7 @@ namespace Caldelio
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.TabPageTemperature.Name = "TabPageTemperature";
             this.TabPageTemperature.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageTemperature.Size = new System.Drawing.Size(812, 622);
+            this.TabPageTemperature.Size = new System.Drawing.Size(812, 717);
             this.TabPageTemperature.TabIndex = 1;
             this.TabPageTemperature.Text = "TabPageTemperature";
             this.TabPageTemperature.UseVisualStyleBackColor = true;
@@ -364,7 +371,7 @@ namespace Caldelio
             this.TabPageOutput.Location = new System.Drawing.Point(4, 22);
             this.TabPageOutput.Name = "TabPageOutput";
             this.TabPageOutput.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageOutput.Size = new System.Drawing.Size(812, 622);
+            this.TabPageOutput.Size = new System.Drawing.Size(812, 717);
             this.TabPageOutput.TabIndex = 2;
             this.TabPageOutput.Text = "TabPageOutput";
             this.TabPageOutput.UseVisualStyleBackColor = true;
@@ -383,15 +390,11 @@ namespace Caldelio
             this.TabPagePresenceMode.Controls.Add(this.label29);
             this.TabPagePresenceMode.Controls.Add(this.label9);
             this.TabPagePresenceMode.Controls.Add(this.TbActMode);
-            this.TabPagePresenceMode.Controls.Add(this.groupBox10);
-            this.TabPagePresenceMode.Controls.Add(this.groupBox9);
             this.TabPagePresenceMode.Controls.Add(this.tabControl2);
-            this.TabPagePresenceMode.Controls.Add(this.groupBox12);
-            this.TabPagePresenceMode.Controls.Add(this.groupBox13);
             this.TabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TabPagePresenceMode.Name = "TabPagePresenceMode";
             this.TabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 622);
+            this.TabPagePresenceMode.Size = new System.Drawing.Size(812, 717);
             this.TabPagePresenceMode.TabIndex = 3;
             this.TabPagePresenceMode.Text = "TabPagePresenceMode";
             this.TabPagePresenceMode.UseVisualStyleBackColor = true;
@@ -425,18 +428,16 @@ namespace Caldelio
             this.TabPagesControllerSettings.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempStep);
             this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.TabPagesControllerSettings.Controls.Add(this.ResetTempCorrectionDisable);
-            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
-            this.TabPagesControllerSettings.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
             this.TabPagesControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_RegTemp);
             this.TabPagesControllerSettings.Controls.Add(this.Tb_ControllerSettings_ExtSensCorr);
             this.TabPagesControllerSettings.Controls.Add(this.TbDO2Offset);
+            this.TabPagesControllerSettings.Controls.Add(this.ValvePolarity);
+            this.TabPagesControllerSettings.Controls.Add(this.groupBox2);
+            this.TabPagesControllerSettings.Controls.Add(this.groupBox4);
             this.TabPagesControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPagesControllerSettings.Name = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 622);
+            this.TabPagesControllerSettings.Size = new System.Drawing.Size(812, 717);
             this.TabPagesControllerSettings.TabIndex = 4;
             this.TabPagesControllerSettings.Text = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.UseVisualStyleBackColor = true;
@@ -450,7 +451,7 @@ namespace Caldelio
             this.TabPageSerialPortSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPageSerialPortSettings.Name = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 622);
+            this.TabPageSerialPortSettings.Size = new System.Drawing.Size(812, 717);
             this.TabPageSerialPortSettings.TabIndex = 5;
             this.TabPageSerialPortSettings.Text = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.UseVisualStyleBackColor = true;
@@ -463,18 +464,12 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.label46);
             this.tabPage7.Controls.Add(this.TbSetTempCorr);
             this.tabPage7.Controls.Add(this.TbOutsideTemp);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabPage7.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.tabPage7.Controls.Add(this.groupBox10);
+            this.tabPage7.Controls.Add(this.groupBox9);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(796, 394);
+            this.tabPage7.Size = new System.Drawing.Size(796, 549);
             this.tabPage7.TabIndex = 6;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -483,8 +478,6 @@ namespace Caldelio
             // 
             this.tabPage8.Controls.Add(this.BtWriteAllToEeprom);
             this.tabPage8.Controls.Add(this.groupBox15);
-            this.tabPage8.Controls.Add(this.ValvePolarity);
-            this.tabPage8.Controls.Add(this.RbValvePolNCproFC);
             this.tabPage8.Controls.Add(this.groupBox27);
             this.tabPage8.Controls.Add(this.groupBox26);
             this.tabPage8.Controls.Add(this.groupBox25);
@@ -492,7 +485,6 @@ namespace Caldelio
             this.tabPage8.Controls.Add(this.GbInitialization);
             this.tabPage8.Controls.Add(this.BtInitialization);
             this.tabPage8.Controls.Add(this.TbInitialization);
-            this.tabPage8.Controls.Add(this.groupBox2);
             this.tabPage8.Controls.Add(this.LbActualMode);
             this.tabPage8.Controls.Add(this.LbOutsideTemp);
             this.tabPage8.Controls.Add(this.LbSetptHeat);
@@ -501,33 +493,12 @@ namespace Caldelio
             this.tabPage8.Controls.Add(this.PbMinSize);
             this.tabPage8.Controls.Add(this.PbMaxSize);
             this.tabPage8.Controls.Add(this.LbDOCool);
-            this.tabPage8.Controls.Add(this.pictureBox1);
-            this.tabPage8.Controls.Add(this.pictureBox2);
-            this.tabPage8.Controls.Add(this.pictureBox3);
-            this.tabPage8.Controls.Add(this.pictureBox4);
-            this.tabPage8.Controls.Add(this.pictureBox5);
-            this.tabPage8.Controls.Add(this.pictureBox6);
-            this.tabPage8.Controls.Add(this.pictureBox7);
-            this.tabPage8.Controls.Add(this.pictureBox8);
-            this.tabPage8.Controls.Add(this.pictureBox9);
-            this.tabPage8.Controls.Add(this.pictureBox20);
-            this.tabPage8.Controls.Add(this.pictureBox26);
-            this.tabPage8.Controls.Add(this.pictureBox27);
-            this.tabPage8.Controls.Add(this.pictureBox28);
-            this.tabPage8.Controls.Add(this.pictureBox29);
-            this.tabPage8.Controls.Add(this.pictureBox30);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPage8.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.tabPage8.Controls.Add(this.groupBox13);
+            this.tabPage8.Controls.Add(this.groupBox12);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(796, 394);
+            this.tabPage8.Size = new System.Drawing.Size(796, 549);
             this.tabPage8.TabIndex = 7;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -536,7 +507,6 @@ namespace Caldelio
             // 
             this.TabPageInputs.Controls.Add(this.LbDOHeat);
             this.TabPageInputs.Controls.Add(this.groupBox3);
-            this.TabPageInputs.Controls.Add(this.groupBox4);
             this.TabPageInputs.Controls.Add(this.label6);
             this.TabPageInputs.Controls.Add(this.label24);
             this.TabPageInputs.Controls.Add(this.ChbPt1000);
@@ -555,7 +525,7 @@ namespace Caldelio
             this.TabPageInputs.Location = new System.Drawing.Point(4, 22);
             this.TabPageInputs.Name = "TabPageInputs";
             this.TabPageInputs.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageInputs.Size = new System.Drawing.Size(812, 622);
+            this.TabPageInputs.Size = new System.Drawing.Size(812, 717);
             this.TabPageInputs.TabIndex = 8;
             this.TabPageInputs.Text = "TabPageInputs";
             this.TabPageInputs.UseVisualStyleBackColor = true;
@@ -586,7 +556,7 @@ namespace Caldelio
             this.TabPageEditModes.Location = new System.Drawing.Point(4, 22);
             this.TabPageEditModes.Name = "TabPageEditModes";
             this.TabPageEditModes.Padding = new System.Windows.Forms.Padding(3);
-            this.TabPageEditModes.Size = new System.Drawing.Size(812, 622);
+            this.TabPageEditModes.Size = new System.Drawing.Size(812, 717);
             this.TabPageEditModes.TabIndex = 9;
             this.TabPageEditModes.Text = "TabPageEditModes";
             this.TabPageEditModes.UseVisualStyleBackColor = true;
@@ -595,10 +565,10 @@ namespace Caldelio
             // 
             this.tabControl2.Controls.Add(this.tabPage7);
             this.tabControl2.Controls.Add(this.tabPage8);
-            this.tabControl2.Location = new System.Drawing.Point(6, 196);
+            this.tabControl2.Location = new System.Drawing.Point(6, 136);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(804, 420);
+            this.tabControl2.Size = new System.Drawing.Size(804, 575);
             this.tabControl2.TabIndex = 213;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
@@ -612,6 +582,15 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(166, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -1109,6 +1088,9 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsStopBits
             // 
+            this.CbSerialPortSettingsStopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
             this.CbSerialPortSettingsStopBits.Location = new System.Drawing.Point(6, 6);
             this.CbSerialPortSettingsStopBits.Name = "CbSerialPortSettingsStopBits";
             this.CbSerialPortSettingsStopBits.Size = new System.Drawing.Size(150, 20);
@@ -1126,6 +1108,10 @@ namespace Caldelio
             // 
             // CbSerialPortSettingsParity
             // 
+            this.CbSerialPortSettingsParity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
             this.CbSerialPortSettingsParity.Location = new System.Drawing.Point(166, 6);
             this.CbSerialPortSettingsParity.Name = "CbSerialPortSettingsParity";
             this.CbSerialPortSettingsParity.Size = new System.Drawing.Size(150, 20);
@@ -1213,15 +1199,21 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(166, 110);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 136);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 80);
+            this.groupBox10.Size = new System.Drawing.Size(322, 97);
             this.groupBox10.TabIndex = 77;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 6);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 78;
@@ -1251,15 +1243,19 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(646, 32);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(338, 136);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 80);
+            this.groupBox9.Size = new System.Drawing.Size(322, 71);
             this.groupBox9.TabIndex = 82;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(166, 6);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 83;
@@ -1296,7 +1292,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(326, 6);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 88;
@@ -1319,7 +1315,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(486, 6);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 91;
@@ -1363,7 +1359,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 32);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 97;
@@ -1372,7 +1368,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 32);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(166, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 98;
@@ -1381,7 +1377,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(486, 32);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 99;
@@ -1390,7 +1386,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(166, 58);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 100;
@@ -1406,121 +1402,146 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(486, 84);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(338, 316);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
+            this.groupBox12.Size = new System.Drawing.Size(322, 123);
             this.groupBox12.TabIndex = 102;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 32);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 45);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 103;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(486, 32);
+            this.pictureBox2.Location = new System.Drawing.Point(166, 97);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 104;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(6, 58);
+            this.pictureBox3.Location = new System.Drawing.Point(166, 71);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(150, 20);
             this.pictureBox3.TabIndex = 105;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox4.Location = new System.Drawing.Point(166, 19);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(150, 20);
             this.pictureBox4.TabIndex = 106;
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(326, 110);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 316);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
+            this.groupBox13.Size = new System.Drawing.Size(322, 227);
             this.groupBox13.TabIndex = 107;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(6, 178);
+            this.pictureBox5.Location = new System.Drawing.Point(166, 201);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(150, 20);
             this.pictureBox5.TabIndex = 108;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(6, 204);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 201);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(150, 20);
             this.pictureBox6.TabIndex = 109;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(326, 204);
+            this.pictureBox7.Location = new System.Drawing.Point(166, 175);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(150, 20);
             this.pictureBox7.TabIndex = 110;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(486, 204);
+            this.pictureBox8.Location = new System.Drawing.Point(166, 149);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(150, 20);
             this.pictureBox8.TabIndex = 111;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(6, 230);
+            this.pictureBox9.Location = new System.Drawing.Point(166, 123);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(150, 20);
             this.pictureBox9.TabIndex = 112;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(326, 230);
+            this.pictureBox20.Location = new System.Drawing.Point(166, 97);
             this.pictureBox20.Name = "pictureBox20";
             this.pictureBox20.Size = new System.Drawing.Size(150, 20);
             this.pictureBox20.TabIndex = 113;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(486, 230);
+            this.pictureBox26.Location = new System.Drawing.Point(6, 97);
             this.pictureBox26.Name = "pictureBox26";
             this.pictureBox26.Size = new System.Drawing.Size(150, 20);
             this.pictureBox26.TabIndex = 114;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(486, 290);
+            this.pictureBox27.Location = new System.Drawing.Point(166, 71);
             this.pictureBox27.Name = "pictureBox27";
             this.pictureBox27.Size = new System.Drawing.Size(150, 20);
             this.pictureBox27.TabIndex = 115;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 316);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 45);
             this.pictureBox28.Name = "pictureBox28";
             this.pictureBox28.Size = new System.Drawing.Size(150, 20);
             this.pictureBox28.TabIndex = 116;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(166, 316);
+            this.pictureBox29.Location = new System.Drawing.Point(166, 19);
             this.pictureBox29.Name = "pictureBox29";
             this.pictureBox29.Size = new System.Drawing.Size(150, 20);
             this.pictureBox29.TabIndex = 117;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(326, 316);
+            this.pictureBox30.Location = new System.Drawing.Point(166, 45);
             this.pictureBox30.Name = "pictureBox30";
             this.pictureBox30.Size = new System.Drawing.Size(150, 20);
             this.pictureBox30.TabIndex = 118;
@@ -1562,6 +1583,10 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
             this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(326, 58);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
@@ -1705,7 +1730,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(486, 316);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 97);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 139;
@@ -1714,7 +1739,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 342);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 140;
@@ -1723,7 +1748,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(166, 342);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 141;
@@ -1732,7 +1757,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 342);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 175);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 142;
@@ -1741,7 +1766,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(486, 342);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 149);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 143;
@@ -1750,7 +1775,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 368);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 144;
@@ -1759,7 +1784,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(166, 368);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 145;
@@ -1768,7 +1793,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 368);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 146;
@@ -1801,15 +1826,18 @@ namespace Caldelio
             // 
             // ValvePolarity
             // 
-            this.ValvePolarity.Location = new System.Drawing.Point(326, 6);
+            this.ValvePolarity.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.ValvePolarity.Controls.Add(this.RbValvePolNCproFC);
+            this.ValvePolarity.Location = new System.Drawing.Point(6, 196);
             this.ValvePolarity.Name = "ValvePolarity";
-            this.ValvePolarity.Size = new System.Drawing.Size(150, 80);
+            this.ValvePolarity.Size = new System.Drawing.Size(162, 71);
             this.ValvePolarity.TabIndex = 150;
-            this.ValvePolarity.Text = "ValvePolarity";
+            this.ValvePolarity.TabStop = false;
+            this.ValvePolarity.Text = "Valve polarity";
             // 
             // RbValvePolNCproFC
             // 
-            this.RbValvePolNCproFC.Location = new System.Drawing.Point(486, 6);
+            this.RbValvePolNCproFC.Location = new System.Drawing.Point(6, 45);
             this.RbValvePolNCproFC.Name = "RbValvePolNCproFC";
             this.RbValvePolNCproFC.Size = new System.Drawing.Size(150, 20);
             this.RbValvePolNCproFC.TabIndex = 151;
@@ -1817,7 +1845,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Valvepolarity_NO
             // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(646, 84);
+            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
             this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 152;
@@ -1858,7 +1886,7 @@ namespace Caldelio
             // 
             // ResetTempCorrectionDisable
             // 
-            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(326, 118);
+            this.ResetTempCorrectionDisable.Location = new System.Drawing.Point(6, 45);
             this.ResetTempCorrectionDisable.Name = "ResetTempCorrectionDisable";
             this.ResetTempCorrectionDisable.Size = new System.Drawing.Size(150, 20);
             this.ResetTempCorrectionDisable.TabIndex = 157;
@@ -1866,7 +1894,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(486, 144);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 158;
@@ -1899,11 +1927,14 @@ namespace Caldelio
             // 
             // groupBox2
             // 
-            this.groupBox2.Location = new System.Drawing.Point(646, 178);
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox2.Controls.Add(this.ResetTempCorrectionDisable);
+            this.groupBox2.Location = new System.Drawing.Point(178, 196);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(150, 80);
+            this.groupBox2.Size = new System.Drawing.Size(162, 71);
             this.groupBox2.TabIndex = 162;
-            this.groupBox2.Text = "groupBox2";
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Reset temp correction";
             // 
             // LbActualMode
             // 
@@ -1994,15 +2025,18 @@ namespace Caldelio
             // 
             // groupBox4
             // 
-            this.groupBox4.Location = new System.Drawing.Point(326, 6);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_Internal);
+            this.groupBox4.Controls.Add(this.Rb_ControllerSettings_RegulationConfig_External);
+            this.groupBox4.Location = new System.Drawing.Point(350, 196);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(150, 80);
+            this.groupBox4.Size = new System.Drawing.Size(162, 71);
             this.groupBox4.TabIndex = 173;
-            this.groupBox4.Text = "groupBox4";
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Regulation config";
             // 
             // Rb_ControllerSettings_RegulationConfig_External
             // 
-            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(646, 144);
+            this.Rb_ControllerSettings_RegulationConfig_External.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationConfig_External.Name = "Rb_ControllerSettings_RegulationConfig_External";
             this.Rb_ControllerSettings_RegulationConfig_External.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_External.TabIndex = 174;
@@ -2011,7 +2045,7 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_RegulationConfig_Internal
             // 
-            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(6, 170);
+            this.Rb_ControllerSettings_RegulationConfig_Internal.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationConfig_Internal.Name = "Rb_ControllerSettings_RegulationConfig_Internal";
             this.Rb_ControllerSettings_RegulationConfig_Internal.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_RegulationConfig_Internal.TabIndex = 175;
@@ -2148,6 +2182,14 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
+            this.CbSynchronizeDay.Items.AddRange(new object[] {
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday",
+            "Sunday"});
             this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 230);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
@@ -2416,7 +2458,7 @@ namespace Caldelio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(844, 712);
+            this.ClientSize = new System.Drawing.Size(844, 791);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -2479,6 +2521,13 @@ namespace Caldelio
             this.TabPageInputs.PerformLayout();
             this.TabPageEditModes.ResumeLayout(false);
             this.TabPageEditModes.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.ValvePolarity.ResumeLayout(false);
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -209,6 +209,12 @@ namespace Caldelio.Tests
                 Assert.Equal("3", w.Get<TextBox>("TbFanSpeed").Text);
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+
+                // Choosing "Fan mode" in the quick edit list writes the low byte of register 42 once.
+                ComboBox quick = w.Get<ComboBox>("Cb_ControllerSettings_QuickEditMode");
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)quick.Parent;
+                quick.SelectedItem = "Fan mode";
+                Assert.Equal(1, w.Device.Count("write 42..42 = 0x0002"));
             }
         }
 
@@ -229,10 +235,19 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC200_fw_11002_TemperatureTabShowsAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_11002", "5:4200:1100", "5:14=2150"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC200_fw_11002", "5:4200:1100", "5:14=2150", "5:25=0x0003"))
             {
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+
+                // Register 25 shows residential presence and absolute correction side by side; choosing
+                // hotel writes bit 0 alone and leaves the correction as it was.
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)absolute.Parent.Parent;
+                Assert.True(w.Get<RadioButton>("RbPmResidential").Checked && absolute.Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+                Assert.Equal(1, w.Device.Count("write 25..25"));
+                Assert.True(w.Device.Logged("write 25..25 = 0x0002") && absolute.Checked);
             }
         }
 
@@ -277,7 +292,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC102BL_fw_0200_ShowsRoomTemperatureAndWritesDayHeating()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102BL_fw_0200", "5:4102:0200", "5:21=2230", "5:14=2150", "5:142=0x0008"))
             {
                 w.Raise("refreshToolStripMenuItem", "Click", EventArgs.Empty);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
@@ -285,6 +300,13 @@ namespace Caldelio.Tests
                 Assert.Equal("22.30°C", w.Get<TextBox>("TbActTemp").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
                 WritesAndRefuses(w, "Tb_Temperature_SetDayHeatingTemp", "22.5", "write 14..14 = 0x08CA", "250", "Only number (-199,99 -> +199,99)");
+
+                // The backlight page shows register 142 in its lists; choosing mode "On" writes bit 0 once.
+                ComboBox mode = w.Get<ComboBox>("Cb_Backlight_Mode");
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)mode.Parent;
+                Assert.Equal("On", w.Get<ComboBox>("Cb_Backlight_Afterglow").Text);
+                mode.SelectedItem = "On";
+                Assert.Equal(1, w.Device.Count("write 142..142 = 0x0009"));
             }
         }
 
