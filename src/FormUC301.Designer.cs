@@ -302,10 +302,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TabPageInputs);
             this.tabControl1.Controls.Add(this.TabPageOutput);
             this.tabControl1.Controls.Add(this.TabPageSerialPortSettings);
-            this.tabControl1.Location = new System.Drawing.Point(12, 36);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 743);
+            this.tabControl1.Size = new System.Drawing.Size(844, 745);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -336,6 +337,7 @@ namespace Caldelio
             this.TabPageTemperature.Controls.Add(this.label130);
             this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.TabPageTemperature.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.TabPageTemperature.AutoScroll = true;
             this.TabPageTemperature.Location = new System.Drawing.Point(4, 22);
             this.TabPageTemperature.Name = "TabPageTemperature";
             this.TabPageTemperature.Padding = new System.Windows.Forms.Padding(3);
@@ -368,6 +370,7 @@ namespace Caldelio
             this.TabPageOutput.Controls.Add(this.ChbManualOverheat);
             this.TabPageOutput.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
             this.TabPageOutput.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.TabPageOutput.AutoScroll = true;
             this.TabPageOutput.Location = new System.Drawing.Point(4, 22);
             this.TabPageOutput.Name = "TabPageOutput";
             this.TabPageOutput.Padding = new System.Windows.Forms.Padding(3);
@@ -391,6 +394,7 @@ namespace Caldelio
             this.TabPagePresenceMode.Controls.Add(this.label9);
             this.TabPagePresenceMode.Controls.Add(this.TbActMode);
             this.TabPagePresenceMode.Controls.Add(this.tabControl2);
+            this.TabPagePresenceMode.AutoScroll = true;
             this.TabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TabPagePresenceMode.Name = "TabPagePresenceMode";
             this.TabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
@@ -434,6 +438,7 @@ namespace Caldelio
             this.TabPagesControllerSettings.Controls.Add(this.ValvePolarity);
             this.TabPagesControllerSettings.Controls.Add(this.groupBox2);
             this.TabPagesControllerSettings.Controls.Add(this.groupBox4);
+            this.TabPagesControllerSettings.AutoScroll = true;
             this.TabPagesControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPagesControllerSettings.Name = "TabPagesControllerSettings";
             this.TabPagesControllerSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -448,6 +453,7 @@ namespace Caldelio
             this.TabPageSerialPortSettings.Controls.Add(this.label4);
             this.TabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsStopBits);
             this.TabPageSerialPortSettings.Controls.Add(this.CbSerialPortSettingsParity);
+            this.TabPageSerialPortSettings.AutoScroll = true;
             this.TabPageSerialPortSettings.Location = new System.Drawing.Point(4, 22);
             this.TabPageSerialPortSettings.Name = "TabPageSerialPortSettings";
             this.TabPageSerialPortSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -522,6 +528,7 @@ namespace Caldelio
             this.TabPageInputs.Controls.Add(this.CbSynchronizeDay);
             this.TabPageInputs.Controls.Add(this.TbSynchronizeYear);
             this.TabPageInputs.Controls.Add(this.TbSynchronizeMonth);
+            this.TabPageInputs.AutoScroll = true;
             this.TabPageInputs.Location = new System.Drawing.Point(4, 22);
             this.TabPageInputs.Name = "TabPageInputs";
             this.TabPageInputs.Padding = new System.Windows.Forms.Padding(3);
@@ -553,6 +560,7 @@ namespace Caldelio
             this.TabPageEditModes.Controls.Add(this.Chb_EditModes_Time);
             this.TabPageEditModes.Controls.Add(this.Chb_EditModes_NightTemp);
             this.TabPageEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.TabPageEditModes.AutoScroll = true;
             this.TabPageEditModes.Location = new System.Drawing.Point(4, 22);
             this.TabPageEditModes.Name = "TabPageEditModes";
             this.TabPageEditModes.Padding = new System.Windows.Forms.Padding(3);
@@ -2331,74 +2339,76 @@ namespace Caldelio
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mainToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.toolsToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.createRegisterFileToolStripMenuItem,
-            this.openSettingFileToolStripMenuItem,
-            this.timeScheduleToolStripMenuItem,
-            this.refreshToolStripMenuItem,
-            this.sWResetToolStripMenuItem});
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 211;
             this.menuStrip1.Text = "menuStrip1";
             // 
             // mainToolStripMenuItem
             // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
             this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
-            this.mainToolStripMenuItem.Text = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-            this.toolsToolStripMenuItem.Text = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // createRegisterFileToolStripMenuItem
             // 
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
-            this.createRegisterFileToolStripMenuItem.Text = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create Register File";
             this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
             // 
             // openSettingFileToolStripMenuItem
             // 
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
-            this.openSettingFileToolStripMenuItem.Text = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open Setting File";
             this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // timeScheduleToolStripMenuItem
             // 
             this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
-            this.timeScheduleToolStripMenuItem.Text = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Text = "Time Schedule";
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // sWResetToolStripMenuItem
             // 
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "SW Reset";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // statusStrip1

@@ -45,6 +45,8 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUC301", "5:4301:0100", "5:13=2150", "5:14=2150"))
             {
+                // The window opens unscrolled: its menu stays in view above the tabs.
+                Assert.Equal(System.Drawing.Point.Empty, w.Form.AutoScrollPosition);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbSetptHeat").Text.Replace(',', '.'));
                 PageShows(w, "Tb_Temperature_SetDayHeatingTemp", "21.50");
