@@ -97,6 +97,9 @@ namespace Caldelio.Tests
         {
             using (ModuleWindow w = new ModuleWindow("5:F021:0071", "5:21=2150", "5:36=150"))
             {
+                // The window opens with its whole menu in view: every entry shown, nothing scrolled up.
+                Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement);
+                Assert.Equal(0, w.Form.AutoScrollPosition.Y);
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 // Choosing the settings values page (index 8) loads the sensor correction onto it.
