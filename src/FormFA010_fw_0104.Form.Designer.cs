@@ -15,6 +15,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -355,6 +356,7 @@ namespace Caldelio
             this.GbControllerSettingsInputLevel.SuspendLayout();
             this.GbControllerSettingsFancoilType.SuspendLayout();
             this.TpSetValues.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // GbInitialization
@@ -2908,59 +2910,67 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormFA010_fw_0104
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(728, 675);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbUCcommstate);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.TbHardwareHex);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutfan3);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.TbHardwareHex);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.tabControl1);
             this.Name = "FormFA010_fw_0104";
             this.Text = "FormFA010_fw_0104";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -3069,6 +3079,8 @@ namespace Caldelio
             this.GbControllerSettingsFancoilType.PerformLayout();
             this.TpSetValues.ResumeLayout(false);
             this.TpSetValues.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -3344,6 +3356,7 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }

@@ -10,6 +10,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.btoutfan1 = new System.Windows.Forms.Button();
             this.btoutfan2 = new System.Windows.Forms.Button();
@@ -496,6 +497,7 @@ namespace Caldelio
             this.tabControl3.SuspendLayout();
             this.tabPage11.SuspendLayout();
             this.tabPage12.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBox17
@@ -3992,39 +3994,47 @@ namespace Caldelio
             // openFileDialog1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormFC015
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(728, 1312);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.groupBox17);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.label45);
-            this.Controls.Add(this.label44);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox11);
-            this.Controls.Add(this.TbVAVoutput);
-            this.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.Controls.Add(this.groupBox5);
-            this.Controls.Add(this.groupBox15);
-            this.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.Controls.Add(this.groupBox3);
-            this.Controls.Add(this.Tb_CO2_ActualCO2ppm);
-            this.Controls.Add(this.label65);
-            this.Controls.Add(this.label66);
-            this.Controls.Add(this.label64);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.groupBox17);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.label45);
+            this.PnContent.Controls.Add(this.label44);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutfan3);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.groupBox2);
+            this.PnContent.Controls.Add(this.groupBox11);
+            this.PnContent.Controls.Add(this.TbVAVoutput);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.PnContent.Controls.Add(this.groupBox5);
+            this.PnContent.Controls.Add(this.groupBox15);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.PnContent.Controls.Add(this.groupBox3);
+            this.PnContent.Controls.Add(this.Tb_CO2_ActualCO2ppm);
+            this.PnContent.Controls.Add(this.label65);
+            this.PnContent.Controls.Add(this.label66);
+            this.PnContent.Controls.Add(this.label64);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.tabControl1);
             this.Name = "FormFC015";
             this.Text = "FormFC015";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -4180,6 +4190,8 @@ namespace Caldelio
             this.tabPage11.PerformLayout();
             this.tabPage12.ResumeLayout(false);
             this.tabPage12.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -4193,5 +4205,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbFanspeed;
         private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverFan;
         private System.Windows.Forms.ComboBox Cb_Outputs_ManualOverFan_Stage;
+        private System.Windows.Forms.Panel PnContent;
     }
 }

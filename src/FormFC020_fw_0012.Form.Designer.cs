@@ -10,6 +10,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -204,6 +205,7 @@ namespace Caldelio
             this.TpOutputs.SuspendLayout();
             this.TpSerialPortsSettings.SuspendLayout();
             this.TpFanMode.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // GbInitialization
@@ -1781,76 +1783,84 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormFC020_fw_0012
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(728, 857);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbUCcommstate);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.BtDOFan3);
-            this.Controls.Add(this.BtDO4);
-            this.Controls.Add(this.BtDO5);
-            this.Controls.Add(this.BtDOHeat);
-            this.Controls.Add(this.BtDOCool);
-            this.Controls.Add(this.BtDI1);
-            this.Controls.Add(this.BtDI2);
-            this.Controls.Add(this.BtChangeOver);
-            this.Controls.Add(this.BtInputsDI3);
-            this.Controls.Add(this.BtParty);
-            this.Controls.Add(this.BtInputsDI4);
-            this.Controls.Add(this.BtHeatReq);
-            this.Controls.Add(this.BtCoolReq);
-            this.Controls.Add(this.TbActTempUC010);
-            this.Controls.Add(this.TbActTempFC020);
-            this.Controls.Add(this.TbAnalogOutput1);
-            this.Controls.Add(this.TbAnalogOutput2);
-            this.Controls.Add(this.TbInputsAI1Value);
-            this.Controls.Add(this.TbInputsAI2Value);
-            this.Controls.Add(this.TbInputsAI3Value);
-            this.Controls.Add(this.TbInputsAI4Value);
-            this.Controls.Add(this.BtDOFan1);
-            this.Controls.Add(this.BtDOFan2);
-            this.Controls.Add(this.Chb1600Ohm);
-            this.Controls.Add(this.Chb5000Ohm);
-            this.Controls.Add(this.Chb10V);
-            this.Controls.Add(this.Chb20mA);
-            this.Controls.Add(this.CbSerialPortSettingsBaudrate);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.BtDOFan3);
+            this.PnContent.Controls.Add(this.BtDO4);
+            this.PnContent.Controls.Add(this.BtDO5);
+            this.PnContent.Controls.Add(this.BtDOHeat);
+            this.PnContent.Controls.Add(this.BtDOCool);
+            this.PnContent.Controls.Add(this.BtDI1);
+            this.PnContent.Controls.Add(this.BtDI2);
+            this.PnContent.Controls.Add(this.BtChangeOver);
+            this.PnContent.Controls.Add(this.BtInputsDI3);
+            this.PnContent.Controls.Add(this.BtParty);
+            this.PnContent.Controls.Add(this.BtInputsDI4);
+            this.PnContent.Controls.Add(this.BtHeatReq);
+            this.PnContent.Controls.Add(this.BtCoolReq);
+            this.PnContent.Controls.Add(this.TbActTempUC010);
+            this.PnContent.Controls.Add(this.TbActTempFC020);
+            this.PnContent.Controls.Add(this.TbAnalogOutput1);
+            this.PnContent.Controls.Add(this.TbAnalogOutput2);
+            this.PnContent.Controls.Add(this.TbInputsAI1Value);
+            this.PnContent.Controls.Add(this.TbInputsAI2Value);
+            this.PnContent.Controls.Add(this.TbInputsAI3Value);
+            this.PnContent.Controls.Add(this.TbInputsAI4Value);
+            this.PnContent.Controls.Add(this.BtDOFan1);
+            this.PnContent.Controls.Add(this.BtDOFan2);
+            this.PnContent.Controls.Add(this.Chb1600Ohm);
+            this.PnContent.Controls.Add(this.Chb5000Ohm);
+            this.PnContent.Controls.Add(this.Chb10V);
+            this.PnContent.Controls.Add(this.Chb20mA);
+            this.PnContent.Controls.Add(this.CbSerialPortSettingsBaudrate);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.tabControl1);
             this.Name = "FormFC020_fw_0012";
             this.Text = "FormFC020_fw_0012";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -1896,6 +1906,8 @@ namespace Caldelio
             this.TpSerialPortsSettings.PerformLayout();
             this.TpFanMode.ResumeLayout(false);
             this.TpFanMode.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2073,6 +2085,7 @@ namespace Caldelio
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }

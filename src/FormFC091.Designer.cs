@@ -10,6 +10,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.btdi2 = new System.Windows.Forms.Button();
             this.btdi1 = new System.Windows.Forms.Button();
@@ -496,6 +497,7 @@ namespace Caldelio
             this.tabPage12.SuspendLayout();
             this.tabPage13.SuspendLayout();
             this.tabPage14.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // groupBox17
@@ -4036,48 +4038,56 @@ namespace Caldelio
             // openFileDialog1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormFC091
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(728, 1450);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.groupBox17);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.label45);
-            this.Controls.Add(this.label44);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.label43);
-            this.Controls.Add(this.label39);
-            this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.groupBox11);
-            this.Controls.Add(this.Tb_Act_Output);
-            this.Controls.Add(this.groupBox5);
-            this.Controls.Add(this.groupBox15);
-            this.Controls.Add(this.groupBox21);
-            this.Controls.Add(this.label148);
-            this.Controls.Add(this.label142);
-            this.Controls.Add(this.label81);
-            this.Controls.Add(this.label147);
-            this.Controls.Add(this.label141);
-            this.Controls.Add(this.Tb_sec_CO2);
-            this.Controls.Add(this.Tb_prim_CO2);
-            this.Controls.Add(this.groupBox3);
-            this.Controls.Add(this.TbRH);
-            this.Controls.Add(this.label66);
-            this.Controls.Add(this.label67);
-            this.Controls.Add(this.label68);
-            this.Controls.Add(this.label69);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.groupBox17);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.label45);
+            this.PnContent.Controls.Add(this.label44);
+            this.PnContent.Controls.Add(this.btoutfan3);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.label43);
+            this.PnContent.Controls.Add(this.label39);
+            this.PnContent.Controls.Add(this.groupBox2);
+            this.PnContent.Controls.Add(this.groupBox11);
+            this.PnContent.Controls.Add(this.Tb_Act_Output);
+            this.PnContent.Controls.Add(this.groupBox5);
+            this.PnContent.Controls.Add(this.groupBox15);
+            this.PnContent.Controls.Add(this.groupBox21);
+            this.PnContent.Controls.Add(this.label148);
+            this.PnContent.Controls.Add(this.label142);
+            this.PnContent.Controls.Add(this.label81);
+            this.PnContent.Controls.Add(this.label147);
+            this.PnContent.Controls.Add(this.label141);
+            this.PnContent.Controls.Add(this.Tb_sec_CO2);
+            this.PnContent.Controls.Add(this.Tb_prim_CO2);
+            this.PnContent.Controls.Add(this.groupBox3);
+            this.PnContent.Controls.Add(this.TbRH);
+            this.PnContent.Controls.Add(this.label66);
+            this.PnContent.Controls.Add(this.label67);
+            this.PnContent.Controls.Add(this.label68);
+            this.PnContent.Controls.Add(this.label69);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.tabControl1);
             this.Name = "FormFC091";
             this.Text = "FormFC091";
             this.Load += new System.EventHandler(this.FormFC010_Load);
@@ -4229,6 +4239,8 @@ namespace Caldelio
             this.tabPage13.PerformLayout();
             this.tabPage14.ResumeLayout(false);
             this.tabPage14.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -4236,5 +4248,6 @@ namespace Caldelio
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
     }
 }

@@ -10,6 +10,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.GbSettings = new System.Windows.Forms.GroupBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
@@ -171,20 +172,14 @@ namespace Caldelio
             this.tabPageSerialPortSettings.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mainToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.toolsToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.createRegisterFileToolStripMenuItem,
-            this.openSettingFileToolStripMenuItem,
-            this.refreshToolStripMenuItem,
-            this.sWResetToolStripMenuItem});
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(800, 24);
@@ -193,63 +188,72 @@ namespace Caldelio
             // 
             // mainToolStripMenuItem
             // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
             this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
             this.mainToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.mainToolStripMenuItem.Text = "main";
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
             this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEeprom";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write All To Eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.closeToolStripMenuItem.Text = "close";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
             this.toolsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.toolsToolStripMenuItem.Text = "tools";
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
             this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.graphToolStripMenuItem.Text = "graph";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // createRegisterFileToolStripMenuItem
             // 
             this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
             this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.createRegisterFileToolStripMenuItem.Text = "createRegisterFile";
+            this.createRegisterFileToolStripMenuItem.Text = "Create Register File";
             this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
             // 
             // openSettingFileToolStripMenuItem
             // 
             this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
             this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.openSettingFileToolStripMenuItem.Text = "openSettingFile";
+            this.openSettingFileToolStripMenuItem.Text = "Open Setting File";
             this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.refreshToolStripMenuItem.Text = "refresh";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // sWResetToolStripMenuItem
             // 
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
             this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.sWResetToolStripMenuItem.Text = "sWReset";
+            this.sWResetToolStripMenuItem.Text = "SW Reset";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -1346,74 +1350,82 @@ namespace Caldelio
             this.tabPageSerialPortSettings.Text = "tabPageSerialPortSettings";
             this.tabPageSerialPortSettings.UseVisualStyleBackColor = true;
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormMC102
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(800, 716);
-            this.Controls.Add(this.GbSettings);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbNewAddress);
-            this.Controls.Add(this.LbAddress);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.BtDOHeat);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.GbRTC);
-            this.Controls.Add(this.label56);
-            this.Controls.Add(this.label58);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.Chb_RTC_SynchronizePCTime);
-            this.Controls.Add(this.LbTime);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.GbDigitalOutputs);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.LbSetpointHeat);
-            this.Controls.Add(this.LbPIDHeat);
-            this.Controls.Add(this.LbActualTemp);
-            this.Controls.Add(this.LbActualMode);
-            this.Controls.Add(this.LbDOHeat);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.groupBox5);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.LbDIWindow);
-            this.Controls.Add(this.label6);
-            this.Controls.Add(this.TbValve);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.TbValveall);
-            this.Controls.Add(this.TbValveday);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.TbValvepref);
-            this.Controls.Add(this.label7);
-            this.Controls.Add(this.label8);
-            this.Controls.Add(this.TbPIDIntegrated);
-            this.Controls.Add(this.TbLoadCurrent);
-            this.Controls.Add(this.label10);
-            this.Controls.Add(this.TbSensorStatus);
-            this.Controls.Add(this.label11);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.GbSettings);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbNewAddress);
+            this.PnContent.Controls.Add(this.LbAddress);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.BtDOHeat);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.GbRTC);
+            this.PnContent.Controls.Add(this.label56);
+            this.PnContent.Controls.Add(this.label58);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbTime);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.GbDigitalOutputs);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.TbInitialization);
+            this.PnContent.Controls.Add(this.groupBox1);
+            this.PnContent.Controls.Add(this.LbSetpointHeat);
+            this.PnContent.Controls.Add(this.LbPIDHeat);
+            this.PnContent.Controls.Add(this.LbActualTemp);
+            this.PnContent.Controls.Add(this.LbActualMode);
+            this.PnContent.Controls.Add(this.LbDOHeat);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.label2);
+            this.PnContent.Controls.Add(this.groupBox5);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.LbDIWindow);
+            this.PnContent.Controls.Add(this.label6);
+            this.PnContent.Controls.Add(this.TbValve);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.TbValveall);
+            this.PnContent.Controls.Add(this.TbValveday);
+            this.PnContent.Controls.Add(this.label4);
+            this.PnContent.Controls.Add(this.label3);
+            this.PnContent.Controls.Add(this.TbValvepref);
+            this.PnContent.Controls.Add(this.label7);
+            this.PnContent.Controls.Add(this.label8);
+            this.PnContent.Controls.Add(this.TbPIDIntegrated);
+            this.PnContent.Controls.Add(this.TbLoadCurrent);
+            this.PnContent.Controls.Add(this.label10);
+            this.PnContent.Controls.Add(this.TbSensorStatus);
+            this.PnContent.Controls.Add(this.label11);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1467,11 +1479,14 @@ namespace Caldelio
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
+        private System.Windows.Forms.Panel PnContent;
     }
 }

@@ -23,6 +23,7 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponent()
         {
+            this.PnContent = new System.Windows.Forms.Panel();
             this.components = new System.ComponentModel.Container();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
             this.Panel_PushButton = new System.Windows.Forms.Panel();
@@ -88,6 +89,7 @@ namespace Caldelio
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             this.tabControl1.SuspendLayout();
             this.TpTemperature.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -551,53 +553,61 @@ namespace Caldelio
             this.webSettingsToolStripMenuItem.Name = "webSettingsToolStripMenuItem";
             this.webSettingsToolStripMenuItem.Text = "webSettingsToolStripMenuItem";
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // FormUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(844, 749);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.Panel_PushButton);
-            this.Controls.Add(this.PanelLatchPUSH);
-            this.Controls.Add(this.GbKnobSettings);
-            this.Controls.Add(this.Gb_Digital_Digitalinputs);
-            this.Controls.Add(this.Gbox_Digital);
-            this.Controls.Add(this.GboxRTC);
-            this.Controls.Add(this.Gbox_TPO);
-            this.Controls.Add(this.GbHumidity);
-            this.Controls.Add(this.GboxRH);
-            this.Controls.Add(this.Panel_DO1);
-            this.Controls.Add(this.PanelDO1);
-            this.Controls.Add(this.Gb_Digital_DigitalOutputs);
-            this.Controls.Add(this.Panel_DO2);
-            this.Controls.Add(this.PanelDO2);
-            this.Controls.Add(this.PanelLatchDI1);
-            this.Controls.Add(this.PanelLatchDI2);
-            this.Controls.Add(this.Panel_DI1);
-            this.Controls.Add(this.Panel_DI2);
-            this.Controls.Add(this.Panel_DO3);
-            this.Controls.Add(this.Panel_CFFirmware);
-            this.Controls.Add(this.Panel_Address);
-            this.Controls.Add(this.Panel_NewAddress);
-            this.Controls.Add(this.Panel_Baudrate);
-            this.Controls.Add(this.LbDI1Count);
-            this.Controls.Add(this.LbDI2Count);
-            this.Controls.Add(this.LbPushCount);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.Tb_CFFirmware);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.Panel_PushButton);
+            this.PnContent.Controls.Add(this.PanelLatchPUSH);
+            this.PnContent.Controls.Add(this.GbKnobSettings);
+            this.PnContent.Controls.Add(this.Gb_Digital_Digitalinputs);
+            this.PnContent.Controls.Add(this.Gbox_Digital);
+            this.PnContent.Controls.Add(this.GboxRTC);
+            this.PnContent.Controls.Add(this.Gbox_TPO);
+            this.PnContent.Controls.Add(this.GbHumidity);
+            this.PnContent.Controls.Add(this.GboxRH);
+            this.PnContent.Controls.Add(this.Panel_DO1);
+            this.PnContent.Controls.Add(this.PanelDO1);
+            this.PnContent.Controls.Add(this.Gb_Digital_DigitalOutputs);
+            this.PnContent.Controls.Add(this.Panel_DO2);
+            this.PnContent.Controls.Add(this.PanelDO2);
+            this.PnContent.Controls.Add(this.PanelLatchDI1);
+            this.PnContent.Controls.Add(this.PanelLatchDI2);
+            this.PnContent.Controls.Add(this.Panel_DI1);
+            this.PnContent.Controls.Add(this.Panel_DI2);
+            this.PnContent.Controls.Add(this.Panel_DO3);
+            this.PnContent.Controls.Add(this.Panel_CFFirmware);
+            this.PnContent.Controls.Add(this.Panel_Address);
+            this.PnContent.Controls.Add(this.Panel_NewAddress);
+            this.PnContent.Controls.Add(this.Panel_Baudrate);
+            this.PnContent.Controls.Add(this.LbDI1Count);
+            this.PnContent.Controls.Add(this.LbDI2Count);
+            this.PnContent.Controls.Add(this.LbPushCount);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.Tb_CFFirmware);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.LbModul);
             this.Name = "FormUI";
             this.Text = "FormUI";
             this.Load += new System.EventHandler(this.FormUI_Load);
@@ -607,6 +617,8 @@ namespace Caldelio
             this.tabControl1.ResumeLayout(false);
             this.TpTemperature.ResumeLayout(false);
             this.TpTemperature.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -673,6 +685,7 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_CFFirmware;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.Label LbModul;
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
     }
 }

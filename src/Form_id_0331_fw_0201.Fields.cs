@@ -2,6 +2,7 @@ namespace Caldelio
 {
     partial class Form_id_0331_fw_0201
     {
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.Button btdi2;
         private System.Windows.Forms.Button btdi1;
         private System.Windows.Forms.GroupBox groupBox17;

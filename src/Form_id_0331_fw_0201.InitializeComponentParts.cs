@@ -8,8 +8,15 @@ namespace Caldelio
         /// </summary>
         private void InitializeComponentPart2()
         {
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.groupBox17);
+            // One panel below the menu strip holds the form's controls and scrolls on its own, so
+            // that the menu stays in view.
+            this.PnContent = new System.Windows.Forms.Panel();
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.Controls.Add(this.PnContent);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.groupBox17);
             this.TabPageEditModes.Controls.Add(this.groupBox27);
             this.groupBox27.Controls.Add(this.Chb_EditModes_DayTemp);
             this.groupBox27.Controls.Add(this.Chb_EditModes_Time);
@@ -166,7 +173,7 @@ namespace Caldelio
             this.groupBox7.Controls.Add(this.label25);
             this.groupBox7.Controls.Add(this.Cb_Backlight_Mode);
             this.groupBox7.Controls.Add(this.label30);
-            this.Controls.Add(this.groupBox11);
+            this.PnContent.Controls.Add(this.groupBox11);
             this.groupBox11.Controls.Add(this.label56);
             this.groupBox11.Controls.Add(this.label58);
             this.groupBox11.Controls.Add(this.TbSynchronizeSeconds);
@@ -187,16 +194,16 @@ namespace Caldelio
             this.groupBox11.Controls.Add(this.LbRTCTime);
             this.groupBox11.Controls.Add(this.TbRTCTime);
             this.groupBox11.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbOutInfo);
-            this.Controls.Add(this.LbOutInfo);
-            this.Controls.Add(this.groupBox5);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbOutInfo);
+            this.PnContent.Controls.Add(this.LbOutInfo);
+            this.PnContent.Controls.Add(this.groupBox5);
             this.groupBox5.Controls.Add(this.LbDIWindow);
             this.groupBox5.Controls.Add(this.LbDIPresence);
             this.groupBox5.Controls.Add(this.btdi1);
             this.groupBox5.Controls.Add(this.btdi2);
-            this.Controls.Add(this.groupBox15);
+            this.PnContent.Controls.Add(this.groupBox15);
             this.groupBox15.Controls.Add(this.button1);
             this.groupBox15.Controls.Add(this.label31);
             this.groupBox15.Controls.Add(this.LbDOHeat);
@@ -218,10 +225,10 @@ namespace Caldelio
             this.statusStrip1.Items.Add(this.toolStripStatusINIT);
             this.statusStrip1.Items.Add(this.toolStripStatusCOMMISSIONING);
             this.statusStrip1.Items.Add(this.toolStripProgressBar1);
-            this.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.GbInitialization);
             this.GbInitialization.Controls.Add(this.BtInitialization);
             this.GbInitialization.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.groupBox2);
+            this.PnContent.Controls.Add(this.groupBox2);
             this.groupBox2.Controls.Add(this.TbPIDHeat);
             this.groupBox2.Controls.Add(this.TbPIDCool);
             this.groupBox2.Controls.Add(this.TbSetptHeat);

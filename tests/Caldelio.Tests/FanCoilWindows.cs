@@ -109,7 +109,7 @@ namespace Caldelio.Tests
         }
 
         /// <summary>
-        /// FA010, FC010, FC013, FC015 and FCR: as ShowTime, and the settings values tab, once chosen,
+        /// FA010, FC010, FC013, FC015 and FCR: as ShowTime, a tab click keeps the menu in view, and the settings values tab, once chosen,
         /// shows the sensor correction of register 36 in hundredths (125 shows 1.25); one Enter
         /// writes once.
         /// </summary>
@@ -121,6 +121,9 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
                 TabControl tabs = w.Get<TabControl>("tabControl1");
+                // A click on a tab leaves the menu in view: the window itself does not scroll.
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, tabs.GetTabRect(1).X + 5, tabs.GetTabRect(1).Y + 5, 0));
+                Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
                 tabs.SelectedIndex = valuesTab;
                 TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
                 Assert.True(tabs.SelectedTab.Contains(corr));
