@@ -471,11 +471,11 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.tabPage1_9);
             this.tabControl1.Controls.Add(this.tabPage1_10);
             this.tabControl1.Controls.Add(this.tabPage1_11);
-            this.tabControl1.Location = new System.Drawing.Point(6, 51);
+            this.tabControl1.Location = new System.Drawing.Point(6, 27);
             this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(682, 370);
+            this.tabControl1.Size = new System.Drawing.Size(682, 422);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -795,7 +795,7 @@ namespace Caldelio
             // 
             this.GbInitialization.Controls.Add(this.TbInitialization);
             this.GbInitialization.Controls.Add(this.BtInitialization);
-            this.GbInitialization.Location = new System.Drawing.Point(6, 765);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 741);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(162, 64);
             this.GbInitialization.TabIndex = 5;
@@ -870,7 +870,7 @@ namespace Caldelio
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(6, 557);
+            this.btdi1.Location = new System.Drawing.Point(6, 533);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 13;
@@ -878,7 +878,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(172, 557);
+            this.btdi2.Location = new System.Drawing.Point(172, 533);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 14;
@@ -927,7 +927,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(504, 557);
+            this.btoutcool.Location = new System.Drawing.Point(504, 533);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 20;
@@ -935,7 +935,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(338, 557);
+            this.btoutheat.Location = new System.Drawing.Point(338, 533);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 21;
@@ -943,7 +943,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(504, 739);
+            this.BtSynchronize.Location = new System.Drawing.Point(504, 715);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 22;
@@ -952,7 +952,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 531);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 507);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 23;
@@ -1304,7 +1304,7 @@ namespace Caldelio
             "38400",
             "57600",
             "115200"});
-            this.CbBaudrate.Location = new System.Drawing.Point(504, 505);
+            this.CbBaudrate.Location = new System.Drawing.Point(504, 481);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 58;
@@ -1312,7 +1312,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(172, 505);
+            this.CbNewAddress.Location = new System.Drawing.Point(172, 481);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 63;
@@ -1331,7 +1331,7 @@ namespace Caldelio
             "Friday",
             "Saturday",
             "Sunday"});
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(504, 713);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(504, 689);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 66;
@@ -1712,7 +1712,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(504, 687);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(504, 663);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 131;
@@ -1720,7 +1720,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(338, 505);
+            this.LbBaudrate.Location = new System.Drawing.Point(338, 481);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 134;
@@ -1729,7 +1729,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(338, 479);
+            this.LbFirmware.Location = new System.Drawing.Point(338, 455);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 135;
@@ -1738,7 +1738,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(6, 479);
+            this.LbModul.Location = new System.Drawing.Point(6, 455);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 136;
@@ -1747,7 +1747,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(504, 531);
+            this.PbMaxSize.Location = new System.Drawing.Point(504, 507);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 137;
@@ -1755,7 +1755,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(338, 531);
+            this.PbMinSize.Location = new System.Drawing.Point(338, 507);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 138;
@@ -1980,7 +1980,7 @@ namespace Caldelio
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(172, 531);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(172, 507);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 170;
@@ -2697,21 +2697,21 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(338, 687);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(338, 663);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 237;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 687);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(172, 663);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 238;
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 687);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 663);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 239;
@@ -2838,49 +2838,49 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(504, 583);
+            this.TbActMode.Location = new System.Drawing.Point(504, 559);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 252;
             // 
             // TbActRH
             // 
-            this.TbActRH.Location = new System.Drawing.Point(172, 583);
+            this.TbActRH.Location = new System.Drawing.Point(172, 559);
             this.TbActRH.Name = "TbActRH";
             this.TbActRH.Size = new System.Drawing.Size(150, 20);
             this.TbActRH.TabIndex = 253;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(6, 583);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 559);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 254;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(6, 505);
+            this.TbAddress.Location = new System.Drawing.Point(6, 481);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 255;
             // 
             // TbAO1
             // 
-            this.TbAO1.Location = new System.Drawing.Point(338, 635);
+            this.TbAO1.Location = new System.Drawing.Point(338, 611);
             this.TbAO1.Name = "TbAO1";
             this.TbAO1.Size = new System.Drawing.Size(150, 20);
             this.TbAO1.TabIndex = 256;
             // 
             // TbAO2
             // 
-            this.TbAO2.Location = new System.Drawing.Point(504, 635);
+            this.TbAO2.Location = new System.Drawing.Point(504, 611);
             this.TbAO2.Name = "TbAO2";
             this.TbAO2.Size = new System.Drawing.Size(150, 20);
             this.TbAO2.TabIndex = 257;
             // 
             // TbAO3
             // 
-            this.TbAO3.Location = new System.Drawing.Point(6, 661);
+            this.TbAO3.Location = new System.Drawing.Point(6, 637);
             this.TbAO3.Name = "TbAO3";
             this.TbAO3.Size = new System.Drawing.Size(150, 20);
             this.TbAO3.TabIndex = 258;
@@ -2897,14 +2897,14 @@ namespace Caldelio
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(504, 609);
+            this.TbFanspeed.Location = new System.Drawing.Point(504, 585);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(150, 20);
             this.TbFanspeed.TabIndex = 261;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(504, 479);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(504, 455);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 262;
@@ -2918,14 +2918,14 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(172, 479);
+            this.TbModulHexa.Location = new System.Drawing.Point(172, 455);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 271;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(338, 583);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(338, 559);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 272;
@@ -2935,14 +2935,14 @@ namespace Caldelio
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(172, 635);
+            this.TbPIDCool.Location = new System.Drawing.Point(172, 611);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 274;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(6, 635);
+            this.TbPIDHeat.Location = new System.Drawing.Point(6, 611);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 275;
@@ -2959,70 +2959,70 @@ namespace Caldelio
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(172, 609);
+            this.TbSetptCool.Location = new System.Drawing.Point(172, 585);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 282;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(6, 609);
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 585);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 283;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(338, 609);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(338, 585);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 284;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 739);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(6, 715);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 287;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 713);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 689);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 288;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 713);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(172, 689);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 289;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 739);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(172, 715);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 290;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(338, 713);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(338, 689);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 291;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(338, 739);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(338, 715);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 292;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(172, 661);
+            this.TbUCcommstate.Location = new System.Drawing.Point(172, 637);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 296;
