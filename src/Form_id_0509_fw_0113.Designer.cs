@@ -14,6 +14,7 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.btoutheat = new System.Windows.Forms.Button();
             this.btoutcool = new System.Windows.Forms.Button();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -259,54 +260,7 @@ namespace Caldelio
             this.BtInitialization = new System.Windows.Forms.Button();
             this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
             this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
-            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
-            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
-            this.TbTempStep = new System.Windows.Forms.TextBox();
-            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
-            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
-            this.TbIconst = new System.Windows.Forms.TextBox();
-            this.TbLongPushTime = new System.Windows.Forms.TextBox();
-            this.TbPband = new System.Windows.Forms.TextBox();
-            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
-            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
-            this.TbShowTime = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
-            this.SetDayCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
-            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
-            this.TbManualovercool = new System.Windows.Forms.TextBox();
-            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
-            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
-            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
-            this.comboBox5 = new System.Windows.Forms.ComboBox();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -319,6 +273,20 @@ namespace Caldelio
             this.TpSerialPortsSettings = new System.Windows.Forms.TabPage();
             this.TpFanMode = new System.Windows.Forms.TabPage();
             this.TpSetStates = new System.Windows.Forms.TabPage();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarityDO2 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.TpSetValues = new System.Windows.Forms.TabPage();
             this.TpRH = new System.Windows.Forms.TabPage();
             this.tabPageBacklight = new System.Windows.Forms.TabPage();
@@ -326,6 +294,10 @@ namespace Caldelio
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.tabPage11 = new System.Windows.Forms.TabPage();
             this.tabPage12 = new System.Windows.Forms.TabPage();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
@@ -372,6 +344,20 @@ namespace Caldelio
             this.TpSerialPortsSettings.SuspendLayout();
             this.TpFanMode.SuspendLayout();
             this.TpSetStates.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsValvePolarityDO2.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.groupBox6.SuspendLayout();
             this.TpSetValues.SuspendLayout();
             this.TpRH.SuspendLayout();
             this.tabPageBacklight.SuspendLayout();
@@ -381,48 +367,77 @@ namespace Caldelio
             this.tabPage12.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sWResetToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.refreshToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
             // sWResetToolStripMenuItem
             // 
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "SW reset";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Chart";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -524,7 +539,6 @@ namespace Caldelio
             this.TpPresenceMode.Controls.Add(this.TbInitialization);
             this.TpPresenceMode.Controls.Add(this.btdi1);
             this.TpPresenceMode.Controls.Add(this.btdi2);
-            this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
             this.TpPresenceMode.Controls.Add(this.tabControl2);
             this.TpPresenceMode.Controls.Add(this.BtSynchronize);
             this.TpPresenceMode.Controls.Add(this.TbFirmwareHex);
@@ -534,46 +548,11 @@ namespace Caldelio
             this.TpPresenceMode.Controls.Add(this.TbAddress);
             this.TpPresenceMode.Controls.Add(this.CbNewAddress);
             this.TpPresenceMode.Controls.Add(this.LbBaudrate);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
-            this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
             this.TpPresenceMode.Controls.Add(this.CbBaudrate);
             this.TpPresenceMode.Controls.Add(this.BtWriteAllToEeprom);
             this.TpPresenceMode.Controls.Add(this.BtInitialization);
             this.TpPresenceMode.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.TpPresenceMode.Controls.Add(this.ChbEditModesPresenceMode);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
             this.TpPresenceMode.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.TpPresenceMode.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.TpPresenceMode.Controls.Add(this.TbTempSensCorr);
-            this.TpPresenceMode.Controls.Add(this.TbTempStep);
-            this.TpPresenceMode.Controls.Add(this.CbQuickEditMode);
-            this.TpPresenceMode.Controls.Add(this.TbSuperLongPushTime);
-            this.TpPresenceMode.Controls.Add(this.TbIconst);
-            this.TpPresenceMode.Controls.Add(this.TbLongPushTime);
-            this.TpPresenceMode.Controls.Add(this.TbPband);
-            this.TpPresenceMode.Controls.Add(this.TbTimeSchedStep);
-            this.TpPresenceMode.Controls.Add(this.TbEditReturnTime);
-            this.TpPresenceMode.Controls.Add(this.TbShowTime);
-            this.TpPresenceMode.Controls.Add(this.TbMinUserSettingsTemp);
-            this.TpPresenceMode.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.TpPresenceMode.Controls.Add(this.TbSetDayHeatingTemp);
-            this.TpPresenceMode.Controls.Add(this.SetDayCoolingTemp);
-            this.TpPresenceMode.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.TpPresenceMode.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.TpPresenceMode.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.TpPresenceMode.Controls.Add(this.TbSetNightHeatingTemp);
-            this.TpPresenceMode.Controls.Add(this.TbSetNightCoolingTemp);
-            this.TpPresenceMode.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.TpPresenceMode.Controls.Add(this.TbManualovercool);
-            this.TpPresenceMode.Controls.Add(this.ChbManualOverheat);
-            this.TpPresenceMode.Controls.Add(this.ChbManualOverCool);
-            this.TpPresenceMode.Controls.Add(this.comboBox5);
-            this.TpPresenceMode.Controls.Add(this.comboBox4);
             this.TpPresenceMode.Location = new System.Drawing.Point(4, 22);
             this.TpPresenceMode.Name = "TpPresenceMode";
             this.TpPresenceMode.Padding = new System.Windows.Forms.Padding(3);
@@ -595,15 +574,6 @@ namespace Caldelio
             this.TbEditModes.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
             this.TbEditModes.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesDayTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesTime);
-            this.TbEditModes.Controls.Add(this.ChbEditModesNightTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesDepressTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.TbEditModes.Controls.Add(this.ChbEditModesTimeProgram);
-            this.TbEditModes.Controls.Add(this.ChbEditModesTempCorrection);
             this.TbEditModes.Location = new System.Drawing.Point(4, 22);
             this.TbEditModes.Name = "TbEditModes";
             this.TbEditModes.Padding = new System.Windows.Forms.Padding(3);
@@ -648,10 +618,6 @@ namespace Caldelio
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI2_regulation);
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_NormalState);
             this.TpInputs.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI2);
-            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.TpInputs.Controls.Add(this.CbInputsNormalStateDI1);
-            this.TpInputs.Controls.Add(this.CbInputsDI1regulationDI1);
             this.TpInputs.Location = new System.Drawing.Point(4, 22);
             this.TpInputs.Name = "TpInputs";
             this.TpInputs.Padding = new System.Windows.Forms.Padding(3);
@@ -689,9 +655,6 @@ namespace Caldelio
             this.TpOutputs.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
             this.TpOutputs.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
             this.TpOutputs.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.TpOutputs.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.TpOutputs.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
             this.TpOutputs.Location = new System.Drawing.Point(4, 22);
             this.TpOutputs.Name = "TpOutputs";
             this.TpOutputs.Padding = new System.Windows.Forms.Padding(3);
@@ -726,38 +689,28 @@ namespace Caldelio
             // 
             // TpSetStates
             // 
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.TpSetStates.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.TpSetStates.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
             this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
             this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
             this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
             this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
             this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.TpSetStates.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.TpSetStates.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.TpSetStates.Controls.Add(this.groupBox1);
+            this.TpSetStates.Controls.Add(this.GbValveExcerciseFC);
+            this.TpSetStates.Controls.Add(this.ValvePolarityFC010);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsValvePolarityDO2);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsSlave);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.TpSetStates.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.TpSetStates.Controls.Add(this.groupBox6);
             this.TpSetStates.Location = new System.Drawing.Point(4, 22);
             this.TpSetStates.Name = "TpSetStates";
             this.TpSetStates.Padding = new System.Windows.Forms.Padding(3);
@@ -765,6 +718,161 @@ namespace Caldelio
             this.TpSetStates.TabIndex = 10;
             this.TpSetStates.Text = "Sett States";
             this.TpSetStates.UseVisualStyleBackColor = true;
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 58);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 300;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(274, 58);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 301;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(542, 58);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 302;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.groupBox1.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.groupBox1.Location = new System.Drawing.Point(6, 135);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(262, 71);
+            this.groupBox1.TabIndex = 303;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Stop fan when cooling";
+            // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(274, 135);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(262, 71);
+            this.GbValveExcerciseFC.TabIndex = 304;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(542, 135);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(262, 71);
+            this.ValvePolarityFC010.TabIndex = 305;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsValvePolarityDO2
+            // 
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.GbControllerSettingsValvePolarityDO2.Location = new System.Drawing.Point(6, 212);
+            this.GbControllerSettingsValvePolarityDO2.Name = "GbControllerSettingsValvePolarityDO2";
+            this.GbControllerSettingsValvePolarityDO2.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsValvePolarityDO2.TabIndex = 306;
+            this.GbControllerSettingsValvePolarityDO2.TabStop = false;
+            this.GbControllerSettingsValvePolarityDO2.Text = "Valve polarity DO2";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(274, 212);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 307;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(542, 212);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsSlave.TabIndex = 308;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Mode";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 289);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 309;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(274, 289);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 310;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(542, 289);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsInputLevel.TabIndex = 311;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 366);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(262, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 312;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.groupBox6.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.groupBox6.Location = new System.Drawing.Point(274, 366);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(262, 97);
+            this.groupBox6.TabIndex = 313;
+            this.groupBox6.TabStop = false;
+            this.groupBox6.Text = "Quick edit mode";
             // 
             // TpSetValues
             // 
@@ -1540,9 +1648,9 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 6);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
-            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 94;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
@@ -1559,84 +1667,84 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(166, 6);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 96;
             this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(326, 6);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 97;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(486, 6);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 98;
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 6);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 99;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 32);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 100;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(486, 202);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 101;
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Text = "Rb_ControllerSettings_ValvePolarityDO2_NC";
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(166, 32);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 45);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
-            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(250, 20);
             this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 102;
             this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(326, 32);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
-            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(150, 20);
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(250, 20);
             this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 103;
             this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(486, 32);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 104;
             this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(646, 32);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 105;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
@@ -1693,45 +1801,42 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 58);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 111;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(166, 58);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 112;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(326, 58);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 113;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(486, 58);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(326, 6);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 114;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
-            this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(646, 58);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(486, 6);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 115;
@@ -1740,13 +1845,12 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
-            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(6, 84);
+            this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(646, 6);
             this.Chb_ControllerSettings_ShowMode_RH.Name = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_RH.TabIndex = 116;
             this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
-            this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
             // 
             // Tb_ControllerSettings_FanStartDelay
             // 
@@ -1764,7 +1868,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 118;
-            this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
@@ -1781,36 +1884,36 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 84);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 120;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(326, 84);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
-            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 121;
             this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(486, 84);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 122;
             this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(646, 84);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 71);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 123;
             this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
@@ -1847,9 +1950,9 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 110);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 127;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
@@ -1900,9 +2003,9 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(166, 110);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
-            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 132;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
@@ -1968,18 +2071,18 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(326, 110);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 139;
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(486, 110);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 140;
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             // 
@@ -1994,52 +2097,52 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(646, 110);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 142;
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 136);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 143;
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(166, 136);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 144;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(326, 136);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 145;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(486, 136);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 146;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(646, 136);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 147;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
@@ -2049,7 +2152,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 148;
-            this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
             this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
             this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
@@ -2066,18 +2168,18 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 162);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 150;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(166, 162);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 151;
             this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
             // 
@@ -2104,8 +2206,6 @@ namespace Caldelio
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 154;
             this.LbModul.Text = "LbModul";
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
@@ -2175,7 +2275,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Regulation_ExternalTemp
             // 
-            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(486, 506);
+            this.Chb_ControllerSettings_Regulation_ExternalTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_ControllerSettings_Regulation_ExternalTemp.Name = "Chb_ControllerSettings_Regulation_ExternalTemp";
             this.Chb_ControllerSettings_Regulation_ExternalTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_ExternalTemp.TabIndex = 161;
@@ -2184,7 +2284,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Regulation_SplitAO2
             // 
-            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(646, 506);
+            this.Chb_ControllerSettings_Regulation_SplitAO2.Location = new System.Drawing.Point(326, 32);
             this.Chb_ControllerSettings_Regulation_SplitAO2.Name = "Chb_ControllerSettings_Regulation_SplitAO2";
             this.Chb_ControllerSettings_Regulation_SplitAO2.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_SplitAO2.TabIndex = 162;
@@ -2193,7 +2293,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_Regulation_SplitAO1
             // 
-            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(6, 532);
+            this.Chb_ControllerSettings_Regulation_SplitAO1.Location = new System.Drawing.Point(166, 32);
             this.Chb_ControllerSettings_Regulation_SplitAO1.Name = "Chb_ControllerSettings_Regulation_SplitAO1";
             this.Chb_ControllerSettings_Regulation_SplitAO1.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_Regulation_SplitAO1.TabIndex = 163;
@@ -2202,9 +2302,9 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(166, 532);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(250, 20);
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 164;
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Text = "Rb_ControllerSettings_ValvePolarityDO2_NO";
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarityDO2_NO_CheckedChanged);
@@ -2656,7 +2756,6 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 216;
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
             // 
             // Bt_Digital_LatchDI2Clear
@@ -2677,7 +2776,6 @@ namespace Caldelio
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 218;
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
             // 
             // Bt_Digital_LatchDI1Clear
@@ -2687,7 +2785,6 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 219;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
             // Cb_Inputs_DI2_NormalState
@@ -2743,9 +2840,6 @@ namespace Caldelio
             this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
             this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
             this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Leave);
-            this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Enter);
-            this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO2_Value_KeyDown);
-            this.Cb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Leave);
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
@@ -2756,9 +2850,6 @@ namespace Caldelio
             this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
             this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
             this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Leave);
-            this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Enter);
-            this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO1_Value_KeyDown);
-            this.Cb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Leave);
             // 
             // Chb_Outputs_Manual_DO1
             // 
@@ -3020,123 +3111,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
-            // Chb_Outputs_ManualOverHeat
-            // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(326, 136);
-            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Outputs_ManualOverHeat.TabIndex = 253;
-            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
-            // 
-            // Chb_Outputs_ManualOverCool
-            // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(486, 136);
-            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
-            this.Chb_Outputs_ManualOverCool.TabIndex = 254;
-            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(166, 58);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesDayTemp.TabIndex = 255;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(326, 58);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesTime.TabIndex = 256;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(486, 58);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesNightTemp.TabIndex = 257;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(646, 58);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 258;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(6, 84);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesDepressTemp.TabIndex = 259;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(166, 84);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 260;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(326, 84);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 261;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(486, 84);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesTimeProgram.TabIndex = 262;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(166, 558);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesPresenceMode.TabIndex = 263;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(646, 84);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.ChbEditModesTempCorrection.TabIndex = 264;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_regulationtemp_Internal
-            // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(326, 558);
-            this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 265;
-            this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
-            // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
             this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(486, 558);
@@ -3146,324 +3120,6 @@ namespace Caldelio
             this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
             // 
-            // Chb_ControllerSettings_RegulationType_PI
-            // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(646, 558);
-            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 267;
-            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_CoolOnly_Enable
-            // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 584);
-            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 268;
-            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_HeatOnly_Enable
-            // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(166, 584);
-            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 269;
-            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Valvepolarity_NO
-            // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(326, 584);
-            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(150, 20);
-            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 270;
-            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
-            // 
-            // TbTempSensCorr
-            // 
-            this.TbTempSensCorr.Location = new System.Drawing.Point(486, 584);
-            this.TbTempSensCorr.Name = "TbTempSensCorr";
-            this.TbTempSensCorr.Size = new System.Drawing.Size(150, 20);
-            this.TbTempSensCorr.TabIndex = 271;
-            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
-            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
-            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
-            // 
-            // TbTempStep
-            // 
-            this.TbTempStep.Location = new System.Drawing.Point(646, 584);
-            this.TbTempStep.Name = "TbTempStep";
-            this.TbTempStep.Size = new System.Drawing.Size(150, 20);
-            this.TbTempStep.TabIndex = 272;
-            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
-            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
-            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
-            // 
-            // CbQuickEditMode
-            // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(6, 610);
-            this.CbQuickEditMode.Name = "CbQuickEditMode";
-            this.CbQuickEditMode.Size = new System.Drawing.Size(150, 20);
-            this.CbQuickEditMode.TabIndex = 273;
-            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
-            // 
-            // TbSuperLongPushTime
-            // 
-            this.TbSuperLongPushTime.Location = new System.Drawing.Point(166, 610);
-            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
-            this.TbSuperLongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.TbSuperLongPushTime.TabIndex = 274;
-            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
-            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
-            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
-            // 
-            // TbIconst
-            // 
-            this.TbIconst.Location = new System.Drawing.Point(326, 610);
-            this.TbIconst.Name = "TbIconst";
-            this.TbIconst.Size = new System.Drawing.Size(150, 20);
-            this.TbIconst.TabIndex = 275;
-            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
-            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
-            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
-            // 
-            // TbLongPushTime
-            // 
-            this.TbLongPushTime.Location = new System.Drawing.Point(486, 610);
-            this.TbLongPushTime.Name = "TbLongPushTime";
-            this.TbLongPushTime.Size = new System.Drawing.Size(150, 20);
-            this.TbLongPushTime.TabIndex = 276;
-            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
-            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
-            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
-            // 
-            // TbPband
-            // 
-            this.TbPband.Location = new System.Drawing.Point(646, 610);
-            this.TbPband.Name = "TbPband";
-            this.TbPband.Size = new System.Drawing.Size(150, 20);
-            this.TbPband.TabIndex = 277;
-            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
-            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
-            // 
-            // TbTimeSchedStep
-            // 
-            this.TbTimeSchedStep.Location = new System.Drawing.Point(6, 636);
-            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
-            this.TbTimeSchedStep.Size = new System.Drawing.Size(150, 20);
-            this.TbTimeSchedStep.TabIndex = 278;
-            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
-            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
-            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
-            // 
-            // TbEditReturnTime
-            // 
-            this.TbEditReturnTime.Location = new System.Drawing.Point(166, 636);
-            this.TbEditReturnTime.Name = "TbEditReturnTime";
-            this.TbEditReturnTime.Size = new System.Drawing.Size(150, 20);
-            this.TbEditReturnTime.TabIndex = 279;
-            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
-            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
-            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
-            // 
-            // TbShowTime
-            // 
-            this.TbShowTime.Location = new System.Drawing.Point(326, 636);
-            this.TbShowTime.Name = "TbShowTime";
-            this.TbShowTime.Size = new System.Drawing.Size(150, 20);
-            this.TbShowTime.TabIndex = 280;
-            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
-            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(486, 636);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbMinUserSettingsTemp.TabIndex = 281;
-            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
-            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
-            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(646, 636);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbMaxUserSettingsTemp.TabIndex = 282;
-            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
-            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
-            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
-            // 
-            // TbSetDayHeatingTemp
-            // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(6, 662);
-            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
-            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbSetDayHeatingTemp.TabIndex = 283;
-            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
-            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
-            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
-            // 
-            // SetDayCoolingTemp
-            // 
-            this.SetDayCoolingTemp.Location = new System.Drawing.Point(166, 662);
-            this.SetDayCoolingTemp.Name = "SetDayCoolingTemp";
-            this.SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.SetDayCoolingTemp.TabIndex = 284;
-            this.SetDayCoolingTemp.Enter += new System.EventHandler(this.SetDayCoolingTemp_Enter);
-            this.SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SetDayCoolingTemp_KeyDown);
-            this.SetDayCoolingTemp.Leave += new System.EventHandler(this.SetDayCoolingTemp_Leave);
-            // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(326, 662);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbSetDepressionCoolingTemp.TabIndex = 285;
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(486, 662);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.TbMaxRelativeTempCorrection.TabIndex = 286;
-            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
-            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
-            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
-            // 
-            // TbSetDepressionHeatingTemp
-            // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(646, 662);
-            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
-            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbSetDepressionHeatingTemp.TabIndex = 287;
-            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
-            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
-            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
-            // 
-            // TbSetNightHeatingTemp
-            // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(6, 688);
-            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
-            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbSetNightHeatingTemp.TabIndex = 288;
-            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
-            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
-            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
-            // 
-            // TbSetNightCoolingTemp
-            // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(166, 688);
-            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
-            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
-            this.TbSetNightCoolingTemp.TabIndex = 289;
-            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
-            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
-            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(326, 688);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
-            this.TbMinRelativeTempCorrection.TabIndex = 290;
-            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
-            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
-            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
-            // 
-            // CbInputsNormalStateDI2
-            // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(326, 58);
-            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
-            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsNormalStateDI2.TabIndex = 291;
-            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
-            // 
-            // CbInputsDI1regulationDI2
-            // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(486, 58);
-            this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
-            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsDI1regulationDI2.TabIndex = 292;
-            this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
-            // 
-            // CbInputsNormalStateDI1
-            // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(646, 58);
-            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
-            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsNormalStateDI1.TabIndex = 293;
-            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
-            // 
-            // CbInputsDI1regulationDI1
-            // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(6, 84);
-            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
-            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(150, 20);
-            this.CbInputsDI1regulationDI1.TabIndex = 294;
-            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
-            // 
-            // TbManualovercool
-            // 
-            this.TbManualovercool.Location = new System.Drawing.Point(486, 688);
-            this.TbManualovercool.Name = "TbManualovercool";
-            this.TbManualovercool.Size = new System.Drawing.Size(150, 20);
-            this.TbManualovercool.TabIndex = 295;
-            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
-            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
-            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
-            // 
-            // Tb_Outputs_ManualOverHeat_Value
-            // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(646, 136);
-            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
-            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 296;
-            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
-            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
-            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
-            // 
-            // ChbManualOverheat
-            // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(646, 688);
-            this.ChbManualOverheat.Name = "ChbManualOverheat";
-            this.ChbManualOverheat.Size = new System.Drawing.Size(150, 20);
-            this.ChbManualOverheat.TabIndex = 297;
-            this.ChbManualOverheat.Text = "ChbManualOverheat";
-            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
-            // 
-            // ChbManualOverCool
-            // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(6, 714);
-            this.ChbManualOverCool.Name = "ChbManualOverCool";
-            this.ChbManualOverCool.Size = new System.Drawing.Size(150, 20);
-            this.ChbManualOverCool.TabIndex = 298;
-            this.ChbManualOverCool.Text = "ChbManualOverCool";
-            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
-            // 
-            // comboBox5
-            // 
-            this.comboBox5.Location = new System.Drawing.Point(166, 714);
-            this.comboBox5.Name = "comboBox5";
-            this.comboBox5.Size = new System.Drawing.Size(150, 20);
-            this.comboBox5.TabIndex = 299;
-            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
-            // 
-            // comboBox4
-            // 
-            this.comboBox4.Location = new System.Drawing.Point(326, 714);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(150, 20);
-            this.comboBox4.TabIndex = 300;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
-            // 
             // ReadingTimer
             // 
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
@@ -3471,13 +3127,21 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_0509_fw_0113
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(844, 836);
-            this.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -3540,6 +3204,34 @@ namespace Caldelio
             this.TpFanMode.PerformLayout();
             this.TpSetStates.ResumeLayout(false);
             this.TpSetStates.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.GbValveExcerciseFC.PerformLayout();
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.ValvePolarityFC010.PerformLayout();
+            this.GbControllerSettingsValvePolarityDO2.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityDO2.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox6.PerformLayout();
             this.TpSetValues.ResumeLayout(false);
             this.TpSetValues.PerformLayout();
             this.TpRH.ResumeLayout(false);
@@ -3557,6 +3249,8 @@ namespace Caldelio
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
             this.tabControl3.ResumeLayout(false);
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -3718,58 +3412,15 @@ namespace Caldelio
         private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
-        private System.Windows.Forms.TextBox TbTempSensCorr;
-        private System.Windows.Forms.TextBox TbTempStep;
-        private System.Windows.Forms.ComboBox CbQuickEditMode;
-        private System.Windows.Forms.TextBox TbSuperLongPushTime;
-        private System.Windows.Forms.TextBox TbIconst;
-        private System.Windows.Forms.TextBox TbLongPushTime;
-        private System.Windows.Forms.TextBox TbPband;
-        private System.Windows.Forms.TextBox TbTimeSchedStep;
-        private System.Windows.Forms.TextBox TbEditReturnTime;
-        private System.Windows.Forms.TextBox TbShowTime;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
-        private System.Windows.Forms.TextBox SetDayCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
-        private System.Windows.Forms.TextBox TbManualovercool;
-        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
-        private System.Windows.Forms.CheckBox ChbManualOverheat;
-        private System.Windows.Forms.CheckBox ChbManualOverCool;
-        private System.Windows.Forms.ComboBox comboBox5;
-        private System.Windows.Forms.ComboBox comboBox4;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.TabPage TpPresenceMode;
         private System.Windows.Forms.TabPage TbEditModes;
         private System.Windows.Forms.TabPage TpTemperature;
@@ -3778,6 +3429,20 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TpSerialPortsSettings;
         private System.Windows.Forms.TabPage TpFanMode;
         private System.Windows.Forms.TabPage TpSetStates;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityDO2;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox groupBox6;
         private System.Windows.Forms.TabPage TpSetValues;
         private System.Windows.Forms.TabPage TpRH;
         private System.Windows.Forms.TabPage tabPageBacklight;
@@ -3785,6 +3450,7 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage8;
         private System.Windows.Forms.TabPage tabPage11;
         private System.Windows.Forms.TabPage tabPage12;
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
             private RuntimeValueAttributes attributes;

@@ -88,6 +88,17 @@ namespace Caldelio.Tests
         public void Form_id_0509_fw_0109_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:0509:006D", 2, "21.50");
+            // Register 25 shows residential presence and absolute correction side by side on the
+            // settings-states page; choosing hotel writes bit 0 alone and leaves the correction.
+            using (ModuleWindow w = new ModuleWindow("5:0509:006D", "5:25=0x0003"))
+            {
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+                w.Get<TabControl>("tabControl1").SelectedTab = (TabPage)absolute.Parent.Parent;
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Residential").Checked && absolute.Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+                Assert.True(Written(w, "write 25..25 = 0x0002") && absolute.Checked);
+                Assert.Equal(1, w.Device.Count("write 25..25"));
+            }
         }
 
         [Fact]
