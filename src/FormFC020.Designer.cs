@@ -14,6 +14,11 @@ namespace Caldelio
             this.components = new System.ComponentModel.Container();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtDOHeat = new System.Windows.Forms.Button();
             this.BtDOCool = new System.Windows.Forms.Button();
             this.BtDI1 = new System.Windows.Forms.Button();
@@ -562,8 +567,6 @@ namespace Caldelio
             this.LbModul.TabIndex = 8;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // BtParty
             // 
@@ -1617,7 +1620,6 @@ namespace Caldelio
             this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAddress_SelectedIndexChanged);
             this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAddress_KeyDown);
             this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAddress_Leave);
-            this.CbNewAddress.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // CbBaudrate
             // 
@@ -1694,29 +1696,64 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.refreshToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 150;
             this.menuStrip1.Text = "menuStrip1";
             // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Graph";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -2055,6 +2092,11 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }
 }

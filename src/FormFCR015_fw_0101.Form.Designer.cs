@@ -19,6 +19,10 @@ namespace Caldelio
             this.components = new System.ComponentModel.Container();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox6 = new System.Windows.Forms.PictureBox();
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
@@ -2027,8 +2031,6 @@ namespace Caldelio
             this.LbModul.TabIndex = 145;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
@@ -2454,15 +2456,43 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.timeScheduleToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.refreshToolStripMenuItem,
-            this.sWResetToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 203;
             this.menuStrip1.Text = "menuStrip1";
+            // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // timeScheduleToolStripMenuItem
             // 
@@ -2948,6 +2978,10 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }
 }

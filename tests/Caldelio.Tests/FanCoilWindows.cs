@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -169,10 +170,12 @@ namespace Caldelio.Tests
 
         /// <summary>
         /// FC010 also shows the fan start delay on the settings page: the high byte of register
-        /// 40 in tens of seconds.
+        /// 40 in tens of seconds. "Log(1)" for the DI1 latch on the inputs page sets bit 0 of
+        /// registers 30 and 37 and leaves register 31; "Create register list" in the Tools menu
+        /// opens one register-list window.
         /// </summary>
         [Fact]
-        public void FormFC010_OpensAsAndWritesManualHeat()
+        public void FormFC010_OpensAsAndWritesManualHeatAndLatch()
         {
             using (ModuleWindow w = ModuleWindow.OpenAs("FormFC010", "5:0505:0010", "5:7=0x0100", "5:10=0x1200", "5:36=125", "5:40=0x0300"))
             {
@@ -185,6 +188,20 @@ namespace Caldelio.Tests
                 Assert.Contains("Only number (0 -> 100): Only number (0 -> 100)", w.Boxes.Texts);
                 Enter(w, "Cb_Outputs_ManualOverHeat_Value", "40");
                 Assert.Equal(1, w.Device.Count("write 10..10 = 0x1228"));
+                w.Get<TabControl>("tabControl1").SelectedIndex = 3;
+                w.Get<ComboBox>("Cb_Digital_LatchStateDI1Enabled").SelectedItem = "Log(1)";
+                Assert.True(Logged(w, "write 30..30 = 0x0001"));
+                Assert.True(Logged(w, "write 37..37 = 0x0001"));
+                Assert.False(w.Device.Logged("write 31.."));
+                ToolStripMenuItem tools = w.Get<ToolStripMenuItem>("toolsToolStripMenuItem");
+                ToolStripMenuItem create = w.Get<ToolStripMenuItem>("createRegisterFileToolStripMenuItem");
+                Assert.Same(tools, create.OwnerItem);
+                Assert.Equal("Create register list", create.Text);
+                create.PerformClick();
+                Form[] lists = Application.OpenForms.Cast<Form>().Where(f => f is FormRegisterList).ToArray();
+                foreach (Form f in lists)
+                    f.Close();
+                Assert.Single(lists);
             }
         }
 

@@ -58,8 +58,8 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0504_fw_0100_ShowsAndWritesDayHeatingTemperature()
         {
-            // Its five menu entries fit the menu strip: the last one is shown.
-            DayHeatingOf("5:0504:0100", 4, "21.50", w => Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("refreshToolStripMenuItem").Placement));
+            // Its menu entries sit under Main and Tools, and both fit the menu strip.
+            DayHeatingOf("5:0504:0100", 4, "21.50", w => Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripMenuItem>("toolsToolStripMenuItem").Placement));
         }
 
         [Fact]
