@@ -267,6 +267,18 @@ namespace Caldelio
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsConvector = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.ValvePolarityFC010 = new System.Windows.Forms.GroupBox();
+            this.GbValveExcerciseFC = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsCO2View = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.TbFirmwareHex = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.LbFirmware = new System.Windows.Forms.Label();
@@ -300,6 +312,11 @@ namespace Caldelio
             this.tabControl3Page0 = new System.Windows.Forms.TabPage();
             this.tabControl3Page1 = new System.Windows.Forms.TabPage();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -352,57 +369,102 @@ namespace Caldelio
             this.tabControl2Page1.SuspendLayout();
             this.tabControl3Page0.SuspendLayout();
             this.tabControl3Page1.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsCO2View.SuspendLayout();
+            this.GbValveExcerciseFC.SuspendLayout();
+            this.ValvePolarityFC010.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsConvector.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.timeScheduleToolStripMenuItem,
-            this.sWResetToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.refreshToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.timeScheduleToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
             // timeScheduleToolStripMenuItem
             // 
             this.timeScheduleToolStripMenuItem.Name = "timeScheduleToolStripMenuItem";
-            this.timeScheduleToolStripMenuItem.Text = "timeScheduleToolStripMenuItem";
+            this.timeScheduleToolStripMenuItem.Text = "Time schedule";
             this.timeScheduleToolStripMenuItem.Click += new System.EventHandler(this.timeScheduleToolStripMenuItem_Click);
             // 
             // sWResetToolStripMenuItem
             // 
             this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Text = "SW reset    (F9)";
             this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom   (F8)";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close   (Alt+F4)";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Chart";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Text = "Refresh   (F5)";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // statusStrip1
@@ -458,55 +520,15 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 1726);
+            this.tabControl1.Size = new System.Drawing.Size(588, 888);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabControl1Page0
             // 
-            this.tabControl1Page0.Controls.Add(this.CbPostrotation);
-            this.tabControl1Page0.Controls.Add(this.CbAO1Cooling);
-            this.tabControl1Page0.Controls.Add(this.CbAO1DIDHeating);
-            this.tabControl1Page0.Controls.Add(this.CbAO1DIDCooling);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.tabControl1Page0.Controls.Add(this.CbAO1CO2);
-            this.tabControl1Page0.Controls.Add(this.CbAO1Manual);
-            this.tabControl1Page0.Controls.Add(this.CbAO2Heating);
-            this.tabControl1Page0.Controls.Add(this.CbAO2Cooling);
-            this.tabControl1Page0.Controls.Add(this.CbAO2DIDHeating);
-            this.tabControl1Page0.Controls.Add(this.CbAO2DIDCooling);
-            this.tabControl1Page0.Controls.Add(this.CbAO2CO2);
-            this.tabControl1Page0.Controls.Add(this.CbAO2Manual);
-            this.tabControl1Page0.Controls.Add(this.CbAO3Heating);
-            this.tabControl1Page0.Controls.Add(this.CbAO3Cooling);
-            this.tabControl1Page0.Controls.Add(this.CbAO3DIDHeating);
-            this.tabControl1Page0.Controls.Add(this.CbAO3DIDCooling);
-            this.tabControl1Page0.Controls.Add(this.CbAO3CO2);
-            this.tabControl1Page0.Controls.Add(this.TbrHsensorcorr);
-            this.tabControl1Page0.Controls.Add(this.CbAO3Manual);
-            this.tabControl1Page0.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
-            this.tabControl1Page0.Controls.Add(this.TbAO1OutputsMin);
-            this.tabControl1Page0.Controls.Add(this.TbAO1OutputsMax);
-            this.tabControl1Page0.Controls.Add(this.TbAO2OutputsMin);
-            this.tabControl1Page0.Controls.Add(this.TbAO2OutputsMax);
-            this.tabControl1Page0.Controls.Add(this.TbAO3OutputsMin);
-            this.tabControl1Page0.Controls.Add(this.TbAO3OutputsMax);
-            this.tabControl1Page0.Controls.Add(this.TbUpShortPushes);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.tabControl1Page0.Controls.Add(this.TbUpLongPushes);
-            this.tabControl1Page0.Controls.Add(this.TbDownShortPushes);
-            this.tabControl1Page0.Controls.Add(this.TbDownLongPushes);
-            this.tabControl1Page0.Controls.Add(this.TbTimedelayswitch);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_CO2);
-            this.tabControl1Page0.Controls.Add(this.TbCO2sensorcorr);
-            this.tabControl1Page0.Controls.Add(this.CbAO1Heating);
-            this.tabControl1Page0.Controls.Add(this.CbManualControl);
-            this.tabControl1Page0.Controls.Add(this.CbStartAction);
             this.tabControl1Page0.Controls.Add(this.btoutheat);
             this.tabControl1Page0.Controls.Add(this.btoutcool);
             this.tabControl1Page0.Controls.Add(this.Tb_CO2_ActualCO2ppm);
-            this.tabControl1Page0.Controls.Add(this.BtLatchDI1);
-            this.tabControl1Page0.Controls.Add(this.BtLatchDI2);
             this.tabControl1Page0.Controls.Add(this.PbMaxSize);
             this.tabControl1Page0.Controls.Add(this.PbMinSize);
             this.tabControl1Page0.Controls.Add(this.Tb_RTC_Time);
@@ -537,179 +559,10 @@ namespace Caldelio
             this.tabControl1Page0.Controls.Add(this.TbAO3Outputs);
             this.tabControl1Page0.Controls.Add(this.CbBaudrate);
             this.tabControl1Page0.Controls.Add(this.TbInitialization);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.tabControl1Page0.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.tabControl1Page0.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.tabControl1Page0.Controls.Add(this.pictureBox40);
-            this.tabControl1Page0.Controls.Add(this.pictureBox41);
-            this.tabControl1Page0.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.tabControl1Page0.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.tabControl1Page0.Controls.Add(this.pictureBox38);
-            this.tabControl1Page0.Controls.Add(this.pictureBox36);
-            this.tabControl1Page0.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.tabControl1Page0.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.tabControl1Page0.Controls.Add(this.pictureBox34);
-            this.tabControl1Page0.Controls.Add(this.pictureBox35);
-            this.tabControl1Page0.Controls.Add(this.pictureBox37);
-            this.tabControl1Page0.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.tabControl1Page0.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.tabControl1Page0.Controls.Add(this.pictureBox31);
-            this.tabControl1Page0.Controls.Add(this.pictureBox32);
-            this.tabControl1Page0.Controls.Add(this.pictureBox33);
-            this.tabControl1Page0.Controls.Add(this.pictureBox39);
-            this.tabControl1Page0.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.tabControl1Page0.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.tabControl1Page0.Controls.Add(this.pictureBox43);
-            this.tabControl1Page0.Controls.Add(this.pictureBox44);
-            this.tabControl1Page0.Controls.Add(this.pictureBox45);
-            this.tabControl1Page0.Controls.Add(this.pictureBox46);
-            this.tabControl1Page0.Controls.Add(this.pictureBox47);
             this.tabControl1Page0.Controls.Add(this.btdi1);
-            this.tabControl1Page0.Controls.Add(this.BtInputsDI1);
             this.tabControl1Page0.Controls.Add(this.btdi2);
-            this.tabControl1Page0.Controls.Add(this.BtInputsDI2);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.tabControl1Page0.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.tabControl1Page0.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabControl1Page0.Controls.Add(this.TbVAVminimum);
-            this.tabControl1Page0.Controls.Add(this.TbAQPband);
-            this.tabControl1Page0.Controls.Add(this.TbAQsetpoint);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_CO2_100percent_ppm);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_CO2_0percent_ppm);
-            this.tabControl1Page0.Controls.Add(this.Cb_Backlight_Mode);
-            this.tabControl1Page0.Controls.Add(this.Cb_Backlight_LCD);
-            this.tabControl1Page0.Controls.Add(this.Cb_Backlight_Knob);
-            this.tabControl1Page0.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.tabControl1Page0.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_CO2view_ppm);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_CO2view_percent);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
             this.tabControl1Page0.Controls.Add(this.tabControl2);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabControl1Page0.Controls.Add(this.tabControl3);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
             this.tabControl1Page0.Controls.Add(this.BtSynchronize);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.tabControl1Page0.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.tabControl1Page0.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.tabControl1Page0.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_Time);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_FanMode);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_SBpredefinedPosition);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_SBPosition);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_SBslat);
-            this.tabControl1Page0.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabControl1Page0.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.tabControl1Page0.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.tabControl1Page0.Controls.Add(this.groupBox9);
-            this.tabControl1Page0.Controls.Add(this.groupBox10);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.tabControl1Page0.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.tabControl1Page0.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.tabControl1Page0.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.tabControl1Page0.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.tabControl1Page0.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.tabControl1Page0.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.tabControl1Page0.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.tabControl1Page0.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.tabControl1Page0.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.tabControl1Page0.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.tabControl1Page0.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.tabControl1Page0.Controls.Add(this.ChbOutputsManualSWCO);
-            this.tabControl1Page0.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.tabControl1Page0.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabControl1Page0.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.tabControl1Page0.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.tabControl1Page0.Controls.Add(this.TbActualPosition);
-            this.tabControl1Page0.Controls.Add(this.TbActualSlatPosition);
-            this.tabControl1Page0.Controls.Add(this.TbPositionCommand);
-            this.tabControl1Page0.Controls.Add(this.TbSlatPositionCommand);
-            this.tabControl1Page0.Controls.Add(this.TbRotationTime);
-            this.tabControl1Page0.Controls.Add(this.TbWholePositionTimeDown);
-            this.tabControl1Page0.Controls.Add(this.TbWholePositionTimeUP);
-            this.tabControl1Page0.Controls.Add(this.TbSwitchShortTime);
-            this.tabControl1Page0.Controls.Add(this.MoveShortTime);
-            this.tabControl1Page0.Controls.Add(this.TbWaitTimeUpDown);
-            this.tabControl1Page0.Controls.Add(this.pictureBox29);
-            this.tabControl1Page0.Controls.Add(this.pictureBox28);
-            this.tabControl1Page0.Controls.Add(this.pictureBox30);
-            this.tabControl1Page0.Controls.Add(this.pictureBox4);
-            this.tabControl1Page0.Controls.Add(this.pictureBox1);
-            this.tabControl1Page0.Controls.Add(this.pictureBox27);
-            this.tabControl1Page0.Controls.Add(this.pictureBox26);
-            this.tabControl1Page0.Controls.Add(this.pictureBox20);
-            this.tabControl1Page0.Controls.Add(this.pictureBox3);
-            this.tabControl1Page0.Controls.Add(this.pictureBox9);
-            this.tabControl1Page0.Controls.Add(this.pictureBox2);
-            this.tabControl1Page0.Controls.Add(this.pictureBox8);
-            this.tabControl1Page0.Controls.Add(this.pictureBox7);
-            this.tabControl1Page0.Controls.Add(this.pictureBox6);
-            this.tabControl1Page0.Controls.Add(this.pictureBox5);
-            this.tabControl1Page0.Controls.Add(this.groupBox13);
-            this.tabControl1Page0.Controls.Add(this.groupBox12);
             this.tabControl1Page0.Controls.Add(this.TbFirmwareHex);
             this.tabControl1Page0.Controls.Add(this.LbFirmware);
             this.tabControl1Page0.Controls.Add(this.LbModul);
@@ -723,107 +576,243 @@ namespace Caldelio
             this.tabControl1Page0.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page0.Name = "tabControl1Page0";
             this.tabControl1Page0.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page0.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page0.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page0.TabIndex = 3;
             this.tabControl1Page0.Text = "tabControl1Page0";
             this.tabControl1Page0.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page1
             // 
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_Time);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_FanMode);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_SBpredefinedPosition);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_SBPosition);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_SBslat);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabControl1Page1.Controls.Add(this.Chb_EditModes_DepressTemp);
             this.tabControl1Page1.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page1.Name = "tabControl1Page1";
             this.tabControl1Page1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page1.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page1.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page1.TabIndex = 4;
             this.tabControl1Page1.Text = "tabControl1Page1";
             this.tabControl1Page1.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page2
             // 
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_CO2);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabControl1Page2.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabControl1Page2.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsCO2View);
+            this.tabControl1Page2.Controls.Add(this.GbValveExcerciseFC);
+            this.tabControl1Page2.Controls.Add(this.ValvePolarityFC010);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabControl1Page2.Controls.Add(this.GbControllerSettingsConvector);
             this.tabControl1Page2.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page2.Name = "tabControl1Page2";
             this.tabControl1Page2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page2.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page2.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page2.TabIndex = 5;
             this.tabControl1Page2.Text = "tabControl1Page2";
             this.tabControl1Page2.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page3
             // 
+            this.tabControl1Page3.Controls.Add(this.TbrHsensorcorr);
+            this.tabControl1Page3.Controls.Add(this.TbTimedelayswitch);
+            this.tabControl1Page3.Controls.Add(this.TbCO2sensorcorr);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabControl1Page3.Controls.Add(this.TbVAVminimum);
+            this.tabControl1Page3.Controls.Add(this.TbAQPband);
+            this.tabControl1Page3.Controls.Add(this.TbAQsetpoint);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_CO2_100percent_ppm);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_CO2_0percent_ppm);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabControl1Page3.Controls.Add(this.Tb_ControllerSettings_Iconst);
             this.tabControl1Page3.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page3.Name = "tabControl1Page3";
             this.tabControl1Page3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page3.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page3.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page3.TabIndex = 6;
             this.tabControl1Page3.Text = "tabControl1Page3";
             this.tabControl1Page3.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page4
             // 
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabControl1Page4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabControl1Page4.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page4.Name = "tabControl1Page4";
             this.tabControl1Page4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page4.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page4.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page4.TabIndex = 7;
             this.tabControl1Page4.Text = "tabControl1Page4";
             this.tabControl1Page4.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page5
             // 
+            this.tabControl1Page5.Controls.Add(this.BtLatchDI1);
+            this.tabControl1Page5.Controls.Add(this.BtLatchDI2);
+            this.tabControl1Page5.Controls.Add(this.BtInputsDI1);
+            this.tabControl1Page5.Controls.Add(this.BtInputsDI2);
+            this.tabControl1Page5.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabControl1Page5.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabControl1Page5.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabControl1Page5.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabControl1Page5.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabControl1Page5.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabControl1Page5.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabControl1Page5.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.tabControl1Page5.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page5.Name = "tabControl1Page5";
             this.tabControl1Page5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page5.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page5.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page5.TabIndex = 8;
             this.tabControl1Page5.Text = "tabControl1Page5";
             this.tabControl1Page5.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page6
             // 
+            this.tabControl1Page6.Controls.Add(this.CbAO1Cooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO1DIDHeating);
+            this.tabControl1Page6.Controls.Add(this.CbAO1DIDCooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO1CO2);
+            this.tabControl1Page6.Controls.Add(this.CbAO1Manual);
+            this.tabControl1Page6.Controls.Add(this.CbAO2Heating);
+            this.tabControl1Page6.Controls.Add(this.CbAO2Cooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO2DIDHeating);
+            this.tabControl1Page6.Controls.Add(this.CbAO2DIDCooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO2CO2);
+            this.tabControl1Page6.Controls.Add(this.CbAO2Manual);
+            this.tabControl1Page6.Controls.Add(this.CbAO3Heating);
+            this.tabControl1Page6.Controls.Add(this.CbAO3Cooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO3DIDHeating);
+            this.tabControl1Page6.Controls.Add(this.CbAO3DIDCooling);
+            this.tabControl1Page6.Controls.Add(this.CbAO3CO2);
+            this.tabControl1Page6.Controls.Add(this.CbAO3Manual);
+            this.tabControl1Page6.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
+            this.tabControl1Page6.Controls.Add(this.TbAO1OutputsMin);
+            this.tabControl1Page6.Controls.Add(this.TbAO1OutputsMax);
+            this.tabControl1Page6.Controls.Add(this.TbAO2OutputsMin);
+            this.tabControl1Page6.Controls.Add(this.TbAO2OutputsMax);
+            this.tabControl1Page6.Controls.Add(this.TbAO3OutputsMin);
+            this.tabControl1Page6.Controls.Add(this.TbAO3OutputsMax);
+            this.tabControl1Page6.Controls.Add(this.CbAO1Heating);
+            this.tabControl1Page6.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.tabControl1Page6.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.tabControl1Page6.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabControl1Page6.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabControl1Page6.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabControl1Page6.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabControl1Page6.Controls.Add(this.ChbOutputsManualSWCO);
             this.tabControl1Page6.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page6.Name = "tabControl1Page6";
             this.tabControl1Page6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page6.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page6.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page6.TabIndex = 9;
             this.tabControl1Page6.Text = "tabControl1Page6";
             this.tabControl1Page6.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page7
             // 
+            this.tabControl1Page7.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabControl1Page7.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabControl1Page7.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page7.Name = "tabControl1Page7";
             this.tabControl1Page7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page7.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page7.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page7.TabIndex = 10;
             this.tabControl1Page7.Text = "tabControl1Page7";
             this.tabControl1Page7.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page8
             // 
+            this.tabControl1Page8.Controls.Add(this.tabControl3);
             this.tabControl1Page8.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page8.Name = "tabControl1Page8";
             this.tabControl1Page8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page8.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page8.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page8.TabIndex = 11;
             this.tabControl1Page8.Text = "tabControl1Page8";
             this.tabControl1Page8.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page9
             // 
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.tabControl1Page9.Controls.Add(this.Cb_Backlight_Mode);
+            this.tabControl1Page9.Controls.Add(this.Cb_Backlight_LCD);
+            this.tabControl1Page9.Controls.Add(this.Cb_Backlight_Knob);
+            this.tabControl1Page9.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.tabControl1Page9.Controls.Add(this.Tb_Backlight_LCDAfterglow);
             this.tabControl1Page9.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page9.Name = "tabControl1Page9";
             this.tabControl1Page9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page9.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page9.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page9.TabIndex = 12;
             this.tabControl1Page9.Text = "tabControl1Page9";
             this.tabControl1Page9.UseVisualStyleBackColor = true;
             // 
             // tabControl1Page10
             // 
+            this.tabControl1Page10.Controls.Add(this.CbPostrotation);
+            this.tabControl1Page10.Controls.Add(this.TbUpShortPushes);
+            this.tabControl1Page10.Controls.Add(this.TbUpLongPushes);
+            this.tabControl1Page10.Controls.Add(this.TbDownShortPushes);
+            this.tabControl1Page10.Controls.Add(this.TbDownLongPushes);
+            this.tabControl1Page10.Controls.Add(this.CbManualControl);
+            this.tabControl1Page10.Controls.Add(this.CbStartAction);
+            this.tabControl1Page10.Controls.Add(this.TbActualPosition);
+            this.tabControl1Page10.Controls.Add(this.TbActualSlatPosition);
+            this.tabControl1Page10.Controls.Add(this.TbPositionCommand);
+            this.tabControl1Page10.Controls.Add(this.TbSlatPositionCommand);
+            this.tabControl1Page10.Controls.Add(this.TbRotationTime);
+            this.tabControl1Page10.Controls.Add(this.TbWholePositionTimeDown);
+            this.tabControl1Page10.Controls.Add(this.TbWholePositionTimeUP);
+            this.tabControl1Page10.Controls.Add(this.TbSwitchShortTime);
+            this.tabControl1Page10.Controls.Add(this.MoveShortTime);
+            this.tabControl1Page10.Controls.Add(this.TbWaitTimeUpDown);
             this.tabControl1Page10.Location = new System.Drawing.Point(4, 22);
             this.tabControl1Page10.Name = "tabControl1Page10";
             this.tabControl1Page10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl1Page10.Size = new System.Drawing.Size(812, 1700);
+            this.tabControl1Page10.Size = new System.Drawing.Size(580, 862);
             this.tabControl1Page10.TabIndex = 13;
             this.tabControl1Page10.Text = "tabControl1Page10";
             this.tabControl1Page10.UseVisualStyleBackColor = true;
@@ -832,29 +821,33 @@ namespace Caldelio
             // 
             this.tabControl2.Controls.Add(this.tabControl2Page0);
             this.tabControl2.Controls.Add(this.tabControl2Page1);
-            this.tabControl2.Location = new System.Drawing.Point(6, 852);
+            this.tabControl2.Location = new System.Drawing.Point(6, 358);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 70);
+            this.tabControl2.Size = new System.Drawing.Size(568, 394);
             this.tabControl2.TabIndex = 14;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabControl2Page0
             // 
+            this.tabControl2Page0.Controls.Add(this.groupBox9);
+            this.tabControl2Page0.Controls.Add(this.groupBox10);
             this.tabControl2Page0.Location = new System.Drawing.Point(4, 22);
             this.tabControl2Page0.Name = "tabControl2Page0";
             this.tabControl2Page0.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl2Page0.Size = new System.Drawing.Size(812, 44);
+            this.tabControl2Page0.Size = new System.Drawing.Size(560, 368);
             this.tabControl2Page0.TabIndex = 15;
             this.tabControl2Page0.Text = "tabControl2Page0";
             this.tabControl2Page0.UseVisualStyleBackColor = true;
             // 
             // tabControl2Page1
             // 
+            this.tabControl2Page1.Controls.Add(this.groupBox13);
+            this.tabControl2Page1.Controls.Add(this.groupBox12);
             this.tabControl2Page1.Location = new System.Drawing.Point(4, 22);
             this.tabControl2Page1.Name = "tabControl2Page1";
             this.tabControl2Page1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl2Page1.Size = new System.Drawing.Size(812, 44);
+            this.tabControl2Page1.Size = new System.Drawing.Size(560, 368);
             this.tabControl2Page1.TabIndex = 16;
             this.tabControl2Page1.Text = "tabControl2Page1";
             this.tabControl2Page1.UseVisualStyleBackColor = true;
@@ -863,29 +856,55 @@ namespace Caldelio
             // 
             this.tabControl3.Controls.Add(this.tabControl3Page0);
             this.tabControl3.Controls.Add(this.tabControl3Page1);
-            this.tabControl3.Location = new System.Drawing.Point(6, 954);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
             this.tabControl3.Name = "tabControl3";
             this.tabControl3.SelectedIndex = 0;
-            this.tabControl3.Size = new System.Drawing.Size(820, 70);
+            this.tabControl3.Size = new System.Drawing.Size(568, 214);
             this.tabControl3.TabIndex = 17;
             this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
             // 
             // tabControl3Page0
             // 
+            this.tabControl3Page0.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabControl3Page0.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabControl3Page0.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabControl3Page0.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabControl3Page0.Controls.Add(this.Chb_FanMode_Allowed_Man3);
             this.tabControl3Page0.Location = new System.Drawing.Point(4, 22);
             this.tabControl3Page0.Name = "tabControl3Page0";
             this.tabControl3Page0.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl3Page0.Size = new System.Drawing.Size(812, 44);
+            this.tabControl3Page0.Size = new System.Drawing.Size(560, 188);
             this.tabControl3Page0.TabIndex = 18;
             this.tabControl3Page0.Text = "tabControl3Page0";
             this.tabControl3Page0.UseVisualStyleBackColor = true;
             // 
             // tabControl3Page1
             // 
+            this.tabControl3Page1.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.tabControl3Page1.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.tabControl3Page1.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.tabControl3Page1.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.tabControl3Page1.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.tabControl3Page1.Controls.Add(this.pictureBox40);
+            this.tabControl3Page1.Controls.Add(this.pictureBox41);
+            this.tabControl3Page1.Controls.Add(this.pictureBox38);
+            this.tabControl3Page1.Controls.Add(this.pictureBox36);
+            this.tabControl3Page1.Controls.Add(this.pictureBox34);
+            this.tabControl3Page1.Controls.Add(this.pictureBox35);
+            this.tabControl3Page1.Controls.Add(this.pictureBox37);
+            this.tabControl3Page1.Controls.Add(this.pictureBox31);
+            this.tabControl3Page1.Controls.Add(this.pictureBox32);
+            this.tabControl3Page1.Controls.Add(this.pictureBox33);
+            this.tabControl3Page1.Controls.Add(this.pictureBox39);
+            this.tabControl3Page1.Controls.Add(this.pictureBox43);
+            this.tabControl3Page1.Controls.Add(this.pictureBox44);
+            this.tabControl3Page1.Controls.Add(this.pictureBox45);
+            this.tabControl3Page1.Controls.Add(this.pictureBox46);
+            this.tabControl3Page1.Controls.Add(this.pictureBox47);
             this.tabControl3Page1.Location = new System.Drawing.Point(4, 22);
             this.tabControl3Page1.Name = "tabControl3Page1";
             this.tabControl3Page1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabControl3Page1.Size = new System.Drawing.Size(812, 44);
+            this.tabControl3Page1.Size = new System.Drawing.Size(560, 188);
             this.tabControl3Page1.TabIndex = 19;
             this.tabControl3Page1.Text = "tabControl3Page1";
             this.tabControl3Page1.UseVisualStyleBackColor = true;
@@ -903,7 +922,7 @@ namespace Caldelio
             // 
             // CbAO1Cooling
             // 
-            this.CbAO1Cooling.Location = new System.Drawing.Point(166, 6);
+            this.CbAO1Cooling.Location = new System.Drawing.Point(6, 6);
             this.CbAO1Cooling.Name = "CbAO1Cooling";
             this.CbAO1Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Cooling.TabIndex = 21;
@@ -912,7 +931,7 @@ namespace Caldelio
             // 
             // CbAO1DIDHeating
             // 
-            this.CbAO1DIDHeating.Location = new System.Drawing.Point(326, 6);
+            this.CbAO1DIDHeating.Location = new System.Drawing.Point(166, 6);
             this.CbAO1DIDHeating.Name = "CbAO1DIDHeating";
             this.CbAO1DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDHeating.TabIndex = 22;
@@ -921,7 +940,7 @@ namespace Caldelio
             // 
             // CbAO1DIDCooling
             // 
-            this.CbAO1DIDCooling.Location = new System.Drawing.Point(486, 6);
+            this.CbAO1DIDCooling.Location = new System.Drawing.Point(326, 6);
             this.CbAO1DIDCooling.Name = "CbAO1DIDCooling";
             this.CbAO1DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO1DIDCooling.TabIndex = 23;
@@ -930,7 +949,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBAfterglow
             // 
-            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Backlight_KNOBAfterglow.Location = new System.Drawing.Point(6, 6);
             this.Tb_Backlight_KNOBAfterglow.Name = "Tb_Backlight_KNOBAfterglow";
             this.Tb_Backlight_KNOBAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBAfterglow.TabIndex = 24;
@@ -967,7 +986,7 @@ namespace Caldelio
             // 
             // CbAO2Cooling
             // 
-            this.CbAO2Cooling.Location = new System.Drawing.Point(486, 32);
+            this.CbAO2Cooling.Location = new System.Drawing.Point(6, 58);
             this.CbAO2Cooling.Name = "CbAO2Cooling";
             this.CbAO2Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Cooling.TabIndex = 28;
@@ -976,7 +995,7 @@ namespace Caldelio
             // 
             // CbAO2DIDHeating
             // 
-            this.CbAO2DIDHeating.Location = new System.Drawing.Point(646, 32);
+            this.CbAO2DIDHeating.Location = new System.Drawing.Point(166, 58);
             this.CbAO2DIDHeating.Name = "CbAO2DIDHeating";
             this.CbAO2DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDHeating.TabIndex = 29;
@@ -985,7 +1004,7 @@ namespace Caldelio
             // 
             // CbAO2DIDCooling
             // 
-            this.CbAO2DIDCooling.Location = new System.Drawing.Point(6, 58);
+            this.CbAO2DIDCooling.Location = new System.Drawing.Point(326, 58);
             this.CbAO2DIDCooling.Name = "CbAO2DIDCooling";
             this.CbAO2DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO2DIDCooling.TabIndex = 30;
@@ -994,7 +1013,7 @@ namespace Caldelio
             // 
             // CbAO2CO2
             // 
-            this.CbAO2CO2.Location = new System.Drawing.Point(166, 58);
+            this.CbAO2CO2.Location = new System.Drawing.Point(6, 84);
             this.CbAO2CO2.Name = "CbAO2CO2";
             this.CbAO2CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO2CO2.TabIndex = 31;
@@ -1003,7 +1022,7 @@ namespace Caldelio
             // 
             // CbAO2Manual
             // 
-            this.CbAO2Manual.Location = new System.Drawing.Point(326, 58);
+            this.CbAO2Manual.Location = new System.Drawing.Point(166, 84);
             this.CbAO2Manual.Name = "CbAO2Manual";
             this.CbAO2Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO2Manual.TabIndex = 32;
@@ -1012,7 +1031,7 @@ namespace Caldelio
             // 
             // CbAO3Heating
             // 
-            this.CbAO3Heating.Location = new System.Drawing.Point(486, 58);
+            this.CbAO3Heating.Location = new System.Drawing.Point(326, 84);
             this.CbAO3Heating.Name = "CbAO3Heating";
             this.CbAO3Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Heating.TabIndex = 33;
@@ -1021,7 +1040,7 @@ namespace Caldelio
             // 
             // CbAO3Cooling
             // 
-            this.CbAO3Cooling.Location = new System.Drawing.Point(646, 58);
+            this.CbAO3Cooling.Location = new System.Drawing.Point(6, 110);
             this.CbAO3Cooling.Name = "CbAO3Cooling";
             this.CbAO3Cooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Cooling.TabIndex = 34;
@@ -1030,7 +1049,7 @@ namespace Caldelio
             // 
             // CbAO3DIDHeating
             // 
-            this.CbAO3DIDHeating.Location = new System.Drawing.Point(6, 84);
+            this.CbAO3DIDHeating.Location = new System.Drawing.Point(166, 110);
             this.CbAO3DIDHeating.Name = "CbAO3DIDHeating";
             this.CbAO3DIDHeating.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDHeating.TabIndex = 35;
@@ -1039,7 +1058,7 @@ namespace Caldelio
             // 
             // CbAO3DIDCooling
             // 
-            this.CbAO3DIDCooling.Location = new System.Drawing.Point(166, 84);
+            this.CbAO3DIDCooling.Location = new System.Drawing.Point(326, 110);
             this.CbAO3DIDCooling.Name = "CbAO3DIDCooling";
             this.CbAO3DIDCooling.Size = new System.Drawing.Size(150, 20);
             this.CbAO3DIDCooling.TabIndex = 36;
@@ -1048,7 +1067,7 @@ namespace Caldelio
             // 
             // CbAO3CO2
             // 
-            this.CbAO3CO2.Location = new System.Drawing.Point(326, 84);
+            this.CbAO3CO2.Location = new System.Drawing.Point(6, 136);
             this.CbAO3CO2.Name = "CbAO3CO2";
             this.CbAO3CO2.Size = new System.Drawing.Size(150, 20);
             this.CbAO3CO2.TabIndex = 37;
@@ -1057,7 +1076,7 @@ namespace Caldelio
             // 
             // TbrHsensorcorr
             // 
-            this.TbrHsensorcorr.Location = new System.Drawing.Point(486, 84);
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(6, 6);
             this.TbrHsensorcorr.Name = "TbrHsensorcorr";
             this.TbrHsensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbrHsensorcorr.TabIndex = 38;
@@ -1067,7 +1086,7 @@ namespace Caldelio
             // 
             // CbAO3Manual
             // 
-            this.CbAO3Manual.Location = new System.Drawing.Point(646, 84);
+            this.CbAO3Manual.Location = new System.Drawing.Point(166, 136);
             this.CbAO3Manual.Name = "CbAO3Manual";
             this.CbAO3Manual.Size = new System.Drawing.Size(150, 20);
             this.CbAO3Manual.TabIndex = 39;
@@ -1076,7 +1095,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_DIDVolumeSetpoint
             // 
-            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(6, 110);
+            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(326, 136);
             this.Cb_Outputs_DIDVolumeSetpoint.Name = "Cb_Outputs_DIDVolumeSetpoint";
             this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_DIDVolumeSetpoint.TabIndex = 40;
@@ -1086,7 +1105,7 @@ namespace Caldelio
             // 
             // TbAO1OutputsMin
             // 
-            this.TbAO1OutputsMin.Location = new System.Drawing.Point(166, 110);
+            this.TbAO1OutputsMin.Location = new System.Drawing.Point(6, 162);
             this.TbAO1OutputsMin.Name = "TbAO1OutputsMin";
             this.TbAO1OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO1OutputsMin.TabIndex = 41;
@@ -1096,7 +1115,7 @@ namespace Caldelio
             // 
             // TbAO1OutputsMax
             // 
-            this.TbAO1OutputsMax.Location = new System.Drawing.Point(326, 110);
+            this.TbAO1OutputsMax.Location = new System.Drawing.Point(166, 162);
             this.TbAO1OutputsMax.Name = "TbAO1OutputsMax";
             this.TbAO1OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO1OutputsMax.TabIndex = 42;
@@ -1106,7 +1125,7 @@ namespace Caldelio
             // 
             // TbAO2OutputsMin
             // 
-            this.TbAO2OutputsMin.Location = new System.Drawing.Point(486, 110);
+            this.TbAO2OutputsMin.Location = new System.Drawing.Point(326, 162);
             this.TbAO2OutputsMin.Name = "TbAO2OutputsMin";
             this.TbAO2OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO2OutputsMin.TabIndex = 43;
@@ -1116,7 +1135,7 @@ namespace Caldelio
             // 
             // TbAO2OutputsMax
             // 
-            this.TbAO2OutputsMax.Location = new System.Drawing.Point(646, 110);
+            this.TbAO2OutputsMax.Location = new System.Drawing.Point(6, 188);
             this.TbAO2OutputsMax.Name = "TbAO2OutputsMax";
             this.TbAO2OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO2OutputsMax.TabIndex = 44;
@@ -1126,7 +1145,7 @@ namespace Caldelio
             // 
             // TbAO3OutputsMin
             // 
-            this.TbAO3OutputsMin.Location = new System.Drawing.Point(6, 136);
+            this.TbAO3OutputsMin.Location = new System.Drawing.Point(166, 188);
             this.TbAO3OutputsMin.Name = "TbAO3OutputsMin";
             this.TbAO3OutputsMin.Size = new System.Drawing.Size(150, 20);
             this.TbAO3OutputsMin.TabIndex = 45;
@@ -1136,7 +1155,7 @@ namespace Caldelio
             // 
             // TbAO3OutputsMax
             // 
-            this.TbAO3OutputsMax.Location = new System.Drawing.Point(166, 136);
+            this.TbAO3OutputsMax.Location = new System.Drawing.Point(326, 188);
             this.TbAO3OutputsMax.Name = "TbAO3OutputsMax";
             this.TbAO3OutputsMax.Size = new System.Drawing.Size(150, 20);
             this.TbAO3OutputsMax.TabIndex = 46;
@@ -1146,7 +1165,7 @@ namespace Caldelio
             // 
             // TbUpShortPushes
             // 
-            this.TbUpShortPushes.Location = new System.Drawing.Point(326, 136);
+            this.TbUpShortPushes.Location = new System.Drawing.Point(166, 6);
             this.TbUpShortPushes.Name = "TbUpShortPushes";
             this.TbUpShortPushes.Size = new System.Drawing.Size(150, 20);
             this.TbUpShortPushes.TabIndex = 47;
@@ -1156,7 +1175,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(486, 136);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 6);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 48;
@@ -1165,7 +1184,7 @@ namespace Caldelio
             // 
             // TbUpLongPushes
             // 
-            this.TbUpLongPushes.Location = new System.Drawing.Point(646, 136);
+            this.TbUpLongPushes.Location = new System.Drawing.Point(326, 6);
             this.TbUpLongPushes.Name = "TbUpLongPushes";
             this.TbUpLongPushes.Size = new System.Drawing.Size(150, 20);
             this.TbUpLongPushes.TabIndex = 49;
@@ -1175,7 +1194,7 @@ namespace Caldelio
             // 
             // TbDownShortPushes
             // 
-            this.TbDownShortPushes.Location = new System.Drawing.Point(6, 162);
+            this.TbDownShortPushes.Location = new System.Drawing.Point(6, 32);
             this.TbDownShortPushes.Name = "TbDownShortPushes";
             this.TbDownShortPushes.Size = new System.Drawing.Size(150, 20);
             this.TbDownShortPushes.TabIndex = 50;
@@ -1185,7 +1204,7 @@ namespace Caldelio
             // 
             // TbDownLongPushes
             // 
-            this.TbDownLongPushes.Location = new System.Drawing.Point(166, 162);
+            this.TbDownLongPushes.Location = new System.Drawing.Point(166, 32);
             this.TbDownLongPushes.Name = "TbDownLongPushes";
             this.TbDownLongPushes.Size = new System.Drawing.Size(150, 20);
             this.TbDownLongPushes.TabIndex = 51;
@@ -1195,7 +1214,7 @@ namespace Caldelio
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(326, 162);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(166, 6);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
             this.TbTimedelayswitch.Size = new System.Drawing.Size(150, 20);
             this.TbTimedelayswitch.TabIndex = 52;
@@ -1205,7 +1224,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_CO2
             // 
-            this.Chb_ControllerSettings_ShowMode_CO2.Location = new System.Drawing.Point(486, 162);
+            this.Chb_ControllerSettings_ShowMode_CO2.Location = new System.Drawing.Point(166, 6);
             this.Chb_ControllerSettings_ShowMode_CO2.Name = "Chb_ControllerSettings_ShowMode_CO2";
             this.Chb_ControllerSettings_ShowMode_CO2.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_CO2.TabIndex = 53;
@@ -1214,7 +1233,7 @@ namespace Caldelio
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(646, 162);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(326, 6);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
             this.TbCO2sensorcorr.Size = new System.Drawing.Size(150, 20);
             this.TbCO2sensorcorr.TabIndex = 54;
@@ -1224,7 +1243,7 @@ namespace Caldelio
             // 
             // CbAO1Heating
             // 
-            this.CbAO1Heating.Location = new System.Drawing.Point(6, 188);
+            this.CbAO1Heating.Location = new System.Drawing.Point(6, 214);
             this.CbAO1Heating.Name = "CbAO1Heating";
             this.CbAO1Heating.Size = new System.Drawing.Size(150, 20);
             this.CbAO1Heating.TabIndex = 55;
@@ -1236,7 +1255,7 @@ namespace Caldelio
             this.CbManualControl.Items.AddRange(new object[] {
             "User",
             "Remote"});
-            this.CbManualControl.Location = new System.Drawing.Point(166, 188);
+            this.CbManualControl.Location = new System.Drawing.Point(326, 32);
             this.CbManualControl.Name = "CbManualControl";
             this.CbManualControl.Size = new System.Drawing.Size(150, 20);
             this.CbManualControl.TabIndex = 56;
@@ -1248,7 +1267,7 @@ namespace Caldelio
             "None",
             "Up",
             "Down"});
-            this.CbStartAction.Location = new System.Drawing.Point(326, 188);
+            this.CbStartAction.Location = new System.Drawing.Point(6, 58);
             this.CbStartAction.Name = "CbStartAction";
             this.CbStartAction.Size = new System.Drawing.Size(150, 20);
             this.CbStartAction.TabIndex = 57;
@@ -1256,7 +1275,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(486, 188);
+            this.btoutheat.Location = new System.Drawing.Point(6, 6);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(150, 20);
             this.btoutheat.TabIndex = 58;
@@ -1265,7 +1284,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(646, 188);
+            this.btoutcool.Location = new System.Drawing.Point(166, 6);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(150, 20);
             this.btoutcool.TabIndex = 59;
@@ -1274,14 +1293,14 @@ namespace Caldelio
             // 
             // Tb_CO2_ActualCO2ppm
             // 
-            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(6, 214);
+            this.Tb_CO2_ActualCO2ppm.Location = new System.Drawing.Point(326, 6);
             this.Tb_CO2_ActualCO2ppm.Name = "Tb_CO2_ActualCO2ppm";
             this.Tb_CO2_ActualCO2ppm.Size = new System.Drawing.Size(150, 20);
             this.Tb_CO2_ActualCO2ppm.TabIndex = 60;
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(166, 214);
+            this.BtLatchDI1.Location = new System.Drawing.Point(6, 6);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 61;
@@ -1289,7 +1308,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 214);
+            this.BtLatchDI2.Location = new System.Drawing.Point(166, 6);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 62;
@@ -1297,7 +1316,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(486, 214);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 32);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 63;
@@ -1305,7 +1324,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(646, 214);
+            this.PbMinSize.Location = new System.Drawing.Point(166, 32);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 64;
@@ -1313,21 +1332,21 @@ namespace Caldelio
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(6, 240);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(326, 32);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Time.TabIndex = 65;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(166, 240);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(6, 58);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Day.TabIndex = 66;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(326, 240);
+            this.GbInitialization.Location = new System.Drawing.Point(166, 58);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 60);
             this.GbInitialization.TabIndex = 67;
@@ -1335,14 +1354,14 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(486, 240);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(326, 58);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(150, 20);
             this.Tb_RTC_Date.TabIndex = 68;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(646, 240);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 124);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 69;
@@ -1350,42 +1369,42 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 306);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(166, 124);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 70;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(166, 306);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(326, 124);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 71;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(326, 306);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 150);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 72;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(486, 306);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 150);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 73;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(646, 306);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(326, 150);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 74;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 332);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(6, 176);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 75;
@@ -1400,49 +1419,49 @@ namespace Caldelio
             "Friday",
             "Saturday",
             "Sunday"});
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 332);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(166, 176);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 76;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(326, 332);
+            this.TbPIDHeat.Location = new System.Drawing.Point(326, 176);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(150, 20);
             this.TbPIDHeat.TabIndex = 77;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(486, 332);
+            this.TbPIDCool.Location = new System.Drawing.Point(6, 202);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(150, 20);
             this.TbPIDCool.TabIndex = 78;
             // 
             // TbVAVoutput
             // 
-            this.TbVAVoutput.Location = new System.Drawing.Point(646, 332);
+            this.TbVAVoutput.Location = new System.Drawing.Point(166, 202);
             this.TbVAVoutput.Name = "TbVAVoutput";
             this.TbVAVoutput.Size = new System.Drawing.Size(150, 20);
             this.TbVAVoutput.TabIndex = 79;
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(6, 358);
+            this.TbUCcommstate.Location = new System.Drawing.Point(326, 202);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(150, 20);
             this.TbUCcommstate.TabIndex = 80;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(166, 358);
+            this.TbActTemp.Location = new System.Drawing.Point(6, 228);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(150, 20);
             this.TbActTemp.TabIndex = 81;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(326, 358);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(166, 228);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.TbOutsideTemp.TabIndex = 82;
@@ -1451,56 +1470,56 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(486, 358);
+            this.TbActMode.Location = new System.Drawing.Point(326, 228);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(150, 20);
             this.TbActMode.TabIndex = 83;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(646, 358);
+            this.TbSetptHeat.Location = new System.Drawing.Point(6, 254);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(150, 20);
             this.TbSetptHeat.TabIndex = 84;
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(6, 384);
+            this.TbSetptCool.Location = new System.Drawing.Point(166, 254);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(150, 20);
             this.TbSetptCool.TabIndex = 85;
             // 
             // Tb_rH_ActualrH
             // 
-            this.Tb_rH_ActualrH.Location = new System.Drawing.Point(166, 384);
+            this.Tb_rH_ActualrH.Location = new System.Drawing.Point(326, 254);
             this.Tb_rH_ActualrH.Name = "Tb_rH_ActualrH";
             this.Tb_rH_ActualrH.Size = new System.Drawing.Size(150, 20);
             this.Tb_rH_ActualrH.TabIndex = 86;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(326, 384);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 280);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 87;
             // 
             // TbAO1Outputs
             // 
-            this.TbAO1Outputs.Location = new System.Drawing.Point(486, 384);
+            this.TbAO1Outputs.Location = new System.Drawing.Point(166, 280);
             this.TbAO1Outputs.Name = "TbAO1Outputs";
             this.TbAO1Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO1Outputs.TabIndex = 88;
             // 
             // TbAO2Outputs
             // 
-            this.TbAO2Outputs.Location = new System.Drawing.Point(646, 384);
+            this.TbAO2Outputs.Location = new System.Drawing.Point(326, 280);
             this.TbAO2Outputs.Name = "TbAO2Outputs";
             this.TbAO2Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO2Outputs.TabIndex = 89;
             // 
             // TbAO3Outputs
             // 
-            this.TbAO3Outputs.Location = new System.Drawing.Point(6, 410);
+            this.TbAO3Outputs.Location = new System.Drawing.Point(6, 306);
             this.TbAO3Outputs.Name = "TbAO3Outputs";
             this.TbAO3Outputs.Size = new System.Drawing.Size(150, 20);
             this.TbAO3Outputs.TabIndex = 90;
@@ -1516,7 +1535,7 @@ namespace Caldelio
             "38400",
             "57600",
             "115200"});
-            this.CbBaudrate.Location = new System.Drawing.Point(166, 410);
+            this.CbBaudrate.Location = new System.Drawing.Point(166, 306);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 91;
@@ -1524,14 +1543,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(326, 410);
+            this.TbInitialization.Location = new System.Drawing.Point(326, 306);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 92;
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(486, 410);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 93;
@@ -1541,7 +1560,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(646, 410);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(166, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 94;
@@ -1551,7 +1570,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(6, 436);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(326, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 95;
@@ -1561,7 +1580,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(166, 436);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 96;
@@ -1571,7 +1590,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(326, 436);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(166, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 97;
@@ -1581,7 +1600,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(486, 436);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(326, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 98;
@@ -1591,7 +1610,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(646, 436);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 99;
@@ -1601,7 +1620,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(6, 462);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(166, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 100;
@@ -1611,7 +1630,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(166, 462);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(326, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 101;
@@ -1621,7 +1640,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(326, 462);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 102;
@@ -1631,7 +1650,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(486, 462);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(166, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 103;
@@ -1641,7 +1660,7 @@ namespace Caldelio
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(646, 462);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 104;
@@ -1650,7 +1669,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 488);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 6);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Auto.TabIndex = 105;
@@ -1659,21 +1678,21 @@ namespace Caldelio
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(166, 488);
+            this.pictureBox40.Location = new System.Drawing.Point(326, 32);
             this.pictureBox40.Name = "pictureBox40";
             this.pictureBox40.Size = new System.Drawing.Size(150, 20);
             this.pictureBox40.TabIndex = 106;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(326, 488);
+            this.pictureBox41.Location = new System.Drawing.Point(6, 58);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(150, 20);
             this.pictureBox41.TabIndex = 107;
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(486, 488);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(166, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Off.TabIndex = 108;
@@ -1682,7 +1701,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(646, 488);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(166, 6);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Off.TabIndex = 109;
@@ -1691,21 +1710,21 @@ namespace Caldelio
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(6, 514);
+            this.pictureBox38.Location = new System.Drawing.Point(166, 58);
             this.pictureBox38.Name = "pictureBox38";
             this.pictureBox38.Size = new System.Drawing.Size(150, 20);
             this.pictureBox38.TabIndex = 110;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(166, 514);
+            this.pictureBox36.Location = new System.Drawing.Point(326, 58);
             this.pictureBox36.Name = "pictureBox36";
             this.pictureBox36.Size = new System.Drawing.Size(150, 20);
             this.pictureBox36.TabIndex = 111;
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 514);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(326, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 112;
@@ -1714,7 +1733,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(486, 514);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(326, 6);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man1.TabIndex = 113;
@@ -1723,28 +1742,28 @@ namespace Caldelio
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(646, 514);
+            this.pictureBox34.Location = new System.Drawing.Point(6, 84);
             this.pictureBox34.Name = "pictureBox34";
             this.pictureBox34.Size = new System.Drawing.Size(150, 20);
             this.pictureBox34.TabIndex = 114;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(6, 540);
+            this.pictureBox35.Location = new System.Drawing.Point(166, 84);
             this.pictureBox35.Name = "pictureBox35";
             this.pictureBox35.Size = new System.Drawing.Size(150, 20);
             this.pictureBox35.TabIndex = 115;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(166, 540);
+            this.pictureBox37.Location = new System.Drawing.Point(326, 84);
             this.pictureBox37.Name = "pictureBox37";
             this.pictureBox37.Size = new System.Drawing.Size(150, 20);
             this.pictureBox37.TabIndex = 116;
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(326, 540);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 117;
@@ -1753,7 +1772,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(486, 540);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 32);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man2.TabIndex = 118;
@@ -1762,35 +1781,35 @@ namespace Caldelio
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(646, 540);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 110);
             this.pictureBox31.Name = "pictureBox31";
             this.pictureBox31.Size = new System.Drawing.Size(150, 20);
             this.pictureBox31.TabIndex = 119;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(6, 566);
+            this.pictureBox32.Location = new System.Drawing.Point(166, 110);
             this.pictureBox32.Name = "pictureBox32";
             this.pictureBox32.Size = new System.Drawing.Size(150, 20);
             this.pictureBox32.TabIndex = 120;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(166, 566);
+            this.pictureBox33.Location = new System.Drawing.Point(326, 110);
             this.pictureBox33.Name = "pictureBox33";
             this.pictureBox33.Size = new System.Drawing.Size(150, 20);
             this.pictureBox33.TabIndex = 121;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(326, 566);
+            this.pictureBox39.Location = new System.Drawing.Point(6, 136);
             this.pictureBox39.Name = "pictureBox39";
             this.pictureBox39.Size = new System.Drawing.Size(150, 20);
             this.pictureBox39.TabIndex = 122;
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(486, 566);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(166, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(150, 20);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 123;
@@ -1799,7 +1818,7 @@ namespace Caldelio
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(646, 566);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(166, 32);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(150, 20);
             this.Rb_FanMode_Set_Man3.TabIndex = 124;
@@ -1808,42 +1827,42 @@ namespace Caldelio
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(6, 592);
+            this.pictureBox43.Location = new System.Drawing.Point(166, 136);
             this.pictureBox43.Name = "pictureBox43";
             this.pictureBox43.Size = new System.Drawing.Size(150, 20);
             this.pictureBox43.TabIndex = 125;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(166, 592);
+            this.pictureBox44.Location = new System.Drawing.Point(326, 136);
             this.pictureBox44.Name = "pictureBox44";
             this.pictureBox44.Size = new System.Drawing.Size(150, 20);
             this.pictureBox44.TabIndex = 126;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(326, 592);
+            this.pictureBox45.Location = new System.Drawing.Point(6, 162);
             this.pictureBox45.Name = "pictureBox45";
             this.pictureBox45.Size = new System.Drawing.Size(150, 20);
             this.pictureBox45.TabIndex = 127;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(486, 592);
+            this.pictureBox46.Location = new System.Drawing.Point(166, 162);
             this.pictureBox46.Name = "pictureBox46";
             this.pictureBox46.Size = new System.Drawing.Size(150, 20);
             this.pictureBox46.TabIndex = 128;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(646, 592);
+            this.pictureBox47.Location = new System.Drawing.Point(326, 162);
             this.pictureBox47.Name = "pictureBox47";
             this.pictureBox47.Size = new System.Drawing.Size(150, 20);
             this.pictureBox47.TabIndex = 129;
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(6, 618);
+            this.btdi1.Location = new System.Drawing.Point(6, 332);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(150, 20);
             this.btdi1.TabIndex = 130;
@@ -1851,7 +1870,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(166, 618);
+            this.BtInputsDI1.Location = new System.Drawing.Point(326, 6);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI1.TabIndex = 131;
@@ -1859,7 +1878,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(326, 618);
+            this.btdi2.Location = new System.Drawing.Point(166, 332);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(150, 20);
             this.btdi2.TabIndex = 132;
@@ -1867,7 +1886,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(486, 618);
+            this.BtInputsDI2.Location = new System.Drawing.Point(6, 32);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(150, 20);
             this.BtInputsDI2.TabIndex = 133;
@@ -1875,32 +1894,43 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_Convector_Disable
             // 
-            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(646, 618);
+            this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
-            this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 134;
             this.Rb_ControllerSettings_Convector_Disable.Text = "Rb_ControllerSettings_Convector_Disable";
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 644);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 135;
             this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
             // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(326, 6);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsFancoilType.TabIndex = 136;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(166, 644);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 136;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(326, 644);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
             this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 137;
@@ -1910,7 +1940,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(486, 644);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(166, 32);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
             this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 138;
@@ -1920,7 +1950,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(646, 644);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(326, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
             this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 139;
@@ -1930,7 +1960,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 670);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
             this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 140;
@@ -1940,7 +1970,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(166, 670);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(6, 83);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 141;
@@ -1949,7 +1979,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(326, 670);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(166, 83);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 142;
@@ -1958,7 +1988,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(486, 670);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(326, 83);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 143;
@@ -1967,7 +1997,7 @@ namespace Caldelio
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(646, 670);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(6, 109);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(150, 20);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 144;
@@ -1976,7 +2006,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(6, 696);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(166, 58);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
             this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 145;
@@ -1986,7 +2016,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(166, 696);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(326, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
             this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 146;
@@ -2001,7 +2031,7 @@ namespace Caldelio
             "Presence",
             "Fan",
             "Sun blind"});
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(326, 696);
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(166, 109);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
             this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 147;
@@ -2009,7 +2039,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(486, 696);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
             this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 148;
@@ -2019,7 +2049,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(646, 696);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(166, 84);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
             this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 149;
@@ -2029,7 +2059,7 @@ namespace Caldelio
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(6, 722);
+            this.TbVAVminimum.Location = new System.Drawing.Point(326, 84);
             this.TbVAVminimum.Name = "TbVAVminimum";
             this.TbVAVminimum.Size = new System.Drawing.Size(150, 20);
             this.TbVAVminimum.TabIndex = 150;
@@ -2039,7 +2069,7 @@ namespace Caldelio
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(166, 722);
+            this.TbAQPband.Location = new System.Drawing.Point(6, 110);
             this.TbAQPband.Name = "TbAQPband";
             this.TbAQPband.Size = new System.Drawing.Size(150, 20);
             this.TbAQPband.TabIndex = 151;
@@ -2049,7 +2079,7 @@ namespace Caldelio
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(326, 722);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(166, 110);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
             this.TbAQsetpoint.Size = new System.Drawing.Size(150, 20);
             this.TbAQsetpoint.TabIndex = 152;
@@ -2059,14 +2089,14 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_CO2_100percent_ppm
             // 
-            this.Tb_ControllerSettings_CO2_100percent_ppm.Location = new System.Drawing.Point(486, 722);
+            this.Tb_ControllerSettings_CO2_100percent_ppm.Location = new System.Drawing.Point(326, 110);
             this.Tb_ControllerSettings_CO2_100percent_ppm.Name = "Tb_ControllerSettings_CO2_100percent_ppm";
             this.Tb_ControllerSettings_CO2_100percent_ppm.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_CO2_100percent_ppm.TabIndex = 153;
             // 
             // Tb_ControllerSettings_CO2_0percent_ppm
             // 
-            this.Tb_ControllerSettings_CO2_0percent_ppm.Location = new System.Drawing.Point(646, 722);
+            this.Tb_ControllerSettings_CO2_0percent_ppm.Location = new System.Drawing.Point(6, 136);
             this.Tb_ControllerSettings_CO2_0percent_ppm.Name = "Tb_ControllerSettings_CO2_0percent_ppm";
             this.Tb_ControllerSettings_CO2_0percent_ppm.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_CO2_0percent_ppm.TabIndex = 154;
@@ -2076,7 +2106,7 @@ namespace Caldelio
             this.Cb_Backlight_Mode.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(6, 748);
+            this.Cb_Backlight_Mode.Location = new System.Drawing.Point(166, 6);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Mode.TabIndex = 155;
@@ -2087,7 +2117,7 @@ namespace Caldelio
             this.Cb_Backlight_LCD.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(166, 748);
+            this.Cb_Backlight_LCD.Location = new System.Drawing.Point(326, 6);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_LCD.TabIndex = 156;
@@ -2098,7 +2128,7 @@ namespace Caldelio
             this.Cb_Backlight_Knob.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(326, 748);
+            this.Cb_Backlight_Knob.Location = new System.Drawing.Point(6, 32);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Knob.TabIndex = 157;
@@ -2109,7 +2139,7 @@ namespace Caldelio
             this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
             "0",
             "1"});
-            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(486, 748);
+            this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(166, 32);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(150, 20);
             this.Cb_Backlight_Afterglow.TabIndex = 158;
@@ -2117,7 +2147,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityHight
             // 
-            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(646, 748);
+            this.Tb_Backlight_LCDIntensityHight.Location = new System.Drawing.Point(326, 32);
             this.Tb_Backlight_LCDIntensityHight.Name = "Tb_Backlight_LCDIntensityHight";
             this.Tb_Backlight_LCDIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityHight.TabIndex = 159;
@@ -2127,7 +2157,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDIntensityLow
             // 
-            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 774);
+            this.Tb_Backlight_LCDIntensityLow.Location = new System.Drawing.Point(6, 58);
             this.Tb_Backlight_LCDIntensityLow.Name = "Tb_Backlight_LCDIntensityLow";
             this.Tb_Backlight_LCDIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDIntensityLow.TabIndex = 160;
@@ -2137,7 +2167,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityHight
             // 
-            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 774);
+            this.Tb_Backlight_KNOBIntensityHight.Location = new System.Drawing.Point(166, 58);
             this.Tb_Backlight_KNOBIntensityHight.Name = "Tb_Backlight_KNOBIntensityHight";
             this.Tb_Backlight_KNOBIntensityHight.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityHight.TabIndex = 161;
@@ -2147,7 +2177,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_KNOBIntensityLow
             // 
-            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 774);
+            this.Tb_Backlight_KNOBIntensityLow.Location = new System.Drawing.Point(326, 58);
             this.Tb_Backlight_KNOBIntensityLow.Name = "Tb_Backlight_KNOBIntensityLow";
             this.Tb_Backlight_KNOBIntensityLow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_KNOBIntensityLow.TabIndex = 162;
@@ -2157,7 +2187,7 @@ namespace Caldelio
             // 
             // Tb_Backlight_LCDAfterglow
             // 
-            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(486, 774);
+            this.Tb_Backlight_LCDAfterglow.Location = new System.Drawing.Point(6, 84);
             this.Tb_Backlight_LCDAfterglow.Name = "Tb_Backlight_LCDAfterglow";
             this.Tb_Backlight_LCDAfterglow.Size = new System.Drawing.Size(150, 20);
             this.Tb_Backlight_LCDAfterglow.TabIndex = 163;
@@ -2167,91 +2197,146 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(646, 774);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 164;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(326, 109);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 165;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 800);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 165;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 186);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 166;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 800);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 166;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(326, 800);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
-            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 167;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
+            // GbControllerSettingsCO2View
+            // 
+            this.GbControllerSettingsCO2View.Controls.Add(this.Rb_ControllerSettings_CO2view_ppm);
+            this.GbControllerSettingsCO2View.Controls.Add(this.Rb_ControllerSettings_CO2view_percent);
+            this.GbControllerSettingsCO2View.Location = new System.Drawing.Point(166, 186);
+            this.GbControllerSettingsCO2View.Name = "GbControllerSettingsCO2View";
+            this.GbControllerSettingsCO2View.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsCO2View.TabIndex = 168;
+            this.GbControllerSettingsCO2View.TabStop = false;
+            this.GbControllerSettingsCO2View.Text = "CO2 view";
+            // 
             // Rb_ControllerSettings_CO2view_ppm
             // 
-            this.Rb_ControllerSettings_CO2view_ppm.Location = new System.Drawing.Point(486, 800);
+            this.Rb_ControllerSettings_CO2view_ppm.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_CO2view_ppm.Name = "Rb_ControllerSettings_CO2view_ppm";
-            this.Rb_ControllerSettings_CO2view_ppm.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_CO2view_ppm.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_CO2view_ppm.TabIndex = 168;
             this.Rb_ControllerSettings_CO2view_ppm.Text = "Rb_ControllerSettings_CO2view_ppm";
             // 
             // Rb_ControllerSettings_CO2view_percent
             // 
-            this.Rb_ControllerSettings_CO2view_percent.Location = new System.Drawing.Point(646, 800);
+            this.Rb_ControllerSettings_CO2view_percent.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_CO2view_percent.Name = "Rb_ControllerSettings_CO2view_percent";
-            this.Rb_ControllerSettings_CO2view_percent.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_CO2view_percent.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_CO2view_percent.TabIndex = 169;
             this.Rb_ControllerSettings_CO2view_percent.Text = "Rb_ControllerSettings_CO2view_percent";
             // 
+            // GbValveExcerciseFC
+            // 
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbValveExcerciseFC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbValveExcerciseFC.Location = new System.Drawing.Point(326, 186);
+            this.GbValveExcerciseFC.Name = "GbValveExcerciseFC";
+            this.GbValveExcerciseFC.Size = new System.Drawing.Size(150, 71);
+            this.GbValveExcerciseFC.TabIndex = 170;
+            this.GbValveExcerciseFC.TabStop = false;
+            this.GbValveExcerciseFC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 826);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 170;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(166, 826);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 171;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
+            // ValvePolarityFC010
+            // 
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.ValvePolarityFC010.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.ValvePolarityFC010.Location = new System.Drawing.Point(6, 263);
+            this.ValvePolarityFC010.Name = "ValvePolarityFC010";
+            this.ValvePolarityFC010.Size = new System.Drawing.Size(150, 71);
+            this.ValvePolarityFC010.TabIndex = 172;
+            this.ValvePolarityFC010.TabStop = false;
+            this.ValvePolarityFC010.Text = "Valve polarity";
+            // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 928);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 172;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 1030);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 173;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 1030);
+            this.BtSynchronize.Location = new System.Drawing.Point(6, 758);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 174;
@@ -2260,7 +2345,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(326, 1030);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(166, 136);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
             this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_PBand.TabIndex = 175;
@@ -2270,7 +2355,7 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(486, 1030);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(326, 136);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
             this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(150, 20);
             this.Tb_ControllerSettings_Iconst.TabIndex = 176;
@@ -2280,227 +2365,293 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(646, 1030);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 177;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 1056);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(152, 19);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 178;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(166, 263);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 179;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(166, 1056);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 179;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(326, 1056);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 180;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(486, 1056);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 181;
             this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(646, 1056);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 182;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 1082);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(152, 19);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 183;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(166, 1082);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 45);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 184;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(326, 1082);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(152, 45);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 185;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(486, 1082);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 71);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(140, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 186;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(646, 1082);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 187;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
             // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(326, 263);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsSlave.TabIndex = 188;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 1108);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
-            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 188;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 1108);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(152, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 189;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 1108);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 190;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 1108);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 191;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(646, 1108);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(152, 19);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 192;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 1134);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 193;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(166, 1134);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 194;
             this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
             // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(6, 340);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 195;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(326, 1134);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 195;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(486, 1134);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 196;
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(166, 340);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 197;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(646, 1134);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 197;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 1160);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 198;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(326, 340);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsRegulationType.TabIndex = 199;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(166, 1160);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
-            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 199;
             this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(326, 1160);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 45);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
-            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 200;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
+            // GbControllerSettingsConvector
+            // 
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
+            this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
+            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(6, 417);
+            this.GbControllerSettingsConvector.Name = "GbControllerSettingsConvector";
+            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(150, 71);
+            this.GbControllerSettingsConvector.TabIndex = 201;
+            this.GbControllerSettingsConvector.TabStop = false;
+            this.GbControllerSettingsConvector.Text = "Convector";
+            // 
             // Rb_ControllerSettings_Convector_Enable
             // 
-            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(486, 1160);
+            this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
-            this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(150, 20);
+            this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(138, 20);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 201;
             this.Rb_ControllerSettings_Convector_Enable.Text = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Autocalibration_Enable_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(646, 1160);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 202;
@@ -2509,7 +2660,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(6, 1186);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(166, 6);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 203;
@@ -2518,7 +2669,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(166, 1186);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(326, 6);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 204;
@@ -2527,7 +2678,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(326, 1186);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_Time.TabIndex = 205;
@@ -2536,7 +2687,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(486, 1186);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(166, 32);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_PresenceMode.TabIndex = 206;
@@ -2545,7 +2696,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(646, 1186);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(326, 32);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_FanMode.TabIndex = 207;
@@ -2554,16 +2705,16 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 1212);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(152, 45);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 208;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(166, 1212);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TimeProgram.TabIndex = 209;
@@ -2572,7 +2723,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_SBpredefinedPosition
             // 
-            this.Chb_EditModes_SBpredefinedPosition.Location = new System.Drawing.Point(326, 1212);
+            this.Chb_EditModes_SBpredefinedPosition.Location = new System.Drawing.Point(166, 58);
             this.Chb_EditModes_SBpredefinedPosition.Name = "Chb_EditModes_SBpredefinedPosition";
             this.Chb_EditModes_SBpredefinedPosition.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_SBpredefinedPosition.TabIndex = 210;
@@ -2581,7 +2732,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_SBPosition
             // 
-            this.Chb_EditModes_SBPosition.Location = new System.Drawing.Point(486, 1212);
+            this.Chb_EditModes_SBPosition.Location = new System.Drawing.Point(326, 58);
             this.Chb_EditModes_SBPosition.Name = "Chb_EditModes_SBPosition";
             this.Chb_EditModes_SBPosition.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_SBPosition.TabIndex = 211;
@@ -2590,7 +2741,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_SBslat
             // 
-            this.Chb_EditModes_SBslat.Location = new System.Drawing.Point(646, 1212);
+            this.Chb_EditModes_SBslat.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_SBslat.Name = "Chb_EditModes_SBslat";
             this.Chb_EditModes_SBslat.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_SBslat.TabIndex = 212;
@@ -2599,9 +2750,9 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 1238);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(140, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 213;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
@@ -2613,7 +2764,7 @@ namespace Caldelio
             "Even",
             "Odd",
             "Mark"});
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(166, 1238);
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
             this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_Parity.TabIndex = 214;
@@ -2624,7 +2775,7 @@ namespace Caldelio
             this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
             "One",
             "Two"});
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(326, 1238);
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(166, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
             this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 215;
@@ -2632,23 +2783,31 @@ namespace Caldelio
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(486, 1238);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(150, 60);
+            this.groupBox9.Size = new System.Drawing.Size(298, 71);
             this.groupBox9.TabIndex = 216;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.Text = "Hotel";
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(646, 1238);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(6, 83);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(150, 60);
+            this.groupBox10.Size = new System.Drawing.Size(298, 97);
             this.groupBox10.TabIndex = 217;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.Text = "Residential";
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 1304);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(166, 84);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_TempCorrection.TabIndex = 218;
@@ -2657,7 +2816,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(166, 1304);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(326, 84);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DayTemp.TabIndex = 219;
@@ -2666,7 +2825,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(326, 1304);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(6, 110);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_NightTemp.TabIndex = 220;
@@ -2675,7 +2834,7 @@ namespace Caldelio
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(486, 1304);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(166, 110);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_EditModes_DepressTemp.TabIndex = 221;
@@ -2687,7 +2846,7 @@ namespace Caldelio
             this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
             "Regulation enable",
             "Regulation disable"});
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(646, 1304);
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(166, 32);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
             this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_regulation.TabIndex = 222;
@@ -2698,7 +2857,7 @@ namespace Caldelio
             this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
             "Regulation enable",
             "Regulation disable"});
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(6, 1330);
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(326, 32);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
             this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_regulation.TabIndex = 223;
@@ -2709,7 +2868,7 @@ namespace Caldelio
             this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
             "Normally close",
             "Normally open"});
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(166, 1330);
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(6, 58);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
             this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 224;
@@ -2720,7 +2879,7 @@ namespace Caldelio
             this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
             "Normally close",
             "Normally open"});
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(326, 1330);
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(166, 58);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
             this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(150, 20);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 225;
@@ -2728,7 +2887,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverVAV
             // 
-            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(486, 1330);
+            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(166, 214);
             this.Chb_Outputs_ManualOverVAV.Name = "Chb_Outputs_ManualOverVAV";
             this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverVAV.TabIndex = 226;
@@ -2739,7 +2898,7 @@ namespace Caldelio
             // 
             this.Cb_Outputs_ManualOverVAV_Value.Items.AddRange(new object[] {
             "100"});
-            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(646, 1330);
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(326, 214);
             this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
             this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 227;
@@ -2749,7 +2908,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 1356);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 240);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 228;
@@ -2758,7 +2917,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 1356);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(166, 240);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
             this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 229;
@@ -2768,7 +2927,7 @@ namespace Caldelio
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(326, 1356);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(326, 240);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(150, 20);
             this.Chb_Outputs_ManualOverCool.TabIndex = 230;
@@ -2777,7 +2936,7 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(486, 1356);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(6, 266);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
             this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(150, 20);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 231;
@@ -2787,7 +2946,7 @@ namespace Caldelio
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(646, 1356);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(166, 266);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(150, 20);
             this.ChbOutputsManualSWCO.TabIndex = 232;
@@ -2800,11 +2959,10 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 1382);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(326, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 233;
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
             // 
             // Cb_Digital_LatchStateDI2Enabled
@@ -2813,26 +2971,24 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(166, 1382);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 234;
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(326, 1382);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(166, 84);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 235;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(486, 1382);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(326, 84);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
             this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 236;
@@ -2840,63 +2996,63 @@ namespace Caldelio
             // 
             // TbActualPosition
             // 
-            this.TbActualPosition.Location = new System.Drawing.Point(646, 1382);
+            this.TbActualPosition.Location = new System.Drawing.Point(166, 58);
             this.TbActualPosition.Name = "TbActualPosition";
             this.TbActualPosition.Size = new System.Drawing.Size(150, 20);
             this.TbActualPosition.TabIndex = 237;
             // 
             // TbActualSlatPosition
             // 
-            this.TbActualSlatPosition.Location = new System.Drawing.Point(6, 1408);
+            this.TbActualSlatPosition.Location = new System.Drawing.Point(326, 58);
             this.TbActualSlatPosition.Name = "TbActualSlatPosition";
             this.TbActualSlatPosition.Size = new System.Drawing.Size(150, 20);
             this.TbActualSlatPosition.TabIndex = 238;
             // 
             // TbPositionCommand
             // 
-            this.TbPositionCommand.Location = new System.Drawing.Point(166, 1408);
+            this.TbPositionCommand.Location = new System.Drawing.Point(6, 84);
             this.TbPositionCommand.Name = "TbPositionCommand";
             this.TbPositionCommand.Size = new System.Drawing.Size(150, 20);
             this.TbPositionCommand.TabIndex = 239;
             // 
             // TbSlatPositionCommand
             // 
-            this.TbSlatPositionCommand.Location = new System.Drawing.Point(326, 1408);
+            this.TbSlatPositionCommand.Location = new System.Drawing.Point(166, 84);
             this.TbSlatPositionCommand.Name = "TbSlatPositionCommand";
             this.TbSlatPositionCommand.Size = new System.Drawing.Size(150, 20);
             this.TbSlatPositionCommand.TabIndex = 240;
             // 
             // TbRotationTime
             // 
-            this.TbRotationTime.Location = new System.Drawing.Point(486, 1408);
+            this.TbRotationTime.Location = new System.Drawing.Point(326, 84);
             this.TbRotationTime.Name = "TbRotationTime";
             this.TbRotationTime.Size = new System.Drawing.Size(150, 20);
             this.TbRotationTime.TabIndex = 241;
             // 
             // TbWholePositionTimeDown
             // 
-            this.TbWholePositionTimeDown.Location = new System.Drawing.Point(646, 1408);
+            this.TbWholePositionTimeDown.Location = new System.Drawing.Point(6, 110);
             this.TbWholePositionTimeDown.Name = "TbWholePositionTimeDown";
             this.TbWholePositionTimeDown.Size = new System.Drawing.Size(150, 20);
             this.TbWholePositionTimeDown.TabIndex = 242;
             // 
             // TbWholePositionTimeUP
             // 
-            this.TbWholePositionTimeUP.Location = new System.Drawing.Point(6, 1434);
+            this.TbWholePositionTimeUP.Location = new System.Drawing.Point(166, 110);
             this.TbWholePositionTimeUP.Name = "TbWholePositionTimeUP";
             this.TbWholePositionTimeUP.Size = new System.Drawing.Size(150, 20);
             this.TbWholePositionTimeUP.TabIndex = 243;
             // 
             // TbSwitchShortTime
             // 
-            this.TbSwitchShortTime.Location = new System.Drawing.Point(166, 1434);
+            this.TbSwitchShortTime.Location = new System.Drawing.Point(326, 110);
             this.TbSwitchShortTime.Name = "TbSwitchShortTime";
             this.TbSwitchShortTime.Size = new System.Drawing.Size(150, 20);
             this.TbSwitchShortTime.TabIndex = 244;
             // 
             // MoveShortTime
             // 
-            this.MoveShortTime.Location = new System.Drawing.Point(326, 1434);
+            this.MoveShortTime.Location = new System.Drawing.Point(6, 136);
             this.MoveShortTime.Name = "MoveShortTime";
             this.MoveShortTime.Size = new System.Drawing.Size(150, 20);
             this.MoveShortTime.TabIndex = 245;
@@ -2904,135 +3060,158 @@ namespace Caldelio
             // 
             // TbWaitTimeUpDown
             // 
-            this.TbWaitTimeUpDown.Location = new System.Drawing.Point(486, 1434);
+            this.TbWaitTimeUpDown.Location = new System.Drawing.Point(166, 136);
             this.TbWaitTimeUpDown.Name = "TbWaitTimeUpDown";
             this.TbWaitTimeUpDown.Size = new System.Drawing.Size(150, 20);
             this.TbWaitTimeUpDown.TabIndex = 246;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(646, 1434);
+            this.pictureBox29.Location = new System.Drawing.Point(152, 71);
             this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox29.Size = new System.Drawing.Size(140, 20);
             this.pictureBox29.TabIndex = 247;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(6, 1460);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 97);
             this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox28.Size = new System.Drawing.Size(140, 20);
             this.pictureBox28.TabIndex = 248;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(166, 1460);
+            this.pictureBox30.Location = new System.Drawing.Point(152, 97);
             this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox30.Size = new System.Drawing.Size(140, 20);
             this.pictureBox30.TabIndex = 249;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(326, 1460);
+            this.pictureBox4.Location = new System.Drawing.Point(152, 45);
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox4.Size = new System.Drawing.Size(140, 20);
             this.pictureBox4.TabIndex = 250;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(486, 1460);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 71);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox1.Size = new System.Drawing.Size(140, 20);
             this.pictureBox1.TabIndex = 251;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(646, 1460);
+            this.pictureBox27.Location = new System.Drawing.Point(6, 123);
             this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox27.Size = new System.Drawing.Size(140, 20);
             this.pictureBox27.TabIndex = 252;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(6, 1486);
+            this.pictureBox26.Location = new System.Drawing.Point(152, 123);
             this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox26.Size = new System.Drawing.Size(140, 20);
             this.pictureBox26.TabIndex = 253;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(166, 1486);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 149);
             this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox20.Size = new System.Drawing.Size(140, 20);
             this.pictureBox20.TabIndex = 254;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(326, 1486);
+            this.pictureBox3.Location = new System.Drawing.Point(152, 71);
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox3.Size = new System.Drawing.Size(140, 20);
             this.pictureBox3.TabIndex = 255;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(486, 1486);
+            this.pictureBox9.Location = new System.Drawing.Point(152, 149);
             this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox9.Size = new System.Drawing.Size(140, 20);
             this.pictureBox9.TabIndex = 256;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(646, 1486);
+            this.pictureBox2.Location = new System.Drawing.Point(6, 97);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox2.Size = new System.Drawing.Size(140, 20);
             this.pictureBox2.TabIndex = 257;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(6, 1512);
+            this.pictureBox8.Location = new System.Drawing.Point(6, 175);
             this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox8.Size = new System.Drawing.Size(140, 20);
             this.pictureBox8.TabIndex = 258;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(166, 1512);
+            this.pictureBox7.Location = new System.Drawing.Point(152, 175);
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox7.Size = new System.Drawing.Size(140, 20);
             this.pictureBox7.TabIndex = 259;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(326, 1512);
+            this.pictureBox6.Location = new System.Drawing.Point(6, 201);
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox6.Size = new System.Drawing.Size(140, 20);
             this.pictureBox6.TabIndex = 260;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(486, 1512);
+            this.pictureBox5.Location = new System.Drawing.Point(152, 201);
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(150, 20);
+            this.pictureBox5.Size = new System.Drawing.Size(140, 20);
             this.pictureBox5.TabIndex = 261;
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(646, 1512);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Controls.Add(this.pictureBox29);
+            this.groupBox13.Controls.Add(this.pictureBox28);
+            this.groupBox13.Controls.Add(this.pictureBox30);
+            this.groupBox13.Controls.Add(this.pictureBox27);
+            this.groupBox13.Controls.Add(this.pictureBox26);
+            this.groupBox13.Controls.Add(this.pictureBox20);
+            this.groupBox13.Controls.Add(this.pictureBox9);
+            this.groupBox13.Controls.Add(this.pictureBox8);
+            this.groupBox13.Controls.Add(this.pictureBox7);
+            this.groupBox13.Controls.Add(this.pictureBox6);
+            this.groupBox13.Controls.Add(this.pictureBox5);
+            this.groupBox13.Location = new System.Drawing.Point(6, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 60);
+            this.groupBox13.Size = new System.Drawing.Size(298, 227);
             this.groupBox13.TabIndex = 262;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(6, 1578);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Controls.Add(this.pictureBox4);
+            this.groupBox12.Controls.Add(this.pictureBox1);
+            this.groupBox12.Controls.Add(this.pictureBox3);
+            this.groupBox12.Controls.Add(this.pictureBox2);
+            this.groupBox12.Location = new System.Drawing.Point(6, 239);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 60);
+            this.groupBox12.Size = new System.Drawing.Size(298, 123);
             this.groupBox12.TabIndex = 263;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Text = "Hotel";
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 1578);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(166, 758);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 264;
@@ -3040,7 +3219,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(326, 1578);
+            this.LbFirmware.Location = new System.Drawing.Point(326, 758);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 265;
@@ -3048,17 +3227,15 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(486, 1578);
+            this.LbModul.Location = new System.Drawing.Point(6, 784);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 266;
             this.LbModul.Text = "LbModul";
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(646, 1578);
+            this.TbModulHexa.Location = new System.Drawing.Point(166, 784);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 267;
@@ -3066,7 +3243,7 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(6, 1644);
+            this.TbAddress.Location = new System.Drawing.Point(326, 784);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 268;
@@ -3085,7 +3262,7 @@ namespace Caldelio
             "8",
             "9",
             "10"});
-            this.CbNewAddress.Location = new System.Drawing.Point(166, 1644);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 810);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 269;
@@ -3096,7 +3273,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(326, 1644);
+            this.LbBaudrate.Location = new System.Drawing.Point(166, 810);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 270;
@@ -3104,7 +3281,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(486, 1644);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(326, 810);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteAllToEeprom.TabIndex = 271;
@@ -3113,7 +3290,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(646, 1644);
+            this.BtInitialization.Location = new System.Drawing.Point(6, 836);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 272;
@@ -3122,7 +3299,7 @@ namespace Caldelio
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 1670);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(166, 836);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_DI2Clear.TabIndex = 273;
@@ -3136,13 +3313,21 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_050A_fw_0107
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(844, 860);
-            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -3219,7 +3404,24 @@ namespace Caldelio
             this.tabControl3Page0.PerformLayout();
             this.tabControl3Page1.ResumeLayout(false);
             this.tabControl3Page1.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox13.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsCO2View.ResumeLayout(false);
+            this.GbValveExcerciseFC.ResumeLayout(false);
+            this.ValvePolarityFC010.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsConvector.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
+            this.PnContent.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
             this.tabControl3.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -3482,6 +3684,18 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox12;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsConvector;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox ValvePolarityFC010;
+        private System.Windows.Forms.GroupBox GbValveExcerciseFC;
+        private System.Windows.Forms.GroupBox GbControllerSettingsCO2View;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
         private System.Windows.Forms.Label TbFirmwareHex;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Label LbFirmware;
@@ -3515,6 +3729,11 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabControl3Page0;
         private System.Windows.Forms.TabPage tabControl3Page1;
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.StatusStrip statusStrip1;
             private bool allowwrite;
         private RuntimeValueAttributes attributes;

@@ -152,6 +152,18 @@ namespace Caldelio.Tests
         public void Form_id_050A_fw_0103_ShowsAndWritesDayHeatingTemperature()
         {
             DayHeatingOf("5:050A:0067", 4, "21.50");
+            // The edit-modes page (index 1) shows on itself the edit modes that register 44 holds.
+            using (ModuleWindow w = new ModuleWindow("5:050A:0067", "5:44=0x0006"))
+            {
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 1;
+                w.Raise("tabControl1", "SelectedIndexChanged", EventArgs.Empty);
+                CheckBox day = w.Get<CheckBox>("Chb_EditModes_DayTemp");
+                Assert.Same(tabs.TabPages[1], day.Parent);
+                Assert.True(day.Checked);
+                Assert.True(w.Get<CheckBox>("Chb_EditModes_NightTemp").Checked);
+                Assert.False(w.Get<CheckBox>("Chb_EditModes_TempCorrection").Checked);
+            }
         }
 
         [Fact]
