@@ -142,7 +142,7 @@ namespace Caldelio
 
         private void FormUC010_Load(object sender, EventArgs e)
         {
-            adresamoduluUS011 = FormMain.adresa;
+            adresamoduluUS011 = FormTransferChannel.adress;
             label99.Text = Convert.ToString(adresamoduluUS011);
             readfirmware();
             // Only the service user gets the wide layout that exposes the log box and the

@@ -77,6 +77,8 @@ namespace Caldelio
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -84,7 +86,7 @@ namespace Caldelio
             // 
             // TbWholePositionTime
             // 
-            this.TbWholePositionTime.Location = new System.Drawing.Point(12, 12);
+            this.TbWholePositionTime.Location = new System.Drawing.Point(12, 38);
             this.TbWholePositionTime.Name = "TbWholePositionTime";
             this.TbWholePositionTime.Size = new System.Drawing.Size(150, 20);
             this.TbWholePositionTime.TabIndex = 0;
@@ -93,7 +95,7 @@ namespace Caldelio
             // 
             // TbBlindSwitchShortTime
             // 
-            this.TbBlindSwitchShortTime.Location = new System.Drawing.Point(172, 12);
+            this.TbBlindSwitchShortTime.Location = new System.Drawing.Point(172, 38);
             this.TbBlindSwitchShortTime.Name = "TbBlindSwitchShortTime";
             this.TbBlindSwitchShortTime.Size = new System.Drawing.Size(150, 20);
             this.TbBlindSwitchShortTime.TabIndex = 1;
@@ -102,7 +104,7 @@ namespace Caldelio
             // 
             // TbBlindRotationTime
             // 
-            this.TbBlindRotationTime.Location = new System.Drawing.Point(332, 12);
+            this.TbBlindRotationTime.Location = new System.Drawing.Point(332, 38);
             this.TbBlindRotationTime.Name = "TbBlindRotationTime";
             this.TbBlindRotationTime.Size = new System.Drawing.Size(150, 20);
             this.TbBlindRotationTime.TabIndex = 2;
@@ -111,7 +113,7 @@ namespace Caldelio
             // 
             // TbBlindMoveShortTime
             // 
-            this.TbBlindMoveShortTime.Location = new System.Drawing.Point(492, 12);
+            this.TbBlindMoveShortTime.Location = new System.Drawing.Point(492, 38);
             this.TbBlindMoveShortTime.Name = "TbBlindMoveShortTime";
             this.TbBlindMoveShortTime.Size = new System.Drawing.Size(150, 20);
             this.TbBlindMoveShortTime.TabIndex = 3;
@@ -120,7 +122,7 @@ namespace Caldelio
             // 
             // TbBlindWaitingTime
             // 
-            this.TbBlindWaitingTime.Location = new System.Drawing.Point(652, 12);
+            this.TbBlindWaitingTime.Location = new System.Drawing.Point(652, 38);
             this.TbBlindWaitingTime.Name = "TbBlindWaitingTime";
             this.TbBlindWaitingTime.Size = new System.Drawing.Size(150, 20);
             this.TbBlindWaitingTime.TabIndex = 4;
@@ -129,7 +131,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 38);
+            this.PbMaxSize.Location = new System.Drawing.Point(12, 64);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 5;
@@ -137,7 +139,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(172, 38);
+            this.PbMinSize.Location = new System.Drawing.Point(172, 64);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 6;
@@ -145,7 +147,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(332, 38);
+            this.GbInitialization.Location = new System.Drawing.Point(332, 64);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 7;
@@ -153,7 +155,7 @@ namespace Caldelio
             // 
             // Tb_Outside_Temp
             // 
-            this.Tb_Outside_Temp.Location = new System.Drawing.Point(492, 38);
+            this.Tb_Outside_Temp.Location = new System.Drawing.Point(492, 64);
             this.Tb_Outside_Temp.Name = "Tb_Outside_Temp";
             this.Tb_Outside_Temp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Outside_Temp.TabIndex = 8;
@@ -163,7 +165,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(652, 38);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(652, 64);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 9;
@@ -172,7 +174,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(12, 124);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(12, 150);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 10;
@@ -181,7 +183,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(172, 124);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(172, 150);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 11;
@@ -190,7 +192,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(332, 124);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(332, 150);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 12;
@@ -199,7 +201,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(492, 124);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(492, 150);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 13;
@@ -208,7 +210,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(652, 124);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(652, 150);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 14;
@@ -217,7 +219,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(12, 150);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(12, 176);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 15;
@@ -226,7 +228,7 @@ namespace Caldelio
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(172, 150);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(172, 176);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(150, 20);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 16;
@@ -235,7 +237,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(332, 150);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(332, 176);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 17;
@@ -244,7 +246,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(492, 150);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(492, 176);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 18;
@@ -253,7 +255,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(652, 150);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(652, 176);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 19;
@@ -262,7 +264,7 @@ namespace Caldelio
             // 
             // CbQuickEditMode
             // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(12, 176);
+            this.CbQuickEditMode.Location = new System.Drawing.Point(12, 202);
             this.CbQuickEditMode.Name = "CbQuickEditMode";
             this.CbQuickEditMode.Size = new System.Drawing.Size(150, 20);
             this.CbQuickEditMode.TabIndex = 20;
@@ -270,7 +272,7 @@ namespace Caldelio
             // 
             // TbShowTime
             // 
-            this.TbShowTime.Location = new System.Drawing.Point(172, 176);
+            this.TbShowTime.Location = new System.Drawing.Point(172, 202);
             this.TbShowTime.Name = "TbShowTime";
             this.TbShowTime.Size = new System.Drawing.Size(150, 20);
             this.TbShowTime.TabIndex = 21;
@@ -280,7 +282,7 @@ namespace Caldelio
             // 
             // TbLongPushTime
             // 
-            this.TbLongPushTime.Location = new System.Drawing.Point(332, 176);
+            this.TbLongPushTime.Location = new System.Drawing.Point(332, 202);
             this.TbLongPushTime.Name = "TbLongPushTime";
             this.TbLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.TbLongPushTime.TabIndex = 22;
@@ -290,7 +292,7 @@ namespace Caldelio
             // 
             // TbSuperLongPushTime
             // 
-            this.TbSuperLongPushTime.Location = new System.Drawing.Point(492, 176);
+            this.TbSuperLongPushTime.Location = new System.Drawing.Point(492, 202);
             this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
             this.TbSuperLongPushTime.Size = new System.Drawing.Size(150, 20);
             this.TbSuperLongPushTime.TabIndex = 23;
@@ -300,7 +302,7 @@ namespace Caldelio
             // 
             // TbPband
             // 
-            this.TbPband.Location = new System.Drawing.Point(652, 176);
+            this.TbPband.Location = new System.Drawing.Point(652, 202);
             this.TbPband.Name = "TbPband";
             this.TbPband.Size = new System.Drawing.Size(150, 20);
             this.TbPband.TabIndex = 24;
@@ -310,7 +312,7 @@ namespace Caldelio
             // 
             // TbIconst
             // 
-            this.TbIconst.Location = new System.Drawing.Point(12, 202);
+            this.TbIconst.Location = new System.Drawing.Point(12, 228);
             this.TbIconst.Name = "TbIconst";
             this.TbIconst.Size = new System.Drawing.Size(150, 20);
             this.TbIconst.TabIndex = 25;
@@ -320,7 +322,7 @@ namespace Caldelio
             // 
             // TbTimeSchedStep
             // 
-            this.TbTimeSchedStep.Location = new System.Drawing.Point(172, 202);
+            this.TbTimeSchedStep.Location = new System.Drawing.Point(172, 228);
             this.TbTimeSchedStep.Name = "TbTimeSchedStep";
             this.TbTimeSchedStep.Size = new System.Drawing.Size(150, 20);
             this.TbTimeSchedStep.TabIndex = 26;
@@ -330,7 +332,7 @@ namespace Caldelio
             // 
             // TbEditReturnTime
             // 
-            this.TbEditReturnTime.Location = new System.Drawing.Point(332, 202);
+            this.TbEditReturnTime.Location = new System.Drawing.Point(332, 228);
             this.TbEditReturnTime.Name = "TbEditReturnTime";
             this.TbEditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.TbEditReturnTime.TabIndex = 27;
@@ -340,7 +342,7 @@ namespace Caldelio
             // 
             // TbTempStep
             // 
-            this.TbTempStep.Location = new System.Drawing.Point(492, 202);
+            this.TbTempStep.Location = new System.Drawing.Point(492, 228);
             this.TbTempStep.Name = "TbTempStep";
             this.TbTempStep.Size = new System.Drawing.Size(150, 20);
             this.TbTempStep.TabIndex = 28;
@@ -350,7 +352,7 @@ namespace Caldelio
             // 
             // TbTempSensCorr
             // 
-            this.TbTempSensCorr.Location = new System.Drawing.Point(652, 202);
+            this.TbTempSensCorr.Location = new System.Drawing.Point(652, 228);
             this.TbTempSensCorr.Name = "TbTempSensCorr";
             this.TbTempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.TbTempSensCorr.TabIndex = 29;
@@ -360,7 +362,7 @@ namespace Caldelio
             // 
             // TbChangeOverPeriod
             // 
-            this.TbChangeOverPeriod.Location = new System.Drawing.Point(12, 228);
+            this.TbChangeOverPeriod.Location = new System.Drawing.Point(12, 254);
             this.TbChangeOverPeriod.Name = "TbChangeOverPeriod";
             this.TbChangeOverPeriod.Size = new System.Drawing.Size(150, 20);
             this.TbChangeOverPeriod.TabIndex = 30;
@@ -370,7 +372,7 @@ namespace Caldelio
             // 
             // TbOutTempSensCorr
             // 
-            this.TbOutTempSensCorr.Location = new System.Drawing.Point(172, 228);
+            this.TbOutTempSensCorr.Location = new System.Drawing.Point(172, 254);
             this.TbOutTempSensCorr.Name = "TbOutTempSensCorr";
             this.TbOutTempSensCorr.Size = new System.Drawing.Size(150, 20);
             this.TbOutTempSensCorr.TabIndex = 31;
@@ -380,7 +382,7 @@ namespace Caldelio
             // 
             // TbSetTempCorrection
             // 
-            this.TbSetTempCorrection.Location = new System.Drawing.Point(332, 228);
+            this.TbSetTempCorrection.Location = new System.Drawing.Point(332, 254);
             this.TbSetTempCorrection.Name = "TbSetTempCorrection";
             this.TbSetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorrection.TabIndex = 32;
@@ -390,7 +392,7 @@ namespace Caldelio
             // 
             // TbSetDayHeatingTemp
             // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(492, 228);
+            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(492, 254);
             this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
             this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetDayHeatingTemp.TabIndex = 33;
@@ -400,7 +402,7 @@ namespace Caldelio
             // 
             // TbSetNightHeatingTemp
             // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(652, 228);
+            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(652, 254);
             this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
             this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.TbSetNightHeatingTemp.TabIndex = 34;
@@ -409,42 +411,42 @@ namespace Caldelio
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(12, 254);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(12, 280);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 35;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(172, 254);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(172, 280);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 36;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(332, 254);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(332, 280);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 37;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(492, 254);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(492, 280);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 38;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(652, 254);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(652, 280);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 39;
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(12, 280);
+            this.BtSynchronize.Location = new System.Drawing.Point(12, 306);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 40;
@@ -453,7 +455,7 @@ namespace Caldelio
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(172, 280);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(172, 306);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 41;
@@ -461,14 +463,14 @@ namespace Caldelio
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(332, 280);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(332, 306);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 42;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 280);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(492, 306);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 43;
@@ -476,29 +478,50 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.writeAllToEepromToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
             this.menuStrip1.TabIndex = 44;
             this.menuStrip1.Text = "menuStrip1";
+            // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
             // 
             // graphToolStripMenuItem
             // 
             this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "Chart";
             this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
             // 
             // ReadingTimer
@@ -616,6 +639,8 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
     }
 }

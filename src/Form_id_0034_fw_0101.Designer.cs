@@ -49,20 +49,28 @@ namespace Caldelio
             this.CbStartSSR3 = new System.Windows.Forms.ComboBox();
             this.CbStartSSR4 = new System.Windows.Forms.ComboBox();
             this.CbStartSSR5 = new System.Windows.Forms.ComboBox();
+            this.GbRelay1 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay1 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay1 = new System.Windows.Forms.RadioButton();
+            this.GbRelay2 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay2 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay2 = new System.Windows.Forms.RadioButton();
+            this.GbRelay3 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay3 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay3 = new System.Windows.Forms.RadioButton();
+            this.GbRelay4 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay4 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay4 = new System.Windows.Forms.RadioButton();
+            this.GbRelay5 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay5 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay5 = new System.Windows.Forms.RadioButton();
+            this.GbRelay6 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay6 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay6 = new System.Windows.Forms.RadioButton();
+            this.GbRelay7 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay7 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay7 = new System.Windows.Forms.RadioButton();
+            this.GbRelay8 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay8 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay8 = new System.Windows.Forms.RadioButton();
             this.CbOfflineTime = new System.Windows.Forms.ComboBox();
@@ -91,48 +99,98 @@ namespace Caldelio
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
+            this.GbRelay1.SuspendLayout();
+            this.GbRelay2.SuspendLayout();
+            this.GbRelay3.SuspendLayout();
+            this.GbRelay4.SuspendLayout();
+            this.GbRelay5.SuspendLayout();
+            this.GbRelay6.SuspendLayout();
+            this.GbRelay7.SuspendLayout();
+            this.GbRelay8.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.closeToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.refreshToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // closeToolStripMenuItem
+            // mainToolStripMenuItem
             // 
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -275,7 +333,7 @@ namespace Caldelio
             // 
             this.GbInitialization.Location = new System.Drawing.Point(492, 82);
             this.GbInitialization.Name = "GbInitialization";
-            this.GbInitialization.Size = new System.Drawing.Size(150, 60);
+            this.GbInitialization.Size = new System.Drawing.Size(150, 20);
             this.GbInitialization.TabIndex = 15;
             this.GbInitialization.Text = "GbInitialization";
             // 
@@ -302,8 +360,6 @@ namespace Caldelio
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 18;
             this.LbModul.Text = "LbModul";
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
@@ -350,7 +406,7 @@ namespace Caldelio
             // 
             this.GbOutputFunction.Location = new System.Drawing.Point(172, 134);
             this.GbOutputFunction.Name = "GbOutputFunction";
-            this.GbOutputFunction.Size = new System.Drawing.Size(150, 60);
+            this.GbOutputFunction.Size = new System.Drawing.Size(150, 20);
             this.GbOutputFunction.TabIndex = 23;
             this.GbOutputFunction.Text = "GbOutputFunction";
             // 
@@ -358,7 +414,7 @@ namespace Caldelio
             // 
             this.GbSSROnTime.Location = new System.Drawing.Point(332, 134);
             this.GbSSROnTime.Name = "GbSSROnTime";
-            this.GbSSROnTime.Size = new System.Drawing.Size(150, 60);
+            this.GbSSROnTime.Size = new System.Drawing.Size(150, 20);
             this.GbSSROnTime.TabIndex = 24;
             this.GbSSROnTime.Text = "GbSSROnTime";
             // 
@@ -366,7 +422,7 @@ namespace Caldelio
             // 
             this.GbDigitalOutputs.Location = new System.Drawing.Point(492, 134);
             this.GbDigitalOutputs.Name = "GbDigitalOutputs";
-            this.GbDigitalOutputs.Size = new System.Drawing.Size(150, 60);
+            this.GbDigitalOutputs.Size = new System.Drawing.Size(150, 20);
             this.GbDigitalOutputs.TabIndex = 25;
             this.GbDigitalOutputs.Text = "GbDigitalOutputs";
             // 
@@ -390,7 +446,7 @@ namespace Caldelio
             // 
             this.GbOfflineAction.Location = new System.Drawing.Point(172, 160);
             this.GbOfflineAction.Name = "GbOfflineAction";
-            this.GbOfflineAction.Size = new System.Drawing.Size(150, 60);
+            this.GbOfflineAction.Size = new System.Drawing.Size(150, 20);
             this.GbOfflineAction.TabIndex = 28;
             this.GbOfflineAction.Text = "GbOfflineAction";
             // 
@@ -454,144 +510,232 @@ namespace Caldelio
             this.CbStartSSR5.TabIndex = 33;
             this.CbStartSSR5.SelectedIndexChanged += new System.EventHandler(this.CbStartSSR5_SelectedIndexChanged);
             // 
+            // GbRelay1
+            // 
+            this.GbRelay1.Controls.Add(this.RbPWMRelay1);
+            this.GbRelay1.Controls.Add(this.RbSSRRelay1);
+            this.GbRelay1.Location = new System.Drawing.Point(332, 186);
+            this.GbRelay1.Name = "GbRelay1";
+            this.GbRelay1.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay1.TabIndex = 34;
+            this.GbRelay1.TabStop = false;
+            this.GbRelay1.Text = "Relay 1";
+            // 
             // RbPWMRelay1
             // 
-            this.RbPWMRelay1.Location = new System.Drawing.Point(332, 186);
+            this.RbPWMRelay1.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay1.Name = "RbPWMRelay1";
-            this.RbPWMRelay1.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay1.TabIndex = 34;
+            this.RbPWMRelay1.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay1.TabIndex = 0;
             this.RbPWMRelay1.Text = "RbPWMRelay1";
             // 
             // RbSSRRelay1
             // 
-            this.RbSSRRelay1.Location = new System.Drawing.Point(492, 186);
+            this.RbSSRRelay1.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay1.Name = "RbSSRRelay1";
-            this.RbSSRRelay1.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay1.TabIndex = 35;
+            this.RbSSRRelay1.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay1.TabIndex = 1;
             this.RbSSRRelay1.Text = "RbSSRRelay1";
+            // 
+            // GbRelay2
+            // 
+            this.GbRelay2.Controls.Add(this.RbPWMRelay2);
+            this.GbRelay2.Controls.Add(this.RbSSRRelay2);
+            this.GbRelay2.Location = new System.Drawing.Point(492, 186);
+            this.GbRelay2.Name = "GbRelay2";
+            this.GbRelay2.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay2.TabIndex = 36;
+            this.GbRelay2.TabStop = false;
+            this.GbRelay2.Text = "Relay 2";
             // 
             // RbPWMRelay2
             // 
-            this.RbPWMRelay2.Location = new System.Drawing.Point(652, 186);
+            this.RbPWMRelay2.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay2.Name = "RbPWMRelay2";
-            this.RbPWMRelay2.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay2.TabIndex = 36;
+            this.RbPWMRelay2.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay2.TabIndex = 0;
             this.RbPWMRelay2.Text = "RbPWMRelay2";
             // 
             // RbSSRRelay2
             // 
-            this.RbSSRRelay2.Location = new System.Drawing.Point(12, 212);
+            this.RbSSRRelay2.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay2.Name = "RbSSRRelay2";
-            this.RbSSRRelay2.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay2.TabIndex = 37;
+            this.RbSSRRelay2.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay2.TabIndex = 1;
             this.RbSSRRelay2.Text = "RbSSRRelay2";
+            // 
+            // GbRelay3
+            // 
+            this.GbRelay3.Controls.Add(this.RbPWMRelay3);
+            this.GbRelay3.Controls.Add(this.RbSSRRelay3);
+            this.GbRelay3.Location = new System.Drawing.Point(652, 186);
+            this.GbRelay3.Name = "GbRelay3";
+            this.GbRelay3.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay3.TabIndex = 38;
+            this.GbRelay3.TabStop = false;
+            this.GbRelay3.Text = "Relay 3";
             // 
             // RbPWMRelay3
             // 
-            this.RbPWMRelay3.Location = new System.Drawing.Point(172, 212);
+            this.RbPWMRelay3.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay3.Name = "RbPWMRelay3";
-            this.RbPWMRelay3.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay3.TabIndex = 38;
+            this.RbPWMRelay3.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay3.TabIndex = 0;
             this.RbPWMRelay3.Text = "RbPWMRelay3";
             // 
             // RbSSRRelay3
             // 
-            this.RbSSRRelay3.Location = new System.Drawing.Point(332, 212);
+            this.RbSSRRelay3.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay3.Name = "RbSSRRelay3";
-            this.RbSSRRelay3.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay3.TabIndex = 39;
+            this.RbSSRRelay3.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay3.TabIndex = 1;
             this.RbSSRRelay3.Text = "RbSSRRelay3";
+            // 
+            // GbRelay4
+            // 
+            this.GbRelay4.Controls.Add(this.RbPWMRelay4);
+            this.GbRelay4.Controls.Add(this.RbSSRRelay4);
+            this.GbRelay4.Location = new System.Drawing.Point(12, 238);
+            this.GbRelay4.Name = "GbRelay4";
+            this.GbRelay4.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay4.TabIndex = 40;
+            this.GbRelay4.TabStop = false;
+            this.GbRelay4.Text = "Relay 4";
             // 
             // RbPWMRelay4
             // 
-            this.RbPWMRelay4.Location = new System.Drawing.Point(492, 212);
+            this.RbPWMRelay4.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay4.Name = "RbPWMRelay4";
-            this.RbPWMRelay4.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay4.TabIndex = 40;
+            this.RbPWMRelay4.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay4.TabIndex = 0;
             this.RbPWMRelay4.Text = "RbPWMRelay4";
             // 
             // RbSSRRelay4
             // 
-            this.RbSSRRelay4.Location = new System.Drawing.Point(652, 212);
+            this.RbSSRRelay4.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay4.Name = "RbSSRRelay4";
-            this.RbSSRRelay4.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay4.TabIndex = 41;
+            this.RbSSRRelay4.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay4.TabIndex = 1;
             this.RbSSRRelay4.Text = "RbSSRRelay4";
+            // 
+            // GbRelay5
+            // 
+            this.GbRelay5.Controls.Add(this.RbPWMRelay5);
+            this.GbRelay5.Controls.Add(this.RbSSRRelay5);
+            this.GbRelay5.Location = new System.Drawing.Point(172, 238);
+            this.GbRelay5.Name = "GbRelay5";
+            this.GbRelay5.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay5.TabIndex = 42;
+            this.GbRelay5.TabStop = false;
+            this.GbRelay5.Text = "Relay 5";
             // 
             // RbPWMRelay5
             // 
-            this.RbPWMRelay5.Location = new System.Drawing.Point(12, 238);
+            this.RbPWMRelay5.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay5.Name = "RbPWMRelay5";
-            this.RbPWMRelay5.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay5.TabIndex = 42;
+            this.RbPWMRelay5.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay5.TabIndex = 0;
             this.RbPWMRelay5.Text = "RbPWMRelay5";
             // 
             // RbSSRRelay5
             // 
-            this.RbSSRRelay5.Location = new System.Drawing.Point(172, 238);
+            this.RbSSRRelay5.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay5.Name = "RbSSRRelay5";
-            this.RbSSRRelay5.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay5.TabIndex = 43;
+            this.RbSSRRelay5.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay5.TabIndex = 1;
             this.RbSSRRelay5.Text = "RbSSRRelay5";
+            // 
+            // GbRelay6
+            // 
+            this.GbRelay6.Controls.Add(this.RbPWMRelay6);
+            this.GbRelay6.Controls.Add(this.RbSSRRelay6);
+            this.GbRelay6.Location = new System.Drawing.Point(332, 238);
+            this.GbRelay6.Name = "GbRelay6";
+            this.GbRelay6.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay6.TabIndex = 44;
+            this.GbRelay6.TabStop = false;
+            this.GbRelay6.Text = "Relay 6";
             // 
             // RbPWMRelay6
             // 
-            this.RbPWMRelay6.Location = new System.Drawing.Point(332, 238);
+            this.RbPWMRelay6.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay6.Name = "RbPWMRelay6";
-            this.RbPWMRelay6.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay6.TabIndex = 44;
+            this.RbPWMRelay6.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay6.TabIndex = 0;
             this.RbPWMRelay6.Text = "RbPWMRelay6";
             // 
             // RbSSRRelay6
             // 
-            this.RbSSRRelay6.Location = new System.Drawing.Point(492, 238);
+            this.RbSSRRelay6.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay6.Name = "RbSSRRelay6";
-            this.RbSSRRelay6.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay6.TabIndex = 45;
+            this.RbSSRRelay6.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay6.TabIndex = 1;
             this.RbSSRRelay6.Text = "RbSSRRelay6";
+            // 
+            // GbRelay7
+            // 
+            this.GbRelay7.Controls.Add(this.RbPWMRelay7);
+            this.GbRelay7.Controls.Add(this.RbSSRRelay7);
+            this.GbRelay7.Location = new System.Drawing.Point(492, 238);
+            this.GbRelay7.Name = "GbRelay7";
+            this.GbRelay7.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay7.TabIndex = 46;
+            this.GbRelay7.TabStop = false;
+            this.GbRelay7.Text = "Relay 7";
             // 
             // RbPWMRelay7
             // 
-            this.RbPWMRelay7.Location = new System.Drawing.Point(652, 238);
+            this.RbPWMRelay7.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay7.Name = "RbPWMRelay7";
-            this.RbPWMRelay7.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay7.TabIndex = 46;
+            this.RbPWMRelay7.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay7.TabIndex = 0;
             this.RbPWMRelay7.Text = "RbPWMRelay7";
             // 
             // RbSSRRelay7
             // 
-            this.RbSSRRelay7.Location = new System.Drawing.Point(12, 264);
+            this.RbSSRRelay7.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay7.Name = "RbSSRRelay7";
-            this.RbSSRRelay7.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay7.TabIndex = 47;
+            this.RbSSRRelay7.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay7.TabIndex = 1;
             this.RbSSRRelay7.Text = "RbSSRRelay7";
+            // 
+            // GbRelay8
+            // 
+            this.GbRelay8.Controls.Add(this.RbPWMRelay8);
+            this.GbRelay8.Controls.Add(this.RbSSRRelay8);
+            this.GbRelay8.Location = new System.Drawing.Point(652, 238);
+            this.GbRelay8.Name = "GbRelay8";
+            this.GbRelay8.Size = new System.Drawing.Size(150, 48);
+            this.GbRelay8.TabIndex = 48;
+            this.GbRelay8.TabStop = false;
+            this.GbRelay8.Text = "Relay 8";
             // 
             // RbPWMRelay8
             // 
-            this.RbPWMRelay8.Location = new System.Drawing.Point(172, 264);
+            this.RbPWMRelay8.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay8.Name = "RbPWMRelay8";
-            this.RbPWMRelay8.Size = new System.Drawing.Size(150, 20);
-            this.RbPWMRelay8.TabIndex = 48;
+            this.RbPWMRelay8.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay8.TabIndex = 0;
             this.RbPWMRelay8.Text = "RbPWMRelay8";
             // 
             // RbSSRRelay8
             // 
-            this.RbSSRRelay8.Location = new System.Drawing.Point(332, 264);
+            this.RbSSRRelay8.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay8.Name = "RbSSRRelay8";
-            this.RbSSRRelay8.Size = new System.Drawing.Size(150, 20);
-            this.RbSSRRelay8.TabIndex = 49;
+            this.RbSSRRelay8.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay8.TabIndex = 1;
             this.RbSSRRelay8.Text = "RbSSRRelay8";
             // 
             // CbOfflineTime
             // 
-            this.CbOfflineTime.Location = new System.Drawing.Point(492, 264);
+            this.CbOfflineTime.Location = new System.Drawing.Point(12, 212);
             this.CbOfflineTime.Name = "CbOfflineTime";
             this.CbOfflineTime.Size = new System.Drawing.Size(150, 20);
             this.CbOfflineTime.TabIndex = 50;
             // 
             // CbSSROnTime1
             // 
-            this.CbSSROnTime1.Location = new System.Drawing.Point(652, 264);
+            this.CbSSROnTime1.Location = new System.Drawing.Point(172, 212);
             this.CbSSROnTime1.Name = "CbSSROnTime1";
             this.CbSSROnTime1.Size = new System.Drawing.Size(150, 20);
             this.CbSSROnTime1.TabIndex = 51;
@@ -809,22 +953,14 @@ namespace Caldelio
             this.Controls.Add(this.CbStartSSR3);
             this.Controls.Add(this.CbStartSSR4);
             this.Controls.Add(this.CbStartSSR5);
-            this.Controls.Add(this.RbPWMRelay1);
-            this.Controls.Add(this.RbSSRRelay1);
-            this.Controls.Add(this.RbPWMRelay2);
-            this.Controls.Add(this.RbSSRRelay2);
-            this.Controls.Add(this.RbPWMRelay3);
-            this.Controls.Add(this.RbSSRRelay3);
-            this.Controls.Add(this.RbPWMRelay4);
-            this.Controls.Add(this.RbSSRRelay4);
-            this.Controls.Add(this.RbPWMRelay5);
-            this.Controls.Add(this.RbSSRRelay5);
-            this.Controls.Add(this.RbPWMRelay6);
-            this.Controls.Add(this.RbSSRRelay6);
-            this.Controls.Add(this.RbPWMRelay7);
-            this.Controls.Add(this.RbSSRRelay7);
-            this.Controls.Add(this.RbPWMRelay8);
-            this.Controls.Add(this.RbSSRRelay8);
+            this.Controls.Add(this.GbRelay1);
+            this.Controls.Add(this.GbRelay2);
+            this.Controls.Add(this.GbRelay3);
+            this.Controls.Add(this.GbRelay4);
+            this.Controls.Add(this.GbRelay5);
+            this.Controls.Add(this.GbRelay6);
+            this.Controls.Add(this.GbRelay7);
+            this.Controls.Add(this.GbRelay8);
             this.Controls.Add(this.CbOfflineTime);
             this.Controls.Add(this.CbSSROnTime1);
             this.Controls.Add(this.CbSSROnTime2);
@@ -858,12 +994,29 @@ namespace Caldelio
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
+            this.GbRelay1.ResumeLayout(false);
+            this.GbRelay2.ResumeLayout(false);
+            this.GbRelay3.ResumeLayout(false);
+            this.GbRelay4.ResumeLayout(false);
+            this.GbRelay5.ResumeLayout(false);
+            this.GbRelay6.ResumeLayout(false);
+            this.GbRelay7.ResumeLayout(false);
+            this.GbRelay8.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.GroupBox GbRelay1;
+        private System.Windows.Forms.GroupBox GbRelay2;
+        private System.Windows.Forms.GroupBox GbRelay3;
+        private System.Windows.Forms.GroupBox GbRelay4;
+        private System.Windows.Forms.GroupBox GbRelay5;
+        private System.Windows.Forms.GroupBox GbRelay6;
+        private System.Windows.Forms.GroupBox GbRelay7;
+        private System.Windows.Forms.GroupBox GbRelay8;
 
         private System.Windows.Forms.ComboBox CbOfflineSSR1;
         private System.Windows.Forms.ComboBox CbOfflineSSR2;
@@ -940,6 +1093,10 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
             private bool allowwrite;

@@ -98,6 +98,7 @@ namespace Caldelio
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
+            this.GbRelay1 = new System.Windows.Forms.GroupBox();
             this.RbPWMRelay1 = new System.Windows.Forms.RadioButton();
             this.RbSSRRelay1 = new System.Windows.Forms.RadioButton();
             this.GbOutputFunction = new System.Windows.Forms.GroupBox();
@@ -136,24 +137,31 @@ namespace Caldelio
             this.label55 = new System.Windows.Forms.Label();
             this.label56 = new System.Windows.Forms.Label();
             this.panel8 = new System.Windows.Forms.Panel();
+            this.GbRelay8 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay8 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay8 = new System.Windows.Forms.RadioButton();
             this.panel4 = new System.Windows.Forms.Panel();
+            this.GbRelay4 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay4 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay4 = new System.Windows.Forms.RadioButton();
             this.panel7 = new System.Windows.Forms.Panel();
+            this.GbRelay6 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay6 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay6 = new System.Windows.Forms.RadioButton();
             this.panel2 = new System.Windows.Forms.Panel();
+            this.GbRelay2 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay2 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay2 = new System.Windows.Forms.RadioButton();
             this.panel6 = new System.Windows.Forms.Panel();
+            this.GbRelay7 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay7 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay7 = new System.Windows.Forms.RadioButton();
             this.panel3 = new System.Windows.Forms.Panel();
+            this.GbRelay3 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay3 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay3 = new System.Windows.Forms.RadioButton();
             this.panel5 = new System.Windows.Forms.Panel();
+            this.GbRelay5 = new System.Windows.Forms.GroupBox();
             this.RbSSRRelay5 = new System.Windows.Forms.RadioButton();
             this.RbPWMRelay5 = new System.Windows.Forms.RadioButton();
             this.label60 = new System.Windows.Forms.Label();
@@ -176,6 +184,14 @@ namespace Caldelio
             this.panel6.SuspendLayout();
             this.panel3.SuspendLayout();
             this.panel5.SuspendLayout();
+            this.GbRelay1.SuspendLayout();
+            this.GbRelay2.SuspendLayout();
+            this.GbRelay3.SuspendLayout();
+            this.GbRelay4.SuspendLayout();
+            this.GbRelay5.SuspendLayout();
+            this.GbRelay6.SuspendLayout();
+            this.GbRelay7.SuspendLayout();
+            this.GbRelay8.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -960,21 +976,32 @@ namespace Caldelio
             this.label11.TabIndex = 70;
             this.label11.Text = "label11";
             // 
+            // GbRelay1
+            // 
+            this.GbRelay1.Controls.Add(this.RbPWMRelay1);
+            this.GbRelay1.Controls.Add(this.RbSSRRelay1);
+            this.GbRelay1.Location = new System.Drawing.Point(507, 138);
+            this.GbRelay1.Name = "GbRelay1";
+            this.GbRelay1.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay1.TabIndex = 71;
+            this.GbRelay1.TabStop = false;
+            this.GbRelay1.Text = "Relay 1";
+            // 
             // RbPWMRelay1
             // 
-            this.RbPWMRelay1.Location = new System.Drawing.Point(507, 138);
+            this.RbPWMRelay1.Location = new System.Drawing.Point(6, 12);
             this.RbPWMRelay1.Name = "RbPWMRelay1";
-            this.RbPWMRelay1.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay1.TabIndex = 71;
+            this.RbPWMRelay1.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay1.TabIndex = 0;
             this.RbPWMRelay1.Text = "RbPWMRelay1";
             this.RbPWMRelay1.UseVisualStyleBackColor = true;
             // 
             // RbSSRRelay1
             // 
-            this.RbSSRRelay1.Location = new System.Drawing.Point(507, 165);
+            this.RbSSRRelay1.Location = new System.Drawing.Point(6, 29);
             this.RbSSRRelay1.Name = "RbSSRRelay1";
-            this.RbSSRRelay1.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay1.TabIndex = 72;
+            this.RbSSRRelay1.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay1.TabIndex = 1;
             this.RbSSRRelay1.Text = "RbSSRRelay1";
             this.RbSSRRelay1.UseVisualStyleBackColor = true;
             this.RbSSRRelay1.CheckedChanged += new System.EventHandler(this.RbSSRRelay1_CheckedChanged);
@@ -1337,22 +1364,33 @@ namespace Caldelio
             this.panel8.Size = new System.Drawing.Size(150, 23);
             this.panel8.TabIndex = 108;
             // 
+            // GbRelay8
+            // 
+            this.GbRelay8.Controls.Add(this.RbSSRRelay8);
+            this.GbRelay8.Controls.Add(this.RbPWMRelay8);
+            this.GbRelay8.Location = new System.Drawing.Point(672, 570);
+            this.GbRelay8.Name = "GbRelay8";
+            this.GbRelay8.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay8.TabIndex = 109;
+            this.GbRelay8.TabStop = false;
+            this.GbRelay8.Text = "Relay 8";
+            // 
             // RbSSRRelay8
             // 
-            this.RbSSRRelay8.Location = new System.Drawing.Point(672, 570);
+            this.RbSSRRelay8.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay8.Name = "RbSSRRelay8";
-            this.RbSSRRelay8.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay8.TabIndex = 109;
+            this.RbSSRRelay8.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay8.TabIndex = 0;
             this.RbSSRRelay8.Text = "RbSSRRelay8";
             this.RbSSRRelay8.UseVisualStyleBackColor = true;
             this.RbSSRRelay8.CheckedChanged += new System.EventHandler(this.RbSSRRelay8_CheckedChanged);
             // 
             // RbPWMRelay8
             // 
-            this.RbPWMRelay8.Location = new System.Drawing.Point(672, 597);
+            this.RbPWMRelay8.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay8.Name = "RbPWMRelay8";
-            this.RbPWMRelay8.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay8.TabIndex = 110;
+            this.RbPWMRelay8.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay8.TabIndex = 1;
             this.RbPWMRelay8.Text = "RbPWMRelay8";
             this.RbPWMRelay8.UseVisualStyleBackColor = true;
             // 
@@ -1363,22 +1401,33 @@ namespace Caldelio
             this.panel4.Size = new System.Drawing.Size(150, 23);
             this.panel4.TabIndex = 111;
             // 
+            // GbRelay4
+            // 
+            this.GbRelay4.Controls.Add(this.RbSSRRelay4);
+            this.GbRelay4.Controls.Add(this.RbPWMRelay4);
+            this.GbRelay4.Location = new System.Drawing.Point(837, 57);
+            this.GbRelay4.Name = "GbRelay4";
+            this.GbRelay4.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay4.TabIndex = 112;
+            this.GbRelay4.TabStop = false;
+            this.GbRelay4.Text = "Relay 4";
+            // 
             // RbSSRRelay4
             // 
-            this.RbSSRRelay4.Location = new System.Drawing.Point(837, 57);
+            this.RbSSRRelay4.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay4.Name = "RbSSRRelay4";
-            this.RbSSRRelay4.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay4.TabIndex = 112;
+            this.RbSSRRelay4.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay4.TabIndex = 0;
             this.RbSSRRelay4.Text = "RbSSRRelay4";
             this.RbSSRRelay4.UseVisualStyleBackColor = true;
             this.RbSSRRelay4.CheckedChanged += new System.EventHandler(this.RbSSRRelay4_CheckedChanged);
             // 
             // RbPWMRelay4
             // 
-            this.RbPWMRelay4.Location = new System.Drawing.Point(837, 84);
+            this.RbPWMRelay4.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay4.Name = "RbPWMRelay4";
-            this.RbPWMRelay4.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay4.TabIndex = 113;
+            this.RbPWMRelay4.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay4.TabIndex = 1;
             this.RbPWMRelay4.Text = "RbPWMRelay4";
             this.RbPWMRelay4.UseVisualStyleBackColor = true;
             // 
@@ -1389,22 +1438,33 @@ namespace Caldelio
             this.panel7.Size = new System.Drawing.Size(150, 23);
             this.panel7.TabIndex = 114;
             // 
+            // GbRelay6
+            // 
+            this.GbRelay6.Controls.Add(this.RbSSRRelay6);
+            this.GbRelay6.Controls.Add(this.RbPWMRelay6);
+            this.GbRelay6.Location = new System.Drawing.Point(837, 138);
+            this.GbRelay6.Name = "GbRelay6";
+            this.GbRelay6.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay6.TabIndex = 115;
+            this.GbRelay6.TabStop = false;
+            this.GbRelay6.Text = "Relay 6";
+            // 
             // RbSSRRelay6
             // 
-            this.RbSSRRelay6.Location = new System.Drawing.Point(837, 138);
+            this.RbSSRRelay6.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay6.Name = "RbSSRRelay6";
-            this.RbSSRRelay6.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay6.TabIndex = 115;
+            this.RbSSRRelay6.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay6.TabIndex = 0;
             this.RbSSRRelay6.Text = "RbSSRRelay6";
             this.RbSSRRelay6.UseVisualStyleBackColor = true;
             this.RbSSRRelay6.CheckedChanged += new System.EventHandler(this.RbSSRRelay6_CheckedChanged);
             // 
             // RbPWMRelay6
             // 
-            this.RbPWMRelay6.Location = new System.Drawing.Point(837, 165);
+            this.RbPWMRelay6.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay6.Name = "RbPWMRelay6";
-            this.RbPWMRelay6.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay6.TabIndex = 116;
+            this.RbPWMRelay6.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay6.TabIndex = 1;
             this.RbPWMRelay6.Text = "RbPWMRelay6";
             this.RbPWMRelay6.UseVisualStyleBackColor = true;
             // 
@@ -1415,22 +1475,33 @@ namespace Caldelio
             this.panel2.Size = new System.Drawing.Size(150, 23);
             this.panel2.TabIndex = 117;
             // 
+            // GbRelay2
+            // 
+            this.GbRelay2.Controls.Add(this.RbSSRRelay2);
+            this.GbRelay2.Controls.Add(this.RbPWMRelay2);
+            this.GbRelay2.Location = new System.Drawing.Point(837, 219);
+            this.GbRelay2.Name = "GbRelay2";
+            this.GbRelay2.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay2.TabIndex = 118;
+            this.GbRelay2.TabStop = false;
+            this.GbRelay2.Text = "Relay 2";
+            // 
             // RbSSRRelay2
             // 
-            this.RbSSRRelay2.Location = new System.Drawing.Point(837, 219);
+            this.RbSSRRelay2.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay2.Name = "RbSSRRelay2";
-            this.RbSSRRelay2.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay2.TabIndex = 118;
+            this.RbSSRRelay2.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay2.TabIndex = 0;
             this.RbSSRRelay2.Text = "RbSSRRelay2";
             this.RbSSRRelay2.UseVisualStyleBackColor = true;
             this.RbSSRRelay2.CheckedChanged += new System.EventHandler(this.RbSSRRelay2_CheckedChanged);
             // 
             // RbPWMRelay2
             // 
-            this.RbPWMRelay2.Location = new System.Drawing.Point(837, 246);
+            this.RbPWMRelay2.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay2.Name = "RbPWMRelay2";
-            this.RbPWMRelay2.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay2.TabIndex = 119;
+            this.RbPWMRelay2.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay2.TabIndex = 1;
             this.RbPWMRelay2.Text = "RbPWMRelay2";
             this.RbPWMRelay2.UseVisualStyleBackColor = true;
             // 
@@ -1441,22 +1512,33 @@ namespace Caldelio
             this.panel6.Size = new System.Drawing.Size(150, 23);
             this.panel6.TabIndex = 120;
             // 
+            // GbRelay7
+            // 
+            this.GbRelay7.Controls.Add(this.RbSSRRelay7);
+            this.GbRelay7.Controls.Add(this.RbPWMRelay7);
+            this.GbRelay7.Location = new System.Drawing.Point(837, 300);
+            this.GbRelay7.Name = "GbRelay7";
+            this.GbRelay7.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay7.TabIndex = 121;
+            this.GbRelay7.TabStop = false;
+            this.GbRelay7.Text = "Relay 7";
+            // 
             // RbSSRRelay7
             // 
-            this.RbSSRRelay7.Location = new System.Drawing.Point(837, 300);
+            this.RbSSRRelay7.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay7.Name = "RbSSRRelay7";
-            this.RbSSRRelay7.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay7.TabIndex = 121;
+            this.RbSSRRelay7.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay7.TabIndex = 0;
             this.RbSSRRelay7.Text = "RbSSRRelay7";
             this.RbSSRRelay7.UseVisualStyleBackColor = true;
             this.RbSSRRelay7.CheckedChanged += new System.EventHandler(this.RbSSRRelay7_CheckedChanged);
             // 
             // RbPWMRelay7
             // 
-            this.RbPWMRelay7.Location = new System.Drawing.Point(837, 327);
+            this.RbPWMRelay7.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay7.Name = "RbPWMRelay7";
-            this.RbPWMRelay7.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay7.TabIndex = 122;
+            this.RbPWMRelay7.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay7.TabIndex = 1;
             this.RbPWMRelay7.Text = "RbPWMRelay7";
             this.RbPWMRelay7.UseVisualStyleBackColor = true;
             // 
@@ -1467,22 +1549,33 @@ namespace Caldelio
             this.panel3.Size = new System.Drawing.Size(150, 23);
             this.panel3.TabIndex = 123;
             // 
+            // GbRelay3
+            // 
+            this.GbRelay3.Controls.Add(this.RbSSRRelay3);
+            this.GbRelay3.Controls.Add(this.RbPWMRelay3);
+            this.GbRelay3.Location = new System.Drawing.Point(837, 381);
+            this.GbRelay3.Name = "GbRelay3";
+            this.GbRelay3.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay3.TabIndex = 124;
+            this.GbRelay3.TabStop = false;
+            this.GbRelay3.Text = "Relay 3";
+            // 
             // RbSSRRelay3
             // 
-            this.RbSSRRelay3.Location = new System.Drawing.Point(837, 381);
+            this.RbSSRRelay3.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay3.Name = "RbSSRRelay3";
-            this.RbSSRRelay3.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay3.TabIndex = 124;
+            this.RbSSRRelay3.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay3.TabIndex = 0;
             this.RbSSRRelay3.Text = "RbSSRRelay3";
             this.RbSSRRelay3.UseVisualStyleBackColor = true;
             this.RbSSRRelay3.CheckedChanged += new System.EventHandler(this.RbSSRRelay3_CheckedChanged);
             // 
             // RbPWMRelay3
             // 
-            this.RbPWMRelay3.Location = new System.Drawing.Point(837, 408);
+            this.RbPWMRelay3.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay3.Name = "RbPWMRelay3";
-            this.RbPWMRelay3.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay3.TabIndex = 125;
+            this.RbPWMRelay3.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay3.TabIndex = 1;
             this.RbPWMRelay3.Text = "RbPWMRelay3";
             this.RbPWMRelay3.UseVisualStyleBackColor = true;
             // 
@@ -1493,22 +1586,33 @@ namespace Caldelio
             this.panel5.Size = new System.Drawing.Size(150, 23);
             this.panel5.TabIndex = 126;
             // 
+            // GbRelay5
+            // 
+            this.GbRelay5.Controls.Add(this.RbSSRRelay5);
+            this.GbRelay5.Controls.Add(this.RbPWMRelay5);
+            this.GbRelay5.Location = new System.Drawing.Point(837, 462);
+            this.GbRelay5.Name = "GbRelay5";
+            this.GbRelay5.Size = new System.Drawing.Size(150, 50);
+            this.GbRelay5.TabIndex = 127;
+            this.GbRelay5.TabStop = false;
+            this.GbRelay5.Text = "Relay 5";
+            // 
             // RbSSRRelay5
             // 
-            this.RbSSRRelay5.Location = new System.Drawing.Point(837, 462);
+            this.RbSSRRelay5.Location = new System.Drawing.Point(6, 12);
             this.RbSSRRelay5.Name = "RbSSRRelay5";
-            this.RbSSRRelay5.Size = new System.Drawing.Size(150, 17);
-            this.RbSSRRelay5.TabIndex = 127;
+            this.RbSSRRelay5.Size = new System.Drawing.Size(138, 17);
+            this.RbSSRRelay5.TabIndex = 0;
             this.RbSSRRelay5.Text = "RbSSRRelay5";
             this.RbSSRRelay5.UseVisualStyleBackColor = true;
             this.RbSSRRelay5.CheckedChanged += new System.EventHandler(this.RbSSRRelay5_CheckedChanged);
             // 
             // RbPWMRelay5
             // 
-            this.RbPWMRelay5.Location = new System.Drawing.Point(837, 489);
+            this.RbPWMRelay5.Location = new System.Drawing.Point(6, 29);
             this.RbPWMRelay5.Name = "RbPWMRelay5";
-            this.RbPWMRelay5.Size = new System.Drawing.Size(150, 17);
-            this.RbPWMRelay5.TabIndex = 128;
+            this.RbPWMRelay5.Size = new System.Drawing.Size(138, 17);
+            this.RbPWMRelay5.TabIndex = 1;
             this.RbPWMRelay5.Text = "RbPWMRelay5";
             this.RbPWMRelay5.UseVisualStyleBackColor = true;
             // 
@@ -1663,8 +1767,7 @@ namespace Caldelio
             this.Controls.Add(this.label9);
             this.Controls.Add(this.label10);
             this.Controls.Add(this.label11);
-            this.Controls.Add(this.RbPWMRelay1);
-            this.Controls.Add(this.RbSSRRelay1);
+            this.Controls.Add(this.GbRelay1);
             this.Controls.Add(this.GbOutputFunction);
             this.Controls.Add(this.GbSSROnTime);
             this.Controls.Add(this.CbSSROnTime1);
@@ -1701,26 +1804,19 @@ namespace Caldelio
             this.Controls.Add(this.label55);
             this.Controls.Add(this.label56);
             this.Controls.Add(this.panel8);
-            this.Controls.Add(this.RbSSRRelay8);
-            this.Controls.Add(this.RbPWMRelay8);
+            this.Controls.Add(this.GbRelay8);
             this.Controls.Add(this.panel4);
-            this.Controls.Add(this.RbSSRRelay4);
-            this.Controls.Add(this.RbPWMRelay4);
+            this.Controls.Add(this.GbRelay4);
             this.Controls.Add(this.panel7);
-            this.Controls.Add(this.RbSSRRelay6);
-            this.Controls.Add(this.RbPWMRelay6);
+            this.Controls.Add(this.GbRelay6);
             this.Controls.Add(this.panel2);
-            this.Controls.Add(this.RbSSRRelay2);
-            this.Controls.Add(this.RbPWMRelay2);
+            this.Controls.Add(this.GbRelay2);
             this.Controls.Add(this.panel6);
-            this.Controls.Add(this.RbSSRRelay7);
-            this.Controls.Add(this.RbPWMRelay7);
+            this.Controls.Add(this.GbRelay7);
             this.Controls.Add(this.panel3);
-            this.Controls.Add(this.RbSSRRelay3);
-            this.Controls.Add(this.RbPWMRelay3);
+            this.Controls.Add(this.GbRelay3);
             this.Controls.Add(this.panel5);
-            this.Controls.Add(this.RbSSRRelay5);
-            this.Controls.Add(this.RbPWMRelay5);
+            this.Controls.Add(this.GbRelay5);
             this.Controls.Add(this.label60);
             this.Controls.Add(this.CbPWMTime);
             this.Controls.Add(this.label59);
@@ -1768,12 +1864,29 @@ namespace Caldelio
             this.statusStrip1.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            this.GbRelay1.ResumeLayout(false);
+            this.GbRelay2.ResumeLayout(false);
+            this.GbRelay3.ResumeLayout(false);
+            this.GbRelay4.ResumeLayout(false);
+            this.GbRelay5.ResumeLayout(false);
+            this.GbRelay6.ResumeLayout(false);
+            this.GbRelay7.ResumeLayout(false);
+            this.GbRelay8.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
+
+        private System.Windows.Forms.GroupBox GbRelay1;
+        private System.Windows.Forms.GroupBox GbRelay2;
+        private System.Windows.Forms.GroupBox GbRelay3;
+        private System.Windows.Forms.GroupBox GbRelay4;
+        private System.Windows.Forms.GroupBox GbRelay5;
+        private System.Windows.Forms.GroupBox GbRelay6;
+        private System.Windows.Forms.GroupBox GbRelay7;
+        private System.Windows.Forms.GroupBox GbRelay8;
 
     }
 }

@@ -187,7 +187,7 @@ namespace Caldelio
             // 
             // AI5Jednotka
             // 
-            this.AI5Jednotka.Location = new System.Drawing.Point(12, 12);
+            this.AI5Jednotka.Location = new System.Drawing.Point(12, 38);
             this.AI5Jednotka.Name = "AI5Jednotka";
             this.AI5Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI5Jednotka.TabIndex = 0;
@@ -196,7 +196,7 @@ namespace Caldelio
             // 
             // CbRozsah5
             // 
-            this.CbRozsah5.Location = new System.Drawing.Point(172, 12);
+            this.CbRozsah5.Location = new System.Drawing.Point(172, 38);
             this.CbRozsah5.Name = "CbRozsah5";
             this.CbRozsah5.Items.AddRange(new object[] { "Pt1000", "0-10V", "0-1600Ohm", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah5.Size = new System.Drawing.Size(150, 20);
@@ -205,7 +205,7 @@ namespace Caldelio
             // 
             // CbRozsah6
             // 
-            this.CbRozsah6.Location = new System.Drawing.Point(332, 12);
+            this.CbRozsah6.Location = new System.Drawing.Point(332, 38);
             this.CbRozsah6.Name = "CbRozsah6";
             this.CbRozsah6.Items.AddRange(new object[] { "Pt1000", "0-10V", "0-1600Ohm", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah6.Size = new System.Drawing.Size(150, 20);
@@ -214,7 +214,7 @@ namespace Caldelio
             // 
             // AI6Jednotka
             // 
-            this.AI6Jednotka.Location = new System.Drawing.Point(492, 12);
+            this.AI6Jednotka.Location = new System.Drawing.Point(492, 38);
             this.AI6Jednotka.Name = "AI6Jednotka";
             this.AI6Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI6Jednotka.TabIndex = 3;
@@ -223,7 +223,7 @@ namespace Caldelio
             // 
             // CbRozsah7
             // 
-            this.CbRozsah7.Location = new System.Drawing.Point(652, 12);
+            this.CbRozsah7.Location = new System.Drawing.Point(652, 38);
             this.CbRozsah7.Name = "CbRozsah7";
             this.CbRozsah7.Items.AddRange(new object[] { "Pt1000", "0-10V", "0-1600Ohm", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah7.Size = new System.Drawing.Size(150, 20);
@@ -232,7 +232,7 @@ namespace Caldelio
             // 
             // AI7Jednotka
             // 
-            this.AI7Jednotka.Location = new System.Drawing.Point(12, 38);
+            this.AI7Jednotka.Location = new System.Drawing.Point(12, 64);
             this.AI7Jednotka.Name = "AI7Jednotka";
             this.AI7Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI7Jednotka.TabIndex = 5;
@@ -241,7 +241,7 @@ namespace Caldelio
             // 
             // CbRozsah8
             // 
-            this.CbRozsah8.Location = new System.Drawing.Point(172, 38);
+            this.CbRozsah8.Location = new System.Drawing.Point(172, 64);
             this.CbRozsah8.Name = "CbRozsah8";
             this.CbRozsah8.Items.AddRange(new object[] { "Pt1000", "0-10V", "0-1600Ohm", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah8.Size = new System.Drawing.Size(150, 20);
@@ -250,7 +250,7 @@ namespace Caldelio
             // 
             // AI8Jednotka
             // 
-            this.AI8Jednotka.Location = new System.Drawing.Point(332, 38);
+            this.AI8Jednotka.Location = new System.Drawing.Point(332, 64);
             this.AI8Jednotka.Name = "AI8Jednotka";
             this.AI8Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI8Jednotka.TabIndex = 7;
@@ -259,7 +259,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI1
             // 
-            this.CbLatchStateDI1.Location = new System.Drawing.Point(492, 38);
+            this.CbLatchStateDI1.Location = new System.Drawing.Point(492, 64);
             this.CbLatchStateDI1.Name = "CbLatchStateDI1";
             this.CbLatchStateDI1.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI1.Size = new System.Drawing.Size(150, 20);
@@ -268,7 +268,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI2
             // 
-            this.CbLatchStateDI2.Location = new System.Drawing.Point(652, 38);
+            this.CbLatchStateDI2.Location = new System.Drawing.Point(652, 64);
             this.CbLatchStateDI2.Name = "CbLatchStateDI2";
             this.CbLatchStateDI2.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI2.Size = new System.Drawing.Size(150, 20);
@@ -277,7 +277,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI3
             // 
-            this.CbLatchStateDI3.Location = new System.Drawing.Point(12, 64);
+            this.CbLatchStateDI3.Location = new System.Drawing.Point(12, 90);
             this.CbLatchStateDI3.Name = "CbLatchStateDI3";
             this.CbLatchStateDI3.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI3.Size = new System.Drawing.Size(150, 20);
@@ -286,7 +286,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI4
             // 
-            this.CbLatchStateDI4.Location = new System.Drawing.Point(172, 64);
+            this.CbLatchStateDI4.Location = new System.Drawing.Point(172, 90);
             this.CbLatchStateDI4.Name = "CbLatchStateDI4";
             this.CbLatchStateDI4.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI4.Size = new System.Drawing.Size(150, 20);
@@ -295,7 +295,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI5
             // 
-            this.CbLatchStateDI5.Location = new System.Drawing.Point(332, 64);
+            this.CbLatchStateDI5.Location = new System.Drawing.Point(332, 90);
             this.CbLatchStateDI5.Name = "CbLatchStateDI5";
             this.CbLatchStateDI5.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI5.Size = new System.Drawing.Size(150, 20);
@@ -304,7 +304,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI6
             // 
-            this.CbLatchStateDI6.Location = new System.Drawing.Point(492, 64);
+            this.CbLatchStateDI6.Location = new System.Drawing.Point(492, 90);
             this.CbLatchStateDI6.Name = "CbLatchStateDI6";
             this.CbLatchStateDI6.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI6.Size = new System.Drawing.Size(150, 20);
@@ -313,7 +313,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI7
             // 
-            this.CbLatchStateDI7.Location = new System.Drawing.Point(652, 64);
+            this.CbLatchStateDI7.Location = new System.Drawing.Point(652, 90);
             this.CbLatchStateDI7.Name = "CbLatchStateDI7";
             this.CbLatchStateDI7.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI7.Size = new System.Drawing.Size(150, 20);
@@ -322,7 +322,7 @@ namespace Caldelio
             // 
             // CbLatchStateDI8
             // 
-            this.CbLatchStateDI8.Location = new System.Drawing.Point(12, 90);
+            this.CbLatchStateDI8.Location = new System.Drawing.Point(12, 116);
             this.CbLatchStateDI8.Name = "CbLatchStateDI8";
             this.CbLatchStateDI8.Items.AddRange(new object[] { "Log(1)", "Log(0)", "None" });
             this.CbLatchStateDI8.Size = new System.Drawing.Size(150, 20);
@@ -331,7 +331,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(172, 90);
+            this.CbBaudrate.Location = new System.Drawing.Point(172, 116);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -340,7 +340,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(332, 90);
+            this.BtInitialization.Location = new System.Drawing.Point(332, 116);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 17;
@@ -349,14 +349,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(492, 90);
+            this.TbInitialization.Location = new System.Drawing.Point(492, 116);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(150, 20);
             this.TbInitialization.TabIndex = 18;
             // 
             // Calibration1600Ohm
             // 
-            this.Calibration1600Ohm.Location = new System.Drawing.Point(652, 90);
+            this.Calibration1600Ohm.Location = new System.Drawing.Point(652, 116);
             this.Calibration1600Ohm.Name = "Calibration1600Ohm";
             this.Calibration1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Calibration1600Ohm.TabIndex = 19;
@@ -365,7 +365,7 @@ namespace Caldelio
             // 
             // Calibration5000Ohm
             // 
-            this.Calibration5000Ohm.Location = new System.Drawing.Point(12, 116);
+            this.Calibration5000Ohm.Location = new System.Drawing.Point(12, 142);
             this.Calibration5000Ohm.Name = "Calibration5000Ohm";
             this.Calibration5000Ohm.Size = new System.Drawing.Size(150, 20);
             this.Calibration5000Ohm.TabIndex = 20;
@@ -373,7 +373,7 @@ namespace Caldelio
             // 
             // Calibration10V
             // 
-            this.Calibration10V.Location = new System.Drawing.Point(172, 116);
+            this.Calibration10V.Location = new System.Drawing.Point(172, 142);
             this.Calibration10V.Name = "Calibration10V";
             this.Calibration10V.Size = new System.Drawing.Size(150, 20);
             this.Calibration10V.TabIndex = 21;
@@ -381,7 +381,7 @@ namespace Caldelio
             // 
             // Calibration20mA
             // 
-            this.Calibration20mA.Location = new System.Drawing.Point(332, 116);
+            this.Calibration20mA.Location = new System.Drawing.Point(332, 142);
             this.Calibration20mA.Name = "Calibration20mA";
             this.Calibration20mA.Size = new System.Drawing.Size(150, 20);
             this.Calibration20mA.TabIndex = 22;
@@ -389,7 +389,7 @@ namespace Caldelio
             // 
             // CbAnalogOutputsTest
             // 
-            this.CbAnalogOutputsTest.Location = new System.Drawing.Point(492, 116);
+            this.CbAnalogOutputsTest.Location = new System.Drawing.Point(492, 142);
             this.CbAnalogOutputsTest.Name = "CbAnalogOutputsTest";
             this.CbAnalogOutputsTest.Size = new System.Drawing.Size(150, 20);
             this.CbAnalogOutputsTest.TabIndex = 23;
@@ -397,7 +397,7 @@ namespace Caldelio
             // 
             // CbRelaysTest
             // 
-            this.CbRelaysTest.Location = new System.Drawing.Point(652, 116);
+            this.CbRelaysTest.Location = new System.Drawing.Point(652, 142);
             this.CbRelaysTest.Name = "CbRelaysTest";
             this.CbRelaysTest.Size = new System.Drawing.Size(150, 20);
             this.CbRelaysTest.TabIndex = 24;
@@ -405,7 +405,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(12, 142);
+            this.LbModul.Location = new System.Drawing.Point(12, 168);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 25;
@@ -414,14 +414,14 @@ namespace Caldelio
             // 
             // TbIdentification
             // 
-            this.TbIdentification.Location = new System.Drawing.Point(172, 142);
+            this.TbIdentification.Location = new System.Drawing.Point(172, 168);
             this.TbIdentification.Name = "TbIdentification";
             this.TbIdentification.Size = new System.Drawing.Size(150, 20);
             this.TbIdentification.TabIndex = 26;
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(332, 142);
+            this.BtDI1.Location = new System.Drawing.Point(332, 168);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
             this.BtDI1.TabIndex = 27;
@@ -429,7 +429,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(492, 142);
+            this.BtDI2.Location = new System.Drawing.Point(492, 168);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
             this.BtDI2.TabIndex = 28;
@@ -437,7 +437,7 @@ namespace Caldelio
             // 
             // BtDI3
             // 
-            this.BtDI3.Location = new System.Drawing.Point(652, 142);
+            this.BtDI3.Location = new System.Drawing.Point(652, 168);
             this.BtDI3.Name = "BtDI3";
             this.BtDI3.Size = new System.Drawing.Size(150, 20);
             this.BtDI3.TabIndex = 29;
@@ -445,42 +445,42 @@ namespace Caldelio
             // 
             // CbValueAO1
             // 
-            this.CbValueAO1.Location = new System.Drawing.Point(12, 168);
+            this.CbValueAO1.Location = new System.Drawing.Point(12, 194);
             this.CbValueAO1.Name = "CbValueAO1";
             this.CbValueAO1.Size = new System.Drawing.Size(150, 20);
             this.CbValueAO1.TabIndex = 30;
             // 
             // CbValueAO2
             // 
-            this.CbValueAO2.Location = new System.Drawing.Point(172, 168);
+            this.CbValueAO2.Location = new System.Drawing.Point(172, 194);
             this.CbValueAO2.Name = "CbValueAO2";
             this.CbValueAO2.Size = new System.Drawing.Size(150, 20);
             this.CbValueAO2.TabIndex = 31;
             // 
             // CbValueAO3
             // 
-            this.CbValueAO3.Location = new System.Drawing.Point(332, 168);
+            this.CbValueAO3.Location = new System.Drawing.Point(332, 194);
             this.CbValueAO3.Name = "CbValueAO3";
             this.CbValueAO3.Size = new System.Drawing.Size(150, 20);
             this.CbValueAO3.TabIndex = 32;
             // 
             // CbValueAO4
             // 
-            this.CbValueAO4.Location = new System.Drawing.Point(492, 168);
+            this.CbValueAO4.Location = new System.Drawing.Point(492, 194);
             this.CbValueAO4.Name = "CbValueAO4";
             this.CbValueAO4.Size = new System.Drawing.Size(150, 20);
             this.CbValueAO4.TabIndex = 33;
             // 
             // CbValueAO5
             // 
-            this.CbValueAO5.Location = new System.Drawing.Point(652, 168);
+            this.CbValueAO5.Location = new System.Drawing.Point(652, 194);
             this.CbValueAO5.Name = "CbValueAO5";
             this.CbValueAO5.Size = new System.Drawing.Size(150, 20);
             this.CbValueAO5.TabIndex = 34;
             // 
             // CbAI1Range
             // 
-            this.CbAI1Range.Location = new System.Drawing.Point(12, 194);
+            this.CbAI1Range.Location = new System.Drawing.Point(12, 220);
             this.CbAI1Range.Name = "CbAI1Range";
             this.CbAI1Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI1Range.Size = new System.Drawing.Size(150, 20);
@@ -488,7 +488,7 @@ namespace Caldelio
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(172, 194);
+            this.label38.Location = new System.Drawing.Point(172, 220);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(150, 20);
             this.label38.TabIndex = 36;
@@ -497,7 +497,7 @@ namespace Caldelio
             // 
             // BtDI4
             // 
-            this.BtDI4.Location = new System.Drawing.Point(332, 194);
+            this.BtDI4.Location = new System.Drawing.Point(332, 220);
             this.BtDI4.Name = "BtDI4";
             this.BtDI4.Size = new System.Drawing.Size(150, 20);
             this.BtDI4.TabIndex = 37;
@@ -505,7 +505,7 @@ namespace Caldelio
             // 
             // CbAI2Range
             // 
-            this.CbAI2Range.Location = new System.Drawing.Point(492, 194);
+            this.CbAI2Range.Location = new System.Drawing.Point(492, 220);
             this.CbAI2Range.Name = "CbAI2Range";
             this.CbAI2Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI2Range.Size = new System.Drawing.Size(150, 20);
@@ -513,7 +513,7 @@ namespace Caldelio
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(652, 194);
+            this.label39.Location = new System.Drawing.Point(652, 220);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(150, 20);
             this.label39.TabIndex = 39;
@@ -522,7 +522,7 @@ namespace Caldelio
             // 
             // CbAI3Range
             // 
-            this.CbAI3Range.Location = new System.Drawing.Point(12, 220);
+            this.CbAI3Range.Location = new System.Drawing.Point(12, 246);
             this.CbAI3Range.Name = "CbAI3Range";
             this.CbAI3Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI3Range.Size = new System.Drawing.Size(150, 20);
@@ -530,7 +530,7 @@ namespace Caldelio
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(172, 220);
+            this.label40.Location = new System.Drawing.Point(172, 246);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
             this.label40.TabIndex = 41;
@@ -539,7 +539,7 @@ namespace Caldelio
             // 
             // CbAI4Range
             // 
-            this.CbAI4Range.Location = new System.Drawing.Point(332, 220);
+            this.CbAI4Range.Location = new System.Drawing.Point(332, 246);
             this.CbAI4Range.Name = "CbAI4Range";
             this.CbAI4Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI4Range.Size = new System.Drawing.Size(150, 20);
@@ -547,7 +547,7 @@ namespace Caldelio
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(492, 220);
+            this.label41.Location = new System.Drawing.Point(492, 246);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
             this.label41.TabIndex = 43;
@@ -556,7 +556,7 @@ namespace Caldelio
             // 
             // BtDI5
             // 
-            this.BtDI5.Location = new System.Drawing.Point(652, 220);
+            this.BtDI5.Location = new System.Drawing.Point(652, 246);
             this.BtDI5.Name = "BtDI5";
             this.BtDI5.Size = new System.Drawing.Size(150, 20);
             this.BtDI5.TabIndex = 44;
@@ -564,7 +564,7 @@ namespace Caldelio
             // 
             // CbAI5Range
             // 
-            this.CbAI5Range.Location = new System.Drawing.Point(12, 246);
+            this.CbAI5Range.Location = new System.Drawing.Point(12, 272);
             this.CbAI5Range.Name = "CbAI5Range";
             this.CbAI5Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI5Range.Size = new System.Drawing.Size(150, 20);
@@ -572,7 +572,7 @@ namespace Caldelio
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(172, 246);
+            this.label42.Location = new System.Drawing.Point(172, 272);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(150, 20);
             this.label42.TabIndex = 46;
@@ -581,7 +581,7 @@ namespace Caldelio
             // 
             // CbAI6Range
             // 
-            this.CbAI6Range.Location = new System.Drawing.Point(332, 246);
+            this.CbAI6Range.Location = new System.Drawing.Point(332, 272);
             this.CbAI6Range.Name = "CbAI6Range";
             this.CbAI6Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI6Range.Size = new System.Drawing.Size(150, 20);
@@ -589,7 +589,7 @@ namespace Caldelio
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(492, 246);
+            this.label43.Location = new System.Drawing.Point(492, 272);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(150, 20);
             this.label43.TabIndex = 48;
@@ -598,7 +598,7 @@ namespace Caldelio
             // 
             // CbAI7Range
             // 
-            this.CbAI7Range.Location = new System.Drawing.Point(652, 246);
+            this.CbAI7Range.Location = new System.Drawing.Point(652, 272);
             this.CbAI7Range.Name = "CbAI7Range";
             this.CbAI7Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI7Range.Size = new System.Drawing.Size(150, 20);
@@ -606,7 +606,7 @@ namespace Caldelio
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(12, 272);
+            this.label44.Location = new System.Drawing.Point(12, 298);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
             this.label44.TabIndex = 50;
@@ -615,7 +615,7 @@ namespace Caldelio
             // 
             // BtDI6
             // 
-            this.BtDI6.Location = new System.Drawing.Point(172, 272);
+            this.BtDI6.Location = new System.Drawing.Point(172, 298);
             this.BtDI6.Name = "BtDI6";
             this.BtDI6.Size = new System.Drawing.Size(150, 20);
             this.BtDI6.TabIndex = 51;
@@ -623,7 +623,7 @@ namespace Caldelio
             // 
             // CbAI8Range
             // 
-            this.CbAI8Range.Location = new System.Drawing.Point(332, 272);
+            this.CbAI8Range.Location = new System.Drawing.Point(332, 298);
             this.CbAI8Range.Name = "CbAI8Range";
             this.CbAI8Range.Items.AddRange(new object[] { "Ni1000/5000", "Ni1000/6180", "Pt100/3850", "Pt500/3850", "Pt1000/3850", "0-20mA", "20-200Ohm", "0-10V", "20-1600Ohm", "20-5000Ohm" });
             this.CbAI8Range.Size = new System.Drawing.Size(150, 20);
@@ -631,7 +631,7 @@ namespace Caldelio
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(492, 272);
+            this.label45.Location = new System.Drawing.Point(492, 298);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
             this.label45.TabIndex = 53;
@@ -640,21 +640,21 @@ namespace Caldelio
             // 
             // comboBox14
             // 
-            this.comboBox14.Location = new System.Drawing.Point(652, 272);
+            this.comboBox14.Location = new System.Drawing.Point(652, 298);
             this.comboBox14.Name = "comboBox14";
             this.comboBox14.Size = new System.Drawing.Size(150, 20);
             this.comboBox14.TabIndex = 54;
             // 
             // comboBox15
             // 
-            this.comboBox15.Location = new System.Drawing.Point(12, 298);
+            this.comboBox15.Location = new System.Drawing.Point(12, 324);
             this.comboBox15.Name = "comboBox15";
             this.comboBox15.Size = new System.Drawing.Size(150, 20);
             this.comboBox15.TabIndex = 55;
             // 
             // checkBox7
             // 
-            this.checkBox7.Location = new System.Drawing.Point(172, 298);
+            this.checkBox7.Location = new System.Drawing.Point(172, 324);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.Size = new System.Drawing.Size(150, 20);
             this.checkBox7.TabIndex = 56;
@@ -662,7 +662,7 @@ namespace Caldelio
             // 
             // checkBox8
             // 
-            this.checkBox8.Location = new System.Drawing.Point(332, 298);
+            this.checkBox8.Location = new System.Drawing.Point(332, 324);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.Size = new System.Drawing.Size(150, 20);
             this.checkBox8.TabIndex = 57;
@@ -670,7 +670,7 @@ namespace Caldelio
             // 
             // comboxoffline1
             // 
-            this.comboxoffline1.Location = new System.Drawing.Point(492, 298);
+            this.comboxoffline1.Location = new System.Drawing.Point(492, 324);
             this.comboxoffline1.Name = "comboxoffline1";
             this.comboxoffline1.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline1.Size = new System.Drawing.Size(150, 20);
@@ -679,7 +679,7 @@ namespace Caldelio
             // 
             // BtDI7
             // 
-            this.BtDI7.Location = new System.Drawing.Point(652, 298);
+            this.BtDI7.Location = new System.Drawing.Point(652, 324);
             this.BtDI7.Name = "BtDI7";
             this.BtDI7.Size = new System.Drawing.Size(150, 20);
             this.BtDI7.TabIndex = 59;
@@ -687,7 +687,7 @@ namespace Caldelio
             // 
             // comboxoffline2
             // 
-            this.comboxoffline2.Location = new System.Drawing.Point(12, 324);
+            this.comboxoffline2.Location = new System.Drawing.Point(12, 350);
             this.comboxoffline2.Name = "comboxoffline2";
             this.comboxoffline2.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline2.Size = new System.Drawing.Size(150, 20);
@@ -696,7 +696,7 @@ namespace Caldelio
             // 
             // comboxoffline3
             // 
-            this.comboxoffline3.Location = new System.Drawing.Point(172, 324);
+            this.comboxoffline3.Location = new System.Drawing.Point(172, 350);
             this.comboxoffline3.Name = "comboxoffline3";
             this.comboxoffline3.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline3.Size = new System.Drawing.Size(150, 20);
@@ -705,7 +705,7 @@ namespace Caldelio
             // 
             // comboxoffline4
             // 
-            this.comboxoffline4.Location = new System.Drawing.Point(332, 324);
+            this.comboxoffline4.Location = new System.Drawing.Point(332, 350);
             this.comboxoffline4.Name = "comboxoffline4";
             this.comboxoffline4.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline4.Size = new System.Drawing.Size(150, 20);
@@ -714,7 +714,7 @@ namespace Caldelio
             // 
             // comboxoffline5
             // 
-            this.comboxoffline5.Location = new System.Drawing.Point(492, 324);
+            this.comboxoffline5.Location = new System.Drawing.Point(492, 350);
             this.comboxoffline5.Name = "comboxoffline5";
             this.comboxoffline5.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline5.Size = new System.Drawing.Size(150, 20);
@@ -723,7 +723,7 @@ namespace Caldelio
             // 
             // comboxoffline6
             // 
-            this.comboxoffline6.Location = new System.Drawing.Point(652, 324);
+            this.comboxoffline6.Location = new System.Drawing.Point(652, 350);
             this.comboxoffline6.Name = "comboxoffline6";
             this.comboxoffline6.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline6.Size = new System.Drawing.Size(150, 20);
@@ -732,7 +732,7 @@ namespace Caldelio
             // 
             // comboxoffline7
             // 
-            this.comboxoffline7.Location = new System.Drawing.Point(12, 350);
+            this.comboxoffline7.Location = new System.Drawing.Point(12, 376);
             this.comboxoffline7.Name = "comboxoffline7";
             this.comboxoffline7.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline7.Size = new System.Drawing.Size(150, 20);
@@ -741,7 +741,7 @@ namespace Caldelio
             // 
             // comboxoffline8
             // 
-            this.comboxoffline8.Location = new System.Drawing.Point(172, 350);
+            this.comboxoffline8.Location = new System.Drawing.Point(172, 376);
             this.comboxoffline8.Name = "comboxoffline8";
             this.comboxoffline8.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxoffline8.Size = new System.Drawing.Size(150, 20);
@@ -750,7 +750,7 @@ namespace Caldelio
             // 
             // CbWaitTime
             // 
-            this.CbWaitTime.Location = new System.Drawing.Point(332, 350);
+            this.CbWaitTime.Location = new System.Drawing.Point(332, 376);
             this.CbWaitTime.Name = "CbWaitTime";
             this.CbWaitTime.Size = new System.Drawing.Size(150, 20);
             this.CbWaitTime.TabIndex = 67;
@@ -761,7 +761,7 @@ namespace Caldelio
             // 
             // BtDI8
             // 
-            this.BtDI8.Location = new System.Drawing.Point(492, 350);
+            this.BtDI8.Location = new System.Drawing.Point(492, 376);
             this.BtDI8.Name = "BtDI8";
             this.BtDI8.Size = new System.Drawing.Size(150, 20);
             this.BtDI8.TabIndex = 68;
@@ -769,63 +769,63 @@ namespace Caldelio
             // 
             // TbLatchDI1
             // 
-            this.TbLatchDI1.Location = new System.Drawing.Point(652, 350);
+            this.TbLatchDI1.Location = new System.Drawing.Point(652, 376);
             this.TbLatchDI1.Name = "TbLatchDI1";
             this.TbLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI1.TabIndex = 69;
             // 
             // TbLatchDI2
             // 
-            this.TbLatchDI2.Location = new System.Drawing.Point(12, 376);
+            this.TbLatchDI2.Location = new System.Drawing.Point(12, 402);
             this.TbLatchDI2.Name = "TbLatchDI2";
             this.TbLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI2.TabIndex = 70;
             // 
             // TbLatchDI3
             // 
-            this.TbLatchDI3.Location = new System.Drawing.Point(172, 376);
+            this.TbLatchDI3.Location = new System.Drawing.Point(172, 402);
             this.TbLatchDI3.Name = "TbLatchDI3";
             this.TbLatchDI3.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI3.TabIndex = 71;
             // 
             // TbLatchDI4
             // 
-            this.TbLatchDI4.Location = new System.Drawing.Point(332, 376);
+            this.TbLatchDI4.Location = new System.Drawing.Point(332, 402);
             this.TbLatchDI4.Name = "TbLatchDI4";
             this.TbLatchDI4.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI4.TabIndex = 72;
             // 
             // TbLatchDI5
             // 
-            this.TbLatchDI5.Location = new System.Drawing.Point(492, 376);
+            this.TbLatchDI5.Location = new System.Drawing.Point(492, 402);
             this.TbLatchDI5.Name = "TbLatchDI5";
             this.TbLatchDI5.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI5.TabIndex = 73;
             // 
             // TbLatchDI6
             // 
-            this.TbLatchDI6.Location = new System.Drawing.Point(652, 376);
+            this.TbLatchDI6.Location = new System.Drawing.Point(652, 402);
             this.TbLatchDI6.Name = "TbLatchDI6";
             this.TbLatchDI6.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI6.TabIndex = 74;
             // 
             // TbLatchDI7
             // 
-            this.TbLatchDI7.Location = new System.Drawing.Point(12, 402);
+            this.TbLatchDI7.Location = new System.Drawing.Point(12, 428);
             this.TbLatchDI7.Name = "TbLatchDI7";
             this.TbLatchDI7.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI7.TabIndex = 75;
             // 
             // TbLatchDI8
             // 
-            this.TbLatchDI8.Location = new System.Drawing.Point(172, 402);
+            this.TbLatchDI8.Location = new System.Drawing.Point(172, 428);
             this.TbLatchDI8.Name = "TbLatchDI8";
             this.TbLatchDI8.Size = new System.Drawing.Size(150, 20);
             this.TbLatchDI8.TabIndex = 76;
             // 
             // comboxstart1
             // 
-            this.comboxstart1.Location = new System.Drawing.Point(332, 402);
+            this.comboxstart1.Location = new System.Drawing.Point(332, 428);
             this.comboxstart1.Name = "comboxstart1";
             this.comboxstart1.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart1.Size = new System.Drawing.Size(150, 20);
@@ -834,7 +834,7 @@ namespace Caldelio
             // 
             // comboxstart2
             // 
-            this.comboxstart2.Location = new System.Drawing.Point(492, 402);
+            this.comboxstart2.Location = new System.Drawing.Point(492, 428);
             this.comboxstart2.Name = "comboxstart2";
             this.comboxstart2.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart2.Size = new System.Drawing.Size(150, 20);
@@ -843,7 +843,7 @@ namespace Caldelio
             // 
             // comboxstart3
             // 
-            this.comboxstart3.Location = new System.Drawing.Point(652, 402);
+            this.comboxstart3.Location = new System.Drawing.Point(652, 428);
             this.comboxstart3.Name = "comboxstart3";
             this.comboxstart3.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart3.Size = new System.Drawing.Size(150, 20);
@@ -852,7 +852,7 @@ namespace Caldelio
             // 
             // comboxstart4
             // 
-            this.comboxstart4.Location = new System.Drawing.Point(12, 428);
+            this.comboxstart4.Location = new System.Drawing.Point(12, 454);
             this.comboxstart4.Name = "comboxstart4";
             this.comboxstart4.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart4.Size = new System.Drawing.Size(150, 20);
@@ -861,7 +861,7 @@ namespace Caldelio
             // 
             // comboxstart5
             // 
-            this.comboxstart5.Location = new System.Drawing.Point(172, 428);
+            this.comboxstart5.Location = new System.Drawing.Point(172, 454);
             this.comboxstart5.Name = "comboxstart5";
             this.comboxstart5.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart5.Size = new System.Drawing.Size(150, 20);
@@ -870,7 +870,7 @@ namespace Caldelio
             // 
             // comboxstart6
             // 
-            this.comboxstart6.Location = new System.Drawing.Point(332, 428);
+            this.comboxstart6.Location = new System.Drawing.Point(332, 454);
             this.comboxstart6.Name = "comboxstart6";
             this.comboxstart6.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart6.Size = new System.Drawing.Size(150, 20);
@@ -879,7 +879,7 @@ namespace Caldelio
             // 
             // comboxstart7
             // 
-            this.comboxstart7.Location = new System.Drawing.Point(492, 428);
+            this.comboxstart7.Location = new System.Drawing.Point(492, 454);
             this.comboxstart7.Name = "comboxstart7";
             this.comboxstart7.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart7.Size = new System.Drawing.Size(150, 20);
@@ -888,7 +888,7 @@ namespace Caldelio
             // 
             // comboxstart8
             // 
-            this.comboxstart8.Location = new System.Drawing.Point(652, 428);
+            this.comboxstart8.Location = new System.Drawing.Point(652, 454);
             this.comboxstart8.Name = "comboxstart8";
             this.comboxstart8.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.comboxstart8.Size = new System.Drawing.Size(150, 20);
@@ -897,7 +897,7 @@ namespace Caldelio
             // 
             // BtLDI1
             // 
-            this.BtLDI1.Location = new System.Drawing.Point(12, 454);
+            this.BtLDI1.Location = new System.Drawing.Point(12, 480);
             this.BtLDI1.Name = "BtLDI1";
             this.BtLDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLDI1.TabIndex = 85;
@@ -905,7 +905,7 @@ namespace Caldelio
             // 
             // BtLDI2
             // 
-            this.BtLDI2.Location = new System.Drawing.Point(172, 454);
+            this.BtLDI2.Location = new System.Drawing.Point(172, 480);
             this.BtLDI2.Name = "BtLDI2";
             this.BtLDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLDI2.TabIndex = 86;
@@ -913,7 +913,7 @@ namespace Caldelio
             // 
             // BtLDI3
             // 
-            this.BtLDI3.Location = new System.Drawing.Point(332, 454);
+            this.BtLDI3.Location = new System.Drawing.Point(332, 480);
             this.BtLDI3.Name = "BtLDI3";
             this.BtLDI3.Size = new System.Drawing.Size(150, 20);
             this.BtLDI3.TabIndex = 87;
@@ -921,7 +921,7 @@ namespace Caldelio
             // 
             // BtLDI4
             // 
-            this.BtLDI4.Location = new System.Drawing.Point(492, 454);
+            this.BtLDI4.Location = new System.Drawing.Point(492, 480);
             this.BtLDI4.Name = "BtLDI4";
             this.BtLDI4.Size = new System.Drawing.Size(150, 20);
             this.BtLDI4.TabIndex = 88;
@@ -929,7 +929,7 @@ namespace Caldelio
             // 
             // BtLDI5
             // 
-            this.BtLDI5.Location = new System.Drawing.Point(652, 454);
+            this.BtLDI5.Location = new System.Drawing.Point(652, 480);
             this.BtLDI5.Name = "BtLDI5";
             this.BtLDI5.Size = new System.Drawing.Size(150, 20);
             this.BtLDI5.TabIndex = 89;
@@ -937,7 +937,7 @@ namespace Caldelio
             // 
             // BtLDI6
             // 
-            this.BtLDI6.Location = new System.Drawing.Point(12, 480);
+            this.BtLDI6.Location = new System.Drawing.Point(12, 506);
             this.BtLDI6.Name = "BtLDI6";
             this.BtLDI6.Size = new System.Drawing.Size(150, 20);
             this.BtLDI6.TabIndex = 90;
@@ -945,7 +945,7 @@ namespace Caldelio
             // 
             // BtLDI7
             // 
-            this.BtLDI7.Location = new System.Drawing.Point(172, 480);
+            this.BtLDI7.Location = new System.Drawing.Point(172, 506);
             this.BtLDI7.Name = "BtLDI7";
             this.BtLDI7.Size = new System.Drawing.Size(150, 20);
             this.BtLDI7.TabIndex = 91;
@@ -953,7 +953,7 @@ namespace Caldelio
             // 
             // BtLDI8
             // 
-            this.BtLDI8.Location = new System.Drawing.Point(332, 480);
+            this.BtLDI8.Location = new System.Drawing.Point(332, 506);
             this.BtLDI8.Name = "BtLDI8";
             this.BtLDI8.Size = new System.Drawing.Size(150, 20);
             this.BtLDI8.TabIndex = 92;
@@ -961,7 +961,7 @@ namespace Caldelio
             // 
             // BtRelay1
             // 
-            this.BtRelay1.Location = new System.Drawing.Point(492, 480);
+            this.BtRelay1.Location = new System.Drawing.Point(492, 506);
             this.BtRelay1.Name = "BtRelay1";
             this.BtRelay1.Size = new System.Drawing.Size(150, 20);
             this.BtRelay1.TabIndex = 93;
@@ -970,7 +970,7 @@ namespace Caldelio
             // 
             // BtRelay2
             // 
-            this.BtRelay2.Location = new System.Drawing.Point(652, 480);
+            this.BtRelay2.Location = new System.Drawing.Point(652, 506);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 94;
@@ -979,7 +979,7 @@ namespace Caldelio
             // 
             // BtRelay3
             // 
-            this.BtRelay3.Location = new System.Drawing.Point(12, 506);
+            this.BtRelay3.Location = new System.Drawing.Point(12, 532);
             this.BtRelay3.Name = "BtRelay3";
             this.BtRelay3.Size = new System.Drawing.Size(150, 20);
             this.BtRelay3.TabIndex = 95;
@@ -988,7 +988,7 @@ namespace Caldelio
             // 
             // BtRelay4
             // 
-            this.BtRelay4.Location = new System.Drawing.Point(172, 506);
+            this.BtRelay4.Location = new System.Drawing.Point(172, 532);
             this.BtRelay4.Name = "BtRelay4";
             this.BtRelay4.Size = new System.Drawing.Size(150, 20);
             this.BtRelay4.TabIndex = 96;
@@ -997,7 +997,7 @@ namespace Caldelio
             // 
             // BtRelay5
             // 
-            this.BtRelay5.Location = new System.Drawing.Point(332, 506);
+            this.BtRelay5.Location = new System.Drawing.Point(332, 532);
             this.BtRelay5.Name = "BtRelay5";
             this.BtRelay5.Size = new System.Drawing.Size(150, 20);
             this.BtRelay5.TabIndex = 97;
@@ -1006,7 +1006,7 @@ namespace Caldelio
             // 
             // BtRelay6
             // 
-            this.BtRelay6.Location = new System.Drawing.Point(492, 506);
+            this.BtRelay6.Location = new System.Drawing.Point(492, 532);
             this.BtRelay6.Name = "BtRelay6";
             this.BtRelay6.Size = new System.Drawing.Size(150, 20);
             this.BtRelay6.TabIndex = 98;
@@ -1015,7 +1015,7 @@ namespace Caldelio
             // 
             // BtRelay7
             // 
-            this.BtRelay7.Location = new System.Drawing.Point(652, 506);
+            this.BtRelay7.Location = new System.Drawing.Point(652, 532);
             this.BtRelay7.Name = "BtRelay7";
             this.BtRelay7.Size = new System.Drawing.Size(150, 20);
             this.BtRelay7.TabIndex = 99;
@@ -1024,7 +1024,7 @@ namespace Caldelio
             // 
             // BtRelay8
             // 
-            this.BtRelay8.Location = new System.Drawing.Point(12, 532);
+            this.BtRelay8.Location = new System.Drawing.Point(12, 558);
             this.BtRelay8.Name = "BtRelay8";
             this.BtRelay8.Size = new System.Drawing.Size(150, 20);
             this.BtRelay8.TabIndex = 100;
@@ -1033,7 +1033,7 @@ namespace Caldelio
             // 
             // LbAI1Value
             // 
-            this.LbAI1Value.Location = new System.Drawing.Point(172, 532);
+            this.LbAI1Value.Location = new System.Drawing.Point(172, 558);
             this.LbAI1Value.Name = "LbAI1Value";
             this.LbAI1Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI1Value.TabIndex = 101;
@@ -1042,7 +1042,7 @@ namespace Caldelio
             // 
             // LbAI1HexaValue
             // 
-            this.LbAI1HexaValue.Location = new System.Drawing.Point(332, 532);
+            this.LbAI1HexaValue.Location = new System.Drawing.Point(332, 558);
             this.LbAI1HexaValue.Name = "LbAI1HexaValue";
             this.LbAI1HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI1HexaValue.TabIndex = 102;
@@ -1051,7 +1051,7 @@ namespace Caldelio
             // 
             // LbAI2Value
             // 
-            this.LbAI2Value.Location = new System.Drawing.Point(492, 532);
+            this.LbAI2Value.Location = new System.Drawing.Point(492, 558);
             this.LbAI2Value.Name = "LbAI2Value";
             this.LbAI2Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI2Value.TabIndex = 103;
@@ -1060,7 +1060,7 @@ namespace Caldelio
             // 
             // LbAI2HexaValue
             // 
-            this.LbAI2HexaValue.Location = new System.Drawing.Point(652, 532);
+            this.LbAI2HexaValue.Location = new System.Drawing.Point(652, 558);
             this.LbAI2HexaValue.Name = "LbAI2HexaValue";
             this.LbAI2HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI2HexaValue.TabIndex = 104;
@@ -1069,7 +1069,7 @@ namespace Caldelio
             // 
             // LbAI3Value
             // 
-            this.LbAI3Value.Location = new System.Drawing.Point(12, 558);
+            this.LbAI3Value.Location = new System.Drawing.Point(12, 584);
             this.LbAI3Value.Name = "LbAI3Value";
             this.LbAI3Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI3Value.TabIndex = 105;
@@ -1078,7 +1078,7 @@ namespace Caldelio
             // 
             // LbAI3HexaValue
             // 
-            this.LbAI3HexaValue.Location = new System.Drawing.Point(172, 558);
+            this.LbAI3HexaValue.Location = new System.Drawing.Point(172, 584);
             this.LbAI3HexaValue.Name = "LbAI3HexaValue";
             this.LbAI3HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI3HexaValue.TabIndex = 106;
@@ -1087,7 +1087,7 @@ namespace Caldelio
             // 
             // LbAI4Value
             // 
-            this.LbAI4Value.Location = new System.Drawing.Point(332, 558);
+            this.LbAI4Value.Location = new System.Drawing.Point(332, 584);
             this.LbAI4Value.Name = "LbAI4Value";
             this.LbAI4Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI4Value.TabIndex = 107;
@@ -1096,7 +1096,7 @@ namespace Caldelio
             // 
             // LbAI4HexaValue
             // 
-            this.LbAI4HexaValue.Location = new System.Drawing.Point(492, 558);
+            this.LbAI4HexaValue.Location = new System.Drawing.Point(492, 584);
             this.LbAI4HexaValue.Name = "LbAI4HexaValue";
             this.LbAI4HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI4HexaValue.TabIndex = 108;
@@ -1105,7 +1105,7 @@ namespace Caldelio
             // 
             // LbAI5Value
             // 
-            this.LbAI5Value.Location = new System.Drawing.Point(652, 558);
+            this.LbAI5Value.Location = new System.Drawing.Point(652, 584);
             this.LbAI5Value.Name = "LbAI5Value";
             this.LbAI5Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI5Value.TabIndex = 109;
@@ -1114,7 +1114,7 @@ namespace Caldelio
             // 
             // LbAI5HexaValue
             // 
-            this.LbAI5HexaValue.Location = new System.Drawing.Point(12, 584);
+            this.LbAI5HexaValue.Location = new System.Drawing.Point(12, 610);
             this.LbAI5HexaValue.Name = "LbAI5HexaValue";
             this.LbAI5HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI5HexaValue.TabIndex = 110;
@@ -1123,7 +1123,7 @@ namespace Caldelio
             // 
             // LbAI6Value
             // 
-            this.LbAI6Value.Location = new System.Drawing.Point(172, 584);
+            this.LbAI6Value.Location = new System.Drawing.Point(172, 610);
             this.LbAI6Value.Name = "LbAI6Value";
             this.LbAI6Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI6Value.TabIndex = 111;
@@ -1132,7 +1132,7 @@ namespace Caldelio
             // 
             // LbAI6HexaValue
             // 
-            this.LbAI6HexaValue.Location = new System.Drawing.Point(332, 584);
+            this.LbAI6HexaValue.Location = new System.Drawing.Point(332, 610);
             this.LbAI6HexaValue.Name = "LbAI6HexaValue";
             this.LbAI6HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI6HexaValue.TabIndex = 112;
@@ -1141,7 +1141,7 @@ namespace Caldelio
             // 
             // LbAI7Value
             // 
-            this.LbAI7Value.Location = new System.Drawing.Point(492, 584);
+            this.LbAI7Value.Location = new System.Drawing.Point(492, 610);
             this.LbAI7Value.Name = "LbAI7Value";
             this.LbAI7Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI7Value.TabIndex = 113;
@@ -1150,7 +1150,7 @@ namespace Caldelio
             // 
             // LbAI7HexaValue
             // 
-            this.LbAI7HexaValue.Location = new System.Drawing.Point(652, 584);
+            this.LbAI7HexaValue.Location = new System.Drawing.Point(652, 610);
             this.LbAI7HexaValue.Name = "LbAI7HexaValue";
             this.LbAI7HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI7HexaValue.TabIndex = 114;
@@ -1159,7 +1159,7 @@ namespace Caldelio
             // 
             // LbAI8Value
             // 
-            this.LbAI8Value.Location = new System.Drawing.Point(12, 610);
+            this.LbAI8Value.Location = new System.Drawing.Point(12, 636);
             this.LbAI8Value.Name = "LbAI8Value";
             this.LbAI8Value.Size = new System.Drawing.Size(150, 20);
             this.LbAI8Value.TabIndex = 115;
@@ -1168,7 +1168,7 @@ namespace Caldelio
             // 
             // LbAI8HexaValue
             // 
-            this.LbAI8HexaValue.Location = new System.Drawing.Point(172, 610);
+            this.LbAI8HexaValue.Location = new System.Drawing.Point(172, 636);
             this.LbAI8HexaValue.Name = "LbAI8HexaValue";
             this.LbAI8HexaValue.Size = new System.Drawing.Size(150, 20);
             this.LbAI8HexaValue.TabIndex = 116;
@@ -1177,28 +1177,28 @@ namespace Caldelio
             // 
             // comboBox24
             // 
-            this.comboBox24.Location = new System.Drawing.Point(332, 610);
+            this.comboBox24.Location = new System.Drawing.Point(332, 636);
             this.comboBox24.Name = "comboBox24";
             this.comboBox24.Size = new System.Drawing.Size(150, 20);
             this.comboBox24.TabIndex = 117;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(492, 610);
+            this.PbMinSize.Location = new System.Drawing.Point(492, 636);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 118;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(652, 610);
+            this.PbMaxSize.Location = new System.Drawing.Point(652, 636);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 119;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(12, 636);
+            this.GbInitialization.Location = new System.Drawing.Point(12, 662);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 120;
@@ -1206,7 +1206,7 @@ namespace Caldelio
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(172, 636);
+            this.label49.Location = new System.Drawing.Point(172, 662);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(150, 20);
             this.label49.TabIndex = 121;
@@ -1215,7 +1215,7 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(332, 636);
+            this.groupBox12.Location = new System.Drawing.Point(332, 662);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(150, 80);
             this.groupBox12.TabIndex = 122;
@@ -1223,7 +1223,7 @@ namespace Caldelio
             // 
             // BtSetVarAO
             // 
-            this.BtSetVarAO.Location = new System.Drawing.Point(492, 636);
+            this.BtSetVarAO.Location = new System.Drawing.Point(492, 662);
             this.BtSetVarAO.Name = "BtSetVarAO";
             this.BtSetVarAO.Size = new System.Drawing.Size(150, 20);
             this.BtSetVarAO.TabIndex = 123;
@@ -1231,7 +1231,7 @@ namespace Caldelio
             // 
             // LbAI1_8ApplyToAll
             // 
-            this.LbAI1_8ApplyToAll.Location = new System.Drawing.Point(652, 636);
+            this.LbAI1_8ApplyToAll.Location = new System.Drawing.Point(652, 662);
             this.LbAI1_8ApplyToAll.Name = "LbAI1_8ApplyToAll";
             this.LbAI1_8ApplyToAll.Size = new System.Drawing.Size(150, 20);
             this.LbAI1_8ApplyToAll.TabIndex = 124;
@@ -1240,21 +1240,21 @@ namespace Caldelio
             // 
             // CbAI1_8ApplyToAll
             // 
-            this.CbAI1_8ApplyToAll.Location = new System.Drawing.Point(12, 722);
+            this.CbAI1_8ApplyToAll.Location = new System.Drawing.Point(12, 748);
             this.CbAI1_8ApplyToAll.Name = "CbAI1_8ApplyToAll";
             this.CbAI1_8ApplyToAll.Size = new System.Drawing.Size(150, 20);
             this.CbAI1_8ApplyToAll.TabIndex = 125;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(172, 722);
+            this.TbAddress.Location = new System.Drawing.Point(172, 748);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 126;
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(332, 722);
+            this.label21.Location = new System.Drawing.Point(332, 748);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(150, 20);
             this.label21.TabIndex = 127;
@@ -1263,14 +1263,14 @@ namespace Caldelio
             // 
             // TbFirmware
             // 
-            this.TbFirmware.Location = new System.Drawing.Point(492, 722);
+            this.TbFirmware.Location = new System.Drawing.Point(492, 748);
             this.TbFirmware.Name = "TbFirmware";
             this.TbFirmware.Size = new System.Drawing.Size(150, 20);
             this.TbFirmware.TabIndex = 128;
             // 
             // CbAO1
             // 
-            this.CbAO1.Location = new System.Drawing.Point(652, 722);
+            this.CbAO1.Location = new System.Drawing.Point(652, 748);
             this.CbAO1.Name = "CbAO1";
             this.CbAO1.Items.AddRange(new object[] { "2,00" });
             this.CbAO1.Size = new System.Drawing.Size(150, 20);
@@ -1282,7 +1282,7 @@ namespace Caldelio
             // 
             // CbAO2
             // 
-            this.CbAO2.Location = new System.Drawing.Point(12, 748);
+            this.CbAO2.Location = new System.Drawing.Point(12, 774);
             this.CbAO2.Name = "CbAO2";
             this.CbAO2.Items.AddRange(new object[] { "4,00" });
             this.CbAO2.Size = new System.Drawing.Size(150, 20);
@@ -1294,7 +1294,7 @@ namespace Caldelio
             // 
             // CbAO3
             // 
-            this.CbAO3.Location = new System.Drawing.Point(172, 748);
+            this.CbAO3.Location = new System.Drawing.Point(172, 774);
             this.CbAO3.Name = "CbAO3";
             this.CbAO3.Items.AddRange(new object[] { "6,00" });
             this.CbAO3.Size = new System.Drawing.Size(150, 20);
@@ -1306,7 +1306,7 @@ namespace Caldelio
             // 
             // CbAO4
             // 
-            this.CbAO4.Location = new System.Drawing.Point(332, 748);
+            this.CbAO4.Location = new System.Drawing.Point(332, 774);
             this.CbAO4.Name = "CbAO4";
             this.CbAO4.Items.AddRange(new object[] { "8,00" });
             this.CbAO4.Size = new System.Drawing.Size(150, 20);
@@ -1318,7 +1318,7 @@ namespace Caldelio
             // 
             // CbAO5
             // 
-            this.CbAO5.Location = new System.Drawing.Point(492, 748);
+            this.CbAO5.Location = new System.Drawing.Point(492, 774);
             this.CbAO5.Name = "CbAO5";
             this.CbAO5.Items.AddRange(new object[] { "10,00" });
             this.CbAO5.Size = new System.Drawing.Size(150, 20);
@@ -1330,7 +1330,7 @@ namespace Caldelio
             // 
             // CbAO6
             // 
-            this.CbAO6.Location = new System.Drawing.Point(652, 748);
+            this.CbAO6.Location = new System.Drawing.Point(652, 774);
             this.CbAO6.Name = "CbAO6";
             this.CbAO6.Items.AddRange(new object[] { "5,00" });
             this.CbAO6.Size = new System.Drawing.Size(150, 20);
@@ -1342,7 +1342,7 @@ namespace Caldelio
             // 
             // CbRozsah1
             // 
-            this.CbRozsah1.Location = new System.Drawing.Point(12, 774);
+            this.CbRozsah1.Location = new System.Drawing.Point(12, 800);
             this.CbRozsah1.Name = "CbRozsah1";
             this.CbRozsah1.Items.AddRange(new object[] { "0-10V", "Pt1000", "0-1600Ohm", "0-20mA", "0-5000Ohm", "Ni1000/5000 (conversion)", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah1.Size = new System.Drawing.Size(150, 20);
@@ -1351,7 +1351,7 @@ namespace Caldelio
             // 
             // AI1Jednotka
             // 
-            this.AI1Jednotka.Location = new System.Drawing.Point(172, 774);
+            this.AI1Jednotka.Location = new System.Drawing.Point(172, 800);
             this.AI1Jednotka.Name = "AI1Jednotka";
             this.AI1Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI1Jednotka.TabIndex = 136;
@@ -1360,7 +1360,7 @@ namespace Caldelio
             // 
             // CbRozsah2
             // 
-            this.CbRozsah2.Location = new System.Drawing.Point(332, 774);
+            this.CbRozsah2.Location = new System.Drawing.Point(332, 800);
             this.CbRozsah2.Name = "CbRozsah2";
             this.CbRozsah2.Items.AddRange(new object[] { "0-10V", "Pt1000", "0-1600Ohm", "0-20mA", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah2.Size = new System.Drawing.Size(150, 20);
@@ -1369,7 +1369,7 @@ namespace Caldelio
             // 
             // AI2Jednotka
             // 
-            this.AI2Jednotka.Location = new System.Drawing.Point(492, 774);
+            this.AI2Jednotka.Location = new System.Drawing.Point(492, 800);
             this.AI2Jednotka.Name = "AI2Jednotka";
             this.AI2Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI2Jednotka.TabIndex = 138;
@@ -1378,7 +1378,7 @@ namespace Caldelio
             // 
             // CbRozsah3
             // 
-            this.CbRozsah3.Location = new System.Drawing.Point(652, 774);
+            this.CbRozsah3.Location = new System.Drawing.Point(652, 800);
             this.CbRozsah3.Name = "CbRozsah3";
             this.CbRozsah3.Items.AddRange(new object[] { "0-10V", "Pt1000", "0-1600Ohm", "0-20mA", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah3.Size = new System.Drawing.Size(150, 20);
@@ -1387,7 +1387,7 @@ namespace Caldelio
             // 
             // AI3Jednotka
             // 
-            this.AI3Jednotka.Location = new System.Drawing.Point(12, 800);
+            this.AI3Jednotka.Location = new System.Drawing.Point(12, 826);
             this.AI3Jednotka.Name = "AI3Jednotka";
             this.AI3Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI3Jednotka.TabIndex = 140;
@@ -1396,7 +1396,7 @@ namespace Caldelio
             // 
             // CbRozsah4
             // 
-            this.CbRozsah4.Location = new System.Drawing.Point(172, 800);
+            this.CbRozsah4.Location = new System.Drawing.Point(172, 826);
             this.CbRozsah4.Name = "CbRozsah4";
             this.CbRozsah4.Items.AddRange(new object[] { "0-10V", "Pt1000", "0-1600Ohm", "0-20mA", "0-5000Ohm", "Ni1000/5000", "Ni1000/6180", "Pt1000/3850" });
             this.CbRozsah4.Size = new System.Drawing.Size(150, 20);
@@ -1405,7 +1405,7 @@ namespace Caldelio
             // 
             // AI4Jednotka
             // 
-            this.AI4Jednotka.Location = new System.Drawing.Point(332, 800);
+            this.AI4Jednotka.Location = new System.Drawing.Point(332, 826);
             this.AI4Jednotka.Name = "AI4Jednotka";
             this.AI4Jednotka.Size = new System.Drawing.Size(150, 20);
             this.AI4Jednotka.TabIndex = 142;
@@ -1414,7 +1414,7 @@ namespace Caldelio
             // 
             // ButtonZero1
             // 
-            this.ButtonZero1.Location = new System.Drawing.Point(492, 800);
+            this.ButtonZero1.Location = new System.Drawing.Point(492, 826);
             this.ButtonZero1.Name = "ButtonZero1";
             this.ButtonZero1.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero1.TabIndex = 143;
@@ -1423,7 +1423,7 @@ namespace Caldelio
             // 
             // ButtonZero2
             // 
-            this.ButtonZero2.Location = new System.Drawing.Point(652, 800);
+            this.ButtonZero2.Location = new System.Drawing.Point(652, 826);
             this.ButtonZero2.Name = "ButtonZero2";
             this.ButtonZero2.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero2.TabIndex = 144;
@@ -1432,7 +1432,7 @@ namespace Caldelio
             // 
             // ButtonZero3
             // 
-            this.ButtonZero3.Location = new System.Drawing.Point(12, 826);
+            this.ButtonZero3.Location = new System.Drawing.Point(12, 852);
             this.ButtonZero3.Name = "ButtonZero3";
             this.ButtonZero3.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero3.TabIndex = 145;
@@ -1441,7 +1441,7 @@ namespace Caldelio
             // 
             // ButtonZero4
             // 
-            this.ButtonZero4.Location = new System.Drawing.Point(172, 826);
+            this.ButtonZero4.Location = new System.Drawing.Point(172, 852);
             this.ButtonZero4.Name = "ButtonZero4";
             this.ButtonZero4.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero4.TabIndex = 146;
@@ -1450,7 +1450,7 @@ namespace Caldelio
             // 
             // ButtonZero5
             // 
-            this.ButtonZero5.Location = new System.Drawing.Point(332, 826);
+            this.ButtonZero5.Location = new System.Drawing.Point(332, 852);
             this.ButtonZero5.Name = "ButtonZero5";
             this.ButtonZero5.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero5.TabIndex = 147;
@@ -1459,7 +1459,7 @@ namespace Caldelio
             // 
             // ButtonZero6
             // 
-            this.ButtonZero6.Location = new System.Drawing.Point(492, 826);
+            this.ButtonZero6.Location = new System.Drawing.Point(492, 852);
             this.ButtonZero6.Name = "ButtonZero6";
             this.ButtonZero6.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero6.TabIndex = 148;
@@ -1468,7 +1468,7 @@ namespace Caldelio
             // 
             // ButtonZero7
             // 
-            this.ButtonZero7.Location = new System.Drawing.Point(652, 826);
+            this.ButtonZero7.Location = new System.Drawing.Point(652, 852);
             this.ButtonZero7.Name = "ButtonZero7";
             this.ButtonZero7.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero7.TabIndex = 149;
@@ -1477,7 +1477,7 @@ namespace Caldelio
             // 
             // ButtonZero8
             // 
-            this.ButtonZero8.Location = new System.Drawing.Point(12, 852);
+            this.ButtonZero8.Location = new System.Drawing.Point(12, 878);
             this.ButtonZero8.Name = "ButtonZero8";
             this.ButtonZero8.Size = new System.Drawing.Size(150, 20);
             this.ButtonZero8.TabIndex = 150;
@@ -1486,7 +1486,7 @@ namespace Caldelio
             // 
             // BtWriteToEeprom
             // 
-            this.BtWriteToEeprom.Location = new System.Drawing.Point(172, 852);
+            this.BtWriteToEeprom.Location = new System.Drawing.Point(172, 878);
             this.BtWriteToEeprom.Name = "BtWriteToEeprom";
             this.BtWriteToEeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWriteToEeprom.TabIndex = 151;
@@ -1495,7 +1495,7 @@ namespace Caldelio
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(332, 852);
+            this.button1.Location = new System.Drawing.Point(332, 878);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(150, 20);
             this.button1.TabIndex = 152;

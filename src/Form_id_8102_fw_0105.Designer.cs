@@ -104,6 +104,10 @@ namespace Caldelio
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -112,14 +116,14 @@ namespace Caldelio
             // 
             // TbInfo
             // 
-            this.TbInfo.Location = new System.Drawing.Point(12, 12);
+            this.TbInfo.Location = new System.Drawing.Point(12, 38);
             this.TbInfo.Name = "TbInfo";
             this.TbInfo.Size = new System.Drawing.Size(150, 20);
             this.TbInfo.TabIndex = 0;
             // 
             // Chb5000Ohm
             // 
-            this.Chb5000Ohm.Location = new System.Drawing.Point(172, 12);
+            this.Chb5000Ohm.Location = new System.Drawing.Point(172, 38);
             this.Chb5000Ohm.Name = "Chb5000Ohm";
             this.Chb5000Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb5000Ohm.TabIndex = 1;
@@ -127,7 +131,7 @@ namespace Caldelio
             // 
             // Chb1600Ohm
             // 
-            this.Chb1600Ohm.Location = new System.Drawing.Point(332, 12);
+            this.Chb1600Ohm.Location = new System.Drawing.Point(332, 38);
             this.Chb1600Ohm.Name = "Chb1600Ohm";
             this.Chb1600Ohm.Size = new System.Drawing.Size(150, 20);
             this.Chb1600Ohm.TabIndex = 2;
@@ -136,7 +140,7 @@ namespace Caldelio
             // 
             // Chb20mA
             // 
-            this.Chb20mA.Location = new System.Drawing.Point(492, 12);
+            this.Chb20mA.Location = new System.Drawing.Point(492, 38);
             this.Chb20mA.Name = "Chb20mA";
             this.Chb20mA.Size = new System.Drawing.Size(150, 20);
             this.Chb20mA.TabIndex = 3;
@@ -144,7 +148,7 @@ namespace Caldelio
             // 
             // Chb10V
             // 
-            this.Chb10V.Location = new System.Drawing.Point(652, 12);
+            this.Chb10V.Location = new System.Drawing.Point(652, 38);
             this.Chb10V.Name = "Chb10V";
             this.Chb10V.Size = new System.Drawing.Size(150, 20);
             this.Chb10V.TabIndex = 4;
@@ -152,7 +156,7 @@ namespace Caldelio
             // 
             // ChbSetAO
             // 
-            this.ChbSetAO.Location = new System.Drawing.Point(12, 38);
+            this.ChbSetAO.Location = new System.Drawing.Point(12, 64);
             this.ChbSetAO.Name = "ChbSetAO";
             this.ChbSetAO.Size = new System.Drawing.Size(150, 20);
             this.ChbSetAO.TabIndex = 5;
@@ -160,7 +164,7 @@ namespace Caldelio
             // 
             // CbAO1
             // 
-            this.CbAO1.Location = new System.Drawing.Point(172, 38);
+            this.CbAO1.Location = new System.Drawing.Point(172, 64);
             this.CbAO1.Name = "CbAO1";
             this.CbAO1.Items.AddRange(new object[] { "10,00" });
             this.CbAO1.Size = new System.Drawing.Size(150, 20);
@@ -172,7 +176,7 @@ namespace Caldelio
             // 
             // CbAO2
             // 
-            this.CbAO2.Location = new System.Drawing.Point(332, 38);
+            this.CbAO2.Location = new System.Drawing.Point(332, 64);
             this.CbAO2.Name = "CbAO2";
             this.CbAO2.Items.AddRange(new object[] { "10,00" });
             this.CbAO2.Size = new System.Drawing.Size(150, 20);
@@ -184,7 +188,7 @@ namespace Caldelio
             // 
             // CbAOChangeRange1
             // 
-            this.CbAOChangeRange1.Location = new System.Drawing.Point(492, 38);
+            this.CbAOChangeRange1.Location = new System.Drawing.Point(492, 64);
             this.CbAOChangeRange1.Name = "CbAOChangeRange1";
             this.CbAOChangeRange1.Items.AddRange(new object[] { "0-10V", "Pt1000/3850", "0-1600Ohm", "0-20mA", "0-5000Ohm" });
             this.CbAOChangeRange1.Size = new System.Drawing.Size(150, 20);
@@ -193,7 +197,7 @@ namespace Caldelio
             // 
             // LbAIRange1
             // 
-            this.LbAIRange1.Location = new System.Drawing.Point(652, 38);
+            this.LbAIRange1.Location = new System.Drawing.Point(652, 64);
             this.LbAIRange1.Name = "LbAIRange1";
             this.LbAIRange1.Size = new System.Drawing.Size(150, 20);
             this.LbAIRange1.TabIndex = 9;
@@ -202,7 +206,7 @@ namespace Caldelio
             // 
             // CbStartActDO6
             // 
-            this.CbStartActDO6.Location = new System.Drawing.Point(12, 64);
+            this.CbStartActDO6.Location = new System.Drawing.Point(12, 90);
             this.CbStartActDO6.Name = "CbStartActDO6";
             this.CbStartActDO6.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO6.Size = new System.Drawing.Size(150, 20);
@@ -211,7 +215,7 @@ namespace Caldelio
             // 
             // CbStartActDO7
             // 
-            this.CbStartActDO7.Location = new System.Drawing.Point(172, 64);
+            this.CbStartActDO7.Location = new System.Drawing.Point(172, 90);
             this.CbStartActDO7.Name = "CbStartActDO7";
             this.CbStartActDO7.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO7.Size = new System.Drawing.Size(150, 20);
@@ -220,7 +224,7 @@ namespace Caldelio
             // 
             // LbAIRange2
             // 
-            this.LbAIRange2.Location = new System.Drawing.Point(332, 64);
+            this.LbAIRange2.Location = new System.Drawing.Point(332, 90);
             this.LbAIRange2.Name = "LbAIRange2";
             this.LbAIRange2.Size = new System.Drawing.Size(150, 20);
             this.LbAIRange2.TabIndex = 12;
@@ -229,7 +233,7 @@ namespace Caldelio
             // 
             // CbWaitTime
             // 
-            this.CbWaitTime.Location = new System.Drawing.Point(492, 64);
+            this.CbWaitTime.Location = new System.Drawing.Point(492, 90);
             this.CbWaitTime.Name = "CbWaitTime";
             this.CbWaitTime.Size = new System.Drawing.Size(150, 20);
             this.CbWaitTime.TabIndex = 13;
@@ -240,7 +244,7 @@ namespace Caldelio
             // 
             // CbAOChangeRange2
             // 
-            this.CbAOChangeRange2.Location = new System.Drawing.Point(652, 64);
+            this.CbAOChangeRange2.Location = new System.Drawing.Point(652, 90);
             this.CbAOChangeRange2.Name = "CbAOChangeRange2";
             this.CbAOChangeRange2.Items.AddRange(new object[] { "0-10V", "Pt1000/3850", "0-1600Ohm", "0-20mA", "0-5000Ohm" });
             this.CbAOChangeRange2.Size = new System.Drawing.Size(150, 20);
@@ -249,7 +253,7 @@ namespace Caldelio
             // 
             // CbAOChangeRange3
             // 
-            this.CbAOChangeRange3.Location = new System.Drawing.Point(12, 90);
+            this.CbAOChangeRange3.Location = new System.Drawing.Point(12, 116);
             this.CbAOChangeRange3.Name = "CbAOChangeRange3";
             this.CbAOChangeRange3.Items.AddRange(new object[] { "Pt1000/3850", "0-1600Ohm", "0-5000Ohm" });
             this.CbAOChangeRange3.Size = new System.Drawing.Size(150, 20);
@@ -258,7 +262,7 @@ namespace Caldelio
             // 
             // LbAIRange3
             // 
-            this.LbAIRange3.Location = new System.Drawing.Point(172, 90);
+            this.LbAIRange3.Location = new System.Drawing.Point(172, 116);
             this.LbAIRange3.Name = "LbAIRange3";
             this.LbAIRange3.Size = new System.Drawing.Size(150, 20);
             this.LbAIRange3.TabIndex = 16;
@@ -267,7 +271,7 @@ namespace Caldelio
             // 
             // CbAOChangeRange4
             // 
-            this.CbAOChangeRange4.Location = new System.Drawing.Point(332, 90);
+            this.CbAOChangeRange4.Location = new System.Drawing.Point(332, 116);
             this.CbAOChangeRange4.Name = "CbAOChangeRange4";
             this.CbAOChangeRange4.Items.AddRange(new object[] { "Pt1000/3850", "0-1600Ohm", "0-5000Ohm" });
             this.CbAOChangeRange4.Size = new System.Drawing.Size(150, 20);
@@ -276,7 +280,7 @@ namespace Caldelio
             // 
             // LbAIRange4
             // 
-            this.LbAIRange4.Location = new System.Drawing.Point(492, 90);
+            this.LbAIRange4.Location = new System.Drawing.Point(492, 116);
             this.LbAIRange4.Name = "LbAIRange4";
             this.LbAIRange4.Size = new System.Drawing.Size(150, 20);
             this.LbAIRange4.TabIndex = 18;
@@ -285,7 +289,7 @@ namespace Caldelio
             // 
             // CbLDIState1
             // 
-            this.CbLDIState1.Location = new System.Drawing.Point(652, 90);
+            this.CbLDIState1.Location = new System.Drawing.Point(652, 116);
             this.CbLDIState1.Name = "CbLDIState1";
             this.CbLDIState1.Items.AddRange(new object[] { "Disable", "Log(0)", "Log(1)" });
             this.CbLDIState1.Size = new System.Drawing.Size(150, 20);
@@ -294,7 +298,7 @@ namespace Caldelio
             // 
             // BtZeroLDI1
             // 
-            this.BtZeroLDI1.Location = new System.Drawing.Point(12, 116);
+            this.BtZeroLDI1.Location = new System.Drawing.Point(12, 142);
             this.BtZeroLDI1.Name = "BtZeroLDI1";
             this.BtZeroLDI1.Size = new System.Drawing.Size(150, 20);
             this.BtZeroLDI1.TabIndex = 20;
@@ -303,7 +307,7 @@ namespace Caldelio
             // 
             // CbLDIState2
             // 
-            this.CbLDIState2.Location = new System.Drawing.Point(172, 116);
+            this.CbLDIState2.Location = new System.Drawing.Point(172, 142);
             this.CbLDIState2.Name = "CbLDIState2";
             this.CbLDIState2.Items.AddRange(new object[] { "Disable", "Log(0)", "Log(1)" });
             this.CbLDIState2.Size = new System.Drawing.Size(150, 20);
@@ -312,7 +316,7 @@ namespace Caldelio
             // 
             // BtZeroLDI2
             // 
-            this.BtZeroLDI2.Location = new System.Drawing.Point(332, 116);
+            this.BtZeroLDI2.Location = new System.Drawing.Point(332, 142);
             this.BtZeroLDI2.Name = "BtZeroLDI2";
             this.BtZeroLDI2.Size = new System.Drawing.Size(150, 20);
             this.BtZeroLDI2.TabIndex = 22;
@@ -321,7 +325,7 @@ namespace Caldelio
             // 
             // CbLDIState3
             // 
-            this.CbLDIState3.Location = new System.Drawing.Point(492, 116);
+            this.CbLDIState3.Location = new System.Drawing.Point(492, 142);
             this.CbLDIState3.Name = "CbLDIState3";
             this.CbLDIState3.Items.AddRange(new object[] { "Disable", "Log(0)", "Log(1)" });
             this.CbLDIState3.Size = new System.Drawing.Size(150, 20);
@@ -330,7 +334,7 @@ namespace Caldelio
             // 
             // BtZeroLDI3
             // 
-            this.BtZeroLDI3.Location = new System.Drawing.Point(652, 116);
+            this.BtZeroLDI3.Location = new System.Drawing.Point(652, 142);
             this.BtZeroLDI3.Name = "BtZeroLDI3";
             this.BtZeroLDI3.Size = new System.Drawing.Size(150, 20);
             this.BtZeroLDI3.TabIndex = 24;
@@ -339,7 +343,7 @@ namespace Caldelio
             // 
             // CbLDIState4
             // 
-            this.CbLDIState4.Location = new System.Drawing.Point(12, 142);
+            this.CbLDIState4.Location = new System.Drawing.Point(12, 168);
             this.CbLDIState4.Name = "CbLDIState4";
             this.CbLDIState4.Items.AddRange(new object[] { "Disable", "Log(0)", "Log(1)" });
             this.CbLDIState4.Size = new System.Drawing.Size(150, 20);
@@ -348,7 +352,7 @@ namespace Caldelio
             // 
             // BtZeroLDI4
             // 
-            this.BtZeroLDI4.Location = new System.Drawing.Point(172, 142);
+            this.BtZeroLDI4.Location = new System.Drawing.Point(172, 168);
             this.BtZeroLDI4.Name = "BtZeroLDI4";
             this.BtZeroLDI4.Size = new System.Drawing.Size(150, 20);
             this.BtZeroLDI4.TabIndex = 26;
@@ -357,7 +361,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(332, 142);
+            this.BtInitialization.Location = new System.Drawing.Point(332, 168);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 27;
@@ -366,7 +370,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(492, 142);
+            this.CbBaudrate.Location = new System.Drawing.Point(492, 168);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Items.AddRange(new object[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" });
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
@@ -375,7 +379,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO1
             // 
-            this.CbOffllineActDO1.Location = new System.Drawing.Point(652, 142);
+            this.CbOffllineActDO1.Location = new System.Drawing.Point(652, 168);
             this.CbOffllineActDO1.Name = "CbOffllineActDO1";
             this.CbOffllineActDO1.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO1.Size = new System.Drawing.Size(150, 20);
@@ -384,7 +388,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO2
             // 
-            this.CbOffllineActDO2.Location = new System.Drawing.Point(12, 168);
+            this.CbOffllineActDO2.Location = new System.Drawing.Point(12, 194);
             this.CbOffllineActDO2.Name = "CbOffllineActDO2";
             this.CbOffllineActDO2.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO2.Size = new System.Drawing.Size(150, 20);
@@ -393,7 +397,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO3
             // 
-            this.CbOffllineActDO3.Location = new System.Drawing.Point(172, 168);
+            this.CbOffllineActDO3.Location = new System.Drawing.Point(172, 194);
             this.CbOffllineActDO3.Name = "CbOffllineActDO3";
             this.CbOffllineActDO3.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO3.Size = new System.Drawing.Size(150, 20);
@@ -402,7 +406,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO4
             // 
-            this.CbOffllineActDO4.Location = new System.Drawing.Point(332, 168);
+            this.CbOffllineActDO4.Location = new System.Drawing.Point(332, 194);
             this.CbOffllineActDO4.Name = "CbOffllineActDO4";
             this.CbOffllineActDO4.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO4.Size = new System.Drawing.Size(150, 20);
@@ -411,7 +415,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO5
             // 
-            this.CbOffllineActDO5.Location = new System.Drawing.Point(492, 168);
+            this.CbOffllineActDO5.Location = new System.Drawing.Point(492, 194);
             this.CbOffllineActDO5.Name = "CbOffllineActDO5";
             this.CbOffllineActDO5.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO5.Size = new System.Drawing.Size(150, 20);
@@ -420,7 +424,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO6
             // 
-            this.CbOffllineActDO6.Location = new System.Drawing.Point(652, 168);
+            this.CbOffllineActDO6.Location = new System.Drawing.Point(652, 194);
             this.CbOffllineActDO6.Name = "CbOffllineActDO6";
             this.CbOffllineActDO6.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO6.Size = new System.Drawing.Size(150, 20);
@@ -429,7 +433,7 @@ namespace Caldelio
             // 
             // CbOffllineActDO7
             // 
-            this.CbOffllineActDO7.Location = new System.Drawing.Point(12, 194);
+            this.CbOffllineActDO7.Location = new System.Drawing.Point(12, 220);
             this.CbOffllineActDO7.Name = "CbOffllineActDO7";
             this.CbOffllineActDO7.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbOffllineActDO7.Size = new System.Drawing.Size(150, 20);
@@ -438,7 +442,7 @@ namespace Caldelio
             // 
             // CbStartActDO1
             // 
-            this.CbStartActDO1.Location = new System.Drawing.Point(172, 194);
+            this.CbStartActDO1.Location = new System.Drawing.Point(172, 220);
             this.CbStartActDO1.Name = "CbStartActDO1";
             this.CbStartActDO1.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO1.Size = new System.Drawing.Size(150, 20);
@@ -447,7 +451,7 @@ namespace Caldelio
             // 
             // CbStartActDO2
             // 
-            this.CbStartActDO2.Location = new System.Drawing.Point(332, 194);
+            this.CbStartActDO2.Location = new System.Drawing.Point(332, 220);
             this.CbStartActDO2.Name = "CbStartActDO2";
             this.CbStartActDO2.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO2.Size = new System.Drawing.Size(150, 20);
@@ -456,7 +460,7 @@ namespace Caldelio
             // 
             // CbStartActDO3
             // 
-            this.CbStartActDO3.Location = new System.Drawing.Point(492, 194);
+            this.CbStartActDO3.Location = new System.Drawing.Point(492, 220);
             this.CbStartActDO3.Name = "CbStartActDO3";
             this.CbStartActDO3.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO3.Size = new System.Drawing.Size(150, 20);
@@ -465,7 +469,7 @@ namespace Caldelio
             // 
             // CbStartActDO4
             // 
-            this.CbStartActDO4.Location = new System.Drawing.Point(652, 194);
+            this.CbStartActDO4.Location = new System.Drawing.Point(652, 220);
             this.CbStartActDO4.Name = "CbStartActDO4";
             this.CbStartActDO4.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO4.Size = new System.Drawing.Size(150, 20);
@@ -474,7 +478,7 @@ namespace Caldelio
             // 
             // CbStartActDO5
             // 
-            this.CbStartActDO5.Location = new System.Drawing.Point(12, 220);
+            this.CbStartActDO5.Location = new System.Drawing.Point(12, 246);
             this.CbStartActDO5.Name = "CbStartActDO5";
             this.CbStartActDO5.Items.AddRange(new object[] { "None", "Relay On", "Relay Off" });
             this.CbStartActDO5.Size = new System.Drawing.Size(150, 20);
@@ -483,7 +487,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(172, 220);
+            this.GbInitialization.Location = new System.Drawing.Point(172, 246);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 41;
@@ -491,14 +495,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(332, 220);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(332, 246);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 42;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(492, 220);
+            this.LbFirmware.Location = new System.Drawing.Point(492, 246);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 43;
@@ -507,32 +511,30 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(652, 220);
+            this.LbModul.Location = new System.Drawing.Point(652, 246);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 44;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(12, 306);
+            this.TbModulHexa.Location = new System.Drawing.Point(12, 332);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 45;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(172, 306);
+            this.TbAddress.Location = new System.Drawing.Point(172, 332);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 46;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(332, 306);
+            this.CbNewAddress.Location = new System.Drawing.Point(332, 332);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 47;
@@ -543,7 +545,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(492, 306);
+            this.LbBaudrate.Location = new System.Drawing.Point(492, 332);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 48;
@@ -552,7 +554,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(652, 306);
+            this.PbMinSize.Location = new System.Drawing.Point(652, 332);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 49;
@@ -560,7 +562,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(12, 332);
+            this.PbMaxSize.Location = new System.Drawing.Point(12, 358);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 50;
@@ -568,7 +570,7 @@ namespace Caldelio
             // 
             // GbSettings
             // 
-            this.GbSettings.Location = new System.Drawing.Point(172, 332);
+            this.GbSettings.Location = new System.Drawing.Point(172, 358);
             this.GbSettings.Name = "GbSettings";
             this.GbSettings.Size = new System.Drawing.Size(150, 80);
             this.GbSettings.TabIndex = 51;
@@ -576,7 +578,7 @@ namespace Caldelio
             // 
             // BtLDI3
             // 
-            this.BtLDI3.Location = new System.Drawing.Point(332, 332);
+            this.BtLDI3.Location = new System.Drawing.Point(332, 358);
             this.BtLDI3.Name = "BtLDI3";
             this.BtLDI3.Size = new System.Drawing.Size(150, 20);
             this.BtLDI3.TabIndex = 52;
@@ -584,7 +586,7 @@ namespace Caldelio
             // 
             // BtLDI4
             // 
-            this.BtLDI4.Location = new System.Drawing.Point(492, 332);
+            this.BtLDI4.Location = new System.Drawing.Point(492, 358);
             this.BtLDI4.Name = "BtLDI4";
             this.BtLDI4.Size = new System.Drawing.Size(150, 20);
             this.BtLDI4.TabIndex = 53;
@@ -592,7 +594,7 @@ namespace Caldelio
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(652, 332);
+            this.BtDI1.Location = new System.Drawing.Point(652, 358);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
             this.BtDI1.TabIndex = 54;
@@ -600,7 +602,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(12, 418);
+            this.BtDI2.Location = new System.Drawing.Point(12, 444);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
             this.BtDI2.TabIndex = 55;
@@ -608,7 +610,7 @@ namespace Caldelio
             // 
             // BtDI3
             // 
-            this.BtDI3.Location = new System.Drawing.Point(172, 418);
+            this.BtDI3.Location = new System.Drawing.Point(172, 444);
             this.BtDI3.Name = "BtDI3";
             this.BtDI3.Size = new System.Drawing.Size(150, 20);
             this.BtDI3.TabIndex = 56;
@@ -616,7 +618,7 @@ namespace Caldelio
             // 
             // BtDI4
             // 
-            this.BtDI4.Location = new System.Drawing.Point(332, 418);
+            this.BtDI4.Location = new System.Drawing.Point(332, 444);
             this.BtDI4.Name = "BtDI4";
             this.BtDI4.Size = new System.Drawing.Size(150, 20);
             this.BtDI4.TabIndex = 57;
@@ -624,7 +626,7 @@ namespace Caldelio
             // 
             // BtRelay1
             // 
-            this.BtRelay1.Location = new System.Drawing.Point(492, 418);
+            this.BtRelay1.Location = new System.Drawing.Point(492, 444);
             this.BtRelay1.Name = "BtRelay1";
             this.BtRelay1.Size = new System.Drawing.Size(150, 20);
             this.BtRelay1.TabIndex = 58;
@@ -633,7 +635,7 @@ namespace Caldelio
             // 
             // BtRelay2
             // 
-            this.BtRelay2.Location = new System.Drawing.Point(652, 418);
+            this.BtRelay2.Location = new System.Drawing.Point(652, 444);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 59;
@@ -642,7 +644,7 @@ namespace Caldelio
             // 
             // BtRelay3
             // 
-            this.BtRelay3.Location = new System.Drawing.Point(12, 444);
+            this.BtRelay3.Location = new System.Drawing.Point(12, 470);
             this.BtRelay3.Name = "BtRelay3";
             this.BtRelay3.Size = new System.Drawing.Size(150, 20);
             this.BtRelay3.TabIndex = 60;
@@ -651,7 +653,7 @@ namespace Caldelio
             // 
             // BtRelay4
             // 
-            this.BtRelay4.Location = new System.Drawing.Point(172, 444);
+            this.BtRelay4.Location = new System.Drawing.Point(172, 470);
             this.BtRelay4.Name = "BtRelay4";
             this.BtRelay4.Size = new System.Drawing.Size(150, 20);
             this.BtRelay4.TabIndex = 61;
@@ -660,7 +662,7 @@ namespace Caldelio
             // 
             // BtRelay5
             // 
-            this.BtRelay5.Location = new System.Drawing.Point(332, 444);
+            this.BtRelay5.Location = new System.Drawing.Point(332, 470);
             this.BtRelay5.Name = "BtRelay5";
             this.BtRelay5.Size = new System.Drawing.Size(150, 20);
             this.BtRelay5.TabIndex = 62;
@@ -669,7 +671,7 @@ namespace Caldelio
             // 
             // BtRelay6
             // 
-            this.BtRelay6.Location = new System.Drawing.Point(492, 444);
+            this.BtRelay6.Location = new System.Drawing.Point(492, 470);
             this.BtRelay6.Name = "BtRelay6";
             this.BtRelay6.Size = new System.Drawing.Size(150, 20);
             this.BtRelay6.TabIndex = 63;
@@ -678,7 +680,7 @@ namespace Caldelio
             // 
             // BtRelay7
             // 
-            this.BtRelay7.Location = new System.Drawing.Point(652, 444);
+            this.BtRelay7.Location = new System.Drawing.Point(652, 470);
             this.BtRelay7.Name = "BtRelay7";
             this.BtRelay7.Size = new System.Drawing.Size(150, 20);
             this.BtRelay7.TabIndex = 64;
@@ -687,7 +689,7 @@ namespace Caldelio
             // 
             // LbAIvalue1
             // 
-            this.LbAIvalue1.Location = new System.Drawing.Point(12, 470);
+            this.LbAIvalue1.Location = new System.Drawing.Point(12, 496);
             this.LbAIvalue1.Name = "LbAIvalue1";
             this.LbAIvalue1.Size = new System.Drawing.Size(150, 20);
             this.LbAIvalue1.TabIndex = 65;
@@ -696,7 +698,7 @@ namespace Caldelio
             // 
             // LbAOvalueHexa1
             // 
-            this.LbAOvalueHexa1.Location = new System.Drawing.Point(172, 470);
+            this.LbAOvalueHexa1.Location = new System.Drawing.Point(172, 496);
             this.LbAOvalueHexa1.Name = "LbAOvalueHexa1";
             this.LbAOvalueHexa1.Size = new System.Drawing.Size(150, 20);
             this.LbAOvalueHexa1.TabIndex = 66;
@@ -705,7 +707,7 @@ namespace Caldelio
             // 
             // LbAIValue2
             // 
-            this.LbAIValue2.Location = new System.Drawing.Point(332, 470);
+            this.LbAIValue2.Location = new System.Drawing.Point(332, 496);
             this.LbAIValue2.Name = "LbAIValue2";
             this.LbAIValue2.Size = new System.Drawing.Size(150, 20);
             this.LbAIValue2.TabIndex = 67;
@@ -714,7 +716,7 @@ namespace Caldelio
             // 
             // LbAOvalueHexa2
             // 
-            this.LbAOvalueHexa2.Location = new System.Drawing.Point(492, 470);
+            this.LbAOvalueHexa2.Location = new System.Drawing.Point(492, 496);
             this.LbAOvalueHexa2.Name = "LbAOvalueHexa2";
             this.LbAOvalueHexa2.Size = new System.Drawing.Size(150, 20);
             this.LbAOvalueHexa2.TabIndex = 68;
@@ -723,7 +725,7 @@ namespace Caldelio
             // 
             // LbAIValue3
             // 
-            this.LbAIValue3.Location = new System.Drawing.Point(652, 470);
+            this.LbAIValue3.Location = new System.Drawing.Point(652, 496);
             this.LbAIValue3.Name = "LbAIValue3";
             this.LbAIValue3.Size = new System.Drawing.Size(150, 20);
             this.LbAIValue3.TabIndex = 69;
@@ -732,7 +734,7 @@ namespace Caldelio
             // 
             // LbAOvalueHexa3
             // 
-            this.LbAOvalueHexa3.Location = new System.Drawing.Point(12, 496);
+            this.LbAOvalueHexa3.Location = new System.Drawing.Point(12, 522);
             this.LbAOvalueHexa3.Name = "LbAOvalueHexa3";
             this.LbAOvalueHexa3.Size = new System.Drawing.Size(150, 20);
             this.LbAOvalueHexa3.TabIndex = 70;
@@ -741,7 +743,7 @@ namespace Caldelio
             // 
             // LbAIValue4
             // 
-            this.LbAIValue4.Location = new System.Drawing.Point(172, 496);
+            this.LbAIValue4.Location = new System.Drawing.Point(172, 522);
             this.LbAIValue4.Name = "LbAIValue4";
             this.LbAIValue4.Size = new System.Drawing.Size(150, 20);
             this.LbAIValue4.TabIndex = 71;
@@ -750,7 +752,7 @@ namespace Caldelio
             // 
             // LbAOvalueHexa4
             // 
-            this.LbAOvalueHexa4.Location = new System.Drawing.Point(332, 496);
+            this.LbAOvalueHexa4.Location = new System.Drawing.Point(332, 522);
             this.LbAOvalueHexa4.Name = "LbAOvalueHexa4";
             this.LbAOvalueHexa4.Size = new System.Drawing.Size(150, 20);
             this.LbAOvalueHexa4.TabIndex = 72;
@@ -759,7 +761,7 @@ namespace Caldelio
             // 
             // BtLDI1
             // 
-            this.BtLDI1.Location = new System.Drawing.Point(492, 496);
+            this.BtLDI1.Location = new System.Drawing.Point(492, 522);
             this.BtLDI1.Name = "BtLDI1";
             this.BtLDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLDI1.TabIndex = 73;
@@ -767,7 +769,7 @@ namespace Caldelio
             // 
             // BtLDI2
             // 
-            this.BtLDI2.Location = new System.Drawing.Point(652, 496);
+            this.BtLDI2.Location = new System.Drawing.Point(652, 522);
             this.BtLDI2.Name = "BtLDI2";
             this.BtLDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLDI2.TabIndex = 74;
@@ -775,7 +777,7 @@ namespace Caldelio
             // 
             // BtWritealleeprom
             // 
-            this.BtWritealleeprom.Location = new System.Drawing.Point(12, 522);
+            this.BtWritealleeprom.Location = new System.Drawing.Point(12, 548);
             this.BtWritealleeprom.Name = "BtWritealleeprom";
             this.BtWritealleeprom.Size = new System.Drawing.Size(150, 20);
             this.BtWritealleeprom.TabIndex = 75;
@@ -785,44 +787,83 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sWResetToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.refreshToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
             this.menuStrip1.TabIndex = 76;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // sWResetToolStripMenuItem
+            // mainToolStripMenuItem
             // 
-            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Text = "sWResetToolStripMenuItem";
-            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
-            // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.refreshToolStripMenuItem,
+            this.writeAllToEepromToolStripMenuItem,
+            this.sWResetToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.mainToolStripMenuItem.Text = "Main";
             // 
             // refreshToolStripMenuItem
             // 
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
-            this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
+            this.refreshToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
             // 
             // writeAllToEepromToolStripMenuItem
             // 
             this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
             this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // sWResetToolStripMenuItem
+            // 
+            this.sWResetToolStripMenuItem.Name = "sWResetToolStripMenuItem";
+            this.sWResetToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.sWResetToolStripMenuItem.Text = "SW reset";
+            this.sWResetToolStripMenuItem.Click += new System.EventHandler(this.sWResetToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -1053,6 +1094,10 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }

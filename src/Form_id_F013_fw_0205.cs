@@ -123,7 +123,7 @@ namespace Caldelio
 
 		private void FormUC011_Load(object sender, EventArgs e)
 		{
-			adresamoduluUC011 = FormMain.adresa;
+			adresamoduluUC011 = FormTransferChannel.adress;
 			LbAddress.Text = Convert.ToString(adresamoduluUC011);
 			readfirmware();
 			readmodule();

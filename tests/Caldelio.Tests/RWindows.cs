@@ -85,10 +85,17 @@ namespace Caldelio.Tests
         [Fact]
         public void Form312_ShowsOutputsAndWritesAddress()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0033:0003", "5:3=0x0D05", "5:5=0x0002"))
+            using (ModuleWindow w = new ModuleWindow("5:0033:0003", "5:3=0x0D05", "5:5=0x0002", "5:7=0x0300"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("BtSSR2").BackColor);
+                // Register 7 bits 8 to 15: relays 1 and 2 on PWM, the other six on SSR, each
+                // relay's pair in a box of its own; choosing PWM for relay 3 leaves the others.
+                for (int relay = 1; relay <= 8; relay++)
+                    Assert.True(w.Get<RadioButton>((relay <= 2 ? "RbPWMRelay" : "RbSSRRelay") + relay).Checked);
+                w.Get<RadioButton>("RbPWMRelay3").Checked = true;
+                Assert.True(RWindows.Logged(w, "write 7..7 = 0x0700"));
+                Assert.True(w.Get<RadioButton>("RbPWMRelay1").Checked && w.Get<RadioButton>("RbSSRRelay4").Checked);
                 ComboBox address = w.Get<ComboBox>("CbNewAddress");
                 address.Text = "300";
                 w.Raise("CbNewAddress", "Leave", EventArgs.Empty);

@@ -57,11 +57,12 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUS011_ShowsTemperatureAndInitializesEeprom()
         {
-            // The window takes its station from the command line's address.
-            FormMain.adresa = 1;
+            // The window shows the station the channel window opened it on; its own reads and
+            // the initialization go to station 1 (CreateAndRegisterVariables).
             FormMain.programuser = "service";
             using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
             {
+                Assert.Equal("1", w.Get<Label>("label99").Text);
                 w.Read("timer1");
                 Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
 
@@ -70,7 +71,6 @@ namespace Caldelio.Tests
                 Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
             }
             FormMain.programuser = "user";
-            FormMain.adresa = 0;
         }
 
         [Fact]
