@@ -79,7 +79,6 @@ namespace Caldelio
             mStatus = new Int64CommunicationVariable("", "", ESG.RcWare.SCADA.Runtime.Shared.Data.ValueAccess.ReadWrite, 0, System.Guid.Empty);
             ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusHWAddress address = new ESG.RcWare.SCADA.Runtime.Drivers.Modbus.ModbusHWAddress();
 
-            adresamoduluUS011 = Convert.ToInt16(1);
             address.StationNumber = Convert.ToByte(adresamoduluUS011);
             address.AnalogType = ESG.RcWare.SCADA.Runtime.Drivers.Modbus.AnalogType.HoldingRegister;
             address.ReadFunctionCode = ESG.RcWare.SCADA.Runtime.Drivers.Modbus.FunctionCode.ReadAnalogOutputHoldingRegister;

@@ -72,9 +72,6 @@ namespace Caldelio
 			mStatus = new Int64CommunicationVariable("", "", ValueAccess.ReadWrite, 0, Guid.Empty);
 			ModbusHWAddress mbAdr = new ModbusHWAddress();
 
-			// Every variable built here addresses station 1 and overwrites adresamoduluUC011, the
-			// field that the timer and FormClosed use later.
-			adresamoduluUC011 = Convert.ToInt16(1);
 			mbAdr.StationNumber = Convert.ToByte(adresamoduluUC011);
 			mbAdr.AnalogType = AnalogType.Holding;
 			mbAdr.ReadFunctionCode = FunctionCode.ReadHoldingRegisters;

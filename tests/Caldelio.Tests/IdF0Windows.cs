@@ -125,14 +125,15 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F013_fw_0205_ShowsTemperatureAndHumidity()
         {
-            using (ModuleWindow w = new ModuleWindow("1:F013:0205", "1:21=2150", "1:11=4550"))
+            using (ModuleWindow w = new ModuleWindow("7:F013:0205", "7:21=2150", "7:11=4550"))
             {
                 FormMain.programuser = "service";
                 w.Read("timer1");
                 Assert.Equal("21.50°C", w.Get<Label>("LbTemp").Text);
                 Assert.Equal("45.50%", w.Get<Label>("LbHumid").Text);
                 w.Raise("button2", "Click", EventArgs.Empty);
-                Assert.True(Logged(w, "write 2..2 = 0x0010"));
+                Assert.True(Logged(w, "st7 fc16 write 2..2 = 0x0010"));
+                Assert.False(w.Device.Logged("unknown station"));
             }
         }
 

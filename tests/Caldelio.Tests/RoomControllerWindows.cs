@@ -57,17 +57,17 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUS011_ShowsTemperatureAndInitializesEeprom()
         {
-            // The window shows the station the channel window opened it on; its own reads and
-            // the initialization go to station 1 (CreateAndRegisterVariables).
+            // The window reads and initializes the station the channel window opened it on.
             FormMain.programuser = "service";
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "1:4011:0100", "1:21=0xFF38"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUS011", "7:4011:0100", "7:21=0xFF38"))
             {
-                Assert.Equal("1", w.Get<Label>("label99").Text);
+                Assert.Equal("7", w.Get<Label>("label99").Text);
                 w.Read("timer1");
                 Assert.Equal("-2.00°C", w.Get<Label>("LbTemp").Text.Replace(',', '.'));
 
                 w.Raise("button2", "Click", EventArgs.Empty);
-                Assert.True(w.Device.Logged("write 2..2 = 0x0010"));
+                Assert.True(w.Device.Logged("st7 fc16 write 2..2 = 0x0010"));
+                Assert.False(w.Device.Logged("unknown station"));
                 Assert.EndsWith("Initialization eeprom: Failed!\r\n", w.Get<TextBox>("textBox1").Text);
             }
             FormMain.programuser = "user";
