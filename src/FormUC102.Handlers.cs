@@ -1782,20 +1782,20 @@ namespace Caldelio
                 temperature();
             }
 
-            if (tabControl1.SelectedIndex == 4)
+            if (tabControl1.SelectedIndex == 5)
             {
                 allowwrite = false;
                 outputs();
                 allowwrite = true;
             }
 
-            if (tabControl1.SelectedIndex == 5)
+            if (tabControl1.SelectedIndex == 6)
             {
                 allowwrite = false;
                 serialport();
                 allowwrite = true;
             }
-            if (tabControl1.SelectedIndex == 6)
+            if (tabControl1.SelectedIndex == 4)
             {
                 allowwrite = false;
                 inputss();

@@ -611,9 +611,9 @@ namespace Caldelio
 			this.tabControl1.Controls.Add(this.tabPageEditModes);
 			this.tabControl1.Controls.Add(this.tabPageControllerSettings);
 			this.tabControl1.Controls.Add(this.tabPageTemperature);
-			this.tabControl1.Controls.Add(this.tabPageInputs);
 			this.tabControl1.Controls.Add(this.tabPageOutputs);
 			this.tabControl1.Controls.Add(this.tabPageSerialPortSettings);
+			this.tabControl1.Controls.Add(this.tabPageInputs);
 			this.tabControl1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
 			this.tabControl1.Location = new Point(317, 27);
 			this.tabControl1.Multiline = true;

@@ -205,6 +205,9 @@ namespace Caldelio
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.BtInitialization = new System.Windows.Forms.Button();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -1731,8 +1734,6 @@ namespace Caldelio
             this.LbModul.TabIndex = 119;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // TbModulHexa
             // 
@@ -2215,7 +2216,8 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.refreshToolStripMenuItem});
+            this.refreshToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 183;
             this.menuStrip1.Text = "menuStrip1";
@@ -2225,6 +2227,26 @@ namespace Caldelio
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Text = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // ReadingTimer
             // 
@@ -2508,6 +2530,9 @@ namespace Caldelio
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.Button BtInitialization;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;

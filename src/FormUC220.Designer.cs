@@ -120,15 +120,20 @@ namespace Caldelio
             this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ResetTempCorrection_Enable = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
             this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
             this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
             this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsSymbolState = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_SymbolState_MediaState = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_RegulationType_ONOFF = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
@@ -148,6 +153,13 @@ namespace Caldelio
             this.tabPageTemperature.SuspendLayout();
             this.tabPageInputsOutputs.SuspendLayout();
             this.tabPageSerialPort.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.groupBox2.SuspendLayout();
+            this.GbControllerSettingsSymbolState.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -174,15 +186,9 @@ namespace Caldelio
             this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
             this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
             this.tabPagePresenceMode.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.tabPagePresenceMode.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.tabPagePresenceMode.Controls.Add(this.groupBox12);
+            this.tabPagePresenceMode.Controls.Add(this.groupBox13);
+            this.tabPagePresenceMode.Controls.Add(this.GbControllerSettingsPresenceModeType);
             this.tabPagePresenceMode.Location = new System.Drawing.Point(4, 22);
             this.tabPagePresenceMode.Name = "tabPagePresenceMode";
             this.tabPagePresenceMode.Padding = new System.Windows.Forms.Padding(3);
@@ -228,15 +234,15 @@ namespace Caldelio
             this.tabPageControllerSettings.Controls.Add(this.groupBox9);
             this.tabPageControllerSettings.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.tabPageControllerSettings.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
             this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
             this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
             this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.tabPageControllerSettings.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
             this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
             this.tabPageControllerSettings.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.tabPageControllerSettings.Controls.Add(this.groupBox2);
+            this.tabPageControllerSettings.Controls.Add(this.GbControllerSettingsSymbolState);
             this.tabPageControllerSettings.Location = new System.Drawing.Point(4, 22);
             this.tabPageControllerSettings.Name = "tabPageControllerSettings";
             this.tabPageControllerSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -424,27 +430,57 @@ namespace Caldelio
             this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             this.Tb_ControllerSettings_Showtime.Leave += new System.EventHandler(this.Tb_ControllerSettings_Showtime_Leave);
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 274);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 20;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(166, 170);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 20;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(166, 274);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 21;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(326, 170);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 21;
             this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
             // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.groupBox2.Location = new System.Drawing.Point(326, 274);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(156, 46);
+            this.groupBox2.TabIndex = 22;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Reset temp correction";
+            // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 196);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 22;
@@ -478,9 +514,19 @@ namespace Caldelio
             this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
             this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
             // 
+            // GbControllerSettingsSymbolState
+            // 
+            this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(6, 326);
+            this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
+            this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsSymbolState.TabIndex = 26;
+            this.GbControllerSettingsSymbolState.TabStop = false;
+            this.GbControllerSettingsSymbolState.Text = "Symbol state";
+            // 
             // Rb_ControllerSettings_SymbolState_MediaState
             // 
-            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(166, 222);
+            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
             this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 26;
@@ -798,19 +844,29 @@ namespace Caldelio
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(524, 216);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(166, 84);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(150, 80);
-            this.groupBox13.TabIndex = 62;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(156, 149);
+            this.groupBox13.TabIndex = 106;
+            this.groupBox13.TabStop = false;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(684, 216);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(6, 84);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(150, 80);
-            this.groupBox12.TabIndex = 63;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(156, 97);
+            this.groupBox12.TabIndex = 103;
+            this.groupBox12.TabStop = false;
+            this.groupBox12.Text = "Hotel";
             // 
             // CbSynchronizeDay
             // 
@@ -1142,7 +1198,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(326, 58);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 103;
@@ -1151,7 +1207,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 84);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 104;
@@ -1160,7 +1216,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(166, 84);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 105;
@@ -1169,7 +1225,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(326, 84);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 106;
@@ -1178,7 +1234,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 110);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 107;
@@ -1187,7 +1243,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(166, 110);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 71);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 108;
@@ -1196,7 +1252,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(326, 110);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 97);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 109;
@@ -1205,16 +1261,26 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 136);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 123);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 110;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeParty_CheckedChanged);
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(326, 84);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 111;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(166, 136);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 111;
@@ -1333,8 +1399,6 @@ namespace Caldelio
             this.Controls.Add(this.LbBaudrate);
             this.Controls.Add(this.PbMinSize);
             this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox12);
             this.Controls.Add(this.CbSynchronizeDay);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.TbSynchronizeDaynumber);
@@ -1384,6 +1448,20 @@ namespace Caldelio
             this.tabPageInputsOutputs.PerformLayout();
             this.tabPageSerialPort.ResumeLayout(false);
             this.tabPageSerialPort.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.PerformLayout();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.GbControllerSettingsSymbolState.ResumeLayout(false);
+            this.GbControllerSettingsSymbolState.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1495,15 +1573,20 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_EditModes_Time;
         private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
         private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
+        private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ResetTempCorrection_Enable;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
         private System.Windows.Forms.TextBox TbSynchronizeMinute;
         private System.Windows.Forms.TextBox TbSynchronizeSeconds;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSymbolState;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_SymbolState_MediaState;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_ONOFF;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;

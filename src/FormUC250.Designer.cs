@@ -57,6 +57,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Depression = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
+            this.GbPresenceModeSetMode = new System.Windows.Forms.GroupBox();
             this.Rb_PresenceMode_SET_Comfort = new System.Windows.Forms.RadioButton();
             this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
             this.Rb_PresenceMode_SET_Economy = new System.Windows.Forms.RadioButton();
@@ -75,17 +76,24 @@ namespace Caldelio
             this.Chb_EditModes_Time = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_TimeProgram = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_PresenceMode = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_PresenceMode_Hotel = new System.Windows.Forms.RadioButton();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValveExerciseUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
             this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
             this.ChbSmOutTemp = new System.Windows.Forms.CheckBox();
             this.ChbSmTime = new System.Windows.Forms.CheckBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
             this.RbRegTypeOnOff = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsValvePolarityUC = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_ValvePolarity_NO = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsHeatOnly = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.RadioButton();
+            this.GbControllerSettingsCoolOnly = new System.Windows.Forms.GroupBox();
             this.Rb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.RadioButton();
             this.Cb_ControllerSettings_QuickEditMode = new System.Windows.Forms.ComboBox();
             this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
@@ -94,6 +102,14 @@ namespace Caldelio
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
             this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExerciseUC.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsValvePolarityUC.SuspendLayout();
+            this.GbControllerSettingsHeatOnly.SuspendLayout();
+            this.GbControllerSettingsCoolOnly.SuspendLayout();
+            this.GbPresenceModeSetMode.SuspendLayout();
             this.SuspendLayout();
             // 
             // Tb_ControllerSettings_PBand
@@ -466,9 +482,26 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
+            // GbPresenceModeSetMode
+            // 
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.GbPresenceModeSetMode.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.GbPresenceModeSetMode.Location = new System.Drawing.Point(12, 652);
+            this.GbPresenceModeSetMode.Name = "GbPresenceModeSetMode";
+            this.GbPresenceModeSetMode.Size = new System.Drawing.Size(802, 72);
+            this.GbPresenceModeSetMode.TabIndex = 40;
+            this.GbPresenceModeSetMode.TabStop = false;
+            this.GbPresenceModeSetMode.Text = "Set mode";
+            // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(12, 220);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 40;
@@ -477,7 +510,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(172, 220);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(166, 19);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 41;
@@ -486,7 +519,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(332, 220);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(326, 19);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 42;
@@ -495,7 +528,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(492, 220);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(486, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Day.TabIndex = 43;
@@ -504,7 +537,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(652, 220);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(646, 19);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Night.TabIndex = 44;
@@ -513,7 +546,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(12, 246);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 45);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 45;
@@ -522,7 +555,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(172, 246);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(166, 45);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 46;
@@ -531,7 +564,7 @@ namespace Caldelio
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(332, 246);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(326, 45);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(150, 20);
             this.Rb_PresenceMode_SET_Party.TabIndex = 47;
@@ -628,9 +661,19 @@ namespace Caldelio
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(12, 548);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 58;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(492, 298);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 58;
@@ -653,18 +696,38 @@ namespace Caldelio
             this.groupBox10.TabIndex = 60;
             this.groupBox10.Text = "groupBox10";
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(172, 548);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 61;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(172, 384);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 61;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
+            // GbControllerSettingsValveExerciseUC
+            // 
+            this.GbControllerSettingsValveExerciseUC.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExerciseUC.Location = new System.Drawing.Point(332, 548);
+            this.GbControllerSettingsValveExerciseUC.Name = "GbControllerSettingsValveExerciseUC";
+            this.GbControllerSettingsValveExerciseUC.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsValveExerciseUC.TabIndex = 62;
+            this.GbControllerSettingsValveExerciseUC.TabStop = false;
+            this.GbControllerSettingsValveExerciseUC.Text = "Valve exercise";
+            // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(332, 384);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 62;
@@ -698,36 +761,76 @@ namespace Caldelio
             this.ChbSmTime.Text = "ChbSmTime";
             this.ChbSmTime.CheckedChanged += new System.EventHandler(this.ChbSmTime_CheckedChanged);
             // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.RbRegTypeOnOff);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(492, 548);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsRegulationType.TabIndex = 66;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
             // RbRegTypeOnOff
             // 
-            this.RbRegTypeOnOff.Location = new System.Drawing.Point(172, 470);
+            this.RbRegTypeOnOff.Location = new System.Drawing.Point(6, 19);
             this.RbRegTypeOnOff.Name = "RbRegTypeOnOff";
             this.RbRegTypeOnOff.Size = new System.Drawing.Size(150, 20);
             this.RbRegTypeOnOff.TabIndex = 66;
             this.RbRegTypeOnOff.Text = "RbRegTypeOnOff";
             this.RbRegTypeOnOff.CheckedChanged += new System.EventHandler(this.RbRegTypeOnOff_CheckedChanged);
             // 
+            // GbControllerSettingsValvePolarityUC
+            // 
+            this.GbControllerSettingsValvePolarityUC.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarityUC.Location = new System.Drawing.Point(652, 548);
+            this.GbControllerSettingsValvePolarityUC.Name = "GbControllerSettingsValvePolarityUC";
+            this.GbControllerSettingsValvePolarityUC.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsValvePolarityUC.TabIndex = 67;
+            this.GbControllerSettingsValvePolarityUC.TabStop = false;
+            this.GbControllerSettingsValvePolarityUC.Text = "Valve polarity";
+            // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(332, 470);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 67;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
+            // GbControllerSettingsHeatOnly
+            // 
+            this.GbControllerSettingsHeatOnly.Controls.Add(this.Rb_ControllerSettings_HeatOnly_Enable);
+            this.GbControllerSettingsHeatOnly.Location = new System.Drawing.Point(12, 600);
+            this.GbControllerSettingsHeatOnly.Name = "GbControllerSettingsHeatOnly";
+            this.GbControllerSettingsHeatOnly.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsHeatOnly.TabIndex = 68;
+            this.GbControllerSettingsHeatOnly.TabStop = false;
+            this.GbControllerSettingsHeatOnly.Text = "Heat only";
+            // 
             // Rb_ControllerSettings_HeatOnly_Enable
             // 
-            this.Rb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(492, 470);
+            this.Rb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_HeatOnly_Enable.Name = "Rb_ControllerSettings_HeatOnly_Enable";
             this.Rb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_HeatOnly_Enable.TabIndex = 68;
             this.Rb_ControllerSettings_HeatOnly_Enable.Text = "Rb_ControllerSettings_HeatOnly_Enable";
             this.Rb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
             // 
+            // GbControllerSettingsCoolOnly
+            // 
+            this.GbControllerSettingsCoolOnly.Controls.Add(this.Rb_ControllerSettings_CoolOnly_Enable);
+            this.GbControllerSettingsCoolOnly.Location = new System.Drawing.Point(172, 600);
+            this.GbControllerSettingsCoolOnly.Name = "GbControllerSettingsCoolOnly";
+            this.GbControllerSettingsCoolOnly.Size = new System.Drawing.Size(156, 46);
+            this.GbControllerSettingsCoolOnly.TabIndex = 69;
+            this.GbControllerSettingsCoolOnly.TabStop = false;
+            this.GbControllerSettingsCoolOnly.Text = "Cool only";
+            // 
             // Rb_ControllerSettings_CoolOnly_Enable
             // 
-            this.Rb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(652, 470);
+            this.Rb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_CoolOnly_Enable.Name = "Rb_ControllerSettings_CoolOnly_Enable";
             this.Rb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(150, 20);
             this.Rb_ControllerSettings_CoolOnly_Enable.TabIndex = 69;
@@ -841,14 +944,6 @@ namespace Caldelio
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
             this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
             this.Controls.Add(this.Chb_EditModes_TempCorrection);
             this.Controls.Add(this.Chb_EditModes_DayTemp);
             this.Controls.Add(this.Chb_EditModes_NightTemp);
@@ -859,18 +954,11 @@ namespace Caldelio
             this.Controls.Add(this.Chb_EditModes_Time);
             this.Controls.Add(this.Chb_EditModes_TimeProgram);
             this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.Controls.Add(this.groupBox9);
             this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
             this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
             this.Controls.Add(this.ChbSmOutTemp);
             this.Controls.Add(this.ChbSmTime);
-            this.Controls.Add(this.RbRegTypeOnOff);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_HeatOnly_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_CoolOnly_Enable);
             this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
             this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
             this.Controls.Add(this.TbSynchronizeSeconds);
@@ -878,9 +966,33 @@ namespace Caldelio
             this.Controls.Add(this.CbSynchronizeDay);
             this.Controls.Add(this.TbSynchronizeHour);
             this.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.Controls.Add(this.GbControllerSettingsValveExerciseUC);
+            this.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.Controls.Add(this.GbControllerSettingsValvePolarityUC);
+            this.Controls.Add(this.GbControllerSettingsHeatOnly);
+            this.Controls.Add(this.GbControllerSettingsCoolOnly);
+            this.Controls.Add(this.GbPresenceModeSetMode);
             this.Name = "FormUC250";
             this.Text = "FormUC250";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUC250_FormClosing);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsValveExerciseUC.ResumeLayout(false);
+            this.GbControllerSettingsValveExerciseUC.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsValvePolarityUC.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityUC.PerformLayout();
+            this.GbControllerSettingsHeatOnly.ResumeLayout(false);
+            this.GbControllerSettingsHeatOnly.PerformLayout();
+            this.GbControllerSettingsCoolOnly.ResumeLayout(false);
+            this.GbControllerSettingsCoolOnly.PerformLayout();
+            this.GbPresenceModeSetMode.ResumeLayout(false);
+            this.GbPresenceModeSetMode.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -929,6 +1041,7 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Depression;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Auto;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
+        private System.Windows.Forms.GroupBox GbPresenceModeSetMode;
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Comfort;
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Economy;
@@ -947,17 +1060,24 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_EditModes_Time;
         private System.Windows.Forms.CheckBox Chb_EditModes_TimeProgram;
         private System.Windows.Forms.CheckBox Chb_EditModes_PresenceMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_PresenceMode_Hotel;
         private System.Windows.Forms.GroupBox groupBox9;
         private System.Windows.Forms.GroupBox groupBox10;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExerciseUC;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
         private System.Windows.Forms.CheckBox ChbSmOutTemp;
         private System.Windows.Forms.CheckBox ChbSmTime;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
         private System.Windows.Forms.RadioButton RbRegTypeOnOff;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityUC;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NO;
+        private System.Windows.Forms.GroupBox GbControllerSettingsHeatOnly;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_HeatOnly_Enable;
+        private System.Windows.Forms.GroupBox GbControllerSettingsCoolOnly;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_CoolOnly_Enable;
         private System.Windows.Forms.ComboBox Cb_ControllerSettings_QuickEditMode;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;

@@ -344,6 +344,9 @@ namespace Caldelio
             this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_LatchPUSHClear = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.PictureInit)).BeginInit();
@@ -1820,7 +1823,6 @@ namespace Caldelio
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
-            this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             // 
             // Tb_Rem2_ShowPlace
             // 
@@ -1971,7 +1973,6 @@ namespace Caldelio
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
-            this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             // 
             // Tb_Rem4_Max
             // 
@@ -2408,7 +2409,7 @@ namespace Caldelio
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
             this.BTRelay1.TabIndex = 166;
             this.BTRelay1.Text = "BTRelay1";
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
+            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click_1);
             // 
             // BtLatchDI1
             // 
@@ -2441,7 +2442,7 @@ namespace Caldelio
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 170;
             this.BtRelay2.Text = "BtRelay2";
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
+            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
@@ -2577,7 +2578,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 187;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
@@ -3213,8 +3213,6 @@ namespace Caldelio
             this.LbModul.TabIndex = 253;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // PbMaxSize
             // 
@@ -3757,7 +3755,8 @@ namespace Caldelio
             this.writeAllToEepromToolStripMenuItem,
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
-            this.refreshToolStripMenuItem});
+            this.refreshToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 315;
@@ -3804,6 +3803,26 @@ namespace Caldelio
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -4230,6 +4249,9 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.MenuStrip menuStrip1;

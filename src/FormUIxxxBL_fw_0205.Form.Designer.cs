@@ -348,6 +348,9 @@ namespace Caldelio
             this.initializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_LatchPUSHClear = new System.Windows.Forms.Button();
             this.BtModesPresenceWriteToEeprom = new System.Windows.Forms.Button();
@@ -1066,7 +1069,6 @@ namespace Caldelio
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
-            this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             // 
             // Tb_Rem4_Max
             // 
@@ -1595,7 +1597,6 @@ namespace Caldelio
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
-            this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             // 
             // Tb_Rem2_Min
             // 
@@ -1746,7 +1747,7 @@ namespace Caldelio
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
             this.BTRelay1.TabIndex = 96;
             this.BTRelay1.Text = "BTRelay1";
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
+            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click_1);
             // 
             // BtLatchDI1
             // 
@@ -1779,7 +1780,7 @@ namespace Caldelio
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 100;
             this.BtRelay2.Text = "BtRelay2";
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
+            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
@@ -1993,7 +1994,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 124;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // TbTimeSetRH
             // 
@@ -2727,8 +2727,6 @@ namespace Caldelio
             this.LbModul.TabIndex = 203;
             this.LbModul.Text = "LbModul";
             this.LbModul.AutoSize = true;
-            this.LbModul.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.LbModul.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // GbInitialization
             // 
@@ -3857,7 +3855,8 @@ namespace Caldelio
             this.writeAllToEepromToolStripMenuItem,
             this.initializationToolStripMenuItem,
             this.closeInitializationToolStripMenuItem,
-            this.refreshToolStripMenuItem});
+            this.refreshToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 325;
@@ -3904,6 +3903,26 @@ namespace Caldelio
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Text = "Refresh";
             this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -4332,6 +4351,9 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem initializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeInitializationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
         private System.Windows.Forms.Button Bt_Digital_LatchPUSHClear;
         private System.Windows.Forms.Button BtModesPresenceWriteToEeprom;

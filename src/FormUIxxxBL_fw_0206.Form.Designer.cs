@@ -1334,7 +1334,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.TabIndex = 56;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             // 
             // Bt_Digital_LatchDI1Clear
             // 
@@ -2417,7 +2416,6 @@ namespace Caldelio
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Min.TabIndex = 177;
-            this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
@@ -2734,7 +2732,6 @@ namespace Caldelio
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_Max.TabIndex = 209;
-            this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);

@@ -364,11 +364,16 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUC102_ShowsOutsideTemperatureAndWritesIntegralConstant()
         {
-            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102", "5:4102:0100", "5:22=0xFF38"))
+            using (ModuleWindow w = ModuleWindow.OpenAs("FormUC102", "5:4102:0100", "5:22=0xFF38", "5:25=0x0500"))
             {
                 w.Read();
                 Assert.Equal("-2.00°C", w.Get<TextBox>("TbOutsideTemp").Text.Replace(',', '.'));
                 WritesAndRefuses(w, "Tb_ControllerSettings_Iconst", "120", "write 27..27 = 0x0078", "70000", "Only number (0 -> 65535)");
+
+                // The inputs page loads the inputs (register 25: bit 8 regulation, bit 10 normally open).
+                w.Get<TabControl>("tabControl1").SelectedTab = w.Get<TabPage>("tabPageInputs");
+                Assert.Equal("Regulation enable", w.Get<ComboBox>("CbInputsDI1regulationDI1").Text);
+                Assert.Equal("Normally open", w.Get<ComboBox>("CbInputsNormalStateDI1").Text);
             }
         }
     }

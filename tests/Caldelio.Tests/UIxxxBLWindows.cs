@@ -70,7 +70,13 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUIxxxBL_fw_0204_ShowsUptimeAndWritesSetTemp()
         {
-            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0204", "00CC", "Tb_Temperature_SetTemp", "write 10 = 2150 (0x0866)");
+            ShowsUptimeAndWritesTemperature("FormUIxxxBL_fw_0204", "00CC", "Tb_Temperature_SetTemp", "write 10 = 2150 (0x0866)", w =>
+            {
+                // Leaving the remote 4 minimum box writes register 44 once.
+                w.Get<TextBox>("Tb_Rem4_Min").Text = "12.5";
+                w.Raise("Tb_Rem4_Min", "Leave", EventArgs.Empty);
+                Assert.Equal(1, w.Device.Count("write 44 = 1250"));
+            });
         }
 
         [Fact]
