@@ -276,8 +276,6 @@ namespace Caldelio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -293,18 +291,23 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_DI2Clear = new System.Windows.Forms.Button();
             this.Bt_Digital_PUSHClear = new System.Windows.Forms.Button();
-            this.Cb_Digital_DO2_OfflineAction = new System.Windows.Forms.ComboBox();
-            this.Cb_Digital_DO2_StartAction = new System.Windows.Forms.ComboBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.TPCO2 = new System.Windows.Forms.TabPage();
             this.TPModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TPRemote0 = new System.Windows.Forms.TabPage();
             this.TPRemote1 = new System.Windows.Forms.TabPage();
             this.TPRemote2 = new System.Windows.Forms.TabPage();
             this.TPRemote3 = new System.Windows.Forms.TabPage();
             this.TPRemote4 = new System.Windows.Forms.TabPage();
             this.TPSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPSymbolControl = new System.Windows.Forms.TabPage();
             this.TPTemperature = new System.Windows.Forms.TabPage();
             this.TPUserPattern = new System.Windows.Forms.TabPage();
@@ -318,7 +321,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
@@ -343,6 +353,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -448,7 +459,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(146, 6);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 3;
@@ -458,7 +469,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(286, 6);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 4;
@@ -468,7 +479,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(6, 30);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 5;
@@ -478,7 +489,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(146, 30);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 6;
@@ -488,7 +499,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(286, 30);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 7;
@@ -497,7 +508,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 54);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(216, 6);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 8;
@@ -510,7 +521,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 54);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 9;
@@ -520,7 +531,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 54);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 10;
@@ -530,7 +541,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 78);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 11;
@@ -540,7 +551,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(146, 78);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 12;
@@ -550,7 +561,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(286, 78);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 13;
@@ -560,7 +571,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 102);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 14;
@@ -570,7 +581,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 102);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 30);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 15;
@@ -580,7 +591,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 102);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 30);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 16;
@@ -590,7 +601,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayManual
             // 
             this.ChB_Modes_DayNight_DayManual.AutoSize = true;
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 126);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 54);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 17;
@@ -600,7 +611,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(146, 126);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(216, 54);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 18;
@@ -610,7 +621,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(286, 126);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 78);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 19;
@@ -620,7 +631,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 150);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(216, 78);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 20;
@@ -630,7 +641,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Holiday
             // 
             this.ChB_Modes_DayNight_Holiday.AutoSize = true;
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(146, 150);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 102);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 21;
@@ -640,7 +651,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(286, 150);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 22;
@@ -650,7 +661,7 @@ namespace Caldelio
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.AutoSize = true;
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 174);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(216, 102);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceComfort.TabIndex = 23;
@@ -659,7 +670,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(146, 174);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 126);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 24;
@@ -672,7 +683,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(286, 174);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 25;
@@ -682,7 +693,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 198);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 26;
@@ -692,7 +703,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(146, 198);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 27;
@@ -702,7 +713,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(286, 198);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 28;
@@ -712,7 +723,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 222);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 29;
@@ -722,7 +733,7 @@ namespace Caldelio
             // ChbModesHeatCoolOff
             // 
             this.ChbModesHeatCoolOff.AutoSize = true;
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 222);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 126);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 30;
@@ -732,7 +743,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(286, 222);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(6, 150);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 31;
@@ -742,7 +753,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 246);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(216, 150);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 32;
@@ -752,7 +763,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(146, 246);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 174);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 33;
@@ -762,7 +773,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(286, 246);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(216, 174);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 34;
@@ -771,7 +782,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(6, 270);
+            this.CbModesFan.Location = new System.Drawing.Point(6, 198);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 35;
@@ -784,7 +795,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(146, 270);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 36;
@@ -794,7 +805,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(286, 270);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 37;
@@ -804,7 +815,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 294);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 38;
@@ -814,7 +825,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(146, 294);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 39;
@@ -824,7 +835,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(286, 294);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 40;
@@ -834,7 +845,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(6, 318);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(146, 198);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 41;
@@ -844,7 +855,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 318);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(6, 222);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 42;
@@ -854,7 +865,7 @@ namespace Caldelio
             // ChbModesFanOff
             // 
             this.ChbModesFanOff.AutoSize = true;
-            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 318);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(146, 222);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 43;
@@ -864,7 +875,7 @@ namespace Caldelio
             // ChbModesFanMan1
             // 
             this.ChbModesFanMan1.AutoSize = true;
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 342);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(286, 222);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 44;
@@ -874,7 +885,7 @@ namespace Caldelio
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.AutoSize = true;
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(146, 342);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(6, 246);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 45;
@@ -884,7 +895,7 @@ namespace Caldelio
             // ChbModesFanMan3
             // 
             this.ChbModesFanMan3.AutoSize = true;
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(286, 342);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(146, 246);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 46;
@@ -893,7 +904,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 366);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(286, 246);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 47;
@@ -906,7 +917,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(146, 366);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 48;
@@ -916,7 +927,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(286, 366);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 49;
@@ -926,7 +937,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 390);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 50;
@@ -936,7 +947,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(146, 390);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 51;
@@ -946,7 +957,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(286, 390);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 52;
@@ -956,7 +967,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 414);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 270);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 53;
@@ -966,7 +977,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(146, 414);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(146, 270);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 54;
@@ -976,7 +987,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 414);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 270);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 55;
@@ -986,7 +997,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 438);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 294);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 56;
@@ -996,7 +1007,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(146, 438);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(146, 294);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 57;
@@ -1006,7 +1017,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 438);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 294);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 58;
@@ -1026,7 +1037,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(6, 462);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(6, 318);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 60;
@@ -1056,7 +1067,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(146, 462);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(216, 318);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 63;
@@ -1066,7 +1077,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(286, 462);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 64;
@@ -1562,7 +1573,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Temperature
             // 
             this.Chb_Settings_ShowMode_Temperature.AutoSize = true;
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(146, 6);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 30);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 113;
@@ -1572,7 +1583,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(286, 6);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 54);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 114;
@@ -1582,7 +1593,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(6, 30);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 54);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 115;
@@ -1592,7 +1603,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(146, 30);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 78);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 116;
@@ -1602,7 +1613,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(286, 30);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 78);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 117;
@@ -1612,7 +1623,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 54);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 118;
@@ -1622,7 +1633,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(146, 54);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 119;
@@ -1632,7 +1643,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(286, 54);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 120;
@@ -1642,7 +1653,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 121;
@@ -1652,7 +1663,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 174);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 122;
@@ -1662,7 +1673,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 123;
@@ -1672,7 +1683,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 198);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 124;
@@ -1682,7 +1693,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 125;
@@ -1692,7 +1703,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 222);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 126;
@@ -1702,7 +1713,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_CO2
             // 
             this.Chb_Settings_ShowMode_CO2.AutoSize = true;
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(6, 246);
             this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
             this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_CO2.TabIndex = 127;
@@ -1712,7 +1723,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(146, 126);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(216, 246);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 128;
@@ -1721,7 +1732,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(286, 126);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 270);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 129;
@@ -1731,7 +1742,7 @@ namespace Caldelio
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(6, 150);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(146, 270);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 130;
@@ -1741,7 +1752,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(146, 150);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 270);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 131;
@@ -1752,7 +1763,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(286, 150);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 294);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 132;
@@ -1764,7 +1775,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 174);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 133;
@@ -1774,7 +1785,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(146, 174);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 134;
@@ -1784,7 +1795,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(286, 174);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 135;
@@ -1794,7 +1805,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 198);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 136;
@@ -1804,7 +1815,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 137;
@@ -1814,7 +1825,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 138;
@@ -1824,7 +1835,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 139;
@@ -1834,7 +1845,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 140;
@@ -1854,7 +1865,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 142;
@@ -1864,7 +1875,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 143;
@@ -1874,7 +1885,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 144;
@@ -1884,7 +1895,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 145;
@@ -1894,7 +1905,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 146;
@@ -1904,7 +1915,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 147;
@@ -1914,7 +1925,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 148;
@@ -1924,7 +1935,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 149;
@@ -1934,7 +1945,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 150;
@@ -1944,7 +1955,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 151;
@@ -1954,7 +1965,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 318);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 152;
@@ -1963,7 +1974,7 @@ namespace Caldelio
             // 
             // Tb_Settings_LongPushTime
             // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(146, 318);
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(146, 294);
             this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
             this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_LongPushTime.TabIndex = 153;
@@ -1973,7 +1984,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 318);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 294);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 154;
@@ -1981,7 +1992,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 342);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 318);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 155;
@@ -2000,7 +2011,7 @@ namespace Caldelio
             // Chb_Settings_MBReceive_PerPartes
             // 
             this.Chb_Settings_MBReceive_PerPartes.AutoSize = true;
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(146, 342);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(146, 318);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_MBReceive_PerPartes.TabIndex = 157;
@@ -2009,7 +2020,7 @@ namespace Caldelio
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(286, 342);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 342);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_DelayTime.TabIndex = 158;
@@ -2175,7 +2186,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 366);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 342);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 175;
@@ -2189,7 +2200,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(146, 366);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 342);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 176;
@@ -2287,10 +2298,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPRemote3);
             this.tabControl1.Controls.Add(this.TPRemote4);
             this.tabControl1.Controls.Add(this.TPCO2);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(440, 400);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 185;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2312,14 +2323,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 30);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 54);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 188;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 30);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 54);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 189;
@@ -2354,14 +2365,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(6, 54);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 78);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 194;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(156, 54);
+            this.CbBaudrate.Location = new System.Drawing.Point(156, 78);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 195;
@@ -2379,7 +2390,7 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(6, 78);
+            this.PictureInit.Location = new System.Drawing.Point(6, 102);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 196;
@@ -2411,7 +2422,7 @@ namespace Caldelio
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(156, 78);
+            this.PictureWriteLock.Location = new System.Drawing.Point(156, 102);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 200;
@@ -2427,7 +2438,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(6, 102);
+            this.LbModul.Location = new System.Drawing.Point(6, 126);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 202;
@@ -2435,7 +2446,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(156, 102);
+            this.PbMaxSize.Location = new System.Drawing.Point(156, 126);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 203;
@@ -2443,7 +2454,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(6, 126);
+            this.PbMinSize.Location = new System.Drawing.Point(6, 150);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 204;
@@ -2451,7 +2462,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(156, 126);
+            this.GbInitialization.Location = new System.Drawing.Point(156, 150);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 205;
@@ -2460,7 +2471,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(6, 150);
+            this.label22.Location = new System.Drawing.Point(6, 174);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 206;
@@ -2469,7 +2480,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(156, 150);
+            this.label23.Location = new System.Drawing.Point(156, 174);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 207;
@@ -2478,7 +2489,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(6, 174);
+            this.label27.Location = new System.Drawing.Point(6, 198);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 208;
@@ -2487,7 +2498,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(156, 174);
+            this.label36.Location = new System.Drawing.Point(156, 198);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 209;
@@ -2496,7 +2507,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(6, 198);
+            this.label37.Location = new System.Drawing.Point(6, 222);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 210;
@@ -2505,7 +2516,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(156, 198);
+            this.label47.Location = new System.Drawing.Point(156, 222);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 211;
@@ -2514,7 +2525,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(6, 222);
+            this.label51.Location = new System.Drawing.Point(6, 246);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 212;
@@ -2523,7 +2534,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(156, 222);
+            this.label28.Location = new System.Drawing.Point(156, 246);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 213;
@@ -2532,7 +2543,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(6, 246);
+            this.label40.Location = new System.Drawing.Point(6, 270);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 214;
@@ -2541,7 +2552,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(156, 246);
+            this.label41.Location = new System.Drawing.Point(156, 270);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 215;
@@ -2550,7 +2561,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(6, 270);
+            this.label29.Location = new System.Drawing.Point(6, 294);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 216;
@@ -2559,7 +2570,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(156, 270);
+            this.label44.Location = new System.Drawing.Point(156, 294);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 217;
@@ -2568,7 +2579,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(6, 294);
+            this.label45.Location = new System.Drawing.Point(6, 318);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 218;
@@ -2576,7 +2587,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
-            this.Cb_Modes_Temp.Location = new System.Drawing.Point(6, 486);
+            this.Cb_Modes_Temp.Location = new System.Drawing.Point(6, 342);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 219;
@@ -2588,7 +2599,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Humidity
             // 
-            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(146, 486);
+            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(146, 342);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 220;
@@ -2600,7 +2611,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
-            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(286, 486);
+            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(286, 342);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 221;
@@ -2612,7 +2623,7 @@ namespace Caldelio
             // 
             // Cb_Modes_NightTemp
             // 
-            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 510);
+            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(6, 366);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 222;
@@ -2624,7 +2635,7 @@ namespace Caldelio
             // 
             // Cb_Modes_OutsideTemp
             // 
-            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(146, 510);
+            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(146, 366);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 223;
@@ -2636,7 +2647,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DHWTemp
             // 
-            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(286, 510);
+            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(286, 366);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 224;
@@ -2648,7 +2659,7 @@ namespace Caldelio
             // 
             // Cb_Modes_HeatingCurve
             // 
-            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 534);
+            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 390);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 225;
@@ -2660,7 +2671,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(146, 534);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(146, 390);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 226;
@@ -2672,7 +2683,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(286, 534);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(286, 390);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 227;
@@ -2684,7 +2695,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 558);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 414);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote2.TabIndex = 228;
@@ -2696,7 +2707,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(146, 558);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(146, 414);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote3.TabIndex = 229;
@@ -2708,7 +2719,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(286, 558);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(286, 414);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote4.TabIndex = 230;
@@ -2720,7 +2731,7 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
-            this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 582);
+            this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 438);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 231;
@@ -2732,7 +2743,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Time
             // 
-            this.Cb_Modes_Time.Location = new System.Drawing.Point(146, 582);
+            this.Cb_Modes_Time.Location = new System.Drawing.Point(146, 438);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 232;
@@ -2744,7 +2755,7 @@ namespace Caldelio
             // 
             // CbModesPresencemode
             // 
-            this.CbModesPresencemode.Location = new System.Drawing.Point(286, 582);
+            this.CbModesPresencemode.Location = new System.Drawing.Point(286, 438);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 233;
@@ -2776,7 +2787,7 @@ namespace Caldelio
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 462);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 236;
@@ -2786,7 +2797,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(156, 294);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(156, 318);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 237;
@@ -2794,7 +2805,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(6, 318);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 342);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 238;
@@ -2802,7 +2813,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(156, 318);
+            this.TbModulHexa.Location = new System.Drawing.Point(156, 342);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 239;
@@ -2841,7 +2852,7 @@ namespace Caldelio
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(286, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(6, 366);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 244;
@@ -2849,14 +2860,14 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(6, 342);
+            this.TbAddress.Location = new System.Drawing.Point(6, 366);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 245;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(156, 342);
+            this.CbNewAddress.Location = new System.Drawing.Point(156, 366);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 246;
@@ -2868,7 +2879,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 366);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 390);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 247;
@@ -2876,7 +2887,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 462);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 248;
@@ -2885,7 +2896,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 462);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 249;
@@ -2894,7 +2905,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 487);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 250;
@@ -2903,7 +2914,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 487);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 251;
@@ -2912,7 +2923,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 487);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 252;
@@ -2921,7 +2932,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 512);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 253;
@@ -2930,7 +2941,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(146, 512);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 254;
@@ -2939,7 +2950,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 512);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 255;
@@ -2948,7 +2959,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 537);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 256;
@@ -2957,7 +2968,7 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 537);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 257;
@@ -2966,7 +2977,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 366);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 390);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 258;
@@ -2974,7 +2985,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 390);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 414);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 259;
@@ -2982,32 +2993,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 390);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 414);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 260;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 261;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 262;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
-            // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 414);
+            this.display_V22.Location = new System.Drawing.Point(6, 438);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 263;
@@ -3015,7 +3010,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 482);
+            this.display_V21.Location = new System.Drawing.Point(6, 506);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 264;
@@ -3065,22 +3060,6 @@ namespace Caldelio
             this.Bt_Digital_PUSHClear.TabIndex = 269;
             this.Bt_Digital_PUSHClear.Text = "Bt_Digital_PUSHClear";
             this.Bt_Digital_PUSHClear.Click += new System.EventHandler(this.Bt_Digital_PUSHClear_Click);
-            // 
-            // Cb_Digital_DO2_OfflineAction
-            // 
-            this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(6, 150);
-            this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
-            this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(121, 21);
-            this.Cb_Digital_DO2_OfflineAction.TabIndex = 270;
-            this.Cb_Digital_DO2_OfflineAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_OfflineAction_SelectedIndexChanged);
-            // 
-            // Cb_Digital_DO2_StartAction
-            // 
-            this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(146, 150);
-            this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
-            this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(121, 21);
-            this.Cb_Digital_DO2_StartAction.TabIndex = 271;
-            this.Cb_Digital_DO2_StartAction.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_DO2_StartAction_SelectedIndexChanged);
             // 
             // TPTemperature
             // 
@@ -3133,8 +3112,6 @@ namespace Caldelio
             // 
             // TPDigital
             // 
-            this.TPDigital.Controls.Add(this.Cb_Digital_DO2_StartAction);
-            this.TPDigital.Controls.Add(this.Cb_Digital_DO2_OfflineAction);
             this.TPDigital.Controls.Add(this.Bt_Digital_PUSHClear);
             this.TPDigital.Controls.Add(this.Bt_Digital_DI2Clear);
             this.TPDigital.Controls.Add(this.Bt_Digital_LatchDI1Clear);
@@ -3172,25 +3149,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
@@ -3212,6 +3170,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPSettings.Controls.Add(this.Chb_Settings_WriteProtect_Enable);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3220,6 +3180,43 @@ namespace Caldelio
             this.TPSettings.TabIndex = 275;
             this.TPSettings.Text = "Settings";
             this.TPSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 394);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 287;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 589);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 288;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TPModes
             // 
@@ -3249,7 +3246,6 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_DayTemp);
             this.TPModes.Controls.Add(this.Cb_Modes_Humidity);
             this.TPModes.Controls.Add(this.Cb_Modes_Temp);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceParty);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
@@ -3258,11 +3254,6 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
             this.TPModes.Controls.Add(this.ChbModesPresenceOff);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
             this.TPModes.Controls.Add(this.ChbModesFanMan3);
             this.TPModes.Controls.Add(this.ChbModesFanMan2);
@@ -3270,25 +3261,14 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceStandby);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
             this.TPModes.Controls.Add(this.CbModesFan);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolOff);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
             this.TPModes.Controls.Add(this.CbModesHeatCool);
             this.TPModes.Controls.Add(this.ChbModesPresenceComfort);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
@@ -3296,19 +3276,13 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.CbModesDaynightmode);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TPModes.Controls.Add(this.ChbModesPresenceVacation);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3317,6 +3291,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 276;
             this.TPModes.Text = "Modes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 562);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 289;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 661);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 290;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 832);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 291;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 931);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 292;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1030);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 293;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -3386,7 +3433,6 @@ namespace Caldelio
             // 
             // TPRemote2
             // 
-            this.TPRemote2.Controls.Add(this.TbRemote2Max);
             this.TPRemote2.Controls.Add(this.display_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_SetPlace);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_ShowPlace);
@@ -3423,7 +3469,6 @@ namespace Caldelio
             // 
             // TPRemote4
             // 
-            this.TPRemote4.Controls.Add(this.TbRemote4Min);
             this.TPRemote4.Controls.Add(this.display_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
@@ -3547,7 +3592,21 @@ namespace Caldelio
             this.TPHumidity.ResumeLayout(false);
             this.TPDigital.ResumeLayout(false);
             this.TPSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPRemote0.ResumeLayout(false);
@@ -3830,8 +3889,6 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -3847,18 +3904,23 @@ namespace Caldelio
         private System.Windows.Forms.Button Bt_Digital_LatchDI1Clear;
         private System.Windows.Forms.Button Bt_Digital_DI2Clear;
         private System.Windows.Forms.Button Bt_Digital_PUSHClear;
-        private System.Windows.Forms.ComboBox Cb_Digital_DO2_OfflineAction;
-        private System.Windows.Forms.ComboBox Cb_Digital_DO2_StartAction;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabPage TPCO2;
         private System.Windows.Forms.TabPage TPModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TPRemote0;
         private System.Windows.Forms.TabPage TPRemote1;
         private System.Windows.Forms.TabPage TPRemote2;
         private System.Windows.Forms.TabPage TPRemote3;
         private System.Windows.Forms.TabPage TPRemote4;
         private System.Windows.Forms.TabPage TPSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TPSymbolControl;
         private System.Windows.Forms.TabPage TPTemperature;
         private System.Windows.Forms.TabPage TPUserPattern;

@@ -302,8 +302,6 @@ namespace Caldelio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -332,12 +330,19 @@ namespace Caldelio
             this.TPCO2 = new System.Windows.Forms.TabPage();
             this.TPDigital = new System.Windows.Forms.TabPage();
             this.TPModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TPRemote0 = new System.Windows.Forms.TabPage();
             this.TPRemote1 = new System.Windows.Forms.TabPage();
             this.TPRemote2 = new System.Windows.Forms.TabPage();
             this.TPRemote3 = new System.Windows.Forms.TabPage();
             this.TPRemote4 = new System.Windows.Forms.TabPage();
             this.TPSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPSymbolControl = new System.Windows.Forms.TabPage();
             this.TPTemperature = new System.Windows.Forms.TabPage();
             this.TPUserPattern = new System.Windows.Forms.TabPage();
@@ -351,7 +356,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
@@ -377,6 +389,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -522,7 +535,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(6, 30);
+            this.label29.Location = new System.Drawing.Point(6, 54);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 7;
@@ -531,7 +544,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(156, 30);
+            this.label28.Location = new System.Drawing.Point(156, 54);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 8;
@@ -540,7 +553,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(6, 54);
+            this.label27.Location = new System.Drawing.Point(6, 78);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 9;
@@ -549,7 +562,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(156, 54);
+            this.label23.Location = new System.Drawing.Point(156, 78);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 10;
@@ -558,7 +571,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(6, 78);
+            this.label22.Location = new System.Drawing.Point(6, 102);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 11;
@@ -579,7 +592,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(156, 78);
+            this.label37.Location = new System.Drawing.Point(156, 102);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 13;
@@ -588,7 +601,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(6, 102);
+            this.label36.Location = new System.Drawing.Point(6, 126);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 14;
@@ -597,7 +610,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(156, 102);
+            this.label45.Location = new System.Drawing.Point(156, 126);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 15;
@@ -606,7 +619,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(6, 126);
+            this.label44.Location = new System.Drawing.Point(6, 150);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 16;
@@ -635,7 +648,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(156, 126);
+            this.label41.Location = new System.Drawing.Point(156, 150);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 19;
@@ -644,7 +657,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(6, 150);
+            this.label40.Location = new System.Drawing.Point(6, 174);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 20;
@@ -673,7 +686,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(156, 150);
+            this.label47.Location = new System.Drawing.Point(156, 174);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 23;
@@ -682,7 +695,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(6, 174);
+            this.label51.Location = new System.Drawing.Point(6, 198);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 24;
@@ -1125,7 +1138,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(146, 6);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 30);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 68;
@@ -1135,7 +1148,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(286, 6);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 30);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 69;
@@ -1145,7 +1158,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 30);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 54);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 70;
@@ -1155,7 +1168,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(146, 30);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 54);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 71;
@@ -1165,7 +1178,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(286, 30);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 78);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 72;
@@ -1175,7 +1188,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 54);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 73;
@@ -1185,7 +1198,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(146, 54);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 74;
@@ -1195,7 +1208,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(286, 54);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 75;
@@ -1205,7 +1218,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 150);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 76;
@@ -1215,7 +1228,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 77;
@@ -1235,7 +1248,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 174);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 79;
@@ -1245,7 +1258,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 80;
@@ -1255,7 +1268,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 198);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 81;
@@ -1265,7 +1278,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_CO2
             // 
             this.Chb_Settings_ShowMode_CO2.AutoSize = true;
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
             this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_CO2.TabIndex = 82;
@@ -1275,7 +1288,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(216, 222);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 83;
@@ -1284,7 +1297,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(146, 126);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 246);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 84;
@@ -1294,7 +1307,7 @@ namespace Caldelio
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(286, 126);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(146, 246);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 85;
@@ -1304,7 +1317,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(6, 150);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 246);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 86;
@@ -1315,7 +1328,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(146, 150);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 270);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 87;
@@ -1327,7 +1340,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(286, 150);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 88;
@@ -1347,7 +1360,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 174);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 90;
@@ -1357,7 +1370,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(146, 174);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 91;
@@ -1367,7 +1380,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(286, 174);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 92;
@@ -1377,7 +1390,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 198);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 93;
@@ -1387,7 +1400,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 94;
@@ -1397,7 +1410,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 95;
@@ -1407,7 +1420,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 96;
@@ -1417,7 +1430,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 97;
@@ -1427,7 +1440,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 98;
@@ -1437,7 +1450,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 99;
@@ -1447,7 +1460,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 100;
@@ -1457,7 +1470,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 101;
@@ -1467,7 +1480,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 102;
@@ -1477,7 +1490,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 103;
@@ -1487,7 +1500,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 104;
@@ -1497,7 +1510,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 105;
@@ -1507,7 +1520,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 106;
@@ -1517,7 +1530,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 107;
@@ -1526,7 +1539,7 @@ namespace Caldelio
             // 
             // Tb_Settings_LongPushTime
             // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(6, 318);
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(146, 270);
             this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
             this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_LongPushTime.TabIndex = 108;
@@ -1536,7 +1549,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(146, 318);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 270);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 109;
@@ -1544,7 +1557,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(286, 318);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 294);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 110;
@@ -1553,7 +1566,7 @@ namespace Caldelio
             // Chb_Settings_MBReceive_PerPartes
             // 
             this.Chb_Settings_MBReceive_PerPartes.AutoSize = true;
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 342);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(146, 294);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_MBReceive_PerPartes.TabIndex = 111;
@@ -1562,7 +1575,7 @@ namespace Caldelio
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(146, 342);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 318);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_DelayTime.TabIndex = 112;
@@ -1593,7 +1606,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 6);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 115;
@@ -1603,7 +1616,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(146, 6);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 116;
@@ -1613,7 +1626,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(286, 6);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 117;
@@ -1623,7 +1636,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 30);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 118;
@@ -1633,7 +1646,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(146, 30);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 119;
@@ -1643,7 +1656,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(286, 30);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 120;
@@ -1653,7 +1666,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 54);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 121;
@@ -1663,7 +1676,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(146, 54);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 122;
@@ -1673,7 +1686,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(286, 54);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 123;
@@ -1683,7 +1696,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 78);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 124;
@@ -1693,7 +1706,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(146, 78);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 125;
@@ -1703,7 +1716,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(286, 78);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 126;
@@ -1713,7 +1726,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 102);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 127;
@@ -1723,7 +1736,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(146, 102);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 128;
@@ -1733,7 +1746,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(286, 102);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 129;
@@ -1743,7 +1756,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 126);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 130;
@@ -1753,7 +1766,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(146, 126);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 131;
@@ -1763,7 +1776,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(286, 126);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 132;
@@ -1773,7 +1786,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 150);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 6);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 133;
@@ -1783,7 +1796,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(146, 150);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 134;
@@ -1793,7 +1806,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 150);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(146, 6);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 135;
@@ -1803,7 +1816,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 174);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 136;
@@ -1813,7 +1826,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(146, 174);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(286, 6);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 137;
@@ -1823,7 +1836,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(286, 174);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 138;
@@ -1833,7 +1846,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(6, 198);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(6, 30);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 139;
@@ -1843,7 +1856,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(146, 198);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 140;
@@ -1853,7 +1866,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 198);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(146, 30);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 141;
@@ -1863,7 +1876,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 222);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 142;
@@ -1954,7 +1967,7 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
-            this.Cb_Modes_TPG.Location = new System.Drawing.Point(146, 222);
+            this.Cb_Modes_TPG.Location = new System.Drawing.Point(286, 30);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 152;
@@ -1966,7 +1979,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Time
             // 
-            this.Cb_Modes_Time.Location = new System.Drawing.Point(286, 222);
+            this.Cb_Modes_Time.Location = new System.Drawing.Point(6, 54);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 153;
@@ -1978,7 +1991,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 246);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(146, 54);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 154;
@@ -1990,7 +2003,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
-            this.Cb_Modes_Temp.Location = new System.Drawing.Point(146, 246);
+            this.Cb_Modes_Temp.Location = new System.Drawing.Point(286, 54);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 155;
@@ -2002,7 +2015,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Humidity
             // 
-            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(286, 246);
+            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(6, 78);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 156;
@@ -2014,7 +2027,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
-            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(6, 270);
+            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(146, 78);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 157;
@@ -2026,7 +2039,7 @@ namespace Caldelio
             // 
             // Cb_Modes_NightTemp
             // 
-            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(146, 270);
+            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(286, 78);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 158;
@@ -2038,7 +2051,7 @@ namespace Caldelio
             // 
             // Cb_Modes_OutsideTemp
             // 
-            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(286, 270);
+            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(6, 102);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 159;
@@ -2050,7 +2063,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DHWTemp
             // 
-            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(6, 294);
+            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(146, 102);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 160;
@@ -2062,7 +2075,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(146, 294);
+            this.CbModesFan.Location = new System.Drawing.Point(286, 102);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 161;
@@ -2074,7 +2087,7 @@ namespace Caldelio
             // 
             // Cb_Modes_HeatingCurve
             // 
-            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(286, 294);
+            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 126);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 162;
@@ -2086,7 +2099,7 @@ namespace Caldelio
             // 
             // CbModesPresencemode
             // 
-            this.CbModesPresencemode.Location = new System.Drawing.Point(6, 318);
+            this.CbModesPresencemode.Location = new System.Drawing.Point(146, 126);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 163;
@@ -2098,7 +2111,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(146, 318);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(286, 126);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 164;
@@ -2110,7 +2123,7 @@ namespace Caldelio
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(286, 318);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 150);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 165;
@@ -2120,7 +2133,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 342);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(146, 150);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 166;
@@ -2132,7 +2145,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(146, 342);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(286, 150);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 167;
@@ -2144,7 +2157,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(286, 342);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(6, 174);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote2.TabIndex = 168;
@@ -2156,7 +2169,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(6, 366);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(146, 174);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote3.TabIndex = 169;
@@ -2168,7 +2181,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(146, 366);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(286, 174);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote4.TabIndex = 170;
@@ -2181,7 +2194,7 @@ namespace Caldelio
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.AutoSize = true;
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(286, 366);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 198);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceComfort.TabIndex = 171;
@@ -2191,7 +2204,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(6, 390);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(216, 198);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 172;
@@ -2201,7 +2214,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(146, 390);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 222);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 173;
@@ -2211,7 +2224,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(286, 390);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 222);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 174;
@@ -2221,7 +2234,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 414);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 246);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 175;
@@ -2231,7 +2244,7 @@ namespace Caldelio
             // ChbModesPresenceVacation
             // 
             this.ChbModesPresenceVacation.AutoSize = true;
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(146, 414);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(216, 246);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 176;
@@ -2241,7 +2254,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(286, 414);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 270);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 177;
@@ -2251,7 +2264,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 438);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 270);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 178;
@@ -2261,7 +2274,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayManual
             // 
             this.ChB_Modes_DayNight_DayManual.AutoSize = true;
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(146, 438);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 294);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 179;
@@ -2271,7 +2284,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(286, 438);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(216, 294);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 180;
@@ -2281,7 +2294,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 462);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 318);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 181;
@@ -2291,7 +2304,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(146, 462);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(216, 318);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 182;
@@ -2301,7 +2314,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Holiday
             // 
             this.ChB_Modes_DayNight_Holiday.AutoSize = true;
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(286, 462);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 342);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 183;
@@ -2311,7 +2324,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 486);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 184;
@@ -2321,7 +2334,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 486);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(216, 342);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 185;
@@ -2331,7 +2344,7 @@ namespace Caldelio
             // ChbModesFanOff
             // 
             this.ChbModesFanOff.AutoSize = true;
-            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 486);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(6, 366);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 186;
@@ -2341,7 +2354,7 @@ namespace Caldelio
             // ChbModesFanMan1
             // 
             this.ChbModesFanMan1.AutoSize = true;
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 510);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(146, 366);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 187;
@@ -2351,7 +2364,7 @@ namespace Caldelio
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.AutoSize = true;
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(146, 510);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(286, 366);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 188;
@@ -2361,7 +2374,7 @@ namespace Caldelio
             // ChbModesFanMan3
             // 
             this.ChbModesFanMan3.AutoSize = true;
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(286, 510);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(6, 390);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 189;
@@ -2371,7 +2384,7 @@ namespace Caldelio
             // ChbModesHeatCoolOff
             // 
             this.ChbModesHeatCoolOff.AutoSize = true;
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(6, 534);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 390);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 190;
@@ -2381,7 +2394,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(146, 534);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(6, 414);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 191;
@@ -2391,7 +2404,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(286, 534);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(216, 414);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 192;
@@ -2401,7 +2414,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 558);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 438);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 193;
@@ -2411,7 +2424,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(146, 558);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(216, 438);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 194;
@@ -2421,7 +2434,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(286, 558);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 195;
@@ -2431,7 +2444,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(6, 582);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 196;
@@ -2441,7 +2454,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(146, 582);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 197;
@@ -2451,7 +2464,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(286, 582);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 198;
@@ -2460,21 +2473,21 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(156, 174);
+            this.PictureInit.Location = new System.Drawing.Point(156, 198);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 199;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(6, 198);
+            this.PictureWriteLock.Location = new System.Drawing.Point(6, 222);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 200;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 198);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 222);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(24, 24);
             this.PictureEepromWrite.TabIndex = 201;
@@ -2489,7 +2502,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(6, 222);
+            this.BtDI2.Location = new System.Drawing.Point(6, 246);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(135, 23);
             this.BtDI2.TabIndex = 203;
@@ -2528,10 +2541,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TPRemote4);
             this.tabControl1.Controls.Add(this.TPCO2);
             this.tabControl1.Controls.Add(this.Backlight);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(440, 400);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 206;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2570,14 +2583,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 222);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(156, 246);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 211;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 246);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(6, 270);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 212;
@@ -2612,14 +2625,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(156, 246);
+            this.TbInitialization.Location = new System.Drawing.Point(156, 270);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 217;
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(6, 270);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 294);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 218;
@@ -2681,7 +2694,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(156, 270);
+            this.LbModul.Location = new System.Drawing.Point(156, 294);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 224;
@@ -2689,7 +2702,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 294);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 318);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 225;
@@ -2697,7 +2710,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(156, 294);
+            this.PbMinSize.Location = new System.Drawing.Point(156, 318);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 226;
@@ -2705,7 +2718,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 318);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 342);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 227;
@@ -2713,7 +2726,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 462);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 228;
@@ -2926,7 +2939,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(286, 342);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 318);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 251;
@@ -2940,7 +2953,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(6, 366);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 318);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 252;
@@ -2952,14 +2965,14 @@ namespace Caldelio
             // 
             // PictureSerialNumber
             // 
-            this.PictureSerialNumber.Location = new System.Drawing.Point(156, 318);
+            this.PictureSerialNumber.Location = new System.Drawing.Point(156, 342);
             this.PictureSerialNumber.Name = "PictureSerialNumber";
             this.PictureSerialNumber.Size = new System.Drawing.Size(24, 24);
             this.PictureSerialNumber.TabIndex = 253;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 342);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 366);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 254;
@@ -2967,7 +2980,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(156, 342);
+            this.LbFirmware.Location = new System.Drawing.Point(156, 366);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 255;
@@ -2975,7 +2988,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 366);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 390);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 256;
@@ -2990,42 +3003,42 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(156, 366);
+            this.Panel_DO1.Location = new System.Drawing.Point(156, 390);
             this.Panel_DO1.Name = "Panel_DO1";
-            this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO1.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO1.TabIndex = 258;
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(6, 390);
+            this.Panel_DO2.Location = new System.Drawing.Point(6, 414);
             this.Panel_DO2.Name = "Panel_DO2";
-            this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO2.TabIndex = 259;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(156, 390);
+            this.Panel_DO3.Location = new System.Drawing.Point(156, 414);
             this.Panel_DO3.Name = "Panel_DO3";
-            this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO3.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO3.TabIndex = 260;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(6, 126);
             this.Panel_DI1.Name = "Panel_DI1";
-            this.Panel_DI1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI1.Size = new System.Drawing.Size(135, 22);
             this.Panel_DI1.TabIndex = 261;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(6, 414);
+            this.Panel_DI2.Location = new System.Drawing.Point(6, 438);
             this.Panel_DI2.Name = "Panel_DI2";
-            this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DI2.TabIndex = 262;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(146, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(6, 342);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 263;
@@ -3035,12 +3048,12 @@ namespace Caldelio
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(146, 126);
             this.Panel_PushButton.Name = "Panel_PushButton";
-            this.Panel_PushButton.Size = new System.Drawing.Size(150, 24);
+            this.Panel_PushButton.Size = new System.Drawing.Size(135, 22);
             this.Panel_PushButton.TabIndex = 264;
             // 
             // GboxDO
             // 
-            this.GboxDO.Location = new System.Drawing.Point(156, 414);
+            this.GboxDO.Location = new System.Drawing.Point(156, 438);
             this.GboxDO.Name = "GboxDO";
             this.GboxDO.Size = new System.Drawing.Size(135, 22);
             this.GboxDO.TabIndex = 265;
@@ -3048,7 +3061,7 @@ namespace Caldelio
             // 
             // GboxDI
             // 
-            this.GboxDI.Location = new System.Drawing.Point(6, 438);
+            this.GboxDI.Location = new System.Drawing.Point(6, 462);
             this.GboxDI.Name = "GboxDI";
             this.GboxDI.Size = new System.Drawing.Size(135, 22);
             this.GboxDI.TabIndex = 266;
@@ -3056,14 +3069,14 @@ namespace Caldelio
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(156, 438);
+            this.TbAddress.Location = new System.Drawing.Point(156, 462);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 267;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(6, 462);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 486);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 268;
@@ -3075,7 +3088,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(156, 462);
+            this.LbBaudrate.Location = new System.Drawing.Point(156, 486);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 269;
@@ -3083,7 +3096,7 @@ namespace Caldelio
             // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 486);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 510);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtWriteAllToEeprom.TabIndex = 270;
@@ -3091,7 +3104,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 486);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 510);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 271;
@@ -3099,7 +3112,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 510);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 534);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 272;
@@ -3107,32 +3120,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 510);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 534);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 273;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 274;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 275;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
-            // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 534);
+            this.display_V22.Location = new System.Drawing.Point(6, 558);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 276;
@@ -3140,7 +3137,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 602);
+            this.display_V21.Location = new System.Drawing.Point(6, 626);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 277;
@@ -3148,7 +3145,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 462);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 278;
@@ -3157,7 +3154,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 462);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 279;
@@ -3166,7 +3163,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 487);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 280;
@@ -3175,7 +3172,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 487);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 281;
@@ -3184,7 +3181,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 487);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 282;
@@ -3193,7 +3190,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 512);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 283;
@@ -3202,7 +3199,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(146, 512);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 284;
@@ -3211,7 +3208,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 512);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 285;
@@ -3220,7 +3217,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 537);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 286;
@@ -3229,7 +3226,7 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 537);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 287;
@@ -3342,25 +3339,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
@@ -3381,6 +3359,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Time);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3389,6 +3369,43 @@ namespace Caldelio
             this.TPSettings.TabIndex = 293;
             this.TPSettings.Text = "Settings";
             this.TPSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 370);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 306;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 565);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 307;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TPModes
             // 
@@ -3403,10 +3420,6 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
             this.TPModes.Controls.Add(this.BtModesPresenceReset);
             this.TPModes.Controls.Add(this.CbModesHeatCool);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
@@ -3417,7 +3430,6 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChbModesFanMan1);
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
@@ -3450,34 +3462,16 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
             this.TPModes.Controls.Add(this.Cb_Modes_Time);
             this.TPModes.Controls.Add(this.Cb_Modes_TPG);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
             this.TPModes.Controls.Add(this.CbModesUserPatern4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
             this.TPModes.Controls.Add(this.CbModesUserPatern3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3486,6 +3480,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 294;
             this.TPModes.Text = "Modes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 562);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 308;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 661);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 309;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 832);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 310;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 931);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 311;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1030);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 312;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -3555,7 +3622,6 @@ namespace Caldelio
             // 
             // TPRemote2
             // 
-            this.TPRemote2.Controls.Add(this.TbRemote2Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Value);
             this.TPRemote2.Controls.Add(this.display_Remote2);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
@@ -3592,7 +3658,6 @@ namespace Caldelio
             // 
             // TPRemote4
             // 
-            this.TPRemote4.Controls.Add(this.TbRemote4Min);
             this.TPRemote4.Controls.Add(this.display_Remote4);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_SetPlace);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_ShowPlace);
@@ -3751,7 +3816,21 @@ namespace Caldelio
             this.TPHumidity.ResumeLayout(false);
             this.TPDigital.ResumeLayout(false);
             this.TPSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPRemote0.ResumeLayout(false);
@@ -4013,8 +4092,6 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -4043,12 +4120,19 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TPCO2;
         private System.Windows.Forms.TabPage TPDigital;
         private System.Windows.Forms.TabPage TPModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TPRemote0;
         private System.Windows.Forms.TabPage TPRemote1;
         private System.Windows.Forms.TabPage TPRemote2;
         private System.Windows.Forms.TabPage TPRemote3;
         private System.Windows.Forms.TabPage TPRemote4;
         private System.Windows.Forms.TabPage TPSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TPSymbolControl;
         private System.Windows.Forms.TabPage TPTemperature;
         private System.Windows.Forms.TabPage TPUserPattern;

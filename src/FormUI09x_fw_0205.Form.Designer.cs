@@ -294,8 +294,6 @@ namespace Caldelio
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -322,12 +320,19 @@ namespace Caldelio
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.TPCO2 = new System.Windows.Forms.TabPage();
             this.TPModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TPRemote0 = new System.Windows.Forms.TabPage();
             this.TPRemote1 = new System.Windows.Forms.TabPage();
             this.TPRemote2 = new System.Windows.Forms.TabPage();
             this.TPRemote3 = new System.Windows.Forms.TabPage();
             this.TPRemote4 = new System.Windows.Forms.TabPage();
             this.TPSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TPSymbolControl = new System.Windows.Forms.TabPage();
             this.TPTemperature = new System.Windows.Forms.TabPage();
             this.TPUserPattern = new System.Windows.Forms.TabPage();
@@ -341,7 +346,14 @@ namespace Caldelio
             this.TPHumidity.SuspendLayout();
             this.TPDigital.SuspendLayout();
             this.TPSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TPModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TPSymbolControl.SuspendLayout();
             this.TPUserPattern.SuspendLayout();
             this.TPRemote0.SuspendLayout();
@@ -1443,7 +1455,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Temperature
             // 
             this.Chb_Settings_ShowMode_Temperature.AutoSize = true;
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(286, 6);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 30);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 99;
@@ -1453,7 +1465,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 30);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 54);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 100;
@@ -1463,7 +1475,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(146, 30);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 54);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 101;
@@ -1473,7 +1485,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(286, 30);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 78);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 102;
@@ -1483,7 +1495,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(6, 54);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 78);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 103;
@@ -1493,7 +1505,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(146, 54);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 104;
@@ -1503,7 +1515,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(286, 54);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 105;
@@ -1513,7 +1525,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 106;
@@ -1523,7 +1535,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 107;
@@ -1533,7 +1545,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 174);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 108;
@@ -1543,7 +1555,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 109;
@@ -1553,7 +1565,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 198);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 110;
@@ -1563,7 +1575,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 111;
@@ -1573,7 +1585,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 222);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 112;
@@ -1583,7 +1595,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_CO2
             // 
             this.Chb_Settings_ShowMode_CO2.AutoSize = true;
-            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(146, 126);
+            this.Chb_Settings_ShowMode_CO2.Location = new System.Drawing.Point(6, 246);
             this.Chb_Settings_ShowMode_CO2.Name = "Chb_Settings_ShowMode_CO2";
             this.Chb_Settings_ShowMode_CO2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_CO2.TabIndex = 113;
@@ -1593,7 +1605,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(286, 126);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(216, 246);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 114;
@@ -1602,7 +1614,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 150);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 270);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 115;
@@ -1612,7 +1624,7 @@ namespace Caldelio
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(146, 150);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(146, 270);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 116;
@@ -1622,7 +1634,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 150);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 270);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 117;
@@ -1633,7 +1645,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 174);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 294);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 118;
@@ -1645,7 +1657,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(146, 174);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 119;
@@ -1655,7 +1667,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(286, 174);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 120;
@@ -1665,7 +1677,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 198);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 121;
@@ -1675,7 +1687,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 122;
@@ -1685,7 +1697,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 123;
@@ -1695,7 +1707,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 124;
@@ -1705,7 +1717,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 125;
@@ -1715,7 +1727,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 126;
@@ -1725,7 +1737,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 127;
@@ -1735,7 +1747,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 128;
@@ -1745,7 +1757,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 129;
@@ -1755,7 +1767,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 130;
@@ -1765,7 +1777,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 131;
@@ -1775,7 +1787,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 132;
@@ -1785,7 +1797,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 133;
@@ -1795,7 +1807,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 134;
@@ -1805,7 +1817,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 135;
@@ -1815,7 +1827,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 318);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 136;
@@ -1825,7 +1837,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(146, 318);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 137;
@@ -1834,7 +1846,7 @@ namespace Caldelio
             // 
             // Tb_Settings_LongPushTime
             // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(286, 318);
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(146, 294);
             this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
             this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_LongPushTime.TabIndex = 138;
@@ -1844,7 +1856,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 342);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 294);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 139;
@@ -1852,7 +1864,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(146, 342);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 318);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 140;
@@ -1861,7 +1873,7 @@ namespace Caldelio
             // Chb_Settings_MBReceive_PerPartes
             // 
             this.Chb_Settings_MBReceive_PerPartes.AutoSize = true;
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(286, 342);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(146, 318);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_MBReceive_PerPartes.TabIndex = 141;
@@ -1870,7 +1882,7 @@ namespace Caldelio
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 366);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 342);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_DelayTime.TabIndex = 142;
@@ -1924,7 +1936,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(146, 30);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(216, 30);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 147;
@@ -1934,7 +1946,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(286, 30);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 54);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 148;
@@ -1944,7 +1956,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(6, 54);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 54);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 149;
@@ -1954,7 +1966,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(146, 54);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 78);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 150;
@@ -1964,7 +1976,7 @@ namespace Caldelio
             // ChbModesPresenceVacation
             // 
             this.ChbModesPresenceVacation.AutoSize = true;
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(286, 54);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(216, 78);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 151;
@@ -1974,7 +1986,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 78);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 102);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 152;
@@ -1984,7 +1996,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 78);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 153;
@@ -1994,7 +2006,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 78);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 102);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 154;
@@ -2004,7 +2016,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 102);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 155;
@@ -2014,7 +2026,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayManual
             // 
             this.ChB_Modes_DayNight_DayManual.AutoSize = true;
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(146, 102);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 126);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 156;
@@ -2024,7 +2036,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(286, 102);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 157;
@@ -2034,7 +2046,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 126);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(216, 126);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 158;
@@ -2044,7 +2056,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(146, 126);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 159;
@@ -2054,7 +2066,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(286, 126);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 150);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 160;
@@ -2064,7 +2076,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 150);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 161;
@@ -2074,7 +2086,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(146, 150);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(216, 150);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 162;
@@ -2084,7 +2096,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(286, 150);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 163;
@@ -2104,7 +2116,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(146, 174);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 165;
@@ -2114,7 +2126,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(286, 174);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(216, 174);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 166;
@@ -2174,7 +2186,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(286, 222);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(6, 246);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 172;
@@ -2184,7 +2196,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 246);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(216, 246);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 173;
@@ -2194,7 +2206,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(146, 246);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 270);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 174;
@@ -2204,7 +2216,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(286, 246);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(216, 270);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 175;
@@ -2214,7 +2226,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 270);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 176;
@@ -2224,7 +2236,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(146, 270);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 177;
@@ -2234,7 +2246,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(286, 270);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 178;
@@ -2244,7 +2256,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 294);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 179;
@@ -2254,7 +2266,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(146, 294);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 180;
@@ -2264,7 +2276,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(286, 294);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 181;
@@ -2274,7 +2286,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 318);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 182;
@@ -2284,7 +2296,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(146, 318);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 183;
@@ -2294,7 +2306,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(286, 318);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 184;
@@ -2304,7 +2316,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(6, 342);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 185;
@@ -2314,7 +2326,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(146, 342);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 186;
@@ -2324,7 +2336,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(286, 342);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 187;
@@ -2334,7 +2346,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 366);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 188;
@@ -2344,7 +2356,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(146, 366);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 189;
@@ -2353,7 +2365,7 @@ namespace Caldelio
             // 
             // Cb_Modes_TPG
             // 
-            this.Cb_Modes_TPG.Location = new System.Drawing.Point(286, 366);
+            this.Cb_Modes_TPG.Location = new System.Drawing.Point(6, 294);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_TPG.TabIndex = 190;
@@ -2365,7 +2377,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(6, 390);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 191;
@@ -2375,7 +2387,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(146, 390);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 192;
@@ -2385,7 +2397,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(286, 390);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(146, 294);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 193;
@@ -2395,7 +2407,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 414);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 194;
@@ -2405,7 +2417,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(146, 414);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 294);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 195;
@@ -2415,7 +2427,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(286, 414);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 196;
@@ -2425,7 +2437,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 438);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 318);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 197;
@@ -2435,7 +2447,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(146, 438);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 198;
@@ -2445,7 +2457,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(286, 438);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(146, 318);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 199;
@@ -2455,7 +2467,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(6, 462);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 200;
@@ -2465,7 +2477,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(146, 462);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 318);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 201;
@@ -2474,7 +2486,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Time
             // 
-            this.Cb_Modes_Time.Location = new System.Drawing.Point(286, 462);
+            this.Cb_Modes_Time.Location = new System.Drawing.Point(6, 342);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Time.TabIndex = 202;
@@ -2486,7 +2498,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 486);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 203;
@@ -2495,7 +2507,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(146, 486);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(146, 342);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 204;
@@ -2551,7 +2563,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
-            this.Cb_Modes_Temp.Location = new System.Drawing.Point(286, 486);
+            this.Cb_Modes_Temp.Location = new System.Drawing.Point(286, 342);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 210;
@@ -2600,7 +2612,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Humidity
             // 
-            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(6, 510);
+            this.Cb_Modes_Humidity.Location = new System.Drawing.Point(6, 366);
             this.Cb_Modes_Humidity.Name = "Cb_Modes_Humidity";
             this.Cb_Modes_Humidity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Humidity.TabIndex = 215;
@@ -2611,7 +2623,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
-            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(146, 510);
+            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(146, 366);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DayTemp.TabIndex = 216;
@@ -2622,7 +2634,7 @@ namespace Caldelio
             // 
             // Cb_Modes_NightTemp
             // 
-            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(286, 510);
+            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(286, 366);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_NightTemp.TabIndex = 217;
@@ -2633,7 +2645,7 @@ namespace Caldelio
             // 
             // Cb_Modes_OutsideTemp
             // 
-            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(6, 534);
+            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(6, 390);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_OutsideTemp.TabIndex = 218;
@@ -2644,7 +2656,7 @@ namespace Caldelio
             // 
             // Cb_Modes_DHWTemp
             // 
-            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(146, 534);
+            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(146, 390);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_DHWTemp.TabIndex = 219;
@@ -2655,7 +2667,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(286, 534);
+            this.CbModesFan.Location = new System.Drawing.Point(286, 390);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 220;
@@ -2667,7 +2679,7 @@ namespace Caldelio
             // 
             // Cb_Modes_HeatingCurve
             // 
-            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 558);
+            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 414);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_HeatingCurve.TabIndex = 221;
@@ -2678,7 +2690,7 @@ namespace Caldelio
             // 
             // CbModesPresencemode
             // 
-            this.CbModesPresencemode.Location = new System.Drawing.Point(146, 558);
+            this.CbModesPresencemode.Location = new System.Drawing.Point(146, 414);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(121, 21);
             this.CbModesPresencemode.TabIndex = 222;
@@ -2690,7 +2702,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(286, 558);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(286, 414);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 223;
@@ -2702,7 +2714,7 @@ namespace Caldelio
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 582);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 438);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 224;
@@ -2712,7 +2724,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(146, 582);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(146, 438);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote0.TabIndex = 225;
@@ -2723,7 +2735,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(286, 582);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(286, 438);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Remote1.TabIndex = 226;
@@ -2785,7 +2797,6 @@ namespace Caldelio
             this.BTRelay1.TabIndex = 233;
             this.BTRelay1.Text = "BTRelay1";
             this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click_1);
-            this.BTRelay1.Click += new System.EventHandler(this.BTRelay1_Click);
             // 
             // tabControl1
             // 
@@ -2842,7 +2853,6 @@ namespace Caldelio
             this.BtRelay2.TabIndex = 238;
             this.BtRelay2.Text = "BtRelay2";
             this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click_1);
-            this.BtRelay2.Click += new System.EventHandler(this.BtRelay2_Click);
             // 
             // TbTimeSetTemp
             // 
@@ -2965,7 +2975,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 462);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 253;
@@ -3017,40 +3027,40 @@ namespace Caldelio
             // 
             this.Panel_DO1.Location = new System.Drawing.Point(156, 390);
             this.Panel_DO1.Name = "Panel_DO1";
-            this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO1.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO1.TabIndex = 259;
             // 
             // Panel_DO2
             // 
             this.Panel_DO2.Location = new System.Drawing.Point(6, 414);
             this.Panel_DO2.Name = "Panel_DO2";
-            this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO2.TabIndex = 260;
             // 
             // Panel_DO3
             // 
             this.Panel_DO3.Location = new System.Drawing.Point(156, 414);
             this.Panel_DO3.Name = "Panel_DO3";
-            this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO3.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO3.TabIndex = 261;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(146, 126);
             this.Panel_DI1.Name = "Panel_DI1";
-            this.Panel_DI1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI1.Size = new System.Drawing.Size(135, 22);
             this.Panel_DI1.TabIndex = 262;
             // 
             // Panel_DI2
             // 
             this.Panel_DI2.Location = new System.Drawing.Point(6, 438);
             this.Panel_DI2.Name = "Panel_DI2";
-            this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DI2.TabIndex = 263;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(146, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(146, 342);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 264;
@@ -3060,7 +3070,7 @@ namespace Caldelio
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(286, 126);
             this.Panel_PushButton.Name = "Panel_PushButton";
-            this.Panel_PushButton.Size = new System.Drawing.Size(150, 24);
+            this.Panel_PushButton.Size = new System.Drawing.Size(135, 22);
             this.Panel_PushButton.TabIndex = 265;
             // 
             // GboxDO
@@ -3083,7 +3093,7 @@ namespace Caldelio
             // 
             this.PanelLatchPUSH.Location = new System.Drawing.Point(6, 150);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
-            this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchPUSH.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchPUSH.TabIndex = 268;
             // 
             // TbAddress
@@ -3128,7 +3138,6 @@ namespace Caldelio
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(135, 23);
             this.Bt_Digital_DI2Clear.TabIndex = 273;
             this.Bt_Digital_DI2Clear.Text = "Bt_Digital_DI2Clear";
-            this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click);
             this.Bt_Digital_DI2Clear.Click += new System.EventHandler(this.Bt_Digital_DI2Clear_Click_1);
             // 
             // pictureBox2
@@ -3155,22 +3164,6 @@ namespace Caldelio
             this.BtInitialization.TabIndex = 276;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
-            // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 277;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(6, 54);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 278;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             // 
             // display_V22
             // 
@@ -3208,7 +3201,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 462);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 283;
@@ -3217,7 +3210,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 462);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 284;
@@ -3226,7 +3219,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 487);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 285;
@@ -3235,7 +3228,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 487);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 286;
@@ -3244,7 +3237,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 487);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 287;
@@ -3253,7 +3246,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 512);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 288;
@@ -3262,7 +3255,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(146, 512);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 289;
@@ -3271,7 +3264,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 512);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 290;
@@ -3280,7 +3273,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 537);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 291;
@@ -3289,7 +3282,7 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 537);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 292;
@@ -3385,25 +3378,6 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TPSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
             this.TPSettings.Controls.Add(this.Tb_Settings_LongPushTime);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TPSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TPSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
             this.TPSettings.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
             this.TPSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
@@ -3426,6 +3400,8 @@ namespace Caldelio
             this.TPSettings.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
             this.TPSettings.Controls.Add(this.Cb_Settings_SerialPort_Parity);
+            this.TPSettings.Controls.Add(this.GbQuickEditMode);
+            this.TPSettings.Controls.Add(this.GbInstantEdit);
             this.TPSettings.Location = new System.Drawing.Point(4, 22);
             this.TPSettings.Name = "TPSettings";
             this.TPSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3434,6 +3410,43 @@ namespace Caldelio
             this.TPSettings.TabIndex = 296;
             this.TPSettings.Text = "Settings";
             this.TPSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 370);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 309;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 565);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 310;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TPModes
             // 
@@ -3462,34 +3475,13 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_Humidity);
             this.TPModes.Controls.Add(this.Cb_Modes_Temp);
             this.TPModes.Controls.Add(this.CbModesUserPaternEnable);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet5);
             this.TPModes.Controls.Add(this.Cb_Modes_Time);
             this.TPModes.Controls.Add(this.CbModesUserPatern5);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet4);
             this.TPModes.Controls.Add(this.CbModesUserPatern4);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet3);
             this.TPModes.Controls.Add(this.CbModesUserPatern3);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet2);
             this.TPModes.Controls.Add(this.CbModesUserPatern2);
-            this.TPModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TPModes.Controls.Add(this.CbModesUserPatern1);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
             this.TPModes.Controls.Add(this.Cb_Modes_TPG);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TPModes.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TPModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TPModes.Controls.Add(this.RbModesFanSetOff);
-            this.TPModes.Controls.Add(this.RbModesFanSetAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetVacation);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetAuto);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TPModes.Controls.Add(this.RbModesPresenceSetComfort);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolFanonly);
             this.TPModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
@@ -3500,19 +3492,12 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.ChbModesFanMan1);
             this.TPModes.Controls.Add(this.ChbModesFanOff);
             this.TPModes.Controls.Add(this.ChbModesFanAuto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Off);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Off);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_NightManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
-            this.TPModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
             this.TPModes.Controls.Add(this.ChbModesPresenceVacation);
             this.TPModes.Controls.Add(this.ChbModesPresenceAuto);
@@ -3523,6 +3508,11 @@ namespace Caldelio
             this.TPModes.Controls.Add(this.Cb_Modes_Remote4);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote3);
             this.TPModes.Controls.Add(this.Cb_Modes_Remote2);
+            this.TPModes.Controls.Add(this.GbModesPresence);
+            this.TPModes.Controls.Add(this.GbModesDayNight);
+            this.TPModes.Controls.Add(this.GbModesHeatCool);
+            this.TPModes.Controls.Add(this.GbModesFan);
+            this.TPModes.Controls.Add(this.GbModesUserPatern);
             this.TPModes.Location = new System.Drawing.Point(4, 22);
             this.TPModes.Name = "TPModes";
             this.TPModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3531,6 +3521,79 @@ namespace Caldelio
             this.TPModes.TabIndex = 297;
             this.TPModes.Text = "Modes";
             this.TPModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 562);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 311;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 661);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 312;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 832);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 313;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 931);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 314;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1030);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 315;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TPSymbolControl
             // 
@@ -3600,7 +3663,6 @@ namespace Caldelio
             // 
             // TPRemote2
             // 
-            this.TPRemote2.Controls.Add(this.TbRemote2Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Step);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Max);
             this.TPRemote2.Controls.Add(this.Tb_Rem2_Min);
@@ -3637,7 +3699,6 @@ namespace Caldelio
             // 
             // TPRemote4
             // 
-            this.TPRemote4.Controls.Add(this.TbRemote4Min);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Step);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Max);
             this.TPRemote4.Controls.Add(this.Tb_Rem4_Min);
@@ -3796,7 +3857,21 @@ namespace Caldelio
             this.TPHumidity.ResumeLayout(false);
             this.TPDigital.ResumeLayout(false);
             this.TPSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TPModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TPSymbolControl.ResumeLayout(false);
             this.TPUserPattern.ResumeLayout(false);
             this.TPRemote0.ResumeLayout(false);
@@ -4064,8 +4139,6 @@ namespace Caldelio
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -4092,12 +4165,19 @@ namespace Caldelio
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabPage TPCO2;
         private System.Windows.Forms.TabPage TPModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TPRemote0;
         private System.Windows.Forms.TabPage TPRemote1;
         private System.Windows.Forms.TabPage TPRemote2;
         private System.Windows.Forms.TabPage TPRemote3;
         private System.Windows.Forms.TabPage TPRemote4;
         private System.Windows.Forms.TabPage TPSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TPSymbolControl;
         private System.Windows.Forms.TabPage TPTemperature;
         private System.Windows.Forms.TabPage TPUserPattern;

@@ -39,6 +39,10 @@ namespace Caldelio
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.writeAllToEepromToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSettingFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.SuspendLayout();
@@ -164,44 +168,72 @@ namespace Caldelio
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.closeInitializationToolStripMenuItem,
-            this.initializationToolStripMenuItem,
-            this.closeToolStripMenuItem,
-            this.graphToolStripMenuItem,
-            this.writeAllToEepromToolStripMenuItem});
+            this.mainToolStripMenuItem,
+            this.toolsToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 14;
             this.menuStrip1.Text = "menuStrip1";
             // 
+            // mainToolStripMenuItem
+            // 
+            this.mainToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.writeAllToEepromToolStripMenuItem,
+            this.closeToolStripMenuItem});
+            this.mainToolStripMenuItem.Name = "mainToolStripMenuItem";
+            this.mainToolStripMenuItem.Text = "Main";
+            // 
+            // writeAllToEepromToolStripMenuItem
+            // 
+            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
+            this.writeAllToEepromToolStripMenuItem.Text = "Write all to eeprom";
+            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // toolsToolStripMenuItem
+            // 
+            this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.graphToolStripMenuItem,
+            this.createRegisterFileToolStripMenuItem,
+            this.openSettingFileToolStripMenuItem,
+            this.closeInitializationToolStripMenuItem,
+            this.initializationToolStripMenuItem});
+            this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+            this.toolsToolStripMenuItem.Text = "Tools";
+            // 
+            // graphToolStripMenuItem
+            // 
+            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
+            this.graphToolStripMenuItem.Text = "Chart";
+            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
+            // 
+            // createRegisterFileToolStripMenuItem
+            // 
+            this.createRegisterFileToolStripMenuItem.Name = "createRegisterFileToolStripMenuItem";
+            this.createRegisterFileToolStripMenuItem.Text = "Create register list";
+            this.createRegisterFileToolStripMenuItem.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
+            // 
+            // openSettingFileToolStripMenuItem
+            // 
+            this.openSettingFileToolStripMenuItem.Name = "openSettingFileToolStripMenuItem";
+            this.openSettingFileToolStripMenuItem.Text = "Open register list";
+            this.openSettingFileToolStripMenuItem.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
+            // 
             // closeInitializationToolStripMenuItem
             // 
             this.closeInitializationToolStripMenuItem.Name = "closeInitializationToolStripMenuItem";
-            this.closeInitializationToolStripMenuItem.Text = "closeInitializationToolStripMenuItem";
+            this.closeInitializationToolStripMenuItem.Text = "Close initialization";
             this.closeInitializationToolStripMenuItem.Click += new System.EventHandler(this.closeInitializationToolStripMenuItem_Click);
             // 
             // initializationToolStripMenuItem
             // 
             this.initializationToolStripMenuItem.Name = "initializationToolStripMenuItem";
-            this.initializationToolStripMenuItem.Text = "initializationToolStripMenuItem";
+            this.initializationToolStripMenuItem.Text = "Open initialization";
             this.initializationToolStripMenuItem.Click += new System.EventHandler(this.initializationToolStripMenuItem_Click);
-            // 
-            // closeToolStripMenuItem
-            // 
-            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Text = "closeToolStripMenuItem";
-            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
-            // 
-            // graphToolStripMenuItem
-            // 
-            this.graphToolStripMenuItem.Name = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Text = "graphToolStripMenuItem";
-            this.graphToolStripMenuItem.Click += new System.EventHandler(this.graphToolStripMenuItem_Click);
-            // 
-            // writeAllToEepromToolStripMenuItem
-            // 
-            this.writeAllToEepromToolStripMenuItem.Name = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Text = "writeAllToEepromToolStripMenuItem";
-            this.writeAllToEepromToolStripMenuItem.Click += new System.EventHandler(this.writeAllToEepromToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 
@@ -216,8 +248,6 @@ namespace Caldelio
             // 
             this.toolStripStatusSTATUS.Name = "toolStripStatusSTATUS";
             this.toolStripStatusSTATUS.Text = "toolStripStatusSTATUS";
-            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.createRegisterFileToolStripMenuItem_Click);
-            this.toolStripStatusSTATUS.Click += new System.EventHandler(this.openSettingFileToolStripMenuItem_Click);
             // 
             // ReadingTimer
             // 
@@ -285,6 +315,10 @@ namespace Caldelio
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem writeAllToEepromToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSettingFileToolStripMenuItem;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
     }

@@ -343,7 +343,14 @@ namespace Caldelio
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.tabPage5 = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
@@ -365,7 +372,14 @@ namespace Caldelio
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
             this.tabPage4.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.tabPage5.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.tabPage8.SuspendLayout();
@@ -396,7 +410,7 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(12, 36);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 470);
+            this.tabControl1.Size = new System.Drawing.Size(640, 350);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -417,24 +431,32 @@ namespace Caldelio
             this.tabPage1.Controls.Add(this.label29);
             this.tabPage1.Controls.Add(this.label44);
             this.tabPage1.Controls.Add(this.label45);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_SetRH);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_MinRH);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_MaxRH);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_CorrRH);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_DecShowPlace);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_DecSetPlaces);
-            this.tabPage1.Controls.Add(this.Tb_Humidity_Step1);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_Corr);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_DecSetPlace);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_DecShowPlace);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDHWTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDHWTemp_Min);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetDayTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetNightTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetOutsideTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Max);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTemp);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTemp_Max);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_SetTemp_Min);
+            this.tabPage1.Controls.Add(this.Tb_Temperature_Step);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1.Size = new System.Drawing.Size(812, 444);
+            this.tabPage1.AutoScroll = true;
+            this.tabPage1.Size = new System.Drawing.Size(632, 324);
             this.tabPage1.TabIndex = 1;
             this.tabPage1.Text = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
             this.tabPage2.Controls.Add(this.PictureInit);
             this.tabPage2.Controls.Add(this.PictureWriteLock);
             this.tabPage2.Controls.Add(this.TbTPO);
@@ -451,47 +473,53 @@ namespace Caldelio
             this.tabPage2.Controls.Add(this.BTRelay1);
             this.tabPage2.Controls.Add(this.BtRelay2);
             this.tabPage2.Controls.Add(this.BtRelay3);
-            this.tabPage2.Controls.Add(this.Tb_SB_ActualPosition);
             this.tabPage2.Controls.Add(this.TbTimeSetTemp);
             this.tabPage2.Controls.Add(this.TbTimeActualTemp);
             this.tabPage2.Controls.Add(this.TbTimeSetRH);
             this.tabPage2.Controls.Add(this.TbTimeActualRH);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_CorrRH);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_DecSetPlaces);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_DecShowPlace);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_MaxRH);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_MinRH);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_SetRH);
+            this.tabPage2.Controls.Add(this.Tb_Humidity_Step1);
             this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(812, 444);
+            this.tabPage2.AutoScroll = true;
+            this.tabPage2.Size = new System.Drawing.Size(632, 324);
             this.tabPage2.TabIndex = 2;
             this.tabPage2.Text = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.Chb_SB_ManualControl);
             this.tabPage3.Controls.Add(this.TbTime);
-            this.tabPage3.Controls.Add(this.Tb_SB_PositionCommand);
             this.tabPage3.Controls.Add(this.TbDay);
             this.tabPage3.Controls.Add(this.TbDate);
             this.tabPage3.Controls.Add(this.ChbSynchronizePCTime);
             this.tabPage3.Controls.Add(this.TbSynchronizeSeconds);
             this.tabPage3.Controls.Add(this.TbSynchronizeMinute);
             this.tabPage3.Controls.Add(this.TbSynchronizeHour);
-            this.tabPage3.Controls.Add(this.Rb_SB_None);
-            this.tabPage3.Controls.Add(this.Rb_SB_Up);
             this.tabPage3.Controls.Add(this.TbSynchronizeDaynumber);
             this.tabPage3.Controls.Add(this.TbSynchronizeMonth);
             this.tabPage3.Controls.Add(this.TbSynchronizeYear);
             this.tabPage3.Controls.Add(this.CbSynchronizeDay);
-            this.tabPage3.Controls.Add(this.Rb_SB_Down);
             this.tabPage3.Controls.Add(this.BtSynchronize);
-            this.tabPage3.Controls.Add(this.Tb_SB_RotationTime);
-            this.tabPage3.Controls.Add(this.Tb_SB_WholePositionTime);
-            this.tabPage3.Controls.Add(this.Tb_SB_SwitchShortTime);
-            this.tabPage3.Controls.Add(this.Tb_SB_MoveShortTime);
-            this.tabPage3.Controls.Add(this.Tb_SB_WaitingTimeUpDown);
+            this.tabPage3.Controls.Add(this.Cb_Digital_DO1_OfflineAction);
+            this.tabPage3.Controls.Add(this.Cb_Digital_DO1_StartAction);
+            this.tabPage3.Controls.Add(this.Cb_Digital_DO2_OfflineAction);
+            this.tabPage3.Controls.Add(this.Cb_Digital_DO2_StartAction);
+            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage3.Controls.Add(this.Cb_Digital_LatchStatePUSHEnabled);
+            this.tabPage3.Controls.Add(this.Cb_Digital_WaitTime);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(812, 444);
+            this.tabPage3.AutoScroll = true;
+            this.tabPage3.Size = new System.Drawing.Size(632, 324);
             this.tabPage3.TabIndex = 3;
             this.tabPage3.Text = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -500,19 +528,10 @@ namespace Caldelio
             // 
             this.tabPage4.Controls.Add(this.TbInitialization);
             this.tabPage4.Controls.Add(this.CbBaudrate);
-            this.tabPage4.Controls.Add(this.Tb_Rem2_Max);
-            this.tabPage4.Controls.Add(this.Tb_Rem4_Min);
-            this.tabPage4.Controls.Add(this.Cb_Digital_DO1_OfflineAction);
             this.tabPage4.Controls.Add(this.Cb_Settings_SerialPort_Parity);
             this.tabPage4.Controls.Add(this.Cb_Settings_SerialPort__StopBits);
             this.tabPage4.Controls.Add(this.Tb_Settings_ShowTime);
-            this.tabPage4.Controls.Add(this.Cb_Digital_DO2_OfflineAction);
             this.tabPage4.Controls.Add(this.Tb_Settings_EditReturnTime);
-            this.tabPage4.Controls.Add(this.Cb_Digital_DO1_StartAction);
-            this.tabPage4.Controls.Add(this.Cb_Digital_DO2_StartAction);
-            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.tabPage4.Controls.Add(this.Cb_Digital_WaitTime);
-            this.tabPage4.Controls.Add(this.Cb_Digital_LatchStatePUSHEnabled);
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Temperature);
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Humidity);
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Time);
@@ -520,59 +539,208 @@ namespace Caldelio
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_NightTemp);
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_OutsideTemp);
             this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_DHWTemp);
+            this.tabPage4.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
+            this.tabPage4.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
+            this.tabPage4.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
+            this.tabPage4.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
+            this.tabPage4.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
+            this.tabPage4.Controls.Add(this.Chb_Settings_ShowMode_TPO);
+            this.tabPage4.Controls.Add(this.Chb_Settings_WriteProtect_Enable);
+            this.tabPage4.Controls.Add(this.Tb_Settings_DelayTime);
+            this.tabPage4.Controls.Add(this.Tb_Settings_LongPushTime);
+            this.tabPage4.Controls.Add(this.GbQuickEditMode);
+            this.tabPage4.Controls.Add(this.GbInstantEdit);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(812, 444);
+            this.tabPage4.AutoScroll = true;
+            this.tabPage4.Size = new System.Drawing.Size(632, 324);
             this.tabPage4.TabIndex = 4;
             this.tabPage4.Text = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 214);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(624, 73);
+            this.GbQuickEditMode.TabIndex = 318;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 293);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(624, 99);
+            this.GbInstantEdit.TabIndex = 319;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
+            // 
             // tabPage5
             // 
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_HeatingCurve);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_Remote0);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_Remote1);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_Remote2);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_Remote3);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_Remote4);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_TPO);
-            this.tabPage5.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
-            this.tabPage5.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
-            this.tabPage5.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_SetPlace);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_ShowPlace);
-            this.tabPage5.Controls.Add(this.Tb_Rem4_Value);
-            this.tabPage5.Controls.Add(this.Tb_Rem2_ShowPlace);
-            this.tabPage5.Controls.Add(this.Tb_Rem2_SetPlace);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_Value);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_Step);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_Min);
-            this.tabPage5.Controls.Add(this.Tb_Rem3_Max);
-            this.tabPage5.Controls.Add(this.Tb_Rem4_Step);
-            this.tabPage5.Controls.Add(this.Tb_Rem4_Max);
-            this.tabPage5.Controls.Add(this.Tb_Rem4_ShowPlace);
+            this.tabPage5.Controls.Add(this.CbModesDaynightmode);
+            this.tabPage5.Controls.Add(this.CbModesFan);
+            this.tabPage5.Controls.Add(this.CbModesHeatcoolmode);
+            this.tabPage5.Controls.Add(this.CbModesPresencemode);
+            this.tabPage5.Controls.Add(this.CbModesUserPatern1);
+            this.tabPage5.Controls.Add(this.CbModesUserPatern2);
+            this.tabPage5.Controls.Add(this.CbModesUserPatern3);
+            this.tabPage5.Controls.Add(this.CbModesUserPatern4);
+            this.tabPage5.Controls.Add(this.CbModesUserPatern5);
+            this.tabPage5.Controls.Add(this.CbModesUserPaternEnable);
+            this.tabPage5.Controls.Add(this.Cb_Modes_DHWTemp);
+            this.tabPage5.Controls.Add(this.Cb_Modes_DayTemp);
+            this.tabPage5.Controls.Add(this.Cb_Modes_HeatingCurve);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Humidity);
+            this.tabPage5.Controls.Add(this.Cb_Modes_NightTemp);
+            this.tabPage5.Controls.Add(this.Cb_Modes_OutsideTemp);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Remote0);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Remote1);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Remote2);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Remote3);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Remote4);
+            this.tabPage5.Controls.Add(this.Cb_Modes_TPG);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Temp);
+            this.tabPage5.Controls.Add(this.Cb_Modes_Time);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_Automode);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_DayManual);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_Holiday);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_NightManual);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
+            this.tabPage5.Controls.Add(this.ChB_Modes_DayNight_Off);
+            this.tabPage5.Controls.Add(this.ChbModesFanAuto);
+            this.tabPage5.Controls.Add(this.ChbModesFanMan1);
+            this.tabPage5.Controls.Add(this.ChbModesFanMan2);
+            this.tabPage5.Controls.Add(this.ChbModesFanMan3);
+            this.tabPage5.Controls.Add(this.ChbModesFanOff);
+            this.tabPage5.Controls.Add(this.ChbModesHeatCoolAuto);
+            this.tabPage5.Controls.Add(this.ChbModesHeatCoolCoolonly);
+            this.tabPage5.Controls.Add(this.ChbModesHeatCoolFanonly);
+            this.tabPage5.Controls.Add(this.ChbModesHeatCoolHeatonly);
+            this.tabPage5.Controls.Add(this.ChbModesHeatCoolOff);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceAuto);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceComfort);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceOff);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceParty);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceStandby);
+            this.tabPage5.Controls.Add(this.ChbModesPresenceVacation);
+            this.tabPage5.Controls.Add(this.GbModesPresence);
+            this.tabPage5.Controls.Add(this.GbModesDayNight);
+            this.tabPage5.Controls.Add(this.GbModesHeatCool);
+            this.tabPage5.Controls.Add(this.GbModesFan);
+            this.tabPage5.Controls.Add(this.GbModesUserPatern);
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage5.Size = new System.Drawing.Size(812, 444);
+            this.tabPage5.AutoScroll = true;
+            this.tabPage5.Size = new System.Drawing.Size(632, 324);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "tabPage5";
             this.tabPage5.UseVisualStyleBackColor = true;
             // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 318);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(624, 73);
+            this.GbModesPresence.TabIndex = 320;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 397);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(624, 73);
+            this.GbModesDayNight.TabIndex = 321;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 476);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(624, 73);
+            this.GbModesHeatCool.TabIndex = 322;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 555);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(624, 73);
+            this.GbModesFan.TabIndex = 323;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 634);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(624, 73);
+            this.GbModesUserPatern.TabIndex = 324;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
+            // 
             // tabPage6
             // 
-            this.tabPage6.Controls.Add(this.Tb_Rem4_SetPlace);
-            this.tabPage6.Controls.Add(this.display_V2_UserPattern1);
-            this.tabPage6.Controls.Add(this.display_V2_UserPattern2);
-            this.tabPage6.Controls.Add(this.display_V2_UserPattern3);
-            this.tabPage6.Controls.Add(this.display_V2_UserPattern4);
-            this.tabPage6.Controls.Add(this.display_V2_UserPattern5);
-            this.tabPage6.Controls.Add(this.Rb_TPG_Off);
-            this.tabPage6.Controls.Add(this.Tb_TPG_MinTime);
-            this.tabPage6.Controls.Add(this.Tb_TPG_MaxTime);
-            this.tabPage6.Controls.Add(this.Tb_TPG_TimeStep);
-            this.tabPage6.Controls.Add(this.Tb_TPG_TimeDecPlaces);
             this.tabPage6.Controls.Add(this.GbInitialization);
             this.tabPage6.Controls.Add(this.TbFirmwareHex);
             this.tabPage6.Controls.Add(this.LbFirmware);
@@ -584,10 +752,13 @@ namespace Caldelio
             this.tabPage6.Controls.Add(this.Panel_PushButton);
             this.tabPage6.Controls.Add(this.PanelLatchPUSH);
             this.tabPage6.Controls.Add(this.GbKnobSettings);
+            this.tabPage6.Controls.Add(this.Display_Display);
+            this.tabPage6.Controls.Add(this.Display_Remote);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage6.Size = new System.Drawing.Size(812, 444);
+            this.tabPage6.AutoScroll = true;
+            this.tabPage6.Size = new System.Drawing.Size(632, 324);
             this.tabPage6.TabIndex = 6;
             this.tabPage6.Text = "tabPage6";
             this.tabPage6.UseVisualStyleBackColor = true;
@@ -616,227 +787,154 @@ namespace Caldelio
             this.tabPage7.Controls.Add(this.Panel_Baudrate);
             this.tabPage7.Controls.Add(this.TbAddress);
             this.tabPage7.Controls.Add(this.CbNewAddress);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_Max);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_Min);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_SetPlace);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_ShowPlace);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_Step);
+            this.tabPage7.Controls.Add(this.Tb_Rem0_Value);
+            this.tabPage7.Controls.Add(this.display_Remote0);
             this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage7.Size = new System.Drawing.Size(812, 444);
+            this.tabPage7.AutoScroll = true;
+            this.tabPage7.Size = new System.Drawing.Size(632, 324);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "tabPage7";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
             // tabPage8
             // 
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetDayTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_SetNightTemp);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_DecShowPlace);
-            this.tabPage8.Controls.Add(this.Tb_Temperature_DecSetPlace);
-            this.tabPage8.Controls.Add(this.Rb_TPG_Presence);
-            this.tabPage8.Controls.Add(this.Rb_TPG_DayNight);
-            this.tabPage8.Controls.Add(this.Rb_TPG_Analog);
-            this.tabPage8.Controls.Add(this.TPG_Step_Minutes);
             this.tabPage8.Controls.Add(this.display_Remote1);
-            this.tabPage8.Controls.Add(this.display_Remote2);
-            this.tabPage8.Controls.Add(this.display_Remote3);
-            this.tabPage8.Controls.Add(this.display_Remote4);
-            this.tabPage8.Controls.Add(this.Tb_Rem0_Value);
-            this.tabPage8.Controls.Add(this.display_Remote0);
-            this.tabPage8.Controls.Add(this.Tb_Rem0_Min);
-            this.tabPage8.Controls.Add(this.Tb_Rem0_Max);
-            this.tabPage8.Controls.Add(this.Tb_Rem0_Step);
-            this.tabPage8.Controls.Add(this.Cb_Modes_TPG);
-            this.tabPage8.Controls.Add(this.Cb_Modes_Time);
-            this.tabPage8.Controls.Add(this.CbModesUserPaternEnable);
-            this.tabPage8.Controls.Add(this.Cb_Modes_Temp);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_Max);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_Min);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_SetPlace);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_ShowPlace);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_Step);
+            this.tabPage8.Controls.Add(this.Tb_Rem1_Value);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage8.Size = new System.Drawing.Size(812, 444);
+            this.tabPage8.AutoScroll = true;
+            this.tabPage8.Size = new System.Drawing.Size(632, 324);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "tabPage8";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
             // tabPage9
             // 
-            this.tabPage9.Controls.Add(this.Cb_Modes_Humidity);
-            this.tabPage9.Controls.Add(this.Cb_Modes_DayTemp);
-            this.tabPage9.Controls.Add(this.Cb_Modes_NightTemp);
-            this.tabPage9.Controls.Add(this.Cb_Modes_OutsideTemp);
-            this.tabPage9.Controls.Add(this.Cb_Modes_DHWTemp);
-            this.tabPage9.Controls.Add(this.CbModesFan);
-            this.tabPage9.Controls.Add(this.Cb_Modes_HeatingCurve);
-            this.tabPage9.Controls.Add(this.CbModesPresencemode);
-            this.tabPage9.Controls.Add(this.CbModesDaynightmode);
-            this.tabPage9.Controls.Add(this.CbModesHeatcoolmode);
-            this.tabPage9.Controls.Add(this.Cb_Modes_Remote0);
-            this.tabPage9.Controls.Add(this.Cb_Modes_Remote1);
-            this.tabPage9.Controls.Add(this.Cb_Modes_Remote2);
-            this.tabPage9.Controls.Add(this.Cb_Modes_Remote3);
-            this.tabPage9.Controls.Add(this.Cb_Modes_Remote4);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceComfort);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceStandby);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceOff);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceParty);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceAuto);
-            this.tabPage9.Controls.Add(this.ChbModesPresenceVacation);
-            this.tabPage9.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_Max);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_Min);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_SetPlace);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_ShowPlace);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_Step);
+            this.tabPage9.Controls.Add(this.Tb_Rem2_Value);
+            this.tabPage9.Controls.Add(this.display_Remote2);
             this.tabPage9.Location = new System.Drawing.Point(4, 22);
             this.tabPage9.Name = "tabPage9";
             this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage9.Size = new System.Drawing.Size(812, 444);
+            this.tabPage9.AutoScroll = true;
+            this.tabPage9.Size = new System.Drawing.Size(632, 324);
             this.tabPage9.TabIndex = 9;
             this.tabPage9.Text = "tabPage9";
             this.tabPage9.UseVisualStyleBackColor = true;
             // 
             // tabPage10
             // 
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_DayManual);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_NightManual);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_Off);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_Automode);
-            this.tabPage10.Controls.Add(this.Rb_Modes_DayNight_Holiday);
-            this.tabPage10.Controls.Add(this.ChB_Modes_DayNight_Holiday);
-            this.tabPage10.Controls.Add(this.ChbModesFanAuto);
-            this.tabPage10.Controls.Add(this.ChbModesFanOff);
-            this.tabPage10.Controls.Add(this.ChbModesFanMan1);
-            this.tabPage10.Controls.Add(this.ChbModesFanMan2);
-            this.tabPage10.Controls.Add(this.ChbModesFanMan3);
-            this.tabPage10.Controls.Add(this.ChbModesHeatCoolOff);
-            this.tabPage10.Controls.Add(this.ChbModesHeatCoolHeatonly);
-            this.tabPage10.Controls.Add(this.ChbModesHeatCoolCoolonly);
-            this.tabPage10.Controls.Add(this.ChbModesHeatCoolFanonly);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_Max);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_Min);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_SetPlace);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_ShowPlace);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_Step);
+            this.tabPage10.Controls.Add(this.Tb_Rem3_Value);
+            this.tabPage10.Controls.Add(this.display_Remote3);
             this.tabPage10.Location = new System.Drawing.Point(4, 22);
             this.tabPage10.Name = "tabPage10";
             this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage10.Size = new System.Drawing.Size(812, 444);
+            this.tabPage10.AutoScroll = true;
+            this.tabPage10.Size = new System.Drawing.Size(632, 324);
             this.tabPage10.TabIndex = 10;
             this.tabPage10.Text = "tabPage10";
             this.tabPage10.UseVisualStyleBackColor = true;
             // 
             // tabPage11
             // 
-            this.tabPage11.Controls.Add(this.ChbModesHeatCoolAuto);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetComfort);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetStandby);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetOff);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetParty);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetAuto);
-            this.tabPage11.Controls.Add(this.RbModesPresenceSetVacation);
-            this.tabPage11.Controls.Add(this.RbModesFanSetAuto);
-            this.tabPage11.Controls.Add(this.RbModesFanSetOff);
-            this.tabPage11.Controls.Add(this.RbModesFanSetMan1);
-            this.tabPage11.Controls.Add(this.RbModesFanSetMan2);
-            this.tabPage11.Controls.Add(this.RbModesFanSetMan3);
-            this.tabPage11.Controls.Add(this.RbModesHeatCoolSetOff);
-            this.tabPage11.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.tabPage11.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.tabPage11.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.tabPage11.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.tabPage11.Controls.Add(this.CbModesUserPatern1);
-            this.tabPage11.Controls.Add(this.RbModesUserPaternSet1);
-            this.tabPage11.Controls.Add(this.CbModesUserPatern2);
-            this.tabPage11.Controls.Add(this.RbModesUserPaternSet2);
-            this.tabPage11.Controls.Add(this.CbModesUserPatern3);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_Max);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_Min);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_SetPlace);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_ShowPlace);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_Step);
+            this.tabPage11.Controls.Add(this.Tb_Rem4_Value);
+            this.tabPage11.Controls.Add(this.display_Remote4);
             this.tabPage11.Location = new System.Drawing.Point(4, 22);
             this.tabPage11.Name = "tabPage11";
             this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage11.Size = new System.Drawing.Size(812, 444);
+            this.tabPage11.AutoScroll = true;
+            this.tabPage11.Size = new System.Drawing.Size(632, 324);
             this.tabPage11.TabIndex = 11;
             this.tabPage11.Text = "tabPage11";
             this.tabPage11.UseVisualStyleBackColor = true;
             // 
             // tabPage12
             // 
-            this.tabPage12.Controls.Add(this.RbModesUserPaternSet3);
-            this.tabPage12.Controls.Add(this.CbModesUserPatern4);
-            this.tabPage12.Controls.Add(this.RbModesUserPaternSet4);
-            this.tabPage12.Controls.Add(this.CbModesUserPatern5);
-            this.tabPage12.Controls.Add(this.RbModesUserPaternSet5);
-            this.tabPage12.Controls.Add(this.Display_Display);
-            this.tabPage12.Controls.Add(this.Display_Remote);
-            this.tabPage12.Controls.Add(this.Cb_Settings_MBReceive_AnswerDelay);
-            this.tabPage12.Controls.Add(this.Cb_Settings_MBReceive_Timeout);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_None);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.tabPage12.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.tabPage12.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.tabPage12.Controls.Add(this.Rb_TPG_Analog);
+            this.tabPage12.Controls.Add(this.Rb_TPG_DayNight);
+            this.tabPage12.Controls.Add(this.Rb_TPG_Presence);
+            this.tabPage12.Controls.Add(this.TPG_Step_Minutes);
+            this.tabPage12.Controls.Add(this.Tb_TPG_MaxTime);
+            this.tabPage12.Controls.Add(this.Tb_TPG_MinTime);
+            this.tabPage12.Controls.Add(this.Tb_TPG_TimeDecPlaces);
+            this.tabPage12.Controls.Add(this.Tb_TPG_TimeStep);
+            this.tabPage12.Controls.Add(this.Rb_TPG_Off);
             this.tabPage12.Location = new System.Drawing.Point(4, 22);
             this.tabPage12.Name = "tabPage12";
             this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage12.Size = new System.Drawing.Size(812, 444);
+            this.tabPage12.AutoScroll = true;
+            this.tabPage12.Size = new System.Drawing.Size(632, 324);
             this.tabPage12.TabIndex = 12;
             this.tabPage12.Text = "tabPage12";
             this.tabPage12.UseVisualStyleBackColor = true;
             // 
             // tabPage13
             // 
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.tabPage13.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.tabPage13.Controls.Add(this.Tb_Settings_LongPushTime);
-            this.tabPage13.Controls.Add(this.Chb_Settings_MBReceive_PerPartes);
-            this.tabPage13.Controls.Add(this.Chb_Settings_WriteProtect_Enable);
-            this.tabPage13.Controls.Add(this.Tb_Settings_DelayTime);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetDHWTemp);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetOutsideTemp);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetTemp_Min);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetTemp_Max);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetDHWTemp_Min);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetDHWTemp_Max);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Max);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_SetOutsideTemp_Min);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_Step);
-            this.tabPage13.Controls.Add(this.Tb_Temperature_Corr);
-            this.tabPage13.Controls.Add(this.Tb_Rem1_Value);
-            this.tabPage13.Controls.Add(this.Tb_Rem2_Value);
+            this.tabPage13.Controls.Add(this.display_V2_UserPattern1);
+            this.tabPage13.Controls.Add(this.display_V2_UserPattern2);
+            this.tabPage13.Controls.Add(this.display_V2_UserPattern3);
+            this.tabPage13.Controls.Add(this.display_V2_UserPattern4);
+            this.tabPage13.Controls.Add(this.display_V2_UserPattern5);
             this.tabPage13.Location = new System.Drawing.Point(4, 22);
             this.tabPage13.Name = "tabPage13";
             this.tabPage13.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage13.Size = new System.Drawing.Size(812, 444);
+            this.tabPage13.AutoScroll = true;
+            this.tabPage13.Size = new System.Drawing.Size(632, 324);
             this.tabPage13.TabIndex = 13;
             this.tabPage13.Text = "tabPage13";
             this.tabPage13.UseVisualStyleBackColor = true;
             // 
             // tabPage14
             // 
-            this.tabPage14.Controls.Add(this.Tb_Rem0_SetPlace);
-            this.tabPage14.Controls.Add(this.Tb_Rem0_ShowPlace);
-            this.tabPage14.Controls.Add(this.Tb_Rem1_SetPlace);
-            this.tabPage14.Controls.Add(this.Tb_Rem1_ShowPlace);
-            this.tabPage14.Controls.Add(this.Tb_Rem1_Step);
-            this.tabPage14.Controls.Add(this.Tb_Rem1_Max);
-            this.tabPage14.Controls.Add(this.Tb_Rem1_Min);
-            this.tabPage14.Controls.Add(this.Tb_Rem2_Step);
-            this.tabPage14.Controls.Add(this.Tb_Rem2_Min);
             this.tabPage14.Controls.Add(this.Bt_Digital_LatchDI1Clear);
             this.tabPage14.Controls.Add(this.Bt_Digital_DI2Clear);
             this.tabPage14.Controls.Add(this.Bt_Digital_PUSHClear);
             this.tabPage14.Controls.Add(this.pictureBox2);
             this.tabPage14.Controls.Add(this.pictureBox1);
             this.tabPage14.Controls.Add(this.BtInitialization);
+            this.tabPage14.Controls.Add(this.Chb_SB_ManualControl);
+            this.tabPage14.Controls.Add(this.Rb_SB_Down);
+            this.tabPage14.Controls.Add(this.Rb_SB_None);
+            this.tabPage14.Controls.Add(this.Rb_SB_Up);
+            this.tabPage14.Controls.Add(this.Tb_SB_ActualPosition);
+            this.tabPage14.Controls.Add(this.Tb_SB_MoveShortTime);
+            this.tabPage14.Controls.Add(this.Tb_SB_PositionCommand);
+            this.tabPage14.Controls.Add(this.Tb_SB_RotationTime);
+            this.tabPage14.Controls.Add(this.Tb_SB_SwitchShortTime);
+            this.tabPage14.Controls.Add(this.Tb_SB_WaitingTimeUpDown);
+            this.tabPage14.Controls.Add(this.Tb_SB_WholePositionTime);
             this.tabPage14.Location = new System.Drawing.Point(4, 22);
             this.tabPage14.Name = "tabPage14";
             this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage14.Size = new System.Drawing.Size(812, 444);
+            this.tabPage14.AutoScroll = true;
+            this.tabPage14.Size = new System.Drawing.Size(632, 324);
             this.tabPage14.TabIndex = 14;
             this.tabPage14.Text = "tabPage14";
             this.tabPage14.UseVisualStyleBackColor = true;
@@ -853,7 +951,7 @@ namespace Caldelio
             // 
             // Cb_Temperature_OperationMode
             // 
-            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Temperature_OperationMode.Location = new System.Drawing.Point(318, 6);
             this.Cb_Temperature_OperationMode.Name = "Cb_Temperature_OperationMode";
             this.Cb_Temperature_OperationMode.Size = new System.Drawing.Size(150, 20);
             this.Cb_Temperature_OperationMode.TabIndex = 16;
@@ -861,7 +959,7 @@ namespace Caldelio
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(326, 6);
+            this.label22.Location = new System.Drawing.Point(6, 32);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(150, 20);
             this.label22.TabIndex = 17;
@@ -870,7 +968,7 @@ namespace Caldelio
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(486, 6);
+            this.label23.Location = new System.Drawing.Point(318, 32);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(150, 20);
             this.label23.TabIndex = 18;
@@ -879,7 +977,7 @@ namespace Caldelio
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(646, 6);
+            this.label27.Location = new System.Drawing.Point(6, 58);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(150, 20);
             this.label27.TabIndex = 19;
@@ -888,7 +986,7 @@ namespace Caldelio
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(6, 32);
+            this.label36.Location = new System.Drawing.Point(318, 58);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(150, 20);
             this.label36.TabIndex = 20;
@@ -897,7 +995,7 @@ namespace Caldelio
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(166, 32);
+            this.label37.Location = new System.Drawing.Point(474, 58);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(150, 20);
             this.label37.TabIndex = 21;
@@ -906,7 +1004,7 @@ namespace Caldelio
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(326, 32);
+            this.label47.Location = new System.Drawing.Point(6, 84);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(150, 20);
             this.label47.TabIndex = 22;
@@ -915,7 +1013,7 @@ namespace Caldelio
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(486, 32);
+            this.label51.Location = new System.Drawing.Point(162, 84);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(150, 20);
             this.label51.TabIndex = 23;
@@ -924,7 +1022,7 @@ namespace Caldelio
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(646, 32);
+            this.label28.Location = new System.Drawing.Point(318, 84);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(150, 20);
             this.label28.TabIndex = 24;
@@ -933,7 +1031,7 @@ namespace Caldelio
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(6, 58);
+            this.label40.Location = new System.Drawing.Point(474, 84);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(150, 20);
             this.label40.TabIndex = 25;
@@ -942,7 +1040,7 @@ namespace Caldelio
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(166, 58);
+            this.label41.Location = new System.Drawing.Point(162, 110);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(150, 20);
             this.label41.TabIndex = 26;
@@ -951,7 +1049,7 @@ namespace Caldelio
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(326, 58);
+            this.label29.Location = new System.Drawing.Point(474, 110);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(150, 20);
             this.label29.TabIndex = 27;
@@ -960,7 +1058,7 @@ namespace Caldelio
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(486, 58);
+            this.label44.Location = new System.Drawing.Point(162, 136);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(150, 20);
             this.label44.TabIndex = 28;
@@ -969,7 +1067,7 @@ namespace Caldelio
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(646, 58);
+            this.label45.Location = new System.Drawing.Point(474, 136);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(150, 20);
             this.label45.TabIndex = 29;
@@ -978,7 +1076,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_SetRH
             // 
-            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Humidity_SetRH.Location = new System.Drawing.Point(474, 84);
             this.Tb_Humidity_SetRH.Name = "Tb_Humidity_SetRH";
             this.Tb_Humidity_SetRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_SetRH.TabIndex = 30;
@@ -988,7 +1086,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_MinRH
             // 
-            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Humidity_MinRH.Location = new System.Drawing.Point(162, 110);
             this.Tb_Humidity_MinRH.Name = "Tb_Humidity_MinRH";
             this.Tb_Humidity_MinRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_MinRH.TabIndex = 31;
@@ -998,7 +1096,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_MaxRH
             // 
-            this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Humidity_MaxRH.Location = new System.Drawing.Point(318, 110);
             this.Tb_Humidity_MaxRH.Name = "Tb_Humidity_MaxRH";
             this.Tb_Humidity_MaxRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_MaxRH.TabIndex = 32;
@@ -1008,7 +1106,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_CorrRH
             // 
-            this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Humidity_CorrRH.Location = new System.Drawing.Point(6, 136);
             this.Tb_Humidity_CorrRH.Name = "Tb_Humidity_CorrRH";
             this.Tb_Humidity_CorrRH.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_CorrRH.TabIndex = 33;
@@ -1018,7 +1116,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_DecShowPlace
             // 
-            this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Humidity_DecShowPlace.Location = new System.Drawing.Point(318, 136);
             this.Tb_Humidity_DecShowPlace.Name = "Tb_Humidity_DecShowPlace";
             this.Tb_Humidity_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_DecShowPlace.TabIndex = 34;
@@ -1028,7 +1126,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_DecSetPlaces
             // 
-            this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Humidity_DecSetPlaces.Location = new System.Drawing.Point(6, 162);
             this.Tb_Humidity_DecSetPlaces.Name = "Tb_Humidity_DecSetPlaces";
             this.Tb_Humidity_DecSetPlaces.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_DecSetPlaces.TabIndex = 35;
@@ -1038,7 +1136,7 @@ namespace Caldelio
             // 
             // Tb_Humidity_Step1
             // 
-            this.Tb_Humidity_Step1.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Humidity_Step1.Location = new System.Drawing.Point(318, 162);
             this.Tb_Humidity_Step1.Name = "Tb_Humidity_Step1";
             this.Tb_Humidity_Step1.Size = new System.Drawing.Size(150, 20);
             this.Tb_Humidity_Step1.TabIndex = 36;
@@ -1056,28 +1154,28 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(166, 6);
+            this.PictureInit.Location = new System.Drawing.Point(6, 6);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(150, 20);
             this.PictureInit.TabIndex = 38;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(326, 6);
+            this.PictureWriteLock.Location = new System.Drawing.Point(162, 6);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(150, 20);
             this.PictureWriteLock.TabIndex = 39;
             // 
             // TbTPO
             // 
-            this.TbTPO.Location = new System.Drawing.Point(486, 6);
+            this.TbTPO.Location = new System.Drawing.Point(318, 6);
             this.TbTPO.Name = "TbTPO";
             this.TbTPO.Size = new System.Drawing.Size(150, 20);
             this.TbTPO.TabIndex = 40;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(646, 6);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(474, 6);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(150, 20);
             this.PictureEepromWrite.TabIndex = 41;
@@ -1093,7 +1191,7 @@ namespace Caldelio
             // 
             // LbDI2Count
             // 
-            this.LbDI2Count.Location = new System.Drawing.Point(166, 32);
+            this.LbDI2Count.Location = new System.Drawing.Point(162, 32);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(150, 20);
             this.LbDI2Count.TabIndex = 43;
@@ -1102,7 +1200,7 @@ namespace Caldelio
             // 
             // LbPushCount
             // 
-            this.LbPushCount.Location = new System.Drawing.Point(326, 32);
+            this.LbPushCount.Location = new System.Drawing.Point(318, 32);
             this.LbPushCount.Name = "LbPushCount";
             this.LbPushCount.Size = new System.Drawing.Size(150, 20);
             this.LbPushCount.TabIndex = 44;
@@ -1111,7 +1209,7 @@ namespace Caldelio
             // 
             // BtDI1
             // 
-            this.BtDI1.Location = new System.Drawing.Point(486, 32);
+            this.BtDI1.Location = new System.Drawing.Point(474, 32);
             this.BtDI1.Name = "BtDI1";
             this.BtDI1.Size = new System.Drawing.Size(150, 20);
             this.BtDI1.TabIndex = 45;
@@ -1119,7 +1217,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(646, 32);
+            this.BtDI2.Location = new System.Drawing.Point(6, 58);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(150, 20);
             this.BtDI2.TabIndex = 46;
@@ -1127,7 +1225,7 @@ namespace Caldelio
             // 
             // BtPush
             // 
-            this.BtPush.Location = new System.Drawing.Point(6, 58);
+            this.BtPush.Location = new System.Drawing.Point(162, 58);
             this.BtPush.Name = "BtPush";
             this.BtPush.Size = new System.Drawing.Size(150, 20);
             this.BtPush.TabIndex = 47;
@@ -1135,7 +1233,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(166, 58);
+            this.BtLatchDI1.Location = new System.Drawing.Point(318, 58);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI1.TabIndex = 48;
@@ -1143,7 +1241,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(326, 58);
+            this.BtLatchDI2.Location = new System.Drawing.Point(474, 58);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(150, 20);
             this.BtLatchDI2.TabIndex = 49;
@@ -1151,7 +1249,7 @@ namespace Caldelio
             // 
             // BtLatchPush
             // 
-            this.BtLatchPush.Location = new System.Drawing.Point(486, 58);
+            this.BtLatchPush.Location = new System.Drawing.Point(6, 84);
             this.BtLatchPush.Name = "BtLatchPush";
             this.BtLatchPush.Size = new System.Drawing.Size(150, 20);
             this.BtLatchPush.TabIndex = 50;
@@ -1159,7 +1257,7 @@ namespace Caldelio
             // 
             // BTRelay1
             // 
-            this.BTRelay1.Location = new System.Drawing.Point(646, 58);
+            this.BTRelay1.Location = new System.Drawing.Point(162, 84);
             this.BTRelay1.Name = "BTRelay1";
             this.BTRelay1.Size = new System.Drawing.Size(150, 20);
             this.BTRelay1.TabIndex = 51;
@@ -1167,7 +1265,7 @@ namespace Caldelio
             // 
             // BtRelay2
             // 
-            this.BtRelay2.Location = new System.Drawing.Point(6, 84);
+            this.BtRelay2.Location = new System.Drawing.Point(318, 84);
             this.BtRelay2.Name = "BtRelay2";
             this.BtRelay2.Size = new System.Drawing.Size(150, 20);
             this.BtRelay2.TabIndex = 52;
@@ -1175,7 +1273,7 @@ namespace Caldelio
             // 
             // BtRelay3
             // 
-            this.BtRelay3.Location = new System.Drawing.Point(166, 84);
+            this.BtRelay3.Location = new System.Drawing.Point(6, 110);
             this.BtRelay3.Name = "BtRelay3";
             this.BtRelay3.Size = new System.Drawing.Size(150, 20);
             this.BtRelay3.TabIndex = 53;
@@ -1183,35 +1281,35 @@ namespace Caldelio
             // 
             // Tb_SB_ActualPosition
             // 
-            this.Tb_SB_ActualPosition.Location = new System.Drawing.Point(326, 84);
+            this.Tb_SB_ActualPosition.Location = new System.Drawing.Point(474, 58);
             this.Tb_SB_ActualPosition.Name = "Tb_SB_ActualPosition";
             this.Tb_SB_ActualPosition.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_ActualPosition.TabIndex = 54;
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(486, 84);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(474, 110);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(150, 20);
             this.TbTimeSetTemp.TabIndex = 55;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(646, 84);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(162, 136);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(150, 20);
             this.TbTimeActualTemp.TabIndex = 56;
             // 
             // TbTimeSetRH
             // 
-            this.TbTimeSetRH.Location = new System.Drawing.Point(6, 110);
+            this.TbTimeSetRH.Location = new System.Drawing.Point(474, 136);
             this.TbTimeSetRH.Name = "TbTimeSetRH";
             this.TbTimeSetRH.Size = new System.Drawing.Size(150, 20);
             this.TbTimeSetRH.TabIndex = 57;
             // 
             // TbTimeActualRH
             // 
-            this.TbTimeActualRH.Location = new System.Drawing.Point(166, 110);
+            this.TbTimeActualRH.Location = new System.Drawing.Point(162, 162);
             this.TbTimeActualRH.Name = "TbTimeActualRH";
             this.TbTimeActualRH.Size = new System.Drawing.Size(150, 20);
             this.TbTimeActualRH.TabIndex = 58;
@@ -1226,35 +1324,35 @@ namespace Caldelio
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(166, 6);
+            this.TbTime.Location = new System.Drawing.Point(162, 6);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(150, 20);
             this.TbTime.TabIndex = 60;
             // 
             // Tb_SB_PositionCommand
             // 
-            this.Tb_SB_PositionCommand.Location = new System.Drawing.Point(326, 6);
+            this.Tb_SB_PositionCommand.Location = new System.Drawing.Point(162, 6);
             this.Tb_SB_PositionCommand.Name = "Tb_SB_PositionCommand";
             this.Tb_SB_PositionCommand.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_PositionCommand.TabIndex = 61;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(486, 6);
+            this.TbDay.Location = new System.Drawing.Point(318, 6);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(150, 20);
             this.TbDay.TabIndex = 62;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(646, 6);
+            this.TbDate.Location = new System.Drawing.Point(474, 6);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(150, 20);
             this.TbDate.TabIndex = 63;
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(6, 32);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(162, 32);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(150, 20);
             this.ChbSynchronizePCTime.TabIndex = 64;
@@ -1262,28 +1360,28 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(166, 32);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(318, 32);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeSeconds.TabIndex = 65;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(326, 32);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(474, 32);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMinute.TabIndex = 66;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(486, 32);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 58);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeHour.TabIndex = 67;
             // 
             // Rb_SB_None
             // 
-            this.Rb_SB_None.Location = new System.Drawing.Point(646, 32);
+            this.Rb_SB_None.Location = new System.Drawing.Point(474, 6);
             this.Rb_SB_None.Name = "Rb_SB_None";
             this.Rb_SB_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_SB_None.TabIndex = 68;
@@ -1291,7 +1389,7 @@ namespace Caldelio
             // 
             // Rb_SB_Up
             // 
-            this.Rb_SB_Up.Location = new System.Drawing.Point(6, 58);
+            this.Rb_SB_Up.Location = new System.Drawing.Point(162, 32);
             this.Rb_SB_Up.Name = "Rb_SB_Up";
             this.Rb_SB_Up.Size = new System.Drawing.Size(150, 20);
             this.Rb_SB_Up.TabIndex = 69;
@@ -1299,35 +1397,35 @@ namespace Caldelio
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(166, 58);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(474, 58);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeDaynumber.TabIndex = 70;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(326, 58);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(162, 84);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeMonth.TabIndex = 71;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(486, 58);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(474, 84);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(150, 20);
             this.TbSynchronizeYear.TabIndex = 72;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(646, 58);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(162, 110);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(150, 20);
             this.CbSynchronizeDay.TabIndex = 73;
             // 
             // Rb_SB_Down
             // 
-            this.Rb_SB_Down.Location = new System.Drawing.Point(6, 84);
+            this.Rb_SB_Down.Location = new System.Drawing.Point(318, 58);
             this.Rb_SB_Down.Name = "Rb_SB_Down";
             this.Rb_SB_Down.Size = new System.Drawing.Size(150, 20);
             this.Rb_SB_Down.TabIndex = 74;
@@ -1335,7 +1433,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(166, 84);
+            this.BtSynchronize.Location = new System.Drawing.Point(474, 110);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(150, 20);
             this.BtSynchronize.TabIndex = 75;
@@ -1343,35 +1441,35 @@ namespace Caldelio
             // 
             // Tb_SB_RotationTime
             // 
-            this.Tb_SB_RotationTime.Location = new System.Drawing.Point(326, 84);
+            this.Tb_SB_RotationTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_SB_RotationTime.Name = "Tb_SB_RotationTime";
             this.Tb_SB_RotationTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_RotationTime.TabIndex = 76;
             // 
             // Tb_SB_WholePositionTime
             // 
-            this.Tb_SB_WholePositionTime.Location = new System.Drawing.Point(486, 84);
+            this.Tb_SB_WholePositionTime.Location = new System.Drawing.Point(162, 84);
             this.Tb_SB_WholePositionTime.Name = "Tb_SB_WholePositionTime";
             this.Tb_SB_WholePositionTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_WholePositionTime.TabIndex = 77;
             // 
             // Tb_SB_SwitchShortTime
             // 
-            this.Tb_SB_SwitchShortTime.Location = new System.Drawing.Point(646, 84);
+            this.Tb_SB_SwitchShortTime.Location = new System.Drawing.Point(318, 84);
             this.Tb_SB_SwitchShortTime.Name = "Tb_SB_SwitchShortTime";
             this.Tb_SB_SwitchShortTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_SwitchShortTime.TabIndex = 78;
             // 
             // Tb_SB_MoveShortTime
             // 
-            this.Tb_SB_MoveShortTime.Location = new System.Drawing.Point(6, 110);
+            this.Tb_SB_MoveShortTime.Location = new System.Drawing.Point(474, 84);
             this.Tb_SB_MoveShortTime.Name = "Tb_SB_MoveShortTime";
             this.Tb_SB_MoveShortTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_MoveShortTime.TabIndex = 79;
             // 
             // Tb_SB_WaitingTimeUpDown
             // 
-            this.Tb_SB_WaitingTimeUpDown.Location = new System.Drawing.Point(166, 110);
+            this.Tb_SB_WaitingTimeUpDown.Location = new System.Drawing.Point(6, 110);
             this.Tb_SB_WaitingTimeUpDown.Name = "Tb_SB_WaitingTimeUpDown";
             this.Tb_SB_WaitingTimeUpDown.Size = new System.Drawing.Size(150, 20);
             this.Tb_SB_WaitingTimeUpDown.TabIndex = 80;
@@ -1385,7 +1483,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(166, 6);
+            this.CbBaudrate.Location = new System.Drawing.Point(318, 6);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.CbBaudrate.TabIndex = 82;
@@ -1393,29 +1491,27 @@ namespace Caldelio
             // 
             // Tb_Rem2_Max
             // 
-            this.Tb_Rem2_Max.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Rem2_Max.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem2_Max.Name = "Tb_Rem2_Max";
             this.Tb_Rem2_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_Max.TabIndex = 83;
-            this.Tb_Rem2_Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
             this.Tb_Rem2_Max.Enter += new System.EventHandler(this.Tb_Rem2_Max_Enter);
             this.Tb_Rem2_Max.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem2_Max_KeyDown);
             this.Tb_Rem2_Max.Leave += new System.EventHandler(this.Tb_Rem2_Max_Leave);
             // 
             // Tb_Rem4_Min
             // 
-            this.Tb_Rem4_Min.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem4_Min.Location = new System.Drawing.Point(162, 6);
             this.Tb_Rem4_Min.Name = "Tb_Rem4_Min";
             this.Tb_Rem4_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Min.TabIndex = 84;
-            this.Tb_Rem4_Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             this.Tb_Rem4_Min.Enter += new System.EventHandler(this.Tb_Rem4_Min_Enter);
             this.Tb_Rem4_Min.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Rem4_Min_KeyDown);
             this.Tb_Rem4_Min.Leave += new System.EventHandler(this.Tb_Rem4_Min_Leave);
             // 
             // Cb_Digital_DO1_OfflineAction
             // 
-            this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Digital_DO1_OfflineAction.Location = new System.Drawing.Point(6, 32);
             this.Cb_Digital_DO1_OfflineAction.Name = "Cb_Digital_DO1_OfflineAction";
             this.Cb_Digital_DO1_OfflineAction.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_DO1_OfflineAction.TabIndex = 85;
@@ -1423,7 +1519,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 32);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(474, 32);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 86;
@@ -1431,7 +1527,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(162, 58);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 87;
@@ -1439,7 +1535,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 84);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_Settings_ShowTime.TabIndex = 88;
@@ -1449,7 +1545,7 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_OfflineAction
             // 
-            this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Digital_DO2_OfflineAction.Location = new System.Drawing.Point(162, 58);
             this.Cb_Digital_DO2_OfflineAction.Name = "Cb_Digital_DO2_OfflineAction";
             this.Cb_Digital_DO2_OfflineAction.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_DO2_OfflineAction.TabIndex = 89;
@@ -1457,7 +1553,7 @@ namespace Caldelio
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(474, 110);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 90;
@@ -1466,7 +1562,7 @@ namespace Caldelio
             // 
             // Cb_Digital_DO1_StartAction
             // 
-            this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(6, 58);
+            this.Cb_Digital_DO1_StartAction.Location = new System.Drawing.Point(318, 58);
             this.Cb_Digital_DO1_StartAction.Name = "Cb_Digital_DO1_StartAction";
             this.Cb_Digital_DO1_StartAction.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_DO1_StartAction.TabIndex = 91;
@@ -1474,7 +1570,7 @@ namespace Caldelio
             // 
             // Cb_Digital_DO2_StartAction
             // 
-            this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(166, 58);
+            this.Cb_Digital_DO2_StartAction.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_DO2_StartAction.Name = "Cb_Digital_DO2_StartAction";
             this.Cb_Digital_DO2_StartAction.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_DO2_StartAction.TabIndex = 92;
@@ -1482,7 +1578,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(326, 58);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(318, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 93;
@@ -1490,7 +1586,7 @@ namespace Caldelio
             // 
             // Cb_Digital_WaitTime
             // 
-            this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(486, 58);
+            this.Cb_Digital_WaitTime.Location = new System.Drawing.Point(6, 110);
             this.Cb_Digital_WaitTime.Name = "Cb_Digital_WaitTime";
             this.Cb_Digital_WaitTime.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_WaitTime.TabIndex = 94;
@@ -1498,7 +1594,7 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStatePUSHEnabled
             // 
-            this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Digital_LatchStatePUSHEnabled.Location = new System.Drawing.Point(318, 110);
             this.Cb_Digital_LatchStatePUSHEnabled.Name = "Cb_Digital_LatchStatePUSHEnabled";
             this.Cb_Digital_LatchStatePUSHEnabled.Size = new System.Drawing.Size(150, 20);
             this.Cb_Digital_LatchStatePUSHEnabled.TabIndex = 95;
@@ -1506,7 +1602,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Temperature
             // 
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 84);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(318, 136);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 96;
@@ -1515,7 +1611,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Humidity
             // 
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(166, 84);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(474, 136);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 97;
@@ -1524,7 +1620,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Time
             // 
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(326, 84);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(6, 162);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Time.TabIndex = 98;
@@ -1533,7 +1629,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_DayTemp
             // 
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(486, 84);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(162, 162);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 99;
@@ -1542,7 +1638,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_NightTemp
             // 
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(646, 84);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(318, 162);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 100;
@@ -1551,7 +1647,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_OutsideTemp
             // 
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 110);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(474, 162);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 101;
@@ -1560,7 +1656,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_DHWTemp
             // 
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(166, 110);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 188);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 102;
@@ -1569,7 +1665,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_HeatingCurve
             // 
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 6);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(162, 6);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 103;
@@ -1578,7 +1674,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Remote0
             // 
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(166, 6);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(474, 6);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 104;
@@ -1587,7 +1683,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Remote1
             // 
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(326, 6);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 32);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 105;
@@ -1596,7 +1692,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Remote2
             // 
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(486, 6);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(162, 32);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 106;
@@ -1605,7 +1701,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Remote3
             // 
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(646, 6);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(318, 32);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 107;
@@ -1614,7 +1710,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_Remote4
             // 
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 32);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 58);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 108;
@@ -1623,7 +1719,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_TPO
             // 
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(166, 32);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(318, 58);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 109;
@@ -1632,7 +1728,7 @@ namespace Caldelio
             // 
             // Chb_Settings_ShowMode_SetTemp
             // 
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(326, 32);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(474, 84);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 110;
@@ -1641,7 +1737,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(486, 32);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(162, 110);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 111;
@@ -1649,7 +1745,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(646, 32);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 136);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 112;
@@ -1657,7 +1753,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_SetPlace
             // 
-            this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Rem3_SetPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem3_SetPlace.Name = "Tb_Rem3_SetPlace";
             this.Tb_Rem3_SetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_SetPlace.TabIndex = 113;
@@ -1667,7 +1763,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_ShowPlace
             // 
-            this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Rem3_ShowPlace.Location = new System.Drawing.Point(162, 6);
             this.Tb_Rem3_ShowPlace.Name = "Tb_Rem3_ShowPlace";
             this.Tb_Rem3_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_ShowPlace.TabIndex = 114;
@@ -1677,7 +1773,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Value
             // 
-            this.Tb_Rem4_Value.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Rem4_Value.Location = new System.Drawing.Point(318, 6);
             this.Tb_Rem4_Value.Name = "Tb_Rem4_Value";
             this.Tb_Rem4_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Value.TabIndex = 115;
@@ -1687,7 +1783,7 @@ namespace Caldelio
             // 
             // Tb_Rem2_ShowPlace
             // 
-            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Rem2_ShowPlace.Location = new System.Drawing.Point(474, 6);
             this.Tb_Rem2_ShowPlace.Name = "Tb_Rem2_ShowPlace";
             this.Tb_Rem2_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_ShowPlace.TabIndex = 116;
@@ -1697,7 +1793,7 @@ namespace Caldelio
             // 
             // Tb_Rem2_SetPlace
             // 
-            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Rem2_SetPlace.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem2_SetPlace.Name = "Tb_Rem2_SetPlace";
             this.Tb_Rem2_SetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_SetPlace.TabIndex = 117;
@@ -1707,7 +1803,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_Value
             // 
-            this.Tb_Rem3_Value.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Rem3_Value.Location = new System.Drawing.Point(318, 6);
             this.Tb_Rem3_Value.Name = "Tb_Rem3_Value";
             this.Tb_Rem3_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_Value.TabIndex = 118;
@@ -1717,7 +1813,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_Step
             // 
-            this.Tb_Rem3_Step.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Rem3_Step.Location = new System.Drawing.Point(474, 6);
             this.Tb_Rem3_Step.Name = "Tb_Rem3_Step";
             this.Tb_Rem3_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_Step.TabIndex = 119;
@@ -1727,7 +1823,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_Min
             // 
-            this.Tb_Rem3_Min.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Rem3_Min.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem3_Min.Name = "Tb_Rem3_Min";
             this.Tb_Rem3_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_Min.TabIndex = 120;
@@ -1737,7 +1833,7 @@ namespace Caldelio
             // 
             // Tb_Rem3_Max
             // 
-            this.Tb_Rem3_Max.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Rem3_Max.Location = new System.Drawing.Point(162, 32);
             this.Tb_Rem3_Max.Name = "Tb_Rem3_Max";
             this.Tb_Rem3_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem3_Max.TabIndex = 121;
@@ -1747,7 +1843,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Step
             // 
-            this.Tb_Rem4_Step.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Rem4_Step.Location = new System.Drawing.Point(474, 6);
             this.Tb_Rem4_Step.Name = "Tb_Rem4_Step";
             this.Tb_Rem4_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Step.TabIndex = 122;
@@ -1757,7 +1853,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_Max
             // 
-            this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Rem4_Max.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem4_Max.Name = "Tb_Rem4_Max";
             this.Tb_Rem4_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_Max.TabIndex = 123;
@@ -1767,7 +1863,7 @@ namespace Caldelio
             // 
             // Tb_Rem4_ShowPlace
             // 
-            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Rem4_ShowPlace.Location = new System.Drawing.Point(162, 32);
             this.Tb_Rem4_ShowPlace.Name = "Tb_Rem4_ShowPlace";
             this.Tb_Rem4_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem4_ShowPlace.TabIndex = 124;
@@ -1787,7 +1883,7 @@ namespace Caldelio
             // 
             // display_V2_UserPattern1
             // 
-            this.display_V2_UserPattern1.Location = new System.Drawing.Point(166, 6);
+            this.display_V2_UserPattern1.Location = new System.Drawing.Point(6, 6);
             this.display_V2_UserPattern1.Name = "display_V2_UserPattern1";
             this.display_V2_UserPattern1.Size = new System.Drawing.Size(150, 80);
             this.display_V2_UserPattern1.TabIndex = 126;
@@ -1795,7 +1891,7 @@ namespace Caldelio
             // 
             // display_V2_UserPattern2
             // 
-            this.display_V2_UserPattern2.Location = new System.Drawing.Point(326, 6);
+            this.display_V2_UserPattern2.Location = new System.Drawing.Point(162, 6);
             this.display_V2_UserPattern2.Name = "display_V2_UserPattern2";
             this.display_V2_UserPattern2.Size = new System.Drawing.Size(150, 80);
             this.display_V2_UserPattern2.TabIndex = 127;
@@ -1803,7 +1899,7 @@ namespace Caldelio
             // 
             // display_V2_UserPattern3
             // 
-            this.display_V2_UserPattern3.Location = new System.Drawing.Point(486, 6);
+            this.display_V2_UserPattern3.Location = new System.Drawing.Point(318, 6);
             this.display_V2_UserPattern3.Name = "display_V2_UserPattern3";
             this.display_V2_UserPattern3.Size = new System.Drawing.Size(150, 80);
             this.display_V2_UserPattern3.TabIndex = 128;
@@ -1811,7 +1907,7 @@ namespace Caldelio
             // 
             // display_V2_UserPattern4
             // 
-            this.display_V2_UserPattern4.Location = new System.Drawing.Point(646, 6);
+            this.display_V2_UserPattern4.Location = new System.Drawing.Point(474, 6);
             this.display_V2_UserPattern4.Name = "display_V2_UserPattern4";
             this.display_V2_UserPattern4.Size = new System.Drawing.Size(150, 80);
             this.display_V2_UserPattern4.TabIndex = 129;
@@ -1827,7 +1923,7 @@ namespace Caldelio
             // 
             // Rb_TPG_Off
             // 
-            this.Rb_TPG_Off.Location = new System.Drawing.Point(166, 92);
+            this.Rb_TPG_Off.Location = new System.Drawing.Point(6, 32);
             this.Rb_TPG_Off.Name = "Rb_TPG_Off";
             this.Rb_TPG_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_TPG_Off.TabIndex = 131;
@@ -1836,7 +1932,7 @@ namespace Caldelio
             // 
             // Tb_TPG_MinTime
             // 
-            this.Tb_TPG_MinTime.Location = new System.Drawing.Point(326, 92);
+            this.Tb_TPG_MinTime.Location = new System.Drawing.Point(162, 32);
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_TPG_MinTime.TabIndex = 132;
@@ -1846,7 +1942,7 @@ namespace Caldelio
             // 
             // Tb_TPG_MaxTime
             // 
-            this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(486, 92);
+            this.Tb_TPG_MaxTime.Location = new System.Drawing.Point(318, 32);
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_TPG_MaxTime.TabIndex = 133;
@@ -1856,7 +1952,7 @@ namespace Caldelio
             // 
             // Tb_TPG_TimeStep
             // 
-            this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(646, 92);
+            this.Tb_TPG_TimeStep.Location = new System.Drawing.Point(474, 32);
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(150, 20);
             this.Tb_TPG_TimeStep.TabIndex = 134;
@@ -1866,7 +1962,7 @@ namespace Caldelio
             // 
             // Tb_TPG_TimeDecPlaces
             // 
-            this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(6, 178);
+            this.Tb_TPG_TimeDecPlaces.Location = new System.Drawing.Point(6, 58);
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(150, 20);
             this.Tb_TPG_TimeDecPlaces.TabIndex = 135;
@@ -1874,7 +1970,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(166, 178);
+            this.GbInitialization.Location = new System.Drawing.Point(318, 6);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(150, 80);
             this.GbInitialization.TabIndex = 136;
@@ -1882,14 +1978,14 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(326, 178);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(474, 6);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(150, 20);
             this.TbFirmwareHex.TabIndex = 137;
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(486, 178);
+            this.LbFirmware.Location = new System.Drawing.Point(6, 92);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(150, 20);
             this.LbFirmware.TabIndex = 138;
@@ -1898,7 +1994,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(646, 178);
+            this.LbBaudrate.Location = new System.Drawing.Point(162, 92);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(150, 20);
             this.LbBaudrate.TabIndex = 139;
@@ -1907,28 +2003,28 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(6, 264);
+            this.PbMinSize.Location = new System.Drawing.Point(318, 92);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(150, 20);
             this.PbMinSize.TabIndex = 140;
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(166, 264);
+            this.PbMaxSize.Location = new System.Drawing.Point(474, 92);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(150, 20);
             this.PbMaxSize.TabIndex = 141;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(326, 264);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 118);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(150, 20);
             this.TbModulHexa.TabIndex = 142;
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(486, 264);
+            this.LbModul.Location = new System.Drawing.Point(162, 118);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(150, 20);
             this.LbModul.TabIndex = 143;
@@ -1937,21 +2033,21 @@ namespace Caldelio
             // 
             // Panel_PushButton
             // 
-            this.Panel_PushButton.Location = new System.Drawing.Point(646, 264);
+            this.Panel_PushButton.Location = new System.Drawing.Point(318, 118);
             this.Panel_PushButton.Name = "Panel_PushButton";
             this.Panel_PushButton.Size = new System.Drawing.Size(150, 80);
             this.Panel_PushButton.TabIndex = 144;
             // 
             // PanelLatchPUSH
             // 
-            this.PanelLatchPUSH.Location = new System.Drawing.Point(6, 350);
+            this.PanelLatchPUSH.Location = new System.Drawing.Point(474, 118);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
             this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchPUSH.TabIndex = 145;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(166, 350);
+            this.GbKnobSettings.Location = new System.Drawing.Point(6, 204);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(150, 80);
             this.GbKnobSettings.TabIndex = 146;
@@ -1967,7 +2063,7 @@ namespace Caldelio
             // 
             // Gbox_Digital
             // 
-            this.Gbox_Digital.Location = new System.Drawing.Point(166, 6);
+            this.Gbox_Digital.Location = new System.Drawing.Point(318, 6);
             this.Gbox_Digital.Name = "Gbox_Digital";
             this.Gbox_Digital.Size = new System.Drawing.Size(150, 80);
             this.Gbox_Digital.TabIndex = 148;
@@ -1975,7 +2071,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(326, 6);
+            this.GboxRTC.Location = new System.Drawing.Point(6, 92);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(150, 80);
             this.GboxRTC.TabIndex = 149;
@@ -1983,7 +2079,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(486, 6);
+            this.Gbox_TPO.Location = new System.Drawing.Point(162, 92);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(150, 80);
             this.Gbox_TPO.TabIndex = 150;
@@ -1991,7 +2087,7 @@ namespace Caldelio
             // 
             // GbHumidity
             // 
-            this.GbHumidity.Location = new System.Drawing.Point(646, 6);
+            this.GbHumidity.Location = new System.Drawing.Point(318, 92);
             this.GbHumidity.Name = "GbHumidity";
             this.GbHumidity.Size = new System.Drawing.Size(150, 80);
             this.GbHumidity.TabIndex = 151;
@@ -1999,7 +2095,7 @@ namespace Caldelio
             // 
             // GboxRH
             // 
-            this.GboxRH.Location = new System.Drawing.Point(6, 92);
+            this.GboxRH.Location = new System.Drawing.Point(474, 92);
             this.GboxRH.Name = "GboxRH";
             this.GboxRH.Size = new System.Drawing.Size(150, 80);
             this.GboxRH.TabIndex = 152;
@@ -2007,21 +2103,21 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(166, 92);
+            this.Panel_DO1.Location = new System.Drawing.Point(6, 178);
             this.Panel_DO1.Name = "Panel_DO1";
             this.Panel_DO1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO1.TabIndex = 153;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(326, 92);
+            this.PanelDO1.Location = new System.Drawing.Point(162, 178);
             this.PanelDO1.Name = "PanelDO1";
             this.PanelDO1.Size = new System.Drawing.Size(150, 80);
             this.PanelDO1.TabIndex = 154;
             // 
             // Gb_Digital_DigitalOutputs
             // 
-            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(486, 92);
+            this.Gb_Digital_DigitalOutputs.Location = new System.Drawing.Point(318, 178);
             this.Gb_Digital_DigitalOutputs.Name = "Gb_Digital_DigitalOutputs";
             this.Gb_Digital_DigitalOutputs.Size = new System.Drawing.Size(150, 80);
             this.Gb_Digital_DigitalOutputs.TabIndex = 155;
@@ -2029,133 +2125,133 @@ namespace Caldelio
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(646, 92);
+            this.Panel_DO2.Location = new System.Drawing.Point(474, 178);
             this.Panel_DO2.Name = "Panel_DO2";
             this.Panel_DO2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO2.TabIndex = 156;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(6, 178);
+            this.PanelDO2.Location = new System.Drawing.Point(318, 264);
             this.PanelDO2.Name = "PanelDO2";
             this.PanelDO2.Size = new System.Drawing.Size(150, 80);
             this.PanelDO2.TabIndex = 157;
             // 
             // PanelLatchDI1
             // 
-            this.PanelLatchDI1.Location = new System.Drawing.Point(166, 178);
+            this.PanelLatchDI1.Location = new System.Drawing.Point(474, 264);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
             this.PanelLatchDI1.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI1.TabIndex = 158;
             // 
             // PanelLatchDI2
             // 
-            this.PanelLatchDI2.Location = new System.Drawing.Point(326, 178);
+            this.PanelLatchDI2.Location = new System.Drawing.Point(6, 350);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
             this.PanelLatchDI2.Size = new System.Drawing.Size(150, 80);
             this.PanelLatchDI2.TabIndex = 159;
             // 
             // Panel_DI1
             // 
-            this.Panel_DI1.Location = new System.Drawing.Point(486, 178);
+            this.Panel_DI1.Location = new System.Drawing.Point(162, 350);
             this.Panel_DI1.Name = "Panel_DI1";
             this.Panel_DI1.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI1.TabIndex = 160;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(646, 178);
+            this.Panel_DI2.Location = new System.Drawing.Point(318, 350);
             this.Panel_DI2.Name = "Panel_DI2";
             this.Panel_DI2.Size = new System.Drawing.Size(150, 80);
             this.Panel_DI2.TabIndex = 161;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(6, 264);
+            this.Panel_DO3.Location = new System.Drawing.Point(318, 436);
             this.Panel_DO3.Name = "Panel_DO3";
             this.Panel_DO3.Size = new System.Drawing.Size(150, 80);
             this.Panel_DO3.TabIndex = 162;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(166, 264);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(474, 436);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
             this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 80);
             this.Panel_CFFirmware.TabIndex = 163;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(326, 264);
+            this.Panel_Address.Location = new System.Drawing.Point(6, 522);
             this.Panel_Address.Name = "Panel_Address";
             this.Panel_Address.Size = new System.Drawing.Size(150, 80);
             this.Panel_Address.TabIndex = 164;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(486, 264);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(162, 522);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
             this.Panel_NewAddress.Size = new System.Drawing.Size(150, 80);
             this.Panel_NewAddress.TabIndex = 165;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(646, 264);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(318, 522);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
             this.Panel_Baudrate.Size = new System.Drawing.Size(150, 80);
             this.Panel_Baudrate.TabIndex = 166;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(6, 350);
+            this.TbAddress.Location = new System.Drawing.Point(474, 522);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(150, 20);
             this.TbAddress.TabIndex = 167;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(166, 350);
+            this.CbNewAddress.Location = new System.Drawing.Point(6, 608);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(150, 20);
             this.CbNewAddress.TabIndex = 168;
             // 
             // Tb_Temperature_SetTemp
             // 
-            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Temperature_SetTemp.Location = new System.Drawing.Point(162, 6);
             this.Tb_Temperature_SetTemp.Name = "Tb_Temperature_SetTemp";
             this.Tb_Temperature_SetTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp.TabIndex = 169;
             // 
             // Tb_Temperature_SetDayTemp
             // 
-            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Temperature_SetDayTemp.Location = new System.Drawing.Point(474, 6);
             this.Tb_Temperature_SetDayTemp.Name = "Tb_Temperature_SetDayTemp";
             this.Tb_Temperature_SetDayTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayTemp.TabIndex = 170;
             // 
             // Tb_Temperature_SetNightTemp
             // 
-            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Temperature_SetNightTemp.Location = new System.Drawing.Point(162, 32);
             this.Tb_Temperature_SetNightTemp.Name = "Tb_Temperature_SetNightTemp";
             this.Tb_Temperature_SetNightTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightTemp.TabIndex = 171;
             // 
             // Tb_Temperature_DecShowPlace
             // 
-            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Temperature_DecShowPlace.Location = new System.Drawing.Point(474, 32);
             this.Tb_Temperature_DecShowPlace.Name = "Tb_Temperature_DecShowPlace";
             this.Tb_Temperature_DecShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecShowPlace.TabIndex = 172;
             // 
             // Tb_Temperature_DecSetPlace
             // 
-            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Temperature_DecSetPlace.Location = new System.Drawing.Point(162, 58);
             this.Tb_Temperature_DecSetPlace.Name = "Tb_Temperature_DecSetPlace";
             this.Tb_Temperature_DecSetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_DecSetPlace.TabIndex = 173;
             // 
             // Rb_TPG_Presence
             // 
-            this.Rb_TPG_Presence.Location = new System.Drawing.Point(6, 32);
+            this.Rb_TPG_Presence.Location = new System.Drawing.Point(6, 6);
             this.Rb_TPG_Presence.Name = "Rb_TPG_Presence";
             this.Rb_TPG_Presence.Size = new System.Drawing.Size(150, 20);
             this.Rb_TPG_Presence.TabIndex = 174;
@@ -2163,7 +2259,7 @@ namespace Caldelio
             // 
             // Rb_TPG_DayNight
             // 
-            this.Rb_TPG_DayNight.Location = new System.Drawing.Point(166, 32);
+            this.Rb_TPG_DayNight.Location = new System.Drawing.Point(162, 6);
             this.Rb_TPG_DayNight.Name = "Rb_TPG_DayNight";
             this.Rb_TPG_DayNight.Size = new System.Drawing.Size(150, 20);
             this.Rb_TPG_DayNight.TabIndex = 175;
@@ -2171,7 +2267,7 @@ namespace Caldelio
             // 
             // Rb_TPG_Analog
             // 
-            this.Rb_TPG_Analog.Location = new System.Drawing.Point(326, 32);
+            this.Rb_TPG_Analog.Location = new System.Drawing.Point(318, 6);
             this.Rb_TPG_Analog.Name = "Rb_TPG_Analog";
             this.Rb_TPG_Analog.Size = new System.Drawing.Size(150, 20);
             this.Rb_TPG_Analog.TabIndex = 176;
@@ -2179,98 +2275,98 @@ namespace Caldelio
             // 
             // TPG_Step_Minutes
             // 
-            this.TPG_Step_Minutes.Location = new System.Drawing.Point(486, 32);
+            this.TPG_Step_Minutes.Location = new System.Drawing.Point(474, 6);
             this.TPG_Step_Minutes.Name = "TPG_Step_Minutes";
             this.TPG_Step_Minutes.Size = new System.Drawing.Size(150, 20);
             this.TPG_Step_Minutes.TabIndex = 177;
             // 
             // display_Remote1
             // 
-            this.display_Remote1.Location = new System.Drawing.Point(646, 32);
+            this.display_Remote1.Location = new System.Drawing.Point(162, 32);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(150, 80);
             this.display_Remote1.TabIndex = 178;
             // 
             // display_Remote2
             // 
-            this.display_Remote2.Location = new System.Drawing.Point(6, 118);
+            this.display_Remote2.Location = new System.Drawing.Point(318, 32);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(150, 80);
             this.display_Remote2.TabIndex = 179;
             // 
             // display_Remote3
             // 
-            this.display_Remote3.Location = new System.Drawing.Point(166, 118);
+            this.display_Remote3.Location = new System.Drawing.Point(318, 32);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(150, 80);
             this.display_Remote3.TabIndex = 180;
             // 
             // display_Remote4
             // 
-            this.display_Remote4.Location = new System.Drawing.Point(326, 118);
+            this.display_Remote4.Location = new System.Drawing.Point(318, 32);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(150, 80);
             this.display_Remote4.TabIndex = 181;
             // 
             // Tb_Rem0_Value
             // 
-            this.Tb_Rem0_Value.Location = new System.Drawing.Point(486, 118);
+            this.Tb_Rem0_Value.Location = new System.Drawing.Point(6, 264);
             this.Tb_Rem0_Value.Name = "Tb_Rem0_Value";
             this.Tb_Rem0_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_Value.TabIndex = 182;
             // 
             // display_Remote0
             // 
-            this.display_Remote0.Location = new System.Drawing.Point(646, 118);
+            this.display_Remote0.Location = new System.Drawing.Point(162, 264);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(150, 80);
             this.display_Remote0.TabIndex = 183;
             // 
             // Tb_Rem0_Min
             // 
-            this.Tb_Rem0_Min.Location = new System.Drawing.Point(6, 204);
+            this.Tb_Rem0_Min.Location = new System.Drawing.Point(474, 350);
             this.Tb_Rem0_Min.Name = "Tb_Rem0_Min";
             this.Tb_Rem0_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_Min.TabIndex = 184;
             // 
             // Tb_Rem0_Max
             // 
-            this.Tb_Rem0_Max.Location = new System.Drawing.Point(166, 204);
+            this.Tb_Rem0_Max.Location = new System.Drawing.Point(6, 436);
             this.Tb_Rem0_Max.Name = "Tb_Rem0_Max";
             this.Tb_Rem0_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_Max.TabIndex = 185;
             // 
             // Tb_Rem0_Step
             // 
-            this.Tb_Rem0_Step.Location = new System.Drawing.Point(326, 204);
+            this.Tb_Rem0_Step.Location = new System.Drawing.Point(162, 436);
             this.Tb_Rem0_Step.Name = "Tb_Rem0_Step";
             this.Tb_Rem0_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_Step.TabIndex = 186;
             // 
             // Cb_Modes_TPG
             // 
-            this.Cb_Modes_TPG.Location = new System.Drawing.Point(486, 204);
+            this.Cb_Modes_TPG.Location = new System.Drawing.Point(474, 266);
             this.Cb_Modes_TPG.Name = "Cb_Modes_TPG";
             this.Cb_Modes_TPG.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_TPG.TabIndex = 187;
             // 
             // Cb_Modes_Time
             // 
-            this.Cb_Modes_Time.Location = new System.Drawing.Point(646, 204);
+            this.Cb_Modes_Time.Location = new System.Drawing.Point(6, 292);
             this.Cb_Modes_Time.Name = "Cb_Modes_Time";
             this.Cb_Modes_Time.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Time.TabIndex = 188;
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 230);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(162, 292);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPaternEnable.TabIndex = 189;
             // 
             // Cb_Modes_Temp
             // 
-            this.Cb_Modes_Temp.Location = new System.Drawing.Point(166, 230);
+            this.Cb_Modes_Temp.Location = new System.Drawing.Point(318, 292);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Temp.TabIndex = 190;
@@ -2284,105 +2380,105 @@ namespace Caldelio
             // 
             // Cb_Modes_DayTemp
             // 
-            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(166, 6);
+            this.Cb_Modes_DayTemp.Location = new System.Drawing.Point(6, 32);
             this.Cb_Modes_DayTemp.Name = "Cb_Modes_DayTemp";
             this.Cb_Modes_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_DayTemp.TabIndex = 192;
             // 
             // Cb_Modes_NightTemp
             // 
-            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(326, 6);
+            this.Cb_Modes_NightTemp.Location = new System.Drawing.Point(162, 32);
             this.Cb_Modes_NightTemp.Name = "Cb_Modes_NightTemp";
             this.Cb_Modes_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_NightTemp.TabIndex = 193;
             // 
             // Cb_Modes_OutsideTemp
             // 
-            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(486, 6);
+            this.Cb_Modes_OutsideTemp.Location = new System.Drawing.Point(6, 58);
             this.Cb_Modes_OutsideTemp.Name = "Cb_Modes_OutsideTemp";
             this.Cb_Modes_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_OutsideTemp.TabIndex = 194;
             // 
             // Cb_Modes_DHWTemp
             // 
-            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(646, 6);
+            this.Cb_Modes_DHWTemp.Location = new System.Drawing.Point(162, 58);
             this.Cb_Modes_DHWTemp.Name = "Cb_Modes_DHWTemp";
             this.Cb_Modes_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_DHWTemp.TabIndex = 195;
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(6, 32);
+            this.CbModesFan.Location = new System.Drawing.Point(474, 58);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(150, 20);
             this.CbModesFan.TabIndex = 196;
             // 
             // Cb_Modes_HeatingCurve
             // 
-            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(166, 32);
+            this.Cb_Modes_HeatingCurve.Location = new System.Drawing.Point(6, 84);
             this.Cb_Modes_HeatingCurve.Name = "Cb_Modes_HeatingCurve";
             this.Cb_Modes_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_HeatingCurve.TabIndex = 197;
             // 
             // CbModesPresencemode
             // 
-            this.CbModesPresencemode.Location = new System.Drawing.Point(326, 32);
+            this.CbModesPresencemode.Location = new System.Drawing.Point(318, 84);
             this.CbModesPresencemode.Name = "CbModesPresencemode";
             this.CbModesPresencemode.Size = new System.Drawing.Size(150, 20);
             this.CbModesPresencemode.TabIndex = 198;
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(486, 32);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 110);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(150, 20);
             this.CbModesDaynightmode.TabIndex = 199;
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(646, 32);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(162, 110);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(150, 20);
             this.CbModesHeatcoolmode.TabIndex = 200;
             // 
             // Cb_Modes_Remote0
             // 
-            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(6, 58);
+            this.Cb_Modes_Remote0.Location = new System.Drawing.Point(318, 110);
             this.Cb_Modes_Remote0.Name = "Cb_Modes_Remote0";
             this.Cb_Modes_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote0.TabIndex = 201;
             // 
             // Cb_Modes_Remote1
             // 
-            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(166, 58);
+            this.Cb_Modes_Remote1.Location = new System.Drawing.Point(6, 136);
             this.Cb_Modes_Remote1.Name = "Cb_Modes_Remote1";
             this.Cb_Modes_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote1.TabIndex = 202;
             // 
             // Cb_Modes_Remote2
             // 
-            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(326, 58);
+            this.Cb_Modes_Remote2.Location = new System.Drawing.Point(162, 136);
             this.Cb_Modes_Remote2.Name = "Cb_Modes_Remote2";
             this.Cb_Modes_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote2.TabIndex = 203;
             // 
             // Cb_Modes_Remote3
             // 
-            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(486, 58);
+            this.Cb_Modes_Remote3.Location = new System.Drawing.Point(474, 136);
             this.Cb_Modes_Remote3.Name = "Cb_Modes_Remote3";
             this.Cb_Modes_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote3.TabIndex = 204;
             // 
             // Cb_Modes_Remote4
             // 
-            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(646, 58);
+            this.Cb_Modes_Remote4.Location = new System.Drawing.Point(162, 162);
             this.Cb_Modes_Remote4.Name = "Cb_Modes_Remote4";
             this.Cb_Modes_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Cb_Modes_Remote4.TabIndex = 205;
             // 
             // ChbModesPresenceComfort
             // 
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 84);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 188);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceComfort.TabIndex = 206;
@@ -2390,7 +2486,7 @@ namespace Caldelio
             // 
             // ChbModesPresenceStandby
             // 
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(166, 84);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(318, 188);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceStandby.TabIndex = 207;
@@ -2398,7 +2494,7 @@ namespace Caldelio
             // 
             // ChbModesPresenceOff
             // 
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(326, 84);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(162, 214);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceOff.TabIndex = 208;
@@ -2406,7 +2502,7 @@ namespace Caldelio
             // 
             // ChbModesPresenceParty
             // 
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(486, 84);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(474, 214);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceParty.TabIndex = 209;
@@ -2414,7 +2510,7 @@ namespace Caldelio
             // 
             // ChbModesPresenceAuto
             // 
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(646, 84);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(318, 240);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceAuto.TabIndex = 210;
@@ -2422,7 +2518,7 @@ namespace Caldelio
             // 
             // ChbModesPresenceVacation
             // 
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(6, 110);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(6, 266);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(150, 20);
             this.ChbModesPresenceVacation.TabIndex = 211;
@@ -2430,7 +2526,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayAuto
             // 
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(166, 110);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(318, 45);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 212;
@@ -2438,7 +2534,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_DayAuto
             // 
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 6);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(162, 6);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 213;
@@ -2446,7 +2542,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Nightauto
             // 
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(166, 6);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 214;
@@ -2454,7 +2550,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_Nightauto
             // 
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(326, 6);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(318, 32);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 215;
@@ -2462,7 +2558,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_DayManual
             // 
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(486, 6);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(162, 19);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 216;
@@ -2470,7 +2566,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_DayManual
             // 
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(646, 6);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(318, 58);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 217;
@@ -2478,7 +2574,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_NightManual
             // 
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 32);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(318, 19);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 218;
@@ -2486,7 +2582,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_NightManual
             // 
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(166, 32);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(162, 84);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 219;
@@ -2494,7 +2590,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_Off
             // 
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(326, 32);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(474, 84);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Off.TabIndex = 220;
@@ -2502,7 +2598,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Off
             // 
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(486, 32);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(474, 19);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Off.TabIndex = 221;
@@ -2510,7 +2606,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Automode
             // 
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(646, 32);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Automode.TabIndex = 222;
@@ -2518,7 +2614,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_Automode
             // 
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 58);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(474, 110);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Automode.TabIndex = 223;
@@ -2526,7 +2622,7 @@ namespace Caldelio
             // 
             // Rb_Modes_DayNight_Holiday
             // 
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(166, 58);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(162, 45);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 224;
@@ -2534,7 +2630,7 @@ namespace Caldelio
             // 
             // ChB_Modes_DayNight_Holiday
             // 
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(326, 58);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(318, 136);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(150, 20);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 225;
@@ -2542,7 +2638,7 @@ namespace Caldelio
             // 
             // ChbModesFanAuto
             // 
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(486, 58);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(6, 162);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanAuto.TabIndex = 226;
@@ -2550,7 +2646,7 @@ namespace Caldelio
             // 
             // ChbModesFanOff
             // 
-            this.ChbModesFanOff.Location = new System.Drawing.Point(646, 58);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(318, 162);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanOff.TabIndex = 227;
@@ -2558,7 +2654,7 @@ namespace Caldelio
             // 
             // ChbModesFanMan1
             // 
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 84);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(474, 162);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan1.TabIndex = 228;
@@ -2566,7 +2662,7 @@ namespace Caldelio
             // 
             // ChbModesFanMan2
             // 
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(166, 84);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(162, 188);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan2.TabIndex = 229;
@@ -2574,7 +2670,7 @@ namespace Caldelio
             // 
             // ChbModesFanMan3
             // 
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(326, 84);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(6, 214);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(150, 20);
             this.ChbModesFanMan3.TabIndex = 230;
@@ -2582,7 +2678,7 @@ namespace Caldelio
             // 
             // ChbModesHeatCoolOff
             // 
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(486, 84);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(318, 214);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolOff.TabIndex = 231;
@@ -2590,7 +2686,7 @@ namespace Caldelio
             // 
             // ChbModesHeatCoolHeatonly
             // 
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(646, 84);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(162, 240);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolHeatonly.TabIndex = 232;
@@ -2598,7 +2694,7 @@ namespace Caldelio
             // 
             // ChbModesHeatCoolCoolonly
             // 
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 110);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(474, 240);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolCoolonly.TabIndex = 233;
@@ -2606,7 +2702,7 @@ namespace Caldelio
             // 
             // ChbModesHeatCoolFanonly
             // 
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(166, 110);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(318, 266);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolFanonly.TabIndex = 234;
@@ -2614,7 +2710,7 @@ namespace Caldelio
             // 
             // ChbModesHeatCoolAuto
             // 
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(6, 6);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(318, 6);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(150, 20);
             this.ChbModesHeatCoolAuto.TabIndex = 235;
@@ -2622,7 +2718,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetComfort
             // 
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(166, 6);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetComfort.TabIndex = 236;
@@ -2630,7 +2726,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetStandby
             // 
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(326, 6);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(162, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetStandby.TabIndex = 237;
@@ -2638,7 +2734,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetOff
             // 
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(486, 6);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(318, 19);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetOff.TabIndex = 238;
@@ -2646,7 +2742,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetParty
             // 
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(646, 6);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(474, 19);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetParty.TabIndex = 239;
@@ -2654,7 +2750,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetAuto
             // 
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 32);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 45);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetAuto.TabIndex = 240;
@@ -2662,7 +2758,7 @@ namespace Caldelio
             // 
             // RbModesPresenceSetVacation
             // 
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(166, 32);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(162, 45);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(150, 20);
             this.RbModesPresenceSetVacation.TabIndex = 241;
@@ -2670,7 +2766,7 @@ namespace Caldelio
             // 
             // RbModesFanSetAuto
             // 
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(326, 32);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetAuto.TabIndex = 242;
@@ -2678,7 +2774,7 @@ namespace Caldelio
             // 
             // RbModesFanSetOff
             // 
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(486, 32);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(162, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetOff.TabIndex = 243;
@@ -2686,7 +2782,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan1
             // 
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(646, 32);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(318, 19);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan1.TabIndex = 244;
@@ -2694,7 +2790,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan2
             // 
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(6, 58);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(474, 19);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan2.TabIndex = 245;
@@ -2702,7 +2798,7 @@ namespace Caldelio
             // 
             // RbModesFanSetMan3
             // 
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(166, 58);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 45);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(150, 20);
             this.RbModesFanSetMan3.TabIndex = 246;
@@ -2710,7 +2806,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetOff
             // 
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(326, 58);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetOff.TabIndex = 247;
@@ -2718,7 +2814,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetHeatonly
             // 
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(486, 58);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(162, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 248;
@@ -2726,7 +2822,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetCoolonly
             // 
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(646, 58);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(318, 19);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 249;
@@ -2734,7 +2830,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetFanonly
             // 
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(6, 84);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(474, 19);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetFanonly.TabIndex = 250;
@@ -2742,7 +2838,7 @@ namespace Caldelio
             // 
             // RbModesHeatCoolSetAuto
             // 
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(166, 84);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 45);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(150, 20);
             this.RbModesHeatCoolSetAuto.TabIndex = 251;
@@ -2750,7 +2846,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern1
             // 
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(326, 84);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(474, 188);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern1.TabIndex = 252;
@@ -2758,7 +2854,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet1
             // 
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(486, 84);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(474, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet1.TabIndex = 253;
@@ -2766,7 +2862,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern2
             // 
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(646, 84);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(6, 240);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern2.TabIndex = 254;
@@ -2774,7 +2870,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet2
             // 
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 110);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 45);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet2.TabIndex = 255;
@@ -2782,7 +2878,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern3
             // 
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(166, 110);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(162, 266);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern3.TabIndex = 256;
@@ -2790,7 +2886,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet3
             // 
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 6);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet3.TabIndex = 257;
@@ -2798,7 +2894,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern4
             // 
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(166, 6);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(474, 6);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern4.TabIndex = 258;
@@ -2806,7 +2902,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet4
             // 
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(326, 6);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(162, 19);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet4.TabIndex = 259;
@@ -2814,7 +2910,7 @@ namespace Caldelio
             // 
             // CbModesUserPatern5
             // 
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(486, 6);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(474, 32);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(150, 20);
             this.CbModesUserPatern5.TabIndex = 260;
@@ -2822,7 +2918,7 @@ namespace Caldelio
             // 
             // RbModesUserPaternSet5
             // 
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(646, 6);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(318, 19);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(150, 20);
             this.RbModesUserPaternSet5.TabIndex = 261;
@@ -2830,35 +2926,35 @@ namespace Caldelio
             // 
             // Display_Display
             // 
-            this.Display_Display.Location = new System.Drawing.Point(6, 32);
+            this.Display_Display.Location = new System.Drawing.Point(6, 6);
             this.Display_Display.Name = "Display_Display";
             this.Display_Display.Size = new System.Drawing.Size(150, 80);
             this.Display_Display.TabIndex = 262;
             // 
             // Display_Remote
             // 
-            this.Display_Remote.Location = new System.Drawing.Point(166, 32);
+            this.Display_Remote.Location = new System.Drawing.Point(162, 6);
             this.Display_Remote.Name = "Display_Remote";
             this.Display_Remote.Size = new System.Drawing.Size(150, 80);
             this.Display_Remote.TabIndex = 263;
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(326, 32);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(162, 84);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 264;
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(486, 32);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(6, 110);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(150, 20);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 265;
             // 
             // Rb_Settings_QuickEditMode_None
             // 
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(646, 32);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 266;
@@ -2867,7 +2963,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 118);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 267;
@@ -2876,7 +2972,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(166, 118);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 268;
@@ -2885,7 +2981,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_Fan
             // 
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(326, 118);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 269;
@@ -2894,7 +2990,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(486, 118);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 270;
@@ -2903,7 +2999,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(646, 118);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 271;
@@ -2912,7 +3008,7 @@ namespace Caldelio
             // 
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 144);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(318, 45);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 272;
@@ -2921,7 +3017,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Temp
             // 
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(166, 144);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(318, 45);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 273;
@@ -2929,7 +3025,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Humidity
             // 
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(326, 144);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(474, 45);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 274;
@@ -2937,7 +3033,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DayTemp
             // 
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(486, 144);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 71);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 275;
@@ -2945,7 +3041,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_NightTemp
             // 
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(646, 144);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(162, 71);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 276;
@@ -2953,7 +3049,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 170);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(318, 71);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 277;
@@ -2961,7 +3057,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_DHWTemp
             // 
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(166, 170);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(474, 71);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 278;
@@ -2969,7 +3065,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 6);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 279;
@@ -2977,7 +3073,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote0
             // 
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(166, 6);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(162, 19);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 280;
@@ -2985,7 +3081,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote1
             // 
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(326, 6);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(318, 19);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 281;
@@ -2993,7 +3089,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote2
             // 
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(486, 6);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(474, 19);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 282;
@@ -3001,7 +3097,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote3
             // 
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(646, 6);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 45);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 283;
@@ -3009,7 +3105,7 @@ namespace Caldelio
             // 
             // Rb_Settings_InstantEdit_Remote4
             // 
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 32);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(162, 45);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(150, 20);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 284;
@@ -3017,14 +3113,14 @@ namespace Caldelio
             // 
             // Tb_Settings_LongPushTime
             // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(474, 58);
             this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
             this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_Settings_LongPushTime.TabIndex = 285;
             // 
             // Chb_Settings_MBReceive_PerPartes
             // 
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(326, 32);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(318, 84);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_MBReceive_PerPartes.TabIndex = 286;
@@ -3032,7 +3128,7 @@ namespace Caldelio
             // 
             // Chb_Settings_WriteProtect_Enable
             // 
-            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(486, 32);
+            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(318, 110);
             this.Chb_Settings_WriteProtect_Enable.Name = "Chb_Settings_WriteProtect_Enable";
             this.Chb_Settings_WriteProtect_Enable.Size = new System.Drawing.Size(150, 20);
             this.Chb_Settings_WriteProtect_Enable.TabIndex = 287;
@@ -3040,14 +3136,14 @@ namespace Caldelio
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(646, 32);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(162, 136);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(150, 20);
             this.Tb_Settings_DelayTime.TabIndex = 288;
             // 
             // Tb_Temperature_SetDHWTemp
             // 
-            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(6, 58);
+            this.Tb_Temperature_SetDHWTemp.Location = new System.Drawing.Point(6, 110);
             this.Tb_Temperature_SetDHWTemp.Name = "Tb_Temperature_SetDHWTemp";
             this.Tb_Temperature_SetDHWTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp.TabIndex = 289;
@@ -3057,7 +3153,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp
             // 
-            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(166, 58);
+            this.Tb_Temperature_SetOutsideTemp.Location = new System.Drawing.Point(318, 110);
             this.Tb_Temperature_SetOutsideTemp.Name = "Tb_Temperature_SetOutsideTemp";
             this.Tb_Temperature_SetOutsideTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp.TabIndex = 290;
@@ -3067,7 +3163,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp_Min
             // 
-            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(326, 58);
+            this.Tb_Temperature_SetTemp_Min.Location = new System.Drawing.Point(6, 136);
             this.Tb_Temperature_SetTemp_Min.Name = "Tb_Temperature_SetTemp_Min";
             this.Tb_Temperature_SetTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Min.TabIndex = 291;
@@ -3075,7 +3171,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTemp_Max
             // 
-            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(486, 58);
+            this.Tb_Temperature_SetTemp_Max.Location = new System.Drawing.Point(318, 136);
             this.Tb_Temperature_SetTemp_Max.Name = "Tb_Temperature_SetTemp_Max";
             this.Tb_Temperature_SetTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTemp_Max.TabIndex = 292;
@@ -3085,7 +3181,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDHWTemp_Min
             // 
-            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(646, 58);
+            this.Tb_Temperature_SetDHWTemp_Min.Location = new System.Drawing.Point(6, 162);
             this.Tb_Temperature_SetDHWTemp_Min.Name = "Tb_Temperature_SetDHWTemp_Min";
             this.Tb_Temperature_SetDHWTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Min.TabIndex = 293;
@@ -3095,7 +3191,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDHWTemp_Max
             // 
-            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(6, 84);
+            this.Tb_Temperature_SetDHWTemp_Max.Location = new System.Drawing.Point(162, 162);
             this.Tb_Temperature_SetDHWTemp_Max.Name = "Tb_Temperature_SetDHWTemp_Max";
             this.Tb_Temperature_SetDHWTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDHWTemp_Max.TabIndex = 294;
@@ -3105,7 +3201,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp_Max
             // 
-            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(166, 84);
+            this.Tb_Temperature_SetOutsideTemp_Max.Location = new System.Drawing.Point(318, 162);
             this.Tb_Temperature_SetOutsideTemp_Max.Name = "Tb_Temperature_SetOutsideTemp_Max";
             this.Tb_Temperature_SetOutsideTemp_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Max.TabIndex = 295;
@@ -3115,7 +3211,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetOutsideTemp_Min
             // 
-            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(326, 84);
+            this.Tb_Temperature_SetOutsideTemp_Min.Location = new System.Drawing.Point(474, 162);
             this.Tb_Temperature_SetOutsideTemp_Min.Name = "Tb_Temperature_SetOutsideTemp_Min";
             this.Tb_Temperature_SetOutsideTemp_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetOutsideTemp_Min.TabIndex = 296;
@@ -3125,7 +3221,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_Step
             // 
-            this.Tb_Temperature_Step.Location = new System.Drawing.Point(486, 84);
+            this.Tb_Temperature_Step.Location = new System.Drawing.Point(6, 188);
             this.Tb_Temperature_Step.Name = "Tb_Temperature_Step";
             this.Tb_Temperature_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Step.TabIndex = 297;
@@ -3135,7 +3231,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_Corr
             // 
-            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(646, 84);
+            this.Tb_Temperature_Corr.Location = new System.Drawing.Point(162, 188);
             this.Tb_Temperature_Corr.Name = "Tb_Temperature_Corr";
             this.Tb_Temperature_Corr.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_Corr.TabIndex = 298;
@@ -3145,7 +3241,7 @@ namespace Caldelio
             // 
             // Tb_Rem1_Value
             // 
-            this.Tb_Rem1_Value.Location = new System.Drawing.Point(6, 110);
+            this.Tb_Rem1_Value.Location = new System.Drawing.Point(318, 32);
             this.Tb_Rem1_Value.Name = "Tb_Rem1_Value";
             this.Tb_Rem1_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_Value.TabIndex = 299;
@@ -3155,7 +3251,7 @@ namespace Caldelio
             // 
             // Tb_Rem2_Value
             // 
-            this.Tb_Rem2_Value.Location = new System.Drawing.Point(166, 110);
+            this.Tb_Rem2_Value.Location = new System.Drawing.Point(162, 32);
             this.Tb_Rem2_Value.Name = "Tb_Rem2_Value";
             this.Tb_Rem2_Value.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_Value.TabIndex = 300;
@@ -3165,7 +3261,7 @@ namespace Caldelio
             // 
             // Tb_Rem0_SetPlace
             // 
-            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(6, 6);
+            this.Tb_Rem0_SetPlace.Location = new System.Drawing.Point(162, 6);
             this.Tb_Rem0_SetPlace.Name = "Tb_Rem0_SetPlace";
             this.Tb_Rem0_SetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_SetPlace.TabIndex = 301;
@@ -3174,14 +3270,14 @@ namespace Caldelio
             // 
             // Tb_Rem0_ShowPlace
             // 
-            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(166, 6);
+            this.Tb_Rem0_ShowPlace.Location = new System.Drawing.Point(474, 6);
             this.Tb_Rem0_ShowPlace.Name = "Tb_Rem0_ShowPlace";
             this.Tb_Rem0_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem0_ShowPlace.TabIndex = 302;
             // 
             // Tb_Rem1_SetPlace
             // 
-            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(326, 6);
+            this.Tb_Rem1_SetPlace.Location = new System.Drawing.Point(6, 6);
             this.Tb_Rem1_SetPlace.Name = "Tb_Rem1_SetPlace";
             this.Tb_Rem1_SetPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_SetPlace.TabIndex = 303;
@@ -3191,7 +3287,7 @@ namespace Caldelio
             // 
             // Tb_Rem1_ShowPlace
             // 
-            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(486, 6);
+            this.Tb_Rem1_ShowPlace.Location = new System.Drawing.Point(162, 6);
             this.Tb_Rem1_ShowPlace.Name = "Tb_Rem1_ShowPlace";
             this.Tb_Rem1_ShowPlace.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_ShowPlace.TabIndex = 304;
@@ -3201,7 +3297,7 @@ namespace Caldelio
             // 
             // Tb_Rem1_Step
             // 
-            this.Tb_Rem1_Step.Location = new System.Drawing.Point(646, 6);
+            this.Tb_Rem1_Step.Location = new System.Drawing.Point(318, 6);
             this.Tb_Rem1_Step.Name = "Tb_Rem1_Step";
             this.Tb_Rem1_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_Step.TabIndex = 305;
@@ -3211,7 +3307,7 @@ namespace Caldelio
             // 
             // Tb_Rem1_Max
             // 
-            this.Tb_Rem1_Max.Location = new System.Drawing.Point(6, 32);
+            this.Tb_Rem1_Max.Location = new System.Drawing.Point(474, 6);
             this.Tb_Rem1_Max.Name = "Tb_Rem1_Max";
             this.Tb_Rem1_Max.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_Max.TabIndex = 306;
@@ -3221,7 +3317,7 @@ namespace Caldelio
             // 
             // Tb_Rem1_Min
             // 
-            this.Tb_Rem1_Min.Location = new System.Drawing.Point(166, 32);
+            this.Tb_Rem1_Min.Location = new System.Drawing.Point(6, 32);
             this.Tb_Rem1_Min.Name = "Tb_Rem1_Min";
             this.Tb_Rem1_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem1_Min.TabIndex = 307;
@@ -3231,7 +3327,7 @@ namespace Caldelio
             // 
             // Tb_Rem2_Step
             // 
-            this.Tb_Rem2_Step.Location = new System.Drawing.Point(326, 32);
+            this.Tb_Rem2_Step.Location = new System.Drawing.Point(162, 6);
             this.Tb_Rem2_Step.Name = "Tb_Rem2_Step";
             this.Tb_Rem2_Step.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_Step.TabIndex = 308;
@@ -3241,7 +3337,7 @@ namespace Caldelio
             // 
             // Tb_Rem2_Min
             // 
-            this.Tb_Rem2_Min.Location = new System.Drawing.Point(486, 32);
+            this.Tb_Rem2_Min.Location = new System.Drawing.Point(318, 6);
             this.Tb_Rem2_Min.Name = "Tb_Rem2_Min";
             this.Tb_Rem2_Min.Size = new System.Drawing.Size(150, 20);
             this.Tb_Rem2_Min.TabIndex = 309;
@@ -3251,7 +3347,7 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(646, 32);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(318, 6);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 310;
@@ -3260,7 +3356,7 @@ namespace Caldelio
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 58);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(6, 32);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_DI2Clear.TabIndex = 311;
@@ -3269,7 +3365,7 @@ namespace Caldelio
             // 
             // Bt_Digital_PUSHClear
             // 
-            this.Bt_Digital_PUSHClear.Location = new System.Drawing.Point(166, 58);
+            this.Bt_Digital_PUSHClear.Location = new System.Drawing.Point(318, 32);
             this.Bt_Digital_PUSHClear.Name = "Bt_Digital_PUSHClear";
             this.Bt_Digital_PUSHClear.Size = new System.Drawing.Size(150, 20);
             this.Bt_Digital_PUSHClear.TabIndex = 312;
@@ -3278,7 +3374,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(326, 58);
+            this.pictureBox2.Location = new System.Drawing.Point(474, 32);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(150, 20);
             this.pictureBox2.TabIndex = 313;
@@ -3286,7 +3382,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(486, 58);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 58);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(150, 20);
             this.pictureBox1.TabIndex = 314;
@@ -3294,7 +3390,7 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(646, 58);
+            this.BtInitialization.Location = new System.Drawing.Point(162, 58);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(150, 20);
             this.BtInitialization.TabIndex = 315;
@@ -3377,8 +3473,22 @@ namespace Caldelio
             this.tabPage3.PerformLayout();
             this.tabPage4.ResumeLayout(false);
             this.tabPage4.PerformLayout();
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.tabPage5.ResumeLayout(false);
             this.tabPage5.PerformLayout();
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.tabPage6.ResumeLayout(false);
             this.tabPage6.PerformLayout();
             this.tabPage7.ResumeLayout(false);
@@ -3695,7 +3805,14 @@ namespace Caldelio
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage tabPage5;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.TabPage tabPage8;

@@ -330,26 +330,12 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.BtModesUserpatternWriteToEeprom = new System.Windows.Forms.Button();
-            this.TbTPGMinTime = new System.Windows.Forms.TextBox();
-            this.TbTPGMaxTime = new System.Windows.Forms.TextBox();
-            this.TbTPGTimeStep = new System.Windows.Forms.TextBox();
-            this.TbTPGTimeDecPlaces = new System.Windows.Forms.TextBox();
             this.BtTimeSchedule = new System.Windows.Forms.Button();
-            this.TbSBRotationTime = new System.Windows.Forms.TextBox();
-            this.TbSBSwitchShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWholePositionTime = new System.Windows.Forms.TextBox();
-            this.TbSBMoveShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWaitingTimeUpDown = new System.Windows.Forms.TextBox();
-            this.TbSBPositionCommand = new System.Windows.Forms.TextBox();
-            this.RbSBNone = new System.Windows.Forms.RadioButton();
-            this.ChbSBManualControl = new System.Windows.Forms.CheckBox();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -369,7 +355,14 @@ namespace Caldelio
             this.TpHumidity = new System.Windows.Forms.TabPage();
             this.TpDigital = new System.Windows.Forms.TabPage();
             this.TpSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TpModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TpSymbolControl = new System.Windows.Forms.TabPage();
             this.TpRem0 = new System.Windows.Forms.TabPage();
             this.TpRem1 = new System.Windows.Forms.TabPage();
@@ -389,7 +382,14 @@ namespace Caldelio
             this.TpHumidity.SuspendLayout();
             this.TpDigital.SuspendLayout();
             this.TpSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TpModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TpSymbolControl.SuspendLayout();
             this.TpRem0.SuspendLayout();
             this.TpRem1.SuspendLayout();
@@ -417,6 +417,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -599,6 +600,9 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeStep.TabIndex = 9;
+            this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
+            this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
+            this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
             // 
             // Tb_TPG_TimeDecPlaces
             // 
@@ -606,6 +610,9 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeDecPlaces.TabIndex = 10;
+            this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
+            this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
+            this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
             // 
             // Tb_TPG_MaxTime
             // 
@@ -613,6 +620,9 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MaxTime.TabIndex = 11;
+            this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
+            this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
+            this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
             // 
             // Tb_TPG_MinTime
             // 
@@ -620,6 +630,9 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MinTime.TabIndex = 12;
+            this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
+            this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
+            this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
             // 
             // display_V2_UserPattern2
             // 
@@ -703,7 +716,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(146, 30);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(216, 30);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 22;
@@ -714,7 +727,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 30);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(6, 54);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 23;
@@ -906,7 +919,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 126);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 39;
@@ -916,7 +929,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(146, 126);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 40;
@@ -926,7 +939,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(286, 126);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 41;
@@ -936,7 +949,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 150);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 42;
@@ -946,7 +959,7 @@ namespace Caldelio
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.AutoSize = true;
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(146, 150);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 126);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceComfort.TabIndex = 43;
@@ -956,7 +969,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(286, 150);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(216, 126);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 44;
@@ -966,7 +979,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 174);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 150);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 45;
@@ -976,7 +989,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 174);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 150);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 46;
@@ -986,7 +999,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(286, 174);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 174);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 47;
@@ -996,7 +1009,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 198);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 48;
@@ -1006,7 +1019,7 @@ namespace Caldelio
             // ChbModesPresenceVacation
             // 
             this.ChbModesPresenceVacation.AutoSize = true;
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(146, 198);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(216, 174);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 49;
@@ -1016,7 +1029,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(286, 198);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 50;
@@ -1025,7 +1038,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 222);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 198);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 51;
@@ -1038,7 +1051,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 52;
@@ -1048,7 +1061,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 53;
@@ -1058,7 +1071,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 54;
@@ -1068,7 +1081,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 55;
@@ -1078,7 +1091,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 56;
@@ -1088,7 +1101,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 57;
@@ -1098,7 +1111,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 270);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 198);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 58;
@@ -1108,7 +1121,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 270);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 222);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 59;
@@ -1118,7 +1131,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayManual
             // 
             this.ChB_Modes_DayNight_DayManual.AutoSize = true;
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 294);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(216, 222);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 60;
@@ -1147,7 +1160,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(146, 294);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 246);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 63;
@@ -1160,7 +1173,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(286, 294);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 64;
@@ -1170,7 +1183,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 318);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 65;
@@ -1180,7 +1193,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(146, 318);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 66;
@@ -1190,7 +1203,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(286, 318);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 67;
@@ -1200,7 +1213,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 342);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 68;
@@ -1210,7 +1223,7 @@ namespace Caldelio
             // ChbModesHeatCoolOff
             // 
             this.ChbModesHeatCoolOff.AutoSize = true;
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 342);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 246);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 69;
@@ -1220,7 +1233,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(286, 342);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(6, 270);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 70;
@@ -1230,7 +1243,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 366);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(216, 270);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 71;
@@ -1240,7 +1253,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(146, 366);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(6, 294);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 72;
@@ -1250,7 +1263,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(286, 366);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(216, 294);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 73;
@@ -1260,7 +1273,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 390);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 318);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 74;
@@ -1269,7 +1282,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(146, 390);
+            this.CbModesFan.Location = new System.Drawing.Point(216, 318);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 75;
@@ -1282,7 +1295,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(286, 390);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 76;
@@ -1292,7 +1305,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 414);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 77;
@@ -1302,7 +1315,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(146, 414);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 78;
@@ -1312,7 +1325,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(286, 414);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 79;
@@ -1322,7 +1335,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 438);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 80;
@@ -1332,7 +1345,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 438);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(6, 342);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 81;
@@ -1342,7 +1355,7 @@ namespace Caldelio
             // ChbModesFanOff
             // 
             this.ChbModesFanOff.AutoSize = true;
-            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 438);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(146, 342);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 82;
@@ -1352,7 +1365,7 @@ namespace Caldelio
             // ChbModesFanMan1
             // 
             this.ChbModesFanMan1.AutoSize = true;
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 462);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(286, 342);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 83;
@@ -1362,7 +1375,7 @@ namespace Caldelio
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.AutoSize = true;
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(146, 462);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(6, 366);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 84;
@@ -1372,7 +1385,7 @@ namespace Caldelio
             // ChbModesFanMan3
             // 
             this.ChbModesFanMan3.AutoSize = true;
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(286, 462);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(146, 366);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 85;
@@ -1381,7 +1394,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(6, 486);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(286, 366);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 86;
@@ -1394,7 +1407,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(146, 486);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 390);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 87;
@@ -1404,7 +1417,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(286, 486);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 88;
@@ -1414,7 +1427,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 510);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 89;
@@ -1424,7 +1437,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(146, 510);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 90;
@@ -1434,7 +1447,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(286, 510);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 91;
@@ -1444,7 +1457,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 534);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 92;
@@ -1454,7 +1467,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(146, 534);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(216, 390);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 93;
@@ -1464,7 +1477,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 534);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(6, 414);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 94;
@@ -1474,7 +1487,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 558);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(146, 414);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 95;
@@ -1484,7 +1497,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(146, 558);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(286, 414);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 96;
@@ -1494,7 +1507,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 558);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 438);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 97;
@@ -1504,7 +1517,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 582);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(146, 438);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 98;
@@ -1534,7 +1547,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Holiday
             // 
             this.ChB_Modes_DayNight_Holiday.AutoSize = true;
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(146, 582);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 462);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 101;
@@ -1544,7 +1557,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(286, 582);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 102;
@@ -1767,6 +1780,9 @@ namespace Caldelio
             this.Tb_SB_RotationTime.Name = "Tb_SB_RotationTime";
             this.Tb_SB_RotationTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_RotationTime.TabIndex = 124;
+            this.Tb_SB_RotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
+            this.Tb_SB_RotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
+            this.Tb_SB_RotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
             // 
             // Tb_SB_SwitchShortTime
             // 
@@ -1774,6 +1790,9 @@ namespace Caldelio
             this.Tb_SB_SwitchShortTime.Name = "Tb_SB_SwitchShortTime";
             this.Tb_SB_SwitchShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_SwitchShortTime.TabIndex = 125;
+            this.Tb_SB_SwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
+            this.Tb_SB_SwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
+            this.Tb_SB_SwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
             // 
             // Tb_SB_WholePositionTime
             // 
@@ -1781,6 +1800,9 @@ namespace Caldelio
             this.Tb_SB_WholePositionTime.Name = "Tb_SB_WholePositionTime";
             this.Tb_SB_WholePositionTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WholePositionTime.TabIndex = 126;
+            this.Tb_SB_WholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
+            this.Tb_SB_WholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
+            this.Tb_SB_WholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
             // 
             // Tb_SB_MoveShortTime
             // 
@@ -1788,6 +1810,9 @@ namespace Caldelio
             this.Tb_SB_MoveShortTime.Name = "Tb_SB_MoveShortTime";
             this.Tb_SB_MoveShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_MoveShortTime.TabIndex = 127;
+            this.Tb_SB_MoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
+            this.Tb_SB_MoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
+            this.Tb_SB_MoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
             // 
             // Tb_SB_WaitingTimeUpDown
             // 
@@ -1795,6 +1820,9 @@ namespace Caldelio
             this.Tb_SB_WaitingTimeUpDown.Name = "Tb_SB_WaitingTimeUpDown";
             this.Tb_SB_WaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WaitingTimeUpDown.TabIndex = 128;
+            this.Tb_SB_WaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
+            this.Tb_SB_WaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
+            this.Tb_SB_WaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
             // 
             // Tb_SB_PositionCommand
             // 
@@ -1802,6 +1830,9 @@ namespace Caldelio
             this.Tb_SB_PositionCommand.Name = "Tb_SB_PositionCommand";
             this.Tb_SB_PositionCommand.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_PositionCommand.TabIndex = 129;
+            this.Tb_SB_PositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
+            this.Tb_SB_PositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
+            this.Tb_SB_PositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
             // 
             // Rb_SB_None
             // 
@@ -1811,6 +1842,7 @@ namespace Caldelio
             this.Rb_SB_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_None.TabIndex = 130;
             this.Rb_SB_None.Text = "Rb_SB_None";
+            this.Rb_SB_None.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Up
             // 
@@ -1838,6 +1870,7 @@ namespace Caldelio
             this.Chb_SB_ManualControl.Size = new System.Drawing.Size(135, 17);
             this.Chb_SB_ManualControl.TabIndex = 133;
             this.Chb_SB_ManualControl.Text = "Chb_SB_ManualControl";
+            this.Chb_SB_ManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
             // 
             // Rb_TPG_Presence
             // 
@@ -1872,7 +1905,7 @@ namespace Caldelio
             // Chb_Settings_WriteProtect_Enable
             // 
             this.Chb_Settings_WriteProtect_Enable.AutoSize = true;
-            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(6, 54);
+            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(146, 54);
             this.Chb_Settings_WriteProtect_Enable.Name = "Chb_Settings_WriteProtect_Enable";
             this.Chb_Settings_WriteProtect_Enable.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_WriteProtect_Enable.TabIndex = 137;
@@ -1881,7 +1914,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(6, 30);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 54);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 138;
@@ -1900,7 +1933,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(156, 30);
+            this.CbNewAddress.Location = new System.Drawing.Point(156, 54);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 139;
@@ -1993,7 +2026,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 54);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 78);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 148;
@@ -2006,7 +2039,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 54);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(146, 78);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 149;
@@ -2108,28 +2141,28 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(6, 54);
+            this.PictureInit.Location = new System.Drawing.Point(6, 78);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 159;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(156, 54);
+            this.PictureWriteLock.Location = new System.Drawing.Point(156, 78);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 160;
             // 
             // TbTPO
             // 
-            this.TbTPO.Location = new System.Drawing.Point(6, 78);
+            this.TbTPO.Location = new System.Drawing.Point(6, 102);
             this.TbTPO.Name = "TbTPO";
             this.TbTPO.Size = new System.Drawing.Size(100, 20);
             this.TbTPO.TabIndex = 161;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 78);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 102);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(24, 24);
             this.PictureEepromWrite.TabIndex = 162;
@@ -2146,7 +2179,7 @@ namespace Caldelio
             // LbDI2Count
             // 
             this.LbDI2Count.AutoSize = true;
-            this.LbDI2Count.Location = new System.Drawing.Point(6, 102);
+            this.LbDI2Count.Location = new System.Drawing.Point(6, 126);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(100, 13);
             this.LbDI2Count.TabIndex = 164;
@@ -2171,7 +2204,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(156, 102);
+            this.BtDI2.Location = new System.Drawing.Point(156, 126);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(135, 23);
             this.BtDI2.TabIndex = 167;
@@ -2201,10 +2234,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TpTPG);
             this.tabControl1.Controls.Add(this.TpUserPattern);
             this.tabControl1.Controls.Add(this.TpSunBlind);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(440, 400);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 169;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2261,14 +2294,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 126);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 150);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 176;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 126);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 150);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 177;
@@ -2289,7 +2322,7 @@ namespace Caldelio
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(6, 150);
+            this.TbTime.Location = new System.Drawing.Point(6, 174);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(100, 20);
             this.TbTime.TabIndex = 180;
@@ -2303,14 +2336,14 @@ namespace Caldelio
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(156, 150);
+            this.TbDay.Location = new System.Drawing.Point(156, 174);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(100, 20);
             this.TbDay.TabIndex = 182;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(6, 174);
+            this.TbDate.Location = new System.Drawing.Point(6, 198);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(100, 20);
             this.TbDate.TabIndex = 183;
@@ -2318,7 +2351,7 @@ namespace Caldelio
             // ChbSynchronizePCTime
             // 
             this.ChbSynchronizePCTime.AutoSize = true;
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(156, 174);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(156, 198);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(135, 17);
             this.ChbSynchronizePCTime.TabIndex = 184;
@@ -2326,49 +2359,49 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 198);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 222);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeSeconds.TabIndex = 185;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(156, 198);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(156, 222);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMinute.TabIndex = 186;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 222);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 246);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeHour.TabIndex = 187;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(156, 222);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(156, 246);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeDaynumber.TabIndex = 188;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 246);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 270);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMonth.TabIndex = 189;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(156, 246);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(156, 270);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeYear.TabIndex = 190;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 270);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 294);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(121, 21);
             this.CbSynchronizeDay.TabIndex = 191;
@@ -2384,7 +2417,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(156, 270);
+            this.BtSynchronize.Location = new System.Drawing.Point(156, 294);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(135, 23);
             this.BtSynchronize.TabIndex = 192;
@@ -2393,14 +2426,14 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(6, 294);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 318);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 193;
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(216, 462);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 194;
@@ -2425,7 +2458,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Temperature
             // 
             this.Chb_Settings_ShowMode_Temperature.AutoSize = true;
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 197;
@@ -2435,7 +2468,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 198;
@@ -2445,7 +2478,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 126);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 199;
@@ -2455,7 +2488,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 200;
@@ -2465,7 +2498,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 150);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 201;
@@ -2475,7 +2508,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 202;
@@ -2485,7 +2518,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 203;
@@ -2495,7 +2528,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(146, 126);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 204;
@@ -2505,7 +2538,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(286, 126);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 246);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 205;
@@ -2515,7 +2548,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 150);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 246);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 206;
@@ -2525,7 +2558,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(146, 150);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 270);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 207;
@@ -2535,7 +2568,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(286, 150);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 270);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 208;
@@ -2545,7 +2578,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 174);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 294);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 209;
@@ -2555,7 +2588,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(146, 174);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 294);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 210;
@@ -2565,7 +2598,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(286, 174);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 318);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 211;
@@ -2574,7 +2607,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 198);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(216, 318);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 212;
@@ -2585,7 +2618,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 213;
@@ -2595,7 +2628,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 214;
@@ -2605,7 +2638,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 215;
@@ -2615,7 +2648,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 216;
@@ -2625,7 +2658,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 217;
@@ -2635,7 +2668,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 218;
@@ -2645,7 +2678,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 219;
@@ -2655,7 +2688,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 220;
@@ -2665,7 +2698,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 221;
@@ -2675,7 +2708,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 222;
@@ -2685,7 +2718,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 223;
@@ -2695,7 +2728,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 224;
@@ -2705,7 +2738,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 225;
@@ -2715,7 +2748,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 226;
@@ -2725,7 +2758,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 318);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 227;
@@ -2735,7 +2768,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(146, 318);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 228;
@@ -2745,7 +2778,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(286, 318);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 229;
@@ -2755,7 +2788,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 342);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 230;
@@ -2765,7 +2798,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(146, 342);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 231;
@@ -2774,7 +2807,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 342);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 342);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 232;
@@ -2782,7 +2815,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 366);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(146, 342);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 233;
@@ -2958,7 +2991,7 @@ namespace Caldelio
             // 
             // display_Remote1
             // 
-            this.display_Remote1.Location = new System.Drawing.Point(6, 798);
+            this.display_Remote1.Location = new System.Drawing.Point(6, 822);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(400, 60);
             this.display_Remote1.TabIndex = 249;
@@ -2966,7 +2999,7 @@ namespace Caldelio
             // 
             // display_Remote2
             // 
-            this.display_Remote2.Location = new System.Drawing.Point(6, 866);
+            this.display_Remote2.Location = new System.Drawing.Point(6, 890);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(400, 60);
             this.display_Remote2.TabIndex = 250;
@@ -2974,7 +3007,7 @@ namespace Caldelio
             // 
             // display_Remote3
             // 
-            this.display_Remote3.Location = new System.Drawing.Point(6, 934);
+            this.display_Remote3.Location = new System.Drawing.Point(6, 958);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(400, 60);
             this.display_Remote3.TabIndex = 251;
@@ -2982,7 +3015,7 @@ namespace Caldelio
             // 
             // display_Remote4
             // 
-            this.display_Remote4.Location = new System.Drawing.Point(6, 1002);
+            this.display_Remote4.Location = new System.Drawing.Point(6, 1026);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(400, 60);
             this.display_Remote4.TabIndex = 252;
@@ -2990,7 +3023,7 @@ namespace Caldelio
             // 
             // display_Remote0
             // 
-            this.display_Remote0.Location = new System.Drawing.Point(6, 1070);
+            this.display_Remote0.Location = new System.Drawing.Point(6, 1094);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(400, 60);
             this.display_Remote0.TabIndex = 253;
@@ -2999,7 +3032,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(156, 294);
+            this.LbModul.Location = new System.Drawing.Point(156, 318);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 254;
@@ -3018,7 +3051,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 318);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 342);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 256;
@@ -3026,7 +3059,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(156, 318);
+            this.PbMinSize.Location = new System.Drawing.Point(156, 342);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 257;
@@ -3034,7 +3067,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 342);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 366);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 258;
@@ -3043,7 +3076,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(156, 342);
+            this.label22.Location = new System.Drawing.Point(156, 366);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 259;
@@ -3052,7 +3085,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(6, 366);
+            this.label23.Location = new System.Drawing.Point(6, 390);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 260;
@@ -3061,7 +3094,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(156, 366);
+            this.label27.Location = new System.Drawing.Point(156, 390);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 261;
@@ -3070,7 +3103,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(6, 390);
+            this.label36.Location = new System.Drawing.Point(6, 414);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 262;
@@ -3079,7 +3112,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(156, 390);
+            this.label37.Location = new System.Drawing.Point(156, 414);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 263;
@@ -3088,7 +3121,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(6, 414);
+            this.label47.Location = new System.Drawing.Point(6, 438);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 264;
@@ -3097,7 +3130,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(156, 414);
+            this.label51.Location = new System.Drawing.Point(156, 438);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 265;
@@ -3106,7 +3139,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(6, 438);
+            this.label28.Location = new System.Drawing.Point(6, 462);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 266;
@@ -3115,7 +3148,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(156, 438);
+            this.label40.Location = new System.Drawing.Point(156, 462);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 267;
@@ -3124,7 +3157,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(6, 462);
+            this.label41.Location = new System.Drawing.Point(6, 486);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 268;
@@ -3133,7 +3166,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(156, 462);
+            this.label29.Location = new System.Drawing.Point(156, 486);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 269;
@@ -3142,7 +3175,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(6, 486);
+            this.label44.Location = new System.Drawing.Point(6, 510);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 270;
@@ -3151,7 +3184,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(156, 486);
+            this.label45.Location = new System.Drawing.Point(156, 510);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 271;
@@ -3159,7 +3192,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 510);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 534);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 272;
@@ -3167,7 +3200,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(156, 510);
+            this.LbFirmware.Location = new System.Drawing.Point(156, 534);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 273;
@@ -3175,7 +3208,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 534);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 558);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 274;
@@ -3184,19 +3217,19 @@ namespace Caldelio
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(6, 150);
             this.Panel_PushButton.Name = "Panel_PushButton";
-            this.Panel_PushButton.Size = new System.Drawing.Size(150, 24);
+            this.Panel_PushButton.Size = new System.Drawing.Size(135, 22);
             this.Panel_PushButton.TabIndex = 275;
             // 
             // PanelLatchPUSH
             // 
             this.PanelLatchPUSH.Location = new System.Drawing.Point(146, 150);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
-            this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchPUSH.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchPUSH.TabIndex = 276;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(146, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(286, 342);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 277;
@@ -3220,7 +3253,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(156, 534);
+            this.GboxRTC.Location = new System.Drawing.Point(156, 558);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(135, 22);
             this.GboxRTC.TabIndex = 280;
@@ -3228,7 +3261,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(6, 558);
+            this.Gbox_TPO.Location = new System.Drawing.Point(6, 582);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(135, 22);
             this.Gbox_TPO.TabIndex = 281;
@@ -3252,16 +3285,16 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(156, 558);
+            this.Panel_DO1.Location = new System.Drawing.Point(156, 582);
             this.Panel_DO1.Name = "Panel_DO1";
-            this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO1.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO1.TabIndex = 284;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(6, 582);
+            this.PanelDO1.Location = new System.Drawing.Point(6, 606);
             this.PanelDO1.Name = "PanelDO1";
-            this.PanelDO1.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO1.Size = new System.Drawing.Size(150, 22);
             this.PanelDO1.TabIndex = 285;
             // 
             // Gb_Digital_DigitalOutputs
@@ -3274,84 +3307,84 @@ namespace Caldelio
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(156, 582);
+            this.Panel_DO2.Location = new System.Drawing.Point(156, 606);
             this.Panel_DO2.Name = "Panel_DO2";
-            this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO2.TabIndex = 287;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(6, 606);
+            this.PanelDO2.Location = new System.Drawing.Point(6, 630);
             this.PanelDO2.Name = "PanelDO2";
-            this.PanelDO2.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO2.Size = new System.Drawing.Size(150, 22);
             this.PanelDO2.TabIndex = 288;
             // 
             // PanelLatchDI1
             // 
             this.PanelLatchDI1.Location = new System.Drawing.Point(286, 174);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI1.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI1.TabIndex = 289;
             // 
             // PanelLatchDI2
             // 
             this.PanelLatchDI2.Location = new System.Drawing.Point(6, 198);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI2.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI2.TabIndex = 290;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(146, 198);
             this.Panel_DI1.Name = "Panel_DI1";
-            this.Panel_DI1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI1.Size = new System.Drawing.Size(135, 22);
             this.Panel_DI1.TabIndex = 291;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(156, 606);
+            this.Panel_DI2.Location = new System.Drawing.Point(156, 630);
             this.Panel_DI2.Name = "Panel_DI2";
-            this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DI2.TabIndex = 292;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(6, 630);
+            this.Panel_DO3.Location = new System.Drawing.Point(6, 654);
             this.Panel_DO3.Name = "Panel_DO3";
-            this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO3.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO3.TabIndex = 293;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(156, 630);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(156, 654);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
-            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 24);
+            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 22);
             this.Panel_CFFirmware.TabIndex = 294;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(6, 654);
+            this.Panel_Address.Location = new System.Drawing.Point(6, 678);
             this.Panel_Address.Name = "Panel_Address";
-            this.Panel_Address.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Address.Size = new System.Drawing.Size(150, 22);
             this.Panel_Address.TabIndex = 295;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 654);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 678);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
-            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 24);
+            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 22);
             this.Panel_NewAddress.TabIndex = 296;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(6, 678);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(6, 702);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
-            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 22);
             this.Panel_Baudrate.TabIndex = 297;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(156, 678);
+            this.TbAddress.Location = new System.Drawing.Point(156, 702);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 298;
@@ -3359,7 +3392,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 702);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 726);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 299;
@@ -3367,7 +3400,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(6, 486);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 300;
@@ -3376,7 +3409,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(146, 486);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 301;
@@ -3385,7 +3418,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(286, 486);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 302;
@@ -3394,7 +3427,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(6, 511);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 303;
@@ -3403,7 +3436,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(146, 511);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 304;
@@ -3412,7 +3445,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(286, 511);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 305;
@@ -3421,7 +3454,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 536);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 306;
@@ -3430,7 +3463,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(146, 536);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 307;
@@ -3439,7 +3472,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(286, 536);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 308;
@@ -3448,145 +3481,25 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(6, 561);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 309;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
-            // TbTPGMinTime
-            // 
-            this.TbTPGMinTime.Location = new System.Drawing.Point(6, 78);
-            this.TbTPGMinTime.Name = "TbTPGMinTime";
-            this.TbTPGMinTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMinTime.TabIndex = 310;
-            this.TbTPGMinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
-            this.TbTPGMinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
-            this.TbTPGMinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
-            // 
-            // TbTPGMaxTime
-            // 
-            this.TbTPGMaxTime.Location = new System.Drawing.Point(146, 78);
-            this.TbTPGMaxTime.Name = "TbTPGMaxTime";
-            this.TbTPGMaxTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMaxTime.TabIndex = 311;
-            this.TbTPGMaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
-            this.TbTPGMaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
-            this.TbTPGMaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
-            // 
-            // TbTPGTimeStep
-            // 
-            this.TbTPGTimeStep.Location = new System.Drawing.Point(286, 78);
-            this.TbTPGTimeStep.Name = "TbTPGTimeStep";
-            this.TbTPGTimeStep.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeStep.TabIndex = 312;
-            this.TbTPGTimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
-            this.TbTPGTimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
-            this.TbTPGTimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
-            // 
-            // TbTPGTimeDecPlaces
-            // 
-            this.TbTPGTimeDecPlaces.Location = new System.Drawing.Point(6, 102);
-            this.TbTPGTimeDecPlaces.Name = "TbTPGTimeDecPlaces";
-            this.TbTPGTimeDecPlaces.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeDecPlaces.TabIndex = 313;
-            this.TbTPGTimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
-            this.TbTPGTimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
-            this.TbTPGTimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
-            // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 702);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 726);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(135, 23);
             this.BtTimeSchedule.TabIndex = 314;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
-            // TbSBRotationTime
-            // 
-            this.TbSBRotationTime.Location = new System.Drawing.Point(286, 78);
-            this.TbSBRotationTime.Name = "TbSBRotationTime";
-            this.TbSBRotationTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBRotationTime.TabIndex = 315;
-            this.TbSBRotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
-            this.TbSBRotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
-            this.TbSBRotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
-            // 
-            // TbSBSwitchShortTime
-            // 
-            this.TbSBSwitchShortTime.Location = new System.Drawing.Point(6, 102);
-            this.TbSBSwitchShortTime.Name = "TbSBSwitchShortTime";
-            this.TbSBSwitchShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBSwitchShortTime.TabIndex = 316;
-            this.TbSBSwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
-            this.TbSBSwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
-            this.TbSBSwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
-            // 
-            // TbSBWholePositionTime
-            // 
-            this.TbSBWholePositionTime.Location = new System.Drawing.Point(146, 102);
-            this.TbSBWholePositionTime.Name = "TbSBWholePositionTime";
-            this.TbSBWholePositionTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWholePositionTime.TabIndex = 317;
-            this.TbSBWholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
-            this.TbSBWholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
-            this.TbSBWholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
-            // 
-            // TbSBMoveShortTime
-            // 
-            this.TbSBMoveShortTime.Location = new System.Drawing.Point(286, 102);
-            this.TbSBMoveShortTime.Name = "TbSBMoveShortTime";
-            this.TbSBMoveShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBMoveShortTime.TabIndex = 318;
-            this.TbSBMoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
-            this.TbSBMoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
-            this.TbSBMoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
-            // 
-            // TbSBWaitingTimeUpDown
-            // 
-            this.TbSBWaitingTimeUpDown.Location = new System.Drawing.Point(6, 126);
-            this.TbSBWaitingTimeUpDown.Name = "TbSBWaitingTimeUpDown";
-            this.TbSBWaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWaitingTimeUpDown.TabIndex = 319;
-            this.TbSBWaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
-            this.TbSBWaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
-            this.TbSBWaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
-            // 
-            // TbSBPositionCommand
-            // 
-            this.TbSBPositionCommand.Location = new System.Drawing.Point(146, 126);
-            this.TbSBPositionCommand.Name = "TbSBPositionCommand";
-            this.TbSBPositionCommand.Size = new System.Drawing.Size(100, 20);
-            this.TbSBPositionCommand.TabIndex = 320;
-            this.TbSBPositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
-            this.TbSBPositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
-            this.TbSBPositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
-            // 
-            // RbSBNone
-            // 
-            this.RbSBNone.AutoSize = true;
-            this.RbSBNone.Location = new System.Drawing.Point(286, 126);
-            this.RbSBNone.Name = "RbSBNone";
-            this.RbSBNone.Size = new System.Drawing.Size(135, 17);
-            this.RbSBNone.TabIndex = 321;
-            this.RbSBNone.Text = "RbSBNone";
-            this.RbSBNone.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
-            // 
-            // ChbSBManualControl
-            // 
-            this.ChbSBManualControl.AutoSize = true;
-            this.ChbSBManualControl.Location = new System.Drawing.Point(6, 150);
-            this.ChbSBManualControl.Name = "ChbSBManualControl";
-            this.ChbSBManualControl.Size = new System.Drawing.Size(135, 17);
-            this.ChbSBManualControl.TabIndex = 322;
-            this.ChbSBManualControl.Text = "ChbSBManualControl";
-            this.ChbSBManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
-            // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 726);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 750);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtWriteAllToEeprom.TabIndex = 323;
@@ -3595,7 +3508,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 726);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 750);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 324;
@@ -3603,7 +3516,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 750);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 774);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 325;
@@ -3611,32 +3524,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 750);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 774);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 326;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 774);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 327;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(156, 774);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 328;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
-            // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 1138);
+            this.display_V22.Location = new System.Drawing.Point(6, 1162);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 329;
@@ -3644,7 +3541,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 1206);
+            this.display_V21.Location = new System.Drawing.Point(6, 1230);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 330;
@@ -3772,25 +3669,6 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.GbKnobSettings);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TpSettings.Controls.Add(this.Tb_Settings_ShowTime);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
@@ -3816,6 +3694,8 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
             this.TpSettings.Controls.Add(this.Tb_Settings_DelayTime);
             this.TpSettings.Controls.Add(this.Tb_Settings_LongPushTime);
+            this.TpSettings.Controls.Add(this.GbQuickEditMode);
+            this.TpSettings.Controls.Add(this.GbInstantEdit);
             this.TpSettings.Location = new System.Drawing.Point(4, 22);
             this.TpSettings.Name = "TpSettings";
             this.TpSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3824,6 +3704,43 @@ namespace Caldelio
             this.TpSettings.TabIndex = 337;
             this.TpSettings.Text = "Settings";
             this.TpSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 370);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 350;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 565);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 351;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TpModes
             // 
@@ -3838,7 +3755,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
             this.TpModes.Controls.Add(this.BtModesPresenceReset);
             this.TpModes.Controls.Add(this.CbModesHeatcoolmode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TpModes.Controls.Add(this.CbModesUserPatern5);
@@ -3846,11 +3762,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.CbModesUserPatern3);
             this.TpModes.Controls.Add(this.CbModesUserPatern2);
             this.TpModes.Controls.Add(this.CbModesUserPatern1);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet5);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Off);
             this.TpModes.Controls.Add(this.CbModesUserPaternEnable);
             this.TpModes.Controls.Add(this.ChbModesFanMan3);
@@ -3858,11 +3769,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChbModesFanMan1);
             this.TpModes.Controls.Add(this.ChbModesFanOff);
             this.TpModes.Controls.Add(this.ChbModesFanAuto);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TpModes.Controls.Add(this.RbModesFanSetOff);
-            this.TpModes.Controls.Add(this.RbModesFanSetAuto);
             this.TpModes.Controls.Add(this.CbModesFan);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_NightManual);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolAuto);
@@ -3870,34 +3776,17 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolOff);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetOff);
             this.TpModes.Controls.Add(this.CbModesHeatCool);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TpModes.Controls.Add(this.CbModesDaynightmode);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TpModes.Controls.Add(this.ChbModesPresenceVacation);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceParty);
             this.TpModes.Controls.Add(this.ChbModesPresenceOff);
             this.TpModes.Controls.Add(this.ChbModesPresenceStandby);
             this.TpModes.Controls.Add(this.ChbModesPresenceComfort);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetComfort);
             this.TpModes.Controls.Add(this.CbModesPresencemode);
             this.TpModes.Controls.Add(this.Cb_Modes_Time);
             this.TpModes.Controls.Add(this.Cb_Modes_TPG);
@@ -3913,6 +3802,11 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.Cb_Modes_DayTemp);
             this.TpModes.Controls.Add(this.Cb_Modes_Humidity);
             this.TpModes.Controls.Add(this.Cb_Modes_Temp);
+            this.TpModes.Controls.Add(this.GbModesPresence);
+            this.TpModes.Controls.Add(this.GbModesDayNight);
+            this.TpModes.Controls.Add(this.GbModesHeatCool);
+            this.TpModes.Controls.Add(this.GbModesFan);
+            this.TpModes.Controls.Add(this.GbModesUserPatern);
             this.TpModes.Location = new System.Drawing.Point(4, 22);
             this.TpModes.Name = "TpModes";
             this.TpModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3921,6 +3815,79 @@ namespace Caldelio
             this.TpModes.TabIndex = 338;
             this.TpModes.Text = "Modes";
             this.TpModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 586);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 352;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 685);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 353;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 856);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 354;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 955);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 355;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1054);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 356;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TpSymbolControl
             // 
@@ -4023,10 +3990,6 @@ namespace Caldelio
             // 
             // TpTPG
             // 
-            this.TpTPG.Controls.Add(this.TbTPGTimeDecPlaces);
-            this.TpTPG.Controls.Add(this.TbTPGTimeStep);
-            this.TpTPG.Controls.Add(this.TbTPGMaxTime);
-            this.TpTPG.Controls.Add(this.TbTPGMinTime);
             this.TpTPG.Controls.Add(this.Rb_TPG_Analog);
             this.TpTPG.Controls.Add(this.Rb_TPG_DayNight);
             this.TpTPG.Controls.Add(this.Rb_TPG_Presence);
@@ -4063,14 +4026,6 @@ namespace Caldelio
             // 
             // TpSunBlind
             // 
-            this.TpSunBlind.Controls.Add(this.ChbSBManualControl);
-            this.TpSunBlind.Controls.Add(this.RbSBNone);
-            this.TpSunBlind.Controls.Add(this.TbSBPositionCommand);
-            this.TpSunBlind.Controls.Add(this.TbSBWaitingTimeUpDown);
-            this.TpSunBlind.Controls.Add(this.TbSBMoveShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBWholePositionTime);
-            this.TpSunBlind.Controls.Add(this.TbSBSwitchShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBRotationTime);
             this.TpSunBlind.Controls.Add(this.Tb_SB_ActualPosition);
             this.TpSunBlind.Controls.Add(this.Chb_SB_ManualControl);
             this.TpSunBlind.Controls.Add(this.Rb_SB_Down);
@@ -4129,8 +4084,6 @@ namespace Caldelio
             this.ClientSize = new System.Drawing.Size(760, 700);
             this.Controls.Add(this.display_V21);
             this.Controls.Add(this.display_V22);
-            this.Controls.Add(this.TbRemote4Min);
-            this.Controls.Add(this.TbRemote2Max);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.pictureBox2);
@@ -4218,7 +4171,21 @@ namespace Caldelio
             this.TpHumidity.ResumeLayout(false);
             this.TpDigital.ResumeLayout(false);
             this.TpSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TpModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TpSymbolControl.ResumeLayout(false);
             this.TpRem0.ResumeLayout(false);
             this.TpRem1.ResumeLayout(false);
@@ -4535,26 +4502,12 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesFanWriteToEeprom;
         private System.Windows.Forms.Button BtModesUserPatternReset;
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
-        private System.Windows.Forms.TextBox TbTPGMinTime;
-        private System.Windows.Forms.TextBox TbTPGMaxTime;
-        private System.Windows.Forms.TextBox TbTPGTimeStep;
-        private System.Windows.Forms.TextBox TbTPGTimeDecPlaces;
         private System.Windows.Forms.Button BtTimeSchedule;
-        private System.Windows.Forms.TextBox TbSBRotationTime;
-        private System.Windows.Forms.TextBox TbSBSwitchShortTime;
-        private System.Windows.Forms.TextBox TbSBWholePositionTime;
-        private System.Windows.Forms.TextBox TbSBMoveShortTime;
-        private System.Windows.Forms.TextBox TbSBWaitingTimeUpDown;
-        private System.Windows.Forms.TextBox TbSBPositionCommand;
-        private System.Windows.Forms.RadioButton RbSBNone;
-        private System.Windows.Forms.CheckBox ChbSBManualControl;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -4574,7 +4527,14 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TpHumidity;
         private System.Windows.Forms.TabPage TpDigital;
         private System.Windows.Forms.TabPage TpSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TpModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TpSymbolControl;
         private System.Windows.Forms.TabPage TpRem0;
         private System.Windows.Forms.TabPage TpRem1;

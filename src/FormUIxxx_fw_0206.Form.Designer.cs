@@ -316,16 +316,7 @@ namespace Caldelio
             this.Panel_CFFirmware = new System.Windows.Forms.Panel();
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.LbBaudrate = new System.Windows.Forms.Label();
-            this.TbTPGTimeDecPlaces = new System.Windows.Forms.TextBox();
             this.BtTimeSchedule = new System.Windows.Forms.Button();
-            this.TbSBRotationTime = new System.Windows.Forms.TextBox();
-            this.TbSBSwitchShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWholePositionTime = new System.Windows.Forms.TextBox();
-            this.TbSBMoveShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWaitingTimeUpDown = new System.Windows.Forms.TextBox();
-            this.TbSBPositionCommand = new System.Windows.Forms.TextBox();
-            this.RbSBNone = new System.Windows.Forms.RadioButton();
-            this.ChbSBManualControl = new System.Windows.Forms.CheckBox();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BtModesPresenceReset = new System.Windows.Forms.Button();
@@ -338,14 +329,9 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.BtModesUserpatternWriteToEeprom = new System.Windows.Forms.Button();
-            this.TbTPGMinTime = new System.Windows.Forms.TextBox();
-            this.TbTPGMaxTime = new System.Windows.Forms.TextBox();
-            this.TbTPGTimeStep = new System.Windows.Forms.TextBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -364,7 +350,14 @@ namespace Caldelio
             this.TpTemperature = new System.Windows.Forms.TabPage();
             this.TpHumidity = new System.Windows.Forms.TabPage();
             this.TpSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TpModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TpSymbolControl = new System.Windows.Forms.TabPage();
             this.TpRem0 = new System.Windows.Forms.TabPage();
             this.TpRem1 = new System.Windows.Forms.TabPage();
@@ -382,7 +375,14 @@ namespace Caldelio
             this.TpHumidity.SuspendLayout();
             this.TpDigital.SuspendLayout();
             this.TpSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TpModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TpSymbolControl.SuspendLayout();
             this.TpRem0.SuspendLayout();
             this.TpRem1.SuspendLayout();
@@ -765,6 +765,9 @@ namespace Caldelio
             this.Tb_SB_RotationTime.Name = "Tb_SB_RotationTime";
             this.Tb_SB_RotationTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_RotationTime.TabIndex = 27;
+            this.Tb_SB_RotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
+            this.Tb_SB_RotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
+            this.Tb_SB_RotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
             // 
             // Tb_SB_SwitchShortTime
             // 
@@ -772,6 +775,9 @@ namespace Caldelio
             this.Tb_SB_SwitchShortTime.Name = "Tb_SB_SwitchShortTime";
             this.Tb_SB_SwitchShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_SwitchShortTime.TabIndex = 28;
+            this.Tb_SB_SwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
+            this.Tb_SB_SwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
+            this.Tb_SB_SwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
             // 
             // Tb_SB_WholePositionTime
             // 
@@ -779,6 +785,9 @@ namespace Caldelio
             this.Tb_SB_WholePositionTime.Name = "Tb_SB_WholePositionTime";
             this.Tb_SB_WholePositionTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WholePositionTime.TabIndex = 29;
+            this.Tb_SB_WholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
+            this.Tb_SB_WholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
+            this.Tb_SB_WholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
             // 
             // Tb_TPG_TimeDecPlaces
             // 
@@ -786,6 +795,9 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeDecPlaces.TabIndex = 30;
+            this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
+            this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
+            this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
             // 
             // Tb_SB_MoveShortTime
             // 
@@ -793,6 +805,9 @@ namespace Caldelio
             this.Tb_SB_MoveShortTime.Name = "Tb_SB_MoveShortTime";
             this.Tb_SB_MoveShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_MoveShortTime.TabIndex = 31;
+            this.Tb_SB_MoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
+            this.Tb_SB_MoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
+            this.Tb_SB_MoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
             // 
             // Tb_SB_WaitingTimeUpDown
             // 
@@ -800,6 +815,9 @@ namespace Caldelio
             this.Tb_SB_WaitingTimeUpDown.Name = "Tb_SB_WaitingTimeUpDown";
             this.Tb_SB_WaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WaitingTimeUpDown.TabIndex = 32;
+            this.Tb_SB_WaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
+            this.Tb_SB_WaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
+            this.Tb_SB_WaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
             // 
             // Tb_SB_PositionCommand
             // 
@@ -807,6 +825,9 @@ namespace Caldelio
             this.Tb_SB_PositionCommand.Name = "Tb_SB_PositionCommand";
             this.Tb_SB_PositionCommand.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_PositionCommand.TabIndex = 33;
+            this.Tb_SB_PositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
+            this.Tb_SB_PositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
+            this.Tb_SB_PositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
             // 
             // Rb_SB_None
             // 
@@ -816,6 +837,7 @@ namespace Caldelio
             this.Rb_SB_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_None.TabIndex = 34;
             this.Rb_SB_None.Text = "Rb_SB_None";
+            this.Rb_SB_None.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Up
             // 
@@ -843,6 +865,7 @@ namespace Caldelio
             this.Chb_SB_ManualControl.Size = new System.Drawing.Size(135, 17);
             this.Chb_SB_ManualControl.TabIndex = 37;
             this.Chb_SB_ManualControl.Text = "Chb_SB_ManualControl";
+            this.Chb_SB_ManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
             // 
             // Rb_TPG_Presence
             // 
@@ -916,7 +939,7 @@ namespace Caldelio
             // 
             // Tb_Settings_LongPushTime
             // 
-            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(146, 6);
+            this.Tb_Settings_LongPushTime.Location = new System.Drawing.Point(216, 6);
             this.Tb_Settings_LongPushTime.Name = "Tb_Settings_LongPushTime";
             this.Tb_Settings_LongPushTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_LongPushTime.TabIndex = 44;
@@ -926,7 +949,7 @@ namespace Caldelio
             // 
             // Tb_Settings_DelayTime
             // 
-            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(286, 6);
+            this.Tb_Settings_DelayTime.Location = new System.Drawing.Point(6, 30);
             this.Tb_Settings_DelayTime.Name = "Tb_Settings_DelayTime";
             this.Tb_Settings_DelayTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_DelayTime.TabIndex = 45;
@@ -936,7 +959,7 @@ namespace Caldelio
             // 
             // Tb_Settings_EditReturnTime
             // 
-            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(6, 30);
+            this.Tb_Settings_EditReturnTime.Location = new System.Drawing.Point(146, 30);
             this.Tb_Settings_EditReturnTime.Name = "Tb_Settings_EditReturnTime";
             this.Tb_Settings_EditReturnTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_EditReturnTime.TabIndex = 46;
@@ -947,7 +970,7 @@ namespace Caldelio
             // Chb_Settings_MBReceive_PerPartes
             // 
             this.Chb_Settings_MBReceive_PerPartes.AutoSize = true;
-            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(146, 30);
+            this.Chb_Settings_MBReceive_PerPartes.Location = new System.Drawing.Point(6, 54);
             this.Chb_Settings_MBReceive_PerPartes.Name = "Chb_Settings_MBReceive_PerPartes";
             this.Chb_Settings_MBReceive_PerPartes.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_MBReceive_PerPartes.TabIndex = 47;
@@ -956,7 +979,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(286, 30);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(216, 54);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 48;
@@ -967,7 +990,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(6, 54);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(6, 78);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 49;
@@ -1159,7 +1182,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 126);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 65;
@@ -1169,7 +1192,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(146, 126);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 66;
@@ -1179,7 +1202,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(286, 126);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 67;
@@ -1189,7 +1212,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(6, 150);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 68;
@@ -1199,7 +1222,7 @@ namespace Caldelio
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.AutoSize = true;
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(146, 150);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 126);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceComfort.TabIndex = 69;
@@ -1209,7 +1232,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(286, 150);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(216, 126);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 70;
@@ -1219,7 +1242,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 174);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 150);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 71;
@@ -1229,7 +1252,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 174);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 150);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 72;
@@ -1239,7 +1262,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(286, 174);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 174);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 73;
@@ -1249,7 +1272,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 198);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 74;
@@ -1259,7 +1282,7 @@ namespace Caldelio
             // ChbModesPresenceVacation
             // 
             this.ChbModesPresenceVacation.AutoSize = true;
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(146, 198);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(216, 174);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 75;
@@ -1269,7 +1292,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(286, 198);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 76;
@@ -1278,7 +1301,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 222);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 198);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 77;
@@ -1291,7 +1314,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 78;
@@ -1301,7 +1324,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 19);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 79;
@@ -1311,7 +1334,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 80;
@@ -1321,7 +1344,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 81;
@@ -1331,7 +1354,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 82;
@@ -1341,7 +1364,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 83;
@@ -1351,7 +1374,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 270);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 198);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 84;
@@ -1361,7 +1384,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(286, 270);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 222);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 85;
@@ -1371,7 +1394,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayManual
             // 
             this.ChB_Modes_DayNight_DayManual.AutoSize = true;
-            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 294);
+            this.ChB_Modes_DayNight_DayManual.Location = new System.Drawing.Point(216, 222);
             this.ChB_Modes_DayNight_DayManual.Name = "ChB_Modes_DayNight_DayManual";
             this.ChB_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayManual.TabIndex = 86;
@@ -1380,7 +1403,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(146, 294);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(6, 246);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 87;
@@ -1393,7 +1416,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(286, 294);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 88;
@@ -1403,7 +1426,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 318);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 89;
@@ -1413,7 +1436,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(146, 318);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 90;
@@ -1423,7 +1446,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(286, 318);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 91;
@@ -1433,7 +1456,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 342);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 92;
@@ -1443,7 +1466,7 @@ namespace Caldelio
             // ChbModesHeatCoolOff
             // 
             this.ChbModesHeatCoolOff.AutoSize = true;
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 342);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 246);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 93;
@@ -1453,7 +1476,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(286, 342);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 270);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 94;
@@ -1463,7 +1486,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(6, 366);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(216, 270);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 95;
@@ -1473,7 +1496,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(146, 366);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 294);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 96;
@@ -1483,7 +1506,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(286, 366);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(216, 294);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 97;
@@ -1493,7 +1516,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(6, 390);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(6, 318);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 98;
@@ -1502,7 +1525,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(146, 390);
+            this.CbModesFan.Location = new System.Drawing.Point(216, 318);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 99;
@@ -1515,7 +1538,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(286, 390);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 100;
@@ -1525,7 +1548,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 414);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 101;
@@ -1535,7 +1558,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(146, 414);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 102;
@@ -1545,7 +1568,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(286, 414);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 103;
@@ -1555,7 +1578,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 438);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 104;
@@ -1565,7 +1588,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 438);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(6, 342);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 105;
@@ -1575,7 +1598,7 @@ namespace Caldelio
             // ChbModesFanOff
             // 
             this.ChbModesFanOff.AutoSize = true;
-            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 438);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(146, 342);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 106;
@@ -1585,7 +1608,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 462);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 366);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 107;
@@ -1595,7 +1618,7 @@ namespace Caldelio
             // ChbModesFanMan1
             // 
             this.ChbModesFanMan1.AutoSize = true;
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(146, 462);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(216, 366);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 108;
@@ -1605,7 +1628,7 @@ namespace Caldelio
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.AutoSize = true;
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(286, 462);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(6, 390);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 109;
@@ -1615,7 +1638,7 @@ namespace Caldelio
             // ChbModesFanMan3
             // 
             this.ChbModesFanMan3.AutoSize = true;
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(6, 486);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(146, 390);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 110;
@@ -1624,7 +1647,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(146, 486);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(286, 390);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 111;
@@ -1637,7 +1660,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(286, 486);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 112;
@@ -1647,7 +1670,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 510);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 113;
@@ -1657,7 +1680,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(146, 510);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 114;
@@ -1667,7 +1690,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(286, 510);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 115;
@@ -1677,7 +1700,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 534);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 116;
@@ -1687,7 +1710,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(146, 534);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 414);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 117;
@@ -1697,7 +1720,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 534);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(146, 414);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 118;
@@ -1707,7 +1730,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 558);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 438);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 119;
@@ -1717,7 +1740,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(146, 558);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(216, 438);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 120;
@@ -1727,7 +1750,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(286, 558);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(6, 462);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 121;
@@ -1737,7 +1760,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(6, 582);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(146, 462);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 122;
@@ -1757,7 +1780,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Holiday
             // 
             this.ChB_Modes_DayNight_Holiday.AutoSize = true;
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(146, 582);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 486);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 124;
@@ -1767,7 +1790,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(286, 582);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 125;
@@ -2120,6 +2143,9 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MinTime.TabIndex = 161;
+            this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
+            this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
+            this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
             // 
             // Tb_TPG_MaxTime
             // 
@@ -2127,6 +2153,9 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MaxTime.TabIndex = 162;
+            this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
+            this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
+            this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
             // 
             // Tb_TPG_TimeStep
             // 
@@ -2134,6 +2163,9 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeStep.TabIndex = 163;
+            this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
+            this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
+            this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
             // 
             // Tb_Temperature_DecShowPlace
             // 
@@ -2177,7 +2209,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 54);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 78);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 168;
@@ -2190,7 +2222,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 54);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 78);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 169;
@@ -2603,7 +2635,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Temperature
             // 
             this.Chb_Settings_ShowMode_Temperature.AutoSize = true;
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 217;
@@ -2613,7 +2645,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 218;
@@ -2623,7 +2655,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 126);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 219;
@@ -2633,7 +2665,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 220;
@@ -2643,7 +2675,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 150);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 221;
@@ -2653,7 +2685,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 222;
@@ -2663,7 +2695,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 223;
@@ -2673,7 +2705,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(146, 126);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 224;
@@ -2683,7 +2715,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(286, 126);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 246);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 225;
@@ -2693,7 +2725,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 150);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 246);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 226;
@@ -2703,7 +2735,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(146, 150);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 270);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 227;
@@ -2713,7 +2745,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(286, 150);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 270);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 228;
@@ -2723,7 +2755,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 174);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 294);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 229;
@@ -2733,7 +2765,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(146, 174);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 294);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 230;
@@ -2743,7 +2775,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(286, 174);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 318);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 231;
@@ -2752,7 +2784,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 198);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(216, 318);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 232;
@@ -2763,7 +2795,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 233;
@@ -2773,7 +2805,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 234;
@@ -2783,7 +2815,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 235;
@@ -2793,7 +2825,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 236;
@@ -2803,7 +2835,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 237;
@@ -2813,7 +2845,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 238;
@@ -2823,7 +2855,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 239;
@@ -2833,7 +2865,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 240;
@@ -2843,7 +2875,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 241;
@@ -2853,7 +2885,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 242;
@@ -2863,7 +2895,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 243;
@@ -2873,7 +2905,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 244;
@@ -2883,7 +2915,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 245;
@@ -2893,7 +2925,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 246;
@@ -2903,7 +2935,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 318);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 247;
@@ -2913,7 +2945,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(146, 318);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 248;
@@ -2923,7 +2955,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(286, 318);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 249;
@@ -2933,7 +2965,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 342);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 250;
@@ -2943,7 +2975,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(146, 342);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 251;
@@ -2952,7 +2984,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 342);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 342);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 252;
@@ -2960,7 +2992,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 366);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(146, 342);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 253;
@@ -3093,7 +3125,7 @@ namespace Caldelio
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(216, 486);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 266;
@@ -3172,12 +3204,12 @@ namespace Caldelio
             // 
             this.PanelLatchPUSH.Location = new System.Drawing.Point(6, 150);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
-            this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchPUSH.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchPUSH.TabIndex = 275;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(146, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(286, 342);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 276;
@@ -3195,7 +3227,7 @@ namespace Caldelio
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(286, 150);
             this.Panel_PushButton.Name = "Panel_PushButton";
-            this.Panel_PushButton.Size = new System.Drawing.Size(150, 24);
+            this.Panel_PushButton.Size = new System.Drawing.Size(135, 22);
             this.Panel_PushButton.TabIndex = 278;
             // 
             // Gbox_Digital
@@ -3226,7 +3258,7 @@ namespace Caldelio
             // 
             this.PanelDO1.Location = new System.Drawing.Point(156, 582);
             this.PanelDO1.Name = "PanelDO1";
-            this.PanelDO1.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO1.Size = new System.Drawing.Size(150, 22);
             this.PanelDO1.TabIndex = 282;
             // 
             // Gb_Digital_DigitalOutputs
@@ -3241,84 +3273,84 @@ namespace Caldelio
             // 
             this.Panel_DO1.Location = new System.Drawing.Point(6, 606);
             this.Panel_DO1.Name = "Panel_DO1";
-            this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO1.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO1.TabIndex = 284;
             // 
             // PanelDO2
             // 
             this.PanelDO2.Location = new System.Drawing.Point(156, 606);
             this.PanelDO2.Name = "PanelDO2";
-            this.PanelDO2.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO2.Size = new System.Drawing.Size(150, 22);
             this.PanelDO2.TabIndex = 285;
             // 
             // Panel_DO2
             // 
             this.Panel_DO2.Location = new System.Drawing.Point(6, 630);
             this.Panel_DO2.Name = "Panel_DO2";
-            this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO2.TabIndex = 286;
             // 
             // PanelLatchDI2
             // 
             this.PanelLatchDI2.Location = new System.Drawing.Point(286, 174);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI2.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI2.TabIndex = 287;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(6, 198);
             this.Panel_DI1.Name = "Panel_DI1";
-            this.Panel_DI1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI1.Size = new System.Drawing.Size(135, 22);
             this.Panel_DI1.TabIndex = 288;
             // 
             // Panel_DI2
             // 
             this.Panel_DI2.Location = new System.Drawing.Point(156, 630);
             this.Panel_DI2.Name = "Panel_DI2";
-            this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DI2.TabIndex = 289;
             // 
             // PanelLatchDI1
             // 
             this.PanelLatchDI1.Location = new System.Drawing.Point(146, 198);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI1.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI1.TabIndex = 290;
             // 
             // Panel_DO3
             // 
             this.Panel_DO3.Location = new System.Drawing.Point(6, 654);
             this.Panel_DO3.Name = "Panel_DO3";
-            this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO3.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO3.TabIndex = 291;
             // 
             // Panel_Baudrate
             // 
             this.Panel_Baudrate.Location = new System.Drawing.Point(156, 654);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
-            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 22);
             this.Panel_Baudrate.TabIndex = 292;
             // 
             // Panel_Address
             // 
             this.Panel_Address.Location = new System.Drawing.Point(6, 678);
             this.Panel_Address.Name = "Panel_Address";
-            this.Panel_Address.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Address.Size = new System.Drawing.Size(150, 22);
             this.Panel_Address.TabIndex = 293;
             // 
             // Panel_NewAddress
             // 
             this.Panel_NewAddress.Location = new System.Drawing.Point(156, 678);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
-            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 24);
+            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 22);
             this.Panel_NewAddress.TabIndex = 294;
             // 
             // Panel_CFFirmware
             // 
             this.Panel_CFFirmware.Location = new System.Drawing.Point(6, 702);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
-            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 24);
+            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 22);
             this.Panel_CFFirmware.TabIndex = 295;
             // 
             // TbAddress
@@ -3337,16 +3369,6 @@ namespace Caldelio
             this.LbBaudrate.TabIndex = 297;
             this.LbBaudrate.Text = "LbBaudrate";
             // 
-            // TbTPGTimeDecPlaces
-            // 
-            this.TbTPGTimeDecPlaces.Location = new System.Drawing.Point(6, 78);
-            this.TbTPGTimeDecPlaces.Name = "TbTPGTimeDecPlaces";
-            this.TbTPGTimeDecPlaces.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeDecPlaces.TabIndex = 298;
-            this.TbTPGTimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
-            this.TbTPGTimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
-            this.TbTPGTimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
-            // 
             // BtTimeSchedule
             // 
             this.BtTimeSchedule.Location = new System.Drawing.Point(156, 726);
@@ -3355,86 +3377,6 @@ namespace Caldelio
             this.BtTimeSchedule.TabIndex = 299;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
-            // 
-            // TbSBRotationTime
-            // 
-            this.TbSBRotationTime.Location = new System.Drawing.Point(286, 78);
-            this.TbSBRotationTime.Name = "TbSBRotationTime";
-            this.TbSBRotationTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBRotationTime.TabIndex = 300;
-            this.TbSBRotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
-            this.TbSBRotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
-            this.TbSBRotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
-            // 
-            // TbSBSwitchShortTime
-            // 
-            this.TbSBSwitchShortTime.Location = new System.Drawing.Point(6, 102);
-            this.TbSBSwitchShortTime.Name = "TbSBSwitchShortTime";
-            this.TbSBSwitchShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBSwitchShortTime.TabIndex = 301;
-            this.TbSBSwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
-            this.TbSBSwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
-            this.TbSBSwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
-            // 
-            // TbSBWholePositionTime
-            // 
-            this.TbSBWholePositionTime.Location = new System.Drawing.Point(146, 102);
-            this.TbSBWholePositionTime.Name = "TbSBWholePositionTime";
-            this.TbSBWholePositionTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWholePositionTime.TabIndex = 302;
-            this.TbSBWholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
-            this.TbSBWholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
-            this.TbSBWholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
-            // 
-            // TbSBMoveShortTime
-            // 
-            this.TbSBMoveShortTime.Location = new System.Drawing.Point(286, 102);
-            this.TbSBMoveShortTime.Name = "TbSBMoveShortTime";
-            this.TbSBMoveShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBMoveShortTime.TabIndex = 303;
-            this.TbSBMoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
-            this.TbSBMoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
-            this.TbSBMoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
-            // 
-            // TbSBWaitingTimeUpDown
-            // 
-            this.TbSBWaitingTimeUpDown.Location = new System.Drawing.Point(6, 126);
-            this.TbSBWaitingTimeUpDown.Name = "TbSBWaitingTimeUpDown";
-            this.TbSBWaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWaitingTimeUpDown.TabIndex = 304;
-            this.TbSBWaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
-            this.TbSBWaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
-            this.TbSBWaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
-            // 
-            // TbSBPositionCommand
-            // 
-            this.TbSBPositionCommand.Location = new System.Drawing.Point(146, 126);
-            this.TbSBPositionCommand.Name = "TbSBPositionCommand";
-            this.TbSBPositionCommand.Size = new System.Drawing.Size(100, 20);
-            this.TbSBPositionCommand.TabIndex = 305;
-            this.TbSBPositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
-            this.TbSBPositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
-            this.TbSBPositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
-            // 
-            // RbSBNone
-            // 
-            this.RbSBNone.AutoSize = true;
-            this.RbSBNone.Location = new System.Drawing.Point(286, 126);
-            this.RbSBNone.Name = "RbSBNone";
-            this.RbSBNone.Size = new System.Drawing.Size(135, 17);
-            this.RbSBNone.TabIndex = 306;
-            this.RbSBNone.Text = "RbSBNone";
-            this.RbSBNone.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
-            // 
-            // ChbSBManualControl
-            // 
-            this.ChbSBManualControl.AutoSize = true;
-            this.ChbSBManualControl.Location = new System.Drawing.Point(6, 150);
-            this.ChbSBManualControl.Name = "ChbSBManualControl";
-            this.ChbSBManualControl.Size = new System.Drawing.Size(135, 17);
-            this.ChbSBManualControl.TabIndex = 307;
-            this.ChbSBManualControl.Text = "ChbSBManualControl";
-            this.ChbSBManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
             // 
             // BtWriteAllToEeprom
             // 
@@ -3447,7 +3389,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(6, 510);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 309;
@@ -3456,7 +3398,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(146, 510);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 310;
@@ -3465,7 +3407,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(286, 510);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 311;
@@ -3474,7 +3416,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(6, 535);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 312;
@@ -3483,7 +3425,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(146, 535);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 313;
@@ -3492,7 +3434,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(286, 535);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 314;
@@ -3501,7 +3443,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(6, 560);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 315;
@@ -3510,7 +3452,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(146, 560);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 316;
@@ -3519,7 +3461,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(286, 560);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 317;
@@ -3528,42 +3470,12 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(6, 585);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 318;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
-            // 
-            // TbTPGMinTime
-            // 
-            this.TbTPGMinTime.Location = new System.Drawing.Point(146, 78);
-            this.TbTPGMinTime.Name = "TbTPGMinTime";
-            this.TbTPGMinTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMinTime.TabIndex = 319;
-            this.TbTPGMinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
-            this.TbTPGMinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
-            this.TbTPGMinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
-            // 
-            // TbTPGMaxTime
-            // 
-            this.TbTPGMaxTime.Location = new System.Drawing.Point(286, 78);
-            this.TbTPGMaxTime.Name = "TbTPGMaxTime";
-            this.TbTPGMaxTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMaxTime.TabIndex = 320;
-            this.TbTPGMaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
-            this.TbTPGMaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
-            this.TbTPGMaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
-            // 
-            // TbTPGTimeStep
-            // 
-            this.TbTPGTimeStep.Location = new System.Drawing.Point(6, 102);
-            this.TbTPGTimeStep.Name = "TbTPGTimeStep";
-            this.TbTPGTimeStep.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeStep.TabIndex = 321;
-            this.TbTPGTimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
-            this.TbTPGTimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
-            this.TbTPGTimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
             // 
             // pictureBox2
             // 
@@ -3589,22 +3501,6 @@ namespace Caldelio
             this.BtInitialization.TabIndex = 324;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
-            // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 798);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 325;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(156, 798);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 326;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
             // 
             // display_V22
             // 
@@ -3742,25 +3638,6 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.GbKnobSettings);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TpSettings.Controls.Add(this.Tb_Settings_ShowTime);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
@@ -3786,6 +3663,8 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.Tb_Settings_DelayTime);
             this.TpSettings.Controls.Add(this.Tb_Settings_LongPushTime);
             this.TpSettings.Controls.Add(this.Chb_Settings_WriteProtect_Enable);
+            this.TpSettings.Controls.Add(this.GbQuickEditMode);
+            this.TpSettings.Controls.Add(this.GbInstantEdit);
             this.TpSettings.Location = new System.Drawing.Point(4, 22);
             this.TpSettings.Name = "TpSettings";
             this.TpSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3794,6 +3673,43 @@ namespace Caldelio
             this.TpSettings.TabIndex = 335;
             this.TpSettings.Text = "Settings";
             this.TpSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 370);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 348;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 565);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 349;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TpModes
             // 
@@ -3808,7 +3724,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
             this.TpModes.Controls.Add(this.BtModesPresenceReset);
             this.TpModes.Controls.Add(this.CbModesHeatcoolmode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.CbModesUserPatern5);
             this.TpModes.Controls.Add(this.CbModesUserPatern4);
@@ -3816,11 +3731,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TpModes.Controls.Add(this.CbModesUserPatern2);
             this.TpModes.Controls.Add(this.CbModesUserPatern1);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet5);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TpModes.Controls.Add(this.CbModesUserPaternEnable);
             this.TpModes.Controls.Add(this.ChbModesFanMan3);
             this.TpModes.Controls.Add(this.ChbModesFanMan2);
@@ -3828,11 +3738,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Off);
             this.TpModes.Controls.Add(this.ChbModesFanOff);
             this.TpModes.Controls.Add(this.ChbModesFanAuto);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TpModes.Controls.Add(this.RbModesFanSetOff);
-            this.TpModes.Controls.Add(this.RbModesFanSetAuto);
             this.TpModes.Controls.Add(this.CbModesFan);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolAuto);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolFanonly);
@@ -3840,34 +3745,17 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_NightManual);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolOff);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetOff);
             this.TpModes.Controls.Add(this.CbModesHeatCool);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TpModes.Controls.Add(this.CbModesDaynightmode);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TpModes.Controls.Add(this.ChbModesPresenceVacation);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceParty);
             this.TpModes.Controls.Add(this.ChbModesPresenceOff);
             this.TpModes.Controls.Add(this.ChbModesPresenceStandby);
             this.TpModes.Controls.Add(this.ChbModesPresenceComfort);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetComfort);
             this.TpModes.Controls.Add(this.CbModesPresencemode);
             this.TpModes.Controls.Add(this.Cb_Modes_Time);
             this.TpModes.Controls.Add(this.Cb_Modes_TPG);
@@ -3883,6 +3771,11 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.Cb_Modes_DayTemp);
             this.TpModes.Controls.Add(this.Cb_Modes_Humidity);
             this.TpModes.Controls.Add(this.Cb_Modes_Temp);
+            this.TpModes.Controls.Add(this.GbModesPresence);
+            this.TpModes.Controls.Add(this.GbModesDayNight);
+            this.TpModes.Controls.Add(this.GbModesHeatCool);
+            this.TpModes.Controls.Add(this.GbModesFan);
+            this.TpModes.Controls.Add(this.GbModesUserPatern);
             this.TpModes.Location = new System.Drawing.Point(4, 22);
             this.TpModes.Name = "TpModes";
             this.TpModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3891,6 +3784,79 @@ namespace Caldelio
             this.TpModes.TabIndex = 336;
             this.TpModes.Text = "Modes";
             this.TpModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 610);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 350;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 709);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 351;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 880);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 352;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 979);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 353;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1078);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 354;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TpSymbolControl
             // 
@@ -3993,10 +3959,6 @@ namespace Caldelio
             // 
             // TpTPG
             // 
-            this.TpTPG.Controls.Add(this.TbTPGTimeStep);
-            this.TpTPG.Controls.Add(this.TbTPGMaxTime);
-            this.TpTPG.Controls.Add(this.TbTPGMinTime);
-            this.TpTPG.Controls.Add(this.TbTPGTimeDecPlaces);
             this.TpTPG.Controls.Add(this.Tb_TPG_TimeStep);
             this.TpTPG.Controls.Add(this.Tb_TPG_MaxTime);
             this.TpTPG.Controls.Add(this.Tb_TPG_MinTime);
@@ -4033,14 +3995,6 @@ namespace Caldelio
             // 
             // TpSunBlind
             // 
-            this.TpSunBlind.Controls.Add(this.ChbSBManualControl);
-            this.TpSunBlind.Controls.Add(this.RbSBNone);
-            this.TpSunBlind.Controls.Add(this.TbSBPositionCommand);
-            this.TpSunBlind.Controls.Add(this.TbSBWaitingTimeUpDown);
-            this.TpSunBlind.Controls.Add(this.TbSBMoveShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBWholePositionTime);
-            this.TpSunBlind.Controls.Add(this.TbSBSwitchShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBRotationTime);
             this.TpSunBlind.Controls.Add(this.Tb_SB_ActualPosition);
             this.TpSunBlind.Controls.Add(this.Chb_SB_ManualControl);
             this.TpSunBlind.Controls.Add(this.Rb_SB_Down);
@@ -4099,8 +4053,6 @@ namespace Caldelio
             this.ClientSize = new System.Drawing.Size(760, 700);
             this.Controls.Add(this.display_V21);
             this.Controls.Add(this.display_V22);
-            this.Controls.Add(this.TbRemote4Min);
-            this.Controls.Add(this.TbRemote2Max);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.pictureBox2);
@@ -4188,7 +4140,21 @@ namespace Caldelio
             this.TpHumidity.ResumeLayout(false);
             this.TpDigital.ResumeLayout(false);
             this.TpSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TpModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TpSymbolControl.ResumeLayout(false);
             this.TpRem0.ResumeLayout(false);
             this.TpRem1.ResumeLayout(false);
@@ -4488,16 +4454,7 @@ namespace Caldelio
         private System.Windows.Forms.Panel Panel_CFFirmware;
         private System.Windows.Forms.TextBox TbAddress;
         private System.Windows.Forms.Label LbBaudrate;
-        private System.Windows.Forms.TextBox TbTPGTimeDecPlaces;
         private System.Windows.Forms.Button BtTimeSchedule;
-        private System.Windows.Forms.TextBox TbSBRotationTime;
-        private System.Windows.Forms.TextBox TbSBSwitchShortTime;
-        private System.Windows.Forms.TextBox TbSBWholePositionTime;
-        private System.Windows.Forms.TextBox TbSBMoveShortTime;
-        private System.Windows.Forms.TextBox TbSBWaitingTimeUpDown;
-        private System.Windows.Forms.TextBox TbSBPositionCommand;
-        private System.Windows.Forms.RadioButton RbSBNone;
-        private System.Windows.Forms.CheckBox ChbSBManualControl;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.Button BtModesPresenceReset;
@@ -4510,14 +4467,9 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesFanWriteToEeprom;
         private System.Windows.Forms.Button BtModesUserPatternReset;
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
-        private System.Windows.Forms.TextBox TbTPGMinTime;
-        private System.Windows.Forms.TextBox TbTPGMaxTime;
-        private System.Windows.Forms.TextBox TbTPGTimeStep;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -4536,7 +4488,14 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TpTemperature;
         private System.Windows.Forms.TabPage TpHumidity;
         private System.Windows.Forms.TabPage TpSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TpModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TpSymbolControl;
         private System.Windows.Forms.TabPage TpRem0;
         private System.Windows.Forms.TabPage TpRem1;

@@ -326,26 +326,12 @@ namespace Caldelio
             this.BtModesFanWriteToEeprom = new System.Windows.Forms.Button();
             this.BtModesUserPatternReset = new System.Windows.Forms.Button();
             this.BtModesUserpatternWriteToEeprom = new System.Windows.Forms.Button();
-            this.TbTPGMinTime = new System.Windows.Forms.TextBox();
-            this.TbTPGMaxTime = new System.Windows.Forms.TextBox();
-            this.TbTPGTimeStep = new System.Windows.Forms.TextBox();
-            this.TbTPGTimeDecPlaces = new System.Windows.Forms.TextBox();
             this.BtTimeSchedule = new System.Windows.Forms.Button();
-            this.TbSBRotationTime = new System.Windows.Forms.TextBox();
-            this.TbSBSwitchShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWholePositionTime = new System.Windows.Forms.TextBox();
-            this.TbSBMoveShortTime = new System.Windows.Forms.TextBox();
-            this.TbSBWaitingTimeUpDown = new System.Windows.Forms.TextBox();
-            this.TbSBPositionCommand = new System.Windows.Forms.TextBox();
-            this.RbSBNone = new System.Windows.Forms.RadioButton();
-            this.ChbSBManualControl = new System.Windows.Forms.CheckBox();
             this.BtWriteAllToEeprom = new System.Windows.Forms.Button();
             this.sWResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.BtInitialization = new System.Windows.Forms.Button();
-            this.TbRemote2Max = new System.Windows.Forms.TextBox();
-            this.TbRemote4Min = new System.Windows.Forms.TextBox();
             this.display_V22 = new Display_V2.Display_V2();
             this.display_V21 = new Display_V2.Display_V2();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -364,7 +350,14 @@ namespace Caldelio
             this.TpTemperature = new System.Windows.Forms.TabPage();
             this.TpHumidity = new System.Windows.Forms.TabPage();
             this.TpSettings = new System.Windows.Forms.TabPage();
+            this.GbQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbInstantEdit = new System.Windows.Forms.GroupBox();
             this.TpModes = new System.Windows.Forms.TabPage();
+            this.GbModesPresence = new System.Windows.Forms.GroupBox();
+            this.GbModesDayNight = new System.Windows.Forms.GroupBox();
+            this.GbModesHeatCool = new System.Windows.Forms.GroupBox();
+            this.GbModesFan = new System.Windows.Forms.GroupBox();
+            this.GbModesUserPatern = new System.Windows.Forms.GroupBox();
             this.TpSymbolControl = new System.Windows.Forms.TabPage();
             this.TpRem0 = new System.Windows.Forms.TabPage();
             this.TpRem1 = new System.Windows.Forms.TabPage();
@@ -382,7 +375,14 @@ namespace Caldelio
             this.TpHumidity.SuspendLayout();
             this.TpDigital.SuspendLayout();
             this.TpSettings.SuspendLayout();
+            this.GbQuickEditMode.SuspendLayout();
+            this.GbInstantEdit.SuspendLayout();
             this.TpModes.SuspendLayout();
+            this.GbModesPresence.SuspendLayout();
+            this.GbModesDayNight.SuspendLayout();
+            this.GbModesHeatCool.SuspendLayout();
+            this.GbModesFan.SuspendLayout();
+            this.GbModesUserPatern.SuspendLayout();
             this.TpSymbolControl.SuspendLayout();
             this.TpRem0.SuspendLayout();
             this.TpRem1.SuspendLayout();
@@ -410,6 +410,7 @@ namespace Caldelio
             this.closeInitializationToolStripMenuItem,
             this.openSettingFileToolStripMenuItem,
             this.refreshToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1000, 24);
@@ -529,7 +530,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayManual
             // 
             this.Rb_Modes_DayNight_DayManual.AutoSize = true;
-            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(146, 6);
+            this.Rb_Modes_DayNight_DayManual.Location = new System.Drawing.Point(6, 19);
             this.Rb_Modes_DayNight_DayManual.Name = "Rb_Modes_DayNight_DayManual";
             this.Rb_Modes_DayNight_DayManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayManual.TabIndex = 3;
@@ -578,7 +579,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_Timeout
             // 
-            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(146, 30);
+            this.Cb_Settings_MBReceive_Timeout.Location = new System.Drawing.Point(216, 30);
             this.Cb_Settings_MBReceive_Timeout.Name = "Cb_Settings_MBReceive_Timeout";
             this.Cb_Settings_MBReceive_Timeout.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_Timeout.TabIndex = 8;
@@ -589,7 +590,7 @@ namespace Caldelio
             // 
             // Cb_Settings_MBReceive_AnswerDelay
             // 
-            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(286, 30);
+            this.Cb_Settings_MBReceive_AnswerDelay.Location = new System.Drawing.Point(6, 54);
             this.Cb_Settings_MBReceive_AnswerDelay.Name = "Cb_Settings_MBReceive_AnswerDelay";
             this.Cb_Settings_MBReceive_AnswerDelay.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_MBReceive_AnswerDelay.TabIndex = 9;
@@ -600,7 +601,7 @@ namespace Caldelio
             // 
             // Cb_Modes_Temp
             // 
-            this.Cb_Modes_Temp.Location = new System.Drawing.Point(286, 6);
+            this.Cb_Modes_Temp.Location = new System.Drawing.Point(216, 6);
             this.Cb_Modes_Temp.Name = "Cb_Modes_Temp";
             this.Cb_Modes_Temp.Size = new System.Drawing.Size(121, 21);
             this.Cb_Modes_Temp.TabIndex = 10;
@@ -781,7 +782,7 @@ namespace Caldelio
             // RbModesPresenceSetComfort
             // 
             this.RbModesPresenceSetComfort.AutoSize = true;
-            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(286, 126);
+            this.RbModesPresenceSetComfort.Location = new System.Drawing.Point(6, 19);
             this.RbModesPresenceSetComfort.Name = "RbModesPresenceSetComfort";
             this.RbModesPresenceSetComfort.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetComfort.TabIndex = 25;
@@ -791,7 +792,7 @@ namespace Caldelio
             // RbModesPresenceSetStandby
             // 
             this.RbModesPresenceSetStandby.AutoSize = true;
-            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(6, 150);
+            this.RbModesPresenceSetStandby.Location = new System.Drawing.Point(216, 19);
             this.RbModesPresenceSetStandby.Name = "RbModesPresenceSetStandby";
             this.RbModesPresenceSetStandby.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetStandby.TabIndex = 26;
@@ -801,7 +802,7 @@ namespace Caldelio
             // RbModesPresenceSetOff
             // 
             this.RbModesPresenceSetOff.AutoSize = true;
-            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(146, 150);
+            this.RbModesPresenceSetOff.Location = new System.Drawing.Point(6, 43);
             this.RbModesPresenceSetOff.Name = "RbModesPresenceSetOff";
             this.RbModesPresenceSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetOff.TabIndex = 27;
@@ -811,7 +812,7 @@ namespace Caldelio
             // RbModesPresenceSetParty
             // 
             this.RbModesPresenceSetParty.AutoSize = true;
-            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(286, 150);
+            this.RbModesPresenceSetParty.Location = new System.Drawing.Point(216, 43);
             this.RbModesPresenceSetParty.Name = "RbModesPresenceSetParty";
             this.RbModesPresenceSetParty.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetParty.TabIndex = 28;
@@ -821,7 +822,7 @@ namespace Caldelio
             // ChbModesPresenceComfort
             // 
             this.ChbModesPresenceComfort.AutoSize = true;
-            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 174);
+            this.ChbModesPresenceComfort.Location = new System.Drawing.Point(6, 150);
             this.ChbModesPresenceComfort.Name = "ChbModesPresenceComfort";
             this.ChbModesPresenceComfort.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceComfort.TabIndex = 29;
@@ -831,7 +832,7 @@ namespace Caldelio
             // ChbModesPresenceStandby
             // 
             this.ChbModesPresenceStandby.AutoSize = true;
-            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(146, 174);
+            this.ChbModesPresenceStandby.Location = new System.Drawing.Point(216, 150);
             this.ChbModesPresenceStandby.Name = "ChbModesPresenceStandby";
             this.ChbModesPresenceStandby.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceStandby.TabIndex = 30;
@@ -841,7 +842,7 @@ namespace Caldelio
             // ChbModesPresenceOff
             // 
             this.ChbModesPresenceOff.AutoSize = true;
-            this.ChbModesPresenceOff.Location = new System.Drawing.Point(286, 174);
+            this.ChbModesPresenceOff.Location = new System.Drawing.Point(6, 174);
             this.ChbModesPresenceOff.Name = "ChbModesPresenceOff";
             this.ChbModesPresenceOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceOff.TabIndex = 31;
@@ -851,7 +852,7 @@ namespace Caldelio
             // ChbModesPresenceParty
             // 
             this.ChbModesPresenceParty.AutoSize = true;
-            this.ChbModesPresenceParty.Location = new System.Drawing.Point(6, 198);
+            this.ChbModesPresenceParty.Location = new System.Drawing.Point(146, 174);
             this.ChbModesPresenceParty.Name = "ChbModesPresenceParty";
             this.ChbModesPresenceParty.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceParty.TabIndex = 32;
@@ -861,7 +862,7 @@ namespace Caldelio
             // ChbModesPresenceAuto
             // 
             this.ChbModesPresenceAuto.AutoSize = true;
-            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(146, 198);
+            this.ChbModesPresenceAuto.Location = new System.Drawing.Point(6, 198);
             this.ChbModesPresenceAuto.Name = "ChbModesPresenceAuto";
             this.ChbModesPresenceAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceAuto.TabIndex = 33;
@@ -871,7 +872,7 @@ namespace Caldelio
             // RbModesPresenceSetAuto
             // 
             this.RbModesPresenceSetAuto.AutoSize = true;
-            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(286, 198);
+            this.RbModesPresenceSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesPresenceSetAuto.Name = "RbModesPresenceSetAuto";
             this.RbModesPresenceSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetAuto.TabIndex = 34;
@@ -881,7 +882,7 @@ namespace Caldelio
             // ChbModesPresenceVacation
             // 
             this.ChbModesPresenceVacation.AutoSize = true;
-            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(6, 222);
+            this.ChbModesPresenceVacation.Location = new System.Drawing.Point(216, 198);
             this.ChbModesPresenceVacation.Name = "ChbModesPresenceVacation";
             this.ChbModesPresenceVacation.Size = new System.Drawing.Size(135, 17);
             this.ChbModesPresenceVacation.TabIndex = 35;
@@ -891,7 +892,7 @@ namespace Caldelio
             // RbModesPresenceSetVacation
             // 
             this.RbModesPresenceSetVacation.AutoSize = true;
-            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(146, 222);
+            this.RbModesPresenceSetVacation.Location = new System.Drawing.Point(216, 67);
             this.RbModesPresenceSetVacation.Name = "RbModesPresenceSetVacation";
             this.RbModesPresenceSetVacation.Size = new System.Drawing.Size(135, 17);
             this.RbModesPresenceSetVacation.TabIndex = 36;
@@ -900,7 +901,7 @@ namespace Caldelio
             // 
             // CbModesDaynightmode
             // 
-            this.CbModesDaynightmode.Location = new System.Drawing.Point(286, 222);
+            this.CbModesDaynightmode.Location = new System.Drawing.Point(6, 222);
             this.CbModesDaynightmode.Name = "CbModesDaynightmode";
             this.CbModesDaynightmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesDaynightmode.TabIndex = 37;
@@ -913,7 +914,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_DayAuto
             // 
             this.Rb_Modes_DayNight_DayAuto.AutoSize = true;
-            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(6, 43);
             this.Rb_Modes_DayNight_DayAuto.Name = "Rb_Modes_DayNight_DayAuto";
             this.Rb_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_DayAuto.TabIndex = 38;
@@ -923,7 +924,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Nightauto
             // 
             this.Rb_Modes_DayNight_Nightauto.AutoSize = true;
-            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(216, 43);
             this.Rb_Modes_DayNight_Nightauto.Name = "Rb_Modes_DayNight_Nightauto";
             this.Rb_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Nightauto.TabIndex = 39;
@@ -933,7 +934,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_NightManual
             // 
             this.Rb_Modes_DayNight_NightManual.AutoSize = true;
-            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 67);
             this.Rb_Modes_DayNight_NightManual.Name = "Rb_Modes_DayNight_NightManual";
             this.Rb_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_NightManual.TabIndex = 40;
@@ -943,7 +944,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Off
             // 
             this.Rb_Modes_DayNight_Off.AutoSize = true;
-            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 91);
             this.Rb_Modes_DayNight_Off.Name = "Rb_Modes_DayNight_Off";
             this.Rb_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Off.TabIndex = 41;
@@ -953,7 +954,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Automode
             // 
             this.Rb_Modes_DayNight_Automode.AutoSize = true;
-            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Modes_DayNight_Automode.Name = "Rb_Modes_DayNight_Automode";
             this.Rb_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Automode.TabIndex = 42;
@@ -963,7 +964,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_DayAuto
             // 
             this.ChB_Modes_DayNight_DayAuto.AutoSize = true;
-            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(286, 270);
+            this.ChB_Modes_DayNight_DayAuto.Location = new System.Drawing.Point(146, 222);
             this.ChB_Modes_DayNight_DayAuto.Name = "ChB_Modes_DayNight_DayAuto";
             this.ChB_Modes_DayNight_DayAuto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_DayAuto.TabIndex = 43;
@@ -973,7 +974,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Nightauto
             // 
             this.ChB_Modes_DayNight_Nightauto.AutoSize = true;
-            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 294);
+            this.ChB_Modes_DayNight_Nightauto.Location = new System.Drawing.Point(6, 246);
             this.ChB_Modes_DayNight_Nightauto.Name = "ChB_Modes_DayNight_Nightauto";
             this.ChB_Modes_DayNight_Nightauto.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Nightauto.TabIndex = 44;
@@ -982,7 +983,7 @@ namespace Caldelio
             // 
             // CbModesHeatCool
             // 
-            this.CbModesHeatCool.Location = new System.Drawing.Point(146, 294);
+            this.CbModesHeatCool.Location = new System.Drawing.Point(216, 246);
             this.CbModesHeatCool.Name = "CbModesHeatCool";
             this.CbModesHeatCool.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatCool.TabIndex = 45;
@@ -991,7 +992,7 @@ namespace Caldelio
             // RbModesHeatCoolSetOff
             // 
             this.RbModesHeatCoolSetOff.AutoSize = true;
-            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(286, 294);
+            this.RbModesHeatCoolSetOff.Location = new System.Drawing.Point(6, 19);
             this.RbModesHeatCoolSetOff.Name = "RbModesHeatCoolSetOff";
             this.RbModesHeatCoolSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetOff.TabIndex = 46;
@@ -1001,7 +1002,7 @@ namespace Caldelio
             // RbModesHeatCoolSetHeatonly
             // 
             this.RbModesHeatCoolSetHeatonly.AutoSize = true;
-            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(6, 318);
+            this.RbModesHeatCoolSetHeatonly.Location = new System.Drawing.Point(216, 19);
             this.RbModesHeatCoolSetHeatonly.Name = "RbModesHeatCoolSetHeatonly";
             this.RbModesHeatCoolSetHeatonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetHeatonly.TabIndex = 47;
@@ -1011,7 +1012,7 @@ namespace Caldelio
             // RbModesHeatCoolSetCoolonly
             // 
             this.RbModesHeatCoolSetCoolonly.AutoSize = true;
-            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(146, 318);
+            this.RbModesHeatCoolSetCoolonly.Location = new System.Drawing.Point(6, 43);
             this.RbModesHeatCoolSetCoolonly.Name = "RbModesHeatCoolSetCoolonly";
             this.RbModesHeatCoolSetCoolonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetCoolonly.TabIndex = 48;
@@ -1021,7 +1022,7 @@ namespace Caldelio
             // RbModesHeatCoolSetFanonly
             // 
             this.RbModesHeatCoolSetFanonly.AutoSize = true;
-            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(286, 318);
+            this.RbModesHeatCoolSetFanonly.Location = new System.Drawing.Point(216, 43);
             this.RbModesHeatCoolSetFanonly.Name = "RbModesHeatCoolSetFanonly";
             this.RbModesHeatCoolSetFanonly.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetFanonly.TabIndex = 49;
@@ -1031,7 +1032,7 @@ namespace Caldelio
             // RbModesHeatCoolSetAuto
             // 
             this.RbModesHeatCoolSetAuto.AutoSize = true;
-            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 342);
+            this.RbModesHeatCoolSetAuto.Location = new System.Drawing.Point(6, 67);
             this.RbModesHeatCoolSetAuto.Name = "RbModesHeatCoolSetAuto";
             this.RbModesHeatCoolSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesHeatCoolSetAuto.TabIndex = 50;
@@ -1041,7 +1042,7 @@ namespace Caldelio
             // ChbModesHeatCoolOff
             // 
             this.ChbModesHeatCoolOff.AutoSize = true;
-            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(146, 342);
+            this.ChbModesHeatCoolOff.Location = new System.Drawing.Point(6, 270);
             this.ChbModesHeatCoolOff.Name = "ChbModesHeatCoolOff";
             this.ChbModesHeatCoolOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolOff.TabIndex = 51;
@@ -1051,7 +1052,7 @@ namespace Caldelio
             // ChbModesHeatCoolHeatonly
             // 
             this.ChbModesHeatCoolHeatonly.AutoSize = true;
-            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(286, 342);
+            this.ChbModesHeatCoolHeatonly.Location = new System.Drawing.Point(146, 270);
             this.ChbModesHeatCoolHeatonly.Name = "ChbModesHeatCoolHeatonly";
             this.ChbModesHeatCoolHeatonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolHeatonly.TabIndex = 52;
@@ -1061,7 +1062,7 @@ namespace Caldelio
             // ChbModesHeatCoolCoolonly
             // 
             this.ChbModesHeatCoolCoolonly.AutoSize = true;
-            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 366);
+            this.ChbModesHeatCoolCoolonly.Location = new System.Drawing.Point(6, 294);
             this.ChbModesHeatCoolCoolonly.Name = "ChbModesHeatCoolCoolonly";
             this.ChbModesHeatCoolCoolonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolCoolonly.TabIndex = 53;
@@ -1071,7 +1072,7 @@ namespace Caldelio
             // ChbModesHeatCoolFanonly
             // 
             this.ChbModesHeatCoolFanonly.AutoSize = true;
-            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(146, 366);
+            this.ChbModesHeatCoolFanonly.Location = new System.Drawing.Point(216, 294);
             this.ChbModesHeatCoolFanonly.Name = "ChbModesHeatCoolFanonly";
             this.ChbModesHeatCoolFanonly.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolFanonly.TabIndex = 54;
@@ -1081,7 +1082,7 @@ namespace Caldelio
             // ChbModesHeatCoolAuto
             // 
             this.ChbModesHeatCoolAuto.AutoSize = true;
-            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(286, 366);
+            this.ChbModesHeatCoolAuto.Location = new System.Drawing.Point(6, 318);
             this.ChbModesHeatCoolAuto.Name = "ChbModesHeatCoolAuto";
             this.ChbModesHeatCoolAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesHeatCoolAuto.TabIndex = 55;
@@ -1091,7 +1092,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_NightManual
             // 
             this.ChB_Modes_DayNight_NightManual.AutoSize = true;
-            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(6, 390);
+            this.ChB_Modes_DayNight_NightManual.Location = new System.Drawing.Point(216, 318);
             this.ChB_Modes_DayNight_NightManual.Name = "ChB_Modes_DayNight_NightManual";
             this.ChB_Modes_DayNight_NightManual.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_NightManual.TabIndex = 56;
@@ -1100,7 +1101,7 @@ namespace Caldelio
             // 
             // CbModesFan
             // 
-            this.CbModesFan.Location = new System.Drawing.Point(146, 390);
+            this.CbModesFan.Location = new System.Drawing.Point(6, 342);
             this.CbModesFan.Name = "CbModesFan";
             this.CbModesFan.Size = new System.Drawing.Size(121, 21);
             this.CbModesFan.TabIndex = 57;
@@ -1112,7 +1113,7 @@ namespace Caldelio
             // RbModesFanSetAuto
             // 
             this.RbModesFanSetAuto.AutoSize = true;
-            this.RbModesFanSetAuto.Location = new System.Drawing.Point(286, 390);
+            this.RbModesFanSetAuto.Location = new System.Drawing.Point(6, 19);
             this.RbModesFanSetAuto.Name = "RbModesFanSetAuto";
             this.RbModesFanSetAuto.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetAuto.TabIndex = 58;
@@ -1122,7 +1123,7 @@ namespace Caldelio
             // RbModesFanSetOff
             // 
             this.RbModesFanSetOff.AutoSize = true;
-            this.RbModesFanSetOff.Location = new System.Drawing.Point(6, 414);
+            this.RbModesFanSetOff.Location = new System.Drawing.Point(216, 19);
             this.RbModesFanSetOff.Name = "RbModesFanSetOff";
             this.RbModesFanSetOff.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetOff.TabIndex = 59;
@@ -1132,7 +1133,7 @@ namespace Caldelio
             // RbModesFanSetMan1
             // 
             this.RbModesFanSetMan1.AutoSize = true;
-            this.RbModesFanSetMan1.Location = new System.Drawing.Point(146, 414);
+            this.RbModesFanSetMan1.Location = new System.Drawing.Point(6, 43);
             this.RbModesFanSetMan1.Name = "RbModesFanSetMan1";
             this.RbModesFanSetMan1.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan1.TabIndex = 60;
@@ -1142,7 +1143,7 @@ namespace Caldelio
             // RbModesFanSetMan2
             // 
             this.RbModesFanSetMan2.AutoSize = true;
-            this.RbModesFanSetMan2.Location = new System.Drawing.Point(286, 414);
+            this.RbModesFanSetMan2.Location = new System.Drawing.Point(216, 43);
             this.RbModesFanSetMan2.Name = "RbModesFanSetMan2";
             this.RbModesFanSetMan2.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan2.TabIndex = 61;
@@ -1152,7 +1153,7 @@ namespace Caldelio
             // RbModesFanSetMan3
             // 
             this.RbModesFanSetMan3.AutoSize = true;
-            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 438);
+            this.RbModesFanSetMan3.Location = new System.Drawing.Point(6, 67);
             this.RbModesFanSetMan3.Name = "RbModesFanSetMan3";
             this.RbModesFanSetMan3.Size = new System.Drawing.Size(135, 17);
             this.RbModesFanSetMan3.TabIndex = 62;
@@ -1162,7 +1163,7 @@ namespace Caldelio
             // ChbModesFanAuto
             // 
             this.ChbModesFanAuto.AutoSize = true;
-            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 438);
+            this.ChbModesFanAuto.Location = new System.Drawing.Point(146, 342);
             this.ChbModesFanAuto.Name = "ChbModesFanAuto";
             this.ChbModesFanAuto.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanAuto.TabIndex = 63;
@@ -1172,7 +1173,7 @@ namespace Caldelio
             // ChbModesFanOff
             // 
             this.ChbModesFanOff.AutoSize = true;
-            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 438);
+            this.ChbModesFanOff.Location = new System.Drawing.Point(286, 342);
             this.ChbModesFanOff.Name = "ChbModesFanOff";
             this.ChbModesFanOff.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanOff.TabIndex = 64;
@@ -1182,7 +1183,7 @@ namespace Caldelio
             // ChbModesFanMan1
             // 
             this.ChbModesFanMan1.AutoSize = true;
-            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 462);
+            this.ChbModesFanMan1.Location = new System.Drawing.Point(6, 366);
             this.ChbModesFanMan1.Name = "ChbModesFanMan1";
             this.ChbModesFanMan1.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan1.TabIndex = 65;
@@ -1192,7 +1193,7 @@ namespace Caldelio
             // ChbModesFanMan2
             // 
             this.ChbModesFanMan2.AutoSize = true;
-            this.ChbModesFanMan2.Location = new System.Drawing.Point(146, 462);
+            this.ChbModesFanMan2.Location = new System.Drawing.Point(146, 366);
             this.ChbModesFanMan2.Name = "ChbModesFanMan2";
             this.ChbModesFanMan2.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan2.TabIndex = 66;
@@ -1202,7 +1203,7 @@ namespace Caldelio
             // ChbModesFanMan3
             // 
             this.ChbModesFanMan3.AutoSize = true;
-            this.ChbModesFanMan3.Location = new System.Drawing.Point(286, 462);
+            this.ChbModesFanMan3.Location = new System.Drawing.Point(286, 366);
             this.ChbModesFanMan3.Name = "ChbModesFanMan3";
             this.ChbModesFanMan3.Size = new System.Drawing.Size(135, 17);
             this.ChbModesFanMan3.TabIndex = 67;
@@ -1212,7 +1213,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Off
             // 
             this.ChB_Modes_DayNight_Off.AutoSize = true;
-            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 486);
+            this.ChB_Modes_DayNight_Off.Location = new System.Drawing.Point(6, 390);
             this.ChB_Modes_DayNight_Off.Name = "ChB_Modes_DayNight_Off";
             this.ChB_Modes_DayNight_Off.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Off.TabIndex = 68;
@@ -1221,7 +1222,7 @@ namespace Caldelio
             // 
             // CbModesUserPaternEnable
             // 
-            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(146, 486);
+            this.CbModesUserPaternEnable.Location = new System.Drawing.Point(216, 390);
             this.CbModesUserPaternEnable.Name = "CbModesUserPaternEnable";
             this.CbModesUserPaternEnable.Size = new System.Drawing.Size(121, 21);
             this.CbModesUserPaternEnable.TabIndex = 69;
@@ -1233,7 +1234,7 @@ namespace Caldelio
             // RbModesUserPaternSet1
             // 
             this.RbModesUserPaternSet1.AutoSize = true;
-            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(286, 486);
+            this.RbModesUserPaternSet1.Location = new System.Drawing.Point(6, 19);
             this.RbModesUserPaternSet1.Name = "RbModesUserPaternSet1";
             this.RbModesUserPaternSet1.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet1.TabIndex = 70;
@@ -1243,7 +1244,7 @@ namespace Caldelio
             // RbModesUserPaternSet2
             // 
             this.RbModesUserPaternSet2.AutoSize = true;
-            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(6, 510);
+            this.RbModesUserPaternSet2.Location = new System.Drawing.Point(216, 19);
             this.RbModesUserPaternSet2.Name = "RbModesUserPaternSet2";
             this.RbModesUserPaternSet2.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet2.TabIndex = 71;
@@ -1253,7 +1254,7 @@ namespace Caldelio
             // RbModesUserPaternSet3
             // 
             this.RbModesUserPaternSet3.AutoSize = true;
-            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(146, 510);
+            this.RbModesUserPaternSet3.Location = new System.Drawing.Point(6, 43);
             this.RbModesUserPaternSet3.Name = "RbModesUserPaternSet3";
             this.RbModesUserPaternSet3.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet3.TabIndex = 72;
@@ -1263,7 +1264,7 @@ namespace Caldelio
             // RbModesUserPaternSet4
             // 
             this.RbModesUserPaternSet4.AutoSize = true;
-            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(286, 510);
+            this.RbModesUserPaternSet4.Location = new System.Drawing.Point(216, 43);
             this.RbModesUserPaternSet4.Name = "RbModesUserPaternSet4";
             this.RbModesUserPaternSet4.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet4.TabIndex = 73;
@@ -1273,7 +1274,7 @@ namespace Caldelio
             // RbModesUserPaternSet5
             // 
             this.RbModesUserPaternSet5.AutoSize = true;
-            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 534);
+            this.RbModesUserPaternSet5.Location = new System.Drawing.Point(6, 67);
             this.RbModesUserPaternSet5.Name = "RbModesUserPaternSet5";
             this.RbModesUserPaternSet5.Size = new System.Drawing.Size(135, 17);
             this.RbModesUserPaternSet5.TabIndex = 74;
@@ -1283,7 +1284,7 @@ namespace Caldelio
             // CbModesUserPatern1
             // 
             this.CbModesUserPatern1.AutoSize = true;
-            this.CbModesUserPatern1.Location = new System.Drawing.Point(146, 534);
+            this.CbModesUserPatern1.Location = new System.Drawing.Point(6, 414);
             this.CbModesUserPatern1.Name = "CbModesUserPatern1";
             this.CbModesUserPatern1.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern1.TabIndex = 75;
@@ -1293,7 +1294,7 @@ namespace Caldelio
             // CbModesUserPatern2
             // 
             this.CbModesUserPatern2.AutoSize = true;
-            this.CbModesUserPatern2.Location = new System.Drawing.Point(286, 534);
+            this.CbModesUserPatern2.Location = new System.Drawing.Point(146, 414);
             this.CbModesUserPatern2.Name = "CbModesUserPatern2";
             this.CbModesUserPatern2.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern2.TabIndex = 76;
@@ -1303,7 +1304,7 @@ namespace Caldelio
             // CbModesUserPatern3
             // 
             this.CbModesUserPatern3.AutoSize = true;
-            this.CbModesUserPatern3.Location = new System.Drawing.Point(6, 558);
+            this.CbModesUserPatern3.Location = new System.Drawing.Point(286, 414);
             this.CbModesUserPatern3.Name = "CbModesUserPatern3";
             this.CbModesUserPatern3.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern3.TabIndex = 77;
@@ -1313,7 +1314,7 @@ namespace Caldelio
             // CbModesUserPatern4
             // 
             this.CbModesUserPatern4.AutoSize = true;
-            this.CbModesUserPatern4.Location = new System.Drawing.Point(146, 558);
+            this.CbModesUserPatern4.Location = new System.Drawing.Point(6, 438);
             this.CbModesUserPatern4.Name = "CbModesUserPatern4";
             this.CbModesUserPatern4.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern4.TabIndex = 78;
@@ -1323,7 +1324,7 @@ namespace Caldelio
             // CbModesUserPatern5
             // 
             this.CbModesUserPatern5.AutoSize = true;
-            this.CbModesUserPatern5.Location = new System.Drawing.Point(286, 558);
+            this.CbModesUserPatern5.Location = new System.Drawing.Point(146, 438);
             this.CbModesUserPatern5.Name = "CbModesUserPatern5";
             this.CbModesUserPatern5.Size = new System.Drawing.Size(135, 17);
             this.CbModesUserPatern5.TabIndex = 79;
@@ -1333,7 +1334,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Automode
             // 
             this.ChB_Modes_DayNight_Automode.AutoSize = true;
-            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 582);
+            this.ChB_Modes_DayNight_Automode.Location = new System.Drawing.Point(6, 462);
             this.ChB_Modes_DayNight_Automode.Name = "ChB_Modes_DayNight_Automode";
             this.ChB_Modes_DayNight_Automode.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Automode.TabIndex = 80;
@@ -1363,7 +1364,7 @@ namespace Caldelio
             // ChB_Modes_DayNight_Holiday
             // 
             this.ChB_Modes_DayNight_Holiday.AutoSize = true;
-            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(146, 582);
+            this.ChB_Modes_DayNight_Holiday.Location = new System.Drawing.Point(216, 462);
             this.ChB_Modes_DayNight_Holiday.Name = "ChB_Modes_DayNight_Holiday";
             this.ChB_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.ChB_Modes_DayNight_Holiday.TabIndex = 83;
@@ -1373,7 +1374,7 @@ namespace Caldelio
             // Rb_Modes_DayNight_Holiday
             // 
             this.Rb_Modes_DayNight_Holiday.AutoSize = true;
-            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(286, 582);
+            this.Rb_Modes_DayNight_Holiday.Location = new System.Drawing.Point(6, 139);
             this.Rb_Modes_DayNight_Holiday.Name = "Rb_Modes_DayNight_Holiday";
             this.Rb_Modes_DayNight_Holiday.Size = new System.Drawing.Size(135, 17);
             this.Rb_Modes_DayNight_Holiday.TabIndex = 84;
@@ -1716,6 +1717,9 @@ namespace Caldelio
             this.Tb_TPG_MinTime.Name = "Tb_TPG_MinTime";
             this.Tb_TPG_MinTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MinTime.TabIndex = 119;
+            this.Tb_TPG_MinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
+            this.Tb_TPG_MinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
+            this.Tb_TPG_MinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
             // 
             // Tb_TPG_MaxTime
             // 
@@ -1723,6 +1727,9 @@ namespace Caldelio
             this.Tb_TPG_MaxTime.Name = "Tb_TPG_MaxTime";
             this.Tb_TPG_MaxTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_MaxTime.TabIndex = 120;
+            this.Tb_TPG_MaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
+            this.Tb_TPG_MaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
+            this.Tb_TPG_MaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
             // 
             // Tb_TPG_TimeStep
             // 
@@ -1730,6 +1737,9 @@ namespace Caldelio
             this.Tb_TPG_TimeStep.Name = "Tb_TPG_TimeStep";
             this.Tb_TPG_TimeStep.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeStep.TabIndex = 121;
+            this.Tb_TPG_TimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
+            this.Tb_TPG_TimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
+            this.Tb_TPG_TimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
             // 
             // Tb_TPG_TimeDecPlaces
             // 
@@ -1737,6 +1747,9 @@ namespace Caldelio
             this.Tb_TPG_TimeDecPlaces.Name = "Tb_TPG_TimeDecPlaces";
             this.Tb_TPG_TimeDecPlaces.Size = new System.Drawing.Size(100, 20);
             this.Tb_TPG_TimeDecPlaces.TabIndex = 122;
+            this.Tb_TPG_TimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
+            this.Tb_TPG_TimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
+            this.Tb_TPG_TimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
             // 
             // TPG_Step_Minutes
             // 
@@ -1754,6 +1767,9 @@ namespace Caldelio
             this.Tb_SB_RotationTime.Name = "Tb_SB_RotationTime";
             this.Tb_SB_RotationTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_RotationTime.TabIndex = 124;
+            this.Tb_SB_RotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
+            this.Tb_SB_RotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
+            this.Tb_SB_RotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
             // 
             // Tb_SB_SwitchShortTime
             // 
@@ -1761,6 +1777,9 @@ namespace Caldelio
             this.Tb_SB_SwitchShortTime.Name = "Tb_SB_SwitchShortTime";
             this.Tb_SB_SwitchShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_SwitchShortTime.TabIndex = 125;
+            this.Tb_SB_SwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
+            this.Tb_SB_SwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
+            this.Tb_SB_SwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
             // 
             // Tb_SB_WholePositionTime
             // 
@@ -1768,6 +1787,9 @@ namespace Caldelio
             this.Tb_SB_WholePositionTime.Name = "Tb_SB_WholePositionTime";
             this.Tb_SB_WholePositionTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WholePositionTime.TabIndex = 126;
+            this.Tb_SB_WholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
+            this.Tb_SB_WholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
+            this.Tb_SB_WholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
             // 
             // Tb_SB_MoveShortTime
             // 
@@ -1775,6 +1797,9 @@ namespace Caldelio
             this.Tb_SB_MoveShortTime.Name = "Tb_SB_MoveShortTime";
             this.Tb_SB_MoveShortTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_MoveShortTime.TabIndex = 127;
+            this.Tb_SB_MoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
+            this.Tb_SB_MoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
+            this.Tb_SB_MoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
             // 
             // Tb_SB_WaitingTimeUpDown
             // 
@@ -1782,6 +1807,9 @@ namespace Caldelio
             this.Tb_SB_WaitingTimeUpDown.Name = "Tb_SB_WaitingTimeUpDown";
             this.Tb_SB_WaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_WaitingTimeUpDown.TabIndex = 128;
+            this.Tb_SB_WaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
+            this.Tb_SB_WaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
+            this.Tb_SB_WaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
             // 
             // Tb_SB_PositionCommand
             // 
@@ -1789,6 +1817,9 @@ namespace Caldelio
             this.Tb_SB_PositionCommand.Name = "Tb_SB_PositionCommand";
             this.Tb_SB_PositionCommand.Size = new System.Drawing.Size(100, 20);
             this.Tb_SB_PositionCommand.TabIndex = 129;
+            this.Tb_SB_PositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
+            this.Tb_SB_PositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
+            this.Tb_SB_PositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
             // 
             // Rb_SB_None
             // 
@@ -1798,6 +1829,7 @@ namespace Caldelio
             this.Rb_SB_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_SB_None.TabIndex = 130;
             this.Rb_SB_None.Text = "Rb_SB_None";
+            this.Rb_SB_None.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
             // 
             // Rb_SB_Up
             // 
@@ -1825,6 +1857,7 @@ namespace Caldelio
             this.Chb_SB_ManualControl.Size = new System.Drawing.Size(135, 17);
             this.Chb_SB_ManualControl.TabIndex = 133;
             this.Chb_SB_ManualControl.Text = "Chb_SB_ManualControl";
+            this.Chb_SB_ManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
             // 
             // Rb_TPG_Presence
             // 
@@ -1859,7 +1892,7 @@ namespace Caldelio
             // Chb_Settings_WriteProtect_Enable
             // 
             this.Chb_Settings_WriteProtect_Enable.AutoSize = true;
-            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(6, 54);
+            this.Chb_Settings_WriteProtect_Enable.Location = new System.Drawing.Point(146, 54);
             this.Chb_Settings_WriteProtect_Enable.Name = "Chb_Settings_WriteProtect_Enable";
             this.Chb_Settings_WriteProtect_Enable.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_WriteProtect_Enable.TabIndex = 137;
@@ -1868,7 +1901,7 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(6, 30);
+            this.CbBaudrate.Location = new System.Drawing.Point(6, 54);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(121, 21);
             this.CbBaudrate.TabIndex = 138;
@@ -1887,7 +1920,7 @@ namespace Caldelio
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(156, 30);
+            this.CbNewAddress.Location = new System.Drawing.Point(156, 54);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(121, 21);
             this.CbNewAddress.TabIndex = 139;
@@ -2000,7 +2033,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort_Parity
             // 
-            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(146, 54);
+            this.Cb_Settings_SerialPort_Parity.Location = new System.Drawing.Point(6, 78);
             this.Cb_Settings_SerialPort_Parity.Name = "Cb_Settings_SerialPort_Parity";
             this.Cb_Settings_SerialPort_Parity.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort_Parity.TabIndex = 150;
@@ -2013,7 +2046,7 @@ namespace Caldelio
             // 
             // Cb_Settings_SerialPort__StopBits
             // 
-            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(286, 54);
+            this.Cb_Settings_SerialPort__StopBits.Location = new System.Drawing.Point(146, 78);
             this.Cb_Settings_SerialPort__StopBits.Name = "Cb_Settings_SerialPort__StopBits";
             this.Cb_Settings_SerialPort__StopBits.Size = new System.Drawing.Size(121, 21);
             this.Cb_Settings_SerialPort__StopBits.TabIndex = 151;
@@ -2095,28 +2128,28 @@ namespace Caldelio
             // 
             // PictureInit
             // 
-            this.PictureInit.Location = new System.Drawing.Point(6, 54);
+            this.PictureInit.Location = new System.Drawing.Point(6, 78);
             this.PictureInit.Name = "PictureInit";
             this.PictureInit.Size = new System.Drawing.Size(24, 24);
             this.PictureInit.TabIndex = 159;
             // 
             // PictureWriteLock
             // 
-            this.PictureWriteLock.Location = new System.Drawing.Point(156, 54);
+            this.PictureWriteLock.Location = new System.Drawing.Point(156, 78);
             this.PictureWriteLock.Name = "PictureWriteLock";
             this.PictureWriteLock.Size = new System.Drawing.Size(24, 24);
             this.PictureWriteLock.TabIndex = 160;
             // 
             // TbTPO
             // 
-            this.TbTPO.Location = new System.Drawing.Point(6, 78);
+            this.TbTPO.Location = new System.Drawing.Point(6, 102);
             this.TbTPO.Name = "TbTPO";
             this.TbTPO.Size = new System.Drawing.Size(100, 20);
             this.TbTPO.TabIndex = 161;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 78);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(156, 102);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(24, 24);
             this.PictureEepromWrite.TabIndex = 162;
@@ -2133,7 +2166,7 @@ namespace Caldelio
             // LbDI2Count
             // 
             this.LbDI2Count.AutoSize = true;
-            this.LbDI2Count.Location = new System.Drawing.Point(6, 102);
+            this.LbDI2Count.Location = new System.Drawing.Point(6, 126);
             this.LbDI2Count.Name = "LbDI2Count";
             this.LbDI2Count.Size = new System.Drawing.Size(100, 13);
             this.LbDI2Count.TabIndex = 164;
@@ -2158,7 +2191,7 @@ namespace Caldelio
             // 
             // BtDI2
             // 
-            this.BtDI2.Location = new System.Drawing.Point(156, 102);
+            this.BtDI2.Location = new System.Drawing.Point(156, 126);
             this.BtDI2.Name = "BtDI2";
             this.BtDI2.Size = new System.Drawing.Size(135, 23);
             this.BtDI2.TabIndex = 167;
@@ -2188,10 +2221,10 @@ namespace Caldelio
             this.tabControl1.Controls.Add(this.TpTPG);
             this.tabControl1.Controls.Add(this.TpUserPattern);
             this.tabControl1.Controls.Add(this.TpSunBlind);
-            this.tabControl1.Location = new System.Drawing.Point(306, 27);
+            this.tabControl1.Location = new System.Drawing.Point(306, 51);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(440, 400);
+            this.tabControl1.Size = new System.Drawing.Size(320, 336);
             this.tabControl1.TabIndex = 169;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
@@ -2255,14 +2288,14 @@ namespace Caldelio
             // 
             // TbTimeSetTemp
             // 
-            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 126);
+            this.TbTimeSetTemp.Location = new System.Drawing.Point(6, 150);
             this.TbTimeSetTemp.Name = "TbTimeSetTemp";
             this.TbTimeSetTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeSetTemp.TabIndex = 177;
             // 
             // TbTimeActualTemp
             // 
-            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 126);
+            this.TbTimeActualTemp.Location = new System.Drawing.Point(156, 150);
             this.TbTimeActualTemp.Name = "TbTimeActualTemp";
             this.TbTimeActualTemp.Size = new System.Drawing.Size(100, 20);
             this.TbTimeActualTemp.TabIndex = 178;
@@ -2283,21 +2316,21 @@ namespace Caldelio
             // 
             // TbTime
             // 
-            this.TbTime.Location = new System.Drawing.Point(6, 150);
+            this.TbTime.Location = new System.Drawing.Point(6, 174);
             this.TbTime.Name = "TbTime";
             this.TbTime.Size = new System.Drawing.Size(100, 20);
             this.TbTime.TabIndex = 181;
             // 
             // TbDay
             // 
-            this.TbDay.Location = new System.Drawing.Point(156, 150);
+            this.TbDay.Location = new System.Drawing.Point(156, 174);
             this.TbDay.Name = "TbDay";
             this.TbDay.Size = new System.Drawing.Size(100, 20);
             this.TbDay.TabIndex = 182;
             // 
             // TbDate
             // 
-            this.TbDate.Location = new System.Drawing.Point(6, 174);
+            this.TbDate.Location = new System.Drawing.Point(6, 198);
             this.TbDate.Name = "TbDate";
             this.TbDate.Size = new System.Drawing.Size(100, 20);
             this.TbDate.TabIndex = 183;
@@ -2305,7 +2338,7 @@ namespace Caldelio
             // ChbSynchronizePCTime
             // 
             this.ChbSynchronizePCTime.AutoSize = true;
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(156, 174);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(156, 198);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(135, 17);
             this.ChbSynchronizePCTime.TabIndex = 184;
@@ -2313,49 +2346,49 @@ namespace Caldelio
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 198);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(6, 222);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeSeconds.TabIndex = 185;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(156, 198);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(156, 222);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMinute.TabIndex = 186;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 222);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(6, 246);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeHour.TabIndex = 187;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(156, 222);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(156, 246);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeDaynumber.TabIndex = 188;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 246);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(6, 270);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeMonth.TabIndex = 189;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(156, 246);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(156, 270);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(100, 20);
             this.TbSynchronizeYear.TabIndex = 190;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 270);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(6, 294);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(121, 21);
             this.CbSynchronizeDay.TabIndex = 191;
@@ -2371,7 +2404,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(156, 270);
+            this.BtSynchronize.Location = new System.Drawing.Point(156, 294);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(135, 23);
             this.BtSynchronize.TabIndex = 192;
@@ -2380,7 +2413,7 @@ namespace Caldelio
             // 
             // TbInitialization
             // 
-            this.TbInitialization.Location = new System.Drawing.Point(6, 294);
+            this.TbInitialization.Location = new System.Drawing.Point(6, 318);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(100, 20);
             this.TbInitialization.TabIndex = 193;
@@ -2402,7 +2435,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Temperature
             // 
             this.Chb_Settings_ShowMode_Temperature.AutoSize = true;
-            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 78);
+            this.Chb_Settings_ShowMode_Temperature.Location = new System.Drawing.Point(6, 102);
             this.Chb_Settings_ShowMode_Temperature.Name = "Chb_Settings_ShowMode_Temperature";
             this.Chb_Settings_ShowMode_Temperature.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Temperature.TabIndex = 196;
@@ -2412,7 +2445,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Humidity
             // 
             this.Chb_Settings_ShowMode_Humidity.AutoSize = true;
-            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(146, 78);
+            this.Chb_Settings_ShowMode_Humidity.Location = new System.Drawing.Point(6, 126);
             this.Chb_Settings_ShowMode_Humidity.Name = "Chb_Settings_ShowMode_Humidity";
             this.Chb_Settings_ShowMode_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Humidity.TabIndex = 197;
@@ -2422,7 +2455,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Time
             // 
             this.Chb_Settings_ShowMode_Time.AutoSize = true;
-            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(286, 78);
+            this.Chb_Settings_ShowMode_Time.Location = new System.Drawing.Point(216, 126);
             this.Chb_Settings_ShowMode_Time.Name = "Chb_Settings_ShowMode_Time";
             this.Chb_Settings_ShowMode_Time.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Time.TabIndex = 198;
@@ -2432,7 +2465,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DayTemp
             // 
             this.Chb_Settings_ShowMode_DayTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 102);
+            this.Chb_Settings_ShowMode_DayTemp.Location = new System.Drawing.Point(6, 150);
             this.Chb_Settings_ShowMode_DayTemp.Name = "Chb_Settings_ShowMode_DayTemp";
             this.Chb_Settings_ShowMode_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DayTemp.TabIndex = 199;
@@ -2442,7 +2475,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_NightTemp
             // 
             this.Chb_Settings_ShowMode_NightTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(146, 102);
+            this.Chb_Settings_ShowMode_NightTemp.Location = new System.Drawing.Point(216, 150);
             this.Chb_Settings_ShowMode_NightTemp.Name = "Chb_Settings_ShowMode_NightTemp";
             this.Chb_Settings_ShowMode_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_NightTemp.TabIndex = 200;
@@ -2452,7 +2485,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_OutsideTemp
             // 
             this.Chb_Settings_ShowMode_OutsideTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(286, 102);
+            this.Chb_Settings_ShowMode_OutsideTemp.Location = new System.Drawing.Point(6, 174);
             this.Chb_Settings_ShowMode_OutsideTemp.Name = "Chb_Settings_ShowMode_OutsideTemp";
             this.Chb_Settings_ShowMode_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_OutsideTemp.TabIndex = 201;
@@ -2462,7 +2495,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_DHWTemp
             // 
             this.Chb_Settings_ShowMode_DHWTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 126);
+            this.Chb_Settings_ShowMode_DHWTemp.Location = new System.Drawing.Point(6, 198);
             this.Chb_Settings_ShowMode_DHWTemp.Name = "Chb_Settings_ShowMode_DHWTemp";
             this.Chb_Settings_ShowMode_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_DHWTemp.TabIndex = 202;
@@ -2472,7 +2505,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_HeatingCurve
             // 
             this.Chb_Settings_ShowMode_HeatingCurve.AutoSize = true;
-            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(146, 126);
+            this.Chb_Settings_ShowMode_HeatingCurve.Location = new System.Drawing.Point(6, 222);
             this.Chb_Settings_ShowMode_HeatingCurve.Name = "Chb_Settings_ShowMode_HeatingCurve";
             this.Chb_Settings_ShowMode_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_HeatingCurve.TabIndex = 203;
@@ -2482,7 +2515,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote0
             // 
             this.Chb_Settings_ShowMode_Remote0.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(286, 126);
+            this.Chb_Settings_ShowMode_Remote0.Location = new System.Drawing.Point(6, 246);
             this.Chb_Settings_ShowMode_Remote0.Name = "Chb_Settings_ShowMode_Remote0";
             this.Chb_Settings_ShowMode_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote0.TabIndex = 204;
@@ -2492,7 +2525,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote1
             // 
             this.Chb_Settings_ShowMode_Remote1.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(6, 150);
+            this.Chb_Settings_ShowMode_Remote1.Location = new System.Drawing.Point(216, 246);
             this.Chb_Settings_ShowMode_Remote1.Name = "Chb_Settings_ShowMode_Remote1";
             this.Chb_Settings_ShowMode_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote1.TabIndex = 205;
@@ -2502,7 +2535,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote2
             // 
             this.Chb_Settings_ShowMode_Remote2.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(146, 150);
+            this.Chb_Settings_ShowMode_Remote2.Location = new System.Drawing.Point(6, 270);
             this.Chb_Settings_ShowMode_Remote2.Name = "Chb_Settings_ShowMode_Remote2";
             this.Chb_Settings_ShowMode_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote2.TabIndex = 206;
@@ -2512,7 +2545,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote3
             // 
             this.Chb_Settings_ShowMode_Remote3.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(286, 150);
+            this.Chb_Settings_ShowMode_Remote3.Location = new System.Drawing.Point(216, 270);
             this.Chb_Settings_ShowMode_Remote3.Name = "Chb_Settings_ShowMode_Remote3";
             this.Chb_Settings_ShowMode_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote3.TabIndex = 207;
@@ -2522,7 +2555,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_Remote4
             // 
             this.Chb_Settings_ShowMode_Remote4.AutoSize = true;
-            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 174);
+            this.Chb_Settings_ShowMode_Remote4.Location = new System.Drawing.Point(6, 294);
             this.Chb_Settings_ShowMode_Remote4.Name = "Chb_Settings_ShowMode_Remote4";
             this.Chb_Settings_ShowMode_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_Remote4.TabIndex = 208;
@@ -2532,7 +2565,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_TPO
             // 
             this.Chb_Settings_ShowMode_TPO.AutoSize = true;
-            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(146, 174);
+            this.Chb_Settings_ShowMode_TPO.Location = new System.Drawing.Point(216, 294);
             this.Chb_Settings_ShowMode_TPO.Name = "Chb_Settings_ShowMode_TPO";
             this.Chb_Settings_ShowMode_TPO.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_TPO.TabIndex = 209;
@@ -2542,7 +2575,7 @@ namespace Caldelio
             // Chb_Settings_ShowMode_SetTemp
             // 
             this.Chb_Settings_ShowMode_SetTemp.AutoSize = true;
-            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(286, 174);
+            this.Chb_Settings_ShowMode_SetTemp.Location = new System.Drawing.Point(6, 318);
             this.Chb_Settings_ShowMode_SetTemp.Name = "Chb_Settings_ShowMode_SetTemp";
             this.Chb_Settings_ShowMode_SetTemp.Size = new System.Drawing.Size(135, 17);
             this.Chb_Settings_ShowMode_SetTemp.TabIndex = 210;
@@ -2551,7 +2584,7 @@ namespace Caldelio
             // 
             // Tb_Settings_ShowTime
             // 
-            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(6, 198);
+            this.Tb_Settings_ShowTime.Location = new System.Drawing.Point(216, 318);
             this.Tb_Settings_ShowTime.Name = "Tb_Settings_ShowTime";
             this.Tb_Settings_ShowTime.Size = new System.Drawing.Size(100, 20);
             this.Tb_Settings_ShowTime.TabIndex = 211;
@@ -2562,7 +2595,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_None
             // 
             this.Rb_Settings_QuickEditMode_None.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(146, 198);
+            this.Rb_Settings_QuickEditMode_None.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_QuickEditMode_None.Name = "Rb_Settings_QuickEditMode_None";
             this.Rb_Settings_QuickEditMode_None.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_None.TabIndex = 212;
@@ -2572,7 +2605,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_PresenceMode
             // 
             this.Rb_Settings_QuickEditMode_PresenceMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(286, 198);
+            this.Rb_Settings_QuickEditMode_PresenceMode.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_QuickEditMode_PresenceMode.Name = "Rb_Settings_QuickEditMode_PresenceMode";
             this.Rb_Settings_QuickEditMode_PresenceMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_PresenceMode.TabIndex = 213;
@@ -2582,7 +2615,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_DayNIghtMode
             // 
             this.Rb_Settings_QuickEditMode_DayNIghtMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 222);
+            this.Rb_Settings_QuickEditMode_DayNIghtMode.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Name = "Rb_Settings_QuickEditMode_DayNIghtMode";
             this.Rb_Settings_QuickEditMode_DayNIghtMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_DayNIghtMode.TabIndex = 214;
@@ -2592,7 +2625,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_Fan
             // 
             this.Rb_Settings_QuickEditMode_Fan.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(146, 222);
+            this.Rb_Settings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_QuickEditMode_Fan.Name = "Rb_Settings_QuickEditMode_Fan";
             this.Rb_Settings_QuickEditMode_Fan.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_Fan.TabIndex = 215;
@@ -2602,7 +2635,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_HeatCoolMode
             // 
             this.Rb_Settings_QuickEditMode_HeatCoolMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(286, 222);
+            this.Rb_Settings_QuickEditMode_HeatCoolMode.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Name = "Rb_Settings_QuickEditMode_HeatCoolMode";
             this.Rb_Settings_QuickEditMode_HeatCoolMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_HeatCoolMode.TabIndex = 216;
@@ -2612,7 +2645,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_ChangeShowMode
             // 
             this.Rb_Settings_QuickEditMode_ChangeShowMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 246);
+            this.Rb_Settings_QuickEditMode_ChangeShowMode.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Name = "Rb_Settings_QuickEditMode_ChangeShowMode";
             this.Rb_Settings_QuickEditMode_ChangeShowMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_ChangeShowMode.TabIndex = 217;
@@ -2622,7 +2655,7 @@ namespace Caldelio
             // Rb_Settings_QuickEditMode_UserPatternMode
             // 
             this.Rb_Settings_QuickEditMode_UserPatternMode.AutoSize = true;
-            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(146, 246);
+            this.Rb_Settings_QuickEditMode_UserPatternMode.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_QuickEditMode_UserPatternMode.Name = "Rb_Settings_QuickEditMode_UserPatternMode";
             this.Rb_Settings_QuickEditMode_UserPatternMode.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_QuickEditMode_UserPatternMode.TabIndex = 218;
@@ -2632,7 +2665,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Temp
             // 
             this.Rb_Settings_InstantEdit_Temp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(286, 246);
+            this.Rb_Settings_InstantEdit_Temp.Location = new System.Drawing.Point(6, 19);
             this.Rb_Settings_InstantEdit_Temp.Name = "Rb_Settings_InstantEdit_Temp";
             this.Rb_Settings_InstantEdit_Temp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Temp.TabIndex = 219;
@@ -2642,7 +2675,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Humidity
             // 
             this.Rb_Settings_InstantEdit_Humidity.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 270);
+            this.Rb_Settings_InstantEdit_Humidity.Location = new System.Drawing.Point(6, 43);
             this.Rb_Settings_InstantEdit_Humidity.Name = "Rb_Settings_InstantEdit_Humidity";
             this.Rb_Settings_InstantEdit_Humidity.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Humidity.TabIndex = 220;
@@ -2652,7 +2685,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DayTemp
             // 
             this.Rb_Settings_InstantEdit_DayTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(146, 270);
+            this.Rb_Settings_InstantEdit_DayTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_Settings_InstantEdit_DayTemp.Name = "Rb_Settings_InstantEdit_DayTemp";
             this.Rb_Settings_InstantEdit_DayTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DayTemp.TabIndex = 221;
@@ -2662,7 +2695,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_NightTemp
             // 
             this.Rb_Settings_InstantEdit_NightTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(286, 270);
+            this.Rb_Settings_InstantEdit_NightTemp.Location = new System.Drawing.Point(6, 91);
             this.Rb_Settings_InstantEdit_NightTemp.Name = "Rb_Settings_InstantEdit_NightTemp";
             this.Rb_Settings_InstantEdit_NightTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_NightTemp.TabIndex = 222;
@@ -2672,7 +2705,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_OutsideTemp
             // 
             this.Rb_Settings_InstantEdit_OutsideTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 294);
+            this.Rb_Settings_InstantEdit_OutsideTemp.Location = new System.Drawing.Point(6, 115);
             this.Rb_Settings_InstantEdit_OutsideTemp.Name = "Rb_Settings_InstantEdit_OutsideTemp";
             this.Rb_Settings_InstantEdit_OutsideTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_OutsideTemp.TabIndex = 223;
@@ -2682,7 +2715,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_DHWTemp
             // 
             this.Rb_Settings_InstantEdit_DHWTemp.AutoSize = true;
-            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(146, 294);
+            this.Rb_Settings_InstantEdit_DHWTemp.Location = new System.Drawing.Point(6, 139);
             this.Rb_Settings_InstantEdit_DHWTemp.Name = "Rb_Settings_InstantEdit_DHWTemp";
             this.Rb_Settings_InstantEdit_DHWTemp.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_DHWTemp.TabIndex = 224;
@@ -2692,7 +2725,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_HeatingCurve
             // 
             this.Rb_Settings_InstantEdit_HeatingCurve.AutoSize = true;
-            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(286, 294);
+            this.Rb_Settings_InstantEdit_HeatingCurve.Location = new System.Drawing.Point(6, 163);
             this.Rb_Settings_InstantEdit_HeatingCurve.Name = "Rb_Settings_InstantEdit_HeatingCurve";
             this.Rb_Settings_InstantEdit_HeatingCurve.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_HeatingCurve.TabIndex = 225;
@@ -2702,7 +2735,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote0
             // 
             this.Rb_Settings_InstantEdit_Remote0.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 318);
+            this.Rb_Settings_InstantEdit_Remote0.Location = new System.Drawing.Point(6, 187);
             this.Rb_Settings_InstantEdit_Remote0.Name = "Rb_Settings_InstantEdit_Remote0";
             this.Rb_Settings_InstantEdit_Remote0.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote0.TabIndex = 226;
@@ -2712,7 +2745,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote1
             // 
             this.Rb_Settings_InstantEdit_Remote1.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(146, 318);
+            this.Rb_Settings_InstantEdit_Remote1.Location = new System.Drawing.Point(6, 211);
             this.Rb_Settings_InstantEdit_Remote1.Name = "Rb_Settings_InstantEdit_Remote1";
             this.Rb_Settings_InstantEdit_Remote1.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote1.TabIndex = 227;
@@ -2722,7 +2755,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote2
             // 
             this.Rb_Settings_InstantEdit_Remote2.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(286, 318);
+            this.Rb_Settings_InstantEdit_Remote2.Location = new System.Drawing.Point(6, 235);
             this.Rb_Settings_InstantEdit_Remote2.Name = "Rb_Settings_InstantEdit_Remote2";
             this.Rb_Settings_InstantEdit_Remote2.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote2.TabIndex = 228;
@@ -2732,7 +2765,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote3
             // 
             this.Rb_Settings_InstantEdit_Remote3.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 342);
+            this.Rb_Settings_InstantEdit_Remote3.Location = new System.Drawing.Point(6, 259);
             this.Rb_Settings_InstantEdit_Remote3.Name = "Rb_Settings_InstantEdit_Remote3";
             this.Rb_Settings_InstantEdit_Remote3.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote3.TabIndex = 229;
@@ -2742,7 +2775,7 @@ namespace Caldelio
             // Rb_Settings_InstantEdit_Remote4
             // 
             this.Rb_Settings_InstantEdit_Remote4.AutoSize = true;
-            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(146, 342);
+            this.Rb_Settings_InstantEdit_Remote4.Location = new System.Drawing.Point(6, 283);
             this.Rb_Settings_InstantEdit_Remote4.Name = "Rb_Settings_InstantEdit_Remote4";
             this.Rb_Settings_InstantEdit_Remote4.Size = new System.Drawing.Size(135, 17);
             this.Rb_Settings_InstantEdit_Remote4.TabIndex = 230;
@@ -2751,7 +2784,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_InstantEdit
             // 
-            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(286, 342);
+            this.Chb_Settings_KnobSettings_InstantEdit.Location = new System.Drawing.Point(6, 342);
             this.Chb_Settings_KnobSettings_InstantEdit.Name = "Chb_Settings_KnobSettings_InstantEdit";
             this.Chb_Settings_KnobSettings_InstantEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_InstantEdit.TabIndex = 231;
@@ -2759,7 +2792,7 @@ namespace Caldelio
             // 
             // Chb_Settings_KnobSettings_LongEdit
             // 
-            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(6, 366);
+            this.Chb_Settings_KnobSettings_LongEdit.Location = new System.Drawing.Point(146, 342);
             this.Chb_Settings_KnobSettings_LongEdit.Name = "Chb_Settings_KnobSettings_LongEdit";
             this.Chb_Settings_KnobSettings_LongEdit.Size = new System.Drawing.Size(121, 21);
             this.Chb_Settings_KnobSettings_LongEdit.TabIndex = 232;
@@ -2935,7 +2968,7 @@ namespace Caldelio
             // 
             // display_Remote1
             // 
-            this.display_Remote1.Location = new System.Drawing.Point(6, 798);
+            this.display_Remote1.Location = new System.Drawing.Point(6, 822);
             this.display_Remote1.Name = "display_Remote1";
             this.display_Remote1.Size = new System.Drawing.Size(400, 60);
             this.display_Remote1.TabIndex = 248;
@@ -2943,7 +2976,7 @@ namespace Caldelio
             // 
             // display_Remote2
             // 
-            this.display_Remote2.Location = new System.Drawing.Point(6, 866);
+            this.display_Remote2.Location = new System.Drawing.Point(6, 890);
             this.display_Remote2.Name = "display_Remote2";
             this.display_Remote2.Size = new System.Drawing.Size(400, 60);
             this.display_Remote2.TabIndex = 249;
@@ -2951,7 +2984,7 @@ namespace Caldelio
             // 
             // display_Remote3
             // 
-            this.display_Remote3.Location = new System.Drawing.Point(6, 934);
+            this.display_Remote3.Location = new System.Drawing.Point(6, 958);
             this.display_Remote3.Name = "display_Remote3";
             this.display_Remote3.Size = new System.Drawing.Size(400, 60);
             this.display_Remote3.TabIndex = 250;
@@ -2959,7 +2992,7 @@ namespace Caldelio
             // 
             // display_Remote4
             // 
-            this.display_Remote4.Location = new System.Drawing.Point(6, 1002);
+            this.display_Remote4.Location = new System.Drawing.Point(6, 1026);
             this.display_Remote4.Name = "display_Remote4";
             this.display_Remote4.Size = new System.Drawing.Size(400, 60);
             this.display_Remote4.TabIndex = 251;
@@ -2967,7 +3000,7 @@ namespace Caldelio
             // 
             // display_Remote0
             // 
-            this.display_Remote0.Location = new System.Drawing.Point(6, 1070);
+            this.display_Remote0.Location = new System.Drawing.Point(6, 1094);
             this.display_Remote0.Name = "display_Remote0";
             this.display_Remote0.Size = new System.Drawing.Size(400, 60);
             this.display_Remote0.TabIndex = 252;
@@ -2975,7 +3008,7 @@ namespace Caldelio
             // 
             // CbModesHeatcoolmode
             // 
-            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 606);
+            this.CbModesHeatcoolmode.Location = new System.Drawing.Point(6, 486);
             this.CbModesHeatcoolmode.Name = "CbModesHeatcoolmode";
             this.CbModesHeatcoolmode.Size = new System.Drawing.Size(121, 21);
             this.CbModesHeatcoolmode.TabIndex = 253;
@@ -2986,7 +3019,7 @@ namespace Caldelio
             // LbModul
             // 
             this.LbModul.AutoSize = true;
-            this.LbModul.Location = new System.Drawing.Point(156, 294);
+            this.LbModul.Location = new System.Drawing.Point(156, 318);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(100, 13);
             this.LbModul.TabIndex = 254;
@@ -3005,7 +3038,7 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(6, 318);
+            this.PbMaxSize.Location = new System.Drawing.Point(6, 342);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(24, 24);
             this.PbMaxSize.TabIndex = 256;
@@ -3013,7 +3046,7 @@ namespace Caldelio
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(156, 318);
+            this.PbMinSize.Location = new System.Drawing.Point(156, 342);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(24, 24);
             this.PbMinSize.TabIndex = 257;
@@ -3021,7 +3054,7 @@ namespace Caldelio
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(6, 342);
+            this.GbInitialization.Location = new System.Drawing.Point(6, 366);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(135, 22);
             this.GbInitialization.TabIndex = 258;
@@ -3030,7 +3063,7 @@ namespace Caldelio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(156, 342);
+            this.label22.Location = new System.Drawing.Point(156, 366);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(100, 13);
             this.label22.TabIndex = 259;
@@ -3039,7 +3072,7 @@ namespace Caldelio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(6, 366);
+            this.label23.Location = new System.Drawing.Point(6, 390);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(100, 13);
             this.label23.TabIndex = 260;
@@ -3048,7 +3081,7 @@ namespace Caldelio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(156, 366);
+            this.label27.Location = new System.Drawing.Point(156, 390);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(100, 13);
             this.label27.TabIndex = 261;
@@ -3057,7 +3090,7 @@ namespace Caldelio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(6, 390);
+            this.label36.Location = new System.Drawing.Point(6, 414);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(100, 13);
             this.label36.TabIndex = 262;
@@ -3066,7 +3099,7 @@ namespace Caldelio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(156, 390);
+            this.label37.Location = new System.Drawing.Point(156, 414);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(100, 13);
             this.label37.TabIndex = 263;
@@ -3075,7 +3108,7 @@ namespace Caldelio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(6, 414);
+            this.label47.Location = new System.Drawing.Point(6, 438);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(100, 13);
             this.label47.TabIndex = 264;
@@ -3084,7 +3117,7 @@ namespace Caldelio
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(156, 414);
+            this.label51.Location = new System.Drawing.Point(156, 438);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(100, 13);
             this.label51.TabIndex = 265;
@@ -3093,7 +3126,7 @@ namespace Caldelio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(6, 438);
+            this.label28.Location = new System.Drawing.Point(6, 462);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(100, 13);
             this.label28.TabIndex = 266;
@@ -3102,7 +3135,7 @@ namespace Caldelio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(156, 438);
+            this.label40.Location = new System.Drawing.Point(156, 462);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(100, 13);
             this.label40.TabIndex = 267;
@@ -3111,7 +3144,7 @@ namespace Caldelio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(6, 462);
+            this.label41.Location = new System.Drawing.Point(6, 486);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(100, 13);
             this.label41.TabIndex = 268;
@@ -3120,7 +3153,7 @@ namespace Caldelio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(156, 462);
+            this.label29.Location = new System.Drawing.Point(156, 486);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(100, 13);
             this.label29.TabIndex = 269;
@@ -3129,7 +3162,7 @@ namespace Caldelio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(6, 486);
+            this.label44.Location = new System.Drawing.Point(6, 510);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(100, 13);
             this.label44.TabIndex = 270;
@@ -3138,7 +3171,7 @@ namespace Caldelio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(156, 486);
+            this.label45.Location = new System.Drawing.Point(156, 510);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(100, 13);
             this.label45.TabIndex = 271;
@@ -3146,7 +3179,7 @@ namespace Caldelio
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 510);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(6, 534);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(100, 20);
             this.TbFirmwareHex.TabIndex = 272;
@@ -3154,7 +3187,7 @@ namespace Caldelio
             // LbFirmware
             // 
             this.LbFirmware.AutoSize = true;
-            this.LbFirmware.Location = new System.Drawing.Point(156, 510);
+            this.LbFirmware.Location = new System.Drawing.Point(156, 534);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(100, 13);
             this.LbFirmware.TabIndex = 273;
@@ -3162,7 +3195,7 @@ namespace Caldelio
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(6, 534);
+            this.TbModulHexa.Location = new System.Drawing.Point(6, 558);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(100, 20);
             this.TbModulHexa.TabIndex = 274;
@@ -3171,19 +3204,19 @@ namespace Caldelio
             // 
             this.Panel_PushButton.Location = new System.Drawing.Point(6, 150);
             this.Panel_PushButton.Name = "Panel_PushButton";
-            this.Panel_PushButton.Size = new System.Drawing.Size(150, 24);
+            this.Panel_PushButton.Size = new System.Drawing.Size(135, 22);
             this.Panel_PushButton.TabIndex = 275;
             // 
             // PanelLatchPUSH
             // 
             this.PanelLatchPUSH.Location = new System.Drawing.Point(146, 150);
             this.PanelLatchPUSH.Name = "PanelLatchPUSH";
-            this.PanelLatchPUSH.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchPUSH.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchPUSH.TabIndex = 276;
             // 
             // GbKnobSettings
             // 
-            this.GbKnobSettings.Location = new System.Drawing.Point(146, 366);
+            this.GbKnobSettings.Location = new System.Drawing.Point(286, 342);
             this.GbKnobSettings.Name = "GbKnobSettings";
             this.GbKnobSettings.Size = new System.Drawing.Size(135, 22);
             this.GbKnobSettings.TabIndex = 277;
@@ -3207,7 +3240,7 @@ namespace Caldelio
             // 
             // GboxRTC
             // 
-            this.GboxRTC.Location = new System.Drawing.Point(156, 534);
+            this.GboxRTC.Location = new System.Drawing.Point(156, 558);
             this.GboxRTC.Name = "GboxRTC";
             this.GboxRTC.Size = new System.Drawing.Size(135, 22);
             this.GboxRTC.TabIndex = 280;
@@ -3215,7 +3248,7 @@ namespace Caldelio
             // 
             // Gbox_TPO
             // 
-            this.Gbox_TPO.Location = new System.Drawing.Point(6, 558);
+            this.Gbox_TPO.Location = new System.Drawing.Point(6, 582);
             this.Gbox_TPO.Name = "Gbox_TPO";
             this.Gbox_TPO.Size = new System.Drawing.Size(135, 22);
             this.Gbox_TPO.TabIndex = 281;
@@ -3223,16 +3256,16 @@ namespace Caldelio
             // 
             // Panel_DO1
             // 
-            this.Panel_DO1.Location = new System.Drawing.Point(156, 558);
+            this.Panel_DO1.Location = new System.Drawing.Point(156, 582);
             this.Panel_DO1.Name = "Panel_DO1";
-            this.Panel_DO1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO1.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO1.TabIndex = 282;
             // 
             // PanelDO1
             // 
-            this.PanelDO1.Location = new System.Drawing.Point(6, 582);
+            this.PanelDO1.Location = new System.Drawing.Point(6, 606);
             this.PanelDO1.Name = "PanelDO1";
-            this.PanelDO1.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO1.Size = new System.Drawing.Size(150, 22);
             this.PanelDO1.TabIndex = 283;
             // 
             // Gb_Digital_DigitalOutputs
@@ -3245,84 +3278,84 @@ namespace Caldelio
             // 
             // Panel_DO2
             // 
-            this.Panel_DO2.Location = new System.Drawing.Point(156, 582);
+            this.Panel_DO2.Location = new System.Drawing.Point(156, 606);
             this.Panel_DO2.Name = "Panel_DO2";
-            this.Panel_DO2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO2.TabIndex = 285;
             // 
             // PanelDO2
             // 
-            this.PanelDO2.Location = new System.Drawing.Point(6, 606);
+            this.PanelDO2.Location = new System.Drawing.Point(6, 630);
             this.PanelDO2.Name = "PanelDO2";
-            this.PanelDO2.Size = new System.Drawing.Size(150, 24);
+            this.PanelDO2.Size = new System.Drawing.Size(150, 22);
             this.PanelDO2.TabIndex = 286;
             // 
             // PanelLatchDI1
             // 
             this.PanelLatchDI1.Location = new System.Drawing.Point(286, 174);
             this.PanelLatchDI1.Name = "PanelLatchDI1";
-            this.PanelLatchDI1.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI1.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI1.TabIndex = 287;
             // 
             // PanelLatchDI2
             // 
             this.PanelLatchDI2.Location = new System.Drawing.Point(6, 198);
             this.PanelLatchDI2.Name = "PanelLatchDI2";
-            this.PanelLatchDI2.Size = new System.Drawing.Size(150, 24);
+            this.PanelLatchDI2.Size = new System.Drawing.Size(135, 22);
             this.PanelLatchDI2.TabIndex = 288;
             // 
             // Panel_DI1
             // 
             this.Panel_DI1.Location = new System.Drawing.Point(146, 198);
             this.Panel_DI1.Name = "Panel_DI1";
-            this.Panel_DI1.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI1.Size = new System.Drawing.Size(135, 22);
             this.Panel_DI1.TabIndex = 289;
             // 
             // Panel_DI2
             // 
-            this.Panel_DI2.Location = new System.Drawing.Point(156, 606);
+            this.Panel_DI2.Location = new System.Drawing.Point(156, 630);
             this.Panel_DI2.Name = "Panel_DI2";
-            this.Panel_DI2.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DI2.Size = new System.Drawing.Size(150, 22);
             this.Panel_DI2.TabIndex = 290;
             // 
             // Panel_DO3
             // 
-            this.Panel_DO3.Location = new System.Drawing.Point(6, 630);
+            this.Panel_DO3.Location = new System.Drawing.Point(6, 654);
             this.Panel_DO3.Name = "Panel_DO3";
-            this.Panel_DO3.Size = new System.Drawing.Size(150, 24);
+            this.Panel_DO3.Size = new System.Drawing.Size(150, 22);
             this.Panel_DO3.TabIndex = 291;
             // 
             // Panel_CFFirmware
             // 
-            this.Panel_CFFirmware.Location = new System.Drawing.Point(156, 630);
+            this.Panel_CFFirmware.Location = new System.Drawing.Point(156, 654);
             this.Panel_CFFirmware.Name = "Panel_CFFirmware";
-            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 24);
+            this.Panel_CFFirmware.Size = new System.Drawing.Size(150, 22);
             this.Panel_CFFirmware.TabIndex = 292;
             // 
             // Panel_Address
             // 
-            this.Panel_Address.Location = new System.Drawing.Point(6, 654);
+            this.Panel_Address.Location = new System.Drawing.Point(6, 678);
             this.Panel_Address.Name = "Panel_Address";
-            this.Panel_Address.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Address.Size = new System.Drawing.Size(150, 22);
             this.Panel_Address.TabIndex = 293;
             // 
             // Panel_NewAddress
             // 
-            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 654);
+            this.Panel_NewAddress.Location = new System.Drawing.Point(156, 678);
             this.Panel_NewAddress.Name = "Panel_NewAddress";
-            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 24);
+            this.Panel_NewAddress.Size = new System.Drawing.Size(150, 22);
             this.Panel_NewAddress.TabIndex = 294;
             // 
             // Panel_Baudrate
             // 
-            this.Panel_Baudrate.Location = new System.Drawing.Point(6, 678);
+            this.Panel_Baudrate.Location = new System.Drawing.Point(6, 702);
             this.Panel_Baudrate.Name = "Panel_Baudrate";
-            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 24);
+            this.Panel_Baudrate.Size = new System.Drawing.Size(150, 22);
             this.Panel_Baudrate.TabIndex = 295;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(156, 678);
+            this.TbAddress.Location = new System.Drawing.Point(156, 702);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(100, 20);
             this.TbAddress.TabIndex = 296;
@@ -3330,7 +3363,7 @@ namespace Caldelio
             // LbBaudrate
             // 
             this.LbBaudrate.AutoSize = true;
-            this.LbBaudrate.Location = new System.Drawing.Point(6, 702);
+            this.LbBaudrate.Location = new System.Drawing.Point(6, 726);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(100, 13);
             this.LbBaudrate.TabIndex = 297;
@@ -3338,7 +3371,7 @@ namespace Caldelio
             // 
             // BtModesPresenceReset
             // 
-            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 606);
+            this.BtModesPresenceReset.Location = new System.Drawing.Point(146, 486);
             this.BtModesPresenceReset.Name = "BtModesPresenceReset";
             this.BtModesPresenceReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceReset.TabIndex = 298;
@@ -3347,7 +3380,7 @@ namespace Caldelio
             // 
             // BtModesPresenceWriteToEeprom
             // 
-            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 606);
+            this.BtModesPresenceWriteToEeprom.Location = new System.Drawing.Point(286, 486);
             this.BtModesPresenceWriteToEeprom.Name = "BtModesPresenceWriteToEeprom";
             this.BtModesPresenceWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesPresenceWriteToEeprom.TabIndex = 299;
@@ -3356,7 +3389,7 @@ namespace Caldelio
             // 
             // BtModesDayNightReset
             // 
-            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 630);
+            this.BtModesDayNightReset.Location = new System.Drawing.Point(6, 511);
             this.BtModesDayNightReset.Name = "BtModesDayNightReset";
             this.BtModesDayNightReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightReset.TabIndex = 300;
@@ -3365,7 +3398,7 @@ namespace Caldelio
             // 
             // BtModesDayNightWriteToEeprom
             // 
-            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 630);
+            this.BtModesDayNightWriteToEeprom.Location = new System.Drawing.Point(146, 511);
             this.BtModesDayNightWriteToEeprom.Name = "BtModesDayNightWriteToEeprom";
             this.BtModesDayNightWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesDayNightWriteToEeprom.TabIndex = 301;
@@ -3374,7 +3407,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolReset
             // 
-            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 630);
+            this.BtModesHeatCoolReset.Location = new System.Drawing.Point(286, 511);
             this.BtModesHeatCoolReset.Name = "BtModesHeatCoolReset";
             this.BtModesHeatCoolReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolReset.TabIndex = 302;
@@ -3383,7 +3416,7 @@ namespace Caldelio
             // 
             // BtModesHeatCoolWriteToEeprom
             // 
-            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 654);
+            this.BtModesHeatCoolWriteToEeprom.Location = new System.Drawing.Point(6, 536);
             this.BtModesHeatCoolWriteToEeprom.Name = "BtModesHeatCoolWriteToEeprom";
             this.BtModesHeatCoolWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesHeatCoolWriteToEeprom.TabIndex = 303;
@@ -3392,7 +3425,7 @@ namespace Caldelio
             // 
             // BtModesFanReset
             // 
-            this.BtModesFanReset.Location = new System.Drawing.Point(146, 654);
+            this.BtModesFanReset.Location = new System.Drawing.Point(146, 536);
             this.BtModesFanReset.Name = "BtModesFanReset";
             this.BtModesFanReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanReset.TabIndex = 304;
@@ -3401,7 +3434,7 @@ namespace Caldelio
             // 
             // BtModesFanWriteToEeprom
             // 
-            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 654);
+            this.BtModesFanWriteToEeprom.Location = new System.Drawing.Point(286, 536);
             this.BtModesFanWriteToEeprom.Name = "BtModesFanWriteToEeprom";
             this.BtModesFanWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesFanWriteToEeprom.TabIndex = 305;
@@ -3410,7 +3443,7 @@ namespace Caldelio
             // 
             // BtModesUserPatternReset
             // 
-            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 678);
+            this.BtModesUserPatternReset.Location = new System.Drawing.Point(6, 561);
             this.BtModesUserPatternReset.Name = "BtModesUserPatternReset";
             this.BtModesUserPatternReset.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserPatternReset.TabIndex = 306;
@@ -3419,145 +3452,25 @@ namespace Caldelio
             // 
             // BtModesUserpatternWriteToEeprom
             // 
-            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 678);
+            this.BtModesUserpatternWriteToEeprom.Location = new System.Drawing.Point(146, 561);
             this.BtModesUserpatternWriteToEeprom.Name = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtModesUserpatternWriteToEeprom.TabIndex = 307;
             this.BtModesUserpatternWriteToEeprom.Text = "BtModesUserpatternWriteToEeprom";
             this.BtModesUserpatternWriteToEeprom.Click += new System.EventHandler(this.BtModesUserpatternWriteToEeprom_Click);
             // 
-            // TbTPGMinTime
-            // 
-            this.TbTPGMinTime.Location = new System.Drawing.Point(6, 78);
-            this.TbTPGMinTime.Name = "TbTPGMinTime";
-            this.TbTPGMinTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMinTime.TabIndex = 308;
-            this.TbTPGMinTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMinTime_KeyDown);
-            this.TbTPGMinTime.Leave += new System.EventHandler(this.TbTPGMinTime_Leave);
-            this.TbTPGMinTime.Enter += new System.EventHandler(this.TbTPGMinTime_Enter);
-            // 
-            // TbTPGMaxTime
-            // 
-            this.TbTPGMaxTime.Location = new System.Drawing.Point(146, 78);
-            this.TbTPGMaxTime.Name = "TbTPGMaxTime";
-            this.TbTPGMaxTime.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGMaxTime.TabIndex = 309;
-            this.TbTPGMaxTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGMaxTime_KeyDown);
-            this.TbTPGMaxTime.Leave += new System.EventHandler(this.TbTPGMaxTime_Leave);
-            this.TbTPGMaxTime.Enter += new System.EventHandler(this.TbTPGMaxTime_Enter);
-            // 
-            // TbTPGTimeStep
-            // 
-            this.TbTPGTimeStep.Location = new System.Drawing.Point(286, 78);
-            this.TbTPGTimeStep.Name = "TbTPGTimeStep";
-            this.TbTPGTimeStep.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeStep.TabIndex = 310;
-            this.TbTPGTimeStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeStep_KeyDown);
-            this.TbTPGTimeStep.Leave += new System.EventHandler(this.TbTPGTimeStep_Leave);
-            this.TbTPGTimeStep.Enter += new System.EventHandler(this.TbTPGTimeStep_Enter);
-            // 
-            // TbTPGTimeDecPlaces
-            // 
-            this.TbTPGTimeDecPlaces.Location = new System.Drawing.Point(6, 102);
-            this.TbTPGTimeDecPlaces.Name = "TbTPGTimeDecPlaces";
-            this.TbTPGTimeDecPlaces.Size = new System.Drawing.Size(100, 20);
-            this.TbTPGTimeDecPlaces.TabIndex = 311;
-            this.TbTPGTimeDecPlaces.Leave += new System.EventHandler(this.TbTPGTimeDecPlaces_Leave);
-            this.TbTPGTimeDecPlaces.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTPGTimeDecPlaces_KeyDown);
-            this.TbTPGTimeDecPlaces.Enter += new System.EventHandler(this.TbTPGTimeDecPlaces_Enter);
-            // 
             // BtTimeSchedule
             // 
-            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 702);
+            this.BtTimeSchedule.Location = new System.Drawing.Point(156, 726);
             this.BtTimeSchedule.Name = "BtTimeSchedule";
             this.BtTimeSchedule.Size = new System.Drawing.Size(135, 23);
             this.BtTimeSchedule.TabIndex = 312;
             this.BtTimeSchedule.Text = "BtTimeSchedule";
             this.BtTimeSchedule.Click += new System.EventHandler(this.BtTimeSchedule_Click);
             // 
-            // TbSBRotationTime
-            // 
-            this.TbSBRotationTime.Location = new System.Drawing.Point(286, 78);
-            this.TbSBRotationTime.Name = "TbSBRotationTime";
-            this.TbSBRotationTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBRotationTime.TabIndex = 313;
-            this.TbSBRotationTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBRotationTime_KeyDown);
-            this.TbSBRotationTime.Leave += new System.EventHandler(this.TbSBRotationTime_Leave);
-            this.TbSBRotationTime.Enter += new System.EventHandler(this.TbSBRotationTime_Enter);
-            // 
-            // TbSBSwitchShortTime
-            // 
-            this.TbSBSwitchShortTime.Location = new System.Drawing.Point(6, 102);
-            this.TbSBSwitchShortTime.Name = "TbSBSwitchShortTime";
-            this.TbSBSwitchShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBSwitchShortTime.TabIndex = 314;
-            this.TbSBSwitchShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBSwitchShortTime_KeyDown);
-            this.TbSBSwitchShortTime.Enter += new System.EventHandler(this.TbSBSwitchShortTime_Enter);
-            this.TbSBSwitchShortTime.Leave += new System.EventHandler(this.TbSBSwitchShortTime_Leave);
-            // 
-            // TbSBWholePositionTime
-            // 
-            this.TbSBWholePositionTime.Location = new System.Drawing.Point(146, 102);
-            this.TbSBWholePositionTime.Name = "TbSBWholePositionTime";
-            this.TbSBWholePositionTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWholePositionTime.TabIndex = 315;
-            this.TbSBWholePositionTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWholePositionTime_KeyDown);
-            this.TbSBWholePositionTime.Leave += new System.EventHandler(this.TbSBWholePositionTime_Leave);
-            this.TbSBWholePositionTime.Enter += new System.EventHandler(this.TbSBWholePositionTime_Enter);
-            // 
-            // TbSBMoveShortTime
-            // 
-            this.TbSBMoveShortTime.Location = new System.Drawing.Point(286, 102);
-            this.TbSBMoveShortTime.Name = "TbSBMoveShortTime";
-            this.TbSBMoveShortTime.Size = new System.Drawing.Size(100, 20);
-            this.TbSBMoveShortTime.TabIndex = 316;
-            this.TbSBMoveShortTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBMoveShortTime_KeyDown);
-            this.TbSBMoveShortTime.Leave += new System.EventHandler(this.TbSBMoveShortTime_Leave);
-            this.TbSBMoveShortTime.Enter += new System.EventHandler(this.TbSBMoveShortTime_Enter);
-            // 
-            // TbSBWaitingTimeUpDown
-            // 
-            this.TbSBWaitingTimeUpDown.Location = new System.Drawing.Point(6, 126);
-            this.TbSBWaitingTimeUpDown.Name = "TbSBWaitingTimeUpDown";
-            this.TbSBWaitingTimeUpDown.Size = new System.Drawing.Size(100, 20);
-            this.TbSBWaitingTimeUpDown.TabIndex = 317;
-            this.TbSBWaitingTimeUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBWaitingTimeUpDown_KeyDown);
-            this.TbSBWaitingTimeUpDown.Leave += new System.EventHandler(this.TbSBWaitingTimeUpDown_Leave);
-            this.TbSBWaitingTimeUpDown.Enter += new System.EventHandler(this.TbSBWaitingTimeUpDown_Enter);
-            // 
-            // TbSBPositionCommand
-            // 
-            this.TbSBPositionCommand.Location = new System.Drawing.Point(146, 126);
-            this.TbSBPositionCommand.Name = "TbSBPositionCommand";
-            this.TbSBPositionCommand.Size = new System.Drawing.Size(100, 20);
-            this.TbSBPositionCommand.TabIndex = 318;
-            this.TbSBPositionCommand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSBPositionCommand_KeyDown);
-            this.TbSBPositionCommand.Leave += new System.EventHandler(this.TbSBPositionCommand_Leave);
-            this.TbSBPositionCommand.Enter += new System.EventHandler(this.TbSBPositionCommand_Enter);
-            // 
-            // RbSBNone
-            // 
-            this.RbSBNone.AutoSize = true;
-            this.RbSBNone.Location = new System.Drawing.Point(286, 126);
-            this.RbSBNone.Name = "RbSBNone";
-            this.RbSBNone.Size = new System.Drawing.Size(135, 17);
-            this.RbSBNone.TabIndex = 319;
-            this.RbSBNone.Text = "RbSBNone";
-            this.RbSBNone.CheckedChanged += new System.EventHandler(this.RbSBNone_CheckedChanged);
-            // 
-            // ChbSBManualControl
-            // 
-            this.ChbSBManualControl.AutoSize = true;
-            this.ChbSBManualControl.Location = new System.Drawing.Point(6, 150);
-            this.ChbSBManualControl.Name = "ChbSBManualControl";
-            this.ChbSBManualControl.Size = new System.Drawing.Size(135, 17);
-            this.ChbSBManualControl.TabIndex = 320;
-            this.ChbSBManualControl.Text = "ChbSBManualControl";
-            this.ChbSBManualControl.CheckedChanged += new System.EventHandler(this.ChbSBManualControl_CheckedChanged);
-            // 
             // BtWriteAllToEeprom
             // 
-            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 726);
+            this.BtWriteAllToEeprom.Location = new System.Drawing.Point(6, 750);
             this.BtWriteAllToEeprom.Name = "BtWriteAllToEeprom";
             this.BtWriteAllToEeprom.Size = new System.Drawing.Size(135, 23);
             this.BtWriteAllToEeprom.TabIndex = 321;
@@ -3566,7 +3479,7 @@ namespace Caldelio
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(156, 726);
+            this.pictureBox2.Location = new System.Drawing.Point(156, 750);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(24, 24);
             this.pictureBox2.TabIndex = 322;
@@ -3574,7 +3487,7 @@ namespace Caldelio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(6, 750);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 774);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);
             this.pictureBox1.TabIndex = 323;
@@ -3582,32 +3495,16 @@ namespace Caldelio
             // 
             // BtInitialization
             // 
-            this.BtInitialization.Location = new System.Drawing.Point(156, 750);
+            this.BtInitialization.Location = new System.Drawing.Point(156, 774);
             this.BtInitialization.Name = "BtInitialization";
             this.BtInitialization.Size = new System.Drawing.Size(135, 23);
             this.BtInitialization.TabIndex = 324;
             this.BtInitialization.Text = "BtInitialization";
             this.BtInitialization.Click += new System.EventHandler(this.BtInitialization_Click);
             // 
-            // TbRemote2Max
-            // 
-            this.TbRemote2Max.Location = new System.Drawing.Point(6, 774);
-            this.TbRemote2Max.Name = "TbRemote2Max";
-            this.TbRemote2Max.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote2Max.TabIndex = 325;
-            this.TbRemote2Max.Leave += new System.EventHandler(this.TbRemote2Max_Leave);
-            // 
-            // TbRemote4Min
-            // 
-            this.TbRemote4Min.Location = new System.Drawing.Point(156, 774);
-            this.TbRemote4Min.Name = "TbRemote4Min";
-            this.TbRemote4Min.Size = new System.Drawing.Size(100, 20);
-            this.TbRemote4Min.TabIndex = 326;
-            this.TbRemote4Min.Leave += new System.EventHandler(this.TbRemote4Min_Leave);
-            // 
             // display_V22
             // 
-            this.display_V22.Location = new System.Drawing.Point(6, 1138);
+            this.display_V22.Location = new System.Drawing.Point(6, 1162);
             this.display_V22.Name = "display_V22";
             this.display_V22.Size = new System.Drawing.Size(400, 60);
             this.display_V22.TabIndex = 327;
@@ -3615,7 +3512,7 @@ namespace Caldelio
             // 
             // display_V21
             // 
-            this.display_V21.Location = new System.Drawing.Point(6, 1206);
+            this.display_V21.Location = new System.Drawing.Point(6, 1230);
             this.display_V21.Name = "display_V21";
             this.display_V21.Size = new System.Drawing.Size(400, 60);
             this.display_V21.TabIndex = 328;
@@ -3741,25 +3638,6 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.GbKnobSettings);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_LongEdit);
             this.TpSettings.Controls.Add(this.Chb_Settings_KnobSettings_InstantEdit);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
-            this.TpSettings.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
-            this.TpSettings.Controls.Add(this.Rb_Settings_QuickEditMode_None);
             this.TpSettings.Controls.Add(this.Tb_Settings_ShowTime);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_SetTemp);
             this.TpSettings.Controls.Add(this.Chb_Settings_ShowMode_TPO);
@@ -3785,6 +3663,8 @@ namespace Caldelio
             this.TpSettings.Controls.Add(this.Tb_Settings_EditReturnTime);
             this.TpSettings.Controls.Add(this.Tb_Settings_DelayTime);
             this.TpSettings.Controls.Add(this.Tb_Settings_LongPushTime);
+            this.TpSettings.Controls.Add(this.GbQuickEditMode);
+            this.TpSettings.Controls.Add(this.GbInstantEdit);
             this.TpSettings.Location = new System.Drawing.Point(4, 22);
             this.TpSettings.Name = "TpSettings";
             this.TpSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -3793,6 +3673,43 @@ namespace Caldelio
             this.TpSettings.TabIndex = 335;
             this.TpSettings.Text = "Settings";
             this.TpSettings.UseVisualStyleBackColor = true;
+            // 
+            // GbQuickEditMode
+            // 
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_None);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_PresenceMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_DayNIghtMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_Fan);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_HeatCoolMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_ChangeShowMode);
+            this.GbQuickEditMode.Controls.Add(this.Rb_Settings_QuickEditMode_UserPatternMode);
+            this.GbQuickEditMode.Location = new System.Drawing.Point(6, 370);
+            this.GbQuickEditMode.Name = "GbQuickEditMode";
+            this.GbQuickEditMode.Size = new System.Drawing.Size(426, 189);
+            this.GbQuickEditMode.TabIndex = 348;
+            this.GbQuickEditMode.TabStop = false;
+            this.GbQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbInstantEdit
+            // 
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Temp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Humidity);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DayTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_NightTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_OutsideTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_DHWTemp);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_HeatingCurve);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote0);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote1);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote2);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote3);
+            this.GbInstantEdit.Controls.Add(this.Rb_Settings_InstantEdit_Remote4);
+            this.GbInstantEdit.Location = new System.Drawing.Point(6, 565);
+            this.GbInstantEdit.Name = "GbInstantEdit";
+            this.GbInstantEdit.Size = new System.Drawing.Size(426, 309);
+            this.GbInstantEdit.TabIndex = 349;
+            this.GbInstantEdit.TabStop = false;
+            this.GbInstantEdit.Text = "Instant edit";
             // 
             // TpModes
             // 
@@ -3807,7 +3724,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.BtModesPresenceWriteToEeprom);
             this.TpModes.Controls.Add(this.BtModesPresenceReset);
             this.TpModes.Controls.Add(this.CbModesHeatcoolmode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Holiday);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Automode);
             this.TpModes.Controls.Add(this.CbModesUserPatern5);
@@ -3815,11 +3731,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.CbModesUserPatern3);
             this.TpModes.Controls.Add(this.CbModesUserPatern2);
             this.TpModes.Controls.Add(this.CbModesUserPatern1);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet5);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet4);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet3);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet2);
-            this.TpModes.Controls.Add(this.RbModesUserPaternSet1);
             this.TpModes.Controls.Add(this.CbModesUserPaternEnable);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Off);
             this.TpModes.Controls.Add(this.ChbModesFanMan3);
@@ -3827,11 +3738,6 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChbModesFanMan1);
             this.TpModes.Controls.Add(this.ChbModesFanOff);
             this.TpModes.Controls.Add(this.ChbModesFanAuto);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan3);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan2);
-            this.TpModes.Controls.Add(this.RbModesFanSetMan1);
-            this.TpModes.Controls.Add(this.RbModesFanSetOff);
-            this.TpModes.Controls.Add(this.RbModesFanSetAuto);
             this.TpModes.Controls.Add(this.CbModesFan);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_NightManual);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolAuto);
@@ -3839,32 +3745,16 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.ChbModesHeatCoolCoolonly);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolHeatonly);
             this.TpModes.Controls.Add(this.ChbModesHeatCoolOff);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetAuto);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetFanonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetCoolonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetHeatonly);
-            this.TpModes.Controls.Add(this.RbModesHeatCoolSetOff);
             this.TpModes.Controls.Add(this.CbModesHeatCool);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_Nightauto);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayAuto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Automode);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Off);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_NightManual);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
             this.TpModes.Controls.Add(this.CbModesDaynightmode);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetVacation);
             this.TpModes.Controls.Add(this.ChbModesPresenceVacation);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceAuto);
             this.TpModes.Controls.Add(this.ChbModesPresenceParty);
             this.TpModes.Controls.Add(this.ChbModesPresenceOff);
             this.TpModes.Controls.Add(this.ChbModesPresenceStandby);
             this.TpModes.Controls.Add(this.ChbModesPresenceComfort);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetParty);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetOff);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetStandby);
-            this.TpModes.Controls.Add(this.RbModesPresenceSetComfort);
             this.TpModes.Controls.Add(this.CbModesPresencemode);
             this.TpModes.Controls.Add(this.Cb_Modes_Time);
             this.TpModes.Controls.Add(this.Cb_Modes_TPG);
@@ -3880,8 +3770,12 @@ namespace Caldelio
             this.TpModes.Controls.Add(this.Cb_Modes_DayTemp);
             this.TpModes.Controls.Add(this.Cb_Modes_Humidity);
             this.TpModes.Controls.Add(this.Cb_Modes_Temp);
-            this.TpModes.Controls.Add(this.Rb_Modes_DayNight_DayManual);
             this.TpModes.Controls.Add(this.ChB_Modes_DayNight_DayManual);
+            this.TpModes.Controls.Add(this.GbModesPresence);
+            this.TpModes.Controls.Add(this.GbModesDayNight);
+            this.TpModes.Controls.Add(this.GbModesHeatCool);
+            this.TpModes.Controls.Add(this.GbModesFan);
+            this.TpModes.Controls.Add(this.GbModesUserPatern);
             this.TpModes.Location = new System.Drawing.Point(4, 22);
             this.TpModes.Name = "TpModes";
             this.TpModes.Padding = new System.Windows.Forms.Padding(3);
@@ -3890,6 +3784,79 @@ namespace Caldelio
             this.TpModes.TabIndex = 336;
             this.TpModes.Text = "Modes";
             this.TpModes.UseVisualStyleBackColor = true;
+            // 
+            // GbModesPresence
+            // 
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetComfort);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetStandby);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetOff);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetParty);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetAuto);
+            this.GbModesPresence.Controls.Add(this.RbModesPresenceSetVacation);
+            this.GbModesPresence.Location = new System.Drawing.Point(6, 586);
+            this.GbModesPresence.Name = "GbModesPresence";
+            this.GbModesPresence.Size = new System.Drawing.Size(426, 93);
+            this.GbModesPresence.TabIndex = 350;
+            this.GbModesPresence.TabStop = false;
+            this.GbModesPresence.Text = "Presence mode";
+            // 
+            // GbModesDayNight
+            // 
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_DayAuto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Nightauto);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_NightManual);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Off);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Automode);
+            this.GbModesDayNight.Controls.Add(this.Rb_Modes_DayNight_Holiday);
+            this.GbModesDayNight.Location = new System.Drawing.Point(6, 685);
+            this.GbModesDayNight.Name = "GbModesDayNight";
+            this.GbModesDayNight.Size = new System.Drawing.Size(426, 165);
+            this.GbModesDayNight.TabIndex = 351;
+            this.GbModesDayNight.TabStop = false;
+            this.GbModesDayNight.Text = "Day/Night mode";
+            // 
+            // GbModesHeatCool
+            // 
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetOff);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetHeatonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetCoolonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetFanonly);
+            this.GbModesHeatCool.Controls.Add(this.RbModesHeatCoolSetAuto);
+            this.GbModesHeatCool.Location = new System.Drawing.Point(6, 856);
+            this.GbModesHeatCool.Name = "GbModesHeatCool";
+            this.GbModesHeatCool.Size = new System.Drawing.Size(426, 93);
+            this.GbModesHeatCool.TabIndex = 352;
+            this.GbModesHeatCool.TabStop = false;
+            this.GbModesHeatCool.Text = "Heat/Cool mode";
+            // 
+            // GbModesFan
+            // 
+            this.GbModesFan.Controls.Add(this.RbModesFanSetAuto);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetOff);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan1);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan2);
+            this.GbModesFan.Controls.Add(this.RbModesFanSetMan3);
+            this.GbModesFan.Location = new System.Drawing.Point(6, 955);
+            this.GbModesFan.Name = "GbModesFan";
+            this.GbModesFan.Size = new System.Drawing.Size(426, 93);
+            this.GbModesFan.TabIndex = 353;
+            this.GbModesFan.TabStop = false;
+            this.GbModesFan.Text = "Fan mode";
+            // 
+            // GbModesUserPatern
+            // 
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet1);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet2);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet3);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet4);
+            this.GbModesUserPatern.Controls.Add(this.RbModesUserPaternSet5);
+            this.GbModesUserPatern.Location = new System.Drawing.Point(6, 1054);
+            this.GbModesUserPatern.Name = "GbModesUserPatern";
+            this.GbModesUserPatern.Size = new System.Drawing.Size(426, 93);
+            this.GbModesUserPatern.TabIndex = 354;
+            this.GbModesUserPatern.TabStop = false;
+            this.GbModesUserPatern.Text = "User pattern";
             // 
             // TpSymbolControl
             // 
@@ -3992,10 +3959,6 @@ namespace Caldelio
             // 
             // TpTPG
             // 
-            this.TpTPG.Controls.Add(this.TbTPGTimeDecPlaces);
-            this.TpTPG.Controls.Add(this.TbTPGTimeStep);
-            this.TpTPG.Controls.Add(this.TbTPGMaxTime);
-            this.TpTPG.Controls.Add(this.TbTPGMinTime);
             this.TpTPG.Controls.Add(this.Rb_TPG_Analog);
             this.TpTPG.Controls.Add(this.Rb_TPG_DayNight);
             this.TpTPG.Controls.Add(this.Rb_TPG_Presence);
@@ -4032,14 +3995,6 @@ namespace Caldelio
             // 
             // TpSunBlind
             // 
-            this.TpSunBlind.Controls.Add(this.ChbSBManualControl);
-            this.TpSunBlind.Controls.Add(this.RbSBNone);
-            this.TpSunBlind.Controls.Add(this.TbSBPositionCommand);
-            this.TpSunBlind.Controls.Add(this.TbSBWaitingTimeUpDown);
-            this.TpSunBlind.Controls.Add(this.TbSBMoveShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBWholePositionTime);
-            this.TpSunBlind.Controls.Add(this.TbSBSwitchShortTime);
-            this.TpSunBlind.Controls.Add(this.TbSBRotationTime);
             this.TpSunBlind.Controls.Add(this.Tb_SB_ActualPosition);
             this.TpSunBlind.Controls.Add(this.Chb_SB_ManualControl);
             this.TpSunBlind.Controls.Add(this.Rb_SB_Down);
@@ -4098,8 +4053,6 @@ namespace Caldelio
             this.ClientSize = new System.Drawing.Size(760, 700);
             this.Controls.Add(this.display_V21);
             this.Controls.Add(this.display_V22);
-            this.Controls.Add(this.TbRemote4Min);
-            this.Controls.Add(this.TbRemote2Max);
             this.Controls.Add(this.BtInitialization);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.pictureBox2);
@@ -4187,7 +4140,21 @@ namespace Caldelio
             this.TpHumidity.ResumeLayout(false);
             this.TpDigital.ResumeLayout(false);
             this.TpSettings.ResumeLayout(false);
+            this.GbQuickEditMode.ResumeLayout(false);
+            this.GbQuickEditMode.PerformLayout();
+            this.GbInstantEdit.ResumeLayout(false);
+            this.GbInstantEdit.PerformLayout();
             this.TpModes.ResumeLayout(false);
+            this.GbModesPresence.ResumeLayout(false);
+            this.GbModesPresence.PerformLayout();
+            this.GbModesDayNight.ResumeLayout(false);
+            this.GbModesDayNight.PerformLayout();
+            this.GbModesHeatCool.ResumeLayout(false);
+            this.GbModesHeatCool.PerformLayout();
+            this.GbModesFan.ResumeLayout(false);
+            this.GbModesFan.PerformLayout();
+            this.GbModesUserPatern.ResumeLayout(false);
+            this.GbModesUserPatern.PerformLayout();
             this.TpSymbolControl.ResumeLayout(false);
             this.TpRem0.ResumeLayout(false);
             this.TpRem1.ResumeLayout(false);
@@ -4521,26 +4488,12 @@ namespace Caldelio
         private System.Windows.Forms.Button BtModesFanWriteToEeprom;
         private System.Windows.Forms.Button BtModesUserPatternReset;
         private System.Windows.Forms.Button BtModesUserpatternWriteToEeprom;
-        private System.Windows.Forms.TextBox TbTPGMinTime;
-        private System.Windows.Forms.TextBox TbTPGMaxTime;
-        private System.Windows.Forms.TextBox TbTPGTimeStep;
-        private System.Windows.Forms.TextBox TbTPGTimeDecPlaces;
         private System.Windows.Forms.Button BtTimeSchedule;
-        private System.Windows.Forms.TextBox TbSBRotationTime;
-        private System.Windows.Forms.TextBox TbSBSwitchShortTime;
-        private System.Windows.Forms.TextBox TbSBWholePositionTime;
-        private System.Windows.Forms.TextBox TbSBMoveShortTime;
-        private System.Windows.Forms.TextBox TbSBWaitingTimeUpDown;
-        private System.Windows.Forms.TextBox TbSBPositionCommand;
-        private System.Windows.Forms.RadioButton RbSBNone;
-        private System.Windows.Forms.CheckBox ChbSBManualControl;
         private System.Windows.Forms.Button BtWriteAllToEeprom;
         private System.Windows.Forms.ToolStripMenuItem sWResetToolStripMenuItem;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button BtInitialization;
-        private System.Windows.Forms.TextBox TbRemote2Max;
-        private System.Windows.Forms.TextBox TbRemote4Min;
         private Display_V2.Display_V2 display_V22;
         private Display_V2.Display_V2 display_V21;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
@@ -4559,7 +4512,14 @@ namespace Caldelio
         private System.Windows.Forms.TabPage TpTemperature;
         private System.Windows.Forms.TabPage TpHumidity;
         private System.Windows.Forms.TabPage TpSettings;
+        private System.Windows.Forms.GroupBox GbQuickEditMode;
+        private System.Windows.Forms.GroupBox GbInstantEdit;
         private System.Windows.Forms.TabPage TpModes;
+        private System.Windows.Forms.GroupBox GbModesPresence;
+        private System.Windows.Forms.GroupBox GbModesDayNight;
+        private System.Windows.Forms.GroupBox GbModesHeatCool;
+        private System.Windows.Forms.GroupBox GbModesFan;
+        private System.Windows.Forms.GroupBox GbModesUserPatern;
         private System.Windows.Forms.TabPage TpSymbolControl;
         private System.Windows.Forms.TabPage TpRem0;
         private System.Windows.Forms.TabPage TpRem1;

@@ -30,9 +30,18 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0204_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0997:00CC", "5:11=1900", "5:17=1875"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CC", "5:11=1900", "5:17=1875", "5:63=0x0302"))
             {
                 Assert.Equal("FormUI09x_fw_0204", w.Form.GetType().Name);
+                // Register 63 holds the quick edit mode (high byte, 3 = fan) and the instant edit
+                // choice (low byte, 2 = day temperature): a click on the settings page shows each
+                // setting's own choice.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                Rectangle settings = tabs.GetTabRect(tabs.TabPages.IndexOf(w.Get<TabPage>("TPSettings")));
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, settings.X + 5, settings.Y + 5, 0));
+                Assert.Equal("TPSettings", tabs.SelectedTab.Name);
+                Assert.True(w.Get<RadioButton>("Rb_Settings_QuickEditMode_Fan").Checked);
+                Assert.True(w.Get<RadioButton>("Rb_Settings_InstantEdit_DayTemp").Checked);
                 w.Read();
                 Assert.Equal("19.00°C", w.Get<TextBox>("TbTimeSetTemp").Text);
                 Assert.Equal("18.75°C", w.Get<TextBox>("TbTimeActualTemp").Text);
@@ -49,7 +58,7 @@ namespace Caldelio.Tests
         [Fact]
         public void FormUI09x_fw_0205_ShowsTemperaturesAndWritesSetpoint()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512"))
+            using (ModuleWindow w = new ModuleWindow("5:0997:00CD", "5:11=2400", "5:17=2512", "5:6=0"))
             {
                 Assert.Equal("FormUI09x_fw_0205", w.Form.GetType().Name);
                 w.Read();
@@ -65,6 +74,10 @@ namespace Caldelio.Tests
                 // Allowing the fan mode "off" sets bit 1 of the fan mode edit mask, register 67.
                 w.Get<CheckBox>("ChbModesFanOff").Checked = true;
                 Assert.True(w.Device.Logged("write 67..67 = 0x0002"));
+                // One click on relay 1 switches it: bit 0 of register 6 set, and not cleared again.
+                w.Raise("BTRelay1", "Click", EventArgs.Empty);
+                Assert.True(w.Device.Logged("write 6..6 = 0x0001"));
+                Assert.Equal(0, w.Device.Count("write 6..6 = 0x0000"));
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
@@ -131,6 +144,11 @@ namespace Caldelio.Tests
                 w.Get<TextBox>("Tb_Rem1_Step").Text = "1.25";
                 w.Raise("Tb_Rem1_Step", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 57..57 = 0x7D00"));
+                // The sun blind rotation time typed in its shown box goes in tenths to the high byte
+                // of register 201.
+                w.Get<TextBox>("Tb_SB_RotationTime").Text = "2.5";
+                w.Raise("Tb_SB_RotationTime", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 201..201 = 0x1900"));
                 // A click on the second tab leaves the window unscrolled, its menu in view.
                 w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
                 Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
@@ -155,6 +173,12 @@ namespace Caldelio.Tests
                 w.Raise("Tb_Temperature_SetTemp", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Contains(w.Boxes.Texts, t => t.Contains("Only number (-199,99 -> +199,99)"));
                 Assert.False(w.Device.Logged("write 10..10 = 0xC350"));
+                // The menu wraps: every entry is shown, the last one too, and the window stays
+                // unscrolled after a click on a tab.
+                foreach (ToolStripItem item in w.Get<MenuStrip>("menuStrip1").Items)
+                    Assert.Equal(ToolStripItemPlacement.Main, item.Placement);
+                w.Raise("tabControl1", "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, w.Get<TabControl>("tabControl1").GetTabRect(1).X + 5, 10, 0));
+                Assert.Equal(Point.Empty, w.Form.AutoScrollPosition);
             }
         }
             [Fact]
@@ -165,6 +189,8 @@ namespace Caldelio.Tests
                 w.Read();
                 Assert.Equal("20.00°C", w.Get<TextBox>("TbTimeSetTemp").Text.Replace(',', '.'));
                 Assert.Equal("21.05°C", w.Get<TextBox>("TbTimeActualTemp").Text.Replace(',', '.'));
+                // The set temperature limits sit on the first page, whose branch loads them.
+                Assert.Same(w.Get<TabControl>("tabControl1").TabPages[0], w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Parent);
                 w.Get<TextBox>("Tb_Temperature_SetTemp_Max").Text = "30";
                 w.Raise("Tb_Temperature_SetTemp_Max", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 27..27 = 0x0BB8"));
