@@ -17,6 +17,7 @@ namespace Caldelio
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form_id_0352_fw_0100));
+            this.PnContent = new System.Windows.Forms.Panel();
             this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
@@ -178,6 +179,12 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.Gb_QuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSymbolState = new System.Windows.Forms.GroupBox();
             this.Cb_ControllerSettings_QuickEditMode = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).BeginInit();
@@ -209,6 +216,13 @@ namespace Caldelio
             this.Gb_LongPushTime.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.Gb_QuickEditMode.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsSymbolState.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -254,11 +268,11 @@ namespace Caldelio
             // 
             this.Gb_SetMinUserSettingsTemp.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
             this.Gb_SetMinUserSettingsTemp.Controls.Add(this.label15);
-            this.Gb_SetMinUserSettingsTemp.Location = new System.Drawing.Point(6, 230);
+            this.Gb_SetMinUserSettingsTemp.Location = new System.Drawing.Point(6, 288);
             this.Gb_SetMinUserSettingsTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Gb_SetMinUserSettingsTemp.Name = "Gb_SetMinUserSettingsTemp";
             this.Gb_SetMinUserSettingsTemp.Padding = new System.Windows.Forms.Padding(1);
-            this.Gb_SetMinUserSettingsTemp.Size = new System.Drawing.Size(240, 40);
+            this.Gb_SetMinUserSettingsTemp.Size = new System.Drawing.Size(280, 40);
             this.Gb_SetMinUserSettingsTemp.TabIndex = 6;
             this.Gb_SetMinUserSettingsTemp.TabStop = false;
             this.Gb_SetMinUserSettingsTemp.Text = "Min. user setting temp.";
@@ -266,7 +280,7 @@ namespace Caldelio
             // Tb_Temperature_MinUserSettingsTemp
             // 
             this.Tb_Temperature_MinUserSettingsTemp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(133, 15);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(170, 15);
             this.Tb_Temperature_MinUserSettingsTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
             this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(100, 20);
@@ -289,11 +303,11 @@ namespace Caldelio
             // 
             this.groupBox4.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.groupBox4.Controls.Add(this.label16);
-            this.groupBox4.Location = new System.Drawing.Point(6, 184);
+            this.groupBox4.Location = new System.Drawing.Point(6, 240);
             this.groupBox4.Margin = new System.Windows.Forms.Padding(1);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Padding = new System.Windows.Forms.Padding(1);
-            this.groupBox4.Size = new System.Drawing.Size(240, 44);
+            this.groupBox4.Size = new System.Drawing.Size(280, 44);
             this.groupBox4.TabIndex = 7;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Max. user setting temp.";
@@ -301,7 +315,7 @@ namespace Caldelio
             // Tb_Temperature_MaxUserSettingsTemp
             // 
             this.Tb_Temperature_MaxUserSettingsTemp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(133, 18);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(170, 18);
             this.Tb_Temperature_MaxUserSettingsTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
             this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(100, 20);
@@ -324,11 +338,11 @@ namespace Caldelio
             // 
             this.Gb_SetTempMinRelTempCorr.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
             this.Gb_SetTempMinRelTempCorr.Controls.Add(this.label14);
-            this.Gb_SetTempMinRelTempCorr.Location = new System.Drawing.Point(6, 135);
+            this.Gb_SetTempMinRelTempCorr.Location = new System.Drawing.Point(6, 190);
             this.Gb_SetTempMinRelTempCorr.Margin = new System.Windows.Forms.Padding(1);
             this.Gb_SetTempMinRelTempCorr.Name = "Gb_SetTempMinRelTempCorr";
             this.Gb_SetTempMinRelTempCorr.Padding = new System.Windows.Forms.Padding(1);
-            this.Gb_SetTempMinRelTempCorr.Size = new System.Drawing.Size(240, 46);
+            this.Gb_SetTempMinRelTempCorr.Size = new System.Drawing.Size(280, 46);
             this.Gb_SetTempMinRelTempCorr.TabIndex = 5;
             this.Gb_SetTempMinRelTempCorr.TabStop = false;
             this.Gb_SetTempMinRelTempCorr.Text = "Min. relative temp. correction";
@@ -336,7 +350,7 @@ namespace Caldelio
             // Tb_Temperature_MinRelativeTempCorrection
             // 
             this.Tb_Temperature_MinRelativeTempCorrection.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(133, 18);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(170, 18);
             this.Tb_Temperature_MinRelativeTempCorrection.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
             this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(100, 20);
@@ -359,11 +373,11 @@ namespace Caldelio
             // 
             this.groupBox11.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
             this.groupBox11.Controls.Add(this.label8);
-            this.groupBox11.Location = new System.Drawing.Point(6, 90);
+            this.groupBox11.Location = new System.Drawing.Point(6, 146);
             this.groupBox11.Margin = new System.Windows.Forms.Padding(1);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Padding = new System.Windows.Forms.Padding(1);
-            this.groupBox11.Size = new System.Drawing.Size(240, 40);
+            this.groupBox11.Size = new System.Drawing.Size(280, 40);
             this.groupBox11.TabIndex = 5;
             this.groupBox11.TabStop = false;
             this.groupBox11.Text = "Max. relative temp. correction";
@@ -371,7 +385,7 @@ namespace Caldelio
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
             this.Tb_Temperature_MaxRelativeTempCorrection.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(133, 15);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(170, 15);
             this.Tb_Temperature_MaxRelativeTempCorrection.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
             this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(100, 20);
@@ -394,11 +408,11 @@ namespace Caldelio
             // 
             this.Gb_SetTempAirSetTempDepressionCooling.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
             this.Gb_SetTempAirSetTempDepressionCooling.Controls.Add(this.label20);
-            this.Gb_SetTempAirSetTempDepressionCooling.Location = new System.Drawing.Point(6, 45);
+            this.Gb_SetTempAirSetTempDepressionCooling.Location = new System.Drawing.Point(6, 98);
             this.Gb_SetTempAirSetTempDepressionCooling.Margin = new System.Windows.Forms.Padding(1);
             this.Gb_SetTempAirSetTempDepressionCooling.Name = "Gb_SetTempAirSetTempDepressionCooling";
             this.Gb_SetTempAirSetTempDepressionCooling.Padding = new System.Windows.Forms.Padding(1);
-            this.Gb_SetTempAirSetTempDepressionCooling.Size = new System.Drawing.Size(240, 44);
+            this.Gb_SetTempAirSetTempDepressionCooling.Size = new System.Drawing.Size(280, 44);
             this.Gb_SetTempAirSetTempDepressionCooling.TabIndex = 4;
             this.Gb_SetTempAirSetTempDepressionCooling.TabStop = false;
             this.Gb_SetTempAirSetTempDepressionCooling.Text = "Temp. depression cooling";
@@ -406,7 +420,7 @@ namespace Caldelio
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
             this.Tb_Temperature_SetDepressionCoolingTemp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(133, 18);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(170, 18);
             this.Tb_Temperature_SetDepressionCoolingTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
             this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(100, 20);
@@ -429,11 +443,11 @@ namespace Caldelio
             // 
             this.Gb_SetTempAirSetTempNightCooling.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
             this.Gb_SetTempAirSetTempNightCooling.Controls.Add(this.label18);
-            this.Gb_SetTempAirSetTempNightCooling.Location = new System.Drawing.Point(6, 1);
+            this.Gb_SetTempAirSetTempNightCooling.Location = new System.Drawing.Point(6, 52);
             this.Gb_SetTempAirSetTempNightCooling.Margin = new System.Windows.Forms.Padding(1);
             this.Gb_SetTempAirSetTempNightCooling.Name = "Gb_SetTempAirSetTempNightCooling";
             this.Gb_SetTempAirSetTempNightCooling.Padding = new System.Windows.Forms.Padding(1);
-            this.Gb_SetTempAirSetTempNightCooling.Size = new System.Drawing.Size(240, 42);
+            this.Gb_SetTempAirSetTempNightCooling.Size = new System.Drawing.Size(280, 42);
             this.Gb_SetTempAirSetTempNightCooling.TabIndex = 2;
             this.Gb_SetTempAirSetTempNightCooling.TabStop = false;
             this.Gb_SetTempAirSetTempNightCooling.Text = "Night time cooling temp";
@@ -441,7 +455,7 @@ namespace Caldelio
             // Tb_Temperature_SetNightCoolingTemp
             // 
             this.Tb_Temperature_SetNightCoolingTemp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(133, 18);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(170, 18);
             this.Tb_Temperature_SetNightCoolingTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
             this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(100, 20);
@@ -464,11 +478,11 @@ namespace Caldelio
             // 
             this.Gb_SetTempAirSetTempDayCooling.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
             this.Gb_SetTempAirSetTempDayCooling.Controls.Add(this.label17);
-            this.Gb_SetTempAirSetTempDayCooling.Location = new System.Drawing.Point(6, 90);
+            this.Gb_SetTempAirSetTempDayCooling.Location = new System.Drawing.Point(6, 6);
             this.Gb_SetTempAirSetTempDayCooling.Margin = new System.Windows.Forms.Padding(1);
             this.Gb_SetTempAirSetTempDayCooling.Name = "Gb_SetTempAirSetTempDayCooling";
             this.Gb_SetTempAirSetTempDayCooling.Padding = new System.Windows.Forms.Padding(1);
-            this.Gb_SetTempAirSetTempDayCooling.Size = new System.Drawing.Size(240, 42);
+            this.Gb_SetTempAirSetTempDayCooling.Size = new System.Drawing.Size(280, 42);
             this.Gb_SetTempAirSetTempDayCooling.TabIndex = 3;
             this.Gb_SetTempAirSetTempDayCooling.TabStop = false;
             this.Gb_SetTempAirSetTempDayCooling.Text = "Day time cooling temp";
@@ -476,7 +490,7 @@ namespace Caldelio
             // Tb_Temperature_SetDayCoolingTemp
             // 
             this.Tb_Temperature_SetDayCoolingTemp.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.AllSystemSources;
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(133, 18);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(170, 18);
             this.Tb_Temperature_SetDayCoolingTemp.Margin = new System.Windows.Forms.Padding(1);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
             this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(100, 20);
@@ -507,14 +521,8 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_TempStep);
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.tabPage3.Controls.Add(this.groupBox9);
             this.tabPage3.Controls.Add(this.groupBox10);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_ON);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
             this.tabPage3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
@@ -522,12 +530,12 @@ namespace Caldelio
             this.tabPage3.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
             this.tabPage3.Controls.Add(this.groupBox13);
             this.tabPage3.Controls.Add(this.groupBox12);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_SymbolState_ValveState);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.tabPage3.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage3.Controls.Add(this.GbControllerSettingsSymbolState);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Margin = new System.Windows.Forms.Padding(1);
             this.tabPage3.Name = "tabPage3";
@@ -1042,14 +1050,14 @@ namespace Caldelio
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 190);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(6, 334);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(150, 20);
             this.TbSetTempCorr.TabIndex = 246;
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(206, 190);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(206, 334);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
             this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 247;
@@ -1059,7 +1067,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 216);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(6, 360);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
             this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 248;
@@ -1069,7 +1077,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(206, 216);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(206, 360);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
             this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 249;
@@ -1079,7 +1087,7 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 242);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 386);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
             this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(150, 20);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 250;
@@ -1149,10 +1157,10 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 268);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 257;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
@@ -1174,46 +1182,46 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Location = new System.Drawing.Point(206, 314);
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Name = "Rb_ControllerSettings_PresenceMode_TempCorr_Absolute";
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.TabIndex = 260;
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.Text = "Rb_ControllerSettings_PresenceMode_TempCorr_Absolute";
             this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_SymbolState_MediaState
             // 
-            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(6, 360);
+            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
-            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 261;
+            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 0;
             this.Rb_ControllerSettings_SymbolState_MediaState.Text = "Rb_ControllerSettings_SymbolState_MediaState";
             this.Rb_ControllerSettings_SymbolState_MediaState.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_SymbolState_MediaState_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExercise_ON.Location = new System.Drawing.Point(206, 360);
+            this.Rb_ControllerSettings_ValveExercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_ON.Name = "Rb_ControllerSettings_ValveExercise_ON";
-            this.Rb_ControllerSettings_ValveExercise_ON.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ValveExercise_ON.TabIndex = 262;
+            this.Rb_ControllerSettings_ValveExercise_ON.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_ON.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_ON.Text = "Rb_ControllerSettings_ValveExercise_ON";
             this.Rb_ControllerSettings_ValveExercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_ON_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 386);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 263;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(206, 386);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
-            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 264;
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 0;
             this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
             // 
@@ -1282,50 +1290,50 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(206, 510);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 272;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 1;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
             // Rb_ControllerSettings_PresenceMode_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Location = new System.Drawing.Point(6, 556);
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Name = "Rb_ControllerSettings_PresenceMode_TempCorr_Relative";
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.TabIndex = 273;
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.TabIndex = 1;
             this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative.Text = "Rb_ControllerSettings_PresenceMode_TempCorr_Relative";
             // 
             // Rb_ControllerSettings_SymbolState_ValveState
             // 
-            this.Rb_ControllerSettings_SymbolState_ValveState.Location = new System.Drawing.Point(206, 556);
+            this.Rb_ControllerSettings_SymbolState_ValveState.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_SymbolState_ValveState.Name = "Rb_ControllerSettings_SymbolState_ValveState";
-            this.Rb_ControllerSettings_SymbolState_ValveState.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_SymbolState_ValveState.TabIndex = 274;
+            this.Rb_ControllerSettings_SymbolState_ValveState.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_SymbolState_ValveState.TabIndex = 1;
             this.Rb_ControllerSettings_SymbolState_ValveState.Text = "Rb_ControllerSettings_SymbolState_ValveState";
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 582);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 275;
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 1;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(206, 582);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 276;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 1;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 608);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
-            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(150, 20);
-            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 277;
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 1;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
             // Tb_RTC_Time
@@ -1701,6 +1709,7 @@ namespace Caldelio
             this.graphToolStripMenuItem,
             this.createRegisterFileToolStripMenuItem,
             this.openSettingFileToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 321;
             this.menuStrip1.Text = "menuStrip1";
@@ -1754,52 +1763,126 @@ namespace Caldelio
             this.ReadingTimer.Interval = 1000;
             this.ReadingTimer.Tick += new System.EventHandler(this.ReadingTimer_Tick);
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_PresenceMode_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_PresenceMode_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(6, 556);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 323;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(206, 556);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 324;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(6, 634);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsRegulationType.TabIndex = 325;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_ON);
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(206, 634);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValveExercise.TabIndex = 326;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(6, 712);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarity.TabIndex = 327;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsSymbolState
+            // 
+            this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
+            this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_ValveState);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(206, 712);
+            this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
+            this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsSymbolState.TabIndex = 328;
+            this.GbControllerSettingsSymbolState.TabStop = false;
+            this.GbControllerSettingsSymbolState.Text = "Symbol state";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_0352_fw_0100
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(846, 590);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.TbUptime);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.toolStripStatusSTATUS);
-            this.Controls.Add(this.toolStripStatusINIT);
-            this.Controls.Add(this.toolStripStatusCOMMISSIONING);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.TbUptime);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.pictureBox29);
+            this.PnContent.Controls.Add(this.pictureBox28);
+            this.PnContent.Controls.Add(this.pictureBox30);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox27);
+            this.PnContent.Controls.Add(this.pictureBox26);
+            this.PnContent.Controls.Add(this.pictureBox20);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.pictureBox9);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.pictureBox8);
+            this.PnContent.Controls.Add(this.pictureBox7);
+            this.PnContent.Controls.Add(this.pictureBox6);
+            this.PnContent.Controls.Add(this.pictureBox5);
+            this.PnContent.Controls.Add(this.toolStripStatusSTATUS);
+            this.PnContent.Controls.Add(this.toolStripStatusINIT);
+            this.PnContent.Controls.Add(this.toolStripStatusCOMMISSIONING);
+            this.PnContent.Controls.Add(this.TbInitialization);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -1857,12 +1940,27 @@ namespace Caldelio
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.Gb_QuickEditMode.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsSymbolState.ResumeLayout(false);
+            this.GbControllerSettingsSymbolState.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
 
         }
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.GroupBox groupBox9;
         private System.Windows.Forms.GroupBox groupBox10;
         private System.Windows.Forms.TextBox TbUptime;
@@ -1998,5 +2096,11 @@ namespace Caldelio
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox Gb_QuickEditMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSymbolState;
     }
 }

@@ -29,11 +29,29 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsNumberFanStage = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsRegulationType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenCooling = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarityDO2 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbFanModeSet = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -283,6 +301,26 @@ namespace Caldelio
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tabControl3.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsNumberFanStage.SuspendLayout();
+            this.GbControllerSettingsQuickEditMode.SuspendLayout();
+            this.GbControllerSettingsRegulationType.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenCooling.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarityDO2.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbFanModeSet.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -521,19 +559,27 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 228);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(10, 1686);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
-            this.groupBox12.TabIndex = 7;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.TabIndex = 227;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 228);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(210, 1686);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
-            this.groupBox13.TabIndex = 8;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.TabIndex = 228;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
@@ -1472,409 +1518,409 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(210, 1034);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 130;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(410, 1034);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 131;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(610, 1034);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 132;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(10, 1060);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 133;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_NumberFanStage_1
             // 
-            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(210, 1060);
+            this.Rb_ControllerSettings_NumberFanStage_1.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_NumberFanStage_1.Name = "Rb_ControllerSettings_NumberFanStage_1";
-            this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 134;
+            this.Rb_ControllerSettings_NumberFanStage_1.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_NumberFanStage_1.TabIndex = 0;
             this.Rb_ControllerSettings_NumberFanStage_1.Text = "Rb_ControllerSettings_NumberFanStage_1";
             this.Rb_ControllerSettings_NumberFanStage_1.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_1_CheckedChanged);
             // 
             // Rb_ControllerSettings_NumberFanStage_2
             // 
-            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(410, 1060);
+            this.Rb_ControllerSettings_NumberFanStage_2.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_NumberFanStage_2.Name = "Rb_ControllerSettings_NumberFanStage_2";
-            this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 135;
+            this.Rb_ControllerSettings_NumberFanStage_2.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_NumberFanStage_2.TabIndex = 1;
             this.Rb_ControllerSettings_NumberFanStage_2.Text = "Rb_ControllerSettings_NumberFanStage_2";
             this.Rb_ControllerSettings_NumberFanStage_2.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_2_CheckedChanged);
             // 
             // Rb_ControllerSettings_NumberFanStage_3
             // 
-            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(610, 1060);
+            this.Rb_ControllerSettings_NumberFanStage_3.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_NumberFanStage_3.Name = "Rb_ControllerSettings_NumberFanStage_3";
-            this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 136;
+            this.Rb_ControllerSettings_NumberFanStage_3.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_NumberFanStage_3.TabIndex = 2;
             this.Rb_ControllerSettings_NumberFanStage_3.Text = "Rb_ControllerSettings_NumberFanStage_3";
             this.Rb_ControllerSettings_NumberFanStage_3.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_NumberFanStage_3_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(10, 1086);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 137;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(210, 1086);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 138;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 1;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(410, 1086);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 139;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 0;
             this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(610, 1086);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
-            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 140;
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 1;
             this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(10, 1112);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 141;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 2;
             this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
             // 
             // Rb_ControllerSettings_RegulationType_OnOff
             // 
-            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(210, 1112);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
-            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 142;
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 0;
             this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
             // 
             // Rb_ControllerSettings_RegulationType_PI
             // 
-            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(410, 1112);
+            this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
-            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 143;
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 1;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(610, 1112);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 144;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(10, 1138);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 145;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(210, 1138);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 146;
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(410, 1138);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
-            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 147;
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(610, 1138);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 148;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(10, 1164);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 149;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(210, 1164);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 150;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(410, 1164);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 151;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(610, 1164);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 152;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(10, 1190);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
-            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 153;
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 1;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(210, 1190);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 154;
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(410, 1190);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 155;
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 1;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(610, 1190);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 156;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(10, 1216);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 157;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 1;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(210, 1216);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Name = "Rb_ControllerSettings_ValvePolarityDO2_NC";
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 158;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NC.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarityDO2_NC.Text = "Rb_ControllerSettings_ValvePolarityDO2_NC";
             // 
             // Rb_ControllerSettings_ValvePolarityDO2_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(410, 1216);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Name = "Rb_ControllerSettings_ValvePolarityDO2_NO";
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 159;
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarityDO2_NO.TabIndex = 1;
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.Text = "Rb_ControllerSettings_ValvePolarityDO2_NO";
             this.Rb_ControllerSettings_ValvePolarityDO2_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarityDO2_NO_CheckedChanged);
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(610, 1216);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 160;
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 0;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(10, 1242);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 161;
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 1;
             this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(210, 1242);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 19);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
-            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Auto.TabIndex = 162;
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Auto.TabIndex = 0;
             this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(410, 1242);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 43);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
-            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man1.TabIndex = 163;
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man1.TabIndex = 1;
             this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(610, 1242);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 67);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
-            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man2.TabIndex = 164;
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man2.TabIndex = 2;
             this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(10, 1268);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 91);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
-            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man3.TabIndex = 165;
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man3.TabIndex = 3;
             this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(210, 1268);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 115);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
-            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Off.TabIndex = 166;
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Off.TabIndex = 4;
             this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(410, 1268);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 167;
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(610, 1268);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 168;
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(10, 1294);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 169;
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 0;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(210, 1294);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 170;
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(410, 1294);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 171;
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(610, 1294);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 172;
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 1;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(10, 1320);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 173;
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 4;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(210, 1320);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 174;
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(410, 1320);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
-            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(190, 22);
-            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 175;
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 0;
             this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(610, 1320);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 43);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
-            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(190, 22);
-            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 176;
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 1;
             this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
@@ -2298,237 +2344,407 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 1686);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 229;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 1686);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 230;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(10, 1836);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 231;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(210, 1836);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 232;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsNumberFanStage
+            // 
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
+            this.GbControllerSettingsNumberFanStage.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
+            this.GbControllerSettingsNumberFanStage.Location = new System.Drawing.Point(410, 1836);
+            this.GbControllerSettingsNumberFanStage.Name = "GbControllerSettingsNumberFanStage";
+            this.GbControllerSettingsNumberFanStage.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsNumberFanStage.TabIndex = 233;
+            this.GbControllerSettingsNumberFanStage.TabStop = false;
+            this.GbControllerSettingsNumberFanStage.Text = "Number of fan stages";
+            // 
+            // GbControllerSettingsQuickEditMode
+            // 
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(610, 1836);
+            this.GbControllerSettingsQuickEditMode.Name = "GbControllerSettingsQuickEditMode";
+            this.GbControllerSettingsQuickEditMode.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsQuickEditMode.TabIndex = 234;
+            this.GbControllerSettingsQuickEditMode.TabStop = false;
+            this.GbControllerSettingsQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsRegulationType
+            // 
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
+            this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(10, 1938);
+            this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsRegulationType.TabIndex = 235;
+            this.GbControllerSettingsRegulationType.TabStop = false;
+            this.GbControllerSettingsRegulationType.Text = "Regulation type";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(210, 1938);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 236;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(410, 1938);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsSlave.TabIndex = 237;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsStopFanWhenCooling
+            // 
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(610, 1938);
+            this.GbControllerSettingsStopFanWhenCooling.Name = "GbControllerSettingsStopFanWhenCooling";
+            this.GbControllerSettingsStopFanWhenCooling.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenCooling.TabIndex = 238;
+            this.GbControllerSettingsStopFanWhenCooling.TabStop = false;
+            this.GbControllerSettingsStopFanWhenCooling.Text = "Stop fan when cooling";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(10, 2016);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 239;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(210, 2016);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValveExercise.TabIndex = 240;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsValvePolarityDO2
+            // 
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
+            this.GbControllerSettingsValvePolarityDO2.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
+            this.GbControllerSettingsValvePolarityDO2.Location = new System.Drawing.Point(410, 2016);
+            this.GbControllerSettingsValvePolarityDO2.Name = "GbControllerSettingsValvePolarityDO2";
+            this.GbControllerSettingsValvePolarityDO2.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarityDO2.TabIndex = 241;
+            this.GbControllerSettingsValvePolarityDO2.TabStop = false;
+            this.GbControllerSettingsValvePolarityDO2.Text = "Valve polarity DO2";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(610, 2016);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarity.TabIndex = 242;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(10, 2094);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsFancoilType.TabIndex = 243;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbFanModeSet
+            // 
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.GbFanModeSet.Location = new System.Drawing.Point(210, 2094);
+            this.GbFanModeSet.Name = "GbFanModeSet";
+            this.GbFanModeSet.Size = new System.Drawing.Size(190, 144);
+            this.GbFanModeSet.TabIndex = 244;
+            this.GbFanModeSet.TabStop = false;
+            this.GbFanModeSet.Text = "Fan mode";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(410, 2094);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsInputLevel.TabIndex = 245;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_F020_fw_0112
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.tabControl3);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.BtLatchDI1);
-            this.Controls.Add(this.BtLatchDI2);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
-            this.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Chb_Outputs_Manual_DO1);
-            this.Controls.Add(this.Chb_Outputs_Manual_DO2);
-            this.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.ChbOutputsSplitAO1);
-            this.Controls.Add(this.ChbOutputsSplitAO2);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_1);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_2);
-            this.Controls.Add(this.Rb_ControllerSettings_NumberFanStage_3);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
-            this.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NC);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarityDO2_NO);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbActRH);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbAO1);
-            this.Controls.Add(this.TbAO2);
-            this.Controls.Add(this.TbAO3);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl2);
+            this.PnContent.Controls.Add(this.tabControl3);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.groupBox10);
+            this.PnContent.Controls.Add(this.groupBox12);
+            this.PnContent.Controls.Add(this.groupBox13);
+            this.PnContent.Controls.Add(this.groupBox9);
+            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.BtInputsDI1);
+            this.PnContent.Controls.Add(this.BtInputsDI2);
+            this.PnContent.Controls.Add(this.BtLatchDI1);
+            this.PnContent.Controls.Add(this.BtLatchDI2);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Regulation_ExternalTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO1);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Regulation_SplitAO2);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_FanMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.PnContent.Controls.Add(this.ChbOutputsManualSWCO);
+            this.PnContent.Controls.Add(this.ChbOutputsSplitAO1);
+            this.PnContent.Controls.Add(this.ChbOutputsSplitAO2);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.pictureBox20);
+            this.PnContent.Controls.Add(this.pictureBox26);
+            this.PnContent.Controls.Add(this.pictureBox27);
+            this.PnContent.Controls.Add(this.pictureBox28);
+            this.PnContent.Controls.Add(this.pictureBox29);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.pictureBox30);
+            this.PnContent.Controls.Add(this.pictureBox31);
+            this.PnContent.Controls.Add(this.pictureBox32);
+            this.PnContent.Controls.Add(this.pictureBox33);
+            this.PnContent.Controls.Add(this.pictureBox34);
+            this.PnContent.Controls.Add(this.pictureBox35);
+            this.PnContent.Controls.Add(this.pictureBox36);
+            this.PnContent.Controls.Add(this.pictureBox37);
+            this.PnContent.Controls.Add(this.pictureBox38);
+            this.PnContent.Controls.Add(this.pictureBox39);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox40);
+            this.PnContent.Controls.Add(this.pictureBox41);
+            this.PnContent.Controls.Add(this.pictureBox43);
+            this.PnContent.Controls.Add(this.pictureBox44);
+            this.PnContent.Controls.Add(this.pictureBox45);
+            this.PnContent.Controls.Add(this.pictureBox46);
+            this.PnContent.Controls.Add(this.pictureBox47);
+            this.PnContent.Controls.Add(this.pictureBox5);
+            this.PnContent.Controls.Add(this.pictureBox6);
+            this.PnContent.Controls.Add(this.pictureBox7);
+            this.PnContent.Controls.Add(this.pictureBox8);
+            this.PnContent.Controls.Add(this.pictureBox9);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbAO1);
+            this.PnContent.Controls.Add(this.TbAO2);
+            this.PnContent.Controls.Add(this.TbAO3);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.PnContent.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.PnContent.Controls.Add(this.GbControllerSettingsNumberFanStage);
+            this.PnContent.Controls.Add(this.GbControllerSettingsQuickEditMode);
+            this.PnContent.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsSlave);
+            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
+            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarityDO2);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.PnContent.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.PnContent.Controls.Add(this.GbFanModeSet);
+            this.PnContent.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2544,6 +2760,46 @@ namespace Caldelio
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
             this.tabControl3.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsNumberFanStage.ResumeLayout(false);
+            this.GbControllerSettingsNumberFanStage.PerformLayout();
+            this.GbControllerSettingsQuickEditMode.ResumeLayout(false);
+            this.GbControllerSettingsQuickEditMode.PerformLayout();
+            this.GbControllerSettingsRegulationType.ResumeLayout(false);
+            this.GbControllerSettingsRegulationType.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsStopFanWhenCooling.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenCooling.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarityDO2.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarityDO2.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbFanModeSet.ResumeLayout(false);
+            this.GbFanModeSet.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2551,11 +2807,29 @@ namespace Caldelio
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.GroupBox GbInitialization;
         private System.Windows.Forms.GroupBox groupBox10;
         private System.Windows.Forms.GroupBox groupBox12;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsNumberFanStage;
+        private System.Windows.Forms.GroupBox GbControllerSettingsQuickEditMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsRegulationType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenCooling;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarityDO2;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbFanModeSet;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;

@@ -11,11 +11,26 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsAutoResetFan = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDI2AlarmFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsQuickEditMode = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSlave = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenCooling = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsStopFanWhenHeating = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsFancoilType = new System.Windows.Forms.GroupBox();
+            this.GbFanModeSet = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsInputLevel = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -66,8 +81,6 @@ namespace Caldelio
             this.Cb_Outputs_AO2_Min_Value = new System.Windows.Forms.TextBox();
             this.Cb_Outputs_AO3_Max_Value = new System.Windows.Forms.TextBox();
             this.Cb_Outputs_AO3_Min_Value = new System.Windows.Forms.TextBox();
-            this.Cb_Outputs_Manual_DO1_Value = new System.Windows.Forms.ComboBox();
-            this.Cb_Outputs_Manual_DO2_Value = new System.Windows.Forms.ComboBox();
             this.Cb_Outputs_ManualDigitalCool_Value = new System.Windows.Forms.TextBox();
             this.Cb_Outputs_ManualDigitalHeat_Value = new System.Windows.Forms.TextBox();
             this.Cb_Outputs_ManualOverCool_Value = new System.Windows.Forms.TextBox();
@@ -85,28 +98,13 @@ namespace Caldelio
             this.Cb_SerialPortSettings_Parity = new System.Windows.Forms.ComboBox();
             this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI1 = new System.Windows.Forms.ComboBox();
-            this.CbInputsDI1regulationDI2 = new System.Windows.Forms.ComboBox();
-            this.CbInputsNormalStateDI1 = new System.Windows.Forms.ComboBox();
-            this.CbInputsNormalStateDI2 = new System.Windows.Forms.ComboBox();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
-            this.CbNewAdress = new System.Windows.Forms.ComboBox();
-            this.CbQuickEditMode = new System.Windows.Forms.ComboBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
-            this.Chb_ControllerSettings_CoolOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_HeatOnly_Enable = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_regulationtemp_Internal = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_OutTemp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_OutTemp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_RH = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Rh = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_Temp = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Temp = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_TempCorr = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_ShowMode_Time = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Showmode_Time = new System.Windows.Forms.CheckBox();
-            this.Chb_ControllerSettings_Valvepolarity_NO = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingDayTemp = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingDepressTemp = new System.Windows.Forms.CheckBox();
             this.Chb_EditModes_CoolingNightTemp = new System.Windows.Forms.CheckBox();
@@ -126,11 +124,8 @@ namespace Caldelio
             this.Chb_Outputs_Manual_DO1 = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_Manual_DO2 = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualCoolDigitalOutput = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualFan = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualHeatDigitalOutput = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualOverCool = new System.Windows.Forms.CheckBox();
             this.Chb_Outputs_ManualOverFan = new System.Windows.Forms.CheckBox();
-            this.Chb_Outputs_ManualOverHeat = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Auto = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Comfort = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Day = new System.Windows.Forms.CheckBox();
@@ -139,25 +134,11 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
-            this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
-            this.ChbManualOverheat = new System.Windows.Forms.CheckBox();
             this.ChbOutputsManualSWCO = new System.Windows.Forms.CheckBox();
             this.ChbOutputsSplitAO1 = new System.Windows.Forms.CheckBox();
             this.ChbOutputsSplitAO2 = new System.Windows.Forms.CheckBox();
             this.ChbSynchronizePCTime = new System.Windows.Forms.CheckBox();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
-            this.comboBox5 = new System.Windows.Forms.ComboBox();
             this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.graphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LbBaudrate = new System.Windows.Forms.Label();
@@ -217,7 +198,6 @@ namespace Caldelio
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TempCorr_Absolute = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_TempCorr_Relative = new System.Windows.Forms.RadioButton();
-            this.Rb_ControllerSettings_ValveExcercise_ON = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExercise_Off = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValveExercise_On = new System.Windows.Forms.RadioButton();
             this.Rb_ControllerSettings_ValvePolarity_NC = new System.Windows.Forms.RadioButton();
@@ -251,21 +231,17 @@ namespace Caldelio
             this.Tb_Backlight_LCDIntensityLow = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_ChangeOverPeriod = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_EditReturnTime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_FanMinimum = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_FanStartDelay = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_Iconst = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_LongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_NumberOfSlave = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_PBand = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_Pband = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_PresenceOffDelay = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_ShowTime = new System.Windows.Forms.TextBox();
-            this.Tb_ControllerSettings_Showtime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_SuperLongPushTime = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TemperatureStep = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TempSensorCorr = new System.Windows.Forms.TextBox();
             this.Tb_ControllerSettings_TimeSchedStep = new System.Windows.Forms.TextBox();
-            this.Tb_Outputs_ManualOverHeat_Value = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Date = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Day = new System.Windows.Forms.TextBox();
             this.Tb_RTC_Time = new System.Windows.Forms.TextBox();
@@ -287,43 +263,24 @@ namespace Caldelio
             this.TbAO1 = new System.Windows.Forms.TextBox();
             this.TbAO2 = new System.Windows.Forms.TextBox();
             this.TbAO3 = new System.Windows.Forms.TextBox();
-            this.TbEditReturnTime = new System.Windows.Forms.TextBox();
             this.TbFanMinimum = new System.Windows.Forms.TextBox();
             this.TbFanspeed = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
-            this.TbIconst = new System.Windows.Forms.TextBox();
             this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.TbLongPushTime = new System.Windows.Forms.TextBox();
-            this.TbManualovercool = new System.Windows.Forms.TextBox();
-            this.TbMaxRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMaxUserSettingsTemp = new System.Windows.Forms.TextBox();
-            this.TbMinRelativeTempCorrection = new System.Windows.Forms.TextBox();
-            this.TbMinUserSettingsTemp = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
-            this.TbPband = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
             this.TbPIDHeat = new System.Windows.Forms.TextBox();
             this.TbRHCorr = new System.Windows.Forms.TextBox();
-            this.TbSetDayHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetDepressionHeatingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightCoolingTemp = new System.Windows.Forms.TextBox();
-            this.TbSetNightHeatingTemp = new System.Windows.Forms.TextBox();
             this.TbSetptCool = new System.Windows.Forms.TextBox();
             this.TbSetptHeat = new System.Windows.Forms.TextBox();
             this.TbSetTempCorr = new System.Windows.Forms.TextBox();
-            this.TbShowTime = new System.Windows.Forms.TextBox();
-            this.TbSuperLongPushTime = new System.Windows.Forms.TextBox();
             this.TbSynchronizeDaynumber = new System.Windows.Forms.TextBox();
             this.TbSynchronizeHour = new System.Windows.Forms.TextBox();
             this.TbSynchronizeMinute = new System.Windows.Forms.TextBox();
             this.TbSynchronizeMonth = new System.Windows.Forms.TextBox();
             this.TbSynchronizeSeconds = new System.Windows.Forms.TextBox();
             this.TbSynchronizeYear = new System.Windows.Forms.TextBox();
-            this.TbTempSensCorr = new System.Windows.Forms.TextBox();
-            this.TbTempStep = new System.Windows.Forms.TextBox();
-            this.TbTimeSchedStep = new System.Windows.Forms.TextBox();
             this.TbUCcommstate = new System.Windows.Forms.TextBox();
             this.timeScheduleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripStatusCOMMISSIONING = new System.Windows.Forms.ToolStripStatusLabel();
@@ -338,6 +295,23 @@ namespace Caldelio
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
             this.tabControl3.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsAutoResetFan.SuspendLayout();
+            this.GbControllerSettingsDI2AlarmFunction.SuspendLayout();
+            this.GbControllerSettingsQuickEditMode.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsSlave.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenCooling.SuspendLayout();
+            this.GbControllerSettingsStopFanWhenHeating.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsFancoilType.SuspendLayout();
+            this.GbFanModeSet.SuspendLayout();
+            this.GbControllerSettingsInputLevel.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -352,6 +326,7 @@ namespace Caldelio
             this.refreshToolStripMenuItem,
             this.timeScheduleToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(840, 24);
             this.menuStrip1.TabIndex = 0;
@@ -653,19 +628,27 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 228);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(10, 2102);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
-            this.groupBox12.TabIndex = 7;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.TabIndex = 291;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 228);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(210, 2102);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
-            this.groupBox13.TabIndex = 8;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.TabIndex = 292;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
@@ -691,7 +674,6 @@ namespace Caldelio
             this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
-            this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click);
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
             // Bt_Digital_LatchDI2Clear
@@ -795,6 +777,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(610, 332);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
@@ -803,6 +788,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(10, 358);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
@@ -811,6 +799,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(210, 358);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
@@ -819,6 +810,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(410, 358);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
@@ -827,20 +821,26 @@ namespace Caldelio
             // 
             // Cb_Digital_LatchStateDI1Enabled
             // 
+            this.Cb_Digital_LatchStateDI1Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(610, 358);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
             this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 28;
-            this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
             // 
             // Cb_Digital_LatchStateDI2Enabled
             // 
+            this.Cb_Digital_LatchStateDI2Enabled.Items.AddRange(new object[] {
+            "Disabled",
+            "Log(1)",
+            "Log(0)"});
             this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(10, 384);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
             this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 29;
-            this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged);
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
             // 
             // Cb_Inputs_DI1_NormalState
@@ -934,26 +934,6 @@ namespace Caldelio
             this.Cb_Outputs_AO3_Min_Value.Enter += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Enter);
             this.Cb_Outputs_AO3_Min_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_AO3_Min_Value_KeyDown);
             this.Cb_Outputs_AO3_Min_Value.Leave += new System.EventHandler(this.Cb_Outputs_AO3_Min_Value_Leave);
-            // 
-            // Cb_Outputs_Manual_DO1_Value
-            // 
-            this.Cb_Outputs_Manual_DO1_Value.Location = new System.Drawing.Point(610, 436);
-            this.Cb_Outputs_Manual_DO1_Value.Name = "Cb_Outputs_Manual_DO1_Value";
-            this.Cb_Outputs_Manual_DO1_Value.Size = new System.Drawing.Size(190, 22);
-            this.Cb_Outputs_Manual_DO1_Value.TabIndex = 40;
-            this.Cb_Outputs_Manual_DO1_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Enter);
-            this.Cb_Outputs_Manual_DO1_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO1_Value_KeyDown);
-            this.Cb_Outputs_Manual_DO1_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO1_Value_Leave);
-            // 
-            // Cb_Outputs_Manual_DO2_Value
-            // 
-            this.Cb_Outputs_Manual_DO2_Value.Location = new System.Drawing.Point(10, 462);
-            this.Cb_Outputs_Manual_DO2_Value.Name = "Cb_Outputs_Manual_DO2_Value";
-            this.Cb_Outputs_Manual_DO2_Value.Size = new System.Drawing.Size(190, 22);
-            this.Cb_Outputs_Manual_DO2_Value.TabIndex = 41;
-            this.Cb_Outputs_Manual_DO2_Value.Enter += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Enter);
-            this.Cb_Outputs_Manual_DO2_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_Manual_DO2_Value_KeyDown);
-            this.Cb_Outputs_Manual_DO2_Value.Leave += new System.EventHandler(this.Cb_Outputs_Manual_DO2_Value_Leave);
             // 
             // Cb_Outputs_ManualDigitalCool_Value
             // 
@@ -1116,63 +1096,16 @@ namespace Caldelio
             this.CbBaudrate.TabIndex = 58;
             this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbBaudrate_SelectedIndexChanged);
             // 
-            // CbInputsDI1regulationDI1
-            // 
-            this.CbInputsDI1regulationDI1.Location = new System.Drawing.Point(410, 566);
-            this.CbInputsDI1regulationDI1.Name = "CbInputsDI1regulationDI1";
-            this.CbInputsDI1regulationDI1.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsDI1regulationDI1.TabIndex = 59;
-            this.CbInputsDI1regulationDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI1_SelectedIndexChanged);
-            // 
-            // CbInputsDI1regulationDI2
-            // 
-            this.CbInputsDI1regulationDI2.Location = new System.Drawing.Point(610, 566);
-            this.CbInputsDI1regulationDI2.Name = "CbInputsDI1regulationDI2";
-            this.CbInputsDI1regulationDI2.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsDI1regulationDI2.TabIndex = 60;
-            this.CbInputsDI1regulationDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsDI1regulationDI2_SelectedIndexChanged);
-            // 
-            // CbInputsNormalStateDI1
-            // 
-            this.CbInputsNormalStateDI1.Location = new System.Drawing.Point(10, 592);
-            this.CbInputsNormalStateDI1.Name = "CbInputsNormalStateDI1";
-            this.CbInputsNormalStateDI1.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsNormalStateDI1.TabIndex = 61;
-            this.CbInputsNormalStateDI1.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI1_SelectedIndexChanged);
-            // 
-            // CbInputsNormalStateDI2
-            // 
-            this.CbInputsNormalStateDI2.Location = new System.Drawing.Point(210, 592);
-            this.CbInputsNormalStateDI2.Name = "CbInputsNormalStateDI2";
-            this.CbInputsNormalStateDI2.Size = new System.Drawing.Size(190, 22);
-            this.CbInputsNormalStateDI2.TabIndex = 62;
-            this.CbInputsNormalStateDI2.SelectedIndexChanged += new System.EventHandler(this.CbInputsNormalStateDI2_SelectedIndexChanged);
-            // 
             // CbNewAddress
             // 
             this.CbNewAddress.Location = new System.Drawing.Point(410, 592);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 63;
-            // 
-            // CbNewAdress
-            // 
-            this.CbNewAdress.Location = new System.Drawing.Point(610, 592);
-            this.CbNewAdress.Name = "CbNewAdress";
-            this.CbNewAdress.Size = new System.Drawing.Size(190, 22);
-            this.CbNewAdress.TabIndex = 64;
-            this.CbNewAdress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
-            this.CbNewAdress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
-            this.CbNewAdress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
-            this.CbNewAdress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
-            // 
-            // CbQuickEditMode
-            // 
-            this.CbQuickEditMode.Location = new System.Drawing.Point(10, 618);
-            this.CbQuickEditMode.Name = "CbQuickEditMode";
-            this.CbQuickEditMode.Size = new System.Drawing.Size(190, 22);
-            this.CbQuickEditMode.TabIndex = 65;
-            this.CbQuickEditMode.SelectedIndexChanged += new System.EventHandler(this.CbQuickEditMode_SelectedIndexChanged);
+            this.CbNewAddress.Enter += new System.EventHandler(this.CbNewAdress_Enter);
+            this.CbNewAddress.SelectedIndexChanged += new System.EventHandler(this.CbNewAdress_SelectedIndexChanged);
+            this.CbNewAddress.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CbNewAdress_KeyDown);
+            this.CbNewAddress.Leave += new System.EventHandler(this.CbNewAdress_Leave);
             // 
             // CbSynchronizeDay
             // 
@@ -1180,42 +1113,6 @@ namespace Caldelio
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 66;
-            // 
-            // Chb_ControllerSettings_CoolOnly_Enable
-            // 
-            this.Chb_ControllerSettings_CoolOnly_Enable.Location = new System.Drawing.Point(410, 618);
-            this.Chb_ControllerSettings_CoolOnly_Enable.Name = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_CoolOnly_Enable.TabIndex = 67;
-            this.Chb_ControllerSettings_CoolOnly_Enable.Text = "Chb_ControllerSettings_CoolOnly_Enable";
-            this.Chb_ControllerSettings_CoolOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_CoolOnly_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_HeatOnly_Enable
-            // 
-            this.Chb_ControllerSettings_HeatOnly_Enable.Location = new System.Drawing.Point(610, 618);
-            this.Chb_ControllerSettings_HeatOnly_Enable.Name = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_HeatOnly_Enable.TabIndex = 68;
-            this.Chb_ControllerSettings_HeatOnly_Enable.Text = "Chb_ControllerSettings_HeatOnly_Enable";
-            this.Chb_ControllerSettings_HeatOnly_Enable.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_HeatOnly_Enable_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_regulationtemp_Internal
-            // 
-            this.Chb_ControllerSettings_regulationtemp_Internal.Location = new System.Drawing.Point(10, 644);
-            this.Chb_ControllerSettings_regulationtemp_Internal.Name = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_regulationtemp_Internal.TabIndex = 69;
-            this.Chb_ControllerSettings_regulationtemp_Internal.Text = "Chb_ControllerSettings_regulationtemp_Internal";
-            this.Chb_ControllerSettings_regulationtemp_Internal.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_regulationtemp_Internal_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_RegulationType_PI
-            // 
-            this.Chb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(210, 644);
-            this.Chb_ControllerSettings_RegulationType_PI.Name = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_RegulationType_PI.TabIndex = 70;
-            this.Chb_ControllerSettings_RegulationType_PI.Text = "Chb_ControllerSettings_RegulationType_PI";
-            this.Chb_ControllerSettings_RegulationType_PI.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_RegulationType_PI_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
@@ -1226,15 +1123,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
-            // Chb_ControllerSettings_Showmode_OutTemp
-            // 
-            this.Chb_ControllerSettings_Showmode_OutTemp.Location = new System.Drawing.Point(610, 644);
-            this.Chb_ControllerSettings_Showmode_OutTemp.Name = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_OutTemp.TabIndex = 72;
-            this.Chb_ControllerSettings_Showmode_OutTemp.Text = "Chb_ControllerSettings_Showmode_OutTemp";
-            this.Chb_ControllerSettings_Showmode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_OutTemp_CheckedChanged);
-            // 
             // Chb_ControllerSettings_ShowMode_RH
             // 
             this.Chb_ControllerSettings_ShowMode_RH.Location = new System.Drawing.Point(10, 670);
@@ -1244,15 +1132,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_RH.Text = "Chb_ControllerSettings_ShowMode_RH";
             this.Chb_ControllerSettings_ShowMode_RH.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_RH_CheckedChanged);
             // 
-            // Chb_ControllerSettings_Showmode_Rh
-            // 
-            this.Chb_ControllerSettings_Showmode_Rh.Location = new System.Drawing.Point(210, 670);
-            this.Chb_ControllerSettings_Showmode_Rh.Name = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Rh.TabIndex = 74;
-            this.Chb_ControllerSettings_Showmode_Rh.Text = "Chb_ControllerSettings_Showmode_Rh";
-            this.Chb_ControllerSettings_Showmode_Rh.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Rh_CheckedChanged);
-            // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
             this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(410, 670);
@@ -1261,15 +1140,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 75;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Temp
-            // 
-            this.Chb_ControllerSettings_Showmode_Temp.Location = new System.Drawing.Point(610, 670);
-            this.Chb_ControllerSettings_Showmode_Temp.Name = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Temp.TabIndex = 76;
-            this.Chb_ControllerSettings_Showmode_Temp.Text = "Chb_ControllerSettings_Showmode_Temp";
-            this.Chb_ControllerSettings_Showmode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
@@ -1288,24 +1158,6 @@ namespace Caldelio
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 78;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Showmode_Time
-            // 
-            this.Chb_ControllerSettings_Showmode_Time.Location = new System.Drawing.Point(410, 696);
-            this.Chb_ControllerSettings_Showmode_Time.Name = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Showmode_Time.TabIndex = 79;
-            this.Chb_ControllerSettings_Showmode_Time.Text = "Chb_ControllerSettings_Showmode_Time";
-            this.Chb_ControllerSettings_Showmode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Showmode_Time_CheckedChanged);
-            // 
-            // Chb_ControllerSettings_Valvepolarity_NO
-            // 
-            this.Chb_ControllerSettings_Valvepolarity_NO.Location = new System.Drawing.Point(610, 696);
-            this.Chb_ControllerSettings_Valvepolarity_NO.Name = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.Size = new System.Drawing.Size(190, 22);
-            this.Chb_ControllerSettings_Valvepolarity_NO.TabIndex = 80;
-            this.Chb_ControllerSettings_Valvepolarity_NO.Text = "Chb_ControllerSettings_Valvepolarity_NO";
-            this.Chb_ControllerSettings_Valvepolarity_NO.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_Valvepolarity_NO_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
@@ -1478,15 +1330,6 @@ namespace Caldelio
             this.Chb_Outputs_ManualCoolDigitalOutput.Text = "Chb_Outputs_ManualCoolDigitalOutput";
             this.Chb_Outputs_ManualCoolDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualCoolDigitalOutput_CheckedChanged);
             // 
-            // Chb_Outputs_ManualFan
-            // 
-            this.Chb_Outputs_ManualFan.Location = new System.Drawing.Point(610, 826);
-            this.Chb_Outputs_ManualFan.Name = "Chb_Outputs_ManualFan";
-            this.Chb_Outputs_ManualFan.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualFan.TabIndex = 100;
-            this.Chb_Outputs_ManualFan.Text = "Chb_Outputs_ManualFan";
-            this.Chb_Outputs_ManualFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
-            // 
             // Chb_Outputs_ManualHeatDigitalOutput
             // 
             this.Chb_Outputs_ManualHeatDigitalOutput.Location = new System.Drawing.Point(10, 852);
@@ -1496,15 +1339,6 @@ namespace Caldelio
             this.Chb_Outputs_ManualHeatDigitalOutput.Text = "Chb_Outputs_ManualHeatDigitalOutput";
             this.Chb_Outputs_ManualHeatDigitalOutput.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualHeatDigitalOutput_CheckedChanged);
             // 
-            // Chb_Outputs_ManualOverCool
-            // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(210, 852);
-            this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualOverCool.TabIndex = 102;
-            this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
-            // 
             // Chb_Outputs_ManualOverFan
             // 
             this.Chb_Outputs_ManualOverFan.Location = new System.Drawing.Point(410, 852);
@@ -1512,15 +1346,7 @@ namespace Caldelio
             this.Chb_Outputs_ManualOverFan.Size = new System.Drawing.Size(190, 22);
             this.Chb_Outputs_ManualOverFan.TabIndex = 103;
             this.Chb_Outputs_ManualOverFan.Text = "Chb_Outputs_ManualOverFan";
-            // 
-            // Chb_Outputs_ManualOverHeat
-            // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(610, 852);
-            this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
-            this.Chb_Outputs_ManualOverHeat.TabIndex = 104;
-            this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
+            this.Chb_Outputs_ManualOverFan.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualFan_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
@@ -1594,114 +1420,6 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(10, 930);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 113;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(210, 930);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 114;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(410, 930);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 115;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(610, 930);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 116;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(10, 956);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 117;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(210, 956);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 118;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(410, 956);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 119;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(610, 956);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 120;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(10, 982);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 121;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(210, 982);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 122;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
-            // 
-            // ChbManualOverCool
-            // 
-            this.ChbManualOverCool.Location = new System.Drawing.Point(410, 982);
-            this.ChbManualOverCool.Name = "ChbManualOverCool";
-            this.ChbManualOverCool.Size = new System.Drawing.Size(190, 22);
-            this.ChbManualOverCool.TabIndex = 123;
-            this.ChbManualOverCool.Text = "ChbManualOverCool";
-            this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
-            // 
-            // ChbManualOverheat
-            // 
-            this.ChbManualOverheat.Location = new System.Drawing.Point(610, 982);
-            this.ChbManualOverheat.Name = "ChbManualOverheat";
-            this.ChbManualOverheat.Size = new System.Drawing.Size(190, 22);
-            this.ChbManualOverheat.TabIndex = 124;
-            this.ChbManualOverheat.Text = "ChbManualOverheat";
-            this.ChbManualOverheat.CheckedChanged += new System.EventHandler(this.ChbManualOverheat_CheckedChanged);
-            // 
             // ChbOutputsManualSWCO
             // 
             this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(10, 1008);
@@ -1736,22 +1454,6 @@ namespace Caldelio
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 128;
             this.ChbSynchronizePCTime.Text = "ChbSynchronizePCTime";
-            // 
-            // comboBox4
-            // 
-            this.comboBox4.Location = new System.Drawing.Point(10, 1034);
-            this.comboBox4.Name = "comboBox4";
-            this.comboBox4.Size = new System.Drawing.Size(190, 22);
-            this.comboBox4.TabIndex = 129;
-            this.comboBox4.SelectedIndexChanged += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
-            // 
-            // comboBox5
-            // 
-            this.comboBox5.Location = new System.Drawing.Point(210, 1034);
-            this.comboBox5.Name = "comboBox5";
-            this.comboBox5.Size = new System.Drawing.Size(190, 22);
-            this.comboBox5.TabIndex = 130;
-            this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
             // 
             // LbBaudrate
             // 
@@ -2022,359 +1724,350 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_AutoResetFan_Disable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(610, 1268);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 168;
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
             // 
             // Rb_ControllerSettings_AutoResetFan_Enable
             // 
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(10, 1294);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 169;
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Disable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(210, 1294);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 170;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             // 
             // Rb_ControllerSettings_DI2AlarmFunction_Enable
             // 
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(410, 1294);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 171;
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(610, 1294);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 172;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Residential
             // 
-            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(10, 1320);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 173;
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 1;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
             // Rb_ControllerSettings_QuickEditMode_Fan
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(210, 1320);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_QuickEditMode_Fan.Name = "Rb_ControllerSettings_QuickEditMode_Fan";
-            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 174;
+            this.Rb_ControllerSettings_QuickEditMode_Fan.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Fan.TabIndex = 0;
             this.Rb_ControllerSettings_QuickEditMode_Fan.Text = "Rb_ControllerSettings_QuickEditMode_Fan";
             this.Rb_ControllerSettings_QuickEditMode_Fan.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Fan_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_None
             // 
-            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(410, 1320);
+            this.Rb_ControllerSettings_QuickEditMode_None.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_QuickEditMode_None.Name = "Rb_ControllerSettings_QuickEditMode_None";
-            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 175;
+            this.Rb_ControllerSettings_QuickEditMode_None.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_None.TabIndex = 1;
             this.Rb_ControllerSettings_QuickEditMode_None.Text = "Rb_ControllerSettings_QuickEditMode_None";
             this.Rb_ControllerSettings_QuickEditMode_None.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_None_CheckedChanged);
             // 
             // Rb_ControllerSettings_QuickEditMode_Presence
             // 
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(610, 1320);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_QuickEditMode_Presence.Name = "Rb_ControllerSettings_QuickEditMode_Presence";
-            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 176;
+            this.Rb_ControllerSettings_QuickEditMode_Presence.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_QuickEditMode_Presence.TabIndex = 2;
             this.Rb_ControllerSettings_QuickEditMode_Presence.Text = "Rb_ControllerSettings_QuickEditMode_Presence";
             this.Rb_ControllerSettings_QuickEditMode_Presence.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_QuickEditMode_Presence_CheckedChanged);
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Disable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(10, 1346);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 177;
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(210, 1346);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 178;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_Slave_Disable
             // 
-            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(410, 1346);
+            this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 179;
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
             // 
             // Rb_ControllerSettings_Slave_Enable
             // 
-            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(610, 1346);
+            this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
-            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 180;
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(10, 1372);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 181;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_StopFanWhenCooling_Disable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Disable";
             // 
             // Rb_ControllerSettings_StopFanWhenCooling_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(210, 1372);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Name = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 182;
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenCooling_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.Text = "Rb_ControllerSettings_StopFanWhenCooling_Enable";
             this.Rb_ControllerSettings_StopFanWhenCooling_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenCooling_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Disable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(410, 1372);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 183;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_StopFanWhenHeating_Disable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Disable";
             // 
             // Rb_ControllerSettings_StopFanWhenHeating_Enable
             // 
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(610, 1372);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Name = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 184;
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_StopFanWhenHeating_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.Text = "Rb_ControllerSettings_StopFanWhenHeating_Enable";
             this.Rb_ControllerSettings_StopFanWhenHeating_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_StopFanWhenHeating_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(10, 1398);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 185;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Relative
             // 
-            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(210, 1398);
+            this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
-            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 186;
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 1;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
-            // 
-            // Rb_ControllerSettings_ValveExcercise_ON
-            // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(410, 1398);
-            this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 187;
-            this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExercise_Off
             // 
-            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(610, 1398);
+            this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 188;
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(10, 1424);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 189;
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 1;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NC
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(210, 1424);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 190;
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(410, 1424);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 191;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 1;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_ControllerType_FancoilType_2pipe
             // 
-            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(610, 1424);
+            this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 192;
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 0;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
             // 
             // Rb_ControllerType_FancoilType_4pipe
             // 
-            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(10, 1450);
+            this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 193;
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 1;
             this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
             // 
             // Rb_FanMode_Set_Auto
             // 
-            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(210, 1450);
+            this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 19);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
-            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Auto.TabIndex = 194;
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Auto.TabIndex = 0;
             this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man1
             // 
-            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(410, 1450);
+            this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 43);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
-            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man1.TabIndex = 195;
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man1.TabIndex = 1;
             this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man2
             // 
-            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(610, 1450);
+            this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 67);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
-            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man2.TabIndex = 196;
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man2.TabIndex = 2;
             this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
             // 
             // Rb_FanMode_Set_Man3
             // 
-            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(10, 1476);
+            this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 91);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
-            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Man3.TabIndex = 197;
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man3.TabIndex = 3;
             this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
             // 
             // Rb_FanMode_Set_Off
             // 
-            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(210, 1476);
+            this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 115);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
-            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(190, 22);
-            this.Rb_FanMode_Set_Off.TabIndex = 198;
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Off.TabIndex = 4;
             this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(410, 1476);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 199;
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(610, 1476);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 200;
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(10, 1502);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 201;
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 0;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(210, 1502);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 202;
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(410, 1502);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 203;
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(610, 1502);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 204;
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 1;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(10, 1528);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 205;
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 4;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(210, 1528);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 206;
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // Rb_SettingsStates_InputLevel_Logical
             // 
-            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(410, 1528);
+            this.Rb_SettingsStates_InputLevel_Logical.Location = new System.Drawing.Point(6, 19);
             this.Rb_SettingsStates_InputLevel_Logical.Name = "Rb_SettingsStates_InputLevel_Logical";
-            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(190, 22);
-            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 207;
+            this.Rb_SettingsStates_InputLevel_Logical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Logical.TabIndex = 0;
             this.Rb_SettingsStates_InputLevel_Logical.Text = "Rb_SettingsStates_InputLevel_Logical";
             this.Rb_SettingsStates_InputLevel_Logical.CheckedChanged += new System.EventHandler(this.Rb_SettingsStates_InputLevel_Logical_CheckedChanged);
             // 
             // Rb_SettingsStates_InputLevel_Physical
             // 
-            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(610, 1528);
+            this.Rb_SettingsStates_InputLevel_Physical.Location = new System.Drawing.Point(6, 43);
             this.Rb_SettingsStates_InputLevel_Physical.Name = "Rb_SettingsStates_InputLevel_Physical";
-            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(190, 22);
-            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 208;
+            this.Rb_SettingsStates_InputLevel_Physical.Size = new System.Drawing.Size(178, 22);
+            this.Rb_SettingsStates_InputLevel_Physical.TabIndex = 1;
             this.Rb_SettingsStates_InputLevel_Physical.Text = "Rb_SettingsStates_InputLevel_Physical";
             // 
             // Tb_Backlight_KNOBAfterglow
@@ -2457,16 +2150,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
             this.Tb_ControllerSettings_EditReturnTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Leave);
             // 
-            // Tb_ControllerSettings_FanMinimum
-            // 
-            this.Tb_ControllerSettings_FanMinimum.Location = new System.Drawing.Point(10, 1606);
-            this.Tb_ControllerSettings_FanMinimum.Name = "Tb_ControllerSettings_FanMinimum";
-            this.Tb_ControllerSettings_FanMinimum.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_FanMinimum.TabIndex = 217;
-            this.Tb_ControllerSettings_FanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
-            this.Tb_ControllerSettings_FanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
-            this.Tb_ControllerSettings_FanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
-            // 
             // Tb_ControllerSettings_FanStartDelay
             // 
             this.Tb_ControllerSettings_FanStartDelay.Location = new System.Drawing.Point(210, 1606);
@@ -2517,14 +2200,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
             this.Tb_ControllerSettings_PBand.Leave += new System.EventHandler(this.Tb_ControllerSettings_PBand_Leave);
             // 
-            // Tb_ControllerSettings_Pband
-            // 
-            this.Tb_ControllerSettings_Pband.Location = new System.Drawing.Point(410, 1632);
-            this.Tb_ControllerSettings_Pband.Name = "Tb_ControllerSettings_Pband";
-            this.Tb_ControllerSettings_Pband.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_Pband.TabIndex = 223;
-            this.Tb_ControllerSettings_Pband.Enter += new System.EventHandler(this.Tb_ControllerSettings_Pband_Enter);
-            // 
             // Tb_ControllerSettings_PresenceOffDelay
             // 
             this.Tb_ControllerSettings_PresenceOffDelay.Location = new System.Drawing.Point(610, 1632);
@@ -2544,14 +2219,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
             this.Tb_ControllerSettings_ShowTime.Leave += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Leave);
-            // 
-            // Tb_ControllerSettings_Showtime
-            // 
-            this.Tb_ControllerSettings_Showtime.Location = new System.Drawing.Point(210, 1658);
-            this.Tb_ControllerSettings_Showtime.Name = "Tb_ControllerSettings_Showtime";
-            this.Tb_ControllerSettings_Showtime.Size = new System.Drawing.Size(190, 22);
-            this.Tb_ControllerSettings_Showtime.TabIndex = 226;
-            this.Tb_ControllerSettings_Showtime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Showtime_KeyDown);
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
@@ -2592,16 +2259,6 @@ namespace Caldelio
             this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
             this.Tb_ControllerSettings_TimeSchedStep.Leave += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Leave);
-            // 
-            // Tb_Outputs_ManualOverHeat_Value
-            // 
-            this.Tb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(410, 1684);
-            this.Tb_Outputs_ManualOverHeat_Value.Name = "Tb_Outputs_ManualOverHeat_Value";
-            this.Tb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
-            this.Tb_Outputs_ManualOverHeat_Value.TabIndex = 231;
-            this.Tb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Enter);
-            this.Tb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Outputs_ManualOverHeat_Value_KeyDown);
-            this.Tb_Outputs_ManualOverHeat_Value.Leave += new System.EventHandler(this.Tb_Outputs_ManualOverHeat_Value_Leave);
             // 
             // Tb_RTC_Date
             // 
@@ -2783,22 +2440,15 @@ namespace Caldelio
             this.TbAO3.Size = new System.Drawing.Size(190, 22);
             this.TbAO3.TabIndex = 252;
             // 
-            // TbEditReturnTime
-            // 
-            this.TbEditReturnTime.Location = new System.Drawing.Point(10, 1840);
-            this.TbEditReturnTime.Name = "TbEditReturnTime";
-            this.TbEditReturnTime.Size = new System.Drawing.Size(190, 22);
-            this.TbEditReturnTime.TabIndex = 253;
-            this.TbEditReturnTime.Enter += new System.EventHandler(this.TbEditReturnTime_Enter);
-            this.TbEditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbEditReturnTime_KeyDown);
-            this.TbEditReturnTime.Leave += new System.EventHandler(this.TbEditReturnTime_Leave);
-            // 
             // TbFanMinimum
             // 
             this.TbFanMinimum.Location = new System.Drawing.Point(210, 1840);
             this.TbFanMinimum.Name = "TbFanMinimum";
             this.TbFanMinimum.Size = new System.Drawing.Size(190, 22);
             this.TbFanMinimum.TabIndex = 254;
+            this.TbFanMinimum.Enter += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Enter);
+            this.TbFanMinimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_FanMinimum_KeyDown);
+            this.TbFanMinimum.Leave += new System.EventHandler(this.Tb_ControllerSettings_FanMinimum_Leave);
             // 
             // TbFanspeed
             // 
@@ -2814,82 +2464,12 @@ namespace Caldelio
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 256;
             // 
-            // TbIconst
-            // 
-            this.TbIconst.Location = new System.Drawing.Point(10, 1866);
-            this.TbIconst.Name = "TbIconst";
-            this.TbIconst.Size = new System.Drawing.Size(190, 22);
-            this.TbIconst.TabIndex = 257;
-            this.TbIconst.Enter += new System.EventHandler(this.TbIconst_Enter);
-            this.TbIconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbIconst_KeyDown);
-            this.TbIconst.Leave += new System.EventHandler(this.TbIconst_Leave);
-            // 
             // TbInitialization
             // 
             this.TbInitialization.Location = new System.Drawing.Point(210, 1866);
             this.TbInitialization.Name = "TbInitialization";
             this.TbInitialization.Size = new System.Drawing.Size(190, 22);
             this.TbInitialization.TabIndex = 258;
-            // 
-            // TbLongPushTime
-            // 
-            this.TbLongPushTime.Location = new System.Drawing.Point(410, 1866);
-            this.TbLongPushTime.Name = "TbLongPushTime";
-            this.TbLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbLongPushTime.TabIndex = 259;
-            this.TbLongPushTime.Enter += new System.EventHandler(this.TbLongPushTime_Enter);
-            this.TbLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbLongPushTime_KeyDown);
-            this.TbLongPushTime.Leave += new System.EventHandler(this.TbLongPushTime_Leave);
-            // 
-            // TbManualovercool
-            // 
-            this.TbManualovercool.Location = new System.Drawing.Point(610, 1866);
-            this.TbManualovercool.Name = "TbManualovercool";
-            this.TbManualovercool.Size = new System.Drawing.Size(190, 22);
-            this.TbManualovercool.TabIndex = 260;
-            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
-            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
-            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
-            // 
-            // TbMaxRelativeTempCorrection
-            // 
-            this.TbMaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 1892);
-            this.TbMaxRelativeTempCorrection.Name = "TbMaxRelativeTempCorrection";
-            this.TbMaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxRelativeTempCorrection.TabIndex = 261;
-            this.TbMaxRelativeTempCorrection.Enter += new System.EventHandler(this.TbMaxRelativeTempCorrection_Enter);
-            this.TbMaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxRelativeTempCorrection_KeyDown);
-            this.TbMaxRelativeTempCorrection.Leave += new System.EventHandler(this.TbMaxRelativeTempCorrection_Leave);
-            // 
-            // TbMaxUserSettingsTemp
-            // 
-            this.TbMaxUserSettingsTemp.Location = new System.Drawing.Point(210, 1892);
-            this.TbMaxUserSettingsTemp.Name = "TbMaxUserSettingsTemp";
-            this.TbMaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMaxUserSettingsTemp.TabIndex = 262;
-            this.TbMaxUserSettingsTemp.Enter += new System.EventHandler(this.TbMaxUserSettingsTemp_Enter);
-            this.TbMaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMaxUserSettingsTemp_KeyDown);
-            this.TbMaxUserSettingsTemp.Leave += new System.EventHandler(this.TbMaxUserSettingsTemp_Leave);
-            // 
-            // TbMinRelativeTempCorrection
-            // 
-            this.TbMinRelativeTempCorrection.Location = new System.Drawing.Point(410, 1892);
-            this.TbMinRelativeTempCorrection.Name = "TbMinRelativeTempCorrection";
-            this.TbMinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.TbMinRelativeTempCorrection.TabIndex = 263;
-            this.TbMinRelativeTempCorrection.Enter += new System.EventHandler(this.TbMinRelativeTempCorrection_Enter);
-            this.TbMinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinRelativeTempCorrection_KeyDown);
-            this.TbMinRelativeTempCorrection.Leave += new System.EventHandler(this.TbMinRelativeTempCorrection_Leave);
-            // 
-            // TbMinUserSettingsTemp
-            // 
-            this.TbMinUserSettingsTemp.Location = new System.Drawing.Point(610, 1892);
-            this.TbMinUserSettingsTemp.Name = "TbMinUserSettingsTemp";
-            this.TbMinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbMinUserSettingsTemp.TabIndex = 264;
-            this.TbMinUserSettingsTemp.Enter += new System.EventHandler(this.TbMinUserSettingsTemp_Enter);
-            this.TbMinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbMinUserSettingsTemp_KeyDown);
-            this.TbMinUserSettingsTemp.Leave += new System.EventHandler(this.TbMinUserSettingsTemp_Leave);
             // 
             // TbModulHexa
             // 
@@ -2907,15 +2487,6 @@ namespace Caldelio
             this.TbOutsideTemp.Enter += new System.EventHandler(this.TbOutsideTemp_Enter);
             this.TbOutsideTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbOutsideTemp_KeyDown);
             this.TbOutsideTemp.Leave += new System.EventHandler(this.TbOutsideTemp_Leave);
-            // 
-            // TbPband
-            // 
-            this.TbPband.Location = new System.Drawing.Point(410, 1918);
-            this.TbPband.Name = "TbPband";
-            this.TbPband.Size = new System.Drawing.Size(190, 22);
-            this.TbPband.TabIndex = 267;
-            this.TbPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbPband_KeyDown);
-            this.TbPband.Leave += new System.EventHandler(this.TbPband_Leave);
             // 
             // TbPIDCool
             // 
@@ -2941,56 +2512,6 @@ namespace Caldelio
             this.TbRHCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbRHCorr_KeyDown);
             this.TbRHCorr.Leave += new System.EventHandler(this.TbRHCorr_Leave);
             // 
-            // TbSetDayHeatingTemp
-            // 
-            this.TbSetDayHeatingTemp.Location = new System.Drawing.Point(410, 1944);
-            this.TbSetDayHeatingTemp.Name = "TbSetDayHeatingTemp";
-            this.TbSetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDayHeatingTemp.TabIndex = 271;
-            this.TbSetDayHeatingTemp.Enter += new System.EventHandler(this.TbSetDayHeatingTemp_Enter);
-            this.TbSetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDayHeatingTemp_KeyDown);
-            this.TbSetDayHeatingTemp.Leave += new System.EventHandler(this.TbSetDayHeatingTemp_Leave);
-            // 
-            // TbSetDepressionCoolingTemp
-            // 
-            this.TbSetDepressionCoolingTemp.Location = new System.Drawing.Point(610, 1944);
-            this.TbSetDepressionCoolingTemp.Name = "TbSetDepressionCoolingTemp";
-            this.TbSetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionCoolingTemp.TabIndex = 272;
-            this.TbSetDepressionCoolingTemp.Enter += new System.EventHandler(this.TbSetDepressionCoolingTemp_Enter);
-            this.TbSetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionCoolingTemp_KeyDown);
-            this.TbSetDepressionCoolingTemp.Leave += new System.EventHandler(this.TbSetDepressionCoolingTemp_Leave);
-            // 
-            // TbSetDepressionHeatingTemp
-            // 
-            this.TbSetDepressionHeatingTemp.Location = new System.Drawing.Point(10, 1970);
-            this.TbSetDepressionHeatingTemp.Name = "TbSetDepressionHeatingTemp";
-            this.TbSetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetDepressionHeatingTemp.TabIndex = 273;
-            this.TbSetDepressionHeatingTemp.Enter += new System.EventHandler(this.TbSetDepressionHeatingTemp_Enter);
-            this.TbSetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetDepressionHeatingTemp_KeyDown);
-            this.TbSetDepressionHeatingTemp.Leave += new System.EventHandler(this.TbSetDepressionHeatingTemp_Leave);
-            // 
-            // TbSetNightCoolingTemp
-            // 
-            this.TbSetNightCoolingTemp.Location = new System.Drawing.Point(210, 1970);
-            this.TbSetNightCoolingTemp.Name = "TbSetNightCoolingTemp";
-            this.TbSetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightCoolingTemp.TabIndex = 274;
-            this.TbSetNightCoolingTemp.Enter += new System.EventHandler(this.TbSetNightCoolingTemp_Enter);
-            this.TbSetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightCoolingTemp_KeyDown);
-            this.TbSetNightCoolingTemp.Leave += new System.EventHandler(this.TbSetNightCoolingTemp_Leave);
-            // 
-            // TbSetNightHeatingTemp
-            // 
-            this.TbSetNightHeatingTemp.Location = new System.Drawing.Point(410, 1970);
-            this.TbSetNightHeatingTemp.Name = "TbSetNightHeatingTemp";
-            this.TbSetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
-            this.TbSetNightHeatingTemp.TabIndex = 275;
-            this.TbSetNightHeatingTemp.Enter += new System.EventHandler(this.TbSetNightHeatingTemp_Enter);
-            this.TbSetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSetNightHeatingTemp_KeyDown);
-            this.TbSetNightHeatingTemp.Leave += new System.EventHandler(this.TbSetNightHeatingTemp_Leave);
-            // 
             // TbSetptCool
             // 
             this.TbSetptCool.Location = new System.Drawing.Point(610, 1970);
@@ -3011,25 +2532,6 @@ namespace Caldelio
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 278;
-            // 
-            // TbShowTime
-            // 
-            this.TbShowTime.Location = new System.Drawing.Point(410, 1996);
-            this.TbShowTime.Name = "TbShowTime";
-            this.TbShowTime.Size = new System.Drawing.Size(190, 22);
-            this.TbShowTime.TabIndex = 279;
-            this.TbShowTime.Enter += new System.EventHandler(this.TbShowTime_Enter);
-            this.TbShowTime.Leave += new System.EventHandler(this.TbShowTime_Leave);
-            // 
-            // TbSuperLongPushTime
-            // 
-            this.TbSuperLongPushTime.Location = new System.Drawing.Point(610, 1996);
-            this.TbSuperLongPushTime.Name = "TbSuperLongPushTime";
-            this.TbSuperLongPushTime.Size = new System.Drawing.Size(190, 22);
-            this.TbSuperLongPushTime.TabIndex = 280;
-            this.TbSuperLongPushTime.Enter += new System.EventHandler(this.TbSuperLongPushTime_Enter);
-            this.TbSuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbSuperLongPushTime_KeyDown);
-            this.TbSuperLongPushTime.Leave += new System.EventHandler(this.TbSuperLongPushTime_Leave);
             // 
             // TbSynchronizeDaynumber
             // 
@@ -3073,36 +2575,6 @@ namespace Caldelio
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 286;
             // 
-            // TbTempSensCorr
-            // 
-            this.TbTempSensCorr.Location = new System.Drawing.Point(410, 2048);
-            this.TbTempSensCorr.Name = "TbTempSensCorr";
-            this.TbTempSensCorr.Size = new System.Drawing.Size(190, 22);
-            this.TbTempSensCorr.TabIndex = 287;
-            this.TbTempSensCorr.Enter += new System.EventHandler(this.TbTempSensCorr_Enter);
-            this.TbTempSensCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempSensCorr_KeyDown);
-            this.TbTempSensCorr.Leave += new System.EventHandler(this.TbTempSensCorr_Leave);
-            // 
-            // TbTempStep
-            // 
-            this.TbTempStep.Location = new System.Drawing.Point(610, 2048);
-            this.TbTempStep.Name = "TbTempStep";
-            this.TbTempStep.Size = new System.Drawing.Size(190, 22);
-            this.TbTempStep.TabIndex = 288;
-            this.TbTempStep.Enter += new System.EventHandler(this.TbTempStep_Enter);
-            this.TbTempStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTempStep_KeyDown);
-            this.TbTempStep.Leave += new System.EventHandler(this.TbTempStep_Leave);
-            // 
-            // TbTimeSchedStep
-            // 
-            this.TbTimeSchedStep.Location = new System.Drawing.Point(10, 2074);
-            this.TbTimeSchedStep.Name = "TbTimeSchedStep";
-            this.TbTimeSchedStep.Size = new System.Drawing.Size(190, 22);
-            this.TbTimeSchedStep.TabIndex = 289;
-            this.TbTimeSchedStep.Enter += new System.EventHandler(this.TbTimeSchedStep_Enter);
-            this.TbTimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimeSchedStep_KeyDown);
-            this.TbTimeSchedStep.Leave += new System.EventHandler(this.TbTimeSchedStep_Leave);
-            // 
             // TbUCcommstate
             // 
             this.TbUCcommstate.Location = new System.Drawing.Point(210, 2074);
@@ -3121,301 +2593,383 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 2102);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 293;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 2102);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 294;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsAutoResetFan
+            // 
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
+            this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(10, 2252);
+            this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsAutoResetFan.TabIndex = 295;
+            this.GbControllerSettingsAutoResetFan.TabStop = false;
+            this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
+            // 
+            // GbControllerSettingsDI2AlarmFunction
+            // 
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
+            this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(210, 2252);
+            this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsDI2AlarmFunction.TabIndex = 296;
+            this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
+            this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
+            // 
+            // GbControllerSettingsQuickEditMode
+            // 
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
+            this.GbControllerSettingsQuickEditMode.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
+            this.GbControllerSettingsQuickEditMode.Location = new System.Drawing.Point(410, 2252);
+            this.GbControllerSettingsQuickEditMode.Name = "GbControllerSettingsQuickEditMode";
+            this.GbControllerSettingsQuickEditMode.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsQuickEditMode.TabIndex = 297;
+            this.GbControllerSettingsQuickEditMode.TabStop = false;
+            this.GbControllerSettingsQuickEditMode.Text = "Quick edit mode";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 2252);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 298;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsSlave
+            // 
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
+            this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(10, 2354);
+            this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsSlave.TabIndex = 299;
+            this.GbControllerSettingsSlave.TabStop = false;
+            this.GbControllerSettingsSlave.Text = "Slave";
+            // 
+            // GbControllerSettingsStopFanWhenCooling
+            // 
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
+            this.GbControllerSettingsStopFanWhenCooling.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
+            this.GbControllerSettingsStopFanWhenCooling.Location = new System.Drawing.Point(210, 2354);
+            this.GbControllerSettingsStopFanWhenCooling.Name = "GbControllerSettingsStopFanWhenCooling";
+            this.GbControllerSettingsStopFanWhenCooling.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenCooling.TabIndex = 300;
+            this.GbControllerSettingsStopFanWhenCooling.TabStop = false;
+            this.GbControllerSettingsStopFanWhenCooling.Text = "Stop fan when cooling";
+            // 
+            // GbControllerSettingsStopFanWhenHeating
+            // 
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
+            this.GbControllerSettingsStopFanWhenHeating.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
+            this.GbControllerSettingsStopFanWhenHeating.Location = new System.Drawing.Point(410, 2354);
+            this.GbControllerSettingsStopFanWhenHeating.Name = "GbControllerSettingsStopFanWhenHeating";
+            this.GbControllerSettingsStopFanWhenHeating.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsStopFanWhenHeating.TabIndex = 301;
+            this.GbControllerSettingsStopFanWhenHeating.TabStop = false;
+            this.GbControllerSettingsStopFanWhenHeating.Text = "Stop fan when heating";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(610, 2354);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValveExercise.TabIndex = 302;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(10, 2432);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarity.TabIndex = 303;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsFancoilType
+            // 
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
+            this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(210, 2432);
+            this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsFancoilType.TabIndex = 304;
+            this.GbControllerSettingsFancoilType.TabStop = false;
+            this.GbControllerSettingsFancoilType.Text = "Fancoil type";
+            // 
+            // GbFanModeSet
+            // 
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Auto);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man1);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
+            this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
+            this.GbFanModeSet.Location = new System.Drawing.Point(410, 2432);
+            this.GbFanModeSet.Name = "GbFanModeSet";
+            this.GbFanModeSet.Size = new System.Drawing.Size(190, 144);
+            this.GbFanModeSet.TabIndex = 305;
+            this.GbFanModeSet.TabStop = false;
+            this.GbFanModeSet.Text = "Fan mode";
+            // 
+            // GbControllerSettingsInputLevel
+            // 
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
+            this.GbControllerSettingsInputLevel.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
+            this.GbControllerSettingsInputLevel.Location = new System.Drawing.Point(610, 2432);
+            this.GbControllerSettingsInputLevel.Name = "GbControllerSettingsInputLevel";
+            this.GbControllerSettingsInputLevel.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsInputLevel.TabIndex = 306;
+            this.GbControllerSettingsInputLevel.TabStop = false;
+            this.GbControllerSettingsInputLevel.Text = "Input level";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_F021_fw_0110
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.tabControl3);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.Controls.Add(this.Bt_Digital_LatchDI2Clear);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.BtInputsDI1);
-            this.Controls.Add(this.BtInputsDI2);
-            this.Controls.Add(this.BtLatchDI1);
-            this.Controls.Add(this.BtLatchDI2);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.Controls.Add(this.Cb_Backlight_Knob);
-            this.Controls.Add(this.Cb_Backlight_LCD);
-            this.Controls.Add(this.Cb_Backlight_Mode);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
-            this.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
-            this.Controls.Add(this.Cb_Outputs_Manual_DO1_Value);
-            this.Controls.Add(this.Cb_Outputs_Manual_DO2_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
-            this.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
-            this.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
-            this.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbNewAdress);
-            this.Controls.Add(this.CbQuickEditMode);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_CoolOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_HeatOnly_Enable);
-            this.Controls.Add(this.Chb_ControllerSettings_regulationtemp_Internal);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Rh);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_FanMode);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.Controls.Add(this.Chb_Outputs_Manual_DO1);
-            this.Controls.Add(this.Chb_Outputs_Manual_DO2);
-            this.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualFan);
-            this.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
-            this.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.Controls.Add(this.Chb_Outputs_ManualOverFan);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbManualOverheat);
-            this.Controls.Add(this.ChbOutputsManualSWCO);
-            this.Controls.Add(this.ChbOutputsSplitAO1);
-            this.Controls.Add(this.ChbOutputsSplitAO2);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.comboBox4);
-            this.Controls.Add(this.comboBox5);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox10);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox31);
-            this.Controls.Add(this.pictureBox32);
-            this.Controls.Add(this.pictureBox33);
-            this.Controls.Add(this.pictureBox34);
-            this.Controls.Add(this.pictureBox35);
-            this.Controls.Add(this.pictureBox36);
-            this.Controls.Add(this.pictureBox37);
-            this.Controls.Add(this.pictureBox38);
-            this.Controls.Add(this.pictureBox39);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox40);
-            this.Controls.Add(this.pictureBox41);
-            this.Controls.Add(this.pictureBox43);
-            this.Controls.Add(this.pictureBox44);
-            this.Controls.Add(this.pictureBox45);
-            this.Controls.Add(this.pictureBox46);
-            this.Controls.Add(this.pictureBox47);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Fan);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_None);
-            this.Controls.Add(this.Rb_ControllerSettings_QuickEditMode_Presence);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenCooling_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Disable);
-            this.Controls.Add(this.Rb_ControllerSettings_StopFanWhenHeating_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
-            this.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.Controls.Add(this.Rb_FanMode_Set_Auto);
-            this.Controls.Add(this.Rb_FanMode_Set_Man1);
-            this.Controls.Add(this.Rb_FanMode_Set_Man2);
-            this.Controls.Add(this.Rb_FanMode_Set_Man3);
-            this.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Logical);
-            this.Controls.Add(this.Rb_SettingsStates_InputLevel_Physical);
-            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_FanMinimum);
-            this.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbActRH);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbAO1);
-            this.Controls.Add(this.TbAO2);
-            this.Controls.Add(this.TbAO3);
-            this.Controls.Add(this.TbEditReturnTime);
-            this.Controls.Add(this.TbFanMinimum);
-            this.Controls.Add(this.TbFanspeed);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbIconst);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbLongPushTime);
-            this.Controls.Add(this.TbManualovercool);
-            this.Controls.Add(this.TbMaxRelativeTempCorrection);
-            this.Controls.Add(this.TbMaxUserSettingsTemp);
-            this.Controls.Add(this.TbMinRelativeTempCorrection);
-            this.Controls.Add(this.TbMinUserSettingsTemp);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPband);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbRHCorr);
-            this.Controls.Add(this.TbSetDayHeatingTemp);
-            this.Controls.Add(this.TbSetDepressionCoolingTemp);
-            this.Controls.Add(this.TbSetDepressionHeatingTemp);
-            this.Controls.Add(this.TbSetNightCoolingTemp);
-            this.Controls.Add(this.TbSetNightHeatingTemp);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbShowTime);
-            this.Controls.Add(this.TbSuperLongPushTime);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.TbTempSensCorr);
-            this.Controls.Add(this.TbTempStep);
-            this.Controls.Add(this.TbTimeSchedStep);
-            this.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl2);
+            this.PnContent.Controls.Add(this.tabControl3);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.groupBox10);
+            this.PnContent.Controls.Add(this.groupBox12);
+            this.PnContent.Controls.Add(this.groupBox13);
+            this.PnContent.Controls.Add(this.groupBox9);
+            this.PnContent.Controls.Add(this.Bt_Digital_DI2Clear);
+            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI2Clear);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.BtInputsDI1);
+            this.PnContent.Controls.Add(this.BtInputsDI2);
+            this.PnContent.Controls.Add(this.BtLatchDI1);
+            this.PnContent.Controls.Add(this.BtLatchDI2);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Knob);
+            this.PnContent.Controls.Add(this.Cb_Backlight_LCD);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Mode);
+            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO1_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO2_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Max_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_AO3_Min_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalCool_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualDigitalHeat_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverFan_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Cool_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO1_Heat_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Cool_100_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_0_Value);
+            this.PnContent.Controls.Add(this.Cb_Outputs_SplitAO2_Heat_100_Value);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Baudrate);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_RH);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_FanMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man3);
+            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO1);
+            this.PnContent.Controls.Add(this.Chb_Outputs_Manual_DO2);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualCoolDigitalOutput);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualHeatDigitalOutput);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverFan);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.PnContent.Controls.Add(this.ChbOutputsManualSWCO);
+            this.PnContent.Controls.Add(this.ChbOutputsSplitAO1);
+            this.PnContent.Controls.Add(this.ChbOutputsSplitAO2);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox10);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.pictureBox20);
+            this.PnContent.Controls.Add(this.pictureBox26);
+            this.PnContent.Controls.Add(this.pictureBox27);
+            this.PnContent.Controls.Add(this.pictureBox28);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.pictureBox30);
+            this.PnContent.Controls.Add(this.pictureBox31);
+            this.PnContent.Controls.Add(this.pictureBox32);
+            this.PnContent.Controls.Add(this.pictureBox33);
+            this.PnContent.Controls.Add(this.pictureBox34);
+            this.PnContent.Controls.Add(this.pictureBox35);
+            this.PnContent.Controls.Add(this.pictureBox36);
+            this.PnContent.Controls.Add(this.pictureBox37);
+            this.PnContent.Controls.Add(this.pictureBox38);
+            this.PnContent.Controls.Add(this.pictureBox39);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox40);
+            this.PnContent.Controls.Add(this.pictureBox41);
+            this.PnContent.Controls.Add(this.pictureBox43);
+            this.PnContent.Controls.Add(this.pictureBox44);
+            this.PnContent.Controls.Add(this.pictureBox45);
+            this.PnContent.Controls.Add(this.pictureBox46);
+            this.PnContent.Controls.Add(this.pictureBox47);
+            this.PnContent.Controls.Add(this.pictureBox5);
+            this.PnContent.Controls.Add(this.pictureBox6);
+            this.PnContent.Controls.Add(this.pictureBox7);
+            this.PnContent.Controls.Add(this.pictureBox8);
+            this.PnContent.Controls.Add(this.pictureBox9);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_FanStartDelay);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PresenceOffDelay);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbAO1);
+            this.PnContent.Controls.Add(this.TbAO2);
+            this.PnContent.Controls.Add(this.TbAO3);
+            this.PnContent.Controls.Add(this.TbFanMinimum);
+            this.PnContent.Controls.Add(this.TbFanspeed);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbInitialization);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbRHCorr);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.TbUCcommstate);
+            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.PnContent.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.PnContent.Controls.Add(this.GbControllerSettingsQuickEditMode);
+            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsSlave);
+            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenCooling);
+            this.PnContent.Controls.Add(this.GbControllerSettingsStopFanWhenHeating);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.PnContent.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.PnContent.Controls.Add(this.GbFanModeSet);
+            this.PnContent.Controls.Add(this.GbControllerSettingsInputLevel);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -3432,6 +2986,40 @@ namespace Caldelio
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
             this.tabControl3.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsAutoResetFan.ResumeLayout(false);
+            this.GbControllerSettingsAutoResetFan.PerformLayout();
+            this.GbControllerSettingsDI2AlarmFunction.ResumeLayout(false);
+            this.GbControllerSettingsDI2AlarmFunction.PerformLayout();
+            this.GbControllerSettingsQuickEditMode.ResumeLayout(false);
+            this.GbControllerSettingsQuickEditMode.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsSlave.ResumeLayout(false);
+            this.GbControllerSettingsSlave.PerformLayout();
+            this.GbControllerSettingsStopFanWhenCooling.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenCooling.PerformLayout();
+            this.GbControllerSettingsStopFanWhenHeating.ResumeLayout(false);
+            this.GbControllerSettingsStopFanWhenHeating.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsFancoilType.ResumeLayout(false);
+            this.GbControllerSettingsFancoilType.PerformLayout();
+            this.GbFanModeSet.ResumeLayout(false);
+            this.GbFanModeSet.PerformLayout();
+            this.GbControllerSettingsInputLevel.ResumeLayout(false);
+            this.GbControllerSettingsInputLevel.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -3439,7 +3027,22 @@ namespace Caldelio
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.GroupBox GbInitialization;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsAutoResetFan;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDI2AlarmFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsQuickEditMode;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSlave;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenCooling;
+        private System.Windows.Forms.GroupBox GbControllerSettingsStopFanWhenHeating;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsFancoilType;
+        private System.Windows.Forms.GroupBox GbFanModeSet;
+        private System.Windows.Forms.GroupBox GbControllerSettingsInputLevel;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -3476,54 +3079,20 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox Cb_Backlight_Knob;
         private System.Windows.Forms.ComboBox Cb_Backlight_LCD;
         private System.Windows.Forms.ComboBox Cb_Backlight_Mode;
-        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO1_Value;
-        private System.Windows.Forms.ComboBox Cb_Outputs_Manual_DO2_Value;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI1;
-        private System.Windows.Forms.ComboBox CbInputsDI1regulationDI2;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI1;
-        private System.Windows.Forms.ComboBox CbInputsNormalStateDI2;
         private System.Windows.Forms.ComboBox CbNewAddress;
-        private System.Windows.Forms.ComboBox CbNewAdress;
-        private System.Windows.Forms.ComboBox CbQuickEditMode;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_CoolOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_HeatOnly_Enable;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_regulationtemp_Internal;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_OutTemp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_OutTemp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_RH;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Rh;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Temp;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Temp;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_TempCorr;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_ShowMode_Time;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Showmode_Time;
-        private System.Windows.Forms.CheckBox Chb_ControllerSettings_Valvepolarity_NO;
         private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Auto;
         private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man1;
         private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man2;
         private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Man3;
         private System.Windows.Forms.CheckBox Chb_FanMode_Allowed_Off;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualFan;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverCool;
-        private System.Windows.Forms.CheckBox Chb_Outputs_ManualOverHeat;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
-        private System.Windows.Forms.CheckBox ChbManualOverCool;
-        private System.Windows.Forms.CheckBox ChbManualOverheat;
         private System.Windows.Forms.CheckBox ChbSynchronizePCTime;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
-        private System.Windows.Forms.ComboBox comboBox4;
-        private System.Windows.Forms.ComboBox comboBox5;
         private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem graphToolStripMenuItem;
         private System.Windows.Forms.Label LbBaudrate;
@@ -3568,7 +3137,6 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_StopFanWhenHeating_Enable;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Absolute;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_TempCorr_Relative;
-        private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExcercise_ON;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_Off;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValveExercise_On;
         private System.Windows.Forms.RadioButton Rb_ControllerSettings_ValvePolarity_NC;
@@ -3594,21 +3162,17 @@ namespace Caldelio
         private System.Windows.Forms.TextBox Tb_Backlight_LCDIntensityLow;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_ChangeOverPeriod;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_EditReturnTime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_FanMinimum;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_FanStartDelay;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_Iconst;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_LongPushTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_NumberOfSlave;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_PBand;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_Pband;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_PresenceOffDelay;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_ShowTime;
-        private System.Windows.Forms.TextBox Tb_ControllerSettings_Showtime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_SuperLongPushTime;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TemperatureStep;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TempSensorCorr;
         private System.Windows.Forms.TextBox Tb_ControllerSettings_TimeSchedStep;
-        private System.Windows.Forms.TextBox Tb_Outputs_ManualOverHeat_Value;
         private System.Windows.Forms.TextBox Tb_RTC_Date;
         private System.Windows.Forms.TextBox Tb_RTC_Day;
         private System.Windows.Forms.TextBox Tb_RTC_Time;
@@ -3630,43 +3194,24 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbAO1;
         private System.Windows.Forms.TextBox TbAO2;
         private System.Windows.Forms.TextBox TbAO3;
-        private System.Windows.Forms.TextBox TbEditReturnTime;
         private System.Windows.Forms.TextBox TbFanMinimum;
         private System.Windows.Forms.TextBox TbFanspeed;
         private System.Windows.Forms.TextBox TbFirmwareHex;
-        private System.Windows.Forms.TextBox TbIconst;
         private System.Windows.Forms.TextBox TbInitialization;
-        private System.Windows.Forms.TextBox TbLongPushTime;
-        private System.Windows.Forms.TextBox TbManualovercool;
-        private System.Windows.Forms.TextBox TbMaxRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMaxUserSettingsTemp;
-        private System.Windows.Forms.TextBox TbMinRelativeTempCorrection;
-        private System.Windows.Forms.TextBox TbMinUserSettingsTemp;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
-        private System.Windows.Forms.TextBox TbPband;
         private System.Windows.Forms.TextBox TbPIDCool;
         private System.Windows.Forms.TextBox TbPIDHeat;
         private System.Windows.Forms.TextBox TbRHCorr;
-        private System.Windows.Forms.TextBox TbSetDayHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetDepressionHeatingTemp;
-        private System.Windows.Forms.TextBox TbSetNightCoolingTemp;
-        private System.Windows.Forms.TextBox TbSetNightHeatingTemp;
         private System.Windows.Forms.TextBox TbSetptCool;
         private System.Windows.Forms.TextBox TbSetptHeat;
         private System.Windows.Forms.TextBox TbSetTempCorr;
-        private System.Windows.Forms.TextBox TbShowTime;
-        private System.Windows.Forms.TextBox TbSuperLongPushTime;
         private System.Windows.Forms.TextBox TbSynchronizeDaynumber;
         private System.Windows.Forms.TextBox TbSynchronizeHour;
         private System.Windows.Forms.TextBox TbSynchronizeMinute;
         private System.Windows.Forms.TextBox TbSynchronizeMonth;
         private System.Windows.Forms.TextBox TbSynchronizeSeconds;
         private System.Windows.Forms.TextBox TbSynchronizeYear;
-        private System.Windows.Forms.TextBox TbTempSensCorr;
-        private System.Windows.Forms.TextBox TbTempStep;
-        private System.Windows.Forms.TextBox TbTimeSchedStep;
         private System.Windows.Forms.TextBox TbUCcommstate;
         private System.Windows.Forms.ToolStripMenuItem timeScheduleToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusCOMMISSIONING;

@@ -16,6 +16,7 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.GbDigitalOutputs = new System.Windows.Forms.GroupBox();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
             this.GbRTC = new System.Windows.Forms.GroupBox();
@@ -24,6 +25,11 @@ namespace Caldelio
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsSymbolState = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -82,25 +88,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Party = new System.Windows.Forms.CheckBox();
             this.Chb_PresenceMode_Allowed_Precomfort = new System.Windows.Forms.CheckBox();
             this.Chb_RTC_SynchronizePCTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesCoolingNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDayTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesDepressTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesNightTemp = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesPresenceMode = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTempCorrection = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTime = new System.Windows.Forms.CheckBox();
-            this.ChbEditModesTimeProgram = new System.Windows.Forms.CheckBox();
             this.ChbManualOverCool = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesAuto = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesComfort = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesDay = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesDepression = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesEconomy = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesNight = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesParty = new System.Windows.Forms.CheckBox();
-            this.ChbPresenceModeHotelAllowedModesPrecomfort = new System.Windows.Forms.CheckBox();
             this.createRegisterFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LbActualMode = new System.Windows.Forms.Label();
             this.LbActualTemp = new System.Windows.Forms.Label();
@@ -150,14 +138,6 @@ namespace Caldelio
             this.Rb_PresenceMode_SET_Night = new System.Windows.Forms.RadioButton();
             this.Rb_PresenceMode_SET_Party = new System.Windows.Forms.RadioButton();
             this.Rb_PresenceMode_SET_Precomfort = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeAuto = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeComfort = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeDay = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeDepression = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeEconomy = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeNight = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModeParty = new System.Windows.Forms.RadioButton();
-            this.RbPresenceModeHotelSetModePrecomfort = new System.Windows.Forms.RadioButton();
             this.ReadingTimer = new System.Windows.Forms.Timer(this.components);
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
@@ -193,7 +173,6 @@ namespace Caldelio
             this.TbAddress = new System.Windows.Forms.TextBox();
             this.TbFirmwareHex = new System.Windows.Forms.TextBox();
             this.TbInitialization = new System.Windows.Forms.TextBox();
-            this.TbManualovercool = new System.Windows.Forms.TextBox();
             this.TbModulHexa = new System.Windows.Forms.TextBox();
             this.TbOutsideTemp = new System.Windows.Forms.TextBox();
             this.TbPIDCool = new System.Windows.Forms.TextBox();
@@ -215,6 +194,14 @@ namespace Caldelio
             this.statusStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsSymbolState.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -437,19 +424,27 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(210, 188);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(210, 1362);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
-            this.groupBox12.TabIndex = 9;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.TabIndex = 183;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(410, 188);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(410, 1362);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
-            this.groupBox13.TabIndex = 10;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.TabIndex = 184;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
@@ -685,6 +680,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 38;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
+            this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
@@ -693,6 +689,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 39;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
+            this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
@@ -701,6 +698,7 @@ namespace Caldelio
             this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 40;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
+            this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
@@ -709,6 +707,7 @@ namespace Caldelio
             this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 41;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
+            this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
@@ -717,6 +716,7 @@ namespace Caldelio
             this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 42;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
+            this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
@@ -725,6 +725,7 @@ namespace Caldelio
             this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 43;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
+            this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
@@ -733,6 +734,7 @@ namespace Caldelio
             this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 44;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
+            this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
@@ -741,6 +743,7 @@ namespace Caldelio
             this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 45;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
+            this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
@@ -749,6 +752,7 @@ namespace Caldelio
             this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_Time.TabIndex = 46;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
+            this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
@@ -757,6 +761,7 @@ namespace Caldelio
             this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 47;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
+            this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
@@ -765,6 +770,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 48;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
+            this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
@@ -773,6 +779,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 49;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
+            this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
@@ -781,6 +788,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 50;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
+            this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
@@ -789,6 +797,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 51;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
+            this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
@@ -797,6 +806,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 52;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
+            this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
@@ -805,6 +815,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 53;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
+            this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
@@ -813,6 +824,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 54;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
+            this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
@@ -821,6 +833,7 @@ namespace Caldelio
             this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 55;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
+            this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
             // 
             // Chb_RTC_SynchronizePCTime
             // 
@@ -830,96 +843,6 @@ namespace Caldelio
             this.Chb_RTC_SynchronizePCTime.TabIndex = 56;
             this.Chb_RTC_SynchronizePCTime.Text = "Chb_RTC_SynchronizePCTime";
             // 
-            // ChbEditModesCoolingDayTemp
-            // 
-            this.ChbEditModesCoolingDayTemp.Location = new System.Drawing.Point(210, 500);
-            this.ChbEditModesCoolingDayTemp.Name = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDayTemp.TabIndex = 57;
-            this.ChbEditModesCoolingDayTemp.Text = "ChbEditModesCoolingDayTemp";
-            this.ChbEditModesCoolingDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingDepressTemp
-            // 
-            this.ChbEditModesCoolingDepressTemp.Location = new System.Drawing.Point(410, 500);
-            this.ChbEditModesCoolingDepressTemp.Name = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingDepressTemp.TabIndex = 58;
-            this.ChbEditModesCoolingDepressTemp.Text = "ChbEditModesCoolingDepressTemp";
-            this.ChbEditModesCoolingDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesCoolingNightTemp
-            // 
-            this.ChbEditModesCoolingNightTemp.Location = new System.Drawing.Point(610, 500);
-            this.ChbEditModesCoolingNightTemp.Name = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesCoolingNightTemp.TabIndex = 59;
-            this.ChbEditModesCoolingNightTemp.Text = "ChbEditModesCoolingNightTemp";
-            this.ChbEditModesCoolingNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesCoolingNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesDayTemp
-            // 
-            this.ChbEditModesDayTemp.Location = new System.Drawing.Point(10, 526);
-            this.ChbEditModesDayTemp.Name = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDayTemp.TabIndex = 60;
-            this.ChbEditModesDayTemp.Text = "ChbEditModesDayTemp";
-            this.ChbEditModesDayTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDayTemp_CheckedChanged);
-            // 
-            // ChbEditModesDepressTemp
-            // 
-            this.ChbEditModesDepressTemp.Location = new System.Drawing.Point(210, 526);
-            this.ChbEditModesDepressTemp.Name = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesDepressTemp.TabIndex = 61;
-            this.ChbEditModesDepressTemp.Text = "ChbEditModesDepressTemp";
-            this.ChbEditModesDepressTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesDepressTemp_CheckedChanged);
-            // 
-            // ChbEditModesNightTemp
-            // 
-            this.ChbEditModesNightTemp.Location = new System.Drawing.Point(410, 526);
-            this.ChbEditModesNightTemp.Name = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesNightTemp.TabIndex = 62;
-            this.ChbEditModesNightTemp.Text = "ChbEditModesNightTemp";
-            this.ChbEditModesNightTemp.CheckedChanged += new System.EventHandler(this.ChbEditModesNightTemp_CheckedChanged);
-            // 
-            // ChbEditModesPresenceMode
-            // 
-            this.ChbEditModesPresenceMode.Location = new System.Drawing.Point(610, 526);
-            this.ChbEditModesPresenceMode.Name = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesPresenceMode.TabIndex = 63;
-            this.ChbEditModesPresenceMode.Text = "ChbEditModesPresenceMode";
-            this.ChbEditModesPresenceMode.CheckedChanged += new System.EventHandler(this.ChbEditModesPresenceMode_CheckedChanged);
-            // 
-            // ChbEditModesTempCorrection
-            // 
-            this.ChbEditModesTempCorrection.Location = new System.Drawing.Point(10, 552);
-            this.ChbEditModesTempCorrection.Name = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTempCorrection.TabIndex = 64;
-            this.ChbEditModesTempCorrection.Text = "ChbEditModesTempCorrection";
-            this.ChbEditModesTempCorrection.CheckedChanged += new System.EventHandler(this.ChbEditModesTempCorrection_CheckedChanged);
-            // 
-            // ChbEditModesTime
-            // 
-            this.ChbEditModesTime.Location = new System.Drawing.Point(210, 552);
-            this.ChbEditModesTime.Name = "ChbEditModesTime";
-            this.ChbEditModesTime.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTime.TabIndex = 65;
-            this.ChbEditModesTime.Text = "ChbEditModesTime";
-            this.ChbEditModesTime.CheckedChanged += new System.EventHandler(this.ChbEditModesTime_CheckedChanged);
-            // 
-            // ChbEditModesTimeProgram
-            // 
-            this.ChbEditModesTimeProgram.Location = new System.Drawing.Point(410, 552);
-            this.ChbEditModesTimeProgram.Name = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.Size = new System.Drawing.Size(190, 22);
-            this.ChbEditModesTimeProgram.TabIndex = 66;
-            this.ChbEditModesTimeProgram.Text = "ChbEditModesTimeProgram";
-            this.ChbEditModesTimeProgram.CheckedChanged += new System.EventHandler(this.ChbEditModesTimeProgram_CheckedChanged);
-            // 
             // ChbManualOverCool
             // 
             this.ChbManualOverCool.Location = new System.Drawing.Point(610, 552);
@@ -928,78 +851,6 @@ namespace Caldelio
             this.ChbManualOverCool.TabIndex = 67;
             this.ChbManualOverCool.Text = "ChbManualOverCool";
             this.ChbManualOverCool.CheckedChanged += new System.EventHandler(this.ChbManualOverCool_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesAuto
-            // 
-            this.ChbPresenceModeHotelAllowedModesAuto.Location = new System.Drawing.Point(10, 578);
-            this.ChbPresenceModeHotelAllowedModesAuto.Name = "ChbPresenceModeHotelAllowedModesAuto";
-            this.ChbPresenceModeHotelAllowedModesAuto.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesAuto.TabIndex = 68;
-            this.ChbPresenceModeHotelAllowedModesAuto.Text = "ChbPresenceModeHotelAllowedModesAuto";
-            this.ChbPresenceModeHotelAllowedModesAuto.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesAuto_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesComfort
-            // 
-            this.ChbPresenceModeHotelAllowedModesComfort.Location = new System.Drawing.Point(210, 578);
-            this.ChbPresenceModeHotelAllowedModesComfort.Name = "ChbPresenceModeHotelAllowedModesComfort";
-            this.ChbPresenceModeHotelAllowedModesComfort.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesComfort.TabIndex = 69;
-            this.ChbPresenceModeHotelAllowedModesComfort.Text = "ChbPresenceModeHotelAllowedModesComfort";
-            this.ChbPresenceModeHotelAllowedModesComfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesComfort_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesDay
-            // 
-            this.ChbPresenceModeHotelAllowedModesDay.Location = new System.Drawing.Point(410, 578);
-            this.ChbPresenceModeHotelAllowedModesDay.Name = "ChbPresenceModeHotelAllowedModesDay";
-            this.ChbPresenceModeHotelAllowedModesDay.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesDay.TabIndex = 70;
-            this.ChbPresenceModeHotelAllowedModesDay.Text = "ChbPresenceModeHotelAllowedModesDay";
-            this.ChbPresenceModeHotelAllowedModesDay.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDay_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesDepression
-            // 
-            this.ChbPresenceModeHotelAllowedModesDepression.Location = new System.Drawing.Point(610, 578);
-            this.ChbPresenceModeHotelAllowedModesDepression.Name = "ChbPresenceModeHotelAllowedModesDepression";
-            this.ChbPresenceModeHotelAllowedModesDepression.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesDepression.TabIndex = 71;
-            this.ChbPresenceModeHotelAllowedModesDepression.Text = "ChbPresenceModeHotelAllowedModesDepression";
-            this.ChbPresenceModeHotelAllowedModesDepression.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesDepression_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesEconomy
-            // 
-            this.ChbPresenceModeHotelAllowedModesEconomy.Location = new System.Drawing.Point(10, 604);
-            this.ChbPresenceModeHotelAllowedModesEconomy.Name = "ChbPresenceModeHotelAllowedModesEconomy";
-            this.ChbPresenceModeHotelAllowedModesEconomy.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesEconomy.TabIndex = 72;
-            this.ChbPresenceModeHotelAllowedModesEconomy.Text = "ChbPresenceModeHotelAllowedModesEconomy";
-            this.ChbPresenceModeHotelAllowedModesEconomy.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesEconomy_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesNight
-            // 
-            this.ChbPresenceModeHotelAllowedModesNight.Location = new System.Drawing.Point(210, 604);
-            this.ChbPresenceModeHotelAllowedModesNight.Name = "ChbPresenceModeHotelAllowedModesNight";
-            this.ChbPresenceModeHotelAllowedModesNight.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesNight.TabIndex = 73;
-            this.ChbPresenceModeHotelAllowedModesNight.Text = "ChbPresenceModeHotelAllowedModesNight";
-            this.ChbPresenceModeHotelAllowedModesNight.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesNight_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesParty
-            // 
-            this.ChbPresenceModeHotelAllowedModesParty.Location = new System.Drawing.Point(410, 604);
-            this.ChbPresenceModeHotelAllowedModesParty.Name = "ChbPresenceModeHotelAllowedModesParty";
-            this.ChbPresenceModeHotelAllowedModesParty.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesParty.TabIndex = 74;
-            this.ChbPresenceModeHotelAllowedModesParty.Text = "ChbPresenceModeHotelAllowedModesParty";
-            this.ChbPresenceModeHotelAllowedModesParty.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesParty_CheckedChanged);
-            // 
-            // ChbPresenceModeHotelAllowedModesPrecomfort
-            // 
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.Location = new System.Drawing.Point(610, 604);
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.Name = "ChbPresenceModeHotelAllowedModesPrecomfort";
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.Size = new System.Drawing.Size(190, 22);
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.TabIndex = 75;
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.Text = "ChbPresenceModeHotelAllowedModesPrecomfort";
-            this.ChbPresenceModeHotelAllowedModesPrecomfort.CheckedChanged += new System.EventHandler(this.ChbPresenceModeHotelAllowedModesPrecomfort_CheckedChanged);
             // 
             // LbActualMode
             // 
@@ -1277,184 +1128,120 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(410, 838);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 110;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(610, 838);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 111;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_SymbolState_MediaState
             // 
-            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(10, 864);
+            this.Rb_ControllerSettings_SymbolState_MediaState.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_SymbolState_MediaState.Name = "Rb_ControllerSettings_SymbolState_MediaState";
-            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 112;
+            this.Rb_ControllerSettings_SymbolState_MediaState.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_SymbolState_MediaState.TabIndex = 0;
             this.Rb_ControllerSettings_SymbolState_MediaState.Text = "Rb_ControllerSettings_SymbolState_MediaState";
             this.Rb_ControllerSettings_SymbolState_MediaState.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_SymbolState_MediaState_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(210, 864);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 113;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExcercise_ON
             // 
-            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(410, 864);
+            this.Rb_ControllerSettings_ValveExcercise_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExcercise_ON.Name = "Rb_ControllerSettings_ValveExcercise_ON";
-            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 114;
+            this.Rb_ControllerSettings_ValveExcercise_ON.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExcercise_ON.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExcercise_ON.Text = "Rb_ControllerSettings_ValveExcercise_ON";
             this.Rb_ControllerSettings_ValveExcercise_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExcercise_ON_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(610, 864);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 115;
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
+            this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeAuto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(10, 890);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 116;
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
+            this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(210, 890);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 117;
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 0;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
+            this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDay_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(410, 890);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 118;
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
+            this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDepression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(610, 890);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 119;
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
+            this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(10, 916);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 120;
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 1;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
+            this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeNight_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(210, 916);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 121;
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 4;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
+            this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeParty_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(410, 916);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 122;
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
-            // 
-            // RbPresenceModeHotelSetModeAuto
-            // 
-            this.RbPresenceModeHotelSetModeAuto.Location = new System.Drawing.Point(610, 916);
-            this.RbPresenceModeHotelSetModeAuto.Name = "RbPresenceModeHotelSetModeAuto";
-            this.RbPresenceModeHotelSetModeAuto.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeAuto.TabIndex = 123;
-            this.RbPresenceModeHotelSetModeAuto.Text = "RbPresenceModeHotelSetModeAuto";
-            this.RbPresenceModeHotelSetModeAuto.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeAuto_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeComfort
-            // 
-            this.RbPresenceModeHotelSetModeComfort.Location = new System.Drawing.Point(10, 942);
-            this.RbPresenceModeHotelSetModeComfort.Name = "RbPresenceModeHotelSetModeComfort";
-            this.RbPresenceModeHotelSetModeComfort.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeComfort.TabIndex = 124;
-            this.RbPresenceModeHotelSetModeComfort.Text = "RbPresenceModeHotelSetModeComfort";
-            this.RbPresenceModeHotelSetModeComfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeComfort_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeDay
-            // 
-            this.RbPresenceModeHotelSetModeDay.Location = new System.Drawing.Point(210, 942);
-            this.RbPresenceModeHotelSetModeDay.Name = "RbPresenceModeHotelSetModeDay";
-            this.RbPresenceModeHotelSetModeDay.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeDay.TabIndex = 125;
-            this.RbPresenceModeHotelSetModeDay.Text = "RbPresenceModeHotelSetModeDay";
-            this.RbPresenceModeHotelSetModeDay.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDay_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeDepression
-            // 
-            this.RbPresenceModeHotelSetModeDepression.Location = new System.Drawing.Point(410, 942);
-            this.RbPresenceModeHotelSetModeDepression.Name = "RbPresenceModeHotelSetModeDepression";
-            this.RbPresenceModeHotelSetModeDepression.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeDepression.TabIndex = 126;
-            this.RbPresenceModeHotelSetModeDepression.Text = "RbPresenceModeHotelSetModeDepression";
-            this.RbPresenceModeHotelSetModeDepression.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeDepression_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeEconomy
-            // 
-            this.RbPresenceModeHotelSetModeEconomy.Location = new System.Drawing.Point(610, 942);
-            this.RbPresenceModeHotelSetModeEconomy.Name = "RbPresenceModeHotelSetModeEconomy";
-            this.RbPresenceModeHotelSetModeEconomy.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeEconomy.TabIndex = 127;
-            this.RbPresenceModeHotelSetModeEconomy.Text = "RbPresenceModeHotelSetModeEconomy";
-            this.RbPresenceModeHotelSetModeEconomy.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeEconomy_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeNight
-            // 
-            this.RbPresenceModeHotelSetModeNight.Location = new System.Drawing.Point(10, 968);
-            this.RbPresenceModeHotelSetModeNight.Name = "RbPresenceModeHotelSetModeNight";
-            this.RbPresenceModeHotelSetModeNight.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeNight.TabIndex = 128;
-            this.RbPresenceModeHotelSetModeNight.Text = "RbPresenceModeHotelSetModeNight";
-            this.RbPresenceModeHotelSetModeNight.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeNight_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModeParty
-            // 
-            this.RbPresenceModeHotelSetModeParty.Location = new System.Drawing.Point(210, 968);
-            this.RbPresenceModeHotelSetModeParty.Name = "RbPresenceModeHotelSetModeParty";
-            this.RbPresenceModeHotelSetModeParty.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModeParty.TabIndex = 129;
-            this.RbPresenceModeHotelSetModeParty.Text = "RbPresenceModeHotelSetModeParty";
-            this.RbPresenceModeHotelSetModeParty.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModeParty_CheckedChanged);
-            // 
-            // RbPresenceModeHotelSetModePrecomfort
-            // 
-            this.RbPresenceModeHotelSetModePrecomfort.Location = new System.Drawing.Point(410, 968);
-            this.RbPresenceModeHotelSetModePrecomfort.Name = "RbPresenceModeHotelSetModePrecomfort";
-            this.RbPresenceModeHotelSetModePrecomfort.Size = new System.Drawing.Size(190, 22);
-            this.RbPresenceModeHotelSetModePrecomfort.TabIndex = 130;
-            this.RbPresenceModeHotelSetModePrecomfort.Text = "RbPresenceModeHotelSetModePrecomfort";
-            this.RbPresenceModeHotelSetModePrecomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
+            this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.RbPresenceModeHotelSetModePrecomfort_CheckedChanged);
             // 
             // Tb_ControllerSettings_ChangeOverPeriod
             // 
@@ -1562,6 +1349,9 @@ namespace Caldelio
             this.Tb_Outputs_ManualOverCool_Value.Name = "Tb_Outputs_ManualOverCool_Value";
             this.Tb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
             this.Tb_Outputs_ManualOverCool_Value.TabIndex = 141;
+            this.Tb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.TbManualovercool_Enter);
+            this.Tb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
+            this.Tb_Outputs_ManualOverCool_Value.Leave += new System.EventHandler(this.TbManualovercool_Leave);
             // 
             // Tb_Outputs_ManualOverheat
             // 
@@ -1749,16 +1539,6 @@ namespace Caldelio
             this.TbInitialization.Size = new System.Drawing.Size(190, 22);
             this.TbInitialization.TabIndex = 162;
             // 
-            // TbManualovercool
-            // 
-            this.TbManualovercool.Location = new System.Drawing.Point(610, 1176);
-            this.TbManualovercool.Name = "TbManualovercool";
-            this.TbManualovercool.Size = new System.Drawing.Size(190, 22);
-            this.TbManualovercool.TabIndex = 163;
-            this.TbManualovercool.Enter += new System.EventHandler(this.TbManualovercool_Enter);
-            this.TbManualovercool.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbManualovercool_KeyDown);
-            this.TbManualovercool.Leave += new System.EventHandler(this.TbManualovercool_Leave);
-            // 
             // TbModulHexa
             // 
             this.TbModulHexa.Location = new System.Drawing.Point(10, 1202);
@@ -1861,187 +1641,210 @@ namespace Caldelio
             // serialPort1
             // 
             // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(10, 1308);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 177;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(210, 1308);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 178;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(410, 1308);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsValveExercise.TabIndex = 179;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 1308);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 180;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsSymbolState
+            // 
+            this.GbControllerSettingsSymbolState.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
+            this.GbControllerSettingsSymbolState.Location = new System.Drawing.Point(10, 1362);
+            this.GbControllerSettingsSymbolState.Name = "GbControllerSettingsSymbolState";
+            this.GbControllerSettingsSymbolState.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsSymbolState.TabIndex = 181;
+            this.GbControllerSettingsSymbolState.TabStop = false;
+            this.GbControllerSettingsSymbolState.Text = "Symbol state";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_F04B_fw_0134
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.GbDigitalOutputs);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.GbRTC);
-            this.Controls.Add(this.GbSettings);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.btdi2);
-            this.Controls.Add(this.BtDO1CO);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbInputsDI1regulationDI1);
-            this.Controls.Add(this.CbInputsDI1regulationDI2);
-            this.Controls.Add(this.CbInputsNormalStateDI1);
-            this.Controls.Add(this.CbInputsNormalStateDI2);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbSerialPortSettingsParity);
-            this.Controls.Add(this.CbSerialPortSettingsStopBits);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
-            this.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
-            this.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.Chb_RTC_SynchronizePCTime);
-            this.Controls.Add(this.ChbEditModesCoolingDayTemp);
-            this.Controls.Add(this.ChbEditModesCoolingDepressTemp);
-            this.Controls.Add(this.ChbEditModesCoolingNightTemp);
-            this.Controls.Add(this.ChbEditModesDayTemp);
-            this.Controls.Add(this.ChbEditModesDepressTemp);
-            this.Controls.Add(this.ChbEditModesNightTemp);
-            this.Controls.Add(this.ChbEditModesPresenceMode);
-            this.Controls.Add(this.ChbEditModesTempCorrection);
-            this.Controls.Add(this.ChbEditModesTime);
-            this.Controls.Add(this.ChbEditModesTimeProgram);
-            this.Controls.Add(this.ChbManualOverCool);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesAuto);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesComfort);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesDay);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesDepression);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesEconomy);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesNight);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesParty);
-            this.Controls.Add(this.ChbPresenceModeHotelAllowedModesPrecomfort);
-            this.Controls.Add(this.LbActualMode);
-            this.Controls.Add(this.LbActualTemp);
-            this.Controls.Add(this.LbAddress);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbDate);
-            this.Controls.Add(this.LbDay);
-            this.Controls.Add(this.LbDOHeat);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.LbNewAddress);
-            this.Controls.Add(this.LbOutsideTemp);
-            this.Controls.Add(this.LbPIDCool);
-            this.Controls.Add(this.LbPIDHeat);
-            this.Controls.Add(this.LbSetpointCool);
-            this.Controls.Add(this.LbSetpointHeat);
-            this.Controls.Add(this.LbTempCorrection);
-            this.Controls.Add(this.LbTime);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_SymbolState_MediaState);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExcercise_ON);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeAuto);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeComfort);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeDay);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeDepression);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeEconomy);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeNight);
-            this.Controls.Add(this.RbPresenceModeHotelSetModeParty);
-            this.Controls.Add(this.RbPresenceModeHotelSetModePrecomfort);
-            this.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_Pband);
-            this.Controls.Add(this.Tb_ControllerSettings_Showtime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TempStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat);
-            this.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
-            this.Controls.Add(this.Tb_RTC_Date);
-            this.Controls.Add(this.Tb_RTC_Day);
-            this.Controls.Add(this.Tb_RTC_Time);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActMode);
-            this.Controls.Add(this.TbActTemp);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbManualovercool);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbOutsideTemp);
-            this.Controls.Add(this.TbPIDCool);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbSetptCool);
-            this.Controls.Add(this.TbSetptHeat);
-            this.Controls.Add(this.TbSetTempCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl2);
+            this.PnContent.Controls.Add(this.GbDigitalOutputs);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.GbRTC);
+            this.PnContent.Controls.Add(this.GbSettings);
+            this.PnContent.Controls.Add(this.groupBox10);
+            this.PnContent.Controls.Add(this.groupBox12);
+            this.PnContent.Controls.Add(this.groupBox13);
+            this.PnContent.Controls.Add(this.groupBox9);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.btdi2);
+            this.PnContent.Controls.Add(this.BtDO1CO);
+            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutfan3);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbInputsDI1regulationDI1);
+            this.PnContent.Controls.Add(this.CbInputsDI1regulationDI2);
+            this.PnContent.Controls.Add(this.CbInputsNormalStateDI1);
+            this.PnContent.Controls.Add(this.CbInputsNormalStateDI2);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbSerialPortSettingsParity);
+            this.PnContent.Controls.Add(this.CbSerialPortSettingsStopBits);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_OutTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Temp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Showmode_Time);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_Valvepolarity_NO);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.PnContent.Controls.Add(this.Chb_RTC_SynchronizePCTime);
+            this.PnContent.Controls.Add(this.ChbManualOverCool);
+            this.PnContent.Controls.Add(this.LbActualMode);
+            this.PnContent.Controls.Add(this.LbActualTemp);
+            this.PnContent.Controls.Add(this.LbAddress);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbDate);
+            this.PnContent.Controls.Add(this.LbDay);
+            this.PnContent.Controls.Add(this.LbDOHeat);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.LbNewAddress);
+            this.PnContent.Controls.Add(this.LbOutsideTemp);
+            this.PnContent.Controls.Add(this.LbPIDCool);
+            this.PnContent.Controls.Add(this.LbPIDHeat);
+            this.PnContent.Controls.Add(this.LbSetpointCool);
+            this.PnContent.Controls.Add(this.LbSetpointHeat);
+            this.PnContent.Controls.Add(this.LbTempCorrection);
+            this.PnContent.Controls.Add(this.LbTime);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.pictureBox20);
+            this.PnContent.Controls.Add(this.pictureBox26);
+            this.PnContent.Controls.Add(this.pictureBox27);
+            this.PnContent.Controls.Add(this.pictureBox28);
+            this.PnContent.Controls.Add(this.pictureBox29);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.pictureBox30);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox5);
+            this.PnContent.Controls.Add(this.pictureBox6);
+            this.PnContent.Controls.Add(this.pictureBox7);
+            this.PnContent.Controls.Add(this.pictureBox8);
+            this.PnContent.Controls.Add(this.pictureBox9);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ChangeOverPeriod);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Pband);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Showtime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TbLongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensCorr);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempStep);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverCool_Value);
+            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat);
+            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverheat_Value);
+            this.PnContent.Controls.Add(this.Tb_RTC_Date);
+            this.PnContent.Controls.Add(this.Tb_RTC_Day);
+            this.PnContent.Controls.Add(this.Tb_RTC_Time);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.PnContent.Controls.Add(this.TbActMode);
+            this.PnContent.Controls.Add(this.TbActTemp);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbInitialization);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbOutsideTemp);
+            this.PnContent.Controls.Add(this.TbPIDCool);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbSetptCool);
+            this.PnContent.Controls.Add(this.TbSetptHeat);
+            this.PnContent.Controls.Add(this.TbSetTempCorr);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsSymbolState);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -2056,6 +1859,22 @@ namespace Caldelio
             this.statusStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsSymbolState.ResumeLayout(false);
+            this.GbControllerSettingsSymbolState.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2063,6 +1882,7 @@ namespace Caldelio
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.GroupBox GbDigitalOutputs;
         private System.Windows.Forms.GroupBox GbInitialization;
         private System.Windows.Forms.GroupBox GbRTC;
@@ -2071,6 +1891,11 @@ namespace Caldelio
         private System.Windows.Forms.GroupBox groupBox12;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsSymbolState;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -2129,25 +1954,7 @@ namespace Caldelio
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Party;
         private System.Windows.Forms.CheckBox Chb_PresenceMode_Allowed_Precomfort;
         private System.Windows.Forms.CheckBox Chb_RTC_SynchronizePCTime;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesCoolingNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDayTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesDepressTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesNightTemp;
-        private System.Windows.Forms.CheckBox ChbEditModesPresenceMode;
-        private System.Windows.Forms.CheckBox ChbEditModesTempCorrection;
-        private System.Windows.Forms.CheckBox ChbEditModesTime;
-        private System.Windows.Forms.CheckBox ChbEditModesTimeProgram;
         private System.Windows.Forms.CheckBox ChbManualOverCool;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesAuto;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesComfort;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesDay;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesDepression;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesEconomy;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesNight;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesParty;
-        private System.Windows.Forms.CheckBox ChbPresenceModeHotelAllowedModesPrecomfort;
         private System.Windows.Forms.ToolStripMenuItem createRegisterFileToolStripMenuItem;
         private System.Windows.Forms.Label LbActualMode;
         private System.Windows.Forms.Label LbActualTemp;
@@ -2197,14 +2004,6 @@ namespace Caldelio
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Night;
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Party;
         private System.Windows.Forms.RadioButton Rb_PresenceMode_SET_Precomfort;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeAuto;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeComfort;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeDay;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeDepression;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeEconomy;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeNight;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModeParty;
-        private System.Windows.Forms.RadioButton RbPresenceModeHotelSetModePrecomfort;
         private System.Windows.Forms.Timer ReadingTimer;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.IO.Ports.SerialPort serialPort1;
@@ -2240,7 +2039,6 @@ namespace Caldelio
         private System.Windows.Forms.TextBox TbAddress;
         private System.Windows.Forms.TextBox TbFirmwareHex;
         private System.Windows.Forms.TextBox TbInitialization;
-        private System.Windows.Forms.TextBox TbManualovercool;
         private System.Windows.Forms.TextBox TbModulHexa;
         private System.Windows.Forms.TextBox TbOutsideTemp;
         private System.Windows.Forms.TextBox TbPIDCool;

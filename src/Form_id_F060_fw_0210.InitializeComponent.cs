@@ -16,11 +16,20 @@ namespace Caldelio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.PnContent = new System.Windows.Forms.Panel();
             this.GbInitialization = new System.Windows.Forms.GroupBox();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
             this.groupBox12 = new System.Windows.Forms.GroupBox();
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTemperatureCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsPresenceModeType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsResetTempCorrection = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValveExercise = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsValvePolarity = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsControllerType = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsDIFunction = new System.Windows.Forms.GroupBox();
+            this.GbControllerSettingsTracingRegulation = new System.Windows.Forms.GroupBox();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -56,7 +65,6 @@ namespace Caldelio
             this.Cb_SerialPortSettings_StopBits = new System.Windows.Forms.ComboBox();
             this.CbBaudrate = new System.Windows.Forms.ComboBox();
             this.CbNewAddress = new System.Windows.Forms.ComboBox();
-            this.CbNewBaudrate = new System.Windows.Forms.ComboBox();
             this.CbSynchronizeDay = new System.Windows.Forms.ComboBox();
             this.Chb_ControllerSettings_RegulationType_ONOFF = new System.Windows.Forms.CheckBox();
             this.Chb_ControllerSettings_RegulationType_PI = new System.Windows.Forms.CheckBox();
@@ -191,6 +199,17 @@ namespace Caldelio
             this.statusStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControl2.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox13.SuspendLayout();
+            this.GbControllerSettingsTemperatureCorrection.SuspendLayout();
+            this.GbControllerSettingsPresenceModeType.SuspendLayout();
+            this.GbControllerSettingsResetTempCorrection.SuspendLayout();
+            this.GbControllerSettingsValveExercise.SuspendLayout();
+            this.GbControllerSettingsValvePolarity.SuspendLayout();
+            this.GbControllerSettingsControllerType.SuspendLayout();
+            this.GbControllerSettingsDIFunction.SuspendLayout();
+            this.GbControllerSettingsTracingRegulation.SuspendLayout();
+            this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -204,6 +223,7 @@ namespace Caldelio
             this.closeToolStripMenuItem,
             this.graphToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(840, 24);
             this.menuStrip1.TabIndex = 0;
@@ -441,19 +461,27 @@ namespace Caldelio
             // 
             // groupBox12
             // 
-            this.groupBox12.Location = new System.Drawing.Point(410, 162);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
+            this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
+            this.groupBox12.Location = new System.Drawing.Point(10, 1100);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 22);
-            this.groupBox12.TabIndex = 6;
-            this.groupBox12.Text = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.TabIndex = 146;
+            this.groupBox12.Text = "Hotel";
             // 
             // groupBox13
             // 
-            this.groupBox13.Location = new System.Drawing.Point(610, 162);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Day);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Night);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
+            this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
+            this.groupBox13.Location = new System.Drawing.Point(210, 1100);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 22);
-            this.groupBox13.TabIndex = 7;
-            this.groupBox13.Text = "groupBox13";
+            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.TabIndex = 147;
+            this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
@@ -545,6 +573,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Afterglow
             // 
+            this.Cb_Backlight_Afterglow.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Afterglow.Location = new System.Drawing.Point(410, 240);
             this.Cb_Backlight_Afterglow.Name = "Cb_Backlight_Afterglow";
             this.Cb_Backlight_Afterglow.Size = new System.Drawing.Size(190, 22);
@@ -553,6 +584,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Knob
             // 
+            this.Cb_Backlight_Knob.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_Knob.Location = new System.Drawing.Point(610, 240);
             this.Cb_Backlight_Knob.Name = "Cb_Backlight_Knob";
             this.Cb_Backlight_Knob.Size = new System.Drawing.Size(190, 22);
@@ -561,6 +595,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_LCD
             // 
+            this.Cb_Backlight_LCD.Items.AddRange(new object[] {
+            "Manual low",
+            "Manual high"});
             this.Cb_Backlight_LCD.Location = new System.Drawing.Point(10, 266);
             this.Cb_Backlight_LCD.Name = "Cb_Backlight_LCD";
             this.Cb_Backlight_LCD.Size = new System.Drawing.Size(190, 22);
@@ -569,6 +606,9 @@ namespace Caldelio
             // 
             // Cb_Backlight_Mode
             // 
+            this.Cb_Backlight_Mode.Items.AddRange(new object[] {
+            "Off",
+            "On"});
             this.Cb_Backlight_Mode.Location = new System.Drawing.Point(210, 266);
             this.Cb_Backlight_Mode.Name = "Cb_Backlight_Mode";
             this.Cb_Backlight_Mode.Size = new System.Drawing.Size(190, 22);
@@ -617,10 +657,20 @@ namespace Caldelio
             // 
             // CbBaudrate
             // 
+            this.CbBaudrate.Items.AddRange(new object[] {
+            "1200",
+            "2400",
+            "4800",
+            "9600",
+            "19200",
+            "38400",
+            "57600",
+            "115200"});
             this.CbBaudrate.Location = new System.Drawing.Point(610, 292);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 27;
+            this.CbBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbNewBaudrate_SelectedIndexChanged);
             // 
             // CbNewAddress
             // 
@@ -628,14 +678,6 @@ namespace Caldelio
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 28;
-            // 
-            // CbNewBaudrate
-            // 
-            this.CbNewBaudrate.Location = new System.Drawing.Point(210, 318);
-            this.CbNewBaudrate.Name = "CbNewBaudrate";
-            this.CbNewBaudrate.Size = new System.Drawing.Size(190, 22);
-            this.CbNewBaudrate.TabIndex = 29;
-            this.CbNewBaudrate.SelectedIndexChanged += new System.EventHandler(this.CbNewBaudrate_SelectedIndexChanged);
             // 
             // CbSynchronizeDay
             // 
@@ -1032,180 +1074,180 @@ namespace Caldelio
             // 
             // Rb_ControllerSettings_ControllerType_FloorController
             // 
-            this.Rb_ControllerSettings_ControllerType_FloorController.Location = new System.Drawing.Point(410, 630);
+            this.Rb_ControllerSettings_ControllerType_FloorController.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ControllerType_FloorController.Name = "Rb_ControllerSettings_ControllerType_FloorController";
-            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ControllerType_FloorController.TabIndex = 78;
+            this.Rb_ControllerSettings_ControllerType_FloorController.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_FloorController.TabIndex = 0;
             this.Rb_ControllerSettings_ControllerType_FloorController.Text = "Rb_ControllerSettings_ControllerType_FloorController";
             this.Rb_ControllerSettings_ControllerType_FloorController.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_FloorController_CheckedChanged);
             // 
             // Rb_ControllerSettings_ControllerType_IRCAverageTemp
             // 
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Location = new System.Drawing.Point(610, 630);
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Name = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.TabIndex = 79;
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.TabIndex = 1;
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.Text = "Rb_ControllerSettings_ControllerType_IRCAverageTemp";
             this.Rb_ControllerSettings_ControllerType_IRCAverageTemp.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp_CheckedChanged);
             // 
             // Rb_ControllerSettings_ControllerType_IRCExternalTemp
             // 
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Location = new System.Drawing.Point(10, 656);
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Location = new System.Drawing.Point(6, 67);
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Name = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.TabIndex = 80;
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.TabIndex = 2;
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.Text = "Rb_ControllerSettings_ControllerType_IRCExternalTemp";
             this.Rb_ControllerSettings_ControllerType_IRCExternalTemp.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp_CheckedChanged);
             // 
             // Rb_ControllerSettings_DIFunction_Window
             // 
-            this.Rb_ControllerSettings_DIFunction_Window.Location = new System.Drawing.Point(210, 656);
+            this.Rb_ControllerSettings_DIFunction_Window.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DIFunction_Window.Name = "Rb_ControllerSettings_DIFunction_Window";
-            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_DIFunction_Window.TabIndex = 81;
+            this.Rb_ControllerSettings_DIFunction_Window.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DIFunction_Window.TabIndex = 0;
             this.Rb_ControllerSettings_DIFunction_Window.Text = "Rb_ControllerSettings_DIFunction_Window";
             this.Rb_ControllerSettings_DIFunction_Window.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DIFunction_Window_CheckedChanged);
             // 
             // Rb_ControllerSettings_PresenceMode_Hotel
             // 
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(410, 656);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 82;
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
             // 
             // Rb_ControllerSettings_ResetTempCorrection_Enable
             // 
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(610, 656);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 83;
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
             // 
             // Rb_ControllerSettings_TempCorr_Absolute
             // 
-            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(10, 682);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 84;
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
             // 
             // Rb_ControllerSettings_TracingRegulation_ON
             // 
-            this.Rb_ControllerSettings_TracingRegulation_ON.Location = new System.Drawing.Point(210, 682);
+            this.Rb_ControllerSettings_TracingRegulation_ON.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TracingRegulation_ON.Name = "Rb_ControllerSettings_TracingRegulation_ON";
-            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_TracingRegulation_ON.TabIndex = 85;
+            this.Rb_ControllerSettings_TracingRegulation_ON.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TracingRegulation_ON.TabIndex = 0;
             this.Rb_ControllerSettings_TracingRegulation_ON.Text = "Rb_ControllerSettings_TracingRegulation_ON";
             this.Rb_ControllerSettings_TracingRegulation_ON.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TracingRegulation_ON_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValveExercise_On
             // 
-            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(410, 682);
+            this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 86;
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
             // 
             // Rb_ControllerSettings_ValvePolarity_NO
             // 
-            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(610, 682);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(190, 22);
-            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 87;
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Auto
             // 
-            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(10, 708);
+            this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Auto.TabIndex = 88;
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Comfort
             // 
-            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(210, 708);
+            this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Comfort.TabIndex = 89;
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Day
             // 
-            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(410, 708);
+            this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Day.TabIndex = 90;
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.TabIndex = 0;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Depression
             // 
-            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(610, 708);
+            this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Depression.TabIndex = 91;
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Economy
             // 
-            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(10, 734);
+            this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Economy.TabIndex = 92;
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Night
             // 
-            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(210, 734);
+            this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Night.TabIndex = 93;
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.TabIndex = 1;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Party
             // 
-            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(410, 734);
+            this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Party.TabIndex = 94;
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.TabIndex = 4;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
             // 
             // Rb_PresenceMode_SET_Precomfort
             // 
-            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(610, 734);
+            this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(190, 22);
-            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 95;
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // RbPmResidential
             // 
-            this.RbPmResidential.Location = new System.Drawing.Point(10, 760);
+            this.RbPmResidential.Location = new System.Drawing.Point(6, 43);
             this.RbPmResidential.Name = "RbPmResidential";
-            this.RbPmResidential.Size = new System.Drawing.Size(190, 22);
-            this.RbPmResidential.TabIndex = 96;
+            this.RbPmResidential.Size = new System.Drawing.Size(178, 22);
+            this.RbPmResidential.TabIndex = 1;
             this.RbPmResidential.Text = "RbPmResidential";
             // 
             // RbTcRelative
             // 
-            this.RbTcRelative.Location = new System.Drawing.Point(210, 760);
+            this.RbTcRelative.Location = new System.Drawing.Point(6, 43);
             this.RbTcRelative.Name = "RbTcRelative";
-            this.RbTcRelative.Size = new System.Drawing.Size(190, 22);
-            this.RbTcRelative.TabIndex = 97;
+            this.RbTcRelative.Size = new System.Drawing.Size(178, 22);
+            this.RbTcRelative.TabIndex = 1;
             this.RbTcRelative.Text = "RbTcRelative";
             // 
             // Tb_Backlight_KNOBAfterglow
@@ -1639,156 +1681,235 @@ namespace Caldelio
             // toolTip1
             // 
             // 
+            // GbControllerSettingsTemperatureCorrection
+            // 
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
+            this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.RbTcRelative);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 1100);
+            this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.TabIndex = 148;
+            this.GbControllerSettingsTemperatureCorrection.TabStop = false;
+            this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
+            // 
+            // GbControllerSettingsPresenceModeType
+            // 
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
+            this.GbControllerSettingsPresenceModeType.Controls.Add(this.RbPmResidential);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 1100);
+            this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.TabIndex = 149;
+            this.GbControllerSettingsPresenceModeType.TabStop = false;
+            this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
+            // 
+            // GbControllerSettingsResetTempCorrection
+            // 
+            this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(10, 1250);
+            this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsResetTempCorrection.TabIndex = 150;
+            this.GbControllerSettingsResetTempCorrection.TabStop = false;
+            this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
+            // 
+            // GbControllerSettingsValveExercise
+            // 
+            this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(210, 1250);
+            this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsValveExercise.TabIndex = 151;
+            this.GbControllerSettingsValveExercise.TabStop = false;
+            this.GbControllerSettingsValveExercise.Text = "Valve exercise";
+            // 
+            // GbControllerSettingsValvePolarity
+            // 
+            this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(410, 1250);
+            this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsValvePolarity.TabIndex = 152;
+            this.GbControllerSettingsValvePolarity.TabStop = false;
+            this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
+            // 
+            // GbControllerSettingsControllerType
+            // 
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_FloorController);
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp);
+            this.GbControllerSettingsControllerType.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp);
+            this.GbControllerSettingsControllerType.Location = new System.Drawing.Point(610, 1250);
+            this.GbControllerSettingsControllerType.Name = "GbControllerSettingsControllerType";
+            this.GbControllerSettingsControllerType.Size = new System.Drawing.Size(190, 96);
+            this.GbControllerSettingsControllerType.TabIndex = 153;
+            this.GbControllerSettingsControllerType.TabStop = false;
+            this.GbControllerSettingsControllerType.Text = "Controller type";
+            // 
+            // GbControllerSettingsDIFunction
+            // 
+            this.GbControllerSettingsDIFunction.Controls.Add(this.Rb_ControllerSettings_DIFunction_Window);
+            this.GbControllerSettingsDIFunction.Location = new System.Drawing.Point(10, 1352);
+            this.GbControllerSettingsDIFunction.Name = "GbControllerSettingsDIFunction";
+            this.GbControllerSettingsDIFunction.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsDIFunction.TabIndex = 154;
+            this.GbControllerSettingsDIFunction.TabStop = false;
+            this.GbControllerSettingsDIFunction.Text = "DI function";
+            // 
+            // GbControllerSettingsTracingRegulation
+            // 
+            this.GbControllerSettingsTracingRegulation.Controls.Add(this.Rb_ControllerSettings_TracingRegulation_ON);
+            this.GbControllerSettingsTracingRegulation.Location = new System.Drawing.Point(210, 1352);
+            this.GbControllerSettingsTracingRegulation.Name = "GbControllerSettingsTracingRegulation";
+            this.GbControllerSettingsTracingRegulation.Size = new System.Drawing.Size(190, 48);
+            this.GbControllerSettingsTracingRegulation.TabIndex = 155;
+            this.GbControllerSettingsTracingRegulation.TabStop = false;
+            this.GbControllerSettingsTracingRegulation.Text = "Tracing regulation";
+            // 
+            // PnContent
+            // 
+            this.PnContent.AutoScroll = true;
+            this.PnContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PnContent.Name = "PnContent";
+            this.PnContent.TabIndex = 0;
+            // 
             // Form_id_F060_fw_0210
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
-            this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl2);
-            this.Controls.Add(this.GbInitialization);
-            this.Controls.Add(this.groupBox10);
-            this.Controls.Add(this.groupBox12);
-            this.Controls.Add(this.groupBox13);
-            this.Controls.Add(this.groupBox9);
-            this.Controls.Add(this.btdi1);
-            this.Controls.Add(this.BtInitialization);
-            this.Controls.Add(this.btoutcool);
-            this.Controls.Add(this.btoutfan1);
-            this.Controls.Add(this.btoutfan2);
-            this.Controls.Add(this.btoutfan3);
-            this.Controls.Add(this.btoutheat);
-            this.Controls.Add(this.BtSynchronize);
-            this.Controls.Add(this.BtWriteAllToEeprom);
-            this.Controls.Add(this.Cb_Backlight_Afterglow);
-            this.Controls.Add(this.Cb_Backlight_Knob);
-            this.Controls.Add(this.Cb_Backlight_LCD);
-            this.Controls.Add(this.Cb_Backlight_Mode);
-            this.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.Controls.Add(this.CbBaudrate);
-            this.Controls.Add(this.CbNewAddress);
-            this.Controls.Add(this.CbNewBaudrate);
-            this.Controls.Add(this.CbSynchronizeDay);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
-            this.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
-            this.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.Controls.Add(this.Chb_EditModes_Time);
-            this.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.Controls.Add(this.ChbPt1000);
-            this.Controls.Add(this.ChbSynchronizePCTime);
-            this.Controls.Add(this.LbBaudrate);
-            this.Controls.Add(this.LbFirmware);
-            this.Controls.Add(this.LbModul);
-            this.Controls.Add(this.PbMaxSize);
-            this.Controls.Add(this.PbMinSize);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
-            this.Controls.Add(this.pictureBox20);
-            this.Controls.Add(this.pictureBox26);
-            this.Controls.Add(this.pictureBox27);
-            this.Controls.Add(this.pictureBox28);
-            this.Controls.Add(this.pictureBox29);
-            this.Controls.Add(this.pictureBox3);
-            this.Controls.Add(this.pictureBox30);
-            this.Controls.Add(this.pictureBox4);
-            this.Controls.Add(this.pictureBox5);
-            this.Controls.Add(this.pictureBox6);
-            this.Controls.Add(this.pictureBox7);
-            this.Controls.Add(this.pictureBox8);
-            this.Controls.Add(this.pictureBox9);
-            this.Controls.Add(this.PictureEepromWrite);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_FloorController);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCAverageTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_ControllerType_IRCExternalTemp);
-            this.Controls.Add(this.Rb_ControllerSettings_DIFunction_Window);
-            this.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
-            this.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
-            this.Controls.Add(this.Rb_ControllerSettings_TracingRegulation_ON);
-            this.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Auto);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Day);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Depression);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Night);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
-            this.Controls.Add(this.RbPmResidential);
-            this.Controls.Add(this.RbTcRelative);
-            this.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
-            this.Controls.Add(this.Tb_Backlight_LCDAfterglow);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
-            this.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
-            this.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
-            this.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
-            this.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
-            this.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.Controls.Add(this.Tb_Temperature_SetTempCorrection);
-            this.Controls.Add(this.TbActRH);
-            this.Controls.Add(this.TbAddress);
-            this.Controls.Add(this.TbDate);
-            this.Controls.Add(this.TbDay);
-            this.Controls.Add(this.TbFirmwareHex);
-            this.Controls.Add(this.TbInitialization);
-            this.Controls.Add(this.TbModulHexa);
-            this.Controls.Add(this.TbPIDHeat);
-            this.Controls.Add(this.TbRHCorr);
-            this.Controls.Add(this.TbSynchronizeDaynumber);
-            this.Controls.Add(this.TbSynchronizeHour);
-            this.Controls.Add(this.TbSynchronizeMinute);
-            this.Controls.Add(this.TbSynchronizeMonth);
-            this.Controls.Add(this.TbSynchronizeSeconds);
-            this.Controls.Add(this.TbSynchronizeYear);
-            this.Controls.Add(this.TbTime);
-            this.Controls.Add(this.textBox19);
-            this.Controls.Add(this.textBox23);
-            this.Controls.Add(this.textBox24);
-            this.Controls.Add(this.textBox36);
-            this.Controls.Add(this.textBox42);
+            this.PnContent.Controls.Add(this.tabControl1);
+            this.PnContent.Controls.Add(this.tabControl2);
+            this.PnContent.Controls.Add(this.GbInitialization);
+            this.PnContent.Controls.Add(this.groupBox10);
+            this.PnContent.Controls.Add(this.groupBox12);
+            this.PnContent.Controls.Add(this.groupBox13);
+            this.PnContent.Controls.Add(this.groupBox9);
+            this.PnContent.Controls.Add(this.btdi1);
+            this.PnContent.Controls.Add(this.BtInitialization);
+            this.PnContent.Controls.Add(this.btoutcool);
+            this.PnContent.Controls.Add(this.btoutfan1);
+            this.PnContent.Controls.Add(this.btoutfan2);
+            this.PnContent.Controls.Add(this.btoutfan3);
+            this.PnContent.Controls.Add(this.btoutheat);
+            this.PnContent.Controls.Add(this.BtSynchronize);
+            this.PnContent.Controls.Add(this.BtWriteAllToEeprom);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Afterglow);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Knob);
+            this.PnContent.Controls.Add(this.Cb_Backlight_LCD);
+            this.PnContent.Controls.Add(this.Cb_Backlight_Mode);
+            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
+            this.PnContent.Controls.Add(this.CbBaudrate);
+            this.PnContent.Controls.Add(this.CbNewAddress);
+            this.PnContent.Controls.Add(this.CbSynchronizeDay);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_ONOFF);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_RegulationType_PI);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_RegulationTemp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Tempcorr);
+            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
+            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.PnContent.Controls.Add(this.ChbPt1000);
+            this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
+            this.PnContent.Controls.Add(this.LbBaudrate);
+            this.PnContent.Controls.Add(this.LbFirmware);
+            this.PnContent.Controls.Add(this.LbModul);
+            this.PnContent.Controls.Add(this.PbMaxSize);
+            this.PnContent.Controls.Add(this.PbMinSize);
+            this.PnContent.Controls.Add(this.pictureBox1);
+            this.PnContent.Controls.Add(this.pictureBox2);
+            this.PnContent.Controls.Add(this.pictureBox20);
+            this.PnContent.Controls.Add(this.pictureBox26);
+            this.PnContent.Controls.Add(this.pictureBox27);
+            this.PnContent.Controls.Add(this.pictureBox28);
+            this.PnContent.Controls.Add(this.pictureBox29);
+            this.PnContent.Controls.Add(this.pictureBox3);
+            this.PnContent.Controls.Add(this.pictureBox30);
+            this.PnContent.Controls.Add(this.pictureBox4);
+            this.PnContent.Controls.Add(this.pictureBox5);
+            this.PnContent.Controls.Add(this.pictureBox6);
+            this.PnContent.Controls.Add(this.pictureBox7);
+            this.PnContent.Controls.Add(this.pictureBox8);
+            this.PnContent.Controls.Add(this.pictureBox9);
+            this.PnContent.Controls.Add(this.PictureEepromWrite);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBAfterglow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityHight);
+            this.PnContent.Controls.Add(this.Tb_Backlight_KNOBIntensityLow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDAfterglow);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityHight);
+            this.PnContent.Controls.Add(this.Tb_Backlight_LCDIntensityLow);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_OutTempSensorCorr);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.PnContent.Controls.Add(this.Tb_Outputs_ManualOverHeat_Value);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxExternalTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxTracingExternalTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.PnContent.Controls.Add(this.TbActRH);
+            this.PnContent.Controls.Add(this.TbAddress);
+            this.PnContent.Controls.Add(this.TbDate);
+            this.PnContent.Controls.Add(this.TbDay);
+            this.PnContent.Controls.Add(this.TbFirmwareHex);
+            this.PnContent.Controls.Add(this.TbInitialization);
+            this.PnContent.Controls.Add(this.TbModulHexa);
+            this.PnContent.Controls.Add(this.TbPIDHeat);
+            this.PnContent.Controls.Add(this.TbRHCorr);
+            this.PnContent.Controls.Add(this.TbSynchronizeDaynumber);
+            this.PnContent.Controls.Add(this.TbSynchronizeHour);
+            this.PnContent.Controls.Add(this.TbSynchronizeMinute);
+            this.PnContent.Controls.Add(this.TbSynchronizeMonth);
+            this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
+            this.PnContent.Controls.Add(this.TbSynchronizeYear);
+            this.PnContent.Controls.Add(this.TbTime);
+            this.PnContent.Controls.Add(this.textBox19);
+            this.PnContent.Controls.Add(this.textBox23);
+            this.PnContent.Controls.Add(this.textBox24);
+            this.PnContent.Controls.Add(this.textBox36);
+            this.PnContent.Controls.Add(this.textBox42);
+            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.PnContent.Controls.Add(this.GbControllerSettingsControllerType);
+            this.PnContent.Controls.Add(this.GbControllerSettingsDIFunction);
+            this.PnContent.Controls.Add(this.GbControllerSettingsTracingRegulation);
+            this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
@@ -1802,6 +1923,28 @@ namespace Caldelio
             this.statusStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabControl2.ResumeLayout(false);
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox13.ResumeLayout(false);
+            this.groupBox13.PerformLayout();
+            this.GbControllerSettingsTemperatureCorrection.ResumeLayout(false);
+            this.GbControllerSettingsTemperatureCorrection.PerformLayout();
+            this.GbControllerSettingsPresenceModeType.ResumeLayout(false);
+            this.GbControllerSettingsPresenceModeType.PerformLayout();
+            this.GbControllerSettingsResetTempCorrection.ResumeLayout(false);
+            this.GbControllerSettingsResetTempCorrection.PerformLayout();
+            this.GbControllerSettingsValveExercise.ResumeLayout(false);
+            this.GbControllerSettingsValveExercise.PerformLayout();
+            this.GbControllerSettingsValvePolarity.ResumeLayout(false);
+            this.GbControllerSettingsValvePolarity.PerformLayout();
+            this.GbControllerSettingsControllerType.ResumeLayout(false);
+            this.GbControllerSettingsControllerType.PerformLayout();
+            this.GbControllerSettingsDIFunction.ResumeLayout(false);
+            this.GbControllerSettingsDIFunction.PerformLayout();
+            this.GbControllerSettingsTracingRegulation.ResumeLayout(false);
+            this.GbControllerSettingsTracingRegulation.PerformLayout();
+            this.PnContent.ResumeLayout(false);
+            this.PnContent.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1809,11 +1952,20 @@ namespace Caldelio
 
         #endregion
 
+        private System.Windows.Forms.Panel PnContent;
         private System.Windows.Forms.GroupBox GbInitialization;
         private System.Windows.Forms.GroupBox groupBox10;
         private System.Windows.Forms.GroupBox groupBox12;
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.GroupBox groupBox9;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTemperatureCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsPresenceModeType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsResetTempCorrection;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValveExercise;
+        private System.Windows.Forms.GroupBox GbControllerSettingsValvePolarity;
+        private System.Windows.Forms.GroupBox GbControllerSettingsControllerType;
+        private System.Windows.Forms.GroupBox GbControllerSettingsDIFunction;
+        private System.Windows.Forms.GroupBox GbControllerSettingsTracingRegulation;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -1849,7 +2001,6 @@ namespace Caldelio
         private System.Windows.Forms.ComboBox Cb_SerialPortSettings_StopBits;
         private System.Windows.Forms.ComboBox CbBaudrate;
         private System.Windows.Forms.ComboBox CbNewAddress;
-        private System.Windows.Forms.ComboBox CbNewBaudrate;
         private System.Windows.Forms.ComboBox CbSynchronizeDay;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_ONOFF;
         private System.Windows.Forms.CheckBox Chb_ControllerSettings_RegulationType_PI;

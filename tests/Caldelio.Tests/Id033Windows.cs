@@ -70,10 +70,18 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0334_fw_0107_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0334:006B", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:0334:006B", "5:21=2150", "5:25=0x0003"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<ComboBox>("CbBaudrate").Text = "19200";
+                Assert.True(w.Device.Logged("write 3..3 = 0x0E00"));
+                // Register 25 shows residential presence and absolute correction side by side;
+                // choosing hotel writes bit 0 alone and leaves the correction checked.
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+                Assert.True(w.Get<RadioButton>("RbPmResidential").Checked && absolute.Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+                Assert.True(w.Device.Logged("write 25..25 = 0x0002") && absolute.Checked);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
@@ -104,12 +112,19 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_0352_fw_0100_ShowsClockAndWritesProportionalBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:0352:0100", "5:49=0x5937", "5:50=0x0012"))
+            using (ModuleWindow w = new ModuleWindow("5:0352:0100", "5:49=0x5937", "5:50=0x0012", "5:25=0x0303"))
             {
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.Contains("Old version of firmware"));
                 Assert.NotEqual(Color.Red, w.Get<Control>("TbModulHexa").BackColor);
                 w.Read();
                 Assert.Equal("12:59:37", w.Get<TextBox>("Tb_RTC_Time").Text);
+                // The controller settings page (index 2) shows residential presence and absolute
+                // correction side by side; choosing hotel clears bit 0 and leaves the correction.
+                w.Get<TabControl>("tabControl1").SelectedIndex = 2;
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_TempCorr_Absolute");
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Residential").Checked && absolute.Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+                Assert.True(w.Device.Logged("write 25..25 = 0x0302") && absolute.Checked);
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));

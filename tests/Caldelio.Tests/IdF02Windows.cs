@@ -83,6 +83,14 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                // The shown address box takes the new address; choosing "Log(1)" for the DI1 latch
+                // writes registers 30 and 37 and leaves 31 as it was.
+                w.Get<ComboBox>("CbNewAddress").Text = "7";
+                w.Raise("CbNewAddress", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 3..3 = 0x0007"));
+                w.Get<ComboBox>("Cb_Digital_LatchStateDI1Enabled").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 30..30 = 0x0001") && w.Device.Logged("write 37..37 = 0x0001"));
+                Assert.False(w.Device.Logged("write 31..31"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -108,6 +116,9 @@ namespace Caldelio.Tests
                 TextBox corr = w.Get<TextBox>("Tb_ControllerSettings_TempSensorCorr");
                 Assert.Same(tabs.SelectedTab, corr.Parent);
                 Assert.Equal("1.50", corr.Text);
+                w.Get<ComboBox>("Cb_Digital_LatchStateDI1Enabled").SelectedIndex = 1;
+                Assert.True(w.Device.Logged("write 30..30 = 0x0001") && w.Device.Logged("write 37..37 = 0x0001"));
+                Assert.False(w.Device.Logged("write 31..31"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -157,10 +168,18 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F060_fw_0210_ShowsTemperatureAndWritesTemperatureStep()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F060:00D2", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F060:00D2", "5:21=2150", "5:25=0x0003"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("textBox23").Text);
+                w.Get<ComboBox>("CbBaudrate").Text = "9600";
+                Assert.True(w.Device.Logged("write 3..3 = 0x0D00"));
+                // Register 25 shows residential presence and absolute correction side by side;
+                // choosing hotel writes bit 0 alone and leaves the correction checked.
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+                Assert.True(w.Get<RadioButton>("RbPmResidential").Checked && absolute.Checked);
+                w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+                Assert.True(w.Device.Logged("write 25..25 = 0x0002") && absolute.Checked);
                 w.Get<TextBox>("Tb_ControllerSettings_TemperatureStep").Text = "0.5";
                 w.Raise("Tb_ControllerSettings_TemperatureStep", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 38..38 = 0x0032"));
@@ -173,10 +192,11 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F020_fw_0112_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F020:0070", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F020:0070", "5:21=2150", "5:25=0x0003"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                SettingsShowPresenceAndCorrection(w);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -189,10 +209,11 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F020_fw_0113_ShowsTemperatureAndWritesPBand()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F020:0071", "5:21=2150"))
+            using (ModuleWindow w = new ModuleWindow("5:F020:0071", "5:21=2150", "5:25=0x0003"))
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                SettingsShowPresenceAndCorrection(w);
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -218,6 +239,19 @@ namespace Caldelio.Tests
             }
         }
 
+        /// <summary>
+        /// The settings page (index 7) shows residential presence and absolute correction of
+        /// register 25 side by side; choosing hotel writes bit 0 alone and leaves the correction.
+        /// </summary>
+        private static void SettingsShowPresenceAndCorrection(ModuleWindow w)
+        {
+            w.Get<TabControl>("tabControl1").SelectedIndex = 7;
+            RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+            Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Residential").Checked && absolute.Checked);
+            w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Hotel").Checked = true;
+            Assert.True(w.Device.Logged("write 25..25 = 0x0002") && absolute.Checked);
+        }
+
         [Fact]
         public void Form_id_F04F_fw_0106_ShowsTemperatureAndWritesPBand()
         {
@@ -225,6 +259,9 @@ namespace Caldelio.Tests
             {
                 w.Read();
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
+                // The shown convector radio writes bit 6 of register 28.
+                w.Get<RadioButton>("Rb_ControllerSettings_Convector_Enable").Checked = true;
+                Assert.True(w.Device.Logged("write 28..28 = 0x0040"));
                 w.Get<TextBox>("Tb_ControllerSettings_PBand").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_PBand", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -303,6 +340,9 @@ namespace Caldelio.Tests
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
                 Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
+                w.Get<TextBox>("Tb_Outputs_ManualOverCool_Value").Text = "50";
+                w.Raise("Tb_Outputs_ManualOverCool_Value", "KeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(w.Device.Logged("write 10..10 = 0x3200"));
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));
@@ -321,6 +361,10 @@ namespace Caldelio.Tests
                 Assert.Equal("21.50°C", w.Get<TextBox>("TbActTemp").Text);
                 Assert.DoesNotContain(w.Boxes.Texts, t => t.StartsWith("Old version of firmware!"));
                 Assert.NotEqual(System.Drawing.Color.Red, w.Get<TextBox>("TbModulHexa").BackColor);
+                w.Get<CheckBox>("Chb_EditModes_DayTemp").Checked = true;
+                Assert.True(w.Device.Logged("write 44..44 = 0x0002"));
+                w.Get<RadioButton>("Rb_PresenceMode_SET_Comfort").Checked = true;
+                Assert.True(w.Device.Logged("write 22..22 = 0x8001"));
                 w.Get<TextBox>("Tb_ControllerSettings_Pband").Text = "12.5";
                 w.Raise("Tb_ControllerSettings_Pband", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.True(w.Device.Logged("write 26..26 = 0x007D"));

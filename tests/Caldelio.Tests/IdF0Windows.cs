@@ -195,10 +195,16 @@ namespace Caldelio.Tests
         [Fact]
         public void Form_id_F012_fw_0113_ShowsInputAndWritesShowMode()
         {
-            using (ModuleWindow w = new ModuleWindow("5:F012:0113", "5:7=0x0100"))
+            using (ModuleWindow w = new ModuleWindow("5:F012:0113", "5:7=0x0100", "5:25=0x0003"))
             {
                 w.Read();
                 Assert.Equal(Color.LightGreen, w.Get<Button>("btdi1").BackColor);
+                // Choosing the settings states page (index 7) loads register 25 onto it.
+                TabControl tabs = w.Get<TabControl>("tabControl1");
+                tabs.SelectedIndex = 7;
+                RadioButton absolute = w.Get<RadioButton>("Rb_ControllerSettings_TempCorr_Absolute");
+                Assert.Same(tabs.SelectedTab, absolute.Parent.Parent);
+                Assert.True(w.Get<RadioButton>("Rb_ControllerSettings_PresenceMode_Residential").Checked && absolute.Checked);
                 CheckBox tempcorr = w.Get<CheckBox>("Chb_ControllerSettings_ShowMode_TempCorr");
                 tempcorr.Checked = !tempcorr.Checked;
                 Assert.True(Logged(w, tempcorr.Checked ? "write 40..40 = 0x0008" : "write 40..40 = 0x0000"));
