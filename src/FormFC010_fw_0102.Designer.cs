@@ -2584,6 +2584,7 @@ namespace Caldelio
             this.Text = "FormFC010_fw_0102";
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
             this.Load += new System.EventHandler(this.FormFC010_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();

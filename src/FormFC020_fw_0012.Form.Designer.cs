@@ -1902,6 +1902,7 @@ namespace Caldelio
             this.Text = "FormFC020_fw_0012";
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC020_KeyDown);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();

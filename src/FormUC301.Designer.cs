@@ -2477,6 +2477,7 @@ namespace Caldelio
             this.Text = "FormUC301";
             this.Activated += new System.EventHandler(this.FormUC230_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUC230_FormClosing);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUC230_KeyDown);
             this.Load += new System.EventHandler(this.FormUC230_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox15)).EndInit();

@@ -3805,6 +3805,7 @@ namespace Caldelio
             this.Load += new System.EventHandler(this.FormUI09x_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI09x_FormClosed);
             this.Activated += new System.EventHandler(this.FormUI09x_Activated);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI09x_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -282,6 +282,7 @@ namespace Caldelio
             this.Controls.Add(this.BtCloseInitialization);
             this.Name = "FormUI450";
             this.Text = "FormUI450";
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI450_KeyDown);
             this.Load += new System.EventHandler(this.FormUI450_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI450_FormClosed);

@@ -4160,6 +4160,7 @@ namespace Caldelio
             this.Load += new System.EventHandler(this.FormUI_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI_FormClosed);
             this.Activated += new System.EventHandler(this.FormUI_Activated);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -3863,6 +3863,7 @@ namespace Caldelio
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormUIxxxBL_fw_0212";
             this.Text = "FormUIxxxBL_fw_0212";
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUI09x_KeyDown);
             this.Load += new System.EventHandler(this.FormUI_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormUI_FormClosed);

@@ -987,6 +987,7 @@ namespace Caldelio
             this.Text = "Form_id_0034_fw_0101";
             this.Load += new System.EventHandler(this.Form300_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form300_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form300_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();

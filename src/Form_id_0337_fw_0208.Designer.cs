@@ -1567,6 +1567,7 @@ namespace Caldelio
             this.Text = "Form_id_0337_fw_0208";
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUC300_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
             this.menuStrip1.ResumeLayout(false);

@@ -2828,6 +2828,7 @@ namespace Caldelio
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox29)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox28)).EndInit();

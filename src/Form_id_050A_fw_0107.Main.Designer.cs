@@ -3335,6 +3335,7 @@ namespace Caldelio
             this.Text = "Form_id_050A_fw_0107";
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.PbMaxSize)).EndInit();

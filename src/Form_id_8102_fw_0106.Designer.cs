@@ -938,6 +938,7 @@ namespace Caldelio
             this.Name = "Form_id_8102_fw_0106";
             this.Text = "Form_id_8102_fw_0106";
             this.Load += new System.EventHandler(this.FormMiniMulti_Load);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMiniMulti_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormMiniMulti_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.PbMinSize)).EndInit();

@@ -2761,6 +2761,7 @@ namespace Caldelio
             this.Text = "Form_id_F020_fw_0113";
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

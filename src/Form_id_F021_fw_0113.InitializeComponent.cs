@@ -3100,6 +3100,7 @@ namespace Caldelio
             this.Text = "Form_id_F021_fw_0113";
             this.Load += new System.EventHandler(this.FormFC010_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFC010_FormClosed);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFC010_KeyDown);
             this.Activated += new System.EventHandler(this.FormFC010_Activated);
             this.menuStrip1.ResumeLayout(false);

@@ -1895,6 +1895,7 @@ namespace Caldelio
             this.Text = "Form_id_F03B_fw_0201";
             this.Load += new System.EventHandler(this.FormUC230_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUC230_FormClosing);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUC230_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

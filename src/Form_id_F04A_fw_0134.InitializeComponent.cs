@@ -1809,6 +1809,7 @@ namespace Caldelio
             this.Text = "Form_id_F04A_fw_0134";
             this.Load += new System.EventHandler(this.FormUC230_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormUC230_FormClosing);
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUC230_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
