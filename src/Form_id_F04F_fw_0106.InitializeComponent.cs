@@ -292,6 +292,21 @@ namespace Caldelio
             this.GbControllerSettingsFancoilType.SuspendLayout();
             this.GbFanModeSet.SuspendLayout();
             this.GbControllerSettingsConvector.SuspendLayout();
+            this.tabPage1_1.SuspendLayout();
+            this.tabPage1_2.SuspendLayout();
+            this.tabPage1_3.SuspendLayout();
+            this.tabPage1_4.SuspendLayout();
+            this.tabPage1_5.SuspendLayout();
+            this.tabPage1_6.SuspendLayout();
+            this.tabPage1_7.SuspendLayout();
+            this.tabPage1_8.SuspendLayout();
+            this.tabPage1_9.SuspendLayout();
+            this.tabPage2_1.SuspendLayout();
+            this.tabPage2_2.SuspendLayout();
+            this.tabPage3_1.SuspendLayout();
+            this.tabPage3_2.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.groupBox10.SuspendLayout();
             this.PnContent.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -378,152 +393,292 @@ namespace Caldelio
             this.tabControl1.Location = new System.Drawing.Point(10, 30);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(820, 60);
+            this.tabControl1.Size = new System.Drawing.Size(584, 396);
             this.tabControl1.TabIndex = 2;
             this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1_1
             // 
+            this.tabPage1_1.Controls.Add(this.tabControl2);
             this.tabPage1_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_1.Name = "tabPage1_1";
-            this.tabPage1_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_1.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_1.TabIndex = 0;
-            this.tabPage1_1.Text = "tabPage1_1";
+            this.tabPage1_1.Text = "Presence mode";
             this.tabPage1_1.UseVisualStyleBackColor = true;
             // 
             // tabPage1_2
             // 
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TempCorrection);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_NightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_DepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_Time);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_TimeProgram);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_PresenceMode);
+            this.tabPage1_2.Controls.Add(this.Chb_EditModes_FanMode);
             this.tabPage1_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_2.Name = "tabPage1_2";
-            this.tabPage1_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_2.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_2.TabIndex = 1;
-            this.tabPage1_2.Text = "tabPage1_2";
+            this.tabPage1_2.Text = "Edit modes";
             this.tabPage1_2.UseVisualStyleBackColor = true;
             // 
             // tabPage1_3
             // 
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsPresenceModeType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsRegulationType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsResetTempCorrection);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValveExercise);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsValvePolarity);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsAutoResetFan);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsSlave);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsFancoilType);
+            this.tabPage1_3.Controls.Add(this.GbControllerSettingsConvector);
+            this.tabPage1_3.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
+            this.tabPage1_3.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
             this.tabPage1_3.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_3.Name = "tabPage1_3";
-            this.tabPage1_3.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_3.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_3.TabIndex = 2;
-            this.tabPage1_3.Text = "tabPage1_3";
+            this.tabPage1_3.Text = "Settings States";
             this.tabPage1_3.UseVisualStyleBackColor = true;
             // 
             // tabPage1_4
             // 
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_PBand);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_Iconst);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_ShowTime);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
+            this.tabPage1_4.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
+            this.tabPage1_4.Controls.Add(this.TbrHsensorcorr);
+            this.tabPage1_4.Controls.Add(this.TbCO2sensorcorr);
+            this.tabPage1_4.Controls.Add(this.TbAQsetpoint);
+            this.tabPage1_4.Controls.Add(this.TbAQPband);
+            this.tabPage1_4.Controls.Add(this.TbVAVminimum);
+            this.tabPage1_4.Controls.Add(this.TbTimedelayswitch);
             this.tabPage1_4.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_4.Name = "tabPage1_4";
-            this.tabPage1_4.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_4.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_4.TabIndex = 3;
-            this.tabPage1_4.Text = "tabPage1_4";
+            this.tabPage1_4.Text = "Settings Values";
             this.tabPage1_4.UseVisualStyleBackColor = true;
             // 
             // tabPage1_5
             // 
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetTempCorrection);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
+            this.tabPage1_5.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
             this.tabPage1_5.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_5.Name = "tabPage1_5";
-            this.tabPage1_5.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_5.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_5.TabIndex = 4;
-            this.tabPage1_5.Text = "tabPage1_5";
+            this.tabPage1_5.Text = "Temperature";
             this.tabPage1_5.UseVisualStyleBackColor = true;
             // 
             // tabPage1_6
             // 
+            this.tabPage1_6.Controls.Add(this.Cb_Inputs_DI1_regulation);
+            this.tabPage1_6.Controls.Add(this.Cb_Inputs_DI1_NormalState);
+            this.tabPage1_6.Controls.Add(this.Cb_Inputs_DI2_regulation);
+            this.tabPage1_6.Controls.Add(this.Cb_Inputs_DI2_NormalState);
+            this.tabPage1_6.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
+            this.tabPage1_6.Controls.Add(this.Bt_Digital_LatchDI1Clear);
+            this.tabPage1_6.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
+            this.tabPage1_6.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.tabPage1_6.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_6.Name = "tabPage1_6";
-            this.tabPage1_6.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_6.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_6.TabIndex = 5;
-            this.tabPage1_6.Text = "tabPage1_6";
+            this.tabPage1_6.Text = "Inputs";
             this.tabPage1_6.UseVisualStyleBackColor = true;
             // 
             // tabPage1_7
             // 
+            this.tabPage1_7.Controls.Add(this.Chb_Outputs_ManualOverHeat);
+            this.tabPage1_7.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
+            this.tabPage1_7.Controls.Add(this.Chb_Outputs_ManualOverCool);
+            this.tabPage1_7.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
+            this.tabPage1_7.Controls.Add(this.Chb_Outputs_ManualOverVAV);
+            this.tabPage1_7.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
+            this.tabPage1_7.Controls.Add(this.ChbOutputsManualSWCO);
+            this.tabPage1_7.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
+            this.tabPage1_7.Controls.Add(this.CbAO1Heating);
+            this.tabPage1_7.Controls.Add(this.CbAO1Cooling);
+            this.tabPage1_7.Controls.Add(this.CbAO1DIDHeating);
+            this.tabPage1_7.Controls.Add(this.CbAO1DIDCooling);
+            this.tabPage1_7.Controls.Add(this.CbAO1CO2);
+            this.tabPage1_7.Controls.Add(this.CbAO1Manual);
+            this.tabPage1_7.Controls.Add(this.TbAO1OutputsMin);
+            this.tabPage1_7.Controls.Add(this.TbAO1OutputsMax);
+            this.tabPage1_7.Controls.Add(this.CbAO2Heating);
+            this.tabPage1_7.Controls.Add(this.CbAO2Cooling);
+            this.tabPage1_7.Controls.Add(this.CbAO2DIDHeating);
+            this.tabPage1_7.Controls.Add(this.CbAO2DIDCooling);
+            this.tabPage1_7.Controls.Add(this.CbAO2CO2);
+            this.tabPage1_7.Controls.Add(this.CbAO2Manual);
+            this.tabPage1_7.Controls.Add(this.TbAO2OutputsMin);
+            this.tabPage1_7.Controls.Add(this.TbAO2OutputsMax);
+            this.tabPage1_7.Controls.Add(this.CbAO3Heating);
+            this.tabPage1_7.Controls.Add(this.CbAO3Cooling);
+            this.tabPage1_7.Controls.Add(this.CbAO3DIDHeating);
+            this.tabPage1_7.Controls.Add(this.CbAO3DIDCooling);
+            this.tabPage1_7.Controls.Add(this.CbAO3CO2);
+            this.tabPage1_7.Controls.Add(this.CbAO3Manual);
+            this.tabPage1_7.Controls.Add(this.TbAO3OutputsMin);
+            this.tabPage1_7.Controls.Add(this.TbAO3OutputsMax);
             this.tabPage1_7.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_7.Name = "tabPage1_7";
-            this.tabPage1_7.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_7.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_7.TabIndex = 6;
-            this.tabPage1_7.Text = "tabPage1_7";
+            this.tabPage1_7.Text = "Outputs";
             this.tabPage1_7.UseVisualStyleBackColor = true;
             // 
             // tabPage1_8
             // 
+            this.tabPage1_8.Controls.Add(this.Cb_SerialPortSettings_Parity);
+            this.tabPage1_8.Controls.Add(this.Cb_SerialPortSettings_StopBits);
             this.tabPage1_8.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_8.Name = "tabPage1_8";
-            this.tabPage1_8.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_8.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_8.TabIndex = 7;
-            this.tabPage1_8.Text = "tabPage1_8";
+            this.tabPage1_8.Text = "Serial port settings";
             this.tabPage1_8.UseVisualStyleBackColor = true;
             // 
             // tabPage1_9
             // 
+            this.tabPage1_9.Controls.Add(this.tabControl3);
             this.tabPage1_9.Location = new System.Drawing.Point(4, 22);
             this.tabPage1_9.Name = "tabPage1_9";
-            this.tabPage1_9.Size = new System.Drawing.Size(812, 34);
+            this.tabPage1_9.Size = new System.Drawing.Size(576, 370);
             this.tabPage1_9.TabIndex = 8;
-            this.tabPage1_9.Text = "tabPage1_9";
+            this.tabPage1_9.Text = "Fan mode";
             this.tabPage1_9.UseVisualStyleBackColor = true;
             // 
             // tabControl2
             // 
             this.tabControl2.Controls.Add(this.tabPage2_1);
             this.tabControl2.Controls.Add(this.tabPage2_2);
-            this.tabControl2.Location = new System.Drawing.Point(10, 96);
+            this.tabControl2.Location = new System.Drawing.Point(6, 6);
             this.tabControl2.Name = "tabControl2";
             this.tabControl2.SelectedIndex = 0;
-            this.tabControl2.Size = new System.Drawing.Size(820, 60);
+            this.tabControl2.Size = new System.Drawing.Size(564, 312);
             this.tabControl2.TabIndex = 3;
             this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // tabPage2_1
             // 
+            this.tabPage2_1.Controls.Add(this.groupBox9);
+            this.tabPage2_1.Controls.Add(this.groupBox10);
             this.tabPage2_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_1.Name = "tabPage2_1";
-            this.tabPage2_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_1.Size = new System.Drawing.Size(556, 286);
             this.tabPage2_1.TabIndex = 0;
-            this.tabPage2_1.Text = "tabPage2_1";
+            this.tabPage2_1.Text = "Allowed modes";
             this.tabPage2_1.UseVisualStyleBackColor = true;
             // 
             // tabPage2_2
             // 
+            this.tabPage2_2.Controls.Add(this.groupBox12);
+            this.tabPage2_2.Controls.Add(this.groupBox13);
+            this.tabPage2_2.Controls.Add(this.pictureBox1);
+            this.tabPage2_2.Controls.Add(this.pictureBox2);
+            this.tabPage2_2.Controls.Add(this.pictureBox3);
+            this.tabPage2_2.Controls.Add(this.pictureBox4);
+            this.tabPage2_2.Controls.Add(this.pictureBox5);
+            this.tabPage2_2.Controls.Add(this.pictureBox6);
+            this.tabPage2_2.Controls.Add(this.pictureBox7);
+            this.tabPage2_2.Controls.Add(this.pictureBox8);
+            this.tabPage2_2.Controls.Add(this.pictureBox9);
+            this.tabPage2_2.Controls.Add(this.pictureBox20);
+            this.tabPage2_2.Controls.Add(this.pictureBox26);
+            this.tabPage2_2.Controls.Add(this.pictureBox27);
+            this.tabPage2_2.Controls.Add(this.pictureBox28);
+            this.tabPage2_2.Controls.Add(this.pictureBox29);
+            this.tabPage2_2.Controls.Add(this.pictureBox30);
             this.tabPage2_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2_2.Name = "tabPage2_2";
-            this.tabPage2_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage2_2.Size = new System.Drawing.Size(556, 286);
             this.tabPage2_2.TabIndex = 1;
-            this.tabPage2_2.Text = "tabPage2_2";
+            this.tabPage2_2.Text = "Set mode";
             this.tabPage2_2.UseVisualStyleBackColor = true;
             // 
             // tabControl3
             // 
             this.tabControl3.Controls.Add(this.tabPage3_1);
             this.tabControl3.Controls.Add(this.tabPage3_2);
-            this.tabControl3.Location = new System.Drawing.Point(10, 162);
+            this.tabControl3.Location = new System.Drawing.Point(6, 6);
             this.tabControl3.Name = "tabControl3";
             this.tabControl3.SelectedIndex = 0;
-            this.tabControl3.Size = new System.Drawing.Size(820, 60);
+            this.tabControl3.Size = new System.Drawing.Size(564, 338);
             this.tabControl3.TabIndex = 4;
             this.tabControl3.SelectedIndexChanged += new System.EventHandler(this.tabControl3_SelectedIndexChanged);
             // 
             // tabPage3_1
             // 
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Auto);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Off);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man1);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man2);
+            this.tabPage3_1.Controls.Add(this.Chb_FanMode_Allowed_Man3);
             this.tabPage3_1.Location = new System.Drawing.Point(4, 22);
             this.tabPage3_1.Name = "tabPage3_1";
-            this.tabPage3_1.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_1.Size = new System.Drawing.Size(556, 312);
             this.tabPage3_1.TabIndex = 0;
-            this.tabPage3_1.Text = "tabPage3_1";
+            this.tabPage3_1.Text = "Allowed modes";
             this.tabPage3_1.UseVisualStyleBackColor = true;
             // 
             // tabPage3_2
             // 
+            this.tabPage3_2.Controls.Add(this.GbFanModeSet);
+            this.tabPage3_2.Controls.Add(this.pictureBox31);
+            this.tabPage3_2.Controls.Add(this.pictureBox32);
+            this.tabPage3_2.Controls.Add(this.pictureBox33);
+            this.tabPage3_2.Controls.Add(this.pictureBox34);
+            this.tabPage3_2.Controls.Add(this.pictureBox35);
+            this.tabPage3_2.Controls.Add(this.pictureBox36);
+            this.tabPage3_2.Controls.Add(this.pictureBox37);
+            this.tabPage3_2.Controls.Add(this.pictureBox38);
+            this.tabPage3_2.Controls.Add(this.pictureBox39);
+            this.tabPage3_2.Controls.Add(this.pictureBox40);
+            this.tabPage3_2.Controls.Add(this.pictureBox41);
+            this.tabPage3_2.Controls.Add(this.pictureBox43);
+            this.tabPage3_2.Controls.Add(this.pictureBox44);
+            this.tabPage3_2.Controls.Add(this.pictureBox45);
+            this.tabPage3_2.Controls.Add(this.pictureBox46);
+            this.tabPage3_2.Controls.Add(this.pictureBox47);
             this.tabPage3_2.Location = new System.Drawing.Point(4, 22);
             this.tabPage3_2.Name = "tabPage3_2";
-            this.tabPage3_2.Size = new System.Drawing.Size(812, 34);
+            this.tabPage3_2.Size = new System.Drawing.Size(556, 312);
             this.tabPage3_2.TabIndex = 1;
-            this.tabPage3_2.Text = "tabPage3_2";
+            this.tabPage3_2.Text = "Set mode";
             this.tabPage3_2.UseVisualStyleBackColor = true;
             // 
             // GbInitialization
             // 
-            this.GbInitialization.Location = new System.Drawing.Point(10, 228);
+            this.GbInitialization.Location = new System.Drawing.Point(10, 432);
             this.GbInitialization.Name = "GbInitialization";
             this.GbInitialization.Size = new System.Drawing.Size(190, 22);
             this.GbInitialization.TabIndex = 5;
@@ -531,20 +686,26 @@ namespace Caldelio
             // 
             // groupBox10
             // 
-            this.groupBox10.Location = new System.Drawing.Point(210, 228);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
+            this.groupBox10.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
+            this.groupBox10.Location = new System.Drawing.Point(190, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(190, 22);
+            this.groupBox10.Size = new System.Drawing.Size(176, 144);
             this.groupBox10.TabIndex = 6;
-            this.groupBox10.Text = "groupBox10";
+            this.groupBox10.TabStop = false;
+            this.groupBox10.Text = "Residential";
             // 
             // groupBox12
             // 
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Comfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Precomfort);
             this.groupBox12.Controls.Add(this.Rb_PresenceMode_SET_Economy);
-            this.groupBox12.Location = new System.Drawing.Point(10, 1660);
+            this.groupBox12.Location = new System.Drawing.Point(6, 6);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(190, 96);
+            this.groupBox12.Size = new System.Drawing.Size(176, 96);
             this.groupBox12.TabIndex = 223;
             this.groupBox12.Text = "Hotel";
             // 
@@ -555,23 +716,27 @@ namespace Caldelio
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Depression);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Auto);
             this.groupBox13.Controls.Add(this.Rb_PresenceMode_SET_Party);
-            this.groupBox13.Location = new System.Drawing.Point(210, 1660);
+            this.groupBox13.Location = new System.Drawing.Point(190, 6);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(190, 144);
+            this.groupBox13.Size = new System.Drawing.Size(176, 144);
             this.groupBox13.TabIndex = 224;
             this.groupBox13.Text = "Residential";
             // 
             // groupBox9
             // 
-            this.groupBox9.Location = new System.Drawing.Point(10, 254);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
+            this.groupBox9.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
+            this.groupBox9.Location = new System.Drawing.Point(6, 6);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(190, 22);
+            this.groupBox9.Size = new System.Drawing.Size(176, 96);
             this.groupBox9.TabIndex = 9;
-            this.groupBox9.Text = "groupBox9";
+            this.groupBox9.TabStop = false;
+            this.groupBox9.Text = "Hotel";
             // 
             // Bt_Digital_DI2Clear
             // 
-            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(210, 254);
+            this.Bt_Digital_DI2Clear.Location = new System.Drawing.Point(206, 432);
             this.Bt_Digital_DI2Clear.Name = "Bt_Digital_DI2Clear";
             this.Bt_Digital_DI2Clear.Size = new System.Drawing.Size(190, 22);
             this.Bt_Digital_DI2Clear.TabIndex = 10;
@@ -580,24 +745,24 @@ namespace Caldelio
             // 
             // Bt_Digital_LatchDI1Clear
             // 
-            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(410, 254);
+            this.Bt_Digital_LatchDI1Clear.Location = new System.Drawing.Point(190, 58);
             this.Bt_Digital_LatchDI1Clear.Name = "Bt_Digital_LatchDI1Clear";
-            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI1Clear.Size = new System.Drawing.Size(176, 22);
             this.Bt_Digital_LatchDI1Clear.TabIndex = 11;
             this.Bt_Digital_LatchDI1Clear.Text = "Bt_Digital_LatchDI1Clear";
             this.Bt_Digital_LatchDI1Clear.Click += new System.EventHandler(this.Bt_Digital_LatchDI1Clear_Click_1);
             // 
             // Bt_Digital_LatchDI2Clear
             // 
-            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(610, 254);
+            this.Bt_Digital_LatchDI2Clear.Location = new System.Drawing.Point(190, 84);
             this.Bt_Digital_LatchDI2Clear.Name = "Bt_Digital_LatchDI2Clear";
-            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(190, 22);
+            this.Bt_Digital_LatchDI2Clear.Size = new System.Drawing.Size(176, 22);
             this.Bt_Digital_LatchDI2Clear.TabIndex = 12;
             this.Bt_Digital_LatchDI2Clear.Text = "Bt_Digital_LatchDI2Clear";
             // 
             // btdi1
             // 
-            this.btdi1.Location = new System.Drawing.Point(10, 280);
+            this.btdi1.Location = new System.Drawing.Point(402, 432);
             this.btdi1.Name = "btdi1";
             this.btdi1.Size = new System.Drawing.Size(190, 22);
             this.btdi1.TabIndex = 13;
@@ -605,7 +770,7 @@ namespace Caldelio
             // 
             // btdi2
             // 
-            this.btdi2.Location = new System.Drawing.Point(210, 280);
+            this.btdi2.Location = new System.Drawing.Point(10, 460);
             this.btdi2.Name = "btdi2";
             this.btdi2.Size = new System.Drawing.Size(190, 22);
             this.btdi2.TabIndex = 14;
@@ -613,7 +778,7 @@ namespace Caldelio
             // 
             // BtInputsDI1
             // 
-            this.BtInputsDI1.Location = new System.Drawing.Point(410, 280);
+            this.BtInputsDI1.Location = new System.Drawing.Point(206, 460);
             this.BtInputsDI1.Name = "BtInputsDI1";
             this.BtInputsDI1.Size = new System.Drawing.Size(190, 22);
             this.BtInputsDI1.TabIndex = 15;
@@ -621,7 +786,7 @@ namespace Caldelio
             // 
             // BtInputsDI2
             // 
-            this.BtInputsDI2.Location = new System.Drawing.Point(610, 280);
+            this.BtInputsDI2.Location = new System.Drawing.Point(402, 460);
             this.BtInputsDI2.Name = "BtInputsDI2";
             this.BtInputsDI2.Size = new System.Drawing.Size(190, 22);
             this.BtInputsDI2.TabIndex = 16;
@@ -629,7 +794,7 @@ namespace Caldelio
             // 
             // BtLatchDI1
             // 
-            this.BtLatchDI1.Location = new System.Drawing.Point(10, 306);
+            this.BtLatchDI1.Location = new System.Drawing.Point(10, 488);
             this.BtLatchDI1.Name = "BtLatchDI1";
             this.BtLatchDI1.Size = new System.Drawing.Size(190, 22);
             this.BtLatchDI1.TabIndex = 17;
@@ -637,7 +802,7 @@ namespace Caldelio
             // 
             // BtLatchDI2
             // 
-            this.BtLatchDI2.Location = new System.Drawing.Point(210, 306);
+            this.BtLatchDI2.Location = new System.Drawing.Point(206, 488);
             this.BtLatchDI2.Name = "BtLatchDI2";
             this.BtLatchDI2.Size = new System.Drawing.Size(190, 22);
             this.BtLatchDI2.TabIndex = 18;
@@ -645,7 +810,7 @@ namespace Caldelio
             // 
             // btoutcool
             // 
-            this.btoutcool.Location = new System.Drawing.Point(410, 306);
+            this.btoutcool.Location = new System.Drawing.Point(402, 488);
             this.btoutcool.Name = "btoutcool";
             this.btoutcool.Size = new System.Drawing.Size(190, 22);
             this.btoutcool.TabIndex = 19;
@@ -654,7 +819,7 @@ namespace Caldelio
             // 
             // btoutheat
             // 
-            this.btoutheat.Location = new System.Drawing.Point(610, 306);
+            this.btoutheat.Location = new System.Drawing.Point(10, 516);
             this.btoutheat.Name = "btoutheat";
             this.btoutheat.Size = new System.Drawing.Size(190, 22);
             this.btoutheat.TabIndex = 20;
@@ -663,7 +828,7 @@ namespace Caldelio
             // 
             // BtSynchronize
             // 
-            this.BtSynchronize.Location = new System.Drawing.Point(10, 332);
+            this.BtSynchronize.Location = new System.Drawing.Point(206, 516);
             this.BtSynchronize.Name = "BtSynchronize";
             this.BtSynchronize.Size = new System.Drawing.Size(190, 22);
             this.BtSynchronize.TabIndex = 21;
@@ -671,9 +836,13 @@ namespace Caldelio
             // 
             // Cb_ControllerSettings_QuickEditMode
             // 
-            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(210, 332);
+            this.Cb_ControllerSettings_QuickEditMode.Items.AddRange(new object[] {
+            "None",
+            "Presence",
+            "Fan mode"});
+            this.Cb_ControllerSettings_QuickEditMode.Location = new System.Drawing.Point(6, 318);
             this.Cb_ControllerSettings_QuickEditMode.Name = "Cb_ControllerSettings_QuickEditMode";
-            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(190, 22);
+            this.Cb_ControllerSettings_QuickEditMode.Size = new System.Drawing.Size(176, 22);
             this.Cb_ControllerSettings_QuickEditMode.TabIndex = 22;
             this.Cb_ControllerSettings_QuickEditMode.SelectedIndexChanged += new System.EventHandler(this.Cb_ControllerSettings_QuickEditMode_SelectedIndexChanged);
             // 
@@ -683,9 +852,9 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(410, 332);
+            this.Cb_Digital_LatchStateDI1Enabled.Location = new System.Drawing.Point(6, 58);
             this.Cb_Digital_LatchStateDI1Enabled.Name = "Cb_Digital_LatchStateDI1Enabled";
-            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI1Enabled.Size = new System.Drawing.Size(176, 22);
             this.Cb_Digital_LatchStateDI1Enabled.TabIndex = 23;
             this.Cb_Digital_LatchStateDI1Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI1Enabled_SelectedIndexChanged_1);
             // 
@@ -695,49 +864,61 @@ namespace Caldelio
             "Disabled",
             "Log(1)",
             "Log(0)"});
-            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(610, 332);
+            this.Cb_Digital_LatchStateDI2Enabled.Location = new System.Drawing.Point(6, 84);
             this.Cb_Digital_LatchStateDI2Enabled.Name = "Cb_Digital_LatchStateDI2Enabled";
-            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Digital_LatchStateDI2Enabled.Size = new System.Drawing.Size(176, 22);
             this.Cb_Digital_LatchStateDI2Enabled.TabIndex = 24;
             this.Cb_Digital_LatchStateDI2Enabled.SelectedIndexChanged += new System.EventHandler(this.Cb_Digital_LatchStateDI2Enabled_SelectedIndexChanged_1);
             // 
             // Cb_Inputs_DI1_NormalState
             // 
-            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(10, 358);
+            this.Cb_Inputs_DI1_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI1_NormalState.Location = new System.Drawing.Point(190, 6);
             this.Cb_Inputs_DI1_NormalState.Name = "Cb_Inputs_DI1_NormalState";
-            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_NormalState.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_NormalState.TabIndex = 25;
             this.Cb_Inputs_DI1_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_NormalState_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI1_regulation
             // 
-            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(210, 358);
+            this.Cb_Inputs_DI1_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI1_regulation.Location = new System.Drawing.Point(6, 6);
             this.Cb_Inputs_DI1_regulation.Name = "Cb_Inputs_DI1_regulation";
-            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI1_regulation.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI1_regulation.TabIndex = 26;
             this.Cb_Inputs_DI1_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI1_regulation_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI2_NormalState
             // 
-            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(410, 358);
+            this.Cb_Inputs_DI2_NormalState.Items.AddRange(new object[] {
+            "Normally close",
+            "Normally open"});
+            this.Cb_Inputs_DI2_NormalState.Location = new System.Drawing.Point(190, 32);
             this.Cb_Inputs_DI2_NormalState.Name = "Cb_Inputs_DI2_NormalState";
-            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_NormalState.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI2_NormalState.TabIndex = 27;
             this.Cb_Inputs_DI2_NormalState.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_NormalState_SelectedIndexChanged);
             // 
             // Cb_Inputs_DI2_regulation
             // 
-            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(610, 358);
+            this.Cb_Inputs_DI2_regulation.Items.AddRange(new object[] {
+            "Regulation enable",
+            "Regulation disable"});
+            this.Cb_Inputs_DI2_regulation.Location = new System.Drawing.Point(6, 32);
             this.Cb_Inputs_DI2_regulation.Name = "Cb_Inputs_DI2_regulation";
-            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Inputs_DI2_regulation.Size = new System.Drawing.Size(176, 22);
             this.Cb_Inputs_DI2_regulation.TabIndex = 28;
             this.Cb_Inputs_DI2_regulation.SelectedIndexChanged += new System.EventHandler(this.Cb_Inputs_DI2_regulation_SelectedIndexChanged);
             // 
             // Cb_Outputs_DIDVolumeSetpoint
             // 
-            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(10, 384);
+            this.Cb_Outputs_DIDVolumeSetpoint.Location = new System.Drawing.Point(190, 84);
             this.Cb_Outputs_DIDVolumeSetpoint.Name = "Cb_Outputs_DIDVolumeSetpoint";
-            this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_DIDVolumeSetpoint.Size = new System.Drawing.Size(176, 22);
             this.Cb_Outputs_DIDVolumeSetpoint.TabIndex = 29;
             this.Cb_Outputs_DIDVolumeSetpoint.Enter += new System.EventHandler(this.Cb_Outputs_DIDVolumeSetpoint_Enter);
             this.Cb_Outputs_DIDVolumeSetpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_DIDVolumeSetpoint_KeyDown);
@@ -745,9 +926,9 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverCool_Value
             // 
-            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(210, 384);
+            this.Cb_Outputs_ManualOverCool_Value.Location = new System.Drawing.Point(190, 32);
             this.Cb_Outputs_ManualOverCool_Value.Name = "Cb_Outputs_ManualOverCool_Value";
-            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverCool_Value.Size = new System.Drawing.Size(176, 22);
             this.Cb_Outputs_ManualOverCool_Value.TabIndex = 30;
             this.Cb_Outputs_ManualOverCool_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverCool_Value_Enter);
             this.Cb_Outputs_ManualOverCool_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverCool_Value_KeyDown);
@@ -755,9 +936,9 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverHeat_Value
             // 
-            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(410, 384);
+            this.Cb_Outputs_ManualOverHeat_Value.Location = new System.Drawing.Point(190, 6);
             this.Cb_Outputs_ManualOverHeat_Value.Name = "Cb_Outputs_ManualOverHeat_Value";
-            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverHeat_Value.Size = new System.Drawing.Size(176, 22);
             this.Cb_Outputs_ManualOverHeat_Value.TabIndex = 31;
             this.Cb_Outputs_ManualOverHeat_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverHeat_Value_Enter);
             this.Cb_Outputs_ManualOverHeat_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverHeat_Value_KeyDown);
@@ -765,9 +946,9 @@ namespace Caldelio
             // 
             // Cb_Outputs_ManualOverVAV_Value
             // 
-            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(610, 384);
+            this.Cb_Outputs_ManualOverVAV_Value.Location = new System.Drawing.Point(190, 58);
             this.Cb_Outputs_ManualOverVAV_Value.Name = "Cb_Outputs_ManualOverVAV_Value";
-            this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(190, 22);
+            this.Cb_Outputs_ManualOverVAV_Value.Size = new System.Drawing.Size(176, 22);
             this.Cb_Outputs_ManualOverVAV_Value.TabIndex = 32;
             this.Cb_Outputs_ManualOverVAV_Value.Enter += new System.EventHandler(this.Cb_Outputs_ManualOverVAV_Value_Enter);
             this.Cb_Outputs_ManualOverVAV_Value.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Outputs_ManualOverVAV_Value_KeyDown);
@@ -775,503 +956,510 @@ namespace Caldelio
             // 
             // Cb_SerialPortSettings_Parity
             // 
-            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(10, 410);
+            this.Cb_SerialPortSettings_Parity.Items.AddRange(new object[] {
+            "None",
+            "Even",
+            "Odd"});
+            this.Cb_SerialPortSettings_Parity.Location = new System.Drawing.Point(6, 6);
             this.Cb_SerialPortSettings_Parity.Name = "Cb_SerialPortSettings_Parity";
-            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_Parity.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_Parity.TabIndex = 33;
             this.Cb_SerialPortSettings_Parity.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_Parity_SelectedIndexChanged);
             // 
             // Cb_SerialPortSettings_StopBits
             // 
-            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(210, 410);
+            this.Cb_SerialPortSettings_StopBits.Items.AddRange(new object[] {
+            "One",
+            "Two"});
+            this.Cb_SerialPortSettings_StopBits.Location = new System.Drawing.Point(190, 6);
             this.Cb_SerialPortSettings_StopBits.Name = "Cb_SerialPortSettings_StopBits";
-            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(190, 22);
+            this.Cb_SerialPortSettings_StopBits.Size = new System.Drawing.Size(176, 22);
             this.Cb_SerialPortSettings_StopBits.TabIndex = 34;
             this.Cb_SerialPortSettings_StopBits.SelectedIndexChanged += new System.EventHandler(this.Cb_SerialPortSettings_StopBits_SelectedIndexChanged);
             // 
             // CbAO1CO2
             // 
-            this.CbAO1CO2.Location = new System.Drawing.Point(410, 410);
+            this.CbAO1CO2.Location = new System.Drawing.Point(190, 136);
             this.CbAO1CO2.Name = "CbAO1CO2";
-            this.CbAO1CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1CO2.Size = new System.Drawing.Size(176, 22);
             this.CbAO1CO2.TabIndex = 35;
             this.CbAO1CO2.Text = "CbAO1CO2";
             this.CbAO1CO2.CheckedChanged += new System.EventHandler(this.CbAO1CO2_CheckedChanged);
             // 
             // CbAO1Cooling
             // 
-            this.CbAO1Cooling.Location = new System.Drawing.Point(610, 410);
+            this.CbAO1Cooling.Location = new System.Drawing.Point(190, 110);
             this.CbAO1Cooling.Name = "CbAO1Cooling";
-            this.CbAO1Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Cooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO1Cooling.TabIndex = 36;
             this.CbAO1Cooling.Text = "CbAO1Cooling";
             this.CbAO1Cooling.CheckedChanged += new System.EventHandler(this.CbAO1Cooling_CheckedChanged);
             // 
             // CbAO1DIDCooling
             // 
-            this.CbAO1DIDCooling.Location = new System.Drawing.Point(10, 436);
+            this.CbAO1DIDCooling.Location = new System.Drawing.Point(6, 136);
             this.CbAO1DIDCooling.Name = "CbAO1DIDCooling";
-            this.CbAO1DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1DIDCooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO1DIDCooling.TabIndex = 37;
             this.CbAO1DIDCooling.Text = "CbAO1DIDCooling";
             this.CbAO1DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO1DIDCooling_CheckedChanged);
             // 
             // CbAO1DIDHeating
             // 
-            this.CbAO1DIDHeating.Location = new System.Drawing.Point(210, 436);
+            this.CbAO1DIDHeating.Location = new System.Drawing.Point(374, 110);
             this.CbAO1DIDHeating.Name = "CbAO1DIDHeating";
-            this.CbAO1DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1DIDHeating.Size = new System.Drawing.Size(176, 22);
             this.CbAO1DIDHeating.TabIndex = 38;
             this.CbAO1DIDHeating.Text = "CbAO1DIDHeating";
             this.CbAO1DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO1DIDHeating_CheckedChanged);
             // 
             // CbAO1Heating
             // 
-            this.CbAO1Heating.Location = new System.Drawing.Point(410, 436);
+            this.CbAO1Heating.Location = new System.Drawing.Point(6, 110);
             this.CbAO1Heating.Name = "CbAO1Heating";
-            this.CbAO1Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Heating.Size = new System.Drawing.Size(176, 22);
             this.CbAO1Heating.TabIndex = 39;
             this.CbAO1Heating.Text = "CbAO1Heating";
             this.CbAO1Heating.CheckedChanged += new System.EventHandler(this.CbAO1Heating_CheckedChanged);
             // 
             // CbAO1Manual
             // 
-            this.CbAO1Manual.Location = new System.Drawing.Point(610, 436);
+            this.CbAO1Manual.Location = new System.Drawing.Point(374, 136);
             this.CbAO1Manual.Name = "CbAO1Manual";
-            this.CbAO1Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO1Manual.Size = new System.Drawing.Size(176, 22);
             this.CbAO1Manual.TabIndex = 40;
             this.CbAO1Manual.Text = "CbAO1Manual";
             this.CbAO1Manual.CheckedChanged += new System.EventHandler(this.CbAO1Manual_CheckedChanged);
             // 
             // CbAO2CO2
             // 
-            this.CbAO2CO2.Location = new System.Drawing.Point(10, 462);
+            this.CbAO2CO2.Location = new System.Drawing.Point(190, 214);
             this.CbAO2CO2.Name = "CbAO2CO2";
-            this.CbAO2CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2CO2.Size = new System.Drawing.Size(176, 22);
             this.CbAO2CO2.TabIndex = 41;
             this.CbAO2CO2.Text = "CbAO2CO2";
             this.CbAO2CO2.CheckedChanged += new System.EventHandler(this.CbAO2CO2_CheckedChanged);
             // 
             // CbAO2Cooling
             // 
-            this.CbAO2Cooling.Location = new System.Drawing.Point(210, 462);
+            this.CbAO2Cooling.Location = new System.Drawing.Point(190, 188);
             this.CbAO2Cooling.Name = "CbAO2Cooling";
-            this.CbAO2Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Cooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO2Cooling.TabIndex = 42;
             this.CbAO2Cooling.Text = "CbAO2Cooling";
             this.CbAO2Cooling.CheckedChanged += new System.EventHandler(this.CbAO2Cooling_CheckedChanged);
             // 
             // CbAO2DIDCooling
             // 
-            this.CbAO2DIDCooling.Location = new System.Drawing.Point(410, 462);
+            this.CbAO2DIDCooling.Location = new System.Drawing.Point(6, 214);
             this.CbAO2DIDCooling.Name = "CbAO2DIDCooling";
-            this.CbAO2DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2DIDCooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO2DIDCooling.TabIndex = 43;
             this.CbAO2DIDCooling.Text = "CbAO2DIDCooling";
             this.CbAO2DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO2DIDCooling_CheckedChanged);
             // 
             // CbAO2DIDHeating
             // 
-            this.CbAO2DIDHeating.Location = new System.Drawing.Point(610, 462);
+            this.CbAO2DIDHeating.Location = new System.Drawing.Point(374, 188);
             this.CbAO2DIDHeating.Name = "CbAO2DIDHeating";
-            this.CbAO2DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2DIDHeating.Size = new System.Drawing.Size(176, 22);
             this.CbAO2DIDHeating.TabIndex = 44;
             this.CbAO2DIDHeating.Text = "CbAO2DIDHeating";
             this.CbAO2DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO2DIDHeating_CheckedChanged);
             // 
             // CbAO2Heating
             // 
-            this.CbAO2Heating.Location = new System.Drawing.Point(10, 488);
+            this.CbAO2Heating.Location = new System.Drawing.Point(6, 188);
             this.CbAO2Heating.Name = "CbAO2Heating";
-            this.CbAO2Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Heating.Size = new System.Drawing.Size(176, 22);
             this.CbAO2Heating.TabIndex = 45;
             this.CbAO2Heating.Text = "CbAO2Heating";
             this.CbAO2Heating.CheckedChanged += new System.EventHandler(this.CbAO2Heating_CheckedChanged);
             // 
             // CbAO2Manual
             // 
-            this.CbAO2Manual.Location = new System.Drawing.Point(210, 488);
+            this.CbAO2Manual.Location = new System.Drawing.Point(374, 214);
             this.CbAO2Manual.Name = "CbAO2Manual";
-            this.CbAO2Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO2Manual.Size = new System.Drawing.Size(176, 22);
             this.CbAO2Manual.TabIndex = 46;
             this.CbAO2Manual.Text = "CbAO2Manual";
             this.CbAO2Manual.CheckedChanged += new System.EventHandler(this.CbAO2Manual_CheckedChanged);
             // 
             // CbAO3CO2
             // 
-            this.CbAO3CO2.Location = new System.Drawing.Point(410, 488);
+            this.CbAO3CO2.Location = new System.Drawing.Point(190, 292);
             this.CbAO3CO2.Name = "CbAO3CO2";
-            this.CbAO3CO2.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3CO2.Size = new System.Drawing.Size(176, 22);
             this.CbAO3CO2.TabIndex = 47;
             this.CbAO3CO2.Text = "CbAO3CO2";
             this.CbAO3CO2.CheckedChanged += new System.EventHandler(this.CbAO3CO2_CheckedChanged);
             // 
             // CbAO3Cooling
             // 
-            this.CbAO3Cooling.Location = new System.Drawing.Point(610, 488);
+            this.CbAO3Cooling.Location = new System.Drawing.Point(190, 266);
             this.CbAO3Cooling.Name = "CbAO3Cooling";
-            this.CbAO3Cooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Cooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO3Cooling.TabIndex = 48;
             this.CbAO3Cooling.Text = "CbAO3Cooling";
             this.CbAO3Cooling.CheckedChanged += new System.EventHandler(this.CbAO3Cooling_CheckedChanged);
             // 
             // CbAO3DIDCooling
             // 
-            this.CbAO3DIDCooling.Location = new System.Drawing.Point(10, 514);
+            this.CbAO3DIDCooling.Location = new System.Drawing.Point(6, 292);
             this.CbAO3DIDCooling.Name = "CbAO3DIDCooling";
-            this.CbAO3DIDCooling.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3DIDCooling.Size = new System.Drawing.Size(176, 22);
             this.CbAO3DIDCooling.TabIndex = 49;
             this.CbAO3DIDCooling.Text = "CbAO3DIDCooling";
             this.CbAO3DIDCooling.CheckedChanged += new System.EventHandler(this.CbAO3DIDCooling_CheckedChanged);
             // 
             // CbAO3DIDHeating
             // 
-            this.CbAO3DIDHeating.Location = new System.Drawing.Point(210, 514);
+            this.CbAO3DIDHeating.Location = new System.Drawing.Point(374, 266);
             this.CbAO3DIDHeating.Name = "CbAO3DIDHeating";
-            this.CbAO3DIDHeating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3DIDHeating.Size = new System.Drawing.Size(176, 22);
             this.CbAO3DIDHeating.TabIndex = 50;
             this.CbAO3DIDHeating.Text = "CbAO3DIDHeating";
             this.CbAO3DIDHeating.CheckedChanged += new System.EventHandler(this.CbAO3DIDHeating_CheckedChanged);
             // 
             // CbAO3Heating
             // 
-            this.CbAO3Heating.Location = new System.Drawing.Point(410, 514);
+            this.CbAO3Heating.Location = new System.Drawing.Point(6, 266);
             this.CbAO3Heating.Name = "CbAO3Heating";
-            this.CbAO3Heating.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Heating.Size = new System.Drawing.Size(176, 22);
             this.CbAO3Heating.TabIndex = 51;
             this.CbAO3Heating.Text = "CbAO3Heating";
             this.CbAO3Heating.CheckedChanged += new System.EventHandler(this.CbAO3Heating_CheckedChanged);
             // 
             // CbAO3Manual
             // 
-            this.CbAO3Manual.Location = new System.Drawing.Point(610, 514);
+            this.CbAO3Manual.Location = new System.Drawing.Point(374, 292);
             this.CbAO3Manual.Name = "CbAO3Manual";
-            this.CbAO3Manual.Size = new System.Drawing.Size(190, 22);
+            this.CbAO3Manual.Size = new System.Drawing.Size(176, 22);
             this.CbAO3Manual.TabIndex = 52;
             this.CbAO3Manual.Text = "CbAO3Manual";
             this.CbAO3Manual.CheckedChanged += new System.EventHandler(this.CbAO3Manual_CheckedChanged);
             // 
             // CbBaudrate
             // 
-            this.CbBaudrate.Location = new System.Drawing.Point(10, 540);
+            this.CbBaudrate.Location = new System.Drawing.Point(402, 516);
             this.CbBaudrate.Name = "CbBaudrate";
             this.CbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.CbBaudrate.TabIndex = 53;
             // 
             // CbNewAddress
             // 
-            this.CbNewAddress.Location = new System.Drawing.Point(210, 540);
+            this.CbNewAddress.Location = new System.Drawing.Point(10, 544);
             this.CbNewAddress.Name = "CbNewAddress";
             this.CbNewAddress.Size = new System.Drawing.Size(190, 22);
             this.CbNewAddress.TabIndex = 54;
             // 
             // CbSynchronizeDay
             // 
-            this.CbSynchronizeDay.Location = new System.Drawing.Point(410, 540);
+            this.CbSynchronizeDay.Location = new System.Drawing.Point(206, 544);
             this.CbSynchronizeDay.Name = "CbSynchronizeDay";
             this.CbSynchronizeDay.Size = new System.Drawing.Size(190, 22);
             this.CbSynchronizeDay.TabIndex = 55;
             // 
             // Chb_ControllerSettings_ShowMode_Humidity
             // 
-            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(610, 540);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Location = new System.Drawing.Point(374, 344);
             this.Chb_ControllerSettings_ShowMode_Humidity.Name = "Chb_ControllerSettings_ShowMode_Humidity";
-            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Humidity.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Humidity.TabIndex = 56;
             this.Chb_ControllerSettings_ShowMode_Humidity.Text = "Chb_ControllerSettings_ShowMode_Humidity";
             this.Chb_ControllerSettings_ShowMode_Humidity.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Humidity_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_OutTemp
             // 
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(10, 566);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Location = new System.Drawing.Point(374, 318);
             this.Chb_ControllerSettings_ShowMode_OutTemp.Name = "Chb_ControllerSettings_ShowMode_OutTemp";
-            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_OutTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_OutTemp.TabIndex = 57;
             this.Chb_ControllerSettings_ShowMode_OutTemp.Text = "Chb_ControllerSettings_ShowMode_OutTemp";
             this.Chb_ControllerSettings_ShowMode_OutTemp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_OutTemp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Temp
             // 
-            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(210, 566);
+            this.Chb_ControllerSettings_ShowMode_Temp.Location = new System.Drawing.Point(190, 318);
             this.Chb_ControllerSettings_ShowMode_Temp.Name = "Chb_ControllerSettings_ShowMode_Temp";
-            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Temp.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Temp.TabIndex = 58;
             this.Chb_ControllerSettings_ShowMode_Temp.Text = "Chb_ControllerSettings_ShowMode_Temp";
             this.Chb_ControllerSettings_ShowMode_Temp.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Temp_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_TempCorr
             // 
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(410, 566);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Location = new System.Drawing.Point(190, 344);
             this.Chb_ControllerSettings_ShowMode_TempCorr.Name = "Chb_ControllerSettings_ShowMode_TempCorr";
-            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_TempCorr.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_TempCorr.TabIndex = 59;
             this.Chb_ControllerSettings_ShowMode_TempCorr.Text = "Chb_ControllerSettings_ShowMode_TempCorr";
             this.Chb_ControllerSettings_ShowMode_TempCorr.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_TempCorr_CheckedChanged);
             // 
             // Chb_ControllerSettings_ShowMode_Time
             // 
-            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(610, 566);
+            this.Chb_ControllerSettings_ShowMode_Time.Location = new System.Drawing.Point(6, 344);
             this.Chb_ControllerSettings_ShowMode_Time.Name = "Chb_ControllerSettings_ShowMode_Time";
-            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_ControllerSettings_ShowMode_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_ControllerSettings_ShowMode_Time.TabIndex = 60;
             this.Chb_ControllerSettings_ShowMode_Time.Text = "Chb_ControllerSettings_ShowMode_Time";
             this.Chb_ControllerSettings_ShowMode_Time.CheckedChanged += new System.EventHandler(this.Chb_ControllerSettings_ShowMode_Time_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDayTemp
             // 
-            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(10, 592);
+            this.Chb_EditModes_CoolingDayTemp.Location = new System.Drawing.Point(190, 32);
             this.Chb_EditModes_CoolingDayTemp.Name = "Chb_EditModes_CoolingDayTemp";
-            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDayTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_CoolingDayTemp.TabIndex = 61;
             this.Chb_EditModes_CoolingDayTemp.Text = "Chb_EditModes_CoolingDayTemp";
             this.Chb_EditModes_CoolingDayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDayTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingDepressTemp
             // 
-            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(210, 592);
+            this.Chb_EditModes_CoolingDepressTemp.Location = new System.Drawing.Point(6, 58);
             this.Chb_EditModes_CoolingDepressTemp.Name = "Chb_EditModes_CoolingDepressTemp";
-            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingDepressTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_CoolingDepressTemp.TabIndex = 62;
             this.Chb_EditModes_CoolingDepressTemp.Text = "Chb_EditModes_CoolingDepressTemp";
             this.Chb_EditModes_CoolingDepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingDepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_CoolingNightTemp
             // 
-            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(410, 592);
+            this.Chb_EditModes_CoolingNightTemp.Location = new System.Drawing.Point(374, 32);
             this.Chb_EditModes_CoolingNightTemp.Name = "Chb_EditModes_CoolingNightTemp";
-            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_CoolingNightTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_CoolingNightTemp.TabIndex = 63;
             this.Chb_EditModes_CoolingNightTemp.Text = "Chb_EditModes_CoolingNightTemp";
             this.Chb_EditModes_CoolingNightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_CoolingNightTemp_CheckedChanged);
             // 
             // Chb_EditModes_DayTemp
             // 
-            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(610, 592);
+            this.Chb_EditModes_DayTemp.Location = new System.Drawing.Point(190, 6);
             this.Chb_EditModes_DayTemp.Name = "Chb_EditModes_DayTemp";
-            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DayTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DayTemp.TabIndex = 64;
             this.Chb_EditModes_DayTemp.Text = "Chb_EditModes_DayTemp";
             this.Chb_EditModes_DayTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DayTemp_CheckedChanged);
             // 
             // Chb_EditModes_DepressTemp
             // 
-            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(10, 618);
+            this.Chb_EditModes_DepressTemp.Location = new System.Drawing.Point(6, 32);
             this.Chb_EditModes_DepressTemp.Name = "Chb_EditModes_DepressTemp";
-            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_DepressTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_DepressTemp.TabIndex = 65;
             this.Chb_EditModes_DepressTemp.Text = "Chb_EditModes_DepressTemp";
             this.Chb_EditModes_DepressTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_DepressTemp_CheckedChanged);
             // 
             // Chb_EditModes_FanMode
             // 
-            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(210, 618);
+            this.Chb_EditModes_FanMode.Location = new System.Drawing.Point(190, 84);
             this.Chb_EditModes_FanMode.Name = "Chb_EditModes_FanMode";
-            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_FanMode.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_FanMode.TabIndex = 66;
             this.Chb_EditModes_FanMode.Text = "Chb_EditModes_FanMode";
             this.Chb_EditModes_FanMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_FanMode_CheckedChanged);
             // 
             // Chb_EditModes_NightTemp
             // 
-            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(410, 618);
+            this.Chb_EditModes_NightTemp.Location = new System.Drawing.Point(374, 6);
             this.Chb_EditModes_NightTemp.Name = "Chb_EditModes_NightTemp";
-            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_NightTemp.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_NightTemp.TabIndex = 67;
             this.Chb_EditModes_NightTemp.Text = "Chb_EditModes_NightTemp";
             this.Chb_EditModes_NightTemp.CheckedChanged += new System.EventHandler(this.Chb_EditModes_NightTemp_CheckedChanged);
             // 
             // Chb_EditModes_PresenceMode
             // 
-            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(610, 618);
+            this.Chb_EditModes_PresenceMode.Location = new System.Drawing.Point(6, 84);
             this.Chb_EditModes_PresenceMode.Name = "Chb_EditModes_PresenceMode";
-            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_PresenceMode.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_PresenceMode.TabIndex = 68;
             this.Chb_EditModes_PresenceMode.Text = "Chb_EditModes_PresenceMode";
             this.Chb_EditModes_PresenceMode.CheckedChanged += new System.EventHandler(this.Chb_EditModes_PresenceMode_CheckedChanged);
             // 
             // Chb_EditModes_TempCorrection
             // 
-            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(10, 644);
+            this.Chb_EditModes_TempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Chb_EditModes_TempCorrection.Name = "Chb_EditModes_TempCorrection";
-            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TempCorrection.TabIndex = 69;
             this.Chb_EditModes_TempCorrection.Text = "Chb_EditModes_TempCorrection";
             this.Chb_EditModes_TempCorrection.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TempCorrection_CheckedChanged);
             // 
             // Chb_EditModes_Time
             // 
-            this.Chb_EditModes_Time.Location = new System.Drawing.Point(210, 644);
+            this.Chb_EditModes_Time.Location = new System.Drawing.Point(190, 58);
             this.Chb_EditModes_Time.Name = "Chb_EditModes_Time";
-            this.Chb_EditModes_Time.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_Time.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_Time.TabIndex = 70;
             this.Chb_EditModes_Time.Text = "Chb_EditModes_Time";
             this.Chb_EditModes_Time.CheckedChanged += new System.EventHandler(this.Chb_EditModes_Time_CheckedChanged);
             // 
             // Chb_EditModes_TimeProgram
             // 
-            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(410, 644);
+            this.Chb_EditModes_TimeProgram.Location = new System.Drawing.Point(374, 58);
             this.Chb_EditModes_TimeProgram.Name = "Chb_EditModes_TimeProgram";
-            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(190, 22);
+            this.Chb_EditModes_TimeProgram.Size = new System.Drawing.Size(176, 22);
             this.Chb_EditModes_TimeProgram.TabIndex = 71;
             this.Chb_EditModes_TimeProgram.Text = "Chb_EditModes_TimeProgram";
             this.Chb_EditModes_TimeProgram.CheckedChanged += new System.EventHandler(this.Chb_EditModes_TimeProgram_CheckedChanged);
             // 
             // Chb_FanMode_Allowed_Auto
             // 
-            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(610, 644);
+            this.Chb_FanMode_Allowed_Auto.Location = new System.Drawing.Point(6, 6);
             this.Chb_FanMode_Allowed_Auto.Name = "Chb_FanMode_Allowed_Auto";
-            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Auto.Size = new System.Drawing.Size(176, 22);
             this.Chb_FanMode_Allowed_Auto.TabIndex = 72;
             this.Chb_FanMode_Allowed_Auto.Text = "Chb_FanMode_Allowed_Auto";
             this.Chb_FanMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_FanMode_Allowed_Man1
             // 
-            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(10, 670);
+            this.Chb_FanMode_Allowed_Man1.Location = new System.Drawing.Point(374, 6);
             this.Chb_FanMode_Allowed_Man1.Name = "Chb_FanMode_Allowed_Man1";
-            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man1.Size = new System.Drawing.Size(176, 22);
             this.Chb_FanMode_Allowed_Man1.TabIndex = 73;
             this.Chb_FanMode_Allowed_Man1.Text = "Chb_FanMode_Allowed_Man1";
             this.Chb_FanMode_Allowed_Man1.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man1_CheckedChanged);
             // 
             // Chb_FanMode_Allowed_Man2
             // 
-            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(210, 670);
+            this.Chb_FanMode_Allowed_Man2.Location = new System.Drawing.Point(6, 32);
             this.Chb_FanMode_Allowed_Man2.Name = "Chb_FanMode_Allowed_Man2";
-            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man2.Size = new System.Drawing.Size(176, 22);
             this.Chb_FanMode_Allowed_Man2.TabIndex = 74;
             this.Chb_FanMode_Allowed_Man2.Text = "Chb_FanMode_Allowed_Man2";
             this.Chb_FanMode_Allowed_Man2.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man2_CheckedChanged);
             // 
             // Chb_FanMode_Allowed_Man3
             // 
-            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(410, 670);
+            this.Chb_FanMode_Allowed_Man3.Location = new System.Drawing.Point(190, 32);
             this.Chb_FanMode_Allowed_Man3.Name = "Chb_FanMode_Allowed_Man3";
-            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Man3.Size = new System.Drawing.Size(176, 22);
             this.Chb_FanMode_Allowed_Man3.TabIndex = 75;
             this.Chb_FanMode_Allowed_Man3.Text = "Chb_FanMode_Allowed_Man3";
             this.Chb_FanMode_Allowed_Man3.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Man3_CheckedChanged);
             // 
             // Chb_FanMode_Allowed_Off
             // 
-            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(610, 670);
+            this.Chb_FanMode_Allowed_Off.Location = new System.Drawing.Point(190, 6);
             this.Chb_FanMode_Allowed_Off.Name = "Chb_FanMode_Allowed_Off";
-            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(190, 22);
+            this.Chb_FanMode_Allowed_Off.Size = new System.Drawing.Size(176, 22);
             this.Chb_FanMode_Allowed_Off.TabIndex = 76;
             this.Chb_FanMode_Allowed_Off.Text = "Chb_FanMode_Allowed_Off";
             this.Chb_FanMode_Allowed_Off.CheckedChanged += new System.EventHandler(this.Chb_FanMode_Allowed_Off_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverCool
             // 
-            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(10, 696);
+            this.Chb_Outputs_ManualOverCool.Location = new System.Drawing.Point(6, 32);
             this.Chb_Outputs_ManualOverCool.Name = "Chb_Outputs_ManualOverCool";
-            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverCool.Size = new System.Drawing.Size(176, 22);
             this.Chb_Outputs_ManualOverCool.TabIndex = 77;
             this.Chb_Outputs_ManualOverCool.Text = "Chb_Outputs_ManualOverCool";
             this.Chb_Outputs_ManualOverCool.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverCool_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverHeat
             // 
-            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(410, 696);
+            this.Chb_Outputs_ManualOverHeat.Location = new System.Drawing.Point(6, 6);
             this.Chb_Outputs_ManualOverHeat.Name = "Chb_Outputs_ManualOverHeat";
-            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverHeat.Size = new System.Drawing.Size(176, 22);
             this.Chb_Outputs_ManualOverHeat.TabIndex = 79;
             this.Chb_Outputs_ManualOverHeat.Text = "Chb_Outputs_ManualOverHeat";
             this.Chb_Outputs_ManualOverHeat.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverHeat_CheckedChanged);
             // 
             // Chb_Outputs_ManualOverVAV
             // 
-            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(610, 696);
+            this.Chb_Outputs_ManualOverVAV.Location = new System.Drawing.Point(6, 58);
             this.Chb_Outputs_ManualOverVAV.Name = "Chb_Outputs_ManualOverVAV";
-            this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(190, 22);
+            this.Chb_Outputs_ManualOverVAV.Size = new System.Drawing.Size(176, 22);
             this.Chb_Outputs_ManualOverVAV.TabIndex = 80;
             this.Chb_Outputs_ManualOverVAV.Text = "Chb_Outputs_ManualOverVAV";
             this.Chb_Outputs_ManualOverVAV.CheckedChanged += new System.EventHandler(this.Chb_Outputs_ManualOverFan_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Auto
             // 
-            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(10, 722);
+            this.Chb_PresenceMode_Allowed_Auto.Location = new System.Drawing.Point(6, 91);
             this.Chb_PresenceMode_Allowed_Auto.Name = "Chb_PresenceMode_Allowed_Auto";
-            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Auto.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Auto.TabIndex = 81;
             this.Chb_PresenceMode_Allowed_Auto.Text = "Chb_PresenceMode_Allowed_Auto";
             this.Chb_PresenceMode_Allowed_Auto.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Auto_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Comfort
             // 
-            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(210, 722);
+            this.Chb_PresenceMode_Allowed_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Comfort.Name = "Chb_PresenceMode_Allowed_Comfort";
-            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Comfort.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Comfort.TabIndex = 82;
             this.Chb_PresenceMode_Allowed_Comfort.Text = "Chb_PresenceMode_Allowed_Comfort";
             this.Chb_PresenceMode_Allowed_Comfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Comfort_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Day
             // 
-            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(410, 722);
+            this.Chb_PresenceMode_Allowed_Day.Location = new System.Drawing.Point(6, 19);
             this.Chb_PresenceMode_Allowed_Day.Name = "Chb_PresenceMode_Allowed_Day";
-            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Day.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Day.TabIndex = 83;
             this.Chb_PresenceMode_Allowed_Day.Text = "Chb_PresenceMode_Allowed_Day";
             this.Chb_PresenceMode_Allowed_Day.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Day_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Depression
             // 
-            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(610, 722);
+            this.Chb_PresenceMode_Allowed_Depression.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Depression.Name = "Chb_PresenceMode_Allowed_Depression";
-            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Depression.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Depression.TabIndex = 84;
             this.Chb_PresenceMode_Allowed_Depression.Text = "Chb_PresenceMode_Allowed_Depression";
             this.Chb_PresenceMode_Allowed_Depression.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Depression_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Economy
             // 
-            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(10, 748);
+            this.Chb_PresenceMode_Allowed_Economy.Location = new System.Drawing.Point(6, 67);
             this.Chb_PresenceMode_Allowed_Economy.Name = "Chb_PresenceMode_Allowed_Economy";
-            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Economy.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Economy.TabIndex = 85;
             this.Chb_PresenceMode_Allowed_Economy.Text = "Chb_PresenceMode_Allowed_Economy";
             this.Chb_PresenceMode_Allowed_Economy.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Economy_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Night
             // 
-            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(210, 748);
+            this.Chb_PresenceMode_Allowed_Night.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Night.Name = "Chb_PresenceMode_Allowed_Night";
-            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Night.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Night.TabIndex = 86;
             this.Chb_PresenceMode_Allowed_Night.Text = "Chb_PresenceMode_Allowed_Night";
             this.Chb_PresenceMode_Allowed_Night.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Night_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Party
             // 
-            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(410, 748);
+            this.Chb_PresenceMode_Allowed_Party.Location = new System.Drawing.Point(6, 115);
             this.Chb_PresenceMode_Allowed_Party.Name = "Chb_PresenceMode_Allowed_Party";
-            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Party.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Party.TabIndex = 87;
             this.Chb_PresenceMode_Allowed_Party.Text = "Chb_PresenceMode_Allowed_Party";
             this.Chb_PresenceMode_Allowed_Party.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Party_CheckedChanged);
             // 
             // Chb_PresenceMode_Allowed_Precomfort
             // 
-            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(610, 748);
+            this.Chb_PresenceMode_Allowed_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Chb_PresenceMode_Allowed_Precomfort.Name = "Chb_PresenceMode_Allowed_Precomfort";
-            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(190, 22);
+            this.Chb_PresenceMode_Allowed_Precomfort.Size = new System.Drawing.Size(164, 22);
             this.Chb_PresenceMode_Allowed_Precomfort.TabIndex = 88;
             this.Chb_PresenceMode_Allowed_Precomfort.Text = "Chb_PresenceMode_Allowed_Precomfort";
             this.Chb_PresenceMode_Allowed_Precomfort.CheckedChanged += new System.EventHandler(this.Chb_PresenceMode_Allowed_Precomfort_CheckedChanged);
             // 
             // ChbOutputsManualSWCO
             // 
-            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(10, 774);
+            this.ChbOutputsManualSWCO.Location = new System.Drawing.Point(6, 84);
             this.ChbOutputsManualSWCO.Name = "ChbOutputsManualSWCO";
-            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(190, 22);
+            this.ChbOutputsManualSWCO.Size = new System.Drawing.Size(176, 22);
             this.ChbOutputsManualSWCO.TabIndex = 89;
             this.ChbOutputsManualSWCO.Text = "ChbOutputsManualSWCO";
             this.ChbOutputsManualSWCO.CheckedChanged += new System.EventHandler(this.ChbOutputsManualSWCO_CheckedChanged);
             // 
             // ChbSynchronizePCTime
             // 
-            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(210, 774);
+            this.ChbSynchronizePCTime.Location = new System.Drawing.Point(402, 544);
             this.ChbSynchronizePCTime.Name = "ChbSynchronizePCTime";
             this.ChbSynchronizePCTime.Size = new System.Drawing.Size(190, 22);
             this.ChbSynchronizePCTime.TabIndex = 90;
@@ -1279,7 +1467,7 @@ namespace Caldelio
             // 
             // LbBaudrate
             // 
-            this.LbBaudrate.Location = new System.Drawing.Point(410, 774);
+            this.LbBaudrate.Location = new System.Drawing.Point(10, 572);
             this.LbBaudrate.Name = "LbBaudrate";
             this.LbBaudrate.Size = new System.Drawing.Size(190, 22);
             this.LbBaudrate.TabIndex = 91;
@@ -1288,7 +1476,7 @@ namespace Caldelio
             // 
             // LbFirmware
             // 
-            this.LbFirmware.Location = new System.Drawing.Point(610, 774);
+            this.LbFirmware.Location = new System.Drawing.Point(206, 572);
             this.LbFirmware.Name = "LbFirmware";
             this.LbFirmware.Size = new System.Drawing.Size(190, 22);
             this.LbFirmware.TabIndex = 92;
@@ -1297,7 +1485,7 @@ namespace Caldelio
             // 
             // LbModul
             // 
-            this.LbModul.Location = new System.Drawing.Point(10, 800);
+            this.LbModul.Location = new System.Drawing.Point(402, 572);
             this.LbModul.Name = "LbModul";
             this.LbModul.Size = new System.Drawing.Size(190, 22);
             this.LbModul.TabIndex = 93;
@@ -1306,238 +1494,238 @@ namespace Caldelio
             // 
             // PbMaxSize
             // 
-            this.PbMaxSize.Location = new System.Drawing.Point(210, 800);
+            this.PbMaxSize.Location = new System.Drawing.Point(10, 600);
             this.PbMaxSize.Name = "PbMaxSize";
             this.PbMaxSize.Size = new System.Drawing.Size(190, 22);
             this.PbMaxSize.TabIndex = 94;
             // 
             // PbMinSize
             // 
-            this.PbMinSize.Location = new System.Drawing.Point(410, 800);
+            this.PbMinSize.Location = new System.Drawing.Point(206, 600);
             this.PbMinSize.Name = "PbMinSize";
             this.PbMinSize.Size = new System.Drawing.Size(190, 22);
             this.PbMinSize.TabIndex = 95;
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(610, 800);
+            this.pictureBox1.Location = new System.Drawing.Point(6, 156);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox1.Size = new System.Drawing.Size(176, 22);
             this.pictureBox1.TabIndex = 96;
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(10, 826);
+            this.pictureBox2.Location = new System.Drawing.Point(190, 156);
             this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox2.Size = new System.Drawing.Size(176, 22);
             this.pictureBox2.TabIndex = 97;
             // 
             // pictureBox20
             // 
-            this.pictureBox20.Location = new System.Drawing.Point(210, 826);
+            this.pictureBox20.Location = new System.Drawing.Point(6, 234);
             this.pictureBox20.Name = "pictureBox20";
-            this.pictureBox20.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox20.Size = new System.Drawing.Size(176, 22);
             this.pictureBox20.TabIndex = 98;
             // 
             // pictureBox26
             // 
-            this.pictureBox26.Location = new System.Drawing.Point(410, 826);
+            this.pictureBox26.Location = new System.Drawing.Point(190, 234);
             this.pictureBox26.Name = "pictureBox26";
-            this.pictureBox26.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox26.Size = new System.Drawing.Size(176, 22);
             this.pictureBox26.TabIndex = 99;
             // 
             // pictureBox27
             // 
-            this.pictureBox27.Location = new System.Drawing.Point(610, 826);
+            this.pictureBox27.Location = new System.Drawing.Point(374, 234);
             this.pictureBox27.Name = "pictureBox27";
-            this.pictureBox27.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox27.Size = new System.Drawing.Size(176, 22);
             this.pictureBox27.TabIndex = 100;
             // 
             // pictureBox28
             // 
-            this.pictureBox28.Location = new System.Drawing.Point(10, 852);
+            this.pictureBox28.Location = new System.Drawing.Point(6, 260);
             this.pictureBox28.Name = "pictureBox28";
-            this.pictureBox28.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox28.Size = new System.Drawing.Size(176, 22);
             this.pictureBox28.TabIndex = 101;
             // 
             // pictureBox29
             // 
-            this.pictureBox29.Location = new System.Drawing.Point(210, 852);
+            this.pictureBox29.Location = new System.Drawing.Point(190, 260);
             this.pictureBox29.Name = "pictureBox29";
-            this.pictureBox29.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox29.Size = new System.Drawing.Size(176, 22);
             this.pictureBox29.TabIndex = 102;
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(410, 852);
+            this.pictureBox3.Location = new System.Drawing.Point(374, 156);
             this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox3.Size = new System.Drawing.Size(176, 22);
             this.pictureBox3.TabIndex = 103;
             // 
             // pictureBox30
             // 
-            this.pictureBox30.Location = new System.Drawing.Point(610, 852);
+            this.pictureBox30.Location = new System.Drawing.Point(374, 260);
             this.pictureBox30.Name = "pictureBox30";
-            this.pictureBox30.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox30.Size = new System.Drawing.Size(176, 22);
             this.pictureBox30.TabIndex = 104;
             // 
             // pictureBox31
             // 
-            this.pictureBox31.Location = new System.Drawing.Point(10, 878);
+            this.pictureBox31.Location = new System.Drawing.Point(6, 156);
             this.pictureBox31.Name = "pictureBox31";
-            this.pictureBox31.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox31.Size = new System.Drawing.Size(176, 22);
             this.pictureBox31.TabIndex = 105;
             // 
             // pictureBox32
             // 
-            this.pictureBox32.Location = new System.Drawing.Point(210, 878);
+            this.pictureBox32.Location = new System.Drawing.Point(190, 156);
             this.pictureBox32.Name = "pictureBox32";
-            this.pictureBox32.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox32.Size = new System.Drawing.Size(176, 22);
             this.pictureBox32.TabIndex = 106;
             // 
             // pictureBox33
             // 
-            this.pictureBox33.Location = new System.Drawing.Point(410, 878);
+            this.pictureBox33.Location = new System.Drawing.Point(374, 156);
             this.pictureBox33.Name = "pictureBox33";
-            this.pictureBox33.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox33.Size = new System.Drawing.Size(176, 22);
             this.pictureBox33.TabIndex = 107;
             // 
             // pictureBox34
             // 
-            this.pictureBox34.Location = new System.Drawing.Point(610, 878);
+            this.pictureBox34.Location = new System.Drawing.Point(6, 182);
             this.pictureBox34.Name = "pictureBox34";
-            this.pictureBox34.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox34.Size = new System.Drawing.Size(176, 22);
             this.pictureBox34.TabIndex = 108;
             // 
             // pictureBox35
             // 
-            this.pictureBox35.Location = new System.Drawing.Point(10, 904);
+            this.pictureBox35.Location = new System.Drawing.Point(190, 182);
             this.pictureBox35.Name = "pictureBox35";
-            this.pictureBox35.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox35.Size = new System.Drawing.Size(176, 22);
             this.pictureBox35.TabIndex = 109;
             // 
             // pictureBox36
             // 
-            this.pictureBox36.Location = new System.Drawing.Point(210, 904);
+            this.pictureBox36.Location = new System.Drawing.Point(374, 182);
             this.pictureBox36.Name = "pictureBox36";
-            this.pictureBox36.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox36.Size = new System.Drawing.Size(176, 22);
             this.pictureBox36.TabIndex = 110;
             // 
             // pictureBox37
             // 
-            this.pictureBox37.Location = new System.Drawing.Point(410, 904);
+            this.pictureBox37.Location = new System.Drawing.Point(6, 208);
             this.pictureBox37.Name = "pictureBox37";
-            this.pictureBox37.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox37.Size = new System.Drawing.Size(176, 22);
             this.pictureBox37.TabIndex = 111;
             // 
             // pictureBox38
             // 
-            this.pictureBox38.Location = new System.Drawing.Point(610, 904);
+            this.pictureBox38.Location = new System.Drawing.Point(190, 208);
             this.pictureBox38.Name = "pictureBox38";
-            this.pictureBox38.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox38.Size = new System.Drawing.Size(176, 22);
             this.pictureBox38.TabIndex = 112;
             // 
             // pictureBox39
             // 
-            this.pictureBox39.Location = new System.Drawing.Point(10, 930);
+            this.pictureBox39.Location = new System.Drawing.Point(374, 208);
             this.pictureBox39.Name = "pictureBox39";
-            this.pictureBox39.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox39.Size = new System.Drawing.Size(176, 22);
             this.pictureBox39.TabIndex = 113;
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(210, 930);
+            this.pictureBox4.Location = new System.Drawing.Point(6, 182);
             this.pictureBox4.Name = "pictureBox4";
-            this.pictureBox4.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox4.Size = new System.Drawing.Size(176, 22);
             this.pictureBox4.TabIndex = 114;
             // 
             // pictureBox40
             // 
-            this.pictureBox40.Location = new System.Drawing.Point(410, 930);
+            this.pictureBox40.Location = new System.Drawing.Point(6, 234);
             this.pictureBox40.Name = "pictureBox40";
-            this.pictureBox40.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox40.Size = new System.Drawing.Size(176, 22);
             this.pictureBox40.TabIndex = 115;
             // 
             // pictureBox41
             // 
-            this.pictureBox41.Location = new System.Drawing.Point(610, 930);
+            this.pictureBox41.Location = new System.Drawing.Point(190, 234);
             this.pictureBox41.Name = "pictureBox41";
-            this.pictureBox41.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox41.Size = new System.Drawing.Size(176, 22);
             this.pictureBox41.TabIndex = 116;
             // 
             // pictureBox43
             // 
-            this.pictureBox43.Location = new System.Drawing.Point(10, 956);
+            this.pictureBox43.Location = new System.Drawing.Point(374, 234);
             this.pictureBox43.Name = "pictureBox43";
-            this.pictureBox43.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox43.Size = new System.Drawing.Size(176, 22);
             this.pictureBox43.TabIndex = 117;
             // 
             // pictureBox44
             // 
-            this.pictureBox44.Location = new System.Drawing.Point(210, 956);
+            this.pictureBox44.Location = new System.Drawing.Point(6, 260);
             this.pictureBox44.Name = "pictureBox44";
-            this.pictureBox44.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox44.Size = new System.Drawing.Size(176, 22);
             this.pictureBox44.TabIndex = 118;
             // 
             // pictureBox45
             // 
-            this.pictureBox45.Location = new System.Drawing.Point(410, 956);
+            this.pictureBox45.Location = new System.Drawing.Point(190, 260);
             this.pictureBox45.Name = "pictureBox45";
-            this.pictureBox45.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox45.Size = new System.Drawing.Size(176, 22);
             this.pictureBox45.TabIndex = 119;
             // 
             // pictureBox46
             // 
-            this.pictureBox46.Location = new System.Drawing.Point(610, 956);
+            this.pictureBox46.Location = new System.Drawing.Point(374, 260);
             this.pictureBox46.Name = "pictureBox46";
-            this.pictureBox46.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox46.Size = new System.Drawing.Size(176, 22);
             this.pictureBox46.TabIndex = 120;
             // 
             // pictureBox47
             // 
-            this.pictureBox47.Location = new System.Drawing.Point(10, 982);
+            this.pictureBox47.Location = new System.Drawing.Point(6, 286);
             this.pictureBox47.Name = "pictureBox47";
-            this.pictureBox47.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox47.Size = new System.Drawing.Size(176, 22);
             this.pictureBox47.TabIndex = 121;
             // 
             // pictureBox5
             // 
-            this.pictureBox5.Location = new System.Drawing.Point(210, 982);
+            this.pictureBox5.Location = new System.Drawing.Point(190, 182);
             this.pictureBox5.Name = "pictureBox5";
-            this.pictureBox5.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox5.Size = new System.Drawing.Size(176, 22);
             this.pictureBox5.TabIndex = 122;
             // 
             // pictureBox6
             // 
-            this.pictureBox6.Location = new System.Drawing.Point(410, 982);
+            this.pictureBox6.Location = new System.Drawing.Point(374, 182);
             this.pictureBox6.Name = "pictureBox6";
-            this.pictureBox6.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox6.Size = new System.Drawing.Size(176, 22);
             this.pictureBox6.TabIndex = 123;
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Location = new System.Drawing.Point(610, 982);
+            this.pictureBox7.Location = new System.Drawing.Point(6, 208);
             this.pictureBox7.Name = "pictureBox7";
-            this.pictureBox7.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox7.Size = new System.Drawing.Size(176, 22);
             this.pictureBox7.TabIndex = 124;
             // 
             // pictureBox8
             // 
-            this.pictureBox8.Location = new System.Drawing.Point(10, 1008);
+            this.pictureBox8.Location = new System.Drawing.Point(190, 208);
             this.pictureBox8.Name = "pictureBox8";
-            this.pictureBox8.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox8.Size = new System.Drawing.Size(176, 22);
             this.pictureBox8.TabIndex = 125;
             // 
             // pictureBox9
             // 
-            this.pictureBox9.Location = new System.Drawing.Point(210, 1008);
+            this.pictureBox9.Location = new System.Drawing.Point(374, 208);
             this.pictureBox9.Name = "pictureBox9";
-            this.pictureBox9.Size = new System.Drawing.Size(190, 22);
+            this.pictureBox9.Size = new System.Drawing.Size(176, 22);
             this.pictureBox9.TabIndex = 126;
             // 
             // PictureEepromWrite
             // 
-            this.PictureEepromWrite.Location = new System.Drawing.Point(410, 1008);
+            this.PictureEepromWrite.Location = new System.Drawing.Point(402, 600);
             this.PictureEepromWrite.Name = "PictureEepromWrite";
             this.PictureEepromWrite.Size = new System.Drawing.Size(190, 22);
             this.PictureEepromWrite.TabIndex = 127;
@@ -1546,7 +1734,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_AutoResetFan_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_AutoResetFan_Disable.Name = "Rb_ControllerSettings_AutoResetFan_Disable";
-            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Disable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_AutoResetFan_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_AutoResetFan_Disable.Text = "Rb_ControllerSettings_AutoResetFan_Disable";
             // 
@@ -1554,7 +1742,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_AutoResetFan_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_AutoResetFan_Enable.Name = "Rb_ControllerSettings_AutoResetFan_Enable";
-            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_AutoResetFan_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_AutoResetFan_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_AutoResetFan_Enable.Text = "Rb_ControllerSettings_AutoResetFan_Enable";
             this.Rb_ControllerSettings_AutoResetFan_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_AutoResetFan_Enable_CheckedChanged);
@@ -1563,7 +1751,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_Convector_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Convector_Disable.Name = "Rb_ControllerSettings_Convector_Disable";
-            this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Convector_Disable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_Convector_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_Convector_Disable.Text = "Rb_ControllerSettings_Convector_Disable";
             // 
@@ -1571,7 +1759,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_Convector_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_Convector_Enable.Name = "Rb_ControllerSettings_Convector_Enable";
-            this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Convector_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_Convector_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_Convector_Enable.Text = "Rb_ControllerSettings_Convector_Enable";
             this.Rb_ControllerSettings_Convector_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Autocalibration_Enable_CheckedChanged);
@@ -1580,7 +1768,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_DI2AlarmFunction_Disable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Disable";
             // 
@@ -1588,7 +1776,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Name = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
-            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.Text = "Rb_ControllerSettings_DI2AlarmFunction_Enable";
             this.Rb_ControllerSettings_DI2AlarmFunction_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_DI2AlarmFunction_Enable_CheckedChanged);
@@ -1597,7 +1785,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_PresenceMode_Hotel.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_PresenceMode_Hotel.Name = "Rb_ControllerSettings_PresenceMode_Hotel";
-            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Hotel.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_PresenceMode_Hotel.TabIndex = 0;
             this.Rb_ControllerSettings_PresenceMode_Hotel.Text = "Rb_ControllerSettings_PresenceMode_Hotel";
             this.Rb_ControllerSettings_PresenceMode_Hotel.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_PresenceMode_Hotel_CheckedChanged);
@@ -1606,7 +1794,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_PresenceMode_Residential.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_PresenceMode_Residential.Name = "Rb_ControllerSettings_PresenceMode_Residential";
-            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_PresenceMode_Residential.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_PresenceMode_Residential.TabIndex = 1;
             this.Rb_ControllerSettings_PresenceMode_Residential.Text = "Rb_ControllerSettings_PresenceMode_Residential";
             // 
@@ -1614,7 +1802,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_RegulationType_OnOff.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_RegulationType_OnOff.Name = "Rb_ControllerSettings_RegulationType_OnOff";
-            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_OnOff.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_RegulationType_OnOff.TabIndex = 0;
             this.Rb_ControllerSettings_RegulationType_OnOff.Text = "Rb_ControllerSettings_RegulationType_OnOff";
             this.Rb_ControllerSettings_RegulationType_OnOff.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_RegulationType_OnOff_CheckedChanged);
@@ -1623,7 +1811,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_RegulationType_PI.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_RegulationType_PI.Name = "Rb_ControllerSettings_RegulationType_PI";
-            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_RegulationType_PI.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_RegulationType_PI.TabIndex = 1;
             this.Rb_ControllerSettings_RegulationType_PI.Text = "Rb_ControllerSettings_RegulationType_PI";
             // 
@@ -1631,7 +1819,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Name = "Rb_ControllerSettings_ResetTempCorrection_Disable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Disable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_ResetTempCorrection_Disable.Text = "Rb_ControllerSettings_ResetTempCorrection_Disable";
             // 
@@ -1639,7 +1827,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Name = "Rb_ControllerSettings_ResetTempCorrection_Enable";
-            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ResetTempCorrection_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.Text = "Rb_ControllerSettings_ResetTempCorrection_Enable";
             this.Rb_ControllerSettings_ResetTempCorrection_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ResetTempCorrection_Enable_CheckedChanged);
@@ -1648,7 +1836,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_Slave_Disable.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_Slave_Disable.Name = "Rb_ControllerSettings_Slave_Disable";
-            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Disable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_Slave_Disable.TabIndex = 0;
             this.Rb_ControllerSettings_Slave_Disable.Text = "Rb_ControllerSettings_Slave_Disable";
             // 
@@ -1656,7 +1844,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_Slave_Enable.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_Slave_Enable.Name = "Rb_ControllerSettings_Slave_Enable";
-            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_Slave_Enable.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_Slave_Enable.TabIndex = 1;
             this.Rb_ControllerSettings_Slave_Enable.Text = "Rb_ControllerSettings_Slave_Enable";
             this.Rb_ControllerSettings_Slave_Enable.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_Slave_Enable_CheckedChanged);
@@ -1665,7 +1853,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_TempCorr_Absolute.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_TempCorr_Absolute.Name = "Rb_ControllerSettings_TempCorr_Absolute";
-            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Absolute.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TempCorr_Absolute.TabIndex = 0;
             this.Rb_ControllerSettings_TempCorr_Absolute.Text = "Rb_ControllerSettings_TempCorr_Absolute";
             this.Rb_ControllerSettings_TempCorr_Absolute.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_TempCorr_Absolute_CheckedChanged);
@@ -1674,7 +1862,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_TempCorr_Relative.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_TempCorr_Relative.Name = "Rb_ControllerSettings_TempCorr_Relative";
-            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_TempCorr_Relative.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_TempCorr_Relative.TabIndex = 1;
             this.Rb_ControllerSettings_TempCorr_Relative.Text = "Rb_ControllerSettings_TempCorr_Relative";
             // 
@@ -1682,7 +1870,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValveExercise_Off.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValveExercise_Off.Name = "Rb_ControllerSettings_ValveExercise_Off";
-            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_Off.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValveExercise_Off.TabIndex = 0;
             this.Rb_ControllerSettings_ValveExercise_Off.Text = "Rb_ControllerSettings_ValveExercise_Off";
             // 
@@ -1690,7 +1878,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValveExercise_On.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValveExercise_On.Name = "Rb_ControllerSettings_ValveExercise_On";
-            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValveExercise_On.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValveExercise_On.TabIndex = 1;
             this.Rb_ControllerSettings_ValveExercise_On.Text = "Rb_ControllerSettings_ValveExercise_On";
             this.Rb_ControllerSettings_ValveExercise_On.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValveExercise_On_CheckedChanged);
@@ -1699,7 +1887,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValvePolarity_NC.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerSettings_ValvePolarity_NC.Name = "Rb_ControllerSettings_ValvePolarity_NC";
-            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NC.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValvePolarity_NC.TabIndex = 0;
             this.Rb_ControllerSettings_ValvePolarity_NC.Text = "Rb_ControllerSettings_ValvePolarity_NC";
             // 
@@ -1707,7 +1895,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerSettings_ValvePolarity_NO.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerSettings_ValvePolarity_NO.Name = "Rb_ControllerSettings_ValvePolarity_NO";
-            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerSettings_ValvePolarity_NO.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerSettings_ValvePolarity_NO.TabIndex = 1;
             this.Rb_ControllerSettings_ValvePolarity_NO.Text = "Rb_ControllerSettings_ValvePolarity_NO";
             this.Rb_ControllerSettings_ValvePolarity_NO.CheckedChanged += new System.EventHandler(this.Rb_ControllerSettings_ValvePolarity_NO_CheckedChanged);
@@ -1716,7 +1904,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerType_FancoilType_2pipe.Location = new System.Drawing.Point(6, 19);
             this.Rb_ControllerType_FancoilType_2pipe.Name = "Rb_ControllerType_FancoilType_2pipe";
-            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_2pipe.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerType_FancoilType_2pipe.TabIndex = 0;
             this.Rb_ControllerType_FancoilType_2pipe.Text = "Rb_ControllerType_FancoilType_2pipe";
             this.Rb_ControllerType_FancoilType_2pipe.CheckedChanged += new System.EventHandler(this.Rb_ControllerType_FancoilType_2pipe_CheckedChanged);
@@ -1725,7 +1913,7 @@ namespace Caldelio
             // 
             this.Rb_ControllerType_FancoilType_4pipe.Location = new System.Drawing.Point(6, 43);
             this.Rb_ControllerType_FancoilType_4pipe.Name = "Rb_ControllerType_FancoilType_4pipe";
-            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(178, 22);
+            this.Rb_ControllerType_FancoilType_4pipe.Size = new System.Drawing.Size(164, 22);
             this.Rb_ControllerType_FancoilType_4pipe.TabIndex = 1;
             this.Rb_ControllerType_FancoilType_4pipe.Text = "Rb_ControllerType_FancoilType_4pipe";
             // 
@@ -1733,7 +1921,7 @@ namespace Caldelio
             // 
             this.Rb_FanMode_Set_Auto.Location = new System.Drawing.Point(6, 19);
             this.Rb_FanMode_Set_Auto.Name = "Rb_FanMode_Set_Auto";
-            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Auto.Size = new System.Drawing.Size(164, 22);
             this.Rb_FanMode_Set_Auto.TabIndex = 0;
             this.Rb_FanMode_Set_Auto.Text = "Rb_FanMode_Set_Auto";
             this.Rb_FanMode_Set_Auto.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Auto_CheckedChanged);
@@ -1742,7 +1930,7 @@ namespace Caldelio
             // 
             this.Rb_FanMode_Set_Man1.Location = new System.Drawing.Point(6, 43);
             this.Rb_FanMode_Set_Man1.Name = "Rb_FanMode_Set_Man1";
-            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man1.Size = new System.Drawing.Size(164, 22);
             this.Rb_FanMode_Set_Man1.TabIndex = 1;
             this.Rb_FanMode_Set_Man1.Text = "Rb_FanMode_Set_Man1";
             this.Rb_FanMode_Set_Man1.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man1_CheckedChanged);
@@ -1751,7 +1939,7 @@ namespace Caldelio
             // 
             this.Rb_FanMode_Set_Man2.Location = new System.Drawing.Point(6, 67);
             this.Rb_FanMode_Set_Man2.Name = "Rb_FanMode_Set_Man2";
-            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man2.Size = new System.Drawing.Size(164, 22);
             this.Rb_FanMode_Set_Man2.TabIndex = 2;
             this.Rb_FanMode_Set_Man2.Text = "Rb_FanMode_Set_Man2";
             this.Rb_FanMode_Set_Man2.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man2_CheckedChanged);
@@ -1760,7 +1948,7 @@ namespace Caldelio
             // 
             this.Rb_FanMode_Set_Man3.Location = new System.Drawing.Point(6, 91);
             this.Rb_FanMode_Set_Man3.Name = "Rb_FanMode_Set_Man3";
-            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Man3.Size = new System.Drawing.Size(164, 22);
             this.Rb_FanMode_Set_Man3.TabIndex = 3;
             this.Rb_FanMode_Set_Man3.Text = "Rb_FanMode_Set_Man3";
             this.Rb_FanMode_Set_Man3.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Man3_CheckedChanged);
@@ -1769,7 +1957,7 @@ namespace Caldelio
             // 
             this.Rb_FanMode_Set_Off.Location = new System.Drawing.Point(6, 115);
             this.Rb_FanMode_Set_Off.Name = "Rb_FanMode_Set_Off";
-            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(178, 22);
+            this.Rb_FanMode_Set_Off.Size = new System.Drawing.Size(164, 22);
             this.Rb_FanMode_Set_Off.TabIndex = 4;
             this.Rb_FanMode_Set_Off.Text = "Rb_FanMode_Set_Off";
             this.Rb_FanMode_Set_Off.CheckedChanged += new System.EventHandler(this.Rb_FanMode_Set_Off_CheckedChanged);
@@ -1778,7 +1966,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Auto.Location = new System.Drawing.Point(6, 91);
             this.Rb_PresenceMode_SET_Auto.Name = "Rb_PresenceMode_SET_Auto";
-            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Auto.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Auto.TabIndex = 3;
             this.Rb_PresenceMode_SET_Auto.Text = "Rb_PresenceMode_SET_Auto";
             this.Rb_PresenceMode_SET_Auto.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Auto_CheckedChanged);
@@ -1787,7 +1975,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Comfort.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Comfort.Name = "Rb_PresenceMode_SET_Comfort";
-            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Comfort.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Comfort.TabIndex = 0;
             this.Rb_PresenceMode_SET_Comfort.Text = "Rb_PresenceMode_SET_Comfort";
             this.Rb_PresenceMode_SET_Comfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Comfort_CheckedChanged);
@@ -1796,7 +1984,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Day.Location = new System.Drawing.Point(6, 19);
             this.Rb_PresenceMode_SET_Day.Name = "Rb_PresenceMode_SET_Day";
-            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Day.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Day.TabIndex = 0;
             this.Rb_PresenceMode_SET_Day.Text = "Rb_PresenceMode_SET_Day";
             this.Rb_PresenceMode_SET_Day.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Day_CheckedChanged);
@@ -1805,7 +1993,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Depression.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Depression.Name = "Rb_PresenceMode_SET_Depression";
-            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Depression.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Depression.TabIndex = 2;
             this.Rb_PresenceMode_SET_Depression.Text = "Rb_PresenceMode_SET_Depression";
             this.Rb_PresenceMode_SET_Depression.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Depression_CheckedChanged);
@@ -1814,7 +2002,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Economy.Location = new System.Drawing.Point(6, 67);
             this.Rb_PresenceMode_SET_Economy.Name = "Rb_PresenceMode_SET_Economy";
-            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Economy.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Economy.TabIndex = 2;
             this.Rb_PresenceMode_SET_Economy.Text = "Rb_PresenceMode_SET_Economy";
             this.Rb_PresenceMode_SET_Economy.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Economy_CheckedChanged);
@@ -1823,7 +2011,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Night.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Night.Name = "Rb_PresenceMode_SET_Night";
-            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Night.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Night.TabIndex = 1;
             this.Rb_PresenceMode_SET_Night.Text = "Rb_PresenceMode_SET_Night";
             this.Rb_PresenceMode_SET_Night.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Night_CheckedChanged);
@@ -1832,7 +2020,7 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Party.Location = new System.Drawing.Point(6, 115);
             this.Rb_PresenceMode_SET_Party.Name = "Rb_PresenceMode_SET_Party";
-            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Party.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Party.TabIndex = 4;
             this.Rb_PresenceMode_SET_Party.Text = "Rb_PresenceMode_SET_Party";
             this.Rb_PresenceMode_SET_Party.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Party_CheckedChanged);
@@ -1841,16 +2029,16 @@ namespace Caldelio
             // 
             this.Rb_PresenceMode_SET_Precomfort.Location = new System.Drawing.Point(6, 43);
             this.Rb_PresenceMode_SET_Precomfort.Name = "Rb_PresenceMode_SET_Precomfort";
-            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(178, 22);
+            this.Rb_PresenceMode_SET_Precomfort.Size = new System.Drawing.Size(164, 22);
             this.Rb_PresenceMode_SET_Precomfort.TabIndex = 1;
             this.Rb_PresenceMode_SET_Precomfort.Text = "Rb_PresenceMode_SET_Precomfort";
             this.Rb_PresenceMode_SET_Precomfort.CheckedChanged += new System.EventHandler(this.Rb_PresenceMode_SET_Precomfort_CheckedChanged);
             // 
             // Tb_ControllerSettings_EditReturnTime
             // 
-            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(610, 1242);
+            this.Tb_ControllerSettings_EditReturnTime.Location = new System.Drawing.Point(6, 58);
             this.Tb_ControllerSettings_EditReturnTime.Name = "Tb_ControllerSettings_EditReturnTime";
-            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_EditReturnTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_EditReturnTime.TabIndex = 164;
             this.Tb_ControllerSettings_EditReturnTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_EditReturnTime_Enter);
             this.Tb_ControllerSettings_EditReturnTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_EditReturnTime_KeyDown);
@@ -1858,9 +2046,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_Iconst
             // 
-            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(10, 1268);
+            this.Tb_ControllerSettings_Iconst.Location = new System.Drawing.Point(190, 6);
             this.Tb_ControllerSettings_Iconst.Name = "Tb_ControllerSettings_Iconst";
-            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_Iconst.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_Iconst.TabIndex = 165;
             this.Tb_ControllerSettings_Iconst.Enter += new System.EventHandler(this.Tb_ControllerSettings_Iconst_Enter);
             this.Tb_ControllerSettings_Iconst.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_Iconst_KeyDown);
@@ -1868,9 +2056,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_LongPushTime
             // 
-            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(210, 1268);
+            this.Tb_ControllerSettings_LongPushTime.Location = new System.Drawing.Point(190, 58);
             this.Tb_ControllerSettings_LongPushTime.Name = "Tb_ControllerSettings_LongPushTime";
-            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_LongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_LongPushTime.TabIndex = 166;
             this.Tb_ControllerSettings_LongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_LongPushTime_Enter);
             this.Tb_ControllerSettings_LongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_LongPushTime_KeyDown);
@@ -1878,9 +2066,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_NumberOfSlave
             // 
-            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(410, 1268);
+            this.Tb_ControllerSettings_NumberOfSlave.Location = new System.Drawing.Point(6, 84);
             this.Tb_ControllerSettings_NumberOfSlave.Name = "Tb_ControllerSettings_NumberOfSlave";
-            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_NumberOfSlave.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_NumberOfSlave.TabIndex = 167;
             this.Tb_ControllerSettings_NumberOfSlave.Enter += new System.EventHandler(this.Tb_ControllerSettings_NumberOfSlave_Enter);
             this.Tb_ControllerSettings_NumberOfSlave.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_NumberOfSlave_KeyDown);
@@ -1888,9 +2076,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_PBand
             // 
-            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(610, 1268);
+            this.Tb_ControllerSettings_PBand.Location = new System.Drawing.Point(6, 6);
             this.Tb_ControllerSettings_PBand.Name = "Tb_ControllerSettings_PBand";
-            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_PBand.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_PBand.TabIndex = 168;
             this.Tb_ControllerSettings_PBand.Enter += new System.EventHandler(this.Tb_ControllerSettings_PBand_Enter);
             this.Tb_ControllerSettings_PBand.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_PBand_KeyDown);
@@ -1898,9 +2086,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_ShowTime
             // 
-            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(10, 1294);
+            this.Tb_ControllerSettings_ShowTime.Location = new System.Drawing.Point(374, 32);
             this.Tb_ControllerSettings_ShowTime.Name = "Tb_ControllerSettings_ShowTime";
-            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_ShowTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_ShowTime.TabIndex = 169;
             this.Tb_ControllerSettings_ShowTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_ShowTime_Enter);
             this.Tb_ControllerSettings_ShowTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_ShowTime_KeyDown);
@@ -1908,9 +2096,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_SuperLongPushTime
             // 
-            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(210, 1294);
+            this.Tb_ControllerSettings_SuperLongPushTime.Location = new System.Drawing.Point(374, 58);
             this.Tb_ControllerSettings_SuperLongPushTime.Name = "Tb_ControllerSettings_SuperLongPushTime";
-            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_SuperLongPushTime.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_SuperLongPushTime.TabIndex = 170;
             this.Tb_ControllerSettings_SuperLongPushTime.Enter += new System.EventHandler(this.Tb_ControllerSettings_SuperLongPushTime_Enter);
             this.Tb_ControllerSettings_SuperLongPushTime.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_SuperLongPushTime_KeyDown);
@@ -1918,9 +2106,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TemperatureStep
             // 
-            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(410, 1294);
+            this.Tb_ControllerSettings_TemperatureStep.Location = new System.Drawing.Point(6, 32);
             this.Tb_ControllerSettings_TemperatureStep.Name = "Tb_ControllerSettings_TemperatureStep";
-            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TemperatureStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TemperatureStep.TabIndex = 171;
             this.Tb_ControllerSettings_TemperatureStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TemperatureStep_Enter);
             this.Tb_ControllerSettings_TemperatureStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TemperatureStep_KeyDown);
@@ -1928,9 +2116,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TempSensorCorr
             // 
-            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(610, 1294);
+            this.Tb_ControllerSettings_TempSensorCorr.Location = new System.Drawing.Point(374, 6);
             this.Tb_ControllerSettings_TempSensorCorr.Name = "Tb_ControllerSettings_TempSensorCorr";
-            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TempSensorCorr.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TempSensorCorr.TabIndex = 172;
             this.Tb_ControllerSettings_TempSensorCorr.Enter += new System.EventHandler(this.Tb_ControllerSettings_TempSensorCorr_Enter);
             this.Tb_ControllerSettings_TempSensorCorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TempSensorCorr_KeyDown);
@@ -1938,9 +2126,9 @@ namespace Caldelio
             // 
             // Tb_ControllerSettings_TimeSchedStep
             // 
-            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(10, 1320);
+            this.Tb_ControllerSettings_TimeSchedStep.Location = new System.Drawing.Point(190, 32);
             this.Tb_ControllerSettings_TimeSchedStep.Name = "Tb_ControllerSettings_TimeSchedStep";
-            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(190, 22);
+            this.Tb_ControllerSettings_TimeSchedStep.Size = new System.Drawing.Size(176, 22);
             this.Tb_ControllerSettings_TimeSchedStep.TabIndex = 173;
             this.Tb_ControllerSettings_TimeSchedStep.Enter += new System.EventHandler(this.Tb_ControllerSettings_TimeSchedStep_Enter);
             this.Tb_ControllerSettings_TimeSchedStep.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_ControllerSettings_TimeSchedStep_KeyDown);
@@ -1948,30 +2136,30 @@ namespace Caldelio
             // 
             // Tb_RTC_Date
             // 
-            this.Tb_RTC_Date.Location = new System.Drawing.Point(210, 1320);
+            this.Tb_RTC_Date.Location = new System.Drawing.Point(10, 628);
             this.Tb_RTC_Date.Name = "Tb_RTC_Date";
             this.Tb_RTC_Date.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Date.TabIndex = 174;
             // 
             // Tb_RTC_Day
             // 
-            this.Tb_RTC_Day.Location = new System.Drawing.Point(410, 1320);
+            this.Tb_RTC_Day.Location = new System.Drawing.Point(206, 628);
             this.Tb_RTC_Day.Name = "Tb_RTC_Day";
             this.Tb_RTC_Day.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Day.TabIndex = 175;
             // 
             // Tb_RTC_Time
             // 
-            this.Tb_RTC_Time.Location = new System.Drawing.Point(610, 1320);
+            this.Tb_RTC_Time.Location = new System.Drawing.Point(402, 628);
             this.Tb_RTC_Time.Name = "Tb_RTC_Time";
             this.Tb_RTC_Time.Size = new System.Drawing.Size(190, 22);
             this.Tb_RTC_Time.TabIndex = 176;
             // 
             // Tb_Temperature_MaxRelativeTempCorrection
             // 
-            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(10, 1346);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Location = new System.Drawing.Point(374, 58);
             this.Tb_Temperature_MaxRelativeTempCorrection.Name = "Tb_Temperature_MaxRelativeTempCorrection";
-            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxRelativeTempCorrection.TabIndex = 177;
             this.Tb_Temperature_MaxRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_Enter);
             this.Tb_Temperature_MaxRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxRelativeTempCorrection_KeyDown);
@@ -1979,9 +2167,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MaxUserSettingsTemp
             // 
-            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(210, 1346);
+            this.Tb_Temperature_MaxUserSettingsTemp.Location = new System.Drawing.Point(190, 84);
             this.Tb_Temperature_MaxUserSettingsTemp.Name = "Tb_Temperature_MaxUserSettingsTemp";
-            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MaxUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MaxUserSettingsTemp.TabIndex = 178;
             this.Tb_Temperature_MaxUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MaxUserSettingsTemp_Enter);
             this.Tb_Temperature_MaxUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MaxUserSettingsTemp_KeyDown);
@@ -1989,9 +2177,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinRelativeTempCorrection
             // 
-            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(410, 1346);
+            this.Tb_Temperature_MinRelativeTempCorrection.Location = new System.Drawing.Point(190, 58);
             this.Tb_Temperature_MinRelativeTempCorrection.Name = "Tb_Temperature_MinRelativeTempCorrection";
-            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinRelativeTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinRelativeTempCorrection.TabIndex = 179;
             this.Tb_Temperature_MinRelativeTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_MinRelativeTempCorrection_Enter);
             this.Tb_Temperature_MinRelativeTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinRelativeTempCorrection_KeyDown);
@@ -1999,9 +2187,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_MinUserSettingsTemp
             // 
-            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(610, 1346);
+            this.Tb_Temperature_MinUserSettingsTemp.Location = new System.Drawing.Point(6, 84);
             this.Tb_Temperature_MinUserSettingsTemp.Name = "Tb_Temperature_MinUserSettingsTemp";
-            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_MinUserSettingsTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_MinUserSettingsTemp.TabIndex = 180;
             this.Tb_Temperature_MinUserSettingsTemp.Enter += new System.EventHandler(this.Tb_Temperature_MinUserSettingsTemp_Enter);
             this.Tb_Temperature_MinUserSettingsTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_MinUserSettingsTemp_KeyDown);
@@ -2009,9 +2197,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayCoolingTemp
             // 
-            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(10, 1372);
+            this.Tb_Temperature_SetDayCoolingTemp.Location = new System.Drawing.Point(190, 32);
             this.Tb_Temperature_SetDayCoolingTemp.Name = "Tb_Temperature_SetDayCoolingTemp";
-            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayCoolingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDayCoolingTemp.TabIndex = 181;
             this.Tb_Temperature_SetDayCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayCoolingTemp_Enter);
             this.Tb_Temperature_SetDayCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayCoolingTemp_KeyDown);
@@ -2019,9 +2207,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDayHeatingTemp
             // 
-            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(210, 1372);
+            this.Tb_Temperature_SetDayHeatingTemp.Location = new System.Drawing.Point(190, 6);
             this.Tb_Temperature_SetDayHeatingTemp.Name = "Tb_Temperature_SetDayHeatingTemp";
-            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDayHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDayHeatingTemp.TabIndex = 182;
             this.Tb_Temperature_SetDayHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDayHeatingTemp_Enter);
             this.Tb_Temperature_SetDayHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDayHeatingTemp_KeyDown);
@@ -2029,9 +2217,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionCoolingTemp
             // 
-            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(410, 1372);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Location = new System.Drawing.Point(6, 58);
             this.Tb_Temperature_SetDepressionCoolingTemp.Name = "Tb_Temperature_SetDepressionCoolingTemp";
-            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionCoolingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDepressionCoolingTemp.TabIndex = 183;
             this.Tb_Temperature_SetDepressionCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_Enter);
             this.Tb_Temperature_SetDepressionCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionCoolingTemp_KeyDown);
@@ -2039,9 +2227,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetDepressionHeatingTemp
             // 
-            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(610, 1372);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Location = new System.Drawing.Point(6, 32);
             this.Tb_Temperature_SetDepressionHeatingTemp.Name = "Tb_Temperature_SetDepressionHeatingTemp";
-            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetDepressionHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetDepressionHeatingTemp.TabIndex = 184;
             this.Tb_Temperature_SetDepressionHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_Enter);
             this.Tb_Temperature_SetDepressionHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetDepressionHeatingTemp_KeyDown);
@@ -2049,9 +2237,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightCoolingTemp
             // 
-            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(10, 1398);
+            this.Tb_Temperature_SetNightCoolingTemp.Location = new System.Drawing.Point(374, 32);
             this.Tb_Temperature_SetNightCoolingTemp.Name = "Tb_Temperature_SetNightCoolingTemp";
-            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightCoolingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetNightCoolingTemp.TabIndex = 185;
             this.Tb_Temperature_SetNightCoolingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightCoolingTemp_Enter);
             this.Tb_Temperature_SetNightCoolingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightCoolingTemp_KeyDown);
@@ -2059,9 +2247,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetNightHeatingTemp
             // 
-            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(210, 1398);
+            this.Tb_Temperature_SetNightHeatingTemp.Location = new System.Drawing.Point(374, 6);
             this.Tb_Temperature_SetNightHeatingTemp.Name = "Tb_Temperature_SetNightHeatingTemp";
-            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetNightHeatingTemp.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetNightHeatingTemp.TabIndex = 186;
             this.Tb_Temperature_SetNightHeatingTemp.Enter += new System.EventHandler(this.Tb_Temperature_SetNightHeatingTemp_Enter);
             this.Tb_Temperature_SetNightHeatingTemp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetNightHeatingTemp_KeyDown);
@@ -2069,9 +2257,9 @@ namespace Caldelio
             // 
             // Tb_Temperature_SetTempCorrection
             // 
-            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(410, 1398);
+            this.Tb_Temperature_SetTempCorrection.Location = new System.Drawing.Point(6, 6);
             this.Tb_Temperature_SetTempCorrection.Name = "Tb_Temperature_SetTempCorrection";
-            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(190, 22);
+            this.Tb_Temperature_SetTempCorrection.Size = new System.Drawing.Size(176, 22);
             this.Tb_Temperature_SetTempCorrection.TabIndex = 187;
             this.Tb_Temperature_SetTempCorrection.Enter += new System.EventHandler(this.Tb_Temperature_SetTempCorrection_Enter);
             this.Tb_Temperature_SetTempCorrection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Tb_Temperature_SetTempCorrection_KeyDown);
@@ -2079,44 +2267,44 @@ namespace Caldelio
             // 
             // TbActMode
             // 
-            this.TbActMode.Location = new System.Drawing.Point(610, 1398);
+            this.TbActMode.Location = new System.Drawing.Point(10, 656);
             this.TbActMode.Name = "TbActMode";
             this.TbActMode.Size = new System.Drawing.Size(190, 22);
             this.TbActMode.TabIndex = 188;
             // 
             // TbActRH
             // 
-            this.TbActRH.Location = new System.Drawing.Point(10, 1424);
+            this.TbActRH.Location = new System.Drawing.Point(206, 656);
             this.TbActRH.Name = "TbActRH";
             this.TbActRH.Size = new System.Drawing.Size(190, 22);
             this.TbActRH.TabIndex = 189;
             // 
             // TbActTemp
             // 
-            this.TbActTemp.Location = new System.Drawing.Point(210, 1424);
+            this.TbActTemp.Location = new System.Drawing.Point(402, 656);
             this.TbActTemp.Name = "TbActTemp";
             this.TbActTemp.Size = new System.Drawing.Size(190, 22);
             this.TbActTemp.TabIndex = 190;
             // 
             // TbAddress
             // 
-            this.TbAddress.Location = new System.Drawing.Point(410, 1424);
+            this.TbAddress.Location = new System.Drawing.Point(10, 684);
             this.TbAddress.Name = "TbAddress";
             this.TbAddress.Size = new System.Drawing.Size(190, 22);
             this.TbAddress.TabIndex = 191;
             // 
             // TbAO1
             // 
-            this.TbAO1.Location = new System.Drawing.Point(610, 1424);
+            this.TbAO1.Location = new System.Drawing.Point(206, 684);
             this.TbAO1.Name = "TbAO1";
             this.TbAO1.Size = new System.Drawing.Size(190, 22);
             this.TbAO1.TabIndex = 192;
             // 
             // TbAO1OutputsMax
             // 
-            this.TbAO1OutputsMax.Location = new System.Drawing.Point(10, 1450);
+            this.TbAO1OutputsMax.Location = new System.Drawing.Point(190, 162);
             this.TbAO1OutputsMax.Name = "TbAO1OutputsMax";
-            this.TbAO1OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1OutputsMax.Size = new System.Drawing.Size(176, 22);
             this.TbAO1OutputsMax.TabIndex = 193;
             this.TbAO1OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO1OutputsMax_KeyDown);
             this.TbAO1OutputsMax.Leave += new System.EventHandler(this.TbAO1OutputsMax_Leave);
@@ -2124,9 +2312,9 @@ namespace Caldelio
             // 
             // TbAO1OutputsMin
             // 
-            this.TbAO1OutputsMin.Location = new System.Drawing.Point(210, 1450);
+            this.TbAO1OutputsMin.Location = new System.Drawing.Point(6, 162);
             this.TbAO1OutputsMin.Name = "TbAO1OutputsMin";
-            this.TbAO1OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO1OutputsMin.Size = new System.Drawing.Size(176, 22);
             this.TbAO1OutputsMin.TabIndex = 194;
             this.TbAO1OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO1OutputsMin_KeyDown);
             this.TbAO1OutputsMin.Leave += new System.EventHandler(this.TbAO1OutputsMin_Leave);
@@ -2134,16 +2322,16 @@ namespace Caldelio
             // 
             // TbAO2
             // 
-            this.TbAO2.Location = new System.Drawing.Point(410, 1450);
+            this.TbAO2.Location = new System.Drawing.Point(402, 684);
             this.TbAO2.Name = "TbAO2";
             this.TbAO2.Size = new System.Drawing.Size(190, 22);
             this.TbAO2.TabIndex = 195;
             // 
             // TbAO2OutputsMax
             // 
-            this.TbAO2OutputsMax.Location = new System.Drawing.Point(610, 1450);
+            this.TbAO2OutputsMax.Location = new System.Drawing.Point(190, 240);
             this.TbAO2OutputsMax.Name = "TbAO2OutputsMax";
-            this.TbAO2OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2OutputsMax.Size = new System.Drawing.Size(176, 22);
             this.TbAO2OutputsMax.TabIndex = 196;
             this.TbAO2OutputsMax.Enter += new System.EventHandler(this.TbAO2OutputsMax_Enter);
             this.TbAO2OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO2OutputsMax_KeyDown);
@@ -2151,9 +2339,9 @@ namespace Caldelio
             // 
             // TbAO2OutputsMin
             // 
-            this.TbAO2OutputsMin.Location = new System.Drawing.Point(10, 1476);
+            this.TbAO2OutputsMin.Location = new System.Drawing.Point(6, 240);
             this.TbAO2OutputsMin.Name = "TbAO2OutputsMin";
-            this.TbAO2OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO2OutputsMin.Size = new System.Drawing.Size(176, 22);
             this.TbAO2OutputsMin.TabIndex = 197;
             this.TbAO2OutputsMin.Enter += new System.EventHandler(this.TbAO2OutputsMin_Enter);
             this.TbAO2OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO2OutputsMin_KeyDown);
@@ -2161,16 +2349,16 @@ namespace Caldelio
             // 
             // TbAO3
             // 
-            this.TbAO3.Location = new System.Drawing.Point(210, 1476);
+            this.TbAO3.Location = new System.Drawing.Point(10, 712);
             this.TbAO3.Name = "TbAO3";
             this.TbAO3.Size = new System.Drawing.Size(190, 22);
             this.TbAO3.TabIndex = 198;
             // 
             // TbAO3OutputsMax
             // 
-            this.TbAO3OutputsMax.Location = new System.Drawing.Point(410, 1476);
+            this.TbAO3OutputsMax.Location = new System.Drawing.Point(190, 318);
             this.TbAO3OutputsMax.Name = "TbAO3OutputsMax";
-            this.TbAO3OutputsMax.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3OutputsMax.Size = new System.Drawing.Size(176, 22);
             this.TbAO3OutputsMax.TabIndex = 199;
             this.TbAO3OutputsMax.Enter += new System.EventHandler(this.TbAO3OutputsMax_Enter);
             this.TbAO3OutputsMax.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO3OutputsMax_KeyDown);
@@ -2178,9 +2366,9 @@ namespace Caldelio
             // 
             // TbAO3OutputsMin
             // 
-            this.TbAO3OutputsMin.Location = new System.Drawing.Point(610, 1476);
+            this.TbAO3OutputsMin.Location = new System.Drawing.Point(6, 318);
             this.TbAO3OutputsMin.Name = "TbAO3OutputsMin";
-            this.TbAO3OutputsMin.Size = new System.Drawing.Size(190, 22);
+            this.TbAO3OutputsMin.Size = new System.Drawing.Size(176, 22);
             this.TbAO3OutputsMin.TabIndex = 200;
             this.TbAO3OutputsMin.Enter += new System.EventHandler(this.TbAO3OutputsMin_Enter);
             this.TbAO3OutputsMin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAO3OutputsMin_KeyDown);
@@ -2188,9 +2376,9 @@ namespace Caldelio
             // 
             // TbAQPband
             // 
-            this.TbAQPband.Location = new System.Drawing.Point(10, 1502);
+            this.TbAQPband.Location = new System.Drawing.Point(190, 110);
             this.TbAQPband.Name = "TbAQPband";
-            this.TbAQPband.Size = new System.Drawing.Size(190, 22);
+            this.TbAQPband.Size = new System.Drawing.Size(176, 22);
             this.TbAQPband.TabIndex = 201;
             this.TbAQPband.Enter += new System.EventHandler(this.TbAQPband_Enter);
             this.TbAQPband.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAQPband_KeyDown);
@@ -2198,9 +2386,9 @@ namespace Caldelio
             // 
             // TbAQsetpoint
             // 
-            this.TbAQsetpoint.Location = new System.Drawing.Point(210, 1502);
+            this.TbAQsetpoint.Location = new System.Drawing.Point(6, 110);
             this.TbAQsetpoint.Name = "TbAQsetpoint";
-            this.TbAQsetpoint.Size = new System.Drawing.Size(190, 22);
+            this.TbAQsetpoint.Size = new System.Drawing.Size(176, 22);
             this.TbAQsetpoint.TabIndex = 202;
             this.TbAQsetpoint.Enter += new System.EventHandler(this.TbAQsetpoint_Enter);
             this.TbAQsetpoint.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbAQsetpoint_KeyDown);
@@ -2208,9 +2396,9 @@ namespace Caldelio
             // 
             // TbCO2sensorcorr
             // 
-            this.TbCO2sensorcorr.Location = new System.Drawing.Point(410, 1502);
+            this.TbCO2sensorcorr.Location = new System.Drawing.Point(374, 84);
             this.TbCO2sensorcorr.Name = "TbCO2sensorcorr";
-            this.TbCO2sensorcorr.Size = new System.Drawing.Size(190, 22);
+            this.TbCO2sensorcorr.Size = new System.Drawing.Size(176, 22);
             this.TbCO2sensorcorr.TabIndex = 203;
             this.TbCO2sensorcorr.Enter += new System.EventHandler(this.TbCO2sensorcorr_Enter);
             this.TbCO2sensorcorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbCO2sensorcorr_KeyDown);
@@ -2218,51 +2406,51 @@ namespace Caldelio
             // 
             // TbFanspeed
             // 
-            this.TbFanspeed.Location = new System.Drawing.Point(610, 1502);
+            this.TbFanspeed.Location = new System.Drawing.Point(206, 712);
             this.TbFanspeed.Name = "TbFanspeed";
             this.TbFanspeed.Size = new System.Drawing.Size(190, 22);
             this.TbFanspeed.TabIndex = 204;
             // 
             // TbFirmwareHex
             // 
-            this.TbFirmwareHex.Location = new System.Drawing.Point(10, 1528);
+            this.TbFirmwareHex.Location = new System.Drawing.Point(402, 712);
             this.TbFirmwareHex.Name = "TbFirmwareHex";
             this.TbFirmwareHex.Size = new System.Drawing.Size(190, 22);
             this.TbFirmwareHex.TabIndex = 205;
             // 
             // TbModulHexa
             // 
-            this.TbModulHexa.Location = new System.Drawing.Point(210, 1528);
+            this.TbModulHexa.Location = new System.Drawing.Point(10, 740);
             this.TbModulHexa.Name = "TbModulHexa";
             this.TbModulHexa.Size = new System.Drawing.Size(190, 22);
             this.TbModulHexa.TabIndex = 206;
             // 
             // TbOutsideTemp
             // 
-            this.TbOutsideTemp.Location = new System.Drawing.Point(410, 1528);
+            this.TbOutsideTemp.Location = new System.Drawing.Point(206, 740);
             this.TbOutsideTemp.Name = "TbOutsideTemp";
             this.TbOutsideTemp.Size = new System.Drawing.Size(190, 22);
             this.TbOutsideTemp.TabIndex = 207;
             // 
             // TbPIDCool
             // 
-            this.TbPIDCool.Location = new System.Drawing.Point(610, 1528);
+            this.TbPIDCool.Location = new System.Drawing.Point(402, 740);
             this.TbPIDCool.Name = "TbPIDCool";
             this.TbPIDCool.Size = new System.Drawing.Size(190, 22);
             this.TbPIDCool.TabIndex = 208;
             // 
             // TbPIDHeat
             // 
-            this.TbPIDHeat.Location = new System.Drawing.Point(10, 1554);
+            this.TbPIDHeat.Location = new System.Drawing.Point(10, 768);
             this.TbPIDHeat.Name = "TbPIDHeat";
             this.TbPIDHeat.Size = new System.Drawing.Size(190, 22);
             this.TbPIDHeat.TabIndex = 209;
             // 
             // TbrHsensorcorr
             // 
-            this.TbrHsensorcorr.Location = new System.Drawing.Point(210, 1554);
+            this.TbrHsensorcorr.Location = new System.Drawing.Point(190, 84);
             this.TbrHsensorcorr.Name = "TbrHsensorcorr";
-            this.TbrHsensorcorr.Size = new System.Drawing.Size(190, 22);
+            this.TbrHsensorcorr.Size = new System.Drawing.Size(176, 22);
             this.TbrHsensorcorr.TabIndex = 210;
             this.TbrHsensorcorr.Enter += new System.EventHandler(this.TbrHsensorcorr_Enter);
             this.TbrHsensorcorr.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbrHsensorcorr_KeyDown);
@@ -2270,72 +2458,72 @@ namespace Caldelio
             // 
             // TbSetptCool
             // 
-            this.TbSetptCool.Location = new System.Drawing.Point(410, 1554);
+            this.TbSetptCool.Location = new System.Drawing.Point(206, 768);
             this.TbSetptCool.Name = "TbSetptCool";
             this.TbSetptCool.Size = new System.Drawing.Size(190, 22);
             this.TbSetptCool.TabIndex = 211;
             // 
             // TbSetptHeat
             // 
-            this.TbSetptHeat.Location = new System.Drawing.Point(610, 1554);
+            this.TbSetptHeat.Location = new System.Drawing.Point(402, 768);
             this.TbSetptHeat.Name = "TbSetptHeat";
             this.TbSetptHeat.Size = new System.Drawing.Size(190, 22);
             this.TbSetptHeat.TabIndex = 212;
             // 
             // TbSetTempCorr
             // 
-            this.TbSetTempCorr.Location = new System.Drawing.Point(10, 1580);
+            this.TbSetTempCorr.Location = new System.Drawing.Point(10, 796);
             this.TbSetTempCorr.Name = "TbSetTempCorr";
             this.TbSetTempCorr.Size = new System.Drawing.Size(190, 22);
             this.TbSetTempCorr.TabIndex = 213;
             // 
             // TbSynchronizeDaynumber
             // 
-            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(210, 1580);
+            this.TbSynchronizeDaynumber.Location = new System.Drawing.Point(206, 796);
             this.TbSynchronizeDaynumber.Name = "TbSynchronizeDaynumber";
             this.TbSynchronizeDaynumber.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeDaynumber.TabIndex = 214;
             // 
             // TbSynchronizeHour
             // 
-            this.TbSynchronizeHour.Location = new System.Drawing.Point(410, 1580);
+            this.TbSynchronizeHour.Location = new System.Drawing.Point(402, 796);
             this.TbSynchronizeHour.Name = "TbSynchronizeHour";
             this.TbSynchronizeHour.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeHour.TabIndex = 215;
             // 
             // TbSynchronizeMinute
             // 
-            this.TbSynchronizeMinute.Location = new System.Drawing.Point(610, 1580);
+            this.TbSynchronizeMinute.Location = new System.Drawing.Point(10, 824);
             this.TbSynchronizeMinute.Name = "TbSynchronizeMinute";
             this.TbSynchronizeMinute.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMinute.TabIndex = 216;
             // 
             // TbSynchronizeMonth
             // 
-            this.TbSynchronizeMonth.Location = new System.Drawing.Point(10, 1606);
+            this.TbSynchronizeMonth.Location = new System.Drawing.Point(206, 824);
             this.TbSynchronizeMonth.Name = "TbSynchronizeMonth";
             this.TbSynchronizeMonth.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeMonth.TabIndex = 217;
             // 
             // TbSynchronizeSeconds
             // 
-            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(210, 1606);
+            this.TbSynchronizeSeconds.Location = new System.Drawing.Point(402, 824);
             this.TbSynchronizeSeconds.Name = "TbSynchronizeSeconds";
             this.TbSynchronizeSeconds.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeSeconds.TabIndex = 218;
             // 
             // TbSynchronizeYear
             // 
-            this.TbSynchronizeYear.Location = new System.Drawing.Point(410, 1606);
+            this.TbSynchronizeYear.Location = new System.Drawing.Point(10, 852);
             this.TbSynchronizeYear.Name = "TbSynchronizeYear";
             this.TbSynchronizeYear.Size = new System.Drawing.Size(190, 22);
             this.TbSynchronizeYear.TabIndex = 219;
             // 
             // TbTimedelayswitch
             // 
-            this.TbTimedelayswitch.Location = new System.Drawing.Point(610, 1606);
+            this.TbTimedelayswitch.Location = new System.Drawing.Point(6, 136);
             this.TbTimedelayswitch.Name = "TbTimedelayswitch";
-            this.TbTimedelayswitch.Size = new System.Drawing.Size(190, 22);
+            this.TbTimedelayswitch.Size = new System.Drawing.Size(176, 22);
             this.TbTimedelayswitch.TabIndex = 220;
             this.TbTimedelayswitch.Enter += new System.EventHandler(this.TbTimedelayswitch_Enter);
             this.TbTimedelayswitch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbTimedelayswitch_KeyDown);
@@ -2343,16 +2531,16 @@ namespace Caldelio
             // 
             // TbUCcommstate
             // 
-            this.TbUCcommstate.Location = new System.Drawing.Point(10, 1632);
+            this.TbUCcommstate.Location = new System.Drawing.Point(206, 852);
             this.TbUCcommstate.Name = "TbUCcommstate";
             this.TbUCcommstate.Size = new System.Drawing.Size(190, 22);
             this.TbUCcommstate.TabIndex = 221;
             // 
             // TbVAVminimum
             // 
-            this.TbVAVminimum.Location = new System.Drawing.Point(210, 1632);
+            this.TbVAVminimum.Location = new System.Drawing.Point(374, 110);
             this.TbVAVminimum.Name = "TbVAVminimum";
-            this.TbVAVminimum.Size = new System.Drawing.Size(190, 22);
+            this.TbVAVminimum.Size = new System.Drawing.Size(176, 22);
             this.TbVAVminimum.TabIndex = 222;
             this.TbVAVminimum.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TbVAVminimum_KeyDown);
             this.TbVAVminimum.Leave += new System.EventHandler(this.TbVAVminimum_Leave);
@@ -2373,9 +2561,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Absolute);
             this.GbControllerSettingsTemperatureCorrection.Controls.Add(this.Rb_ControllerSettings_TempCorr_Relative);
-            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(410, 1660);
+            this.GbControllerSettingsTemperatureCorrection.Location = new System.Drawing.Point(190, 6);
             this.GbControllerSettingsTemperatureCorrection.Name = "GbControllerSettingsTemperatureCorrection";
-            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsTemperatureCorrection.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsTemperatureCorrection.TabIndex = 225;
             this.GbControllerSettingsTemperatureCorrection.TabStop = false;
             this.GbControllerSettingsTemperatureCorrection.Text = "Temperature correction";
@@ -2384,9 +2572,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Hotel);
             this.GbControllerSettingsPresenceModeType.Controls.Add(this.Rb_ControllerSettings_PresenceMode_Residential);
-            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(610, 1660);
+            this.GbControllerSettingsPresenceModeType.Location = new System.Drawing.Point(6, 6);
             this.GbControllerSettingsPresenceModeType.Name = "GbControllerSettingsPresenceModeType";
-            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsPresenceModeType.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsPresenceModeType.TabIndex = 226;
             this.GbControllerSettingsPresenceModeType.TabStop = false;
             this.GbControllerSettingsPresenceModeType.Text = "Presence mode type";
@@ -2395,9 +2583,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Disable);
             this.GbControllerSettingsAutoResetFan.Controls.Add(this.Rb_ControllerSettings_AutoResetFan_Enable);
-            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(10, 1810);
+            this.GbControllerSettingsAutoResetFan.Location = new System.Drawing.Point(6, 162);
             this.GbControllerSettingsAutoResetFan.Name = "GbControllerSettingsAutoResetFan";
-            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsAutoResetFan.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsAutoResetFan.TabIndex = 227;
             this.GbControllerSettingsAutoResetFan.TabStop = false;
             this.GbControllerSettingsAutoResetFan.Text = "Auto reset fan";
@@ -2406,9 +2594,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Disable);
             this.GbControllerSettingsDI2AlarmFunction.Controls.Add(this.Rb_ControllerSettings_DI2AlarmFunction_Enable);
-            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(210, 1810);
+            this.GbControllerSettingsDI2AlarmFunction.Location = new System.Drawing.Point(374, 162);
             this.GbControllerSettingsDI2AlarmFunction.Name = "GbControllerSettingsDI2AlarmFunction";
-            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsDI2AlarmFunction.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsDI2AlarmFunction.TabIndex = 228;
             this.GbControllerSettingsDI2AlarmFunction.TabStop = false;
             this.GbControllerSettingsDI2AlarmFunction.Text = "DI2 alarm function";
@@ -2417,9 +2605,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_OnOff);
             this.GbControllerSettingsRegulationType.Controls.Add(this.Rb_ControllerSettings_RegulationType_PI);
-            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(410, 1810);
+            this.GbControllerSettingsRegulationType.Location = new System.Drawing.Point(374, 6);
             this.GbControllerSettingsRegulationType.Name = "GbControllerSettingsRegulationType";
-            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsRegulationType.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsRegulationType.TabIndex = 229;
             this.GbControllerSettingsRegulationType.TabStop = false;
             this.GbControllerSettingsRegulationType.Text = "Regulation type";
@@ -2428,9 +2616,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Disable);
             this.GbControllerSettingsResetTempCorrection.Controls.Add(this.Rb_ControllerSettings_ResetTempCorrection_Enable);
-            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(610, 1810);
+            this.GbControllerSettingsResetTempCorrection.Location = new System.Drawing.Point(6, 84);
             this.GbControllerSettingsResetTempCorrection.Name = "GbControllerSettingsResetTempCorrection";
-            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsResetTempCorrection.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsResetTempCorrection.TabIndex = 230;
             this.GbControllerSettingsResetTempCorrection.TabStop = false;
             this.GbControllerSettingsResetTempCorrection.Text = "Reset temp correction";
@@ -2439,9 +2627,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Disable);
             this.GbControllerSettingsSlave.Controls.Add(this.Rb_ControllerSettings_Slave_Enable);
-            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(10, 1888);
+            this.GbControllerSettingsSlave.Location = new System.Drawing.Point(190, 162);
             this.GbControllerSettingsSlave.Name = "GbControllerSettingsSlave";
-            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsSlave.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsSlave.TabIndex = 231;
             this.GbControllerSettingsSlave.TabStop = false;
             this.GbControllerSettingsSlave.Text = "Slave";
@@ -2450,9 +2638,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_Off);
             this.GbControllerSettingsValveExercise.Controls.Add(this.Rb_ControllerSettings_ValveExercise_On);
-            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(210, 1888);
+            this.GbControllerSettingsValveExercise.Location = new System.Drawing.Point(190, 84);
             this.GbControllerSettingsValveExercise.Name = "GbControllerSettingsValveExercise";
-            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValveExercise.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsValveExercise.TabIndex = 232;
             this.GbControllerSettingsValveExercise.TabStop = false;
             this.GbControllerSettingsValveExercise.Text = "Valve exercise";
@@ -2461,9 +2649,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NC);
             this.GbControllerSettingsValvePolarity.Controls.Add(this.Rb_ControllerSettings_ValvePolarity_NO);
-            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(410, 1888);
+            this.GbControllerSettingsValvePolarity.Location = new System.Drawing.Point(374, 84);
             this.GbControllerSettingsValvePolarity.Name = "GbControllerSettingsValvePolarity";
-            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsValvePolarity.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsValvePolarity.TabIndex = 233;
             this.GbControllerSettingsValvePolarity.TabStop = false;
             this.GbControllerSettingsValvePolarity.Text = "Valve polarity";
@@ -2472,9 +2660,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_2pipe);
             this.GbControllerSettingsFancoilType.Controls.Add(this.Rb_ControllerType_FancoilType_4pipe);
-            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(610, 1888);
+            this.GbControllerSettingsFancoilType.Location = new System.Drawing.Point(6, 240);
             this.GbControllerSettingsFancoilType.Name = "GbControllerSettingsFancoilType";
-            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsFancoilType.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsFancoilType.TabIndex = 234;
             this.GbControllerSettingsFancoilType.TabStop = false;
             this.GbControllerSettingsFancoilType.Text = "Fancoil type";
@@ -2486,9 +2674,9 @@ namespace Caldelio
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man2);
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Man3);
             this.GbFanModeSet.Controls.Add(this.Rb_FanMode_Set_Off);
-            this.GbFanModeSet.Location = new System.Drawing.Point(10, 1966);
+            this.GbFanModeSet.Location = new System.Drawing.Point(6, 6);
             this.GbFanModeSet.Name = "GbFanModeSet";
-            this.GbFanModeSet.Size = new System.Drawing.Size(190, 144);
+            this.GbFanModeSet.Size = new System.Drawing.Size(176, 144);
             this.GbFanModeSet.TabIndex = 235;
             this.GbFanModeSet.TabStop = false;
             this.GbFanModeSet.Text = "Fan mode";
@@ -2497,9 +2685,9 @@ namespace Caldelio
             // 
             this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Disable);
             this.GbControllerSettingsConvector.Controls.Add(this.Rb_ControllerSettings_Convector_Enable);
-            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(210, 1966);
+            this.GbControllerSettingsConvector.Location = new System.Drawing.Point(190, 240);
             this.GbControllerSettingsConvector.Name = "GbControllerSettingsConvector";
-            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(190, 72);
+            this.GbControllerSettingsConvector.Size = new System.Drawing.Size(176, 72);
             this.GbControllerSettingsConvector.TabIndex = 236;
             this.GbControllerSettingsConvector.TabStop = false;
             this.GbControllerSettingsConvector.Text = "Convector";
@@ -2518,16 +2706,8 @@ namespace Caldelio
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(840, 662);
             this.PnContent.Controls.Add(this.tabControl1);
-            this.PnContent.Controls.Add(this.tabControl2);
-            this.PnContent.Controls.Add(this.tabControl3);
             this.PnContent.Controls.Add(this.GbInitialization);
-            this.PnContent.Controls.Add(this.groupBox10);
-            this.PnContent.Controls.Add(this.groupBox12);
-            this.PnContent.Controls.Add(this.groupBox13);
-            this.PnContent.Controls.Add(this.groupBox9);
             this.PnContent.Controls.Add(this.Bt_Digital_DI2Clear);
-            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI1Clear);
-            this.PnContent.Controls.Add(this.Bt_Digital_LatchDI2Clear);
             this.PnContent.Controls.Add(this.btdi1);
             this.PnContent.Controls.Add(this.btdi2);
             this.PnContent.Controls.Add(this.BtInputsDI1);
@@ -2537,158 +2717,32 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.btoutcool);
             this.PnContent.Controls.Add(this.btoutheat);
             this.PnContent.Controls.Add(this.BtSynchronize);
-            this.PnContent.Controls.Add(this.Cb_ControllerSettings_QuickEditMode);
-            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI1Enabled);
-            this.PnContent.Controls.Add(this.Cb_Digital_LatchStateDI2Enabled);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_NormalState);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI1_regulation);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_NormalState);
-            this.PnContent.Controls.Add(this.Cb_Inputs_DI2_regulation);
-            this.PnContent.Controls.Add(this.Cb_Outputs_DIDVolumeSetpoint);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverCool_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverHeat_Value);
-            this.PnContent.Controls.Add(this.Cb_Outputs_ManualOverVAV_Value);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_Parity);
-            this.PnContent.Controls.Add(this.Cb_SerialPortSettings_StopBits);
-            this.PnContent.Controls.Add(this.CbAO1CO2);
-            this.PnContent.Controls.Add(this.CbAO1Cooling);
-            this.PnContent.Controls.Add(this.CbAO1DIDCooling);
-            this.PnContent.Controls.Add(this.CbAO1DIDHeating);
-            this.PnContent.Controls.Add(this.CbAO1Heating);
-            this.PnContent.Controls.Add(this.CbAO1Manual);
-            this.PnContent.Controls.Add(this.CbAO2CO2);
-            this.PnContent.Controls.Add(this.CbAO2Cooling);
-            this.PnContent.Controls.Add(this.CbAO2DIDCooling);
-            this.PnContent.Controls.Add(this.CbAO2DIDHeating);
-            this.PnContent.Controls.Add(this.CbAO2Heating);
-            this.PnContent.Controls.Add(this.CbAO2Manual);
-            this.PnContent.Controls.Add(this.CbAO3CO2);
-            this.PnContent.Controls.Add(this.CbAO3Cooling);
-            this.PnContent.Controls.Add(this.CbAO3DIDCooling);
-            this.PnContent.Controls.Add(this.CbAO3DIDHeating);
-            this.PnContent.Controls.Add(this.CbAO3Heating);
-            this.PnContent.Controls.Add(this.CbAO3Manual);
             this.PnContent.Controls.Add(this.CbBaudrate);
             this.PnContent.Controls.Add(this.CbNewAddress);
             this.PnContent.Controls.Add(this.CbSynchronizeDay);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Humidity);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_OutTemp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Temp);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_TempCorr);
-            this.PnContent.Controls.Add(this.Chb_ControllerSettings_ShowMode_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingDepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_CoolingNightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DayTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_DepressTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_FanMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_NightTemp);
-            this.PnContent.Controls.Add(this.Chb_EditModes_PresenceMode);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TempCorrection);
-            this.PnContent.Controls.Add(this.Chb_EditModes_Time);
-            this.PnContent.Controls.Add(this.Chb_EditModes_TimeProgram);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man1);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man2);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Man3);
-            this.PnContent.Controls.Add(this.Chb_FanMode_Allowed_Off);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverCool);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverHeat);
-            this.PnContent.Controls.Add(this.Chb_Outputs_ManualOverVAV);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Auto);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Comfort);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Day);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Depression);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Economy);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Night);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Party);
-            this.PnContent.Controls.Add(this.Chb_PresenceMode_Allowed_Precomfort);
-            this.PnContent.Controls.Add(this.ChbOutputsManualSWCO);
             this.PnContent.Controls.Add(this.ChbSynchronizePCTime);
             this.PnContent.Controls.Add(this.LbBaudrate);
             this.PnContent.Controls.Add(this.LbFirmware);
             this.PnContent.Controls.Add(this.LbModul);
             this.PnContent.Controls.Add(this.PbMaxSize);
             this.PnContent.Controls.Add(this.PbMinSize);
-            this.PnContent.Controls.Add(this.pictureBox1);
-            this.PnContent.Controls.Add(this.pictureBox2);
-            this.PnContent.Controls.Add(this.pictureBox20);
-            this.PnContent.Controls.Add(this.pictureBox26);
-            this.PnContent.Controls.Add(this.pictureBox27);
-            this.PnContent.Controls.Add(this.pictureBox28);
-            this.PnContent.Controls.Add(this.pictureBox29);
-            this.PnContent.Controls.Add(this.pictureBox3);
-            this.PnContent.Controls.Add(this.pictureBox30);
-            this.PnContent.Controls.Add(this.pictureBox31);
-            this.PnContent.Controls.Add(this.pictureBox32);
-            this.PnContent.Controls.Add(this.pictureBox33);
-            this.PnContent.Controls.Add(this.pictureBox34);
-            this.PnContent.Controls.Add(this.pictureBox35);
-            this.PnContent.Controls.Add(this.pictureBox36);
-            this.PnContent.Controls.Add(this.pictureBox37);
-            this.PnContent.Controls.Add(this.pictureBox38);
-            this.PnContent.Controls.Add(this.pictureBox39);
-            this.PnContent.Controls.Add(this.pictureBox4);
-            this.PnContent.Controls.Add(this.pictureBox40);
-            this.PnContent.Controls.Add(this.pictureBox41);
-            this.PnContent.Controls.Add(this.pictureBox43);
-            this.PnContent.Controls.Add(this.pictureBox44);
-            this.PnContent.Controls.Add(this.pictureBox45);
-            this.PnContent.Controls.Add(this.pictureBox46);
-            this.PnContent.Controls.Add(this.pictureBox47);
-            this.PnContent.Controls.Add(this.pictureBox5);
-            this.PnContent.Controls.Add(this.pictureBox6);
-            this.PnContent.Controls.Add(this.pictureBox7);
-            this.PnContent.Controls.Add(this.pictureBox8);
-            this.PnContent.Controls.Add(this.pictureBox9);
             this.PnContent.Controls.Add(this.PictureEepromWrite);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_EditReturnTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_Iconst);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_LongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_NumberOfSlave);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_PBand);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_ShowTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_SuperLongPushTime);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TemperatureStep);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TempSensorCorr);
-            this.PnContent.Controls.Add(this.Tb_ControllerSettings_TimeSchedStep);
             this.PnContent.Controls.Add(this.Tb_RTC_Date);
             this.PnContent.Controls.Add(this.Tb_RTC_Day);
             this.PnContent.Controls.Add(this.Tb_RTC_Time);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MaxUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinRelativeTempCorrection);
-            this.PnContent.Controls.Add(this.Tb_Temperature_MinUserSettingsTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDayHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetDepressionHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightCoolingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetNightHeatingTemp);
-            this.PnContent.Controls.Add(this.Tb_Temperature_SetTempCorrection);
             this.PnContent.Controls.Add(this.TbActMode);
             this.PnContent.Controls.Add(this.TbActRH);
             this.PnContent.Controls.Add(this.TbActTemp);
             this.PnContent.Controls.Add(this.TbAddress);
             this.PnContent.Controls.Add(this.TbAO1);
-            this.PnContent.Controls.Add(this.TbAO1OutputsMax);
-            this.PnContent.Controls.Add(this.TbAO1OutputsMin);
             this.PnContent.Controls.Add(this.TbAO2);
-            this.PnContent.Controls.Add(this.TbAO2OutputsMax);
-            this.PnContent.Controls.Add(this.TbAO2OutputsMin);
             this.PnContent.Controls.Add(this.TbAO3);
-            this.PnContent.Controls.Add(this.TbAO3OutputsMax);
-            this.PnContent.Controls.Add(this.TbAO3OutputsMin);
-            this.PnContent.Controls.Add(this.TbAQPband);
-            this.PnContent.Controls.Add(this.TbAQsetpoint);
-            this.PnContent.Controls.Add(this.TbCO2sensorcorr);
             this.PnContent.Controls.Add(this.TbFanspeed);
             this.PnContent.Controls.Add(this.TbFirmwareHex);
             this.PnContent.Controls.Add(this.TbModulHexa);
             this.PnContent.Controls.Add(this.TbOutsideTemp);
             this.PnContent.Controls.Add(this.TbPIDCool);
             this.PnContent.Controls.Add(this.TbPIDHeat);
-            this.PnContent.Controls.Add(this.TbrHsensorcorr);
             this.PnContent.Controls.Add(this.TbSetptCool);
             this.PnContent.Controls.Add(this.TbSetptHeat);
             this.PnContent.Controls.Add(this.TbSetTempCorr);
@@ -2698,21 +2752,7 @@ namespace Caldelio
             this.PnContent.Controls.Add(this.TbSynchronizeMonth);
             this.PnContent.Controls.Add(this.TbSynchronizeSeconds);
             this.PnContent.Controls.Add(this.TbSynchronizeYear);
-            this.PnContent.Controls.Add(this.TbTimedelayswitch);
             this.PnContent.Controls.Add(this.TbUCcommstate);
-            this.PnContent.Controls.Add(this.TbVAVminimum);
-            this.PnContent.Controls.Add(this.GbControllerSettingsTemperatureCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsPresenceModeType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsAutoResetFan);
-            this.PnContent.Controls.Add(this.GbControllerSettingsDI2AlarmFunction);
-            this.PnContent.Controls.Add(this.GbControllerSettingsRegulationType);
-            this.PnContent.Controls.Add(this.GbControllerSettingsResetTempCorrection);
-            this.PnContent.Controls.Add(this.GbControllerSettingsSlave);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValveExercise);
-            this.PnContent.Controls.Add(this.GbControllerSettingsValvePolarity);
-            this.PnContent.Controls.Add(this.GbControllerSettingsFancoilType);
-            this.PnContent.Controls.Add(this.GbFanModeSet);
-            this.PnContent.Controls.Add(this.GbControllerSettingsConvector);
             this.Controls.Add(this.PnContent);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -2758,6 +2798,36 @@ namespace Caldelio
             this.GbFanModeSet.PerformLayout();
             this.GbControllerSettingsConvector.ResumeLayout(false);
             this.GbControllerSettingsConvector.PerformLayout();
+            this.tabPage1_1.ResumeLayout(false);
+            this.tabPage1_1.PerformLayout();
+            this.tabPage1_2.ResumeLayout(false);
+            this.tabPage1_2.PerformLayout();
+            this.tabPage1_3.ResumeLayout(false);
+            this.tabPage1_3.PerformLayout();
+            this.tabPage1_4.ResumeLayout(false);
+            this.tabPage1_4.PerformLayout();
+            this.tabPage1_5.ResumeLayout(false);
+            this.tabPage1_5.PerformLayout();
+            this.tabPage1_6.ResumeLayout(false);
+            this.tabPage1_6.PerformLayout();
+            this.tabPage1_7.ResumeLayout(false);
+            this.tabPage1_7.PerformLayout();
+            this.tabPage1_8.ResumeLayout(false);
+            this.tabPage1_8.PerformLayout();
+            this.tabPage1_9.ResumeLayout(false);
+            this.tabPage1_9.PerformLayout();
+            this.tabPage2_1.ResumeLayout(false);
+            this.tabPage2_1.PerformLayout();
+            this.tabPage2_2.ResumeLayout(false);
+            this.tabPage2_2.PerformLayout();
+            this.tabPage3_1.ResumeLayout(false);
+            this.tabPage3_1.PerformLayout();
+            this.tabPage3_2.ResumeLayout(false);
+            this.tabPage3_2.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox10.ResumeLayout(false);
+            this.groupBox10.PerformLayout();
             this.PnContent.ResumeLayout(false);
             this.PnContent.PerformLayout();
             this.ResumeLayout(false);
